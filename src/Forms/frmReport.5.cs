@@ -1,0 +1,276 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using com.PelraVo.Common;
+using Microsoft.Reporting.WinForms;
+using JXC.Models;
+
+namespace JXC.Forms
+{
+    public partial class frmReport : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Holds the bill values by key. Every key read through ToString below must be present,
+        /// because a missing key gives null and the call throws.
+        /// </summary>
+        Hashtable htR;
+        DataTable dt2;
+        DataTable dt3;
+        bool is8Litres;
+        string reportName;
+        string reportPath;
+        string content;
+        TProject cProject;
+        ReportViewer reportViewer1;
+
+        //报关单封面
+        private void GenerateDeclarationFormCover()
+        {
+            // The title is appended to the current caption rather than replacing it.
+            Text = Text + htR["Title"];
+            reportName = "DeclarationFormCover";
+            reportPath = Application.StartupPath + "\\Reports\\DeclarationFormCover.rdlc";
+            // On a server install an empty reply from the server aborts the method. Otherwise the
+            // layout must already be in the Reports folder under the startup path. In both cases
+            // the exception is thrown before the viewer is touched.
+            if (TConst.IsServer)
+            {
+                content = TReport.GetReportContent(reportName);
+                if (content == "")
+                    throw new Exception("无法获得报表");
+                // FileMode.Create replaces any existing file, so on a server install the layout in
+                // the Reports folder is rewritten from the server copy each time a report opens.
+                using (FileStream frs = new FileStream(reportPath, FileMode.Create))
+                {
+                    StreamWriter sw = new StreamWriter(frs);
+                    sw.Write(content);
+                    sw.Close();
+                    frs.Close();
+                }
+            }
+            else
+            {
+                if (!File.Exists(reportPath))
+                    throw new Exception("无法获得报表");
+            }
+            // cProject must be assigned before this runs. Its project code selects the settings
+            // that supply the company name and the tear text.
+            TSysInfo aSysInfo = TSysInfo.GetSysInfo(cProject.ProjectCode);
+            string companyName = aSysInfo.CompanyName;
+            // Any value other than "是", including null, hides the company name.
+            if (aSysInfo.ReportDisplayCompanyName != "是")
+                companyName = "";
+            string reportTear = aSysInfo.ReportTear;
+            // The name is blank when the display option is off and also when no company name is
+            // stored. Either way the layout is loaded from memory instead of from the path.
+            if (companyName == "")
+            {
+                //从内存加载报表主要是完美解决权限问题，DLL在安装路径中无须设置权限
+                MemoryStream ms = GenerateRdlc(reportPath);
+                reportViewer1.LocalReport.LoadReportDefinition(ms);
+            }
+            else
+            {
+                reportViewer1.LocalReport.ReportPath = reportPath;
+            }
+            reportViewer1.ProcessingMode = ProcessingMode.Local;
+            // Each parameter name must match one declared in the .rdlc layout.
+            ReportParameter aReportParameter = new ReportParameter("BusinessName", htR["BusinessName"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("CompanyName", companyName);
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            //是否是演示版
+            if (TConst.isDemoVersion==true)
+            {
+                // DemoInfo is always set, and left blank in the full version, so the layout always
+                // receives a value for it.
+                aReportParameter = new ReportParameter("DemoInfo", TConst.DemoInfo);
+            }
+            else
+                aReportParameter = new ReportParameter("DemoInfo", "");
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            // The layout's ReportDate is filled from the FillDate entry, not from the current
+            // date.
+            aReportParameter = new ReportParameter("ReportDate", htR["FillDate"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("BillCode", htR["BillCode"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("ExaminationDate", htR["ExaminationDate"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("Remark", htR["Remark"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("ReportTear", reportTear);
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("FillMan", htR["FillMan"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            // Sources left from an earlier load are cleared first. The names "dsT1" and "dsT2"
+            // must match the dataset names in the layout.
+            this.reportViewer1.LocalReport.DataSources.Clear();
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dt2));
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT2", dt3));
+            this.reportViewer1.LocalReport.DisplayName = htR["Title"].ToString();
+            // Called only after the definition, parameters and data sources are in place, so the
+            // rendered report uses them.
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.ZoomMode = ZoomMode.Percent;
+            this.reportViewer1.ZoomPercent = 100;
+        }
+
+        //到货单
+        private void GenerateArrivalBill()
+        {
+            // Same steps as the declaration cover, using the arrival-bill layout.
+            Text = Text + htR["Title"];
+            reportName = "ArrivalBill";
+            reportPath = Application.StartupPath + "\\Reports\\ArrivalBill.rdlc";
+            if (TConst.IsServer)
+            {
+                content = TReport.GetReportContent(reportName);
+                if (content == "")
+                    throw new Exception("无法获得报表");
+                using (FileStream frs = new FileStream(reportPath, FileMode.Create))
+                {
+                    StreamWriter sw = new StreamWriter(frs);
+                    sw.Write(content);
+                    sw.Close();
+                    frs.Close();
+                }
+            }
+            else
+            {
+                if (!File.Exists(reportPath))
+                    throw new Exception("无法获得报表");
+            }
+            TSysInfo aSysInfo = TSysInfo.GetSysInfo(cProject.ProjectCode);
+            string companyName = aSysInfo.CompanyName;
+            if (aSysInfo.ReportDisplayCompanyName != "是")
+                companyName = "";
+            string reportTear = aSysInfo.ReportTear;
+            if (companyName == "")
+            {
+                //从内存加载报表主要是完美解决权限问题，DLL在安装路径中无须设置权限
+                MemoryStream ms = GenerateRdlc(reportPath);
+                reportViewer1.LocalReport.LoadReportDefinition(ms);
+            }
+            else
+            {
+                reportViewer1.LocalReport.ReportPath = reportPath;
+            }
+            reportViewer1.ProcessingMode = ProcessingMode.Local;
+            ReportParameter aReportParameter = new ReportParameter("BusinessName", htR["BusinessName"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("CompanyName", companyName);
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            //是否是演示版
+            if (TConst.isDemoVersion == true)
+            {
+                aReportParameter = new ReportParameter("DemoInfo", TConst.DemoInfo);
+            }
+            else
+                aReportParameter = new ReportParameter("DemoInfo", "");
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("ReportDate", htR["FillDate"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("BillCode", htR["BillCode"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("ExaminationDate", htR["ExaminationDate"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("Remark", htR["Remark"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("ReportTear", reportTear);
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("FillMan", htR["FillMan"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            this.reportViewer1.LocalReport.DataSources.Clear();
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dt2));
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT2", dt3));
+            this.reportViewer1.LocalReport.DisplayName = htR["Title"].ToString();
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.ZoomMode = ZoomMode.Percent;
+            this.reportViewer1.ZoomPercent = 100;
+        }
+
+        private void GeneratePurchaseResellPlan()
+        {
+            Text = Text + htR["Title"];
+            // The flag picks one of two layouts. Both receive the same parameters and only dsT1,
+            // so each layout has to accept them.
+            if (is8Litres == true)
+            { reportName = "PurchaseResellPlanOfSBAndJYC"; reportPath = Application.StartupPath + "\\Reports\\PurchaseResellPlanOfSBAndJYC.rdlc"; }
+            else
+            { reportName = "PurchaseResellPlanOfBC"; reportPath = Application.StartupPath + "\\Reports\\PurchaseResellPlanOfBC.rdlc"; }
+            if (TConst.IsServer)
+            {
+                content = TReport.GetReportContent(reportName);
+                if (content == "")
+                    throw new Exception("无法获得报表");
+                using (FileStream frs = new FileStream(reportPath, FileMode.Create))
+                {
+                    StreamWriter sw = new StreamWriter(frs);
+                    sw.Write(content);
+                    sw.Close();
+                    frs.Close();
+                }
+            }
+            else
+            {
+                if (!File.Exists(reportPath))
+                    throw new Exception("无法获得报表");
+            }
+            TSysInfo aSysInfo = TSysInfo.GetSysInfo(cProject.ProjectCode);
+            string companyName = aSysInfo.CompanyName;
+            if (aSysInfo.ReportDisplayCompanyName != "是")
+                companyName = "";
+            string reportTear = aSysInfo.ReportTear;
+            if (companyName == "")
+            {
+                //从内存加载报表主要是完美解决权限问题，DLL在安装路径中无须设置权限
+                MemoryStream ms = GenerateRdlc(reportPath);
+                reportViewer1.LocalReport.LoadReportDefinition(ms);
+            }
+            else
+            {
+                reportViewer1.LocalReport.ReportPath = reportPath;
+            }
+            reportViewer1.ProcessingMode = ProcessingMode.Local;
+            //传入报表参数
+            ReportParameter aReportParameter = new ReportParameter("MemoInfo", htR["MemoInfo"].ToString());
+            // Unlike the two bill reports, this one passes MemoInfo and does not pass
+            // ExaminationDate or FillMan.
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("BusinessName", htR["BusinessName"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("CompanyName", companyName);
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            //是否是演示版
+            if (TConst.isDemoVersion == true)
+            {
+                aReportParameter = new ReportParameter("DemoInfo", TConst.DemoInfo);
+            }
+            else
+                aReportParameter = new ReportParameter("DemoInfo", "");
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("ReportDate", htR["FillDate"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("BillCode", htR["BillCode"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("Remark", htR["Remark"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            aReportParameter = new ReportParameter("ReportTear", reportTear);
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
+            this.reportViewer1.LocalReport.DataSources.Clear();
+            // Only dsT1 is bound here, so dt3 plays no part in this report.
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dt2));
+            this.reportViewer1.LocalReport.DisplayName = htR["Title"].ToString();
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.ZoomMode = ZoomMode.Percent;
+            this.reportViewer1.ZoomPercent = 100;
+        }
+    }
+}

@@ -1,0 +1,353 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using com.PelraVo.Common;
+using JXC.Controls;
+using JXC.Models;
+using JXC.Common;
+using JXC.Pages.XCKGL.XSCK;
+using JXC.Pages.CWGL.FYSR;
+using JXC.Pages.LSYH.HT;
+using JXC.Pages.CPXXSZ;
+using JXC.Pages.XCKGL.KCGL;
+using JXC.Pages.SHGL;
+using JXC.Pages.SJFX;
+using JXC.Pages.CPXXSZ.YQSB;
+using JXC.Pages.CWGL.GSZXCB;
+using JXC.Pages.LSYH.ZFGL;
+using JXC.Pages.CWGL.GSZXSR;
+using JXC.Pages.CWGL.GSZXCB.KSSLSR;
+using JXC.Pages.XCKGL.SJHT;
+using JXC.Pages.XCKGL.SJB;
+using JXC.Pages.LSYH.PSGL;
+using JXC.Pages.LSYH.GNYH;
+using JXC.Pages.ZCGL.GDZCGL;
+using JXC.Pages.ZCGL.QYYSGL;
+using JXC.Pages.ZCGL.WCBGL;
+using JXC.Pages.ZCGL.RCGL;
+using JXC.Pages.ZCGL.SBGL;
+using JXC.Pages.CWGL.GSZXSR.SZFY;
+using JXC.Pages.CZQX;
+using JXC.Pages.XCKGL.KCCZ;
+using JXC.Pages.SPGL;
+using JXC.Pages.CWGL.FYSR.KSGL;
+using JXC.Pages.CWGL.FYSR.BMGL;
+using JXC.Pages.CWGL.FYSR.XMGL;
+using JXC.Pages.CWGL.FYSR.FYLX;
+using JXC.Pages.CWGL.FYSR.PZGL;
+using JXC.Pages.LSYH.FKGL;
+using JXC.Pages.XTGL.CSSZ;
+using JXC.Pages.LSYH.KCJK;
+using JXC.Pages.LSYH.KCJKJK;
+using JXC.Pages.LSYH.PSJHD;
+using System.Data.SqlClient;
+using ZenraTor;
+using JXC.Pages.CPXXSZ.CPLX;
+using JXC.Pages.CPXXSZ.CPBM;
+using JXC.Pages.LSYH.BGS;
+using JXC.Pages.SPGL.COL_ZFBHYFJ;
+using 进销存系统.具体实现.进销存.Pages.XCKGL.CPFH;
+using JXC.Pages.XCKGL.ZXDD;
+using JXC.Pages.XCKGL.YGJGCJ;
+using JXC.Pages.CPXXSZ.PCFW;
+using JXC.Pages.XTGL.WPTX;
+using JXC.Pages.PZGL.SYZD;
+using JXC.Pages.CWGL.CBQJSZ;
+using JXC.Pages.CWGL.YSYKGL;
+using JXC.Pages.XTGL.XTRZ;
+using JXC.Pages.CPXXSZ.WLTB;
+using JXC.Pages.ZCGL.BFGL;
+using JXC.Pages.ZCGL.ZCJCGL.JRZC;
+using JXC.Pages.ZCGL.ZCJCGL.JZZC;
+using JXC.Pages.ZCGL.ZCJCGL.BGZC;
+using JXC.Pages.ZCGL.ZCJCGL.BDF;
+using JXC.Pages.ZCGL.ZCJCGL.SHD;
+using JXC.Pages.ZCGL.ZCJCGL.ZCXX;
+using 进销存系统.具体实现.进销存.Pages.XCKGL.XSTH;
+using 进销存系统.具体实现.进销存.Pages.SJFX.SZBG2;
+using 进销存系统.具体实现.进销存.Pages.DZGL.DZGGGL;
+using ZenraTor.Aero;
+using JXC.Controls.AeroControl.colMaterialSettingItem;
+using 进销存系统.Pages.CPXXSZ.WZM;
+using 进销存系统.Pages.CPXXSZ.CPDLWHGL;
+using 进销存系统.Pages.DZGL.InfoZone;
+using JXC.Pages.CPXXSZ.COL_WLZL;
+using 进销存系统.Pages.CPXXSZ.COL_WLJLDW;
+using JXC.Pages.WPTX.colSPPAGL;
+using JXC.Pages.SPGL.COL_XSZFBQD;
+using 进销存系统.具体实现.进销存.Pages.CPXXSZ.FXXL;
+using JXC.Pages.CWGL.FYSR.COLGZFY;
+using aPepp840MTcj10T8LZ;
+using amE1bfQZ3e6GFiIY4S;
+using JXC.Pages.SPGL.SQXKZGL;
+
+namespace JXC
+{
+    public partial class frmMain : Form
+    {
+
+        public frmMain()
+        {
+            // Runs before any field of this form is assigned.
+            WVVpLLnMM1wX3WM8qx.QLfs046zx7WKa();
+            PPAhvpX1wp = TConfigFile.Instance;
+            FbIh9LgKBl = new richTextBoxPrintClass();
+            Ym1hx1I8lm = "";
+            F6xhYO7I1p = new TUser();
+            Kachb64vNx = new TProject();
+            // These fields are set before InitializeComponent so they already hold values while
+            // the designer code runs.
+            w41hGJsvIE = true;
+
+            InitializeComponent();
+
+            // Renderers are attached only after InitializeComponent, because the strips are
+            // created there; each one is given the same PPAhvpX1wp instance.
+            UbBh4nGKuD.Renderer = new YWMenuRenderer(UbBh4nGKuD, PPAhvpX1wp);
+            AE3e9ADig3.Renderer = new YWContextMenuRenderer(AE3e9ADig3, PPAhvpX1wp);
+            ijFeIk8018.Renderer = new YWContextMenuRenderer(AE3e9ADig3, PPAhvpX1wp);
+
+            FBqivsqfG2.Renderer = new ValbeTro(FBqivsqfG2, PPAhvpX1wp);
+        }
+
+
+        /// <summary>
+        /// Replaces the TUser created in the constructor; the value is stored as given, null
+        /// included.
+        /// </summary>
+        public void SetUserInfo(TUser user)
+        {
+            F6xhYO7I1p = user;
+        }
+
+        /// <summary>
+        /// Replaces the TProject created in the constructor; the value is stored as given.
+        /// </summary>
+        public void SetProjectInfo(TProject _tp)
+        {
+            Kachb64vNx = _tp;
+        }
+
+        /// <summary>
+        /// Closes the selected tab. A tab whose Tag holds a Form is removed only if that form
+        /// really closed; any other tab is removed unless its text matches one of four fixed pages.
+        /// </summary>
+        private void CloseCurrentTab()
+        {
+            try
+            {
+                
+                // Kept so the selection can move to the tab on the left once this one is gone.
+                int selectedIndex = HQpeaNHJyh.SelectedIndex;
+                Form form = HQpeaNHJyh.TabPages[HQpeaNHJyh.SelectedIndex].Tag as Form;
+
+                if (form != null)
+                {
+                    form.Close();
+                    // IsDisposed shows whether the close went through; if the page's closing
+                    // handler cancels, the tab stays open.
+                    if (form.IsDisposed)
+                    {
+                        HQpeaNHJyh.TabPages.RemoveAt(HQpeaNHJyh.SelectedIndex);
+                        HQpeaNHJyh.SelectedIndex = selectedIndex - 1;
+                    }
+                }
+                else
+                {
+                    string currentTabText = HQpeaNHJyh.TabPages[HQpeaNHJyh.SelectedIndex].Text;
+                    // These four texts mark fixed pages; comparing the text is the only thing that
+                    // keeps them open.
+                    if (currentTabText != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(472)
+                        && currentTabText != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(482)
+                        && currentTabText != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(490)
+                        && currentTabText != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(502))
+                    {
+                        HQpeaNHJyh.TabPages.RemoveAt(HQpeaNHJyh.SelectedIndex);
+                        HQpeaNHJyh.SelectedIndex = selectedIndex - 1;
+                    }
+                    
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        
+        /// <summary>
+        /// Repeats passes, each closing at most one tab, until no tab with a listed text is left.
+        /// Index 0 is never closed.
+        /// </summary>
+        private void CloseAllTabs()
+        {
+            try
+            {
+                int total = 1;
+                do
+                {
+                    // The count is read again on every pass because the previous pass may have
+                    // removed a tab.
+                    total = HQpeaNHJyh.TabPages.Count;
+                    bool b;
+                    bool closeCancelled = false;
+                    // Scans from the last tab down to index 1, so the first tab is never touched.
+                    for(int i=total-1;i>0;i--)
+                    {
+                        string currentTabText = HQpeaNHJyh.TabPages[i].Text;
+                        if (currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(514)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(528)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(542)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(556)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(570)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(584)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(598)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(612)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(626)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(640)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(654)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(672)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(690)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(702)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(714)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(728)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(742)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(756)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(770)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(792)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(814)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(832)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(850)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(872)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(894)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(912)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(930)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(944)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(958))
+                        {
+                            Form form = HQpeaNHJyh.TabPages[i].Tag as Form;
+                            // The tab is selected before Close so that page is the one on screen
+                            // while it closes.
+                            HQpeaNHJyh.SelectedIndex = i;
+                            form.Close();
+                            if (form.IsDisposed)
+                            {
+                                HQpeaNHJyh.TabPages.RemoveAt(i);//从集合Tabpages中移除当前标签
+                            }
+                            else
+                            {
+                                // A page refused to close, so the early repeat below is skipped
+                                // and the pass goes straight to the final check.
+                                closeCancelled = true;
+                            }
+                            // One tab per pass: RemoveAt shifts the indices and the count, so the
+                            // scan starts over on the next pass.
+                            break;
+                        }
+                        else
+                        {
+                            Form form = HQpeaNHJyh.TabPages[i].Tag as Form;
+                            // A tab with no Form in its Tag ends the pass without closing
+                            // anything.
+                            if (form == null) break;
+                            form.Close();
+
+                            if (form.IsDisposed)
+                            {
+                                HQpeaNHJyh.TabPages.RemoveAt(i);//从集合Tabpages中移除当前标签
+                            }
+
+                            break;
+                        }
+                       
+                    }
+
+                    if (!closeCancelled)
+                    {
+                        total = HQpeaNHJyh.TabPages.Count;
+                        // While more than two tabs remain, the next pass starts without the check
+                        // below.
+                        if (total > 2)
+                            continue;
+                    }
+
+                    b = true;
+                    total = HQpeaNHJyh.TabPages.Count;
+                    // Any remaining tab with a listed text keeps the outer loop going.
+                    for(int i=0;i<total;i++)
+                    {
+                        string currentTabText = HQpeaNHJyh.TabPages[i].Text;
+                        if (currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(514)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(528)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(542)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(556)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(570)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(584)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(598)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(612)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(626)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(640)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(654)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(672)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(690)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(702)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(714)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(728)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(742)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(756)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(770)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(792)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(814)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(832)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(850)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(872)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(894)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(912)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(930)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(944)
+                            || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(958))
+                        {
+                            b = false;
+
+                        }
+                    }
+
+                    if (b)
+                        break;
+                } while (true);
+                // Leaves the second tab selected; the first tab is never closed above, and the
+                // second is the next one the scan reaches last.
+                HQpeaNHJyh.SelectedIndex = 1;
+            }
+            catch (Exception ex)
+            {
+
+                throw ex;
+            }
+
+
+
+        }
+
+        /// <summary>
+        /// Hover colours come from configuration strings that hold a signed 32-bit ARGB value. For
+        /// example, "-16777216" is 0xFF000000, opaque black. Int32.Parse throws on text that is not
+        /// a number. The sender must be an ImgWordDispV; otherwise the cast gives null.
+        /// </summary>
+        private void NavItem_MouseEnter(object sender, EventArgs e)
+        {
+            (sender as ImgWordDispV).DispBgColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavSelectedBackColor));
+            (sender as ImgWordDispV).BorderColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavSelectedBackColor));
+            (sender as ImgWordDispV).DispForeColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavSelectedForeColor));
+        }
+
+        /// <summary>
+        /// Restores the normal navigation colours, parsed the same way as on mouse enter.
+        /// </summary>
+        private void NavItem_MouseLeave(object sender, EventArgs e)
+        {
+            (sender as ImgWordDispV).DispBgColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavBackColor));
+            (sender as ImgWordDispV).BorderColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavBackColor));
+            (sender as ImgWordDispV).DispForeColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavForeColor));
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Data;
+
+namespace com.PelraVo.Data
+{
+    //定义数据库类型
+    public enum TDBType
+    {
+        /// <summary>
+        /// Explicit numbers keep each back end's value fixed even if the entries are reordered.
+        /// </summary>
+        MsSqlServer = 0,            //sqlserver数据库
+        MySql = 1,                  //mysql数据库
+        Sqlite=2,                    //SQLite数据库
+        Access=3,                    //access数据库
+    };
+
+    public interface IDBOperator
+    {
+        void Open();
+        void Close();
+        void BeginTrans();
+        void CommitTrans();
+        void RollbackTrans();
+        /// <summary>
+        /// Params, Values and ParamDbType are parallel; index i of each describes one parameter.
+        /// </summary>
+        int ExeSQL(string SQL, string[] Params, object[] Values, DbType[] ParamDbType);
+        bool ExeSQLs(string[] strSQLs);
+        bool ExeSQLs(System.Collections.ArrayList Sqls);
+        DataTable ExeSqlForDataTable(string SQL, string[] Params, object[] Values, DbType[] ParamDbType);
+    }
+}
