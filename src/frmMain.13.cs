@@ -4,11 +4,9 @@ using System.Windows.Forms;
 
 using com.PelraVo.Common;
 
-using JXC.Common;
 using JXC.Models;
 using JXC.Forms;
 
-using JXC.UserCtrls;
 
 using JXC.Controls;
 

@@ -6,7 +6,6 @@ namespace JXC
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using com.PelraVo.Common;
-    using JXC.Controllers;
     using JXC.Models;
     using JXC.Properties;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using JXC.Forms;
 using JXC.Models;
-using YWParam.Models;
 using com.PelraVo.Common;
 using ZenraTor;
 using JXC.Controls;

@@ -9,7 +9,6 @@ using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Controls;
 using System.Collections;
-using com.galnomex;
 using ZenraTor;
 
 namespace JXC.Forms

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ChnCharInfo;//引用命名空间后可取得字母转换为汉字拼音的字符（如：从“編”字可获取“bian”）
 using System.Collections;
 using JXC.Controls;
 

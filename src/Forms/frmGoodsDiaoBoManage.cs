@@ -5,13 +5,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using HeFei.Reportern;
 using System.Linq;
 using ZenraTor;
 using com.PelraVo.Common;
 using com.PelraVo;
 using JXC.Models;
-using JXC.Interface;
 namespace JXC.Forms
 {
   /// <summary>

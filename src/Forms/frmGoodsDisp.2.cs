@@ -8,7 +8,6 @@ using JXC.Models;
 using com.PelraVo.Common;
 using System.Data;
 using com.PelraVo;
-using HfCommonReportVBCS;
 
 #endregion
 

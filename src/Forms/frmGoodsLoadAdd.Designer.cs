@@ -13,7 +13,6 @@ using JXC.Models;
 
 using com.PelraVo;
 using com.PelraVo.Common;
-using com.PelraVo.ADO_SQLServer;
 
 namespace JXC.Forms
 {

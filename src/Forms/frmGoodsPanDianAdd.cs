@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using JXC.Models;
 using com.PelraVo;
 using com.PelraVo.Common;
-using JXC.Models.Reprint;
 
 namespace JXC.Forms
 {

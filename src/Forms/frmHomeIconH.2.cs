@@ -1,5 +1,4 @@
 using com.PelraVo.Common;
-using com.PelraVo.Common.Design;
 using System;
 using System.Windows.Forms;
 using JXC.Models;

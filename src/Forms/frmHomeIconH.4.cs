@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using com.PelraVo.Common;
 using JXC.Models;
-using JXC.BLL;
 using System.Diagnostics;
 namespace JXC.Forms
 {

@@ -15,8 +15,6 @@ namespace JXC.Forms
         JXC.Models.TUser pUser;
         
         JXC.Models.TProject mProject;
-        private System.ComponentModel.IContainer components;
-        private Panel pnlMain;
         private MonthCalendar monthCalendar1;
         private GroupBox groupBox1;
         private GroupBox groupBox2;

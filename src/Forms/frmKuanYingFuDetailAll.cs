@@ -1,23 +1,14 @@
 using System;
 using System.Windows.Forms;
-using YCLWASQExpress;
 using System.Resources;
 using System.Data;
-using HeFei.ZY.BLL;
-using HeFei.ZY.Common;
-using HeFei.ZY;
-using HeFei.ZY.DAL;
-using HeFei.ZY.Model;
 using System.Net.Sockets;
 using System.Drawing;
-using YWCommonMethod;
 using Microsoft.Reporting.WinForms;
 using JXC.Models;
 using com.PelraVo;
 using com.PelraVo.Common;
 using ZenraTor;
-using YWBalanceDone;
-using DataBaseSQLite;
 
 namespace JXC.Forms
 {

@@ -2,7 +2,6 @@ using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Models;
 using JXC.Properties;
-using StringResources;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -88,17 +88,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">值</param>
         /// <param name="e">值</param>
-        private void frmOrderManage_Load(object sender, EventArgs e)
-        {
-            TFormUtil.ForceDGVColumDisplayedCells(Wmk1nZIZlvu);
-            TFormUtil.ForceDGVColumDisplayedCells(kjG1nJbf4nE);
-        }
-
-        /// <summary>
-        /// 设置列显示方式
-        /// </summary>
-        /// <param name="sender">值</param>
-        /// <param name="e">值</param>
         private void frmOrderManage_Shown(object sender, EventArgs e)
         {
             // Shown runs after Load, so this setting for both grids follows the one made in Load.

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Models;
-using JXC.Models.DBCommon;
 using Microsoft.Reporting.WinForms;
 using System.Web.UI.WebControls;
 

@@ -8,7 +8,6 @@ using com.PelraVo.Common;    //引用TConfigFile.cs、TFormUtil.cs、TConst.cs�
 using JXC.Models;
 using ZenraTor;
 using JXC.Controls;    //引用DLenTextBox.cs、DLenComboBox.cs
-using OperateExcel;
 
 namespace JXC.Forms
 {

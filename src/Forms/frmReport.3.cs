@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using com.PelraVo;
-using com.PelraVo.DataGridView;
 using com.PelraVo.Common;
-using com.PelraVo.PRINT;
 
 
 

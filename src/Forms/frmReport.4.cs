@@ -2,11 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using com.PelraVo.Common;
-using JXC.BLL;
-using JXC.Common;
-using JXC.IBLL;
 using JXC.Models;
-using JXC.Utility;
 using Microsoft.Reporting.WinForms;
 
 namespace JXC.Forms

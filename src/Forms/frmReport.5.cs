@@ -24,7 +24,6 @@ namespace JXC.Forms
         string reportPath;
         string content;
         TProject cProject;
-        ReportViewer reportViewer1;
 
         //报关单封面
         private void GenerateDeclarationFormCover()

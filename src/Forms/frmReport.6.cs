@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
 using com.PelraVo.Common;
-using com.Lib;
 
 namespace JXC.Forms
 {

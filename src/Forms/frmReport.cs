@@ -8,7 +8,6 @@ using com.PelraVo;
 using System.Collections;
 using JXC.Models;
 using com.PelraVo.Common;
-using ChnCharInfo;
 using System.Xml.Serialization;
 using System.Xml;
 

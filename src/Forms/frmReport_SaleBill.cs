@@ -5,7 +5,6 @@ using JXC.Models;
 using com.PelraVo;
 using com.PelraVo.Common;
 using Microsoft.Reporting.WinForms;
-using PageSetupSample;
 
 namespace JXC.Forms
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using com.PelraVo.Common;
-using Reports;
 using JXC.Models;
 
 namespace JXC.Forms

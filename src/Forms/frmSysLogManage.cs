@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.Security.Cryptography;
-using DDic;
 using JXC.Models;
 using ZenraTor;
 using com.PelraVo;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using com.PelraVo.Common;
-using JXC.Command;
 
 namespace JXC.Forms
 {

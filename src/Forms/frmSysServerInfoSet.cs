@@ -9,7 +9,6 @@ using System.Diagnostics;
 using com.PelraVo.Common;
 using com.PelraVo;
 using com.PelraVo.Security;
-using JXC.Provider;
 namespace JXC.Forms
 {
     public partial class frmSysServerInfoSet : Form

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using JXC.Properties;
 using com.PelraVo.Common;
 using com.PelraVo;
-using JXC.Classes;
 
 namespace JXC.Forms
 {

@@ -12,9 +12,6 @@ using ZenraTor;
 using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Controls;
-using ZenraTor.Button;
-using ZenraTor.Attribute;
-using ZenraTor.Enum;
 using System.Drawing.Printing;
 
 

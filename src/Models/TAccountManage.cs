@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using com.PelraVo.Common;
-using JXC.Business;
 
 namespace JXC.Models
 {

@@ -1,4 +1,3 @@
-using ChnCharInfo;
 using com.PelraVo.Common;
 using System;
 using System.Data;

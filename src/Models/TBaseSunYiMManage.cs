@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using JXC.TObject;
 using com.PelraVo;
 using com.PelraVo.Common;
 

@@ -10,7 +10,6 @@ namespace JXC.Models
     /// The queries below map each value to a Type text in the views; the numeric enum values are
     /// not used.
     /// </summary>
-    public enum TDataAddType { Caigou, Shengchan, Xiaoshou, Lingyong, DiaoBo, PanDian,SunYi }; //Caigou 采购，Shengchan 生产，Xiaoshou 销售, Lingyong 领用（生产），DiaoBo 调拨，PanDian 盘点, SunYi 报损  
     /// <summary>
     /// 数据汇总管理
     /// </summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using com.PelraVo;
-using com.PelraVo.DAO;
 using com.PelraVo.Common;
-using com.PelraVo.Connection;
 namespace JXC.Models
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using com.PelraVo.Common;
 using com.PelraVo;
-using ChineseCharacterIndex;
 using System.Data.SQLite;
 
 namespace JXC.Models

@@ -843,17 +843,6 @@ namespace JXC.Models
             }
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        /// <param name="value">待拼接的值</param>
-        /// <returns></returns>
-        private static string EscapeSqlText(string value)
-        {
-            // Only single quotes are doubled, which keeps a value inside its '…' literal. Null
-            // stays null, and string concatenation then turns it into an empty literal ''.
-            return value == null ? null : value.Replace("'", "''");
-        }
 
     }
 }

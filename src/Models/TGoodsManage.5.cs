@@ -8,16 +8,6 @@ namespace JXC.Models
 	/// </summary>
 	public partial class TGoodsManage
 	{
-		/// <summary>
-		/// Doubles each single quote so the value stays inside the quoted SQL literal it is
-		/// concatenated into. A null input returns null, and string concatenation turns that into
-		/// an empty pattern. % and _ pass through unchanged, so callers control LIKE wildcards;
-		/// without one, LIKE compares the whole value.
-		/// </summary>
-		private static string EscapeSqlText(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 
 		#region Method 领用出库
 

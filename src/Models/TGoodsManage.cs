@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using System.Text;
 using com.PelraVo;
 using com.PelraVo.Common;
-using com.PelraVo.TDBCommon;
 
 namespace JXC.Models
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
 using System.Data.SQLite;
-using ChnCharInfo;
 
 namespace JXC.Models
 {

@@ -3,7 +3,6 @@ using System.Data;
 
 using com.PelraVo;
 using com.PelraVo.Common;
-using ChnCharInfo;
 using System.Windows.Forms;
 
 namespace JXC.Models

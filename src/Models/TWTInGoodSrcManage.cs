@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using com.PelraVo.Common;
 
 using System.Data.SQLite; 
-using ChnCharInfo;
 using System.Data;
 
 namespace JXC.Models

@@ -4,21 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using com.PelraVo;
-using com.PelraVo.DBUtility;
-using com.PelraVo.Model;
 using com.PelraVo.Common;
-using ChnCharInfo;
 using MySql.Data.MySqlClient;
 
 
 namespace JXC.Models
 {
-    public enum TSearchDataType
-    {
-        SearchName,
-        SearchDateInterval,
-        SearchDanhao
-    }
     public class TXiaoshouManage //销售管理
     {
         public string strXSBianMaqian = "SCA";

@@ -7,7 +7,6 @@ using System.Data;
 using JXC.Models;
 using JXC.Forms;
 using System.Collections;
-using JXC.Reports;
 
 namespace com.PelraVo.Common
 {
