@@ -13,16 +13,25 @@ namespace JXC
 {
     public partial class frmMain : Form
     {
+        private TConfigFile sysSetting;                 // 界面配置 (lightinfo.xml)
+        private richTextBoxPrintClass printClass;       // 备忘录打印
+        private string Ym1hx1I8lm;
+        private TUser currentUser;                      // 登录用户
+        private TProject currentProject;                // 当前账套
+        private bool w41hGJsvIE;                        // 菜单收起/展开方向
+        private bool d8shZ0Jsc8;                        // 标题栏拖动中
+        private Point jErhaXSpJF;                       // 拖动起点
+        private string plugin = "";                     // 加密狗端口
 
         public frmMain()
         {
             // Runs before any field of this form is assigned.
             WVVpLLnMM1wX3WM8qx.QLfs046zx7WKa();
-            PPAhvpX1wp = TConfigFile.Instance;
-            FbIh9LgKBl = new richTextBoxPrintClass();
+            sysSetting = TConfigFile.Instance;
+            printClass = new richTextBoxPrintClass();
             Ym1hx1I8lm = "";
-            F6xhYO7I1p = new TUser();
-            Kachb64vNx = new TProject();
+            currentUser = new TUser();
+            currentProject = new TProject();
             // These fields are set before InitializeComponent so they already hold values while
             // the designer code runs.
             w41hGJsvIE = true;
@@ -30,12 +39,12 @@ namespace JXC
             InitializeComponent();
 
             // Renderers are attached only after InitializeComponent, because the strips are
-            // created there; each one is given the same PPAhvpX1wp instance.
-            UbBh4nGKuD.Renderer = new YWMenuRenderer(UbBh4nGKuD, PPAhvpX1wp);
-            AE3e9ADig3.Renderer = new YWContextMenuRenderer(AE3e9ADig3, PPAhvpX1wp);
-            ijFeIk8018.Renderer = new YWContextMenuRenderer(AE3e9ADig3, PPAhvpX1wp);
+            // created there; each one is given the same sysSetting instance.
+            menuStripMain.Renderer = new YWMenuRenderer(menuStripMain, sysSetting);
+            colorContextMenuStrip1.Renderer = new YWContextMenuRenderer(colorContextMenuStrip1, sysSetting);
+            contextMenuUser.Renderer = new YWContextMenuRenderer(colorContextMenuStrip1, sysSetting);
 
-            FBqivsqfG2.Renderer = new ValbeTro(FBqivsqfG2, PPAhvpX1wp);
+            toolStripMain.Renderer = new ValbeTro(toolStripMain, sysSetting);
         }
 
 
@@ -45,7 +54,7 @@ namespace JXC
         /// </summary>
         public void SetUserInfo(TUser user)
         {
-            F6xhYO7I1p = user;
+            currentUser = user;
         }
 
         /// <summary>
@@ -53,7 +62,7 @@ namespace JXC
         /// </summary>
         public void SetProjectInfo(TProject _tp)
         {
-            Kachb64vNx = _tp;
+            currentProject = _tp;
         }
 
         /// <summary>
@@ -66,8 +75,8 @@ namespace JXC
             {
                 
                 // Kept so the selection can move to the tab on the left once this one is gone.
-                int selectedIndex = HQpeaNHJyh.SelectedIndex;
-                Form form = HQpeaNHJyh.TabPages[HQpeaNHJyh.SelectedIndex].Tag as Form;
+                int selectedIndex = tabControlMain.SelectedIndex;
+                Form form = tabControlMain.TabPages[tabControlMain.SelectedIndex].Tag as Form;
 
                 if (form != null)
                 {
@@ -76,13 +85,13 @@ namespace JXC
                     // handler cancels, the tab stays open.
                     if (form.IsDisposed)
                     {
-                        HQpeaNHJyh.TabPages.RemoveAt(HQpeaNHJyh.SelectedIndex);
-                        HQpeaNHJyh.SelectedIndex = selectedIndex - 1;
+                        tabControlMain.TabPages.RemoveAt(tabControlMain.SelectedIndex);
+                        tabControlMain.SelectedIndex = selectedIndex - 1;
                     }
                 }
                 else
                 {
-                    string currentTabText = HQpeaNHJyh.TabPages[HQpeaNHJyh.SelectedIndex].Text;
+                    string currentTabText = tabControlMain.TabPages[tabControlMain.SelectedIndex].Text;
                     // These four texts mark fixed pages; comparing the text is the only thing that
                     // keeps them open.
                     if (currentTabText != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(472)
@@ -90,8 +99,8 @@ namespace JXC
                         && currentTabText != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(490)
                         && currentTabText != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(502))
                     {
-                        HQpeaNHJyh.TabPages.RemoveAt(HQpeaNHJyh.SelectedIndex);
-                        HQpeaNHJyh.SelectedIndex = selectedIndex - 1;
+                        tabControlMain.TabPages.RemoveAt(tabControlMain.SelectedIndex);
+                        tabControlMain.SelectedIndex = selectedIndex - 1;
                     }
                     
                 }
@@ -115,13 +124,13 @@ namespace JXC
                 {
                     // The count is read again on every pass because the previous pass may have
                     // removed a tab.
-                    total = HQpeaNHJyh.TabPages.Count;
+                    total = tabControlMain.TabPages.Count;
                     bool b;
                     bool closeCancelled = false;
                     // Scans from the last tab down to index 1, so the first tab is never touched.
                     for(int i=total-1;i>0;i--)
                     {
-                        string currentTabText = HQpeaNHJyh.TabPages[i].Text;
+                        string currentTabText = tabControlMain.TabPages[i].Text;
                         if (currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(514)
                             || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(528)
                             || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(542)
@@ -152,14 +161,14 @@ namespace JXC
                             || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(944)
                             || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(958))
                         {
-                            Form form = HQpeaNHJyh.TabPages[i].Tag as Form;
+                            Form form = tabControlMain.TabPages[i].Tag as Form;
                             // The tab is selected before Close so that page is the one on screen
                             // while it closes.
-                            HQpeaNHJyh.SelectedIndex = i;
+                            tabControlMain.SelectedIndex = i;
                             form.Close();
                             if (form.IsDisposed)
                             {
-                                HQpeaNHJyh.TabPages.RemoveAt(i);//从集合Tabpages中移除当前标签
+                                tabControlMain.TabPages.RemoveAt(i);//从集合Tabpages中移除当前标签
                             }
                             else
                             {
@@ -173,7 +182,7 @@ namespace JXC
                         }
                         else
                         {
-                            Form form = HQpeaNHJyh.TabPages[i].Tag as Form;
+                            Form form = tabControlMain.TabPages[i].Tag as Form;
                             // A tab with no Form in its Tag ends the pass without closing
                             // anything.
                             if (form == null) break;
@@ -181,7 +190,7 @@ namespace JXC
 
                             if (form.IsDisposed)
                             {
-                                HQpeaNHJyh.TabPages.RemoveAt(i);//从集合Tabpages中移除当前标签
+                                tabControlMain.TabPages.RemoveAt(i);//从集合Tabpages中移除当前标签
                             }
 
                             break;
@@ -191,7 +200,7 @@ namespace JXC
 
                     if (!closeCancelled)
                     {
-                        total = HQpeaNHJyh.TabPages.Count;
+                        total = tabControlMain.TabPages.Count;
                         // While more than two tabs remain, the next pass starts without the check
                         // below.
                         if (total > 2)
@@ -199,11 +208,11 @@ namespace JXC
                     }
 
                     b = true;
-                    total = HQpeaNHJyh.TabPages.Count;
+                    total = tabControlMain.TabPages.Count;
                     // Any remaining tab with a listed text keeps the outer loop going.
                     for(int i=0;i<total;i++)
                     {
-                        string currentTabText = HQpeaNHJyh.TabPages[i].Text;
+                        string currentTabText = tabControlMain.TabPages[i].Text;
                         if (currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(514)
                             || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(528)
                             || currentTabText == lbWB73ECfnQFvURdQd.pvlE7kMsLZB(542)
@@ -244,7 +253,7 @@ namespace JXC
                 } while (true);
                 // Leaves the second tab selected; the first tab is never closed above, and the
                 // second is the next one the scan reaches last.
-                HQpeaNHJyh.SelectedIndex = 1;
+                tabControlMain.SelectedIndex = 1;
             }
             catch (Exception ex)
             {
@@ -263,9 +272,9 @@ namespace JXC
         /// </summary>
         private void NavItem_MouseEnter(object sender, EventArgs e)
         {
-            (sender as ImgWordDispV).DispBgColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavSelectedBackColor));
-            (sender as ImgWordDispV).BorderColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavSelectedBackColor));
-            (sender as ImgWordDispV).DispForeColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavSelectedForeColor));
+            (sender as ImgWordDispV).DispBgColor = Color.FromArgb(Int32.Parse(sysSetting.NavSelectedBackColor));
+            (sender as ImgWordDispV).BorderColor = Color.FromArgb(Int32.Parse(sysSetting.NavSelectedBackColor));
+            (sender as ImgWordDispV).DispForeColor = Color.FromArgb(Int32.Parse(sysSetting.NavSelectedForeColor));
         }
 
         /// <summary>
@@ -273,9 +282,9 @@ namespace JXC
         /// </summary>
         private void NavItem_MouseLeave(object sender, EventArgs e)
         {
-            (sender as ImgWordDispV).DispBgColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavBackColor));
-            (sender as ImgWordDispV).BorderColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavBackColor));
-            (sender as ImgWordDispV).DispForeColor = Color.FromArgb(Int32.Parse(PPAhvpX1wp.NavForeColor));
+            (sender as ImgWordDispV).DispBgColor = Color.FromArgb(Int32.Parse(sysSetting.NavBackColor));
+            (sender as ImgWordDispV).BorderColor = Color.FromArgb(Int32.Parse(sysSetting.NavBackColor));
+            (sender as ImgWordDispV).DispForeColor = Color.FromArgb(Int32.Parse(sysSetting.NavForeColor));
         }
     }
 }

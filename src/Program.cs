@@ -72,7 +72,8 @@ namespace JXC {
 
         private static void RunLogin(string loginStyle) {
             if (loginStyle == Protection.StringTable.Get(45752)) {
-                frmUserLoginOld login = new frmUserLoginOld();
+                // The older login style is the picture form frmUserLoginImg.
+                frmUserLoginImg login = new frmUserLoginImg();
                 // Any result other than OK falls through to Exit without opening the main window.
                 if (login.ShowDialog() == DialogResult.OK) {
                     frmMain main = new frmMain();

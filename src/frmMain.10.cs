@@ -30,58 +30,58 @@ namespace JXC
                 // out to be malformed.
                 开机初始化();
                 var l = TString.Split(a, TConst.splitMark);
-                F6xhYO7I1p.username = l[0].ToString();
-                F6xhYO7I1p.usertype = l[1].ToString();
-                Kachb64vNx.ProjectCode = l[2].ToString();
-                Kachb64vNx.ProjectName = l[3].ToString();
-                F6xhYO7I1p.userRealName = l[4].ToString();
-                F6xhYO7I1p.userRealNameID = l[5].ToString();
-                Kachb64vNx.ProjectStartDate = l[6].ToString();
-                Kachb64vNx.isNeedJieCun = l[7].ToString();
-                F6xhYO7I1p.usercode = l[8].ToString();
+                currentUser.username = l[0].ToString();
+                currentUser.usertype = l[1].ToString();
+                currentProject.ProjectCode = l[2].ToString();
+                currentProject.ProjectName = l[3].ToString();
+                currentUser.userRealName = l[4].ToString();
+                currentUser.userRealNameID = l[5].ToString();
+                currentProject.ProjectStartDate = l[6].ToString();
+                currentProject.isNeedJieCun = l[7].ToString();
+                currentUser.usercode = l[8].ToString();
                 // TConst.splitEmptyString marks an empty field. When field 4 holds it, both name
                 // and ID are cleared, whatever field 5 held.
                 if (l[4].ToString() == TConst.splitEmptyString)
                 {
-                    F6xhYO7I1p.userRealName = "";
-                    F6xhYO7I1p.userRealNameID = "";
+                    currentUser.userRealName = "";
+                    currentUser.userRealNameID = "";
                 }
                 // Field 9 is never stored. When it equals the placeholder, isStartLog is cleared;
                 // otherwise isStartLog keeps the value it had before this login.
                 if (l[9].ToString() == TConst.splitEmptyString)
                 {
-                    Kachb64vNx.isStartLog = "";
+                    currentProject.isStartLog = "";
                 }
 
                 // In the demo build the rights menu depends only on the user being an
                 // administrator. In other builds HasRightDog must also succeed.
                 if (TConst.isDemoVersion)
                 {
-                    if (F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
-                        aAOipgyQ4L.Visible = false;
+                        scWebAdmin.Visible = false;
                     }
                     else
                     {
-                        aAOipgyQ4L.Visible = true;
+                        scWebAdmin.Visible = true;
                     }
                 }
                 else
                 {
                     // & does not short-circuit, so HasRightDog is called on every login,
                     // administrator or not.
-                    if (TUserRightsManage.HasRightDog() & F6xhYO7I1p.usertype == TConst.AdminCode)
+                    if (TUserRightsManage.HasRightDog() & currentUser.usertype == TConst.AdminCode)
                     {
-                        aAOipgyQ4L.Visible = true;
+                        scWebAdmin.Visible = true;
                     }
                     else
                     {
-                        aAOipgyQ4L.Visible = false;
+                        scWebAdmin.Visible = false;
                     }
                 }
-                string s = "【" + Kachb64vNx.ProjectName + "】";
+                string s = "【" + currentProject.ProjectName + "】";
                 Text =TConst.ProgramName;
-                LQknlUKrVq.Text = "状态："+s+"\t\t用户名："+F6xhYO7I1p.username+"\t\t姓名："+F6xhYO7I1p.userRealName;
+                lblUsers.Text = "状态："+s+"\t\t用户名："+currentUser.username+"\t\t姓名："+currentUser.userRealName;
                  // Runs only after user and project fields and the status bar are set, and only if
                  // nothing above threw.
                  开机参数初始化();
@@ -132,9 +132,9 @@ namespace JXC
             try
             {
                 var pswChange = new frmUserPswChange();
-                pswChange.SetInfo(F6xhYO7I1p);
-                pswChange.SetUserInfo(F6xhYO7I1p);
-                pswChange.SetProjectInfo(Kachb64vNx);
+                pswChange.SetInfo(currentUser);
+                pswChange.SetUserInfo(currentUser);
+                pswChange.SetProjectInfo(currentProject);
                 pswChange.ShowInTaskbar = false;
                 pswChange.ShowDialog();
             }
@@ -161,37 +161,37 @@ namespace JXC
                 string name = TUserPagesManage.getPageName(pageName);
                 // The right is checked before the form is constructed, so a denied user causes no
                 // form construction at all.
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmUserManage = new frmFP();
-                frmUserManage.SetUserInfo(F6xhYO7I1p);
-                frmUserManage.SetProjectInfo(Kachb64vNx);
+                frmUserManage.SetUserInfo(currentUser);
+                frmUserManage.SetProjectInfo(currentProject);
                 
                 var tabName = TConst.frmFPWindowsText;
                 // Tabs are identified by title text, so at most one tab per title exists. If it is
                 // already open, the form just built is discarded without being shown and the
                 // existing tab is not selected.
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmUserManage;
                     // Index into the tab control's image list. Each page uses its own fixed index.
                     t.ImageIndex = 10;
-                    HQpeaNHJyh.TabPages.Add(t);
+                    tabControlMain.TabPages.Add(t);
                     // Selecting the last index makes SelectedTab the page just added. Setting
                     // Parent below relies on this order.
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmUserManage.FormBorderStyle = FormBorderStyle.None;
                     // A Form must stop being top-level before it can be placed inside another
                     // control. WinForms rejects a top-level form as a child control.
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -211,28 +211,28 @@ namespace JXC
             {
                 var pageName = TConst.frmFPCaiGouSum;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmUserManage = new frmFPCaiGouSum();
-                frmUserManage.SetProjectInfo(Kachb64vNx);
-                frmUserManage.SetUserInfo(F6xhYO7I1p);
+                frmUserManage.SetProjectInfo(currentProject);
+                frmUserManage.SetUserInfo(currentUser);
                 var tabName = TConst.frmFPCaiGouSumWindowsText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmUserManage;
                     t.ImageIndex = 55;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmUserManage.FormBorderStyle = FormBorderStyle.None;
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -252,28 +252,28 @@ namespace JXC
             {
                 var pageName = TConst.frmFPXiaoGouSum;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmUserManage = new frmFPXiaoGouSum();
-                frmUserManage.SetProjectInfo(Kachb64vNx);
-                frmUserManage.SetUserInfo(F6xhYO7I1p);
+                frmUserManage.SetProjectInfo(currentProject);
+                frmUserManage.SetUserInfo(currentUser);
                 var tabName = TConst.frmFPXiaoGouSumWindowsText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmUserManage;
                     t.ImageIndex = 54;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmUserManage.FormBorderStyle = FormBorderStyle.None;
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -311,28 +311,28 @@ namespace JXC
             {
                 var pageName = TConst.frmMaintainSum;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmUserManage = new frmMaintain();
-                frmUserManage.SetUserInfo(F6xhYO7I1p);
-                frmUserManage.SetProjectInfo(Kachb64vNx);
+                frmUserManage.SetUserInfo(currentUser);
+                frmUserManage.SetProjectInfo(currentProject);
                 var tabName = TConst.frmMaintainWindowsText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmUserManage;
                     t.ImageIndex = 86 ;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmUserManage.FormBorderStyle = FormBorderStyle.None;
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -356,14 +356,14 @@ namespace JXC
             {
                 var pageName = TConst.frmMaintainAdd;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmMaintain = new frmMaintainAdd();
-                frmMaintain.SetUserInfo(F6xhYO7I1p);
-                frmMaintain.SetProjectInfo(Kachb64vNx);
+                frmMaintain.SetUserInfo(currentUser);
+                frmMaintain.SetProjectInfo(currentProject);
                 frmMaintain.SetInfo(null);
                 frmMaintain.ShowDialog();
             }
@@ -384,28 +384,28 @@ namespace JXC
             {
                 var pageName = TConst.frmMaintainOver;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmUserManage = new frmMaintainOver();
-                frmUserManage.SetUserInfo(F6xhYO7I1p);
-                frmUserManage.SetProjectInfo(Kachb64vNx);
+                frmUserManage.SetUserInfo(currentUser);
+                frmUserManage.SetProjectInfo(currentProject);
                 var tabName = TConst.frmMaintainOverWindowsText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmUserManage;
                     t.ImageIndex = 121;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmUserManage.FormBorderStyle = FormBorderStyle.None;
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -428,30 +428,30 @@ namespace JXC
             {
                 var pageName = TConst.frmPreRuku;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmPreRuku = new frmPreRuku();
                 var preRuku = new TPreRuku();
-                frmPreRuku.SetUserInfo(F6xhYO7I1p);
-                frmPreRuku.SetProjectInfo(Kachb64vNx);
+                frmPreRuku.SetUserInfo(currentUser);
+                frmPreRuku.SetProjectInfo(currentProject);
                 frmPreRuku.SetInfo(preRuku,true);
                 var tabName = TConst.frmPreRukuText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmPreRuku;
                     t.ImageIndex = 37;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmPreRuku.FormBorderStyle = FormBorderStyle.None;
                     frmPreRuku.TopLevel = false;
                     frmPreRuku.Show();
                     frmPreRuku.Dock = DockStyle.Fill;
-                    frmPreRuku.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmPreRuku.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -471,34 +471,34 @@ namespace JXC
             {
                 var pageName = TConst.frmPreRukuSum;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmUserManage = new frmPreRukuManage();
-                frmUserManage.SetProjectInfo(Kachb64vNx);
-                frmUserManage.SetUserInfo(F6xhYO7I1p);
+                frmUserManage.SetProjectInfo(currentProject);
+                frmUserManage.SetUserInfo(currentUser);
                 // The form's Tag carries the main tab control, as a reference to this window's
                 // tabs.
-                frmUserManage.Tag = HQpeaNHJyh;
+                frmUserManage.Tag = tabControlMain;
                 var tabName = TConst.frmPreRukuManageWindowsText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmUserManage;
                     t.ImageIndex =77;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmUserManage.FormBorderStyle = FormBorderStyle.None;
                     // SetUserInfo is called a second time with the same object, after the tab is
                     // added.
-                    frmUserManage.SetUserInfo(F6xhYO7I1p);
+                    frmUserManage.SetUserInfo(currentUser);
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -520,40 +520,40 @@ namespace JXC
             {
                 var pageName = TConst.frmOrder;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmOrder = new frmOrder();
                 var t_order = new TOrder();
-                frmOrder.SetUserInfo(F6xhYO7I1p);
-                frmOrder.SetProjectInfo(Kachb64vNx);
+                frmOrder.SetUserInfo(currentUser);
+                frmOrder.SetProjectInfo(currentProject);
 
                 bool isZzl = false;
                 // The project settings are fetched by project code on every click, so a changed
                 // Order1 setting takes effect the next time the page is opened. The flag is true
                 // only when it equals TConst.Yes.
-                if (TSysInfo.GetSysInfo(Kachb64vNx.ProjectCode).Order1 == TConst.Yes)
+                if (TSysInfo.GetSysInfo(currentProject.ProjectCode).Order1 == TConst.Yes)
                 {
                     isZzl = true;
                 }
 
                 frmOrder.SetInfo(t_order, true,isZzl);
                 var tabName = TConst.frmOrderText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmOrder;
                     t.ImageIndex =63;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmOrder.FormBorderStyle = FormBorderStyle.None;
                     frmOrder.TopLevel = false;
                     frmOrder.Show();
                     frmOrder.Dock = DockStyle.Fill;
-                    frmOrder.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmOrder.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -583,18 +583,18 @@ namespace JXC
             {
                 var pageName = TConst.frmPlanRuku;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmPreRuku = new frmPlanRuku();
-                frmPreRuku.SetProjectInfo(Kachb64vNx);
-                frmPreRuku.SetUserInfo(F6xhYO7I1p);
+                frmPreRuku.SetProjectInfo(currentProject);
+                frmPreRuku.SetUserInfo(currentUser);
 
                 bool isZzl = false;
                 // Same per-click lookup, using the project's Plan setting instead of Order1.
-                if (TSysInfo.GetSysInfo(Kachb64vNx.ProjectCode).Plan == TConst.Yes)
+                if (TSysInfo.GetSysInfo(currentProject.ProjectCode).Plan == TConst.Yes)
                 {
                     isZzl = true;
                 }
@@ -602,22 +602,22 @@ namespace JXC
                 // No existing record is passed. The page opens with null plus the flag read above.
                 frmPreRuku.SetInfo(null,true, isZzl);
                 var tabName = TConst.frmPlanRukuText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmPreRuku; 
                     t.ImageIndex =64;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmPreRuku.FormBorderStyle = FormBorderStyle.None;
                     // Second SetUserInfo call with the same object, as in the pre-receipt summary
                     // page.
-                    frmPreRuku.SetUserInfo(F6xhYO7I1p);
+                    frmPreRuku.SetUserInfo(currentUser);
                     frmPreRuku.TopLevel = false;
                     frmPreRuku.Show();
                     frmPreRuku.Dock = DockStyle.Fill;
-                    frmPreRuku.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmPreRuku.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -637,32 +637,32 @@ namespace JXC
             {
                 var pageName = TConst.frmPlanSRuku;
                 string name = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("用户没有" + name + "的权限！请联系管理员赋权限。");
                     return;
                 }
                 var frmOrder = new frmPlanSRuku();
-                frmOrder.SetProjectInfo(Kachb64vNx);
-                frmOrder.SetUserInfo(F6xhYO7I1p);
+                frmOrder.SetProjectInfo(currentProject);
+                frmOrder.SetUserInfo(currentUser);
                 // Opens with no record and true. Unlike the planned-receipt page, no project
                 // setting flag is passed.
                 frmOrder.SetInfo(null, true);
                 var tabName = TConst.frmPlanSRukuText;
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     var t = new TabPage(tabName);
                     t.ToolTipText = TConst.programTips;
                     t.Tag = frmOrder;
                     t.ImageIndex =65;
-                    HQpeaNHJyh.TabPages.Add(t);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(t);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frmOrder.FormBorderStyle = FormBorderStyle.None;
-                    frmOrder.SetUserInfo(F6xhYO7I1p);
+                    frmOrder.SetUserInfo(currentUser);
                     frmOrder.TopLevel = false;
                     frmOrder.Show();
                     frmOrder.Dock = DockStyle.Fill;
-                    frmOrder.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    frmOrder.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)

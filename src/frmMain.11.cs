@@ -23,7 +23,7 @@ namespace JXC
                 string PageId = SwitchPages.预入库ToolStripMenuItem;
                 String pageName = TUserPagesManage.getPageName(PageId);
                 // A user without the right only gets the message and nothing is built.
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
@@ -33,8 +33,8 @@ namespace JXC
                 frmPreSRuku frm = new frmPreSRuku();
                 TPreRuku obj = new TPreRuku();
 
-                frm.SetUserInfo(this.User);
-                frm.SetProjectInfo(this.Project);
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(this.currentProject);
                 // A fresh TPreRuku is passed in, so the page always starts from a new object
                 // rather than an existing record.
                 frm.SetInfo(obj, true);
@@ -42,7 +42,7 @@ namespace JXC
 
                 // Tabs are matched by caption text, so the caption must stay unique per page for
                 // this guard to stop duplicates.
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
@@ -50,10 +50,10 @@ namespace JXC
                     tp.Tag = frm;
                     // Index into the tab control's image list; each page uses its own icon.
                     tp.ImageIndex = 60;
-                    tabControlPrint.TabPages.Add(tp);
+                    tabControlMain.TabPages.Add(tp);
                     // The new page must be selected before the form is parented, because the
                     // parent is taken from SelectedTab.
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     // Without a border the form fills the tab without its own caption bar.
                     frm.FormBorderStyle = FormBorderStyle.None;
@@ -63,7 +63,7 @@ namespace JXC
                     frm.Show();
                     // Docking fills the tab page the form is placed on next.
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -138,18 +138,18 @@ namespace JXC
         {
             string PageId = SwitchPages.ToolStripMenuItem_入库管理;
             String pageName = TUserPagesManage.getPageName(PageId);
-            if (!TUserRightsManage.HasRight(User.usertype, PageId))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
             {
                 TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                 return;
             }
             frmKuanFuAdd frm = new frmKuanFuAdd();
-            frm.SetProjectInfo(this.Project);
+            frm.SetProjectInfo(this.currentProject);
             // Called with null instead of an existing record.
             frm.SetInfo(null);
             // A modal child is kept off the taskbar so only the main window shows there.
             frm.ShowInTaskbar = false;
-            frm.SetUserInfo(this.User);
+            frm.SetUserInfo(this.currentUser);
             frm.ShowDialog();
         }
 
@@ -160,16 +160,16 @@ namespace JXC
         {
             string PageId = SwitchPages.ToolStripMenuItem_出库管理;
             String pageName = TUserPagesManage.getPageName(PageId);
-            if (!TUserRightsManage.HasRight(User.usertype, PageId))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
             {
                 TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                 return;
             }
             frmKuanShouAdd frm = new frmKuanShouAdd();
             frm.ShowInTaskbar = false;
-            frm.SetProjectInfo(this.Project);
+            frm.SetProjectInfo(this.currentProject);
             frm.SetInfo(null);
-            frm.SetUserInfo(this.User);
+            frm.SetUserInfo(this.currentUser);
             frm.ShowDialog();
         }
 
@@ -194,34 +194,34 @@ namespace JXC
 
                 string PageId = SwitchPages.ToolStripMenuItem_账户管理;
                 String pageName = TUserPagesManage.getPageName(PageId);
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 frmAccount frm = new frmAccount();
-                frm.SetUserInfo(User);
-                frm.SetProjectInfo(Project);
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
                 frm.ShowInTaskbar = false;
                 string tabText = PageId;
 
                 // The user info is set a second time inside this block. Keep both calls if the
                 // order matters to frmAccount.
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
                     tp.Tag = frm;
                     tp.ImageIndex = 39;
-                    tabControlPrint.TabPages.Add(tp);
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
-                    frm.SetUserInfo(User);
+                    frm.SetUserInfo(currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -240,30 +240,30 @@ namespace JXC
             {
                 string PageId = SwitchPages.ToolStripMenuItem_日报表;
                 String pageName = TUserPagesManage.getPageName(PageId);
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 frmDaily frm = new frmDaily();
-                frm.SetUserInfo(this.User);
-                frm.SetProjectInfo(this.Project);
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(this.currentProject);
 
                 string tabText = PageId;
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
                     tp.Tag = frm;
                     tp.ImageIndex = 91;
-                    tabControlPrint.TabPages.Add(tp);
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -283,16 +283,16 @@ namespace JXC
             {
                 string PageId = SwitchPages.ToolStripMenuItem_收入支出;
                 String pageName = TUserPagesManage.getPageName(PageId);
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 frmDailyAdd frm = new frmDailyAdd();
                 frm.ShowInTaskbar = false;
-                frm.SetProjectInfo(this.Project);
+                frm.SetProjectInfo(this.currentProject);
                 frm.SetInfo(null);
-                frm.SetUserInfo(this.User);
+                frm.SetUserInfo(this.currentUser);
                 frm.ShowDialog();
             }
             catch (Exception ex)
@@ -332,7 +332,7 @@ namespace JXC
             {
                 string PageId = SwitchPages.ToolStripMenu_入库明细表;
                 String pageName = TUserPagesManage.getPageName(PageId);
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
@@ -340,26 +340,26 @@ namespace JXC
                 frmRukuManageNoPrice frm = new frmRukuManageNoPrice();
                 // true selects the receiving variant. The goods-out handler passes false.
                 frm.setInfo(true);
-                frm.SetUserInfo(this.User);
-                frm.SetProjectInfo(this.Project);
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(this.currentProject);
                 // The report form gets a reference to the tab control through its Tag.
-                frm.Tag = tabControlPrint;
+                frm.Tag = tabControlMain;
                 string tabText = PageId;
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
                     tp.Tag = frm;
                     tp.ImageIndex = 70;
-                    tabControlPrint.TabPages.Add(tp);
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
-                    frm.SetUserInfo(this.User);
+                    frm.SetUserInfo(this.currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -378,32 +378,32 @@ namespace JXC
             {
                 string PageId = SwitchPages.ToolStripMenu_出库明细表;
                 String pageName = TUserPagesManage.getPageName(PageId);
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 frmRukuManageNoPrice frm = new frmRukuManageNoPrice();
                 frm.setInfo(false);
-                frm.SetUserInfo(this.User);
-                frm.SetProjectInfo(this.Project);
-                frm.Tag = tabControlPrint;
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(this.currentProject);
+                frm.Tag = tabControlMain;
                 string tabText = PageId;
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
                     tp.Tag = frm;
                     tp.ImageIndex = 71;
-                    tabControlPrint.TabPages.Add(tp);
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
-                    frm.SetUserInfo(this.User);
+                    frm.SetUserInfo(this.currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -423,32 +423,32 @@ namespace JXC
             {
                 string PageId = SwitchPages.ToolStripMenu_销售报表;
                 String pageName = TUserPagesManage.getPageName(PageId);
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 frmXiaoshouManageNoPrice frm = new frmXiaoshouManageNoPrice();
                 frm.SetInfo(true);
-                frm.SetUserInfo(this.User);
-                frm.SetProjectInfo(this.Project);
-                frm.Tag = tabControlPrint;
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(this.currentProject);
+                frm.Tag = tabControlMain;
                 string tabText = PageId;
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
                     tp.Tag = frm;
                     tp.ImageIndex = 72;
-                    tabControlPrint.TabPages.Add(tp);
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
-                    frm.SetUserInfo(this.User);
+                    frm.SetUserInfo(this.currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -467,32 +467,32 @@ namespace JXC
             {
                 string PageId = SwitchPages.ToolStripMenu_退货报表;
                 String pageName = TUserPagesManage.getPageName(PageId);
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 frmXiaoshouManageNoPrice frm = new frmXiaoshouManageNoPrice();
                 frm.SetInfo(false);
-                frm.SetUserInfo(this.User);
-                frm.SetProjectInfo(this.Project);
-                frm.Tag = tabControlPrint;
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(this.currentProject);
+                frm.Tag = tabControlMain;
                 string tabText = PageId;
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
                     tp.Tag = frm;
                     tp.ImageIndex = 74;
-                    tabControlPrint.TabPages.Add(tp);
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
-                    frm.SetUserInfo(this.User);
+                    frm.SetUserInfo(this.currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -549,39 +549,39 @@ namespace JXC
                 // consulted.
                 if (TConst.isDemoVersion)
                 {
-                    if (User.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(TConst.MsgNotHaveMenuUserDataExport);
                         return;
                     }
                 }
-                else if(!TUserRightsManage.HasRightDog() || User.usertype != TConst.AdminCode)
+                else if(!TUserRightsManage.HasRightDog() || currentUser.usertype != TConst.AdminCode)
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuUserDataExport);
                     return;
                 }
 
                 frmOrderGoodTmpData frm = new frmOrderGoodTmpData();
-                frm.SetUserInfo(this.User);
-                frm.SetProjectInfo(Project);
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(currentProject);
 
                 // The caption is a fixed literal rather than a SwitchPages id, so the duplicate
                 // check compares against this text.
                 string tabText = "销售报表";
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
                     tp.Tag = frm;
                     tp.ImageIndex = 76;
-                    tabControlPrint.TabPages.Add(tp);
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -606,32 +606,32 @@ namespace JXC
             {
                 string PageId = SwitchPages.ToolStripMenuItem_项目明细报表;
                 String pageName = TUserPagesManage.getPageName(PageId);
-                if (!TUserRightsManage.HasRight(User.usertype, PageId))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, PageId))
                 {
                     TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + pageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 frmGoodsDisp frm = new frmGoodsDisp();
-                frm.SetUserInfo(this.User);
-                frm.SetProjectInfo(this.Project);
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(this.currentProject);
                 // false is passed to frmGoodsDisp for this page.
                 frm.SetInfo(false);
 
                 string tabText = ("项目明细表");
-                if (!TFormUtil.tabControlCheckHave(tabControlPrint, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tp = new TabPage(tabText);
                     tp.ToolTipText = tabText;
                     tp.Tag = frm;
                     tp.ImageIndex = 19;
-                    tabControlPrint.TabPages.Add(tp);
-                    tabControlPrint.SelectTab(tabControlPrint.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tabControlPrint.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

@@ -20,7 +20,7 @@ namespace JXC
                 // return before any form is created.
                 if (TConst.isDemoVersion)
                 {
-                    if (F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3874));
                         return;
@@ -28,7 +28,7 @@ namespace JXC
                 }
                 else
                 {
-                    if (!TUserRightsManage.HasRightDog() || F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (!TUserRightsManage.HasRightDog() || currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3874));
                         return;
@@ -38,8 +38,8 @@ namespace JXC
                 // Project and user info are passed in before ShowDialog, because ShowDialog blocks
                 // here until the dialog closes.
                 frmSysSetAll frmInfo = new frmSysSetAll();
-                frmInfo.SetProjectInfo(Kachb64vNx);
-                frmInfo.SetUserInfo(F6xhYO7I1p);
+                frmInfo.SetProjectInfo(currentProject);
+                frmInfo.SetUserInfo(currentUser);
                 frmInfo.ShowInTaskbar = false;
                 frmInfo.ShowDialog();
             }
@@ -67,7 +67,7 @@ namespace JXC
             {
                 if (TConst.isDemoVersion)
                 {
-                    if (F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3916));
                         return;
@@ -75,7 +75,7 @@ namespace JXC
                 }
                 else
                 {
-                    if (!TUserRightsManage.HasRightDog() || F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (!TUserRightsManage.HasRightDog() || currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3916));
                         return;
@@ -83,12 +83,12 @@ namespace JXC
                 }
 
                 frmProject frmInfo = new frmProject();
-                frmInfo.SetUserInfo(F6xhYO7I1p);
-                frmInfo.SetProjectInfo(Kachb64vNx);
+                frmInfo.SetUserInfo(currentUser);
+                frmInfo.SetProjectInfo(currentProject);
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3952);
                 // A page is added only when tabControlCheckHave returns false. Otherwise the
                 // handler ends here and the frmInfo built above is never shown.
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
@@ -97,10 +97,10 @@ namespace JXC
                     // This is an index into the tab control's ImageList, and each command uses its
                     // own icon index.
                     tabP.ImageIndex = 62;
-                    HQpeaNHJyh.TabPages.Add(tabP);
+                    tabControlMain.TabPages.Add(tabP);
                     // Count - 1 is the page just added. For example, with three tabs already open
                     // the new page sits at index 3.
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     // Without a border, the embedded form fills the page with no title bar of its
                     // own.
@@ -112,7 +112,7 @@ namespace JXC
                     frmInfo.Dock = DockStyle.Fill;
                     // The parent must be the page selected just above. Selecting first is what
                     // makes SelectedTab the new page rather than whichever tab was open before.
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -132,7 +132,7 @@ namespace JXC
             {
                 if (TConst.isDemoVersion)
                 {
-                    if (F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3968));
                         return;
@@ -140,7 +140,7 @@ namespace JXC
                 }
                 else
                 {
-                    if (!TUserRightsManage.HasRightDog() || F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (!TUserRightsManage.HasRightDog() || currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3968));
                         return;
@@ -148,24 +148,24 @@ namespace JXC
                 }
 
                 frmUser frmInfo = new frmUser();
-                frmInfo.SetUserInfo(F6xhYO7I1p);
-                frmInfo.SetProjectInfo(Kachb64vNx);
+                frmInfo.SetUserInfo(currentUser);
+                frmInfo.SetProjectInfo(currentProject);
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4008);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 8;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -185,7 +185,7 @@ namespace JXC
             {
                 if (TConst.isDemoVersion)
                 {
-                    if (F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4024));
                         return;
@@ -193,7 +193,7 @@ namespace JXC
                 }
                 else
                 {
-                    if (!TUserRightsManage.HasRightDog() || F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (!TUserRightsManage.HasRightDog() || currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4024));
                         return;
@@ -201,8 +201,8 @@ namespace JXC
                 }
 
                 frmUserGroup frmInfo = new frmUserGroup();
-                frmInfo.SetProjectInfo(Kachb64vNx);
-                frmInfo.SetUserInfo(F6xhYO7I1p);
+                frmInfo.SetProjectInfo(currentProject);
+                frmInfo.SetUserInfo(currentUser);
                 // Keeps the modal dialog out of the taskbar so only the main window appears there.
                 frmInfo.ShowInTaskbar = false;
                 frmInfo.ShowDialog();
@@ -226,33 +226,33 @@ namespace JXC
                 // The page name is looked up before the check only to build the refusal message.
                 string pName = TUserPagesManage.getPageName(pCode);
                 // Rights are checked by user type and page code, not by the individual user.
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pCode))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
 
                 frmRukuManage frmInfo = new frmRukuManage();
-                frmInfo.SetProjectInfo(Kachb64vNx);
-                frmInfo.SetUserInfo(F6xhYO7I1p);
+                frmInfo.SetProjectInfo(currentProject);
+                frmInfo.SetUserInfo(currentUser);
 
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4078);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 58;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
-                    frmInfo.SetUserInfo(F6xhYO7I1p);
+                    frmInfo.SetUserInfo(currentUser);
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -272,32 +272,32 @@ namespace JXC
             {
                 string pCode = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4108);
                 string pName = TUserPagesManage.getPageName(pCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pCode))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
 
                 frmXiaoshouManage frmInfo = new frmXiaoshouManage();
-                frmInfo.SetUserInfo(F6xhYO7I1p);
-                frmInfo.SetProjectInfo(Kachb64vNx);
+                frmInfo.SetUserInfo(currentUser);
+                frmInfo.SetProjectInfo(currentProject);
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4122);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 59;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
-                    frmInfo.SetUserInfo(F6xhYO7I1p);
+                    frmInfo.SetUserInfo(currentUser);
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
 
             }
@@ -318,31 +318,31 @@ namespace JXC
             {
                 string pCode = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4152);
                 string pName = TUserPagesManage.getPageName(pCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pCode))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
 
                 frmGoodsDiaoBoManage frmInfo = new frmGoodsDiaoBoManage();
-                frmInfo.SetProjectInfo(Kachb64vNx);
-                frmInfo.SetUserInfo(F6xhYO7I1p);
+                frmInfo.SetProjectInfo(currentProject);
+                frmInfo.SetUserInfo(currentUser);
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4166);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 75;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -362,36 +362,36 @@ namespace JXC
             {
                 string pCode = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4194);
                 string pName = TUserPagesManage.getPageName(pCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pCode))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
 
                 frmPlanManage frmInfo = new frmPlanManage();
-                frmInfo.SetProjectInfo(Kachb64vNx);
-                frmInfo.SetUserInfo(F6xhYO7I1p);
+                frmInfo.SetProjectInfo(currentProject);
+                frmInfo.SetUserInfo(currentUser);
                 frmInfo.SetPriceDisplay(true);
                 // The planning form receives the main tab control through its own Tag. This is
                 // separate from the tab page's Tag, which points back to the form.
-                frmInfo.Tag = HQpeaNHJyh;
+                frmInfo.Tag = tabControlMain;
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4208);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 73;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
-                    frmInfo.SetUserInfo(F6xhYO7I1p);
+                    frmInfo.SetUserInfo(currentUser);
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -411,31 +411,31 @@ namespace JXC
             {
                 string pCode = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4244);
                 string pName = TUserPagesManage.getPageName(pCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pCode))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
 
                 frmGoodsDisp frmInfo = new frmGoodsDisp();
-                frmInfo.SetUserInfo(F6xhYO7I1p);
-                frmInfo.SetProjectInfo(Kachb64vNx);
+                frmInfo.SetUserInfo(currentUser);
+                frmInfo.SetProjectInfo(currentProject);
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4258);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 19;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
 
             }
@@ -458,7 +458,7 @@ namespace JXC
             {
                 if (TConst.isDemoVersion)
                 {
-                    if (F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4284));
                         return;
@@ -466,7 +466,7 @@ namespace JXC
                 }
                 else
                 {
-                    if (!TUserRightsManage.HasRightDog() || F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (!TUserRightsManage.HasRightDog() || currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4284));
                         return;
@@ -480,14 +480,14 @@ namespace JXC
                 if (TMsgBox.showAskTip(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4326)) == DialogResult.Yes)
                 {
                     TOrderGoodDetail good = new TOrderGoodDetail();
-                    good.ProjectCode = Kachb64vNx.ProjectCode;
+                    good.ProjectCode = currentProject.ProjectCode;
                     // Detail rows are deleted before BOM rows. If this DeleteAll throws, the BOM
                     // delete below never runs and the catch reports the error, so the BOM rows
                     // stay as they were.
                     good.DeleteAll();
 
                     TOrderGoodDetailBom detailbom = new TOrderGoodDetailBom();
-                    detailbom.ProjectCode = Kachb64vNx.ProjectCode;
+                    detailbom.ProjectCode = currentProject.ProjectCode;
                     detailbom.DeleteAll();
 
                     // The confirmation is reached only when both DeleteAll calls return without
@@ -516,7 +516,7 @@ namespace JXC
                 {
                     if (TConst.isDemoVersion)
                     {
-                        if (F6xhYO7I1p.usertype != TConst.AdminCode)
+                        if (currentUser.usertype != TConst.AdminCode)
                         {
                             TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4386));
                             return;
@@ -525,7 +525,7 @@ namespace JXC
                     }
                     else
                     {
-                        if (!TUserRightsManage.HasRightDog() || F6xhYO7I1p.usertype != TConst.AdminCode)
+                        if (!TUserRightsManage.HasRightDog() || currentUser.usertype != TConst.AdminCode)
                         {
                             TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4386));
                             return;
@@ -563,34 +563,34 @@ namespace JXC
             {
                 string pCode = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4478);
                 string pName = TUserPagesManage.getPageName(pCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pCode))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
 
                 frmOrderManage frmInfo = new frmOrderManage();
-                frmInfo.SetProjectInfo(Kachb64vNx);
-                frmInfo.SetUserInfo(F6xhYO7I1p);
+                frmInfo.SetProjectInfo(currentProject);
+                frmInfo.SetUserInfo(currentUser);
                 frmInfo.SetInfo(false, true, false);
                 frmInfo.setOnlyModel(true, true);
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4492);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 63;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
-                    frmInfo.SetUserInfo(F6xhYO7I1p);
+                    frmInfo.SetUserInfo(currentUser);
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -620,33 +620,33 @@ namespace JXC
             {
                 string pCode = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4518);
                 string pName = TUserPagesManage.getPageName(pCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pCode))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
 
                 frmPreRukuManage frmInfo = new frmPreRukuManage();
-                frmInfo.SetProjectInfo(Kachb64vNx);
-                frmInfo.SetUserInfo(F6xhYO7I1p);
+                frmInfo.SetProjectInfo(currentProject);
+                frmInfo.SetUserInfo(currentUser);
                 frmInfo.SetInfo(true);
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4532);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 77;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
-                    frmInfo.SetUserInfo(F6xhYO7I1p);
+                    frmInfo.SetUserInfo(currentUser);
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
 
             }
@@ -673,7 +673,7 @@ namespace JXC
             {
                 string pCode = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4560);
                 string pName = TUserPagesManage.getPageName(pCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pCode))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -681,25 +681,25 @@ namespace JXC
 
                 frmGoodFenLeiTree frmInfo = new frmGoodFenLeiTree();
                 frmInfo.ShowInTaskbar = false;
-                frmInfo.SetUserInfo(F6xhYO7I1p);
-                frmInfo.SetProjectInfo(Kachb64vNx);
+                frmInfo.SetUserInfo(currentUser);
+                frmInfo.SetProjectInfo(currentProject);
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4574);
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabP = new TabPage(tabName);
                     tabP.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tabP.Tag = frmInfo;
                     tabP.ImageIndex = 49;
-                    HQpeaNHJyh.TabPages.Add(tabP);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabP);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmInfo.FormBorderStyle = FormBorderStyle.None;
-                    frmInfo.SetUserInfo(F6xhYO7I1p);
+                    frmInfo.SetUserInfo(currentUser);
                     frmInfo.TopLevel = false;
                     frmInfo.Show();
                     frmInfo.Dock = DockStyle.Fill;
-                    frmInfo.Parent = HQpeaNHJyh.SelectedTab;
+                    frmInfo.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

@@ -26,15 +26,15 @@ namespace JXC
                 // The page code is the key for both the display name and the right check.
                 string curPageCode = "/JXC/frmGoodsPanDianManage.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
                 }
 
                 frmGoodsPanDianManage frm = new frmGoodsPanDianManage();
-                frm.SetProjectInfo(project);
-                frm.SetUserInfo(user);
+                frm.SetProjectInfo(currentProject);
+                frm.SetUserInfo(currentUser);
 
                 frm.SetInfo(true);
 
@@ -42,17 +42,17 @@ namespace JXC
                 tname = "辅助盘点";
                 // The tab title is the only duplicate key. If a tab with this title exists, the
                 // form built above is never shown.
-                if (!TFormUtil.tabControlCheckHave(tcMain, tname))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tname))
                 {
                     TabPage tabPage1 = new TabPage(tname);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     // Keeps the embedded form with its tab page.
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 46;
-                    tcMain.TabPages.Add(tabPage1);
+                    tabControlMain.TabPages.Add(tabPage1);
                     // Selects the page just added. The Parent assignment below relies on
                     // SelectedTab being this page.
-                    tcMain.SelectTab(tcMain.TabPages.Count-1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count-1);
 
                     // Border removal and TopLevel = false must come before the form is given a
                     // parent. WinForms refuses to add a top-level form as a child control.
@@ -62,7 +62,7 @@ namespace JXC
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
                     // Embeds the form in the new tab page so it fills the page.
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
 
 
@@ -93,35 +93,35 @@ namespace JXC
             {
                 string curPageCode = "/JXC/frmGoodsSunYiManage.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
                 }
 
                 frmGoodsSunYiManage frm = new frmGoodsSunYiManage();
-                frm.SetProjectInfo(project);
-                frm.SetUserInfo(user);
+                frm.SetProjectInfo(currentProject);
+                frm.SetUserInfo(currentUser);
 
                 frm.SetInfo(true);
 
                 string tname;
                 tname = "辅助损溢";
-                if (!TFormUtil.tabControlCheckHave(tcMain, tname))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tname))
                 {
                     TabPage tabPage1 = new TabPage(tname);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 50;
-                    tcMain.TabPages.Add(tabPage1);
-                    tcMain.SelectTab(tcMain.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
 
 
@@ -150,7 +150,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("本项目不需要审核进销存数据！");
                     return;
@@ -158,7 +158,7 @@ namespace JXC
 
                 string curPageCode = "/JXC/frmRukuShenHeManageNoPrice.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
@@ -166,38 +166,38 @@ namespace JXC
 
                 frmRukuShenHeManageNoPrice frm = new frmRukuShenHeManageNoPrice();
                 frm.setInfo(true, false);
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
 
                 // Hands the review form the main tab control.
-                frm.Tag = tcMain;
+                frm.Tag = tabControlMain;
 
                 // The same title is used by the has-price entry. Whichever review form is opened
                 // first owns the tab, and the other menu item then shows nothing until that tab is
                 // gone.
                 string tabtitle = "入库审核";
 
-                if (!TFormUtil.tabControlCheckHave(tcMain, tabtitle))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabtitle))
                 {
                     TabPage tabPage1 = new TabPage(tabtitle);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 79;
-                    tcMain.TabPages.Add(tabPage1);
-                    tcMain.SelectTab(tcMain.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
 
 
 
 
-                    frm.SetUserInfo(user);
+                    frm.SetUserInfo(currentUser);
 
                     frm.TopLevel = false;
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
 
 
                 }
@@ -217,7 +217,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("本项目不需要审核进销存数据！");
                     return;
@@ -225,7 +225,7 @@ namespace JXC
 
                 string curPageCode = "/JXC/frmRukuShenHeManageNoPrice.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
@@ -235,33 +235,33 @@ namespace JXC
                 // The first setInfo argument is the only difference from the no-price entry. The
                 // page code is the same, so one right governs both menu items.
                 frm.setInfo(false, false);
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
-                frm.Tag = tcMain;
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
+                frm.Tag = tabControlMain;
 
                 string tabtitle = "入库审核";
 
-                if (!TFormUtil.tabControlCheckHave(tcMain, tabtitle))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabtitle))
                 {
                     TabPage tabPage1 = new TabPage(tabtitle);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 79;
-                    tcMain.TabPages.Add(tabPage1);
-                    tcMain.SelectTab(tcMain.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
 
 
 
 
-                    frm.SetUserInfo(user);
+                    frm.SetUserInfo(currentUser);
 
                     frm.TopLevel = false;
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
 
 
                 }
@@ -285,7 +285,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("本项目不需要审核进销存数据！");
                     return;
@@ -293,7 +293,7 @@ namespace JXC
 
                 string curPageCode = "/JXC/frmXiaoshouShenHeManageNoPrice.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
@@ -301,34 +301,34 @@ namespace JXC
 
                 frmXiaoshouShenHeManageNoPrice frm = new frmXiaoshouShenHeManageNoPrice();
                 frm.SetInfo(true,false);
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
 
-                frm.Tag = tcMain;
+                frm.Tag = tabControlMain;
 
                 string tabtitle = "销售审核";
 
-                if (!TFormUtil.tabControlCheckHave(tcMain, tabtitle))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabtitle))
                 {
                     TabPage tabPage1 = new TabPage(tabtitle);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 79;
-                    tcMain.TabPages.Add(tabPage1);
-                    tcMain.SelectTab(tcMain.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
 
 
 
 
-                    frm.SetUserInfo(user);
+                    frm.SetUserInfo(currentUser);
 
                     frm.TopLevel = false;
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
 
 
                 }
@@ -349,7 +349,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("本项目不需要审核进销存数据！");
                     return;
@@ -358,7 +358,7 @@ namespace JXC
                 // Same page code as the no-price sales review, so one right covers both entries.
                 string curPageCode = "/JXC/frmXiaoshouShenHeManageNoPrice.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
@@ -366,34 +366,34 @@ namespace JXC
 
                 frmXiaoshouShenHeManageNoPrice frm = new frmXiaoshouShenHeManageNoPrice();
                 frm.SetInfo(false,false);
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
 
-                frm.Tag = tcMain;
+                frm.Tag = tabControlMain;
 
                 string tabtitle = "销售审核";
 
-                if (!TFormUtil.tabControlCheckHave(tcMain, tabtitle))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabtitle))
                 {
                     TabPage tabPage1 = new TabPage(tabtitle);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 79;
-                    tcMain.TabPages.Add(tabPage1);
-                    tcMain.SelectTab(tcMain.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
 
 
 
 
-                    frm.SetUserInfo(user);
+                    frm.SetUserInfo(currentUser);
 
                     frm.TopLevel = false;
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
 
 
                 }
@@ -420,24 +420,24 @@ namespace JXC
             {
                 string curPageCode = "/JXC/frmOrderSum.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
                 }
                 frmOrderSum frm = new frmOrderSum();
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
 
                 string tabtitle = "汇总订单";
-                if (!TFormUtil.tabControlCheckHave(tcMain, tabtitle))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabtitle))
                 {
                     TabPage tabPage1 = new TabPage(tabtitle);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 63;
-                    tcMain.TabPages.Add(tabPage1);
-                    tcMain.SelectTab(tcMain.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
 
@@ -445,7 +445,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
 
 
@@ -473,7 +473,7 @@ namespace JXC
                 try
                 {
                 // Only a project whose switch equals TConst.Yes may close stock.
-                if (project.isNeedJieCun != TConst.Yes)
+                if (currentProject.isNeedJieCun != TConst.Yes)
                 {
                     TMsgBox.showMsg("本项目不需要结存数据！");
                     return;
@@ -481,7 +481,7 @@ namespace JXC
 
                 string curPageCode = "/JXC/frmJieCun.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
@@ -491,56 +491,56 @@ namespace JXC
                 // does not depend on this machine's clock.
                 string dbServerTime = TDBDateTimeUtil.GetDBServerDate();
 
-                bool needShenHe = TSysInfo.NeedShenHe(project.ProjectCode);
+                bool needShenHe = TSysInfo.NeedShenHe(currentProject.ProjectCode);
                 // isNeedJieCun is already known to be Yes here, because the check above returned
                 // otherwise. Only needShenHe decides whether the approval checks run. Without
                 // review, closing goes straight to the month checks.
-                if (project.isNeedJieCun == TConst.Yes && needShenHe)
+                if (currentProject.isNeedJieCun == TConst.Yes && needShenHe)
                     {
                         // Each category is checked in turn against records dated before the server
                         // date. Any count above zero stops the closing with that category's
                         // message, so this order decides which message the user sees first.
-                        if (TRukuManage.GetRkDataUnShenHeBeforeDateRecordCount(dbServerTime, project.ProjectCode) > 0)
+                        if (TRukuManage.GetRkDataUnShenHeBeforeDateRecordCount(dbServerTime, currentProject.ProjectCode) > 0)
                         {
                             TMsgBox.showMsg("结存失败！存在前一天还未审核的入库数据，请先审核前一天的数据！");
                             return;
                         }
 
-                        if (TXiaoshouManage.GetXsAllDataUnShenHeBeforeDateRecordCount(dbServerTime, project.ProjectCode) > 0)
+                        if (TXiaoshouManage.GetXsAllDataUnShenHeBeforeDateRecordCount(dbServerTime, currentProject.ProjectCode) > 0)
                         {
                             TMsgBox.showMsg("结存失败！存在前一天还未审核的销售等数据，请先审核前一天的数据！");
                             return;
                         }
 
-                        if (TBaseDiaoBoMManage.GetUnShenHeDiaoBoMainDataBeforeDateRecordCount(dbServerTime, project.ProjectCode) > 0)
+                        if (TBaseDiaoBoMManage.GetUnShenHeDiaoBoMainDataBeforeDateRecordCount(dbServerTime, currentProject.ProjectCode) > 0)
                         {
                             TMsgBox.showMsg("结存失败！存在前一天还未审核的调拨数据，请先审核前一天的数据！");
                             return;
                         }
-                        if (TBasePanDianMManage.GetUnShenHePanDianDataBeforeDateRecordCount(dbServerTime, project.ProjectCode) > 0)
+                        if (TBasePanDianMManage.GetUnShenHePanDianDataBeforeDateRecordCount(dbServerTime, currentProject.ProjectCode) > 0)
                         {
                             TMsgBox.showMsg("结存失败！存在前一天还未确认的盘点数据，请先确认前一天的数据！");
                             return;
                         }
-                        if (TBaseSunYiMManage.GetUnShenHeSunYiMainDataBeforeDateRecordCount(dbServerTime, project.ProjectCode) > 0)
+                        if (TBaseSunYiMManage.GetUnShenHeSunYiMainDataBeforeDateRecordCount(dbServerTime, currentProject.ProjectCode) > 0)
                         {
                             TMsgBox.showMsg("结存失败！存在前一天还未确认的损溢数据，请先确认前一天的数据！");
                             return;
                         }
 
-                        if (TWTInManage.GetDataListUnShenHeBeforeDateRecordCount(dbServerTime, project.ProjectCode) > 0)
+                        if (TWTInManage.GetDataListUnShenHeBeforeDateRecordCount(dbServerTime, currentProject.ProjectCode) > 0)
                         {
                             TMsgBox.showMsg("结存失败！存在前一天还未确认的外调入库数据，请先审核前一天的数据！");
                             return;
                         }
 
-                        if (TWTOutManage.GetDataListUnShenHeBeforeDateRecordCount(dbServerTime, project.ProjectCode) > 0)
+                        if (TWTOutManage.GetDataListUnShenHeBeforeDateRecordCount(dbServerTime, currentProject.ProjectCode) > 0)
                         {
                             TMsgBox.showMsg("结存失败！存在前一天还未确认的外调出库数据，请先审核前一天的数据！");
                             return;
                         }
 
-                    if (TBaseBFHSManage.GetUnShenHeBFHSDataBeforeDateRecordCount(dbServerTime, project.ProjectCode) > 0)
+                    if (TBaseBFHSManage.GetUnShenHeBFHSDataBeforeDateRecordCount(dbServerTime, currentProject.ProjectCode) > 0)
                     {
                         TMsgBox.showMsg("结存失败！存在前一天还未确认的损溢数据，请先确认前一天的数据！");
                         return;
@@ -564,7 +564,7 @@ namespace JXC
                     // comparing the server's month with the project's start month. A project
                     // started in March is refused closing on any March server date and allowed
                     // from April on.
-                    System.DateTime date_project_start = DateTime.Parse(project.ProjectStartDate);
+                    System.DateTime date_project_start = DateTime.Parse(currentProject.ProjectStartDate);
                     date_project_start = date_project_start.AddMonths(-1);
                     string project_start_date = date_project_start.ToString("yyyyMM");
                     if (project_start_date == now)
@@ -575,7 +575,7 @@ namespace JXC
 
                     // Uses the same previous-month key as above. Closing is refused while that
                     // month is still being closed.
-                    if (TBaseGoodNumJieCun.HasJieCuning(project, now))
+                    if (TBaseGoodNumJieCun.HasJieCuning(currentProject, now))
                         {
                             TMsgBox.showMsg("结存失败！正在月结上月的数据，不允许进行结存操作");
                             return;
@@ -585,8 +585,8 @@ namespace JXC
                 // handler blocks until the dialog is closed.
                 frmJieCun frm = new frmJieCun();
                     frm.ShowInTaskbar = false;
-                    frm.SetUserInfo(user);
-                    frm.SetProjectInfo(project);
+                    frm.SetUserInfo(currentUser);
+                    frm.SetProjectInfo(currentProject);
                     frm.ShowDialog();
 
 
@@ -613,24 +613,24 @@ namespace JXC
             {
                 string curPageCode = "/JXC/frmFPXiaoShou.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
                 }
                 frmFPXiaoShou frm = new frmFPXiaoShou();
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
 
                 string tabtitle = "发票销售";
-                if (!TFormUtil.tabControlCheckHave(tcMain, tabtitle))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabtitle))
                 {
                     TabPage tabPage1 = new TabPage(tabtitle);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 51;
-                    tcMain.TabPages.Add(tabPage1);
-                    tcMain.SelectTab(tcMain.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
 
@@ -638,7 +638,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
 
 
@@ -666,7 +666,7 @@ namespace JXC
             {
                 string curPageCode = "/JXC/frmSupplyFenLeiTree.Aspx";
                 string curPageName = TUserPagesManage.getPageName(curPageCode);
-                if (!TUserRightsManage.HasRight(user.usertype, curPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, curPageCode))
                 {
                     TMsgBox.showMsg("您没有执行《" + curPageName + "》功能的权限！");
                     return;
@@ -674,27 +674,27 @@ namespace JXC
 
                 frmSupplyFenLeiTree frm = new frmSupplyFenLeiTree();
                 frm.ShowInTaskbar = false;
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
 
                 string tabtitle = "供应商管理";
-                if (!TFormUtil.tabControlCheckHave(tcMain, tabtitle))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabtitle))
                 {
                     TabPage tabPage1 = new TabPage(tabtitle);
                     tabPage1.ToolTipText = "双击选项卡标题关闭！";
                     tabPage1.Tag = frm;
                     tabPage1.ImageIndex = 120;
-                    tcMain.TabPages.Add(tabPage1);
-                    tcMain.SelectTab(tcMain.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
 
-                    frm.SetUserInfo(user);
+                    frm.SetUserInfo(currentUser);
                     frm.TopLevel = false;
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tcMain.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
 
 
                 }
@@ -738,15 +738,15 @@ namespace JXC
                 // Walks the top-level nodes of tr and collapses the first expanded one other than
                 // the clicked group. The loop stops after one collapse, so this keeps a single
                 // group open only as long as at most one was open before.
-                for (int i = 0; i < tr.Nodes.Count; i++)
+                for (int i = 0; i < menuTree.Nodes.Count; i++)
                 {
                     // Skips by text, so the clicked node keeps its state, and so would any other
                     // top-level node with the same text.
-                    if (tr.Nodes[i].Text.Trim()!= selnodetext)
+                    if (menuTree.Nodes[i].Text.Trim()!= selnodetext)
                     {
-                        if(tr.Nodes[i].IsExpanded)
+                        if(menuTree.Nodes[i].IsExpanded)
                         {
-                            tr.Nodes[i].Collapse();
+                            menuTree.Nodes[i].Collapse();
                             break;
                         }
                     }

@@ -28,7 +28,7 @@ namespace JXC
             string pname = TUserPagesManage.getPageName(pcode);
             // When the right is missing, the message is the page name from getPageName placed
             // between two fixed texts, and the method returns without opening anything.
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -37,8 +37,8 @@ namespace JXC
 
             frmBaseAdd.ShowInTaskbar = false;
             frmBaseAdd.SetInfo(null);
-            frmBaseAdd.SetProjectInfo(project);
-            frmBaseAdd.SetUserInfo(user);
+            frmBaseAdd.SetProjectInfo(currentProject);
+            frmBaseAdd.SetUserInfo(currentUser);
             // ShowDialog blocks until the dialog closes, so the main window stays inactive
             // meanwhile.
             frmBaseAdd.ShowDialog();
@@ -47,7 +47,7 @@ namespace JXC
         {
             string pcode = xg.Gs(6664);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -55,16 +55,16 @@ namespace JXC
             JXC.Forms.frmMemberAdd frmMemberAdd = new JXC.Forms.frmMemberAdd();
 
             frmMemberAdd.ShowInTaskbar = false;
-            frmMemberAdd.SetProjectInfo(project);
+            frmMemberAdd.SetProjectInfo(currentProject);
             frmMemberAdd.SetInfo(null);
-            frmMemberAdd.SetUserInfo(user);
+            frmMemberAdd.SetUserInfo(currentUser);
             frmMemberAdd.ShowDialog();
         }
         private void OpenFrmBumenAdd()
         {
             string pcode = xg.Gs(6678);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -72,16 +72,16 @@ namespace JXC
             JXC.Forms.frmBumenAdd frmBumenAdd = new JXC.Forms.frmBumenAdd();
 
             frmBumenAdd.ShowInTaskbar = false;
-            frmBumenAdd.SetProjectInfo(project);
+            frmBumenAdd.SetProjectInfo(currentProject);
             frmBumenAdd.setDWInfo(null);
-            frmBumenAdd.SetUserInfo(user);
+            frmBumenAdd.SetUserInfo(currentUser);
             frmBumenAdd.ShowDialog();
         }  
         private void OpenFrmDanweiAdd()
         {
             string pcode = xg.Gs(6692);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -89,24 +89,24 @@ namespace JXC
             JXC.Forms.frmDanWeiAdd frmDAdd = new JXC.Forms.frmDanWeiAdd();
 
             frmDAdd.ShowInTaskbar = false;
-            frmDAdd.SetProjectInfo(project);
+            frmDAdd.SetProjectInfo(currentProject);
             frmDAdd.setDWInfo(null);
-            frmDAdd.SetUserInfo(user);
+            frmDAdd.SetUserInfo(currentUser);
             frmDAdd.ShowDialog();
         }
         private void OpenFrmFPAdd()
         {
             string pcode = xg.Gs(6706);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
             }
             JXC.Forms.frmFPAdd frmFPAdd = new JXC.Forms.frmFPAdd();
-            frmFPAdd.SetProjectInfo(project);
+            frmFPAdd.SetProjectInfo(currentProject);
             frmFPAdd.SetInfo(null, false, false);
-            frmFPAdd.SetUserInfo(user);
+            frmFPAdd.SetUserInfo(currentUser);
             frmFPAdd.ShowInTaskbar = false;
             frmFPAdd.ShowDialog();
         }
@@ -114,7 +114,7 @@ namespace JXC
         {
             string pcode = xg.Gs(6720);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -122,16 +122,16 @@ namespace JXC
             JXC.Forms.frmKuanYingshouAdd frmAdd = new JXC.Forms.frmKuanYingshouAdd();
 
             frmAdd.ShowInTaskbar = false;
-            frmAdd.SetProjectInfo(project);
+            frmAdd.SetProjectInfo(currentProject);
             frmAdd.SetInfo(null);
-            frmAdd.SetUserInfo(user);
+            frmAdd.SetUserInfo(currentUser);
             frmAdd.ShowDialog();
         }
         private void OpenFrmKuanYingfuAdd()
         {
             string pcode = xg.Gs(6734);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -139,16 +139,16 @@ namespace JXC
             JXC.Forms.frmKuanYingfuAdd frmAdd = new JXC.Forms.frmKuanYingfuAdd();
 
             frmAdd.ShowInTaskbar = false;
-            frmAdd.SetProjectInfo(project);
+            frmAdd.SetProjectInfo(currentProject);
             frmAdd.SetInfo(null);
-            frmAdd.SetUserInfo(user);
+            frmAdd.SetUserInfo(currentUser);
             frmAdd.ShowDialog();
         }
         private void OpenFrmAccountAdd()
         {
             string pcode = xg.Gs(6748);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -156,15 +156,15 @@ namespace JXC
             JXC.Forms.frmAccountAdd frmAccountAdd = new JXC.Forms.frmAccountAdd();
 
             frmAccountAdd.setDWInfo(null);
-            frmAccountAdd.SetUserInfo(user);
-            frmAccountAdd.SetProjectInfo(project);
+            frmAccountAdd.SetUserInfo(currentUser);
+            frmAccountAdd.SetProjectInfo(currentProject);
             frmAccountAdd.ShowDialog();
         }
         private void OpenFrmSupplyFenLeiTreeAdd()
         {
             string pcode = xg.Gs(6762);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -172,16 +172,16 @@ namespace JXC
             JXC.Forms.frmSupplyFenLeiTreeAdd frmSupplyFenLeiTreeAdd = new JXC.Forms.frmSupplyFenLeiTreeAdd();
 
             frmSupplyFenLeiTreeAdd.setInfo(null, "");
-            frmSupplyFenLeiTreeAdd.SetUserInfo(user);
+            frmSupplyFenLeiTreeAdd.SetUserInfo(currentUser);
             frmSupplyFenLeiTreeAdd.ShowInTaskbar = false;
-            frmSupplyFenLeiTreeAdd.SetProjectInfo(project);
+            frmSupplyFenLeiTreeAdd.SetProjectInfo(currentProject);
             frmSupplyFenLeiTreeAdd.ShowDialog();
         }
         private void OpenFrmSupplyAreaTreeAdd()
         {
             string pcode = xg.Gs(6776);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -189,15 +189,15 @@ namespace JXC
             JXC.Forms.frmSupplyAreaTreeAdd frmSupplyAreaTreeAdd = new JXC.Forms.frmSupplyAreaTreeAdd();
             frmSupplyAreaTreeAdd.setInfo(null, "");
             frmSupplyAreaTreeAdd.ShowInTaskbar = false;
-            frmSupplyAreaTreeAdd.SetUserInfo(user);
-            frmSupplyAreaTreeAdd.SetProjectInfo(project);
+            frmSupplyAreaTreeAdd.SetUserInfo(currentUser);
+            frmSupplyAreaTreeAdd.SetProjectInfo(currentProject);
             frmSupplyAreaTreeAdd.ShowDialog();
         }
         private void OpenFrmSupplyAdd()
         {
             string pcode = xg.Gs(6790);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -205,16 +205,16 @@ namespace JXC
             JXC.Forms.frmSupplyAdd frmSupplyAdd = new JXC.Forms.frmSupplyAdd();
 
             frmSupplyAdd.ShowInTaskbar = false;
-            frmSupplyAdd.SetProjectInfo(project);
+            frmSupplyAdd.SetProjectInfo(currentProject);
             frmSupplyAdd.SetInfo(null);
-            frmSupplyAdd.SetUserInfo(user);
+            frmSupplyAdd.SetUserInfo(currentUser);
             frmSupplyAdd.ShowDialog();
         }
         private void OpenFrmCustomerAdd()
         {
             string pcode = xg.Gs(6804);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -222,9 +222,9 @@ namespace JXC
             JXC.Forms.frmCustomerAdd frmCustomerAdd = new JXC.Forms.frmCustomerAdd();
 
             frmCustomerAdd.ShowInTaskbar = false;
-            frmCustomerAdd.SetProjectInfo(project);
+            frmCustomerAdd.SetProjectInfo(currentProject);
             frmCustomerAdd.SetInfo(null);
-            frmCustomerAdd.SetUserInfo(user);
+            frmCustomerAdd.SetUserInfo(currentUser);
             frmCustomerAdd.ShowDialog();
         }
 
@@ -232,7 +232,7 @@ namespace JXC
         {
             string pcode = xg.Gs(6818);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
@@ -241,8 +241,8 @@ namespace JXC
 
             frmGoodFenLeiTreeAdd.setInfo(null, "");
             frmGoodFenLeiTreeAdd.ShowInTaskbar = false;
-            frmGoodFenLeiTreeAdd.SetUserInfo(user);
-            frmGoodFenLeiTreeAdd.SetProjectInfo(project);
+            frmGoodFenLeiTreeAdd.SetUserInfo(currentUser);
+            frmGoodFenLeiTreeAdd.SetProjectInfo(currentProject);
             frmGoodFenLeiTreeAdd.ShowDialog();
         }
 
@@ -250,17 +250,17 @@ namespace JXC
         {
             string pcode = xg.Gs(6832);
             string pname = TUserPagesManage.getPageName(pcode);
-            if (!TUserRightsManage.HasRight(user.usertype, pcode))
+            if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
             {
                 TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                 return;
             }
             JXC.Forms.frmGoodsAdd frmGoodsAdd = new JXC.Forms.frmGoodsAdd();
 
-            frmGoodsAdd.SetProjectInfo(project);
+            frmGoodsAdd.SetProjectInfo(currentProject);
             frmGoodsAdd.SetInfo(null);
             frmGoodsAdd.ShowInTaskbar = false;
-            frmGoodsAdd.SetUserInfo(user);
+            frmGoodsAdd.SetUserInfo(currentUser);
             frmGoodsAdd.ShowDialog();
         }
 
@@ -284,7 +284,7 @@ namespace JXC
                 // consulted.
                 if (TConst.isDemoVersion)
                 {
-                    if (user.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg(xg.Gs(6884));
                         return;
@@ -295,7 +295,7 @@ namespace JXC
                     // Outside the demo build both conditions must hold: HasRightDog must return
                     // true and the user must be the admin type. Failing either one gives the same
                     // message as the demo branch.
-                    if (!(TUserRightsManage.HasRightDog() && user.usertype == TConst.AdminCode))
+                    if (!(TUserRightsManage.HasRightDog() && currentUser.usertype == TConst.AdminCode))
                     {
                         TMsgBox.showMsg(xg.Gs(6884));
                         return;
@@ -304,14 +304,14 @@ namespace JXC
 
 
                 JXC.Forms.frmReportManage frm = new JXC.Forms.frmReportManage();
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
                 string tabname = xg.Gs(6920);
                 // tabname is the key for the duplicate check, and a new page is added only when
                 // tabControlCheckHave returns false. The form above is built and given user and
                 // project either way. When a page already exists, this handler does not show that
                 // form.
-                if (!TFormUtil.tabControlCheckHave(tabControlColor1, tabname))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabname))
                 {
                     TabPage tabPage = new TabPage(tabname);
                     tabPage.ToolTipText = xg.Gs(976);
@@ -320,8 +320,8 @@ namespace JXC
                     // ImageIndex selects an image from the tab control's ImageList. The handlers
                     // in this class use 83, 65, 114, 20 and 79, one per page.
                     tabPage.ImageIndex = 83;
-                    tabControlColor1.TabPages.Add(tabPage);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     // Without a border the embedded form shows no caption bar of its own inside
                     // the page.
                     frm.FormBorderStyle = FormBorderStyle.None;
@@ -333,7 +333,7 @@ namespace JXC
                     // The page is taken from SelectedTab, so this relies on the SelectTab call
                     // above having just selected the newly added page. If the selection moves
                     // after this line, the form is embedded in whichever tab was active before.
-                    frm.Parent = (Control)tabControlColor1.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -362,7 +362,7 @@ namespace JXC
             {
                 string pcode = xg.Gs(6936);
                 string pname = TUserPagesManage.getPageName(pcode);
-                if (!TUserRightsManage.HasRight(user.usertype, pcode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
                 {
                     TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                     return;
@@ -370,8 +370,8 @@ namespace JXC
                 // Unlike the statistics and planning pages, the wizard opens as a modal dialog
                 // rather than a tab, so no duplicate-tab check applies.
                 JXC.Forms.frmWizard frm = new JXC.Forms.frmWizard();
-                frm.SetProjectInfo(project);
-                frm.SetUserInfo(user);
+                frm.SetProjectInfo(currentProject);
+                frm.SetUserInfo(currentUser);
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
             }
@@ -409,33 +409,33 @@ namespace JXC
             {
                 string pcode = xg.Gs(6950);
                 string pname = TUserPagesManage.getPageName(pcode);
-                if (!TUserRightsManage.HasRight(user.usertype, pcode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
                 {
                     TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                     return;
                 }
                 JXC.Forms.frmPlanManage frm = new JXC.Forms.frmPlanManage();
 
-                frm.SetProjectInfo(project);
-                frm.SetUserInfo(user);
+                frm.SetProjectInfo(currentProject);
+                frm.SetUserInfo(currentUser);
                 frm.SetPriceDisplay(false);
                 frm.setOnlyModel(true, false);
                 frm.SetInfo(false, false, false, true);                      
                 string tabname = xg.Gs(6964);
-                if (!TFormUtil.tabControlCheckHave(tabControlColor1, tabname))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabname))
                 {
                     TabPage tabPage = new TabPage(tabname);
                     tabPage.ToolTipText = xg.Gs(976);
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = 65;
-                    tabControlColor1.TabPages.Add(tabPage);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frm.FormBorderStyle = FormBorderStyle.None;
-                    frm.SetUserInfo(user);
+                    frm.SetUserInfo(currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = (Control)tabControlColor1.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -463,29 +463,29 @@ namespace JXC
             try
             {                  
                 frmHomeNav frm = new frmHomeNav();
-                frm.SetProjectInfo(project);
-                frm.SetUserInfo(user);
+                frm.SetProjectInfo(currentProject);
+                frm.SetUserInfo(currentUser);
                 // The form receives the main tab control through its own Tag. This is separate
                 // from tabPage.Tag below, which points back at the form.
-                frm.Tag = tabControlColor1;
+                frm.Tag = tabControlMain;
                 string tabname = xg.Gs(490);
-                if (!TFormUtil.tabControlCheckHave(tabControlColor1, tabname))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabname))
                 {
                     TabPage tabPage = new TabPage(tabname);
                     tabPage.ToolTipText = xg.Gs(976);
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = 114;
-                    tabControlColor1.TabPages.Add(tabPage);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frm.FormBorderStyle = FormBorderStyle.None;
-                    frm.SetUserInfo(user);
+                    frm.SetUserInfo(currentUser);
                     frm.TopLevel = false;
                     // The background is set before Show so the page is white when it first
                     // appears.
                     frm.BackColor = Color.White;
                     frm.Show();                    
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = (Control)tabControlColor1.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -517,24 +517,24 @@ namespace JXC
             try
             {                
                 frmHomeIconH frm = new frmHomeIconH();
-                frm.SetUserInfo(user);
-                frm.SetProjectInfo(project);
-                frm.Tag = tabControlColor1;
+                frm.SetUserInfo(currentUser);
+                frm.SetProjectInfo(currentProject);
+                frm.Tag = tabControlMain;
                 string tabname = xg.Gs(482);
-                if (!TFormUtil.tabControlCheckHave(tabControlColor1, tabname))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabname))
                 {
                     TabPage tabPage = new TabPage(tabname);
                     tabPage.ToolTipText = xg.Gs(976);
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = 20;
-                    tabControlColor1.TabPages.Add(tabPage);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.BackColor = Color.White;
                     frm.Show();                 
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = (Control)tabControlColor1.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -562,39 +562,39 @@ namespace JXC
             {
                 // The project setting is checked before the page right. When NeedShenHe returns
                 // false the user sees that message and the right is never asked for.
-                if (!TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(xg.Gs(4678));
                     return;
                 }
                 string pcode = xg.Gs(6988);
                 string pname = TUserPagesManage.getPageName(pcode);
-                if (!TUserRightsManage.HasRight(user.usertype, pcode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pcode))
                 {
                     TMsgBox.showMsg(xg.Gs(1568) + pname + xg.Gs(1586));
                     return;
                 }
 
                 frmGoodsDiaoBoManageShenHe frm = new frmGoodsDiaoBoManageShenHe();
-                frm.SetProjectInfo(project);
-                frm.SetUserInfo(user);
+                frm.SetProjectInfo(currentProject);
+                frm.SetUserInfo(currentUser);
                 // As with the home pages, the approval form is handed the main tab control through
                 // Tag before it is embedded.
-                frm.Tag = tabControlColor1;
+                frm.Tag = tabControlMain;
                 string tabname = xg.Gs(6074);
-                if (!TFormUtil.tabControlCheckHave(tabControlColor1, tabname))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabname))
                 {
                     TabPage tabPage = new TabPage(tabname);
                     tabPage.ToolTipText = xg.Gs(976);
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = 79;
-                    tabControlColor1.TabPages.Add(tabPage);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     frm.FormBorderStyle = FormBorderStyle.None;                    
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = (Control)tabControlColor1.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

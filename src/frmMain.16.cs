@@ -41,7 +41,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 // The rights key is this handler's own method name, read by reflection. Renaming
                 // the method changes which right is checked and which page name is shown. The same
                 // pattern is used in every handler below.
@@ -62,11 +62,11 @@ namespace JXC
                 frmGoodsPanDinManage.SetUserInfo(currentUser);
                 // Of the handlers here, only the two review forms get the tab control in their
                 // Tag.
-                frmGoodsPanDinManage.Tag = tcPages;
+                frmGoodsPanDinManage.Tag = tabControlMain;
                 String title = "盘点审核";
                 // Tabs are matched by title only. When a tab with this title is already open, no
                 // page is added and the form created above is never shown.
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "盘点审核";
@@ -75,8 +75,8 @@ namespace JXC
                     // This is an index into the image list of tcPages. Both review tabs use the
                     // same image.
                     pg.ImageIndex = 79;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmGoodsPanDinManage.FormBorderStyle = FormBorderStyle.None;
                     // A Form must stop being top-level before it can be given a control as parent,
@@ -86,7 +86,7 @@ namespace JXC
                     frmGoodsPanDinManage.Dock = DockStyle.Fill;
                     // SelectedTab is the page just added, because the SelectTab call above picked
                     // it by index Count - 1. This assignment must stay after that call.
-                    frmGoodsPanDinManage.Parent = tcPages.SelectedTab;
+                    frmGoodsPanDinManage.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -120,7 +120,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -135,22 +135,22 @@ namespace JXC
                 frmGoodsSunYiManageShenHe frmGoodsSunYiManage = new frmGoodsSunYiManageShenHe();
                 frmGoodsSunYiManage.SetProjectInfo(currentProject);
                 frmGoodsSunYiManage.SetUserInfo(currentUser);
-                frmGoodsSunYiManage.Tag = tcPages;
+                frmGoodsSunYiManage.Tag = tabControlMain;
                 String title = "损益审核";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "损益审核";
                     pg.Tag = frmGoodsSunYiManage;
                     pg.ImageIndex = 79;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frmGoodsSunYiManage.FormBorderStyle = FormBorderStyle.None;
                     frmGoodsSunYiManage.TopLevel = false;
                     frmGoodsSunYiManage.Show();
                     frmGoodsSunYiManage.Dock = DockStyle.Fill;
-                    frmGoodsSunYiManage.Parent = tcPages.SelectedTab;
+                    frmGoodsSunYiManage.Parent = tabControlMain.SelectedTab;
                 }
 
 
@@ -175,7 +175,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -190,20 +190,20 @@ namespace JXC
                 fm.SetUserInfo(currentUser);
                 fm.SetProjectInfo(currentProject);
                 String title = "每日计划入库";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "每日计划入库";
                     pg.Tag = fm;
                     pg.ImageIndex = 64;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = tcPages.SelectedTab;
+                    fm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -226,7 +226,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -241,20 +241,20 @@ namespace JXC
                 fm.SetUserInfo(currentUser);
                 fm.SetProjectInfo(currentProject);
                 String title = "散货计划入库";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "散货计划入库";
                     pg.Tag = fm;
                     pg.ImageIndex = 65;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = tcPages.SelectedTab;
+                    fm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -277,7 +277,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -295,21 +295,21 @@ namespace JXC
                 // its own window.
                 frm.ShowInTaskbar = false;
                 String title = "商品颜色";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "商品颜色";
                     pg.Tag = frm;
                     pg.ImageIndex = 87;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.SetUserInfo(currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tcPages.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -332,7 +332,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -348,21 +348,21 @@ namespace JXC
                 frm.SetProjectInfo(currentProject);
                 frm.ShowInTaskbar = false;
                 String title = "款型类型";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "款型类型";
                     pg.Tag = frm;
                     pg.ImageIndex = 89;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.SetUserInfo(currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tcPages.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -384,7 +384,7 @@ namespace JXC
             {
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -400,21 +400,21 @@ namespace JXC
                 frm.SetProjectInfo(currentProject);
                 frm.ShowInTaskbar = false;
                 String title = "款型项目";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "款型项目";
                     pg.Tag = frm;
                     pg.ImageIndex = 88;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.SetUserInfo(currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tcPages.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -498,7 +498,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -515,21 +515,21 @@ namespace JXC
                 frm.SetProjectInfo(currentProject);
                 // The tab title, not the longer tooltip, is what the duplicate check compares.
                 String title = "供应商";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "供应商信息维护";
                     pg.Tag = frm;
                     pg.ImageIndex = 92;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.SetUserInfo(currentUser);
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tcPages.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -592,20 +592,20 @@ namespace JXC
                     frm.SetUserInfo(currentUser);
                     frm.SetProjectInfo(currentProject);
                     String title = "单据图片";
-                    if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                     {
                         TabPage pg = new TabPage(title);
                         pg.ToolTipText = "单据图片";
                         pg.Tag = frm;
                         pg.ImageIndex = 98;
-                        tcPages.TabPages.Add(pg);
-                        tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(pg);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frm.FormBorderStyle = FormBorderStyle.None;
                         frm.TopLevel = false;
                         frm.Show();
                         frm.Dock = DockStyle.Fill;
-                        frm.Parent = tcPages.SelectedTab;
+                        frm.Parent = tabControlMain.SelectedTab;
                     }
                 }
                 else
@@ -639,7 +639,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -660,20 +660,20 @@ namespace JXC
                 zb.rTuihuoMark = TConst.UnTuihuoMark;
                 frm.SetInfo(zb);
                 String title = "其他入库";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "其他入库";
                     pg.Tag = frm;
                     pg.ImageIndex = 6;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tcPages.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -696,7 +696,7 @@ namespace JXC
 
                 #region 检查权限
 
-                int usertype = currentUser.usertype;
+                string usertype = currentUser.usertype;
                 String funcName = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 String pageName = TUserPagesManage.getPageName(funcName);
                 if (!TUserRightsManage.HasRight(usertype, funcName))
@@ -718,20 +718,20 @@ namespace JXC
                 zb.rTuihuoMark = TConst.TuihuoMark;
                 frm.SetInfo(zb);
                 String title = "其他出库";
-                if (!TFormUtil.tabControlCheckHave(tcPages, title))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, title))
                 {
                     TabPage pg = new TabPage(title);
                     pg.ToolTipText = "其他出库";
                     pg.Tag = frm;
                     pg.ImageIndex = 11;
-                    tcPages.TabPages.Add(pg);
-                    tcPages.SelectTab(tcPages.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(pg);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = tcPages.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

@@ -21,19 +21,19 @@ namespace JXC
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
                 // Rights are checked against the user's usertype, not the individual user. A
                 // refused user gets a message and no child form is built.
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
                 }
                 JXC.Forms.frmOtherRukuShenHeManageNoPrice subFrm = new JXC.Forms.frmOtherRukuShenHeManageNoPrice();
                 subFrm.setInfo(false);
-                subFrm.SetUserInfo(F6xhYO7I1p);
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetUserInfo(currentUser);
+                subFrm.SetProjectInfo(currentProject);
                 string title = "采购入库申请管理";
                 // Tabs are keyed by their title text. When a tab with this title already exists,
                 // no second tab is added and the form built above is not shown.
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
@@ -42,10 +42,10 @@ namespace JXC
                     // The order is add, then select the last tab, then set Parent to SelectedTab,
                     // and it is what puts the form into the new page. If another tab were selected
                     // in between, the form would land in that tab instead.
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
-                    subFrm.SetUserInfo(F6xhYO7I1p);
+                    subFrm.SetUserInfo(currentUser);
                     // A form that is still top-level cannot be placed inside another control, so
                     // TopLevel must be false before Parent is set below.
                     subFrm.TopLevel = false;
@@ -55,7 +55,7 @@ namespace JXC
                     subFrm.Dock = DockStyle.Fill;
                     // SelectedTab here is the page added above, because SelectTab(Count - 1) ran
                     // just before it.
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -73,34 +73,34 @@ namespace JXC
                 //退货入库申请
                 string pageid = "1013712";
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
                 }
                 JXC.Forms.frmOtherRukuManageNoPrice subFrm = new JXC.Forms.frmOtherRukuManageNoPrice();
 				subFrm.setInfo(false);
-                subFrm.SetUserInfo(F6xhYO7I1p);
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetUserInfo(currentUser);
+                subFrm.SetProjectInfo(currentProject);
                 // This title differs from the request list's title, so both tabs can be open side
                 // by side.
                 string title = "退货入库单管理";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 71;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
-                    subFrm.SetUserInfo(F6xhYO7I1p);
+                    subFrm.SetUserInfo(currentUser);
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -116,30 +116,30 @@ namespace JXC
                 //采购进料单
                 string pageid = "10128";
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
                 }
                 JXC.Forms.frmGoodsLoad subFrm = new JXC.Forms.frmGoodsLoad();            
-                subFrm.SetUserInfo(F6xhYO7I1p);
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetUserInfo(currentUser);
+                subFrm.SetProjectInfo(currentProject);
                 string title = "采购进料单";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 93;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -155,34 +155,34 @@ namespace JXC
                 //采购进料单管理
                 string pageid = "1012812";
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
                 }
                 JXC.Forms.frmGoodsLoadManage subFrm = new JXC.Forms.frmGoodsLoadManage();
-                subFrm.SetUserInfo(F6xhYO7I1p);
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetUserInfo(currentUser);
+                subFrm.SetProjectInfo(currentProject);
                 subFrm.setInfo(false);
                 // The child form receives the main tab control through its Tag.
-                subFrm.Tag = HQpeaNHJyh;
+                subFrm.Tag = tabControlMain;
                 string title = "采购进料单管理";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 94;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
-                    subFrm.SetUserInfo(F6xhYO7I1p);
+                    subFrm.SetUserInfo(currentUser);
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -198,30 +198,30 @@ namespace JXC
                 //采购进料单进度
                 string pageid = "1012814";
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
                 }
                 JXC.Forms.frmGoodsLoadDetail subFrm = new JXC.Forms.frmGoodsLoadDetail();
-                subFrm.SetProjectInfo(Kachb64vNx);
-                subFrm.SetUserInfo(F6xhYO7I1p);
+                subFrm.SetProjectInfo(currentProject);
+                subFrm.SetUserInfo(currentUser);
                 string title = "采购进料单进度";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 93;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -238,7 +238,7 @@ namespace JXC
                 //退货入库单
                 string pageid = "10137";
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
@@ -246,26 +246,26 @@ namespace JXC
                 // This is the same form class as the goods load management tab, switched by
                 // setInfo(true). The distinct title lets both open at once as separate tabs.
                 JXC.Forms.frmGoodsLoadManage subFrm = new JXC.Forms.frmGoodsLoadManage();
-                subFrm.SetUserInfo(F6xhYO7I1p);
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetUserInfo(currentUser);
+                subFrm.SetProjectInfo(currentProject);
                 subFrm.setInfo(true);
                 string title = "退货入库单";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 94;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
-                    subFrm.SetUserInfo(F6xhYO7I1p);
+                    subFrm.SetUserInfo(currentUser);
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -285,7 +285,7 @@ namespace JXC
             {
                 //版本更新说明
                 JXC.Forms.frmIssueAdd subFrm = new JXC.Forms.frmIssueAdd();
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetProjectInfo(currentProject);
                 subFrm.ShowInTaskbar = false;
                 subFrm.ShowDialog();
             }
@@ -325,7 +325,7 @@ namespace JXC
                 //测试数据清零
                 if (com.PelraVo.Common.TConst.isDemoVersion)
                 {
-                    if (F6xhYO7I1p.usertype != com.PelraVo.Common.TConst.AdminCode)
+                    if (currentUser.usertype != com.PelraVo.Common.TConst.AdminCode)
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("演示版本只允许超级管理员操作.");
                         return;
@@ -333,7 +333,7 @@ namespace JXC
                 }
                 else
                 {
-                    if (!JXC.Models.TUserRightsManage.HasRightDog() || !(F6xhYO7I1p.usertype == com.PelraVo.Common.TConst.AdminCode))
+                    if (!JXC.Models.TUserRightsManage.HasRightDog() || !(currentUser.usertype == com.PelraVo.Common.TConst.AdminCode))
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("演示版本只允许超级管理员操作.");
                         return;
@@ -370,7 +370,7 @@ namespace JXC
                 //操作日志
                 if (com.PelraVo.Common.TConst.isDemoVersion)
                 {
-                    if (F6xhYO7I1p.usertype != com.PelraVo.Common.TConst.AdminCode)
+                    if (currentUser.usertype != com.PelraVo.Common.TConst.AdminCode)
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("演示版本只允许超级管理员操作.");
                         return;
@@ -378,31 +378,31 @@ namespace JXC
                 }
                 else
                 {
-                    if (!JXC.Models.TUserRightsManage.HasRightDog() || !(F6xhYO7I1p.usertype == com.PelraVo.Common.TConst.AdminCode))
+                    if (!JXC.Models.TUserRightsManage.HasRightDog() || !(currentUser.usertype == com.PelraVo.Common.TConst.AdminCode))
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("演示版本只允许超级管理员操作.");
                         return;
                     }
                 }
                 JXC.Forms.frmSysLogManage subFrm = new JXC.Forms.frmSysLogManage();
-                subFrm.SetUserInfo(F6xhYO7I1p);
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetUserInfo(currentUser);
+                subFrm.SetProjectInfo(currentProject);
                 string title = "操作日志";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 95;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -423,35 +423,35 @@ namespace JXC
                 //客户订单收货
                 string pageid = "10133";
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
                 }
                 JXC.Forms.frmOrderManage subFrm = new JXC.Forms.frmOrderManage();
-                subFrm.SetProjectInfo(Kachb64vNx);
-                subFrm.SetUserInfo(F6xhYO7I1p);
+                subFrm.SetProjectInfo(currentProject);
+                subFrm.SetUserInfo(currentUser);
                 subFrm.SetInfo(false, false, true);
                 // As with the goods load management tab, the child form receives the main tab
                 // control through its Tag.
-                subFrm.Tag = this.HQpeaNHJyh;
+                subFrm.Tag = this.tabControlMain;
                 string title = "采购订单收货";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 66;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
-                    subFrm.SetUserInfo(F6xhYO7I1p);
+                    subFrm.SetUserInfo(currentUser);
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -475,30 +475,30 @@ namespace JXC
                 //供应商订单
                 string pageid = "10132";
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
                 }
                 JXC.Forms.frmOrderSSum subFrm = new JXC.Forms.frmOrderSSum();
-                subFrm.SetUserInfo(F6xhYO7I1p);
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetUserInfo(currentUser);
+                subFrm.SetProjectInfo(currentProject);
                 string title = "供应商订单";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 96;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -519,32 +519,32 @@ namespace JXC
                 //采购订单
                 string pageid = "101321";
                 string pagename = JXC.Models.TUserPagesManage.getPageName(pageid);
-                if (!JXC.Models.TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageid))
+                if (!JXC.Models.TUserRightsManage.HasRight(currentUser.usertype, pageid))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("您没有使用" + pagename + "的权限,请联系管理员分配.");
                     return;
                 }
                 JXC.Forms.frmOrderS subFrm = new JXC.Forms.frmOrderS();
                 JXC.Models.TOrder or = new JXC.Models.TOrder();
-                subFrm.SetUserInfo(F6xhYO7I1p);
-                subFrm.SetProjectInfo(Kachb64vNx);
+                subFrm.SetUserInfo(currentUser);
+                subFrm.SetProjectInfo(currentProject);
                 subFrm.SetInfo(or, true);
                 string title = "采购订单";
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
                 {
                     TabPage newPage = new TabPage(title);
                     newPage.ToolTipText = "1";
                     newPage.Tag = subFrm;
                     newPage.ImageIndex = 96;
-                    this.HQpeaNHJyh.TabPages.Add(newPage);
-                    this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                    this.tabControlMain.TabPages.Add(newPage);
+                    this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                     subFrm.FormBorderStyle = FormBorderStyle.None;
                     subFrm.TopLevel = false;
                     subFrm.Show();
 
                     // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                     subFrm.Dock = DockStyle.Fill;
-                    subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    subFrm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -562,7 +562,7 @@ namespace JXC
         {
             if (com.PelraVo.Common.TConst.isDemoVersion)
             {
-                if (F6xhYO7I1p.usertype != com.PelraVo.Common.TConst.AdminCode)
+                if (currentUser.usertype != com.PelraVo.Common.TConst.AdminCode)
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("演示版本只允许超级管理员操作.");
                     return;
@@ -570,15 +570,15 @@ namespace JXC
             }
             else
             {
-                if (!JXC.Models.TUserRightsManage.HasRightDog() || !(F6xhYO7I1p.usertype == com.PelraVo.Common.TConst.AdminCode))
+                if (!JXC.Models.TUserRightsManage.HasRightDog() || !(currentUser.usertype == com.PelraVo.Common.TConst.AdminCode))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("演示版本只允许超级管理员操作.");
                     return;
                 }
             }
             JXC.Forms.frmVersion subFrm = new JXC.Forms.frmVersion();
-            subFrm.SetUserInfo(F6xhYO7I1p);
-            subFrm.SetProjectInfo(Kachb64vNx);
+            subFrm.SetUserInfo(currentUser);
+            subFrm.SetProjectInfo(currentProject);
             subFrm.ShowInTaskbar = false;
             subFrm.ShowDialog();          
         }
@@ -592,7 +592,7 @@ namespace JXC
             //用户使用权管理
             if (com.PelraVo.Common.TConst.isDemoVersion)
             {
-                if (F6xhYO7I1p.usertype != com.PelraVo.Common.TConst.AdminCode)
+                if (currentUser.usertype != com.PelraVo.Common.TConst.AdminCode)
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("演示版本只允许超级管理员操作.");
                     return;
@@ -600,31 +600,31 @@ namespace JXC
             }
             else
             {
-                if (!JXC.Models.TUserRightsManage.HasRightDog() || !(F6xhYO7I1p.usertype == com.PelraVo.Common.TConst.AdminCode))
+                if (!JXC.Models.TUserRightsManage.HasRightDog() || !(currentUser.usertype == com.PelraVo.Common.TConst.AdminCode))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("演示版本只允许超级管理员操作.");
                     return;
                 }
             }
             JXC.Forms.frmUserPageManage subFrm = new JXC.Forms.frmUserPageManage();
-            subFrm.SetUserInfo(F6xhYO7I1p);
-            subFrm.SetProjectInfo(Kachb64vNx);
+            subFrm.SetUserInfo(currentUser);
+            subFrm.SetProjectInfo(currentProject);
             string title = "菜单管理";
-            if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(HQpeaNHJyh, title) == false)
+            if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(tabControlMain, title) == false)
             {
                 TabPage newPage = new TabPage(title);
                 newPage.ToolTipText = "1";
                 newPage.Tag = subFrm;
                 newPage.ImageIndex = 97;
-                this.HQpeaNHJyh.TabPages.Add(newPage);
-                this.HQpeaNHJyh.SelectTab((HQpeaNHJyh.TabPages.Count - 1));
+                this.tabControlMain.TabPages.Add(newPage);
+                this.tabControlMain.SelectTab((tabControlMain.TabPages.Count - 1));
                 subFrm.FormBorderStyle = FormBorderStyle.None;
                 subFrm.TopLevel = false;
                 subFrm.Show();
 
                 // 设置子窗体的样式优先,本窗体样式无效化,但子窗体的Parent为容器中选择的不能是Form窗体
                 subFrm.Dock = DockStyle.Fill;
-                subFrm.Parent = this.HQpeaNHJyh.SelectedTab;
+                subFrm.Parent = this.tabControlMain.SelectedTab;
             }
         }
      }

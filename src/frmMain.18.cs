@@ -19,7 +19,7 @@ namespace JXC
             // outside demo mode. Both branches show the same no-rights message.
             if (TConst.isDemoVersion)
             {
-                if (user.usertype != TConst.AdminCode)
+                if (currentUser.usertype != TConst.AdminCode)
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS);
                     return;
@@ -27,7 +27,7 @@ namespace JXC
             }
             else
             {
-                if (!TUserRightsManage.HasRightDog() || !(user.usertype == TConst.AdminCode))    // 判加加密锁和超级管理员，仅超级管理员拥有此功能权限
+                if (!TUserRightsManage.HasRightDog() || !(currentUser.usertype == TConst.AdminCode))    // 判加加密锁和超级管理员，仅超级管理员拥有此功能权限
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS);
                     return;
@@ -44,8 +44,8 @@ namespace JXC
             }
 
             frmJianYanReprotList userPage = new frmJianYanReprotList();
-            userPage.SetUserInfo(user);
-            userPage.SetProjectInfo(project);
+            userPage.SetUserInfo(currentUser);
+            userPage.SetProjectInfo(currentProject);
 
             // The duplicate check keys on this fixed title, so a second click while the tab is
             // open adds no new tab.
@@ -89,15 +89,15 @@ namespace JXC
                 string pageName = TUserPagesManage.getPageName(powerCode);
                 // Returning here is not an error, so nothing is logged and only the message is
                 // shown.
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmOrderManage userPage = new frmOrderManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
                 // The second flag is true here and false for the plan list. The tab icon follows
                 // it, 63 with true and 96 with false.
                 userPage.setOnlyModel(true, true);
@@ -122,7 +122,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -148,15 +148,15 @@ namespace JXC
             {
                 string powerCode = TUserPagesManage.CODE_FORM_PLAN_LIST;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmOrderManage userPage = new frmOrderManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
                 userPage.setOnlyModel(true, false);
                 userPage.Tag = tabControlMain;
 
@@ -174,7 +174,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -197,15 +197,15 @@ namespace JXC
             {
                 string powerCode = TUserPagesManage.CODE_FORM_ORDER_AUDIT;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmOrderManage userPage = new frmOrderManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
                 userPage.setOnlyModel(true, true);
                 userPage.SetInfo(true, false, false);
                 userPage.Tag = tabControlMain;
@@ -224,7 +224,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -247,15 +247,15 @@ namespace JXC
             {
                 string powerCode = TUserPagesManage.CODE_FORM_ORDER_CX;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmOrderManage userPage = new frmOrderManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
                 userPage.SetInfo(true, false, false);
                 userPage.setOnlyModel(true, false);
                 userPage.Tag = tabControlMain;
@@ -274,7 +274,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -307,15 +307,15 @@ namespace JXC
             {
                 string powerCode = TUserPagesManage.CODE_FORM_PLAN_LIST_CHANGE;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmPlanManage userPage = new frmPlanManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
                 userPage.SetPriceDisplay(false);
                 userPage.setOnlyModel(true, true);
                 userPage.Tag = tabControlMain;
@@ -334,7 +334,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -358,15 +358,15 @@ namespace JXC
             {
                 string powerCode = TUserPagesManage.CODE_FORM_PLAN_LIST_CHANGE2;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmPlanManage userPage = new frmPlanManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
                 userPage.SetPriceDisplay(false);
                 userPage.setOnlyModel(true, false);
                 userPage.Tag = tabControlMain;
@@ -385,7 +385,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -408,15 +408,15 @@ namespace JXC
             {
                 string powerCode = TUserPagesManage.CODE_FORM_PLAN_LIST_CHANGE_FULL;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmPlanManage userPage = new frmPlanManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
                 userPage.SetPriceDisplay(false);
                 userPage.SetInfo(false, false, true, false);
                 userPage.setOnlyModel(true, true);
@@ -436,7 +436,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -458,15 +458,15 @@ namespace JXC
             {
                 string powerCode = TUserPagesManage.CODE_FORM_PLAN_LIST_CHANGE_FULL2;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmPlanManage userPage = new frmPlanManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
                 userPage.SetPriceDisplay(false);
                 userPage.SetInfo(false, false, true, false);
                 userPage.setOnlyModel(true, false);
@@ -486,7 +486,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -509,15 +509,15 @@ namespace JXC
             {
                 string powerCode = TUserPagesManage.CODE_FORM_PLAN_AUDIT;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmPlanManage userPage = new frmPlanManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
 
                 userPage.SetPriceDisplay(false);
                 userPage.SetInfo(true, false, false, false);
@@ -537,7 +537,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -560,15 +560,15 @@ namespace JXC
 
                 string powerCode = TUserPagesManage.CODE_FORM_PLAN_AUDIT2;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmPlanManage userPage = new frmPlanManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
 
                 userPage.SetPriceDisplay(false);
                 userPage.SetInfo(true, false, false, false);
@@ -588,7 +588,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;
@@ -615,15 +615,15 @@ namespace JXC
                 // because the second flag is true.
                 string powerCode = TUserPagesManage.CODE_FORM_JIANYAN_SHENHE;
                 string pageName = TUserPagesManage.getPageName(powerCode);
-                if (!TUserRightsManage.HasRight(user.usertype, powerCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, powerCode))
                 {
                     TMsgBox.showMsg(TConst.mccGQXTS_NOPAGE + pageName + TConst.mccGQXTS_NOPAGE2);
                     return;
                 }
 
                 frmPlanManage userPage = new frmPlanManage();
-                userPage.SetProjectInfo(project);
-                userPage.SetUserInfo(user);
+                userPage.SetProjectInfo(currentProject);
+                userPage.SetUserInfo(currentUser);
 
                 userPage.SetPriceDisplay(false);
                 userPage.setOnlyModel(true, true);
@@ -643,7 +643,7 @@ namespace JXC
                 tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                 userPage.FormBorderStyle = FormBorderStyle.None;
-                userPage.SetUserInfo(user);
+                userPage.SetUserInfo(currentUser);
                 userPage.TopLevel = false;
                 userPage.Show();
                 userPage.Dock = DockStyle.Fill;

@@ -22,14 +22,14 @@ namespace JXC
                 string jnmc = TUserPagesManage.getPageName(key);
                 // Rights are checked before any form is built, so a refused user causes no form to
                 // be created. The page name fetched above is used only in the refusal message.
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
                 }
                 Forms.frmPlanManage f = new Forms.frmPlanManage();
-                f.SetProjectInfo(project);
-                f.SetUserInfo(user);
+                f.SetProjectInfo(currentProject);
+                f.SetUserInfo(currentUser);
                 f.SetPriceDisplay(false);
                 f.setOnlyModel(true,false);
                 f.SetInfo(false, true, false, false);
@@ -37,20 +37,20 @@ namespace JXC
                 // The tab title is the only duplicate check, so titles must stay unique across
                 // handlers. When a tab with this title already exists, the form built and
                 // configured above is never shown and is dropped.
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     // The page keeps a reference to the form it hosts.
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 65; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     // The border is removed so the embedded form shows as tab content rather than
                     // as a window.
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(user);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     // Fill makes the form follow the size of its tab page.
@@ -58,7 +58,7 @@ namespace JXC
                     // TopLevel must already be false when Parent is set here, because Windows
                     // Forms throws ArgumentException when a top-level form is placed inside a
                     // control; the catch below would then show and log that instead of the page.
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -90,14 +90,14 @@ namespace JXC
             {
                 string key = "mnjj_mnlysh"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
                 }
                 Forms.frmWWLingyong f = new Forms.frmWWLingyong();
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
                 // The form receives a new outbound record with only the unreviewed and
                 // not-returned marks set.
                 TWTOut wtout = new Models.TWTOut();
@@ -105,20 +105,20 @@ namespace JXC
                 wtout.xTuihuoMark = TConst.UnTuihuoMark; //未退货
                 f.SetInfo(wtout);
                 string text = "模拟领用审批";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 99; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -140,14 +140,14 @@ namespace JXC
             {
                 string key = "mnjj_mnrksh"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
                 }
                 Forms.frmWNSRuku f = new Forms.frmWNSRuku();
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
                 // Same preset as the outbound handlers, applied to an inbound record through its
                 // own r-prefixed fields.
                 TWTIn wtin = new Models.TWTIn();
@@ -156,20 +156,20 @@ namespace JXC
                 f.SetInfo(wtin);
 
                 string text = "模拟入库审批";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 102; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -192,34 +192,34 @@ namespace JXC
             {
                 string key = "mnjj_mnrkff"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
                 }
                 Forms.frmWWSRuku f = new Forms.frmWWSRuku();
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
                 TWTIn wtin = new Models.TWTIn();
                 wtin.rShenHeMark = TConst.UnShenHeMark; //未审核
                 wtin.rTuihuoMark = TConst.UnTuihuoMark; //未退货
                 f.SetInfo(wtin);
 
                 string text = "模拟入库发放";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 100; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -241,33 +241,33 @@ namespace JXC
             {
                 string key = "mnjj_mncksh"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
                 }
                 Forms.frmWNChuku f = new Forms.frmWNChuku();
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
                 TWTOut wtout = new Models.TWTOut();
                 wtout.xShenHeMark = TConst.UnShenHeMark; //未审核
                 wtout.xTuihuoMark = TConst.UnTuihuoMark; //未退货
                 f.SetInfo(wtout);
                 string text = "模拟出库审批";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 101; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -290,7 +290,7 @@ namespace JXC
             {
                 // When the project needs no approval, every user gets the same notice and the
                 // rights lookup never runs.
-                if (!JXC.Models.TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!JXC.Models.TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TConst.NoNeedShenHeMsg);
                     return;
@@ -298,7 +298,7 @@ namespace JXC
 
                 string key = "wt_wzfk_outsh"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
@@ -307,13 +307,13 @@ namespace JXC
                 // frmWTOutShenHe backs both this tab (true) and the outbound-return review in
                 // button14_Click (false). The flag and the title are all that separate them.
                 f.SetInfo(true);
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
                 // The form receives the host tab control through its own Tag. This is separate
                 // from the page's Tag, which points back at the form.
-                f.Tag = tabControlColor;
+                f.Tag = tabControlMain;
                 string text = "申请出库审核";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
@@ -321,15 +321,15 @@ namespace JXC
                     // Image 79 is shared by all four review tabs, so only the title tells them
                     // apart.
                     myTabPageA.ImageIndex = 79; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(user);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -350,7 +350,7 @@ namespace JXC
         {
             try
             {
-                if (!JXC.Models.TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!JXC.Models.TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TConst.NoNeedShenHeMsg);
                     return;
@@ -358,32 +358,32 @@ namespace JXC
 
                 string key = "wt_wzfk_outsh_t"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
                 }
                 Forms.frmWTOutShenHe f = new Forms.frmWTOutShenHe();
                 f.SetInfo(false);
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
-                f.Tag = tabControlColor;
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
+                f.Tag = tabControlMain;
                 string text = "出库退货审核";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 79; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(user);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -404,7 +404,7 @@ namespace JXC
         {
             try
             {
-                if (!JXC.Models.TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!JXC.Models.TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TConst.NoNeedShenHeMsg);
                     return;
@@ -412,7 +412,7 @@ namespace JXC
 
                 string key = "wt_wzfk_insh"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
@@ -421,25 +421,25 @@ namespace JXC
                 // frmWTInShenHe backs both this tab (true) and the inbound-return review in
                 // button23_Click (false).
                 f.setInfo(true);
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
-                f.Tag = tabControlColor;
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
+                f.Tag = tabControlMain;
                 string text = "申请入库审核";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 79; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(user);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -460,7 +460,7 @@ namespace JXC
         {
             try
             {
-                if (!JXC.Models.TSysInfo.NeedShenHe(project.ProjectCode))
+                if (!JXC.Models.TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TConst.NoNeedShenHeMsg);
                     return;
@@ -468,32 +468,32 @@ namespace JXC
 
                 string key = "wt_wzfk_insh_t"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
                 }
                 Forms.frmWTInShenHe f = new Forms.frmWTInShenHe();
                 f.setInfo(false);
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
-                f.Tag = tabControlColor;
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
+                f.Tag = tabControlMain;
                 string text = "入库退货审核";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 79; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(user);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -516,7 +516,7 @@ namespace JXC
             {
                 string key = "wt_wzfk"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
@@ -525,25 +525,25 @@ namespace JXC
                 // frmWTOutManage backs both dispatch (true) and return in BackExcel_Click (false).
                 // The second argument is false in both.
                 f.SetInfo(true, false);
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
-                f.Tag = tabControlColor;
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
+                f.Tag = tabControlMain;
                 string text = "委托方物资发出";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 103; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(user);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -565,32 +565,32 @@ namespace JXC
             {
                 string key = "wt_wzfk_t"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
                 }
                 Forms.frmWTOutManage f = new Forms.frmWTOutManage();
                 f.SetInfo(false, false);
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
-                f.Tag = tabControlColor;
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
+                f.Tag = tabControlMain;
                 string text = "委托方物资退回";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 106; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(user);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -611,7 +611,7 @@ namespace JXC
             {
                 string key = "rk_t"; //功能关键词
                 string jnmc = TUserPagesManage.getPageName(key);
-                if (!TUserRightsManage.HasRight(user.usertype, key)) //判断权限
+                if (!TUserRightsManage.HasRight(currentUser.usertype, key)) //判断权限
                 {
                     TMsgBox.showMsg("您没有“" + jnmc + "”权限！");
                     return;
@@ -619,25 +619,25 @@ namespace JXC
                 Forms.frmWTInManage f = new Forms.frmWTInManage();
                 // frmWTInManage is configured here with true, false.
                 f.setInfo(true,false);
-                f.SetUserInfo(user);
-                f.SetProjectInfo(project);
-                f.Tag = tabControlColor;
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
+                f.Tag = tabControlMain;
                 string text = "委托方物资回收";
-                if (!TFormUtil.tabControlCheckHave(tabControlColor, text))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, text))
                 {
                     TabPage myTabPageA = new TabPage(text);
                     myTabPageA.ToolTipText = "";
                     myTabPageA.Tag = f; //窗口对象
                     myTabPageA.ImageIndex = 104; //图片索引
-                    tabControlColor.TabPages.Add(myTabPageA);
-                    tabControlColor.SelectTab(tabControlColor.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(myTabPageA);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(user);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = tabControlColor.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

@@ -24,7 +24,7 @@ namespace JXC
 
                 // Rights are checked against the user type of F6xhYO7I1p for this page ID before
                 // any form is built, so a denied click only shows the message and returns.
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     // PageName from getPageName is used only in this denial message, between the
                     // strings returned for 1568 and 1586.
@@ -39,16 +39,16 @@ namespace JXC
                 // tab key and icon, only the setInfo flags differ: false, false here; true, true
                 // for full; false, true for partial.
                 f.setInfo(false, false);
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
                 // Only this handler gives its form a reference to the tab control through Tag.
-                f.Tag = HQpeaNHJyh;
+                f.Tag = tabControlMain;
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8558);
 
                 // Key is passed to the lookup and also becomes the page's text. When the lookup
                 // returns true, nothing else runs and the form built above is never shown.
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     // Every screen's tab uses the same tooltip string, the one returned for 976.
@@ -59,15 +59,15 @@ namespace JXC
                     // Index into the tab control's ImageList. 105 is shared with the partial
                     // intake screen.
                     tp.ImageIndex = 105;
-                    HQpeaNHJyh.TabPages.Add(tp);
+                    tabControlMain.TabPages.Add(tp);
                     // A page just added is always the last one, so Count - 1 is its index. With
                     // three pages already open, the new page is at index 3.
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     // With no border, the embedded form shows no caption bar or frame inside the
                     // tab.
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(F6xhYO7I1p);
+                    f.SetUserInfo(currentUser);
                     // TopLevel must be false before Parent is set, because WinForms throws
                     // ArgumentException when a top-level form is added as a child control.
                     f.TopLevel = false;
@@ -77,7 +77,7 @@ namespace JXC
                     // The form is parented to SelectedTab, which is the new page only because
                     // SelectTab ran just before. Moving this above SelectTab, or adding another
                     // page in between, would put the form in whichever tab was selected earlier.
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -103,7 +103,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8584);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -111,8 +111,8 @@ namespace JXC
 
 
                 Forms.frmWWLingyong f = new Forms.frmWWLingyong();
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 // A new TWTOut with only xShenHeMark and xTuihuoMark set from TConst is the
                 // starting state handed to the form. All other fields keep their defaults.
@@ -124,21 +124,21 @@ namespace JXC
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(792);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     // ImageIndex 99 is shared with the issue summary screen.
                     tp.ImageIndex = 99;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -161,7 +161,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8598);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -169,8 +169,8 @@ namespace JXC
 
 
                 Forms.frmWWSRuku f = new Forms.frmWWSRuku();
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 // Intake screens get a TWTIn with the same two TConst marks in its r-prefixed
                 // fields, while the requisition and issue screens use TWTOut's x-prefixed fields.
@@ -181,20 +181,20 @@ namespace JXC
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(832);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     tp.ImageIndex = 100;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -216,7 +216,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8612);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -225,8 +225,8 @@ namespace JXC
                 // This builds the same TWTIn starting state as OpenWWSRuku, but opens a different
                 // form under its own page ID and key.
                 Forms.frmWNSRuku f = new Forms.frmWNSRuku();
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 TWTIn info = new TWTIn();
                 info.rShenHeMark = TConst.UnShenHeMark;
@@ -235,21 +235,21 @@ namespace JXC
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(872);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     // ImageIndex 102 is shared with the intake summary screen.
                     tp.ImageIndex = 102;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -271,7 +271,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8626);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -279,8 +279,8 @@ namespace JXC
 
 
                 Forms.frmWNChuku f = new Forms.frmWNChuku();
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 // This builds the same TWTOut starting state as the requisition handler.
                 TWTOut info = new TWTOut();
@@ -290,7 +290,7 @@ namespace JXC
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(912);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
@@ -298,14 +298,14 @@ namespace JXC
                     // ImageIndex 101 is shared with the issue summary screen opened by
                     // OpenWNChukuSum.
                     tp.ImageIndex = 101;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -328,7 +328,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8640);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -339,26 +339,26 @@ namespace JXC
                 // This is the issue-management counterpart of the intake handlers. It passes
                 // SetInfo(true, true) here and SetInfo(false, true) for the partial screen.
                 f.SetInfo(true, true);
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8654);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     tp.ImageIndex = 103;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(F6xhYO7I1p);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -379,7 +379,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8690);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -389,26 +389,26 @@ namespace JXC
                 Forms.frmWTInManage f = new Forms.frmWTInManage();
                 // This matches the partial intake handler except that the first flag is true.
                 f.setInfo(true, true);
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8704);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     tp.ImageIndex = 104;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(F6xhYO7I1p);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -429,7 +429,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8736);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -440,26 +440,26 @@ namespace JXC
                 // This matches the full intake handler except that the first flag is false. The
                 // icon index 105 matches OpenWTInManage.
                 f.setInfo(false, true);
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8750);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     tp.ImageIndex = 105;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(F6xhYO7I1p);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -480,7 +480,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8786);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -490,26 +490,26 @@ namespace JXC
                 Forms.frmWTOutManage f = new Forms.frmWTOutManage();
                 // This is the same form as the full issue handler with the first flag false.
                 f.SetInfo(false, true);
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8800);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     tp.ImageIndex = 106;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     f.FormBorderStyle = FormBorderStyle.None;
-                    f.SetUserInfo(F6xhYO7I1p);
+                    f.SetUserInfo(currentUser);
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -530,7 +530,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8832);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -540,26 +540,26 @@ namespace JXC
                 // Summary screens receive only user and project info, with no starting info
                 // object.
                 Forms.frmWWChukuSum f = new Forms.frmWWChukuSum();
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8846);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     tp.ImageIndex = 99;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -580,7 +580,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8874);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -589,26 +589,26 @@ namespace JXC
 
                 // As with the other summary screens, no SetInfo call is made before showing.
                 Forms.frmWNRukuSum f = new Forms.frmWNRukuSum();
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8888);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     tp.ImageIndex = 102;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -629,7 +629,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8916);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                if (TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID) == false)
+                if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + PageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -638,26 +638,26 @@ namespace JXC
 
                 // As with the other summary screens, no SetInfo call is made before showing.
                 Forms.frmWNChukuSum f = new Forms.frmWNChukuSum();
-                f.SetUserInfo(F6xhYO7I1p);
-                f.SetProjectInfo(Kachb64vNx);
+                f.SetUserInfo(currentUser);
+                f.SetProjectInfo(currentProject);
 
                 string Key = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8930);
 
-                if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, Key) == false)
+                if (TFormUtil.tabControlCheckHave(tabControlMain, Key) == false)
                 {
                     TabPage tp = new TabPage(Key);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = f;
                     tp.ImageIndex = 101;
-                    HQpeaNHJyh.TabPages.Add(tp);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tp);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
 
                     f.FormBorderStyle = FormBorderStyle.None;
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)HQpeaNHJyh.SelectedTab;
+                    f.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

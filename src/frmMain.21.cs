@@ -25,21 +25,21 @@ namespace JXC
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
                 // Rights are looked up by the user's type together with the page's authority code,
                 // so all users of one type share the same access to a page.
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype,AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype,AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
                 }
 
                 JXC.Forms.frmWWRukuSum frmAdd = new JXC.Forms.frmWWRukuSum();
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 string tabName = "无价开单";
                 // The form above is built and given user and project info before this check. When
                 // a tab with this title already exists, that form is never shown and no second tab
                 // is added.
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
@@ -49,9 +49,9 @@ namespace JXC
                     // This is an index into the tab control's image list. It must stay within the
                     // list's range for the icon to show.
                     tabPage.ImageIndex = 100;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
+                    tabControlMain.TabPages.Add(tabPage);
                     // Add appends at the end, so Count - 1 is the index of the page just created.
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     // Removing the border and caption lets the form sit inside the page as plain
                     // content. Dock Fill then sizes it to the page and keeps it sized when the
@@ -64,7 +64,7 @@ namespace JXC
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
                     // SelectedTab is the page just added only because SelectTab ran first. Moving
                     // this above the Add would put the form on whichever tab was active before.
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch(Exception ex)
@@ -92,7 +92,7 @@ namespace JXC
             {
                 // The audit setting is checked before user rights. When the project needs no
                 // audit, every user sees this message, with or without rights, and no tab opens.
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("当前设置不需要审核");
                     return;
@@ -100,7 +100,7 @@ namespace JXC
 
                 String AuthorityCode = "frmRukuShenHeManage";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype,AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype,AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
@@ -113,26 +113,26 @@ namespace JXC
                 // The first flag is true here and false in the unpriced receipt handler. The
                 // second flag is true in both.
                 frmAdd.setInfo(true, true);
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 string tabName = "入库单审核";
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "入库单审核";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 79;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
-                    frmAdd.SetUserInfo(F6xhYO7I1p);
+                    frmAdd.SetUserInfo(currentUser);
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch(Exception ex)
@@ -156,7 +156,7 @@ namespace JXC
             {
                 // As in the priced audit, a project without audit stops here before any rights
                 // lookup.
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("当前设置不需要审核");
                     return;
@@ -164,7 +164,7 @@ namespace JXC
 
                 String AuthorityCode = "frmRukuShenHeNoPriceManage";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype, AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype, AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
@@ -174,26 +174,26 @@ namespace JXC
                 // This is the same form as the priced receipt audit. Only this first flag, the
                 // authority code and the tab title differ.
                 frmAdd.setInfo(false, true);
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 string tabName = "无价入库单审核";
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "无价入库单审核";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 79;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
-                    frmAdd.SetUserInfo(F6xhYO7I1p);
+                    frmAdd.SetUserInfo(currentUser);
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch(Exception ex)
@@ -215,7 +215,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("当前设置不需要审核");
                     return;
@@ -223,7 +223,7 @@ namespace JXC
 
                 String AuthorityCode = "frmXiaoshouShenHeManage";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype, AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype, AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
@@ -233,26 +233,26 @@ namespace JXC
                 // As with receipts, the priced shipment audit passes true first and the unpriced
                 // one below passes false. Both pass true second.
                 frmAdd.SetInfo(true, true);
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 string tabName = "出货单审核";
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "出货单审核";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 79;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
-                    frmAdd.SetUserInfo(F6xhYO7I1p);
+                    frmAdd.SetUserInfo(currentUser);
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch(Exception ex)
@@ -274,7 +274,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("当前设置不需要审核");
                     return;
@@ -282,7 +282,7 @@ namespace JXC
 
                 String AuthorityCode = "frmXiaoshouNoPriceShenHeManage";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype, AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype, AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
@@ -292,26 +292,26 @@ namespace JXC
                 // Unpriced shipment audit: first flag false, second flag true, on the same form
                 // class as the priced one.
                 frmAdd.SetInfo(false, true);
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 string tabName = "无价出货单审核";
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "无价出货单审核";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 79;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
-                    frmAdd.SetUserInfo(F6xhYO7I1p);
+                    frmAdd.SetUserInfo(currentUser);
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch(Exception ex)
@@ -332,7 +332,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg("当前设置不需要审核");
                     return;
@@ -340,35 +340,35 @@ namespace JXC
 
                 String AuthorityCode = "frmDiaoBoShenHeManage";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype, AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype, AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
                 }
 
                 JXC.Forms.frmGoodsDiaoBoManageShenHe frmAdd = new JXC.Forms.frmGoodsDiaoBoManageShenHe();
-                frmAdd.SetProjectInfo(Kachb64vNx);
-                frmAdd.SetUserInfo(F6xhYO7I1p);
+                frmAdd.SetProjectInfo(currentProject);
+                frmAdd.SetUserInfo(currentUser);
                 // This form takes a single flag. Here it is set after the project and user info
                 // rather than before them.
                 frmAdd.SetInfo(true);
 
                 string tabName = "调拨单审核";
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "调拨单审核";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 79;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch(Exception ex)
@@ -392,35 +392,35 @@ namespace JXC
             {
                 String AuthorityCode = "frmWWChuRukuSum";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype,AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype,AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
                 }
 
                 JXC.Forms.frmWWChuRukuSum frmAdd = new JXC.Forms.frmWWChuRukuSum();
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 // The tab title is the only key for the duplicate check, and cmdWNChuRukuSum_Click
                 // uses this same title. While either query tab is open, the other handler adds no
                 // tab.
                 string tabName = "无价进出查询";
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "无价进出查询";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 107;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch(Exception ex)
@@ -444,34 +444,34 @@ namespace JXC
             {
                 String AuthorityCode = "frmWNChuRukuSum";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype, AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype, AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
                 }
 
                 JXC.Forms.frmWNChuRukuSum frmAdd = new JXC.Forms.frmWNChuRukuSum();
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 // This is the same title as in cmdWWChuRukuSum_Click, so whichever of the two
                 // query pages opens first holds the title and the other handler adds nothing.
                 string tabName = "无价进出查询";
-                if (!TFormUtil.tabControlCheckHave(HQpeaNHJyh, tabName))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "无价进出查询";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 108;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -496,7 +496,7 @@ namespace JXC
                 // In the demo build, only the admin user type may add tables.
                 if (TConst.isDemoVersion)//演示版
                 {
-                    if (F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg("对不起，您没有权限使用增减表格功能，请联系管理员");
                         return;
@@ -509,7 +509,7 @@ namespace JXC
                     // non-admin gets.
                     if (TUserRightsManage.HasRightDog())
                     {
-                        if(F6xhYO7I1p.usertype != TConst.AdminCode)
+                        if(currentUser.usertype != TConst.AdminCode)
                         {
                             TMsgBox.showMsg("对不起，您没有权限使用增减表格功能，请联系管理员");
                             return;
@@ -549,15 +549,15 @@ namespace JXC
             {
                 string AuthorityCode = "frmBatchNoInput";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype,AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype,AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
                 }
 
                 JXC.Forms.frmBatchNoInput form = new JXC.Forms.frmBatchNoInput();
-                form.SetUserInfo(F6xhYO7I1p);
-                form.SetProjectInfo(Kachb64vNx);
+                form.SetUserInfo(currentUser);
+                form.SetProjectInfo(currentProject);
                 // The dialog is shown only after user and project info are set. The handler stays
                 // here until the user closes it.
                 form.ShowDialog();
@@ -581,33 +581,33 @@ namespace JXC
             {
                 string AuthorityCode = "frmBatchNoSearch";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype, AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype, AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
                 }
 
                 JXC.Forms.frmBatchNoSearch frmAdd = new JXC.Forms.frmBatchNoSearch();
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 string tabName = "批次号查询";
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "批次号查询";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 118;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
-                    frmAdd.SetUserInfo(F6xhYO7I1p);
+                    frmAdd.SetUserInfo(currentUser);
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -629,33 +629,33 @@ namespace JXC
             {
                 string AuthorityCode = "frmBatchNoZhuiSu";
                 string tmpStr = TUserPagesManage.getPageName(AuthorityCode);
-                if (!TUserRightsManage.HasRight(this.F6xhYO7I1p.usertype,AuthorityCode))
+                if (!TUserRightsManage.HasRight(this.currentUser.usertype,AuthorityCode))
                 {
                     TMsgBox.showMsg("对不起，您没有权限使用[" + tmpStr + "]，请联系管理员");
                     return;
                 }
 
                 JXC.Forms.frmBatchNoZhuiSu frmAdd = new JXC.Forms.frmBatchNoZhuiSu();
-                frmAdd.SetUserInfo(F6xhYO7I1p);
-                frmAdd.SetProjectInfo(Kachb64vNx);
+                frmAdd.SetUserInfo(currentUser);
+                frmAdd.SetProjectInfo(currentProject);
 
                 string tabName = "批次号追溯";
-                if(!TFormUtil.tabControlCheckHave(HQpeaNHJyh,tabName))
+                if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = "批次号追溯";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 119;
-                    HQpeaNHJyh.TabPages.Add(tabPage);
-                    HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);//标签栏切换到新标签
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);//标签栏切换到新标签
 
                     frmAdd.FormBorderStyle = FormBorderStyle.None;
-                    frmAdd.SetUserInfo(F6xhYO7I1p);
+                    frmAdd.SetUserInfo(currentUser);
                     frmAdd.TopLevel = false;
                     frmAdd.Show();
                     frmAdd.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frmAdd.Parent = HQpeaNHJyh.SelectedTab;
+                    frmAdd.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

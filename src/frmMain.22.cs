@@ -131,7 +131,7 @@ namespace JXC
                 string title = TUserPagesManage.getPageName(menuCode);
                 // The rights check runs before any form is built. A user without the menu right
                 // gets only this message, and no form or tab is created.
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, menuCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, menuCode))
                 {
                     TMsgBox.showMsg("您没有【" + title + "】的权限！");
                     return;
@@ -140,9 +140,9 @@ namespace JXC
                 // the same text already exists, this instance is never shown or attached to
                 // anything.
                 frmPlanBSRuku objNew = new frmPlanBSRuku();
-                objNew.SetProjectInfo(Kachb64vNx);
+                objNew.SetProjectInfo(currentProject);
 
-                objNew.SetUserInfo(F6xhYO7I1p);
+                objNew.SetUserInfo(currentUser);
                 // SetInfo receives null and true here; the intake form is opened without an
                 // existing record.
                 objNew.SetInfo(null, true);
@@ -150,7 +150,7 @@ namespace JXC
                 // tab is added only when that test returns false, so two pages given the same
                 // caption share one tab.
                 string tabPageText = "生成发货入库申请单";
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageText))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageText))
                 {
                     TabPage tabPageN = new TabPage(tabPageText);
                     tabPageN.ToolTipText = tabPageText;
@@ -159,13 +159,13 @@ namespace JXC
                     // ImageIndex picks an image from the tab control's image list; each page type
                     // uses its own index.
                     tabPageN.ImageIndex = 111;
-                    this.HQpeaNHJyh.TabPages.Add(tabPageN);
+                    this.tabControlMain.TabPages.Add(tabPageN);
                     // Add appends at the end, so Count - 1 is the page just added. The Parent
                     // assignment below relies on that page being the selected one; selecting any
                     // other index would put the form into the wrong tab.
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     objNew.FormBorderStyle = FormBorderStyle.None;
-                    objNew.SetUserInfo(F6xhYO7I1p);
+                    objNew.SetUserInfo(currentUser);
                     // A form must stop being top-level before it can be given a parent control.
                     // Assigning Parent while TopLevel is still true throws, so keep this line
                     // ahead of the Parent assignment. The same order is used in every handler that
@@ -174,7 +174,7 @@ namespace JXC
                     objNew.Show();
                     // Dock Fill makes the form follow the page's size once it has a parent.
                     objNew.Dock = DockStyle.Fill;
-                    objNew.Parent = this.HQpeaNHJyh.SelectedTab;
+                    objNew.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -192,7 +192,7 @@ namespace JXC
             {
                 string menuCode = TMenuCode.MENU_B_INORDER_MANAGE;
                 string title = TUserPagesManage.getPageName(menuCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, menuCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, menuCode))
                 {
                     TMsgBox.showMsg("您没有【" + title + "】的权限！");
                     return;
@@ -201,28 +201,28 @@ namespace JXC
                 // Project and user info are set before the tab check, the same as for the intake
                 // form.
                 frmPlanBManage objNew = new frmPlanBManage();
-                objNew.SetProjectInfo(Kachb64vNx);
-                objNew.SetUserInfo(F6xhYO7I1p);
+                objNew.SetProjectInfo(currentProject);
+                objNew.SetUserInfo(currentUser);
 
                 // This form is given the main tab control through its Tag; the intake form above
                 // is not.
-                objNew.Tag = HQpeaNHJyh;
+                objNew.Tag = tabControlMain;
 
                 string tabPageText = "发货入库申请单管理";
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageText))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageText))
                 {
                     TabPage tabPageN = new TabPage(tabPageText);
                     tabPageN.ToolTipText = tabPageText;
                     tabPageN.Tag = objNew;
                     tabPageN.ImageIndex = 112;
-                    this.HQpeaNHJyh.TabPages.Add(tabPageN);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tabPageN);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     objNew.FormBorderStyle = FormBorderStyle.None;
-                    objNew.SetUserInfo(F6xhYO7I1p);
+                    objNew.SetUserInfo(currentUser);
                     objNew.TopLevel = false;
                     objNew.Show();
                     objNew.Dock = DockStyle.Fill;
-                    objNew.Parent = this.HQpeaNHJyh.SelectedTab;
+                    objNew.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -239,31 +239,31 @@ namespace JXC
             {
                 string menuCode = TMenuCode.MENU_BYOrderBack_MANAGE;
                 string title = TUserPagesManage.getPageName(menuCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, menuCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, menuCode))
                 {
                     TMsgBox.showMsg("您没有【" + title + "】的权限！");
                     return;
                 }
                 frmOrderBManage objNew = new frmOrderBManage();
-                objNew.SetProjectInfo(Kachb64vNx);
-                objNew.SetUserInfo(F6xhYO7I1p);
+                objNew.SetProjectInfo(currentProject);
+                objNew.SetUserInfo(currentUser);
                 // As with intake management, the form gets the main tab control through its Tag.
-                objNew.Tag = HQpeaNHJyh;
+                objNew.Tag = tabControlMain;
                 string tabPageText = "编钢退货申请单管理";
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageText))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageText))
                 {
                     TabPage tabPageN = new TabPage(tabPageText);
                     tabPageN.ToolTipText = tabPageText;
                     tabPageN.Tag = objNew;
                     tabPageN.ImageIndex = 110;
-                    this.HQpeaNHJyh.TabPages.Add(tabPageN);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tabPageN);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     objNew.FormBorderStyle = FormBorderStyle.None;
-                    objNew.SetUserInfo(F6xhYO7I1p);
+                    objNew.SetUserInfo(currentUser);
                     objNew.TopLevel = false;
                     objNew.Show();
                     objNew.Dock = DockStyle.Fill;
-                    objNew.Parent = this.HQpeaNHJyh.SelectedTab;
+                    objNew.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -280,7 +280,7 @@ namespace JXC
             {
                 string menuCode = TMenuCode.MENU_B_ORDER;
                 string title = TUserPagesManage.getPageName(menuCode);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, menuCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, menuCode))
                 {
                     TMsgBox.showMsg("您没有【" + title + "】的权限！");
 
@@ -292,25 +292,25 @@ namespace JXC
                 JXC.Models.TOrderB orderB = new TOrderB();
                 // User info is set before project info here, the reverse of the other handlers.
                 // SetUserInfo is not called again inside the tab block.
-                objNew.SetUserInfo(F6xhYO7I1p);
-                objNew.SetProjectInfo(Kachb64vNx);
+                objNew.SetUserInfo(currentUser);
+                objNew.SetProjectInfo(currentProject);
                 bool operateType = true;
                 objNew.SetInfo(orderB, true, operateType);
 
                 string tabPageText = "编钢入库申请";
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageText))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageText))
                 {
                     TabPage tabPageN = new TabPage(tabPageText);
                     tabPageN.ToolTipText = tabPageText;
                     tabPageN.Tag = objNew;
                     tabPageN.ImageIndex = 109;
-                    this.HQpeaNHJyh.TabPages.Add(tabPageN);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tabPageN);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     objNew.FormBorderStyle = FormBorderStyle.None;
                     objNew.TopLevel = false;
                     objNew.Show();
                     objNew.Dock = DockStyle.Fill;
-                    objNew.Parent = this.HQpeaNHJyh.SelectedTab;
+                    objNew.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -471,7 +471,7 @@ namespace JXC
                 }
                 // NeedShenHe is called with Kachb64vNx.ProjectCode, so Kachb64vNx must be set. A
                 // null here is caught below and reported like any other failure.
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -496,7 +496,7 @@ namespace JXC
                     TMsgBox.showMsg(TMenuCode.MenuFlagSmallVersionNONEUsable);
                     return;
                 }
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -517,7 +517,7 @@ namespace JXC
             {
                 // There is no edition check here; only the project's approval setting can block
                 // this action.
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -537,7 +537,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -557,7 +557,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -576,7 +576,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -595,7 +595,7 @@ namespace JXC
         {
             try
             {
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -627,7 +627,7 @@ namespace JXC
                     TMsgBox.showMsg(TMenuCode.MenuFlagSmallVersionNONEUsable);
                     return;
                 }
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -657,7 +657,7 @@ namespace JXC
                     TMsgBox.showMsg(TMenuCode.MenuFlagSmallVersionNONEUsable);
                     return;
                 }
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -686,7 +686,7 @@ namespace JXC
                     TMsgBox.showMsg(TMenuCode.MenuFlagSmallVersionNONEUsable);
                     return;
                 }
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;
@@ -715,7 +715,7 @@ namespace JXC
                     TMsgBox.showMsg(TMenuCode.MenuFlagSmallVersionNONEUsable);
                     return;
                 }
-                if (!TSysInfo.NeedShenHe(Kachb64vNx.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);
                     return;

@@ -25,24 +25,24 @@ namespace JXC
                 // In other builds HasRightDog must also return true.
                 if (TConst.isDemoVersion)
                 {
-                    if (this.F6xhYO7I1p.usertype != TConst.AdminCode)
+                    if (this.currentUser.usertype != TConst.AdminCode)
                     {
                         TMsgBox.showMsg("");
                         return;
                     }
                 }
-                else if (JXC.Models.TUserRightsManage.HasRightDog() == false || this.F6xhYO7I1p.usertype != TConst.AdminCode)
+                else if (JXC.Models.TUserRightsManage.HasRightDog() == false || this.currentUser.usertype != TConst.AdminCode)
                 {
                     TMsgBox.showMsg("");
                     return;
                 }
 
                 frmDictionary aForm = new frmDictionary();
-                aForm.SetUserInfo(this.F6xhYO7I1p);
-                aForm.SetProjectInfo(this.Kachb64vNx);
+                aForm.SetUserInfo(this.currentUser);
+                aForm.SetProjectInfo(this.currentProject);
                 string pageName = "";
                 // When tabControlCheckHave returns true, no second page is added.
-                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, pageName))
+                if (com.PelraVo.Common.TFormUtil.tabControlCheckHave(this.tabControlMain, pageName))
                 {
                     return;
                 }
@@ -52,8 +52,8 @@ namespace JXC
                 // Tag keeps the embedded form together with its page.
                 aPage.Tag = aForm;
                 aPage.ImageIndex = 116;
-                this.HQpeaNHJyh.TabPages.Add(aPage);
-                this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                this.tabControlMain.TabPages.Add(aPage);
+                this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
 
                 // A form has to stop being top-level before it can get a parent control. Setting
                 // Parent while TopLevel is still true throws, so these two settings must come
@@ -65,7 +65,7 @@ namespace JXC
                 // SelectedTab is the page added above only because SelectTab ran first. If this
                 // line moved above the SelectTab call, the form would go into whichever page was
                 // selected before.
-                aForm.Parent = this.HQpeaNHJyh.SelectedTab;
+                aForm.Parent = this.tabControlMain.SelectedTab;
             }
             catch (Exception ex)
             {
@@ -83,13 +83,13 @@ namespace JXC
         {
             // Only an exact width of 205 counts as expanded. Any other width, including the 54
             // left by timerMenu_Tick, switches to 205.
-            if (this.BII3h0tHmw.Width == 205)
+            if (this.panelLeft.Width == 205)
             {
-                this.BII3h0tHmw.Width = 45;
+                this.panelLeft.Width = 45;
             }
             else
             {
-                this.BII3h0tHmw.Width = 205;
+                this.panelLeft.Width = 205;
             }
         }
 
@@ -100,27 +100,27 @@ namespace JXC
         {
             if (this.w41hGJsvIE)
             {
-                this.BII3h0tHmw.Width -= 50;
+                this.panelLeft.Width -= 50;
                 // Each tick narrows the width by 50 until it is 54 or less. It then stops the
                 // timer, sets the width to 54 and flips the direction flag, so the next run widens
                 // it. From 205 the steps are 155, 105, 55 and 5, then 54, which takes four ticks.
-                if (this.BII3h0tHmw.Width <= 54)
+                if (this.panelLeft.Width <= 54)
                 {
-                    this.cqp3MoI3Ji.Enabled = false;
+                    this.timerMenu.Enabled = false;
                     this.w41hGJsvIE = false;
-                    this.BII3h0tHmw.Width = 54;
+                    this.panelLeft.Width = 54;
                 }
             }
             else
             {
-                this.BII3h0tHmw.Width += 50;
+                this.panelLeft.Width += 50;
                 // Widening tests > 205 rather than >=, so from 54 the steps are 104, 154, 204 and
                 // 254. The fourth tick sets the width back to 205.
-                if (this.BII3h0tHmw.Width > 205)
+                if (this.panelLeft.Width > 205)
                 {
-                    this.cqp3MoI3Ji.Enabled = false;
+                    this.timerMenu.Enabled = false;
                     this.w41hGJsvIE = true;
-                    this.BII3h0tHmw.Width = 205;
+                    this.panelLeft.Width = 205;
                 }
             }
         }
@@ -153,10 +153,10 @@ namespace JXC
 
         private void btnHome_Click(object sender, EventArgs e)
         {
-            this.b2O3NtA6eX.Dock = DockStyle.Fill;
+            this.panelHome.Dock = DockStyle.Fill;
             // BringToFront moves b2O3NtA6eX to the top of the z-order, so it covers sibling
             // controls that share its area.
-            this.b2O3NtA6eX.BringToFront();
+            this.panelHome.BringToFront();
         }
 
         #endregion
@@ -175,12 +175,12 @@ namespace JXC
         {
             // The coordinates are relative to zkLel80eik, so (0, Height) places ijFeIk8018's
             // top-left corner at zkLel80eik's bottom-left corner, just below it.
-            this.ijFeIk8018.Show(this.zkLel80eik, 0, this.zkLel80eik.Height);
+            this.contextMenuUser.Show(this.panelUser, 0, this.panelUser.Height);
         }
 
         private void lblUser_Click(object sender, EventArgs e)
         {
-            this.ijFeIk8018.Show(this.zkLel80eik, 0, this.zkLel80eik.Height);
+            this.contextMenuUser.Show(this.panelUser, 0, this.panelUser.Height);
         }
 
         private void noAction1_Click(object sender, EventArgs e)
@@ -232,16 +232,16 @@ namespace JXC
         {
             // The three-argument FromArgb takes red, green and blue and fixes alpha at 255, so the
             // hover colour is always opaque.
-            this.cnPeqvk99m.BackColor = Color.FromArgb(255, 73, 36);
+            this.panelClose.BackColor = Color.FromArgb(255, 73, 36);
             // In dark mode the hover image is the one light mode shows at rest, and the leave
             // handler swaps them back. The two images trade places between the themes.
-            if (this.PPAhvpX1wp.DarkMode)
+            if (this.sysSetting.DarkMode)
             {
-                this.gwUeKvnE9r.Image = global::JXC.Properties.Resources.as4luULyGA();
+                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA();
             }
             else
             {
-                this.gwUeKvnE9r.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
+                this.picClose.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
             }
         }
 
@@ -250,14 +250,14 @@ namespace JXC
             // int.Parse reads HomeBgColor as a decimal packed ARGB integer, like the value from
             // Color.ToArgb, and throws FormatException if it is not one. The alpha byte is part of
             // the value, so a plain RGB number below 0x01000000 gives a fully transparent colour.
-            this.cnPeqvk99m.BackColor = Color.FromArgb(int.Parse(this.PPAhvpX1wp.HomeBgColor));
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelClose.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
+            if (this.sysSetting.DarkMode)
             {
-                this.gwUeKvnE9r.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
+                this.picClose.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
             }
             else
             {
-                this.gwUeKvnE9r.Image = global::JXC.Properties.Resources.as4luULyGA();
+                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA();
             }
         }
 
@@ -268,27 +268,27 @@ namespace JXC
         /// </summary>
         private void picClose_MouseEnter(object sender, EventArgs e)
         {
-            this.cnPeqvk99m.BackColor = Color.FromArgb(255, 73, 36);
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelClose.BackColor = Color.FromArgb(255, 73, 36);
+            if (this.sysSetting.DarkMode)
             {
-                this.gwUeKvnE9r.Image = global::JXC.Properties.Resources.as4luULyGA();
+                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA();
             }
             else
             {
-                this.gwUeKvnE9r.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
+                this.picClose.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
             }
         }
 
         private void picClose_MouseLeave(object sender, EventArgs e)
         {
-            this.cnPeqvk99m.BackColor = Color.FromArgb(int.Parse(this.PPAhvpX1wp.HomeBgColor));
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelClose.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
+            if (this.sysSetting.DarkMode)
             {
-                this.gwUeKvnE9r.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
+                this.picClose.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
             }
             else
             {
-                this.gwUeKvnE9r.Image = global::JXC.Properties.Resources.as4luULyGA();
+                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA();
             }
         }
 
@@ -304,104 +304,104 @@ namespace JXC
 
         private void panelButton2_MouseEnter(object sender, EventArgs e)
         {
-            this.GnkeVsMmG1.BackColor = Color.FromArgb(255, 73, 36);
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelButton2.BackColor = Color.FromArgb(255, 73, 36);
+            if (this.sysSetting.DarkMode)
             {
-                this.yX3eDWu8oE.Image = global::JXC.Properties.Resources.M8gxROCK5M();
+                this.picButton2.Image = global::JXC.Properties.Resources.M8gxROCK5M();
             }
             else
             {
-                this.yX3eDWu8oE.Image = global::JXC.Properties.Resources.zaixHBAqqS();
+                this.picButton2.Image = global::JXC.Properties.Resources.zaixHBAqqS();
             }
         }
 
         private void panelButton2_MouseLeave(object sender, EventArgs e)
         {
-            this.GnkeVsMmG1.BackColor = Color.FromArgb(int.Parse(this.PPAhvpX1wp.HomeBgColor));
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelButton2.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
+            if (this.sysSetting.DarkMode)
             {
-                this.yX3eDWu8oE.Image = global::JXC.Properties.Resources.zaixHBAqqS();
+                this.picButton2.Image = global::JXC.Properties.Resources.zaixHBAqqS();
             }
             else
             {
-                this.yX3eDWu8oE.Image = global::JXC.Properties.Resources.M8gxROCK5M();
+                this.picButton2.Image = global::JXC.Properties.Resources.M8gxROCK5M();
             }
         }
 
         private void picButton2_MouseEnter(object sender, EventArgs e)
         {
-            this.GnkeVsMmG1.BackColor = Color.FromArgb(255, 73, 36);
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelButton2.BackColor = Color.FromArgb(255, 73, 36);
+            if (this.sysSetting.DarkMode)
             {
-                this.yX3eDWu8oE.Image = global::JXC.Properties.Resources.M8gxROCK5M();
+                this.picButton2.Image = global::JXC.Properties.Resources.M8gxROCK5M();
             }
             else
             {
-                this.yX3eDWu8oE.Image = global::JXC.Properties.Resources.zaixHBAqqS();
+                this.picButton2.Image = global::JXC.Properties.Resources.zaixHBAqqS();
             }
         }
 
         private void picButton2_MouseLeave(object sender, EventArgs e)
         {
-            this.GnkeVsMmG1.BackColor = Color.FromArgb(int.Parse(this.PPAhvpX1wp.HomeBgColor));
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelButton2.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
+            if (this.sysSetting.DarkMode)
             {
-                this.yX3eDWu8oE.Image = global::JXC.Properties.Resources.zaixHBAqqS();
+                this.picButton2.Image = global::JXC.Properties.Resources.zaixHBAqqS();
             }
             else
             {
-                this.yX3eDWu8oE.Image = global::JXC.Properties.Resources.M8gxROCK5M();
+                this.picButton2.Image = global::JXC.Properties.Resources.M8gxROCK5M();
             }
         }
 
         private void panelButton3_MouseEnter(object sender, EventArgs e)
         {
-            this.QSceMd091s.BackColor = Color.FromArgb(255, 73, 36);
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelButton3.BackColor = Color.FromArgb(255, 73, 36);
+            if (this.sysSetting.DarkMode)
             {
-                this.YDhe6ngcxk.Image = global::JXC.Properties.Resources.rRpx3QlA61();
+                this.picButton3.Image = global::JXC.Properties.Resources.rRpx3QlA61();
             }
             else
             {
-                this.YDhe6ngcxk.Image = global::JXC.Properties.Resources.oBTxT30tWY();
+                this.picButton3.Image = global::JXC.Properties.Resources.oBTxT30tWY();
             }
         }
 
         private void panelButton3_MouseLeave(object sender, EventArgs e)
         {
-            this.QSceMd091s.BackColor = Color.FromArgb(int.Parse(this.PPAhvpX1wp.HomeBgColor));
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelButton3.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
+            if (this.sysSetting.DarkMode)
             {
-                this.YDhe6ngcxk.Image = global::JXC.Properties.Resources.oBTxT30tWY();
+                this.picButton3.Image = global::JXC.Properties.Resources.oBTxT30tWY();
             }
             else
             {
-                this.YDhe6ngcxk.Image = global::JXC.Properties.Resources.rRpx3QlA61();
+                this.picButton3.Image = global::JXC.Properties.Resources.rRpx3QlA61();
             }
         }
         private void picButton3_MouseEnter(object sender, EventArgs e)
         {
-            this.QSceMd091s.BackColor = Color.FromArgb(255, 73, 36);
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelButton3.BackColor = Color.FromArgb(255, 73, 36);
+            if (this.sysSetting.DarkMode)
             {
-                this.YDhe6ngcxk.Image = global::JXC.Properties.Resources.rRpx3QlA61();
+                this.picButton3.Image = global::JXC.Properties.Resources.rRpx3QlA61();
             }
             else
             {
-                this.YDhe6ngcxk.Image = global::JXC.Properties.Resources.oBTxT30tWY();
+                this.picButton3.Image = global::JXC.Properties.Resources.oBTxT30tWY();
             }
         }
 
         private void picButton3_MouseLeave(object sender, EventArgs e)
         {
-            this.QSceMd091s.BackColor = Color.FromArgb(int.Parse(this.PPAhvpX1wp.HomeBgColor));
-            if (this.PPAhvpX1wp.DarkMode)
+            this.panelButton3.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
+            if (this.sysSetting.DarkMode)
             {
-                this.YDhe6ngcxk.Image = global::JXC.Properties.Resources.oBTxT30tWY();
+                this.picButton3.Image = global::JXC.Properties.Resources.oBTxT30tWY();
             }
             else
             {
-                this.YDhe6ngcxk.Image = global::JXC.Properties.Resources.rRpx3QlA61();
+                this.picButton3.Image = global::JXC.Properties.Resources.rRpx3QlA61();
             }
         }
 
@@ -542,7 +542,7 @@ namespace JXC
             }
             else
             {
-                this.XcReHcJsfH.Stop();
+                this.timerFadeIn.Stop();
             }
         }
 
@@ -704,26 +704,26 @@ namespace JXC
         private void picHome_MouseEnter(object sender, EventArgs e)
         {
             this.XwSe2s7JhB.BackColor = Color.FromArgb(255, 73, 36);
-            if (this.PPAhvpX1wp.DarkMode)
+            if (this.sysSetting.DarkMode)
             {
-                this.jgVeNGilOD.Image = global::JXC.Properties.Resources.fFsG9eNLoc();
+                this.picHome.Image = global::JXC.Properties.Resources.fFsG9eNLoc();
             }
             else
             {
-                this.jgVeNGilOD.Image = global::JXC.Properties.Resources.YVxGG0Be5G();
+                this.picHome.Image = global::JXC.Properties.Resources.YVxGG0Be5G();
             }
         }
 
         private void picHome_MouseLeave(object sender, EventArgs e)
         {
-            this.XwSe2s7JhB.BackColor = Color.FromArgb(int.Parse(this.PPAhvpX1wp.HomeBgColor));
-            if (this.PPAhvpX1wp.DarkMode)
+            this.XwSe2s7JhB.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
+            if (this.sysSetting.DarkMode)
             {
-                this.jgVeNGilOD.Image = global::JXC.Properties.Resources.YVxGG0Be5G();
+                this.picHome.Image = global::JXC.Properties.Resources.YVxGG0Be5G();
             }
             else
             {
-                this.jgVeNGilOD.Image = global::JXC.Properties.Resources.fFsG9eNLoc();
+                this.picHome.Image = global::JXC.Properties.Resources.fFsG9eNLoc();
             }
         }
     }

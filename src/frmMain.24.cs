@@ -13,10 +13,10 @@ namespace JXC
             // HomeBgColor holds a packed ARGB integer as decimal text, so "-16777216" (0xFF000000)
             // gives opaque black. Int32.Parse throws on non-numeric text, and nothing here catches
             // it.
-            BottmPan.BackColor = Color.FromArgb(Int32.Parse(FileT.HomeBgColor));
+            BottmPan.BackColor = Color.FromArgb(Int32.Parse(sysSetting.HomeBgColor));
             // Click restores the theme colour and the theme's own logo, undoing the highlight and
             // swapped logo that MouseDown sets.
-            if (FileT.DarkMode)
+            if (sysSetting.DarkMode)
             {
                 picTitle.Image = global::JXC.Properties.Resources.logo2_small;
             }
@@ -32,7 +32,7 @@ namespace JXC
             BottmPan.BackColor = Color.FromArgb(255, 73, 36);
             // The logo is the opposite of the one Click picks for the same theme, so the two
             // handlers must stay mirror images.
-            if (FileT.DarkMode)
+            if (sysSetting.DarkMode)
             {
                 picTitle.Image = global::JXC.Properties.Resources.logo1_small;
             }
@@ -62,31 +62,31 @@ namespace JXC
                 string strPageName = TUserPagesManage.getPageName(strPageCode);
                 // The rights check runs before any form is built, so a refused user never creates
                 // the page.
-                if (!TUserRightsManage.HasRight(TUserInfo.usertype, strPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageCode))
                 {
                     // The message is the prefix, the page name, then the rights-setting hint,
                     // joined with no separators.
-                    TMsgBox.showMsg(TMsgCodeConst.MsgUserHasNoRights + strPageName + TMsgCodeConst.MsgUserRightsSetting);
+                    TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + strPageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 Forms.frmGoodsBaoFei frm = new Forms.frmGoodsBaoFei();
-                frm.SetUserInfo(this.TUserInfo);
-                frm.SetProjectInfo(this.ProjectInfo);
+                frm.SetUserInfo(this.currentUser);
+                frm.SetProjectInfo(this.currentProject);
 
                 string tabText = "物资报废";
                 // Open tabs are matched by caption alone, so each caption here must stay unique.
                 // If the caption is already open, no tab is added and the new form is never shown.
-                if (!TFormUtil.tabControlCheckHave(xtraTabControl, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tabPage = new TabPage(tabText);
                     tabPage.ToolTipText = strPageName;
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = (strPageCode == TMenuCodeConst.C_Goods_BaoFei_Order) ? 123 : 124;
 
-                    xtraTabControl.TabPages.Add(tabPage);
+                    tabControlMain.TabPages.Add(tabPage);
                     // The new tab has to be selected before the form is parented, because the form
                     // is attached to SelectedTab.
-                    xtraTabControl.SelectTab(xtraTabControl.TabPages.Count - 1);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     // A form only becomes a child control once TopLevel is false. Setting Parent
@@ -96,7 +96,7 @@ namespace JXC
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
                     // Parenting comes last so the borderless, docked form fills the tab that was
                     // just selected.
-                    frm.Parent = (Control)xtraTabControl.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
 
@@ -116,7 +116,7 @@ namespace JXC
             {
                 // The account-set switch is checked before user rights, so when review is off,
                 // every user gets this notice.
-                if (!(TSysInfo.NeedShenHe(ProjectInfo.ProjectCode)))
+                if (!(TSysInfo.NeedShenHe(currentProject.ProjectCode)))
                 {
                     TMsgBox.showMsg("当前账套未配置要求进行报废出库单审核！");
                     return;
@@ -124,33 +124,33 @@ namespace JXC
 
                 string strPageCode = TMenuCodeConst.C_Goods_BaoFei_ManageShenhe;
                 string strPageName = TUserPagesManage.getPageName(strPageCode);
-                if (!TUserRightsManage.HasRight(TUserInfo.usertype, strPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageCode))
                 {
-                    TMsgBox.showMsg(TMsgCodeConst.MsgUserHasNoRights + strPageName + TMsgCodeConst.MsgUserRightsSetting);
+                    TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + strPageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 Forms.frmGoodsBaoFeiManageShenHe frm = new Forms.frmGoodsBaoFeiManageShenHe();
-                frm.SetProjectInfo(this.ProjectInfo);
-                frm.SetUserInfo(this.TUserInfo);
+                frm.SetProjectInfo(this.currentProject);
+                frm.SetUserInfo(this.currentUser);
                 // The tab control travels to the review form through its Tag.
-                frm.Tag = xtraTabControl;
+                frm.Tag = tabControlMain;
 
                 string tabText = "报废出库单审核";
-                if (!TFormUtil.tabControlCheckHave(xtraTabControl, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tabPage = new TabPage(tabText);
                     tabPage.ToolTipText = strPageName;
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = (strPageCode == TMenuCodeConst.C_Goods_BaoFei_ManageShenhe) ? 79 : 125;
 
-                    xtraTabControl.TabPages.Add(tabPage);
-                    xtraTabControl.SelectTab(xtraTabControl.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)xtraTabControl.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception exd)
@@ -167,32 +167,32 @@ namespace JXC
             {
                 string strPageCode = TMenuCodeConst.C_Goods_BaoFei_ManageQuery;
                 string strPageName = TUserPagesManage.getPageName(strPageCode);
-                if (!TUserRightsManage.HasRight(TUserInfo.usertype, strPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageCode))
                 {
-                    TMsgBox.showMsg(TMsgCodeConst.MsgUserHasNoRights + strPageName + TMsgCodeConst.MsgUserRightsSetting);
+                    TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + strPageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 Forms.frmGoodsBaoFeiManage frm = new Forms.frmGoodsBaoFeiManage();
-                frm.SetProjectInfo(this.ProjectInfo);
-                frm.SetUserInfo(this.TUserInfo);
-                frm.Tag = xtraTabControl;
+                frm.SetProjectInfo(this.currentProject);
+                frm.SetUserInfo(this.currentUser);
+                frm.Tag = tabControlMain;
 
                 string tabText = "物资报废查询";
-                if (!TFormUtil.tabControlCheckHave(xtraTabControl, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tabPage = new TabPage(tabText);
                     tabPage.ToolTipText = strPageName;
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = 124;
 
-                    xtraTabControl.TabPages.Add(tabPage);
-                    xtraTabControl.SelectTab(xtraTabControl.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)xtraTabControl.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception exd)
@@ -212,32 +212,32 @@ namespace JXC
                 // be open at once.
                 string strPageCode = TMenuCodeConst.C_Goods_BaoFei_ManageQuery;
                 string strPageName = TUserPagesManage.getPageName(strPageCode);
-                if (!TUserRightsManage.HasRight(TUserInfo.usertype, strPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageCode))
                 {
-                    TMsgBox.showMsg(TMsgCodeConst.MsgUserHasNoRights + strPageName + TMsgCodeConst.MsgUserRightsSetting);
+                    TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + strPageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 Forms.frmGoodsBaoFeiManage frm = new Forms.frmGoodsBaoFeiManage();
-                frm.SetProjectInfo(this.ProjectInfo);
-                frm.SetUserInfo(this.TUserInfo);
+                frm.SetProjectInfo(this.currentProject);
+                frm.SetUserInfo(this.currentUser);
                 frm.SetInfo(true);
 
                 string tabText = "报废入库查询";
-                if (!TFormUtil.tabControlCheckHave(xtraTabControl, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tabPage = new TabPage(tabText);
                     tabPage.ToolTipText = strPageName;
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = 124;
 
-                    xtraTabControl.TabPages.Add(tabPage);
-                    xtraTabControl.SelectTab(xtraTabControl.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)xtraTabControl.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception exd)
@@ -255,31 +255,31 @@ namespace JXC
             {
                 string strPageCode = TMenuCodeConst.C_Goods_BaoFei_Detail;
                 string strPageName = TUserPagesManage.getPageName(strPageCode);
-                if (!TUserRightsManage.HasRight(TUserInfo.usertype, strPageCode))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageCode))
                 {
-                    TMsgBox.showMsg(TMsgCodeConst.MsgUserHasNoRights + strPageName + TMsgCodeConst.MsgUserRightsSetting);
+                    TMsgBox.showMsg(TConst.MsgNotHaveMenuRight + strPageName + TConst.MsgNotHaveMenuRight2);
                     return;
                 }
                 Forms.frmGoodsBaoFeiDetail frm = new Forms.frmGoodsBaoFeiDetail();
-                frm.SetProjectInfo(this.ProjectInfo);
-                frm.SetUserInfo(this.TUserInfo);
+                frm.SetProjectInfo(this.currentProject);
+                frm.SetUserInfo(this.currentUser);
 
                 string tabText = "报废物资统计";
-                if (!TFormUtil.tabControlCheckHave(xtraTabControl, tabText))
+                if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                 {
                     TabPage tabPage = new TabPage(tabText);
                     tabPage.ToolTipText = strPageName;
                     tabPage.Tag = frm;
                     tabPage.ImageIndex = 123;
 
-                    xtraTabControl.TabPages.Add(tabPage);
-                    xtraTabControl.SelectTab(xtraTabControl.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(tabPage);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                     frm.FormBorderStyle = FormBorderStyle.None;
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)xtraTabControl.SelectedTab;
+                    frm.Parent = (Control)tabControlMain.SelectedTab;
                 }
             }
             catch (Exception exd)

@@ -19,20 +19,20 @@ namespace JXC
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyNavForeColor()
         {
-            _ = Color.FromArgb(int.Parse(themeSettings.NavBackColor));
-            Color color = Color.FromArgb(int.Parse(themeSettings.NavForeColor));
-            this.navItem1.ForeColor = color;
-            this.navItem2.ForeColor = color;
-            this.navItem3.ForeColor = color;
-            this.navItem4.ForeColor = color;
-            this.navItem5.ForeColor = color;
-            this.navItem2.ForeColor = color;
-            this.navItem3.ForeColor = color;
-            this.navItem6.ForeColor = color;
-            this.navItem7.ForeColor = color;
-            this.navItem4.ForeColor = color;
-            this.navItem8.ForeColor = color;
-            this.navItem9.ForeColor = color;
+            _ = Color.FromArgb(int.Parse(sysSetting.NavBackColor));
+            Color color = Color.FromArgb(int.Parse(sysSetting.NavForeColor));
+            this.navItem01.ForeColor = color;
+            this.navItem02.ForeColor = color;
+            this.navItem03.ForeColor = color;
+            this.navItem04.ForeColor = color;
+            this.navItem05.ForeColor = color;
+            this.navItem02.ForeColor = color;
+            this.navItem03.ForeColor = color;
+            this.navItem06.ForeColor = color;
+            this.navItem07.ForeColor = color;
+            this.navItem04.ForeColor = color;
+            this.navItem08.ForeColor = color;
+            this.navItem09.ForeColor = color;
             this.navItem10.ForeColor = color;
             this.navItem11.ForeColor = color;
             this.navItem12.ForeColor = color;
@@ -243,22 +243,22 @@ namespace JXC
             try
             {
                 JXC.Forms.frmHomeNav frmHomeNav = new();
-                frmHomeNav.SetProjectInfo(projectInfo);
-                frmHomeNav.SetUserInfo(userInfo);
-                frmHomeNav.Tag = this.tabMain;
+                frmHomeNav.SetProjectInfo(currentProject);
+                frmHomeNav.SetUserInfo(currentUser);
+                frmHomeNav.Tag = this.tabControlMain;
                 string frmHomeNavText = "首页";
-                if (!com.PelraVo.Common.TFormUtil.tabControlCheckHave(this.tabMain, frmHomeNavText))
+                if (!com.PelraVo.Common.TFormUtil.tabControlCheckHave(this.tabControlMain, frmHomeNavText))
                 {
                     TabPage tabPage = new(frmHomeNavText);
                     tabPage.BackColor = Color.White;
                     tabPage.ToolTipText = CommonTools.Lib2_String_DISComToStr(CommonTools.DecompressUtf8(compressed_utf8_MenuCmdTips));
                     tabPage.Tag = frmHomeNav;
                     tabPage.ImageIndex = 114;//显示图标
-                    this.tabMain.TabPages.Add(tabPage);
+                    this.tabControlMain.TabPages.Add(tabPage);
                     // The new page must be the selected one here, because the form is parented to
                     // SelectedTab below. Selecting another tab in between would put the form on
                     // the wrong page.
-                    this.tabMain.SelectTab(this.tabMain.TabPages.Count - 1);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     frmHomeNav.FormBorderStyle = FormBorderStyle.None;
                     // A form has to stop being top-level before a control can become its parent.
                     // WinForms throws otherwise.
@@ -268,31 +268,31 @@ namespace JXC
                     // Fill docking sizes the form to the tab page once it is parented, and keeps
                     // it sized when the tab resizes.
                     frmHomeNav.Dock = DockStyle.Fill;
-                    frmHomeNav.Parent = this.tabMain.SelectedTab;
+                    frmHomeNav.Parent = this.tabControlMain.SelectedTab;
                 }
                 //显示首页
                 JXC.Forms.frmHomeIconH frmHome = new();
-                frmHome.SetUserInfo(userInfo);
-                frmHome.SetProjectInfo(projectInfo);
-                frmHome.Tag = this.tabMain;
+                frmHome.SetUserInfo(currentUser);
+                frmHome.SetProjectInfo(currentProject);
+                frmHome.Tag = this.tabControlMain;
                 string frmHomePageText = "ABC";
-                if (!com.PelraVo.Common.TFormUtil.tabControlCheckHave(this.tabMain, frmHomePageText))
+                if (!com.PelraVo.Common.TFormUtil.tabControlCheckHave(this.tabControlMain, frmHomePageText))
                 {
                     TabPage tabPage = new(frmHomePageText);
                     tabPage.BackColor = Color.White;
                     tabPage.ToolTipText = CommonTools.Lib2_String_DISComToStr(CommonTools.DecompressUtf8(compressed_utf8_MenuCmdTips));
                     tabPage.Tag = frmHome;
                     tabPage.ImageIndex = 20;//显示图标
-                    this.tabMain.TabPages.Add(tabPage);
+                    this.tabControlMain.TabPages.Add(tabPage);
                     // Whichever page is added last ends up selected, so when both tabs are new the
                     // home page is the one shown.
-                    this.tabMain.SelectTab(this.tabMain.TabPages.Count - 1);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     frmHome.FormBorderStyle = FormBorderStyle.None;
                     frmHome.TopLevel = false;
                     frmHome.BackColor = Color.White;
                     frmHome.Show();
                     frmHome.Dock = DockStyle.Fill;
-                    frmHome.Parent = this.tabMain.SelectedTab;
+                    frmHome.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

@@ -25,20 +25,20 @@ namespace JXC
                 // tick, changes that here, so the window stays invisible if the timer does not
                 // run.
                 base.Opacity = 0.0;
-                this.tmrWelCome.Interval = 15;
-                this.tmrWelCome.Enabled = true;
-                this.tmrWelCome.Start();
+                this.timerFadeIn.Interval = 15;
+                this.timerFadeIn.Enabled = true;
+                this.timerFadeIn.Start();
                 this.lblProgramName.Text = TConst.ProgramName;
                 // Each colour setting is stored as a decimal ARGB integer, with alpha in the top
                 // byte. For example "-16777216" (0xFF000000) is opaque black and "0" is fully
                 // transparent black. A value that does not parse throws, which jumps to the catch
                 // and skips every later step, including the key check.
-                Color color = Color.FromArgb(int.Parse(ParamManage.HomeBgColor));
-                Color foreColor = Color.FromArgb(int.Parse(ParamManage.HomeForeColor));
-                Color backColor = Color.FromArgb(int.Parse(ParamManage.NavBackColor));
+                Color color = Color.FromArgb(int.Parse(sysSetting.HomeBgColor));
+                Color foreColor = Color.FromArgb(int.Parse(sysSetting.HomeForeColor));
+                Color backColor = Color.FromArgb(int.Parse(sysSetting.NavBackColor));
                 // DarkMode only swaps the six toolbar icons. All colours still come from the
                 // parameters read above.
-                if (ParamManage.DarkMode)
+                if (sysSetting.DarkMode)
                 {
                     this.picSetting.Image = Resources._1559365805_2neQ_96;
                     this.picUserAdmin.Image = Resources._1559365805_LsWk_96;
@@ -61,12 +61,12 @@ namespace JXC
                 // backColor.
                 this.uscHome.BackColor = color;
                 this.uscHome.ForeColor = foreColor;
-                this.gpbMain.BackColor = color;
-                this.gpbMain.TabBackNormalColor = backColor;
-                this.gpbMain.TabTextNormalColor = Color.FromArgb(int.Parse(ParamManage.NavForeColor));
-                this.gpbMain.TabBackSelectedColor = Color.FromArgb(int.Parse(ParamManage.NavSelectedBackColor));
-                this.gpbMain.TabTextSelectedColor = Color.FromArgb(int.Parse(ParamManage.NavSelectedForeColor));
-                this.gpbMain.TabPageBorderColor = color;
+                this.tabControlMain.BackColor = color;
+                this.tabControlMain.TabBackNormalColor = backColor;
+                this.tabControlMain.TabTextNormalColor = Color.FromArgb(int.Parse(sysSetting.NavForeColor));
+                this.tabControlMain.TabBackSelectedColor = Color.FromArgb(int.Parse(sysSetting.NavSelectedBackColor));
+                this.tabControlMain.TabTextSelectedColor = Color.FromArgb(int.Parse(sysSetting.NavSelectedForeColor));
+                this.tabControlMain.TabPageBorderColor = color;
                 this.pnlWordLogin.BackColor = color;
                 this.pnlBusiness.BackColor = color;
                 this.pnlReport.BackColor = color;
@@ -75,7 +75,7 @@ namespace JXC
                 this.pnlExit.BackColor = color;
                 this.pnlExit.ForeColor = foreColor;
                 this.pnlSystem.ForeColor = foreColor;
-                this.pnlNavigation.BackColor = backColor;
+                this.panelLeft.BackColor = backColor;
                 this.uInit();
                 this.uInitRight();
                 this.u9PaySoftInit();
@@ -129,7 +129,7 @@ namespace JXC
                 // designer set it.
                 if (!TConst.isDemoVersion)
                 {
-                    if (!(TUserRightsManage.HasRightDog() && (UserInfo.usertype == TConst.AdminCode)))
+                    if (!(TUserRightsManage.HasRightDog() && (currentUser.usertype == TConst.AdminCode)))
                     {
                         this.scWebAdmin.Visible = false;
                     }
@@ -141,7 +141,7 @@ namespace JXC
                 else
                 {
                     this.scShieldingSoftDog.Visible = false;
-                    if (UserInfo.usertype != TConst.AdminCode)
+                    if (currentUser.usertype != TConst.AdminCode)
                     {
                         this.scWebAdmin.Visible = false;
                     }
@@ -164,7 +164,7 @@ namespace JXC
                 }
                 // Both branches must list the same items. An item added to only one branch keeps
                 // whatever visibility it had before for the other case.
-                if (!TSysInfo.NeedShenHe(ProjectInfo.ProjectCode))
+                if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     this.tsmLinJinBeian.Visible = false;
                     this.tsmBeianSet.Visible = false;
@@ -426,10 +426,10 @@ namespace JXC
                 this.InitMenus();
                 // The project name sits between two resource strings. The result is used only in
                 // the user label below.
-                string projectNameAndCustom = Resources._1129253740_Qfa + ProjectInfo.ProjectName + Resources._1294270349_uk3d;
+                string projectNameAndCustom = Resources._1129253740_Qfa + currentProject.ProjectName + Resources._1294270349_uk3d;
                 this.Text = TConst.ProgramName;
                 this.ilvWindowData.Text = Resources._1340047482_liXX + TConst.ProgramName;
-                this.lblUsers.Text = Resources._1693956901_hko0 + projectNameAndCustom + Resources._113396325_QOvx + UserInfo.username + Resources._433587496_8pgI + UserInfo.userRealName;
+                this.lblUsers.Text = Resources._1693956901_hko0 + projectNameAndCustom + Resources._113396325_QOvx + currentUser.username + Resources._433587496_8pgI + currentUser.userRealName;
                 // The time label keeps the load time. Nothing in this method refreshes it
                 // afterwards.
                 this.lblSystemTime.Text = DateTime.Now.ToString(Resources._679860938_Cupr) + Resources._451591537_uxjz + TCNDate.GetChineseDateTime(DateTime.Now);
@@ -497,7 +497,7 @@ namespace JXC
                 }
                 // Opens the fourth tab (index 3), so gpbMain needs at least four pages or this
                 // throws. It runs before FrmMainLoad, so that call sees this tab already selected.
-                this.gpbMain.SelectedIndex = 3;
+                this.tabControlMain.SelectedIndex = 3;
                 this.FrmMainLoad();
             }
             catch (Exception ex)

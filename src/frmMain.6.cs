@@ -96,14 +96,14 @@ namespace JXC
                     }
                 }
                 //添加日志
-                TLogHelper.LogInfo(curUserInfo.username, this.Name, curProjectInfo.ProjectCode, "退出软件", curProjectInfo.isStartLog);
+                TLogHelper.LogInfo(currentUser.username, this.Name, currentProject.ProjectCode, "退出软件", currentProject.isStartLog);
                 string LostFocusFile = "";
-                cDataCfg.Save();
+                sysSetting.Save();
                 LostFocusFile = con.MemoFileName;
                 LostFocusFile = TSystemInfo.getCurrentDir() + LostFocusFile;
                 // The memo is written in RTF to a file under the current directory, replacing any
                 // earlier copy.
-                richTextBox1.SaveFile(LostFocusFile, RichTextBoxStreamType.RichText);
+                rtxtMemo.SaveFile(LostFocusFile, RichTextBoxStreamType.RichText);
                 // Cancel is set before the child pages are closed. It becomes false again only
                 // when every listed page has agreed to close. Any child that refuses keeps the
                 // main window open. An exception after this point also leaves it open.
@@ -112,14 +112,14 @@ namespace JXC
                 int count = 1;
                 do
                 {
-                    count = tabControlColor1.TabCount;
+                    count = tabControlMain.TabCount;
                     // Each pass looks only at the last page and then leaves the for loop, because
                     // RemoveAt shifts the indexes of later pages. Index 0 is never visited. The do
                     // loop repeats while more than two pages remain: with 5 pages, the passes
                     // close indexes 4, 3 and 2 and then stop with 2 pages left.
                     for (int i = count - 1; i > 0; i--)
                     {
-                        string tabName = tabControlColor1.TabPages[i].Text;
+                        string tabName = tabControlMain.TabPages[i].Text;
                         if (tabName == "往来帐户" ||
                             tabName == "货品信息" ||
                             tabName == "仓库信息" ||
@@ -145,11 +145,11 @@ namespace JXC
                             tabName == "操作权限")
                         {
 
-                            Form frm = tabControlColor1.TabPages[i].Tag as Form;
+                            Form frm = tabControlMain.TabPages[i].Tag as Form;
                             // The page is selected before its form is closed, so it is in view
                             // while its own closing logic runs. If it refuses, it stays the
                             // selected page.
-                            tabControlColor1.SelectedIndex = i;
+                            tabControlMain.SelectedIndex = i;
                             frm.Close();
                             // A shown modeless form is disposed once Close succeeds, so a form
                             // that is not disposed means its close was cancelled. Its page stays,
@@ -160,26 +160,26 @@ namespace JXC
                                 closeStopped = true;
                                 break;
                             }
-                            tabControlColor1.TabPages.RemoveAt(i);
+                            tabControlMain.TabPages.RemoveAt(i);
                             break;
                         }
                         else
                         {
-                            Form frm = tabControlColor1.TabPages[i].Tag as Form;
+                            Form frm = tabControlMain.TabPages[i].Tag as Form;
                             if (frm == null)
                                 break;
                             frm.Close();
                             if (!frm.IsDisposed)
                                 break;
                             //  如果窗体被关闭,那么tap也同时被移除
-                            tabControlColor1.TabPages.RemoveAt(i);
+                            tabControlMain.TabPages.RemoveAt(i);
                             break;
                         }
 
                     }
                     if (closeStopped)
                         break;
-                    count = tabControlColor1.TabPages.Count;
+                    count = tabControlMain.TabPages.Count;
                 } while (count > 2);
                 if (!closeStopped)
                 {
@@ -187,10 +187,10 @@ namespace JXC
                 }
                 //再检测一次 
                 bool canRetB = true;
-                count = tabControlColor1.TabCount;
+                count = tabControlMain.TabCount;
                 for (int i = 0; i < count; i++)
                 {
-                    string tabName = tabControlColor1.TabPages[i].Text;
+                    string tabName = tabControlMain.TabPages[i].Text;
                     if (tabName == "往来帐户" ||
                         tabName == "货品信息" ||
                         tabName == "仓库信息" ||
@@ -242,7 +242,7 @@ namespace JXC
                 // gets only the message.
                 string rightName = "往来账户";
                 string pageName = TUserPagesManage.getPageName(rightName);
-                if (!TUserRightsManage.HasRight(curUserInfo.usertype, rightName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, rightName))
                 {
                     // The message shows the page name looked up from the rights name, not the tab
                     // title.
@@ -251,32 +251,32 @@ namespace JXC
                 }
 
                 Forms.frmDanwei pageForm = new Forms.frmDanwei();
-                pageForm.SetUserInfo(curUserInfo);
-                pageForm.SetProjectInfo(curProjectInfo);
+                pageForm.SetUserInfo(currentUser);
+                pageForm.SetProjectInfo(currentProject);
                 pageForm.ShowInTaskbar = false;
                 string formTitle = "往来帐户";
                 // Pages are identified by title only. If a page with this title exists, no new tab
                 // is added and the form built above is never shown. The title must also match an
                 // entry in the list in frmMain_FormClosing to be handled there as a module page.
-                if (!win.tabControlCheckHave(tabControlColor1, formTitle))
+                if (!win.tabControlCheckHave(tabControlMain, formTitle))
                 {
                     TabPage page = new TabPage(formTitle);
                     page.ToolTipText = "双击关闭";
                     page.Tag = pageForm;
                     // Each menu action uses its own image index into the tab control's image list.
                     page.ImageIndex = 31;
-                    tabControlColor1.TabPages.Add(page);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(page);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     // The border, the TopLevel flag and Show all come before Parent is set.
                     // Windows Forms throws when a top-level form is given a parent, so TopLevel
                     // must be false first.
                     pageForm.FormBorderStyle = FormBorderStyle.None;   // 去除子窗口的标题栏
-                    pageForm.SetUserInfo(curUserInfo);
+                    pageForm.SetUserInfo(currentUser);
                     pageForm.TopLevel = false;
                     pageForm.Show();
                     // Fill docking makes the child follow the tab page size once it is parented.
                     pageForm.Dock = DockStyle.Fill;
-                    pageForm.Parent = (tabControlColor1.SelectedTab);
+                    pageForm.Parent = (tabControlMain.SelectedTab);
                 }
             }
             catch (Exception exc)
@@ -295,7 +295,7 @@ namespace JXC
             {
                 string rightName = "供应商信息";
                 string pageName = TUserPagesManage.getPageName(rightName);
-                if (!TUserRightsManage.HasRight(curUserInfo.usertype, rightName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, rightName))
                 {
                     msg.showMsg("您没有[" + pageName + "]页面的访问权限，请联系管理员");
                     return;
@@ -304,21 +304,21 @@ namespace JXC
                 // Supplier information uses the rights name as its tab title. This title is not in
                 // the closing list, so it never blocks exit.
                 Forms.frmSupply pageForm = new Forms.frmSupply();
-                pageForm.SetUserInfo(curUserInfo);
-                pageForm.SetProjectInfo(curProjectInfo);
-                if (!win.tabControlCheckHave(tabControlColor1, formTitle))
+                pageForm.SetUserInfo(currentUser);
+                pageForm.SetProjectInfo(currentProject);
+                if (!win.tabControlCheckHave(tabControlMain, formTitle))
                 {
                     TabPage page = new TabPage(formTitle);
                     page.ToolTipText = "双击关闭";
                     page.Tag = pageForm;
                     page.ImageIndex = 7;
-                    tabControlColor1.TabPages.Add(page);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(page);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     pageForm.FormBorderStyle = FormBorderStyle.None;   // 去除子窗口的标题栏
                     pageForm.TopLevel = false;
                     pageForm.Show();
                     pageForm.Dock = DockStyle.Fill;
-                    pageForm.Parent = (tabControlColor1.SelectedTab);
+                    pageForm.Parent = (tabControlMain.SelectedTab);
                 }
 
             }
@@ -338,28 +338,28 @@ namespace JXC
             {
                 string rightName = "客户信息";
                 string pageName = TUserPagesManage.getPageName(rightName);
-                if (!TUserRightsManage.HasRight(curUserInfo.usertype, rightName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, rightName))
                 {
                     msg.showMsg("您没有[" + pageName + "]页面的访问权限，请联系管理员");
                     return;
                 }
                 Forms.frmCustomer pageForm = new Forms.frmCustomer();
-                pageForm.SetUserInfo(curUserInfo);
-                pageForm.SetProjectInfo(curProjectInfo);
+                pageForm.SetUserInfo(currentUser);
+                pageForm.SetProjectInfo(currentProject);
                 string formTitle = "货品信息";
-                if (!win.tabControlCheckHave(tabControlColor1, formTitle))
+                if (!win.tabControlCheckHave(tabControlMain, formTitle))
                 {
                     TabPage page = new TabPage(formTitle);
                     page.ToolTipText = "双击关闭";
                     page.Tag = pageForm;
                     page.ImageIndex = 78;
-                    tabControlColor1.TabPages.Add(page);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(page);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     pageForm.FormBorderStyle = FormBorderStyle.None;   // 去除子窗口的标题栏
                     pageForm.TopLevel = false;
                     pageForm.Show();
                     pageForm.Dock = DockStyle.Fill;
-                    pageForm.Parent = (tabControlColor1.SelectedTab);
+                    pageForm.Parent = (tabControlMain.SelectedTab);
                 }
             }
             catch (Exception exc)
@@ -381,14 +381,14 @@ namespace JXC
             {
                 string rightName = "入库管理";
                 string pageName = TUserPagesManage.getPageName(rightName);
-                if (!TUserRightsManage.HasRight(curUserInfo.usertype, rightName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, rightName))
                 {
                     msg.showMsg("您没有[" + pageName + "]页面的访问权限，请联系管理员");
                     return;
                 }
                 Forms.frmRuku pageForm = new Forms.frmRuku();
-                pageForm.SetUserInfo(curUserInfo);
-                pageForm.SetProjectInfo(curProjectInfo);
+                pageForm.SetUserInfo(currentUser);
+                pageForm.SetProjectInfo(currentProject);
                 TRuku rukuInfo = new TRuku();
                 // A new inbound record starts unaudited and flagged as a first receipt, not a
                 // return. frmRuku reads these marks through SetInfo.
@@ -396,19 +396,19 @@ namespace JXC
                 rukuInfo.rTuihuoMark = con.UnTuihuoMark;//首次入库，非退货                
                 pageForm.SetInfo(rukuInfo);
                 string formTitle = "入库管理";
-                if (!win.tabControlCheckHave(tabControlColor1, formTitle))
+                if (!win.tabControlCheckHave(tabControlMain, formTitle))
                 {
                     TabPage page = new TabPage(formTitle);
                     page.ToolTipText = "双击关闭";
                     page.Tag = pageForm;
                     page.ImageIndex = 0;
-                    tabControlColor1.TabPages.Add(page);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(page);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     pageForm.FormBorderStyle = FormBorderStyle.None;   // 去除子窗口的标题栏
                     pageForm.TopLevel = false;
                     pageForm.Show();
                     pageForm.Dock = DockStyle.Fill;
-                    pageForm.Parent = (tabControlColor1.SelectedTab);
+                    pageForm.Parent = (tabControlMain.SelectedTab);
                 }
             }
             catch (Exception exc)
@@ -427,15 +427,15 @@ namespace JXC
             {
                 string rightName = "采购管理";
                 string pageName = TUserPagesManage.getPageName(rightName);
-                if (!TUserRightsManage.HasRight(curUserInfo.usertype, rightName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, rightName))
                 {
                     msg.showMsg("您没有[" + pageName + "]页面的访问权限，请联系管理员");
                     return;
                 }
 
                 Forms.frmRuku pageForm = new Forms.frmRuku();
-                pageForm.SetUserInfo(curUserInfo);
-                pageForm.SetProjectInfo(curProjectInfo);
+                pageForm.SetUserInfo(currentUser);
+                pageForm.SetProjectInfo(currentProject);
 
                 // Purchasing uses the same frmRuku form as inbound management. The return mark set
                 // here is what makes this page different from the inbound page.
@@ -444,19 +444,19 @@ namespace JXC
                 rukuInfo.rTuihuoMark = con.TuihuoMark;//退货
                 pageForm.SetInfo(rukuInfo);
                 string formTitle = "采购管理"; 
-                if (!win.tabControlCheckHave(tabControlColor1, formTitle))
+                if (!win.tabControlCheckHave(tabControlMain, formTitle))
                 {
                     TabPage page = new TabPage(formTitle);
                     page.ToolTipText = "双击关闭";
                     page.Tag = pageForm;
                     page.ImageIndex = 5;
-                    tabControlColor1.TabPages.Add(page);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(page);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     pageForm.FormBorderStyle = FormBorderStyle.None;   // 去除子窗口的标题栏
                     pageForm.TopLevel = false;
                     pageForm.Show();
                     pageForm.Dock = DockStyle.Fill;
-                    pageForm.Parent = (tabControlColor1.SelectedTab);
+                    pageForm.Parent = (tabControlMain.SelectedTab);
                 }
             }
             catch (Exception exc)
@@ -475,33 +475,33 @@ namespace JXC
             {
                 string rightName = "采购管理";
                 string pageName = TUserPagesManage.getPageName(rightName);
-                if (!TUserRightsManage.HasRight(curUserInfo.usertype, rightName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, rightName))
                 {
                     msg.showMsg("您没有[" + pageName + "]页面的访问权限，请联系管理员");
                     return;
                 }
                 Forms.frmXiaoshou pageForm = new Forms.frmXiaoshou();
-                pageForm.SetUserInfo(curUserInfo);
-                pageForm.SetProjectInfo(curProjectInfo);
+                pageForm.SetUserInfo(currentUser);
+                pageForm.SetProjectInfo(currentProject);
                 // A new sales record starts unaudited and not marked as a return.
                 TXiaoShou xiaoshouInfo = new TXiaoShou();
                 xiaoshouInfo.xShenHeMark = con.UnShenHeMark;
                 xiaoshouInfo.xTuihuoMark = con.UnTuihuoMark;
                 pageForm.SetInfo(xiaoshouInfo);
                 string formTitle = "销售管理";
-                if (!win.tabControlCheckHave(tabControlColor1, formTitle))
+                if (!win.tabControlCheckHave(tabControlMain, formTitle))
                 {
                     TabPage page = new TabPage(formTitle);
                     page.ToolTipText = "双击关闭";
                     page.Tag = pageForm;
                     page.ImageIndex = 1;
-                    tabControlColor1.TabPages.Add(page);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(page);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     pageForm.FormBorderStyle = FormBorderStyle.None;   // 去除子窗口的标题栏
                     pageForm.TopLevel = false;
                     pageForm.Show();
                     pageForm.Dock = DockStyle.Fill;
-                    pageForm.Parent = (tabControlColor1.SelectedTab);
+                    pageForm.Parent = (tabControlMain.SelectedTab);
                 }
             }
             catch (Exception exc)
@@ -519,7 +519,7 @@ namespace JXC
         {
             //about form
             Forms.frmAboutNew about = new Forms.frmAboutNew();
-            about.SetProjectInfo(curProjectInfo);
+            about.SetProjectInfo(currentProject);
             about.ShowInTaskbar = false;
             // The about form is modal, so the main window is blocked until it is dismissed.
             about.ShowDialog();
@@ -532,14 +532,14 @@ namespace JXC
             {
                 string rightName = "销售单";
                 string pageName = TUserPagesManage.getPageName(rightName);
-                if (!TUserRightsManage.HasRight(curUserInfo.usertype, rightName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, rightName))
                 {
                     msg.showMsg("您没有[" + pageName + "]页面的访问权限，请联系管理员");
                     return;
                 }
                 Forms.frmXiaoshou pageForm = new Forms.frmXiaoshou();
-                pageForm.SetUserInfo(curUserInfo);
-                pageForm.SetProjectInfo(curProjectInfo);
+                pageForm.SetUserInfo(currentUser);
+                pageForm.SetProjectInfo(currentProject);
                 // Sales returns reuse frmXiaoshou. The return mark here is the only setting that
                 // sets this page apart from the sales page.
                 TXiaoShou xiaoshouInfo = new TXiaoShou();
@@ -547,19 +547,19 @@ namespace JXC
                 xiaoshouInfo.xTuihuoMark = con.TuihuoMark;
                 pageForm.SetInfo(xiaoshouInfo);
                 string formTitle = "销售退货"; 
-                if (!win.tabControlCheckHave(tabControlColor1, formTitle))
+                if (!win.tabControlCheckHave(tabControlMain, formTitle))
                 {
                     TabPage page = new TabPage(formTitle);
                     page.ToolTipText = "双击关闭";
                     page.Tag = pageForm;
                     page.ImageIndex = 14;
-                    tabControlColor1.TabPages.Add(page);
-                    tabControlColor1.SelectTab(tabControlColor1.TabPages.Count - 1);
+                    tabControlMain.TabPages.Add(page);
+                    tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
                     pageForm.FormBorderStyle = FormBorderStyle.None;   // 去除子窗口的标题栏
                     pageForm.TopLevel = false;
                     pageForm.Show();
                     pageForm.Dock = DockStyle.Fill;
-                    pageForm.Parent = (tabControlColor1.SelectedTab);
+                    pageForm.Parent = (tabControlMain.SelectedTab);
                 }
 
             }

@@ -24,7 +24,7 @@ namespace JXC
 				string pageName = TUserPagesManage.getPageName(pageID);
 				// Rights are granted by the user's usertype rather than by the individual user.
 				// The check runs before any form is created, so a denied click builds nothing.
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					// On denial the handler shows the message and returns, so no tab or form is
 					// left behind.
@@ -32,13 +32,13 @@ namespace JXC
 					return;
 				}
 				frmBase form = new frmBase();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1744);
 				// Open tabs are matched by caption text alone. When a match exists, the form built
 				// above is dropped without being shown, so any setup placed before this check runs
 				// on every click.
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -50,11 +50,11 @@ namespace JXC
 				// This is an index into the tab control's image list, and each module uses its own
 				// index.
 				page.ImageIndex = 3;
-				HQpeaNHJyh.TabPages.Add(page);
+				tabControlMain.TabPages.Add(page);
 				// The new page must be selected here because the form's parent is taken from
 				// SelectedTab below. If this moved after the parent assignment, the form would
 				// land in whichever tab was selected before.
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				// Removing the border makes the form read as part of the tab rather than a window
 				// inside it.
 				form.FormBorderStyle = FormBorderStyle.None;
@@ -65,7 +65,7 @@ namespace JXC
 				form.Dock = DockStyle.Fill;
 				// The form is docked before it gets its parent, so it fills the page as soon as it
 				// is attached.
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -86,16 +86,16 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1760);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
 				}
 				frmBumen form = new frmBumen();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1774);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -103,13 +103,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 4;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -128,14 +128,14 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1790);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
 				}
 				frmSRuku form = new frmSRuku();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				TRuku info = new TRuku();
 				// A new stock-in entry starts with UnShenHeMark and UnTuihuoMark. frmSRuku
 				// receives these marks through SetInfo, and the return menu passes TuihuoMark
@@ -144,7 +144,7 @@ namespace JXC
 				info.rTuihuoMark = TConst.UnTuihuoMark;
 				form.SetInfo(info);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(542);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -152,13 +152,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 6;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -177,7 +177,7 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1804);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
@@ -186,14 +186,14 @@ namespace JXC
 				// caption differ, and the caption check keeps both tabs open side by side only
 				// while their captions differ.
 				frmSRuku form = new frmSRuku();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				TRuku info = new TRuku();
 				info.rShenHeMark = TConst.UnShenHeMark;
 				info.rTuihuoMark = TConst.TuihuoMark;
 				form.SetInfo(info);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(556);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -201,13 +201,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 11;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -226,14 +226,14 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1818);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
 				}
 				frmLingyong form = new frmLingyong();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				TXiaoShou info = new TXiaoShou();
 				// Issues use TXiaoShou with its x-prefixed marks, and the same pair of marks tells
 				// frmLingyong whether it handles issues or their returns.
@@ -241,7 +241,7 @@ namespace JXC
 				info.xTuihuoMark = TConst.UnTuihuoMark;
 				form.SetInfo(info);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(598);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -249,13 +249,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 12;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -274,7 +274,7 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1832);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
@@ -282,14 +282,14 @@ namespace JXC
 				// This uses the same form class as the issue menu, told apart only by xTuihuoMark
 				// and the tab caption.
 				frmLingyong form = new frmLingyong();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				TXiaoShou info = new TXiaoShou();
 				info.xShenHeMark = TConst.UnShenHeMark;
 				info.xTuihuoMark = TConst.TuihuoMark;
 				form.SetInfo(info);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(612);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -297,13 +297,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 13;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -322,7 +322,7 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1846);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
@@ -330,10 +330,10 @@ namespace JXC
 				// This and the later modules get no SetInfo call and start from the user and
 				// project info alone.
 				frmKuanYingshou form = new frmKuanYingshou();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1860);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -341,13 +341,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 57;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -366,16 +366,16 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1878);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
 				}
 				frmKuanYingfu form = new frmKuanYingfu();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1892);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -383,13 +383,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 56;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -408,16 +408,16 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1910);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
 				}
 				frmKuanShou form = new frmKuanShou();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1924);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -425,13 +425,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 25;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -450,16 +450,16 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1940);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
 				}
 				frmKuanFu form = new frmKuanFu();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1954);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -467,13 +467,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 24;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -505,16 +505,16 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1970);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
 				}
 				frmXiaoshouSum form = new frmXiaoshouSum();
-				form.SetUserInfo(F6xhYO7I1p);
-				form.SetProjectInfo(Kachb64vNx);
+				form.SetUserInfo(currentUser);
+				form.SetProjectInfo(currentProject);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1984);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -522,13 +522,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 26;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{
@@ -552,17 +552,17 @@ namespace JXC
 			{
 				string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2000);
 				string pageName = TUserPagesManage.getPageName(pageID);
-				if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, pageID))
+				if (!TUserRightsManage.HasRight(currentUser.usertype, pageID))
 				{
 					TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + pageName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
 					return;
 				}
 				frmRukuSum form = new frmRukuSum();
 				// Here project info is set before user info, the reverse of the other handlers.
-				form.SetProjectInfo(Kachb64vNx);
-				form.SetUserInfo(F6xhYO7I1p);
+				form.SetProjectInfo(currentProject);
+				form.SetUserInfo(currentUser);
 				string pageName2 = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2014);
-				if (TFormUtil.tabControlCheckHave(HQpeaNHJyh, pageName2))
+				if (TFormUtil.tabControlCheckHave(tabControlMain, pageName2))
 				{
 					return;
 				}
@@ -570,13 +570,13 @@ namespace JXC
 				page.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
 				page.Tag = form;
 				page.ImageIndex = 61;
-				HQpeaNHJyh.TabPages.Add(page);
-				HQpeaNHJyh.SelectTab(HQpeaNHJyh.TabPages.Count - 1);
+				tabControlMain.TabPages.Add(page);
+				tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 				form.FormBorderStyle = FormBorderStyle.None;
 				form.TopLevel = false;
 				form.Show();
 				form.Dock = DockStyle.Fill;
-				form.Parent = HQpeaNHJyh.SelectedTab;
+				form.Parent = tabControlMain.SelectedTab;
 			}
 			catch (Exception ex)
 			{

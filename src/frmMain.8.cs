@@ -25,7 +25,7 @@ namespace JXC
                 string sBtnText = TUserPagesManage.getPageName(pageName);
                 // The StringTable entry doubles as the rights key; sBtnText is only the display
                 // name used in the refusal message.
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -33,14 +33,14 @@ namespace JXC
                 {
                     //打开一个tab
                     frmSRukuSum frmKucunSum = new frmSRukuSum();
-                    frmKucunSum.SetUserInfo(mUserInfo);
-                    frmKucunSum.SetProjectInfo(mProjectInfo);
+                    frmKucunSum.SetUserInfo(currentUser);
+                    frmKucunSum.SetProjectInfo(currentProject);
 
                     string tabText = StringTable.Get(2044);
                     // Duplicates are decided by the tab text alone. When a tab with this text is
                     // already open, no page is added and the form built above is never shown or
                     // parented.
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         // Every tab uses the same tooltip entry, whatever view it holds.
@@ -49,11 +49,11 @@ namespace JXC
                         tp1.Tag = frmKucunSum;
                         // Index into the tab control's image list; each view picks its own icon.
                         tp1.ImageIndex = 85;
-                        tabFormRegister.TabPages.Add(tp1);
+                        tabControlMain.TabPages.Add(tp1);
                         // Selecting the page just added makes SelectedTab that page, and the
                         // Parent assignment further down relies on it. If this line is moved or
                         // dropped, the form ends up in whichever tab was selected before.
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         // With no border the embedded form shows no title bar inside the tab.
                         frmKucunSum.FormBorderStyle = FormBorderStyle.None;
@@ -65,7 +65,7 @@ namespace JXC
                         frmKucunSum.Dock = DockStyle.Fill; 
                         // Parent is set last, after Show and Dock, so the form is embedded in the
                         // new tab page and fills it.
-                        frmKucunSum.Parent = tabFormRegister.SelectedTab;
+                        frmKucunSum.Parent = tabControlMain.SelectedTab;
 
 
                     }
@@ -93,7 +93,7 @@ namespace JXC
             {
                 string pageName = StringTable.Get(2060);
                 string sBtnText = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -101,24 +101,24 @@ namespace JXC
                 {
                     //打开一个tab
                     frmLingyongSum frmKucunSum = new frmLingyongSum();
-                    frmKucunSum.SetUserInfo(mUserInfo);
-                    frmKucunSum.SetProjectInfo(mProjectInfo);
+                    frmKucunSum.SetUserInfo(currentUser);
+                    frmKucunSum.SetProjectInfo(currentProject);
 
                     string tabText = StringTable.Get(2074);
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         tp1.ToolTipText = StringTable.Get(976);
                         tp1.Tag = frmKucunSum;
                         tp1.ImageIndex = 32;
-                        tabFormRegister.TabPages.Add(tp1);
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(tp1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frmKucunSum.FormBorderStyle = FormBorderStyle.None;
                         frmKucunSum.TopLevel = false;
                         frmKucunSum.Show();
                         frmKucunSum.Dock = DockStyle.Fill; 
-                        frmKucunSum.Parent = tabFormRegister.SelectedTab;
+                        frmKucunSum.Parent = tabControlMain.SelectedTab;
 
                     }
                 }
@@ -143,15 +143,15 @@ namespace JXC
                 {
                     string pageName = StringTable.Get(2090);
                     string sBtnText = TUserPagesManage.getPageName(pageName);
-                    if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                    if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                     {
                         TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                     }
                     else
                     {
                         frmBackup frmBackup1 = new frmBackup();
-                        frmBackup1.SetProjectInfo(mProjectInfo);
-                        frmBackup1.SetUserInfo(mUserInfo);
+                        frmBackup1.SetProjectInfo(currentProject);
+                        frmBackup1.SetUserInfo(currentUser);
                         frmBackup1.ShowInTaskbar = false;
                         // Modal: the handler waits here until the backup dialog closes.
                         frmBackup1.ShowDialog();
@@ -182,7 +182,7 @@ namespace JXC
             {
                 string pageName = StringTable.Get(2142);
                 string sBtnText = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -190,24 +190,24 @@ namespace JXC
                 {
                     //打开一个tab
                     frmKuanYingFuDetail frmKehu= new frmKuanYingFuDetail();
-                    frmKehu.SetUserInfo(mUserInfo);
-                    frmKehu.SetProjectInfo(mProjectInfo);
+                    frmKehu.SetUserInfo(currentUser);
+                    frmKehu.SetProjectInfo(currentProject);
 
                     string tabText = StringTable.Get(2156);
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         tp1.ToolTipText = StringTable.Get(976);
                         tp1.Tag = frmKehu;
                         tp1.ImageIndex = 35;
-                        tabFormRegister.TabPages.Add(tp1);
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(tp1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frmKehu.FormBorderStyle = FormBorderStyle.None;
                         frmKehu.TopLevel = false;
                         frmKehu.Show();
                         frmKehu.Dock = DockStyle.Fill; 
-                        frmKehu.Parent = tabFormRegister.SelectedTab;
+                        frmKehu.Parent = tabControlMain.SelectedTab;
 
                     }
                 }
@@ -232,7 +232,7 @@ namespace JXC
             {
                 string pageName = StringTable.Get(2176);
                 string sBtnText = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -240,24 +240,24 @@ namespace JXC
                 {
                     //打开一个tab
                     frmKuanYingShouDetail frmKehu= new frmKuanYingShouDetail();
-                    frmKehu.SetUserInfo(mUserInfo);
-                    frmKehu.SetProjectInfo(mProjectInfo);
+                    frmKehu.SetUserInfo(currentUser);
+                    frmKehu.SetProjectInfo(currentProject);
 
                     string tabText = StringTable.Get(2190);
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         tp1.ToolTipText = StringTable.Get(976);
                         tp1.Tag = frmKehu;
                         tp1.ImageIndex = 36;
-                        tabFormRegister.TabPages.Add(tp1);
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(tp1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frmKehu.FormBorderStyle = FormBorderStyle.None;
                         frmKehu.TopLevel = false;
                         frmKehu.Show();
                         frmKehu.Dock = DockStyle.Fill; 
-                        frmKehu.Parent = tabFormRegister.SelectedTab;
+                        frmKehu.Parent = tabControlMain.SelectedTab;
 
                     }
                 }
@@ -284,14 +284,14 @@ namespace JXC
                 }
                 // Conversion needs both HasRightDog and the administrator user type. No per-page
                 // right is checked here, unlike the handlers that open tabs.
-                if (!TUserRightsManage.HasRightDog() || mUserInfo.usertype != TConst.AdminCode)
+                if (!TUserRightsManage.HasRightDog() || currentUser.usertype != TConst.AdminCode)
                 {
                     TMsgBox.showMsg(StringTable.Get(2252));
                     return;
                 }
                 frmDataTranlate frmBackup1 = new frmDataTranlate();
-                frmBackup1.SetUserInfo(mUserInfo);
-                frmBackup1.SetProjectInfo(mProjectInfo);
+                frmBackup1.SetUserInfo(currentUser);
+                frmBackup1.SetProjectInfo(currentProject);
                 frmBackup1.ShowInTaskbar = false;
                 frmBackup1.ShowDialog();
             }
@@ -327,7 +327,7 @@ namespace JXC
             try
             {
                 frmSysSet frmSet = new frmSysSet();
-                frmSet.SetProjectInfo(mProjectInfo);
+                frmSet.SetProjectInfo(currentProject);
                 frmSet.ShowInTaskbar = false;
                 frmSet.ShowDialog();
             }
@@ -352,7 +352,7 @@ namespace JXC
                 // and ends in the catch below.
                 if (Enum.TryParse(((ToolStripButton)sender).Tag.ToString(), out sBtnName))
                 {
-                    RichFormatFactory.CreateRichFormat(sBtnName).SetFormat(richTxtPrint);
+                    RichFormatFactory.CreateRichFormat(sBtnName).SetFormat(rtxtMemo);
                 }
             }
             catch (Exception ex)
@@ -369,10 +369,10 @@ namespace JXC
         {
             try
             {
-                int defineWidth = configFile.PicdefineWidth;
-                int defineHeight = configFile.PicdefineHeight;
+                int defineWidth = sysSetting.PicdefineWidth;
+                int defineHeight = sysSetting.PicdefineHeight;
                 bool hasDefineSize = false;
-                PicSetType picType = configFile.PicSizeSet;
+                PicSetType picType = sysSetting.PicSizeSet;
                 // Both Define and Self count as a configured size; any other setting passes false.
                 if (PicSetType.Define == picType || PicSetType.Self == picType)
                 {
@@ -412,11 +412,11 @@ namespace JXC
                             DataFormats.Format asStr = DataFormats.GetFormat(DataFormats.Bitmap);
                             // The paste happens only when the text box accepts bitmap data.
                             // Otherwise the picture is skipped without a message.
-                            if (richTxtPrint.CanPaste(asStr))
+                            if (rtxtMemo.CanPaste(asStr))
                             {
                                 // Each picture is pasted at the caret, which then sits after it,
                                 // so pictures go in the order of the returned list.
-                                richTxtPrint.Paste(asStr);
+                                rtxtMemo.Paste(asStr);
                             }
                         }
                         else
@@ -443,7 +443,7 @@ namespace JXC
             printClass.printPreviewDialog1.Text = TConst.ProgramName;
 
             //richText操作控件
-            printClass.richTextBox = richTxtPrint;
+            printClass.richTextBox = rtxtMemo;
             // The preview works on the text box assigned just above, so that assignment must come
             // first.
             printClass.ShowShowPagePriviewDlg();
@@ -453,7 +453,7 @@ namespace JXC
         private void btnPrintDenovate_Click(object sender, EventArgs e)
         {
             // The print dialog uses this text box, so it is assigned before the dialog opens.
-            printClass.richTextBox = richTxtPrint;
+            printClass.richTextBox = rtxtMemo;
             printClass.ShowPrintDlg(); 
         }
 
@@ -467,7 +467,7 @@ namespace JXC
             {
                 string pageName = StringTable.Get(2684);
                 string sBtnText = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -475,24 +475,24 @@ namespace JXC
                 {
                     //打开一个tab
                     frmLingyongDetail frmKucunSum = new frmLingyongDetail();
-                    frmKucunSum.SetProjectInfo(mProjectInfo);
-                    frmKucunSum.SetUserInfo(mUserInfo);
+                    frmKucunSum.SetProjectInfo(currentProject);
+                    frmKucunSum.SetUserInfo(currentUser);
 
                     string tabText = StringTable.Get(2698);
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         tp1.ToolTipText = StringTable.Get(976);
                         tp1.Tag = frmKucunSum;
                         tp1.ImageIndex = 12;
-                        tabFormRegister.TabPages.Add(tp1);
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(tp1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frmKucunSum.FormBorderStyle = FormBorderStyle.None;
                         frmKucunSum.TopLevel = false;
                         frmKucunSum.Show();
                         frmKucunSum.Dock = DockStyle.Fill; 
-                        frmKucunSum.Parent = tabFormRegister.SelectedTab;
+                        frmKucunSum.Parent = tabControlMain.SelectedTab;
 
                     }
                 }
@@ -515,7 +515,7 @@ namespace JXC
             {
                 string pageName = StringTable.Get(2714);
                 string sBtnText = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -523,24 +523,24 @@ namespace JXC
                 {
                     //打开一个tab
                     frmSRukuDetail frmKucunSum = new frmSRukuDetail();
-                    frmKucunSum.SetUserInfo(mUserInfo);
-                    frmKucunSum.SetProjectInfo(mProjectInfo);
+                    frmKucunSum.SetUserInfo(currentUser);
+                    frmKucunSum.SetProjectInfo(currentProject);
 
                     string tabText = StringTable.Get(2728);
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         tp1.ToolTipText = StringTable.Get(976);
                         tp1.Tag = frmKucunSum;
                         tp1.ImageIndex = 6;
-                        tabFormRegister.TabPages.Add(tp1);
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(tp1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frmKucunSum.FormBorderStyle = FormBorderStyle.None;
                         frmKucunSum.TopLevel = false;
                         frmKucunSum.Show();
                         frmKucunSum.Dock = DockStyle.Fill;
-                        frmKucunSum.Parent = tabFormRegister.SelectedTab;
+                        frmKucunSum.Parent = tabControlMain.SelectedTab;
 
                     }
                 }
@@ -562,7 +562,7 @@ namespace JXC
             {
                 string pageName = StringTable.Get(2744);
                 string sBtnText = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -570,24 +570,24 @@ namespace JXC
                 {
                     //打开一个tab
                     frmRukuDetail frmKucunSum = new frmRukuDetail();
-                    frmKucunSum.SetUserInfo(mUserInfo);
-                    frmKucunSum.SetProjectInfo(mProjectInfo);
+                    frmKucunSum.SetUserInfo(currentUser);
+                    frmKucunSum.SetProjectInfo(currentProject);
 
                     string tabText = StringTable.Get(2758);
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         tp1.ToolTipText = StringTable.Get(976);
                         tp1.Tag = frmKucunSum;
                         tp1.ImageIndex = 0;
-                        tabFormRegister.TabPages.Add(tp1);
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(tp1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frmKucunSum.FormBorderStyle = FormBorderStyle.None;
                         frmKucunSum.TopLevel = false;
                         frmKucunSum.Show();
                         frmKucunSum.Dock = DockStyle.Fill; 
-                        frmKucunSum.Parent = tabFormRegister.SelectedTab;
+                        frmKucunSum.Parent = tabControlMain.SelectedTab;
 
                     }
                 }
@@ -609,7 +609,7 @@ namespace JXC
             {
                 string pageName = StringTable.Get(2774);
                 string sBtnText = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -617,24 +617,24 @@ namespace JXC
                 {
                     //打开一个tab
                     frmXiaoshouDetail frmKucunSum = new frmXiaoshouDetail();
-                    frmKucunSum.SetUserInfo(mUserInfo);
-                    frmKucunSum.SetProjectInfo(mProjectInfo);
+                    frmKucunSum.SetUserInfo(currentUser);
+                    frmKucunSum.SetProjectInfo(currentProject);
 
                     string tabText = StringTable.Get(2788);
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         tp1.ToolTipText = StringTable.Get(976);
                         tp1.Tag = frmKucunSum;
                         tp1.ImageIndex = 1;
-                        tabFormRegister.TabPages.Add(tp1);
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(tp1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frmKucunSum.FormBorderStyle = FormBorderStyle.None;
                         frmKucunSum.TopLevel = false;
                         frmKucunSum.Show();
                         frmKucunSum.Dock = DockStyle.Fill; 
-                        frmKucunSum.Parent = tabFormRegister.SelectedTab;
+                        frmKucunSum.Parent = tabControlMain.SelectedTab;
 
                     }
                 }
@@ -665,7 +665,7 @@ namespace JXC
             {
                 string pageName = StringTable.Get(2804);
                 string sBtnText = TUserPagesManage.getPageName(pageName);
-                if (!TUserRightsManage.HasRight(mUserInfo.usertype, pageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, pageName))
                 {
                     TMsgBox.showMsg("无\"" + sBtnText + "\"权限！");
                 }
@@ -673,24 +673,24 @@ namespace JXC
                 {
                     //打开一个tab
                     frmKuanLiuShui frmKucunSum = new frmKuanLiuShui();
-                    frmKucunSum.SetUserInfo(mUserInfo);
-                    frmKucunSum.SetProjectInfo(mProjectInfo);
+                    frmKucunSum.SetUserInfo(currentUser);
+                    frmKucunSum.SetProjectInfo(currentProject);
 
                     string tabText = StringTable.Get(2818);
-                    if (!TFormUtil.tabControlCheckHave(tabFormRegister, tabText))
+                    if (!TFormUtil.tabControlCheckHave(tabControlMain, tabText))
                     {
                         TabPage tp1 = new TabPage(tabText);
                         tp1.ToolTipText = StringTable.Get(976);
                         tp1.Tag = frmKucunSum;
                         tp1.ImageIndex = 41;
-                        tabFormRegister.TabPages.Add(tp1);
-                        tabFormRegister.SelectTab(tabFormRegister.TabPages.Count - 1);
+                        tabControlMain.TabPages.Add(tp1);
+                        tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);
 
                         frmKucunSum.FormBorderStyle = FormBorderStyle.None;
                         frmKucunSum.TopLevel = false;
                         frmKucunSum.Show();
                         frmKucunSum.Dock = DockStyle.Fill; 
-                        frmKucunSum.Parent = tabFormRegister.SelectedTab;
+                        frmKucunSum.Parent = tabControlMain.SelectedTab;
 
                     }
                 }
@@ -712,7 +712,7 @@ namespace JXC
         private void menuItemPicSet_Click(object sender, EventArgs e)
         {
             frmSysPicSizeSet frmSysPic = new frmSysPicSizeSet();
-            frmSysPic.SetProjectInfo(mProjectInfo);
+            frmSysPic.SetProjectInfo(currentProject);
             frmSysPic.ShowInTaskbar = false;
             frmSysPic.ShowDialog();
         }

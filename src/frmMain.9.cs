@@ -26,7 +26,7 @@ namespace JXC
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
                 // The check comes before the form is built, so a user without the right never
                 // causes the form's constructor or setup calls to run.
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     // The denial message is the page name placed between two fixed text parts. The
                     // handler then returns and opens nothing.
@@ -36,13 +36,13 @@ namespace JXC
                 // Project and user info are handed over here, so they are already set when Show()
                 // runs below.
                 JXC.Forms.frmGoodsPanDianDetail fm = new JXC.Forms.frmGoodsPanDianDetail();
-                fm.SetProjectInfo(Kachb64vNx);
-                fm.SetUserInfo(F6xhYO7I1p);
+                fm.SetProjectInfo(currentProject);
+                fm.SetUserInfo(currentUser);
 
                 // Open tabs are matched by this title. A second click while the tab is still open
                 // adds no new tab, and the form built above is not shown.
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2852);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
@@ -51,11 +51,11 @@ namespace JXC
                     // This is an index into the tab control's image list. Pages of the same kind
                     // share one icon, e.g. 42 for both stock-count pages.
                     tp.ImageIndex = 42;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
+                    this.tabControlMain.TabPages.Add(tp);
                     // Selecting the last page makes the tab just added the SelectedTab, and the
                     // form is parented to SelectedTab below. If this line moved after the Parent
                     // line, the form would land in whatever tab was selected before.
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     // With no border, the form shows no title bar or frame inside the tab.
                     fm.FormBorderStyle = FormBorderStyle.None;
                     // A form must stop being top-level before it can be placed inside another
@@ -64,7 +64,7 @@ namespace JXC
                     fm.Show();
                     // Fill makes the form follow the tab page's size.
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -92,30 +92,30 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2870);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodsDiaoBoDetail fm = new JXC.Forms.frmGoodsDiaoBoDetail();
-                fm.SetProjectInfo(Kachb64vNx);
-                fm.SetUserInfo(F6xhYO7I1p);
+                fm.SetProjectInfo(currentProject);
+                fm.SetUserInfo(currentUser);
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2884);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     // Icon 43 is shared with the transfer management page.
                     tp.ImageIndex = 43;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -138,29 +138,29 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2902);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodDWarning fm = new JXC.Forms.frmGoodDWarning();
-                fm.SetProjectInfo(Kachb64vNx);
-                fm.SetUserInfo(F6xhYO7I1p);
+                fm.SetProjectInfo(currentProject);
+                fm.SetUserInfo(currentUser);
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2916);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     tp.ImageIndex = 52;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -184,30 +184,30 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2932);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmMember fm = new JXC.Forms.frmMember();
-                fm.SetUserInfo(F6xhYO7I1p);
-                fm.SetProjectInfo(Kachb64vNx);
+                fm.SetUserInfo(currentUser);
+                fm.SetProjectInfo(currentProject);
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2946);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     // Icon 44 is used only by this page among these handlers.
                     tp.ImageIndex = 44;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -230,30 +230,30 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2962);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodsSunYiDetail fm = new JXC.Forms.frmGoodsSunYiDetail();
-                fm.SetProjectInfo(Kachb64vNx);
-                fm.SetUserInfo(F6xhYO7I1p);
+                fm.SetProjectInfo(currentProject);
+                fm.SetUserInfo(currentUser);
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2976);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     // Icon 45 is shared with the surplus page opened by m_quanxian_61.
                     tp.ImageIndex = 45;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -276,31 +276,31 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(2998);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodsDiaoBo fm = new JXC.Forms.frmGoodsDiaoBo();
-                fm.SetUserInfo(F6xhYO7I1p);
-                fm.SetProjectInfo(Kachb64vNx);
+                fm.SetUserInfo(currentUser);
+                fm.SetProjectInfo(currentProject);
 
                 // Each tab title must be distinct, since titles decide whether a page is already
                 // open. Two handlers with one title would share a single tab.
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(640);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     tp.ImageIndex = 43;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -324,35 +324,35 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3012);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodsDiaoBoManage fm = new JXC.Forms.frmGoodsDiaoBoManage();
-                fm.SetProjectInfo(Kachb64vNx);
-                fm.SetUserInfo(F6xhYO7I1p);
+                fm.SetProjectInfo(currentProject);
+                fm.SetUserInfo(currentUser);
                 // This flag is set before the form is shown, like the other setup calls.
                 fm.SetInfo(true);
                 // The form can reach the main tab control through its own Tag. Only m_quanxian_63,
                 // m_quanxian_66 and m_quanxian_62 do this.
-                fm.Tag = this.HQpeaNHJyh;
+                fm.Tag = this.tabControlMain;
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3026);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     // Icon 75 is used only by this page among these handlers.
                     tp.ImageIndex = 75;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -376,29 +376,29 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3044);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodsPanDian fm = new JXC.Forms.frmGoodsPanDian();
-                fm.SetUserInfo(F6xhYO7I1p);
-                fm.SetProjectInfo(Kachb64vNx);
+                fm.SetUserInfo(currentUser);
+                fm.SetProjectInfo(currentProject);
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(626);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     tp.ImageIndex = 42;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -422,32 +422,32 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3058);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodsPanDianManage fm = new JXC.Forms.frmGoodsPanDianManage();
-                fm.SetProjectInfo(Kachb64vNx);
-                fm.SetUserInfo(F6xhYO7I1p);
+                fm.SetProjectInfo(currentProject);
+                fm.SetUserInfo(currentUser);
                 // The tab control is handed over before Show(), so it is set by the time the form
                 // is displayed.
-                fm.Tag = this.HQpeaNHJyh;
+                fm.Tag = this.tabControlMain;
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3072);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     tp.ImageIndex = 46;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -471,29 +471,29 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3090);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodsSunYi fm = new JXC.Forms.frmGoodsSunYi();
-                fm.SetUserInfo(F6xhYO7I1p);
-                fm.SetProjectInfo(Kachb64vNx);
+                fm.SetUserInfo(currentUser);
+                fm.SetProjectInfo(currentProject);
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(654);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     tp.ImageIndex = 45;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -517,31 +517,31 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3104);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmGoodsSunYiManage fm = new JXC.Forms.frmGoodsSunYiManage();
-                fm.SetProjectInfo(Kachb64vNx);
-                fm.SetUserInfo(F6xhYO7I1p);
-                fm.Tag = this.HQpeaNHJyh;
+                fm.SetProjectInfo(currentProject);
+                fm.SetUserInfo(currentUser);
+                fm.Tag = this.tabControlMain;
 
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3118);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     tp.ImageIndex = 50;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -564,7 +564,7 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3140);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
@@ -573,23 +573,23 @@ namespace JXC
                 // frmKuanYingShouDetailAll. Keep each form type paired with its own page key and
                 // tab title.
                 JXC.Forms.frmKuanYingFuDetailAll fm = new JXC.Forms.frmKuanYingFuDetailAll();
-                fm.SetUserInfo(F6xhYO7I1p);
-                fm.SetProjectInfo(Kachb64vNx);
+                fm.SetUserInfo(currentUser);
+                fm.SetProjectInfo(currentProject);
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3154);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     tp.ImageIndex = 28;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -612,30 +612,30 @@ namespace JXC
             {
                 string strPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3178);
                 string strChinesName = TUserPagesManage.getPageName(strPageName);
-                if (!TUserRightsManage.HasRight(F6xhYO7I1p.usertype, strPageName))
+                if (!TUserRightsManage.HasRight(currentUser.usertype, strPageName))
                 {
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
                 JXC.Forms.frmKuanYingShouDetailAll fm = new JXC.Forms.frmKuanYingShouDetailAll();
-                fm.SetUserInfo(F6xhYO7I1p);
-                fm.SetProjectInfo(Kachb64vNx);
+                fm.SetUserInfo(currentUser);
+                fm.SetProjectInfo(currentProject);
 
                 string tabPageName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(3192);
-                if (!TFormUtil.tabControlCheckHave(this.HQpeaNHJyh, tabPageName))
+                if (!TFormUtil.tabControlCheckHave(this.tabControlMain, tabPageName))
                 {
                     TabPage tp = new TabPage(tabPageName);
                     tp.ToolTipText = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(976);
                     tp.Tag = fm;
                     // The two ledger pages use neighbouring icons, 28 and 29.
                     tp.ImageIndex = 29;
-                    this.HQpeaNHJyh.TabPages.Add(tp);
-                    this.HQpeaNHJyh.SelectTab(this.HQpeaNHJyh.TabPages.Count - 1);
+                    this.tabControlMain.TabPages.Add(tp);
+                    this.tabControlMain.SelectTab(this.tabControlMain.TabPages.Count - 1);
                     fm.FormBorderStyle = FormBorderStyle.None;
                     fm.TopLevel = false;
                     fm.Show();
                     fm.Dock = DockStyle.Fill;
-                    fm.Parent = this.HQpeaNHJyh.SelectedTab;
+                    fm.Parent = this.tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

@@ -21,14 +21,14 @@ namespace JXC.Forms
                 var pagename = TUserPagesManage.getPageName(pageid);
                 // Rights are checked by the user's type and the page id before any module form is
                 // built. A refused user gets only the message, and nothing is constructed.
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmOrderManage();
-                newform.SetProjectInfo(this.gLryn6WCR7o);
-                newform.SetUserInfo(this.OYZynMK96rj);
+                newform.SetProjectInfo(this.projectInfo);
+                newform.SetUserInfo(this.userInfo);
                 var pagetitle = "销售管理";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -51,7 +51,7 @@ namespace JXC.Forms
                     // three pages existed before). The Parent assignment below reads SelectedTab,
                     // so this must run first or the form lands in whichever page was active.
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     // Removing the frame makes the embedded form look like page content.
                     newform.FormBorderStyle = FormBorderStyle.None;
                     // This must be false before the Parent assignment below, because Windows Forms
@@ -89,14 +89,14 @@ namespace JXC.Forms
             {
                 var pageid = "22";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmPlanManage();
-                newform.SetProjectInfo(this.gLryn6WCR7o);
-                newform.SetUserInfo(this.OYZynMK96rj);
+                newform.SetProjectInfo(this.projectInfo);
+                newform.SetUserInfo(this.userInfo);
                 // Quick sale opens frmPlanManage with false passed to SetPriceDisplay, set before
                 // the form is embedded.
                 newform.SetPriceDisplay(false);
@@ -111,7 +111,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 73;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -136,14 +136,14 @@ namespace JXC.Forms
             {
                 var pageid = "12";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmPreRukuManage();
-                newform.SetProjectInfo(this.gLryn6WCR7o);
-                newform.SetUserInfo(this.OYZynMK96rj);
+                newform.SetProjectInfo(this.projectInfo);
+                newform.SetUserInfo(this.userInfo);
                 var pagetitle = "采购管理";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -155,7 +155,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 77;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -180,14 +180,14 @@ namespace JXC.Forms
             {
                 var pageid = "209";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmKuanFu();
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 var pagetitle = "付款管理";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -199,7 +199,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 24;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -224,14 +224,14 @@ namespace JXC.Forms
             {
                 var pageid = "210";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmKuanShou();
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 var pagetitle = "收款管理";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -243,7 +243,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 25;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -268,14 +268,14 @@ namespace JXC.Forms
             {
                 var pageid = "207";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmKuanYingfu();
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 var pagetitle = "应付管理";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -287,7 +287,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 56;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -312,14 +312,14 @@ namespace JXC.Forms
             {
                 var pageid = "208";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmKuanYingshou();
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 var pagetitle = "应收管理";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -331,7 +331,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 57;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -356,14 +356,14 @@ namespace JXC.Forms
             {
                 var pageid = "30";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmDaily();
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 var pagetitle = "每日盘点";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -375,7 +375,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 91;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -400,14 +400,14 @@ namespace JXC.Forms
             {
                 var pageid = "205";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmFP();
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 var pagetitle = "收票管理";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -419,7 +419,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 10;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -448,7 +448,7 @@ namespace JXC.Forms
             {
                 var pageid = "12081";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
@@ -457,8 +457,8 @@ namespace JXC.Forms
                 frm.setInfo(null, "");
                 // Keeping the dialog off the taskbar makes it read as part of the main window.
                 frm.ShowInTaskbar = false;
-                frm.SetUserInfo(this.OYZynMK96rj);
-                frm.SetProjectInfo(this.gLryn6WCR7o);
+                frm.SetUserInfo(this.userInfo);
+                frm.SetProjectInfo(this.projectInfo);
                 // ShowDialog blocks this handler until the dialog closes. Anything thrown while it
                 // is open surfaces in the catch below.
                 frm.ShowDialog();
@@ -480,14 +480,14 @@ namespace JXC.Forms
             {
                 var pageid = "25";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmAccount();
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 newform.ShowInTaskbar = false;
                 var pagetitle = "账户管理";
                 //*****************************************************************加载页面
@@ -500,7 +500,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 39;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -525,15 +525,15 @@ namespace JXC.Forms
             {
                 var pageid = "1201";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmSupplyAreaTree();
                 newform.ShowInTaskbar = false;
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 var pagetitle = "区域管理";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -545,7 +545,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 92;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();
@@ -570,15 +570,15 @@ namespace JXC.Forms
             {
                 var pageid = "902";
                 var pagename = TUserPagesManage.getPageName(pageid);
-                if (TUserRightsManage.HasRight(this.OYZynMK96rj.usertype, pageid) == false)
+                if (TUserRightsManage.HasRight(this.userInfo.usertype, pageid) == false)
                 {
                     TMsgBox.showMsg("您无权使用【" + pagename + "】！");
                     return;
                 }
                 var newform = new frmSupplyFenLeiTree();
                 newform.ShowInTaskbar = false;
-                newform.SetUserInfo(this.OYZynMK96rj);
-                newform.SetProjectInfo(this.gLryn6WCR7o);
+                newform.SetUserInfo(this.userInfo);
+                newform.SetProjectInfo(this.projectInfo);
                 var pagetitle = "客户分类";
                 //*****************************************************************加载页面
                 var mainpagetabctrl = this.Tag as TabControl;
@@ -590,7 +590,7 @@ namespace JXC.Forms
                     mytabpage.ImageIndex = 120;
                     mainpagetabctrl.TabPages.Add(mytabpage);
                     mainpagetabctrl.SelectTab(mainpagetabctrl.TabPages.Count - 1);
-                    newform.SetUserInfo(this.OYZynMK96rj);
+                    newform.SetUserInfo(this.userInfo);
                     newform.FormBorderStyle = FormBorderStyle.None;
                     newform.TopLevel = false;
                     newform.Show();

@@ -26,14 +26,14 @@ namespace JXC.Forms
                 // it. If the lookup throws, control goes to the catch below.
                 string pageName = TUserPagesManage.getPageName(pageId);
                 // This returns before any form is built, so a denied user causes no module setup.
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
                 JXC.Forms.frmKuanYingFuDetail myModel = new JXC.Forms.frmKuanYingFuDetail();
-                myModel.SetProjectInfo(this.mProInfo);
-                myModel.SetUserInfo(this.mUserInfo);
+                myModel.SetProjectInfo(this.projectInfo);
+                myModel.SetUserInfo(this.userInfo);
 
                 // The key is both the tab caption and the value tabControlCheckHave matches on. It
                 // must stay unique across modules, because two modules sharing a key would block
@@ -56,7 +56,7 @@ namespace JXC.Forms
                     // below relies on that. Without this step the form would land on whichever tab
                     // was selected before.
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     // This must be false before Parent is set, because WinForms refuses to add a
                     // top-level form as a child control.
@@ -89,15 +89,15 @@ namespace JXC.Forms
             {
                 string pageId = "2176";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
 
                 JXC.Forms.frmKuanYingShouDetail myModel = new JXC.Forms.frmKuanYingShouDetail();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
 
                 // This key differs from the payables key, so both tabs can be open at the same
                 // time.
@@ -111,7 +111,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 36;
                     myTabControl.TabPages.Add(mypage); //创建一个选项卡
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     myModel.TopLevel = false;//将子窗体设置为非顶级控件
                     myModel.Show();
@@ -139,14 +139,14 @@ namespace JXC.Forms
             {
                 string pageId = "3140";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
                 JXC.Forms.frmKuanYingFuDetailAll myModel = new JXC.Forms.frmKuanYingFuDetailAll();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
 
                 string key = "往来应付";
                 TabControl myTabControl = this.Tag as TabControl;//参数传进来
@@ -159,7 +159,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 28;
                     myTabControl.TabPages.Add(mypage); //创建一个选项卡
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     myModel.TopLevel = false;//将子窗体设置为非顶级控件
                     myModel.Show();
@@ -186,14 +186,14 @@ namespace JXC.Forms
             {
                 string pageId = "3178";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
                 JXC.Forms.frmKuanYingShouDetailAll myModel = new JXC.Forms.frmKuanYingShouDetailAll();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
 
                 string key = "往来应收";
                 TabControl myTabControl = this.Tag as TabControl;//参数传进来
@@ -205,7 +205,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 29;
                     myTabControl.TabPages.Add(mypage); //创建一个选项卡
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     myModel.TopLevel = false;//将子窗体设置为非顶级控件
                     myModel.Show();
@@ -232,7 +232,7 @@ namespace JXC.Forms
             {
                 string pageId = "4560";
                 var pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
@@ -241,8 +241,8 @@ namespace JXC.Forms
                 // This applies while the form is still top-level. TopLevel is cleared further
                 // down, before the form is parented.
                 myModel.ShowInTaskbar = false;
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
                 string key = "商品转移";
                 TabControl myTabControl = this.Tag as TabControl;
                 if (!TFormUtil.tabControlCheckHave(myTabControl, key))
@@ -253,7 +253,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 49;
                     myTabControl.TabPages.Add(mypage);
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;
                     myModel.TopLevel = false;
                     myModel.Show();
@@ -280,15 +280,15 @@ namespace JXC.Forms
             {
                 string pageId = "1612";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
 
                 JXC.Forms.frmSupply myModel = new JXC.Forms.frmSupply();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
 
                 string key = "供应商";
                 TabControl myTabControl = this.Tag as TabControl;//参数传进来
@@ -300,7 +300,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 7;
                     myTabControl.TabPages.Add(mypage); //创建一个选项卡
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     myModel.TopLevel = false;//将子窗体设置为非顶级控件
                     myModel.Show();
@@ -327,15 +327,15 @@ namespace JXC.Forms
             {
                 string pageId = "1644";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
 
                 JXC.Forms.frmCustomer myModel = new JXC.Forms.frmCustomer();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
 
                 string key = "客户管理";
                 TabControl myTabControl = this.Tag as TabControl;//参数传进来
@@ -347,7 +347,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 78;
                     myTabControl.TabPages.Add(mypage); //创建一个选项卡
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     myModel.TopLevel = false;//将子窗体设置为非顶级控件
                     myModel.Show();
@@ -374,14 +374,14 @@ namespace JXC.Forms
             {
                 string pageId = "1730";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
                 JXC.Forms.frmBase myModel = new JXC.Forms.frmBase();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
                 string key = "会计信息";
                 TabControl myTabControl = this.Tag as TabControl;//参数传进来
                 if (!TFormUtil.tabControlCheckHave(myTabControl, key))
@@ -392,7 +392,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 3;
                     myTabControl.TabPages.Add(mypage); //创建一个选项卡
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     myModel.TopLevel = false;//将子窗体设置为非顶级控件
                     myModel.Show();
@@ -419,15 +419,15 @@ namespace JXC.Forms
             {
                 string pageId = "2932";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
 
                 JXC.Forms.frmMember myModel = new JXC.Forms.frmMember();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
 
                 string key = "工作人员管理";
                 TabControl myTabControl = this.Tag as TabControl;//参数传进来
@@ -439,7 +439,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 44;
                     myTabControl.TabPages.Add(mypage); //创建一个选项卡
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     myModel.TopLevel = false;//将子窗体设置为非顶级控件
                     myModel.Show();
@@ -466,15 +466,15 @@ namespace JXC.Forms
             {
                 string pageId = "1760";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
 
                 JXC.Forms.frmBumen myModel = new JXC.Forms.frmBumen();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
 
                 string key = "部门管理";
                 TabControl myTabControl = this.Tag as TabControl;//参数传进来
@@ -486,7 +486,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 4;
                     myTabControl.TabPages.Add(mypage); //创建一个选项卡
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;  //设置窗体为无边框样式
                     myModel.TopLevel = false;//将子窗体设置为非顶级控件
                     myModel.Show();
@@ -514,15 +514,15 @@ namespace JXC.Forms
             {
                 string pageId = "1554";
                 string pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
 
                 JXC.Forms.frmDanwei myModel = new JXC.Forms.frmDanwei();
-                myModel.SetUserInfo(this.mUserInfo);
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetUserInfo(this.userInfo);
+                myModel.SetProjectInfo(this.projectInfo);
                 // Set while the form is still top-level, like the goods transfer handler.
                 myModel.ShowInTaskbar = false;
 
@@ -536,7 +536,7 @@ namespace JXC.Forms
                     mypage.ImageIndex = 31;
                     myTabControl.TabPages.Add(mypage);
                     myTabControl.SelectTab(myTabControl.TabPages.Count - 1);
-                    myModel.SetUserInfo(this.mUserInfo);
+                    myModel.SetUserInfo(this.userInfo);
                     myModel.FormBorderStyle = FormBorderStyle.None;
                     myModel.TopLevel = false;
                     myModel.Show();
@@ -560,7 +560,7 @@ namespace JXC.Forms
         private void 系统设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmSysSet dialog = new frmSysSet();
-            dialog.SetProjectInfo(this.mProInfo);
+            dialog.SetProjectInfo(this.projectInfo);
             dialog.ShowInTaskbar = false;
             // ShowDialog blocks until the dialog closes. Each click builds a new dialog, and no
             // duplicate guard applies.
@@ -574,9 +574,9 @@ namespace JXC.Forms
         private void 更改密码ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             JXC.Forms.frmUserPswChange myModel = new JXC.Forms.frmUserPswChange();
-            myModel.SetInfo(this.mUserInfo);
-            myModel.SetUserInfo(this.mUserInfo);
-            myModel.SetProjectInfo(this.mProInfo);
+            myModel.SetInfo(this.userInfo);
+            myModel.SetUserInfo(this.userInfo);
+            myModel.SetProjectInfo(this.projectInfo);
             myModel.ShowInTaskbar = false;
             myModel.ShowDialog();
         }
@@ -612,17 +612,17 @@ namespace JXC.Forms
             {
                 string pageId = "3542";
                 var pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
                 var myModel = new frmKuanFuAdd();
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetProjectInfo(this.projectInfo);
                 // Null info is passed here, so the dialog must accept a null argument.
                 myModel.SetInfo(null);
                 myModel.ShowInTaskbar = false;
-                myModel.SetUserInfo(this.mUserInfo);
+                myModel.SetUserInfo(this.userInfo);
                 myModel.ShowDialog();
             }
             catch (Exception ex)
@@ -645,17 +645,17 @@ namespace JXC.Forms
             {
                 string pageId = "3556";
                 var pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
                 var myModel = new frmKuanShouAdd();
                 myModel.ShowInTaskbar = false;
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetProjectInfo(this.projectInfo);
                 // Null info is passed, the same as for the payment dialog.
                 myModel.SetInfo(null);
-                myModel.SetUserInfo(this.mUserInfo);
+                myModel.SetUserInfo(this.userInfo);
                 myModel.ShowDialog();
             }
             catch (Exception ex)
@@ -677,17 +677,17 @@ namespace JXC.Forms
             {
                 string pageId = "3630";
                 var pageName = TUserPagesManage.getPageName(pageId);
-                if (!TUserRightsManage.HasRight(this.mUserInfo.usertype, pageId))
+                if (!TUserRightsManage.HasRight(this.userInfo.usertype, pageId))
                 {
                     TMsgBox.showMsg("权限设置中[" + pageName + "]是最高权限，您无权操作！");
                     return;
                 }
                 var myModel = new frmDailyAdd();
                 myModel.ShowInTaskbar = false;
-                myModel.SetProjectInfo(this.mProInfo);
+                myModel.SetProjectInfo(this.projectInfo);
                 // Null info is passed, the same as for the other add dialogs.
                 myModel.SetInfo(null);
-                myModel.SetUserInfo(this.mUserInfo);
+                myModel.SetUserInfo(this.userInfo);
                 myModel.ShowDialog();
             }
             catch (Exception ex)

@@ -158,8 +158,8 @@ namespace JXC.Forms
             this.lnkContractArchive.Name = "HwyyiJOeqal";
             this.lnkContractArchive.Size = new System.Drawing.Size(181, 45);
             this.lnkContractArchive.TabIndex = 81;
-            this.lnkContractArchive.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkContractArchive.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkContractArchive.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkContractArchive.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkContractArchive.U_Click += new System.EventHandler(this.ym3ynJImpsU);
             // 
             // lnkRegister
@@ -180,8 +180,8 @@ namespace JXC.Forms
             this.lnkRegister.Name = "vQqyi4KqyTa";
             this.lnkRegister.Size = new System.Drawing.Size(181, 45);
             this.lnkRegister.TabIndex = 80;
-            this.lnkRegister.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkRegister.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkRegister.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkRegister.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkRegister.U_Click += new System.EventHandler(this.P1wyn4hQZxh);
             // 
             // lnkAcceptance
@@ -202,8 +202,8 @@ namespace JXC.Forms
             this.lnkAcceptance.Name = "T7WyimTHKnq";
             this.lnkAcceptance.Size = new System.Drawing.Size(181, 45);
             this.lnkAcceptance.TabIndex = 79;
-            this.lnkAcceptance.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkAcceptance.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkAcceptance.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkAcceptance.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkAcceptance.U_Click += new System.EventHandler(this.ETDynm7WGFJ);
             // 
             // lnkConstructionTicket
@@ -224,8 +224,8 @@ namespace JXC.Forms
             this.lnkConstructionTicket.Name = "oWuyiZ2Q0YV";
             this.lnkConstructionTicket.Size = new System.Drawing.Size(181, 45);
             this.lnkConstructionTicket.TabIndex = 78;
-            this.lnkConstructionTicket.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkConstructionTicket.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkConstructionTicket.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkConstructionTicket.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkConstructionTicket.U_Click += new System.EventHandler(this.SyRynZvfFy6);
             // 
             // lnkManualSlipConfirm
@@ -246,8 +246,8 @@ namespace JXC.Forms
             this.lnkManualSlipConfirm.Name = "IKOyiYNuX6d";
             this.lnkManualSlipConfirm.Size = new System.Drawing.Size(179, 45);
             this.lnkManualSlipConfirm.TabIndex = 77;
-            this.lnkManualSlipConfirm.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkManualSlipConfirm.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkManualSlipConfirm.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkManualSlipConfirm.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkManualSlipConfirm.U_Click += new System.EventHandler(this.hSbynagGIxa);
             // 
             // lnkFormulaSafetyConfirm
@@ -268,8 +268,8 @@ namespace JXC.Forms
             this.lnkFormulaSafetyConfirm.Name = "JTEyibYfmWL";
             this.lnkFormulaSafetyConfirm.Size = new System.Drawing.Size(177, 45);
             this.lnkFormulaSafetyConfirm.TabIndex = 76;
-            this.lnkFormulaSafetyConfirm.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkFormulaSafetyConfirm.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkFormulaSafetyConfirm.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkFormulaSafetyConfirm.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkFormulaSafetyConfirm.U_Click += new System.EventHandler(this.LCjynGhHnJ7);
             // 
             // lnkFormulaSign
@@ -290,8 +290,8 @@ namespace JXC.Forms
             this.lnkFormulaSign.Name = "XJEyiGldM8m";
             this.lnkFormulaSign.Size = new System.Drawing.Size(177, 45);
             this.lnkFormulaSign.TabIndex = 75;
-            this.lnkFormulaSign.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkFormulaSign.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkFormulaSign.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkFormulaSign.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkFormulaSign.U_Click += new System.EventHandler(this.MLiynYwbe4c);
             // 
             // lnkDispatchOrderDesc
@@ -312,8 +312,8 @@ namespace JXC.Forms
             this.lnkDispatchOrderDesc.Name = "I2EyiaeuvqP";
             this.lnkDispatchOrderDesc.Size = new System.Drawing.Size(177, 45);
             this.lnkDispatchOrderDesc.TabIndex = 74;
-            this.lnkDispatchOrderDesc.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDispatchOrderDesc.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDispatchOrderDesc.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDispatchOrderDesc.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDispatchOrderDesc.U_Click += new System.EventHandler(this.EpEynbMRb5N);
             // 
             // grpDivider5
@@ -342,8 +342,8 @@ namespace JXC.Forms
             this.lnkDoorTransfer.Name = "fBYyiBAonRo";
             this.lnkDoorTransfer.Size = new System.Drawing.Size(181, 45);
             this.lnkDoorTransfer.TabIndex = 73;
-            this.lnkDoorTransfer.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDoorTransfer.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDoorTransfer.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDoorTransfer.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDoorTransfer.U_Click += new System.EventHandler(this.SJYynxUuEVR);
             // 
             // lnkDoorMiscFees
@@ -364,8 +364,8 @@ namespace JXC.Forms
             this.lnkDoorMiscFees.Name = "tPxyilmCRJB";
             this.lnkDoorMiscFees.Size = new System.Drawing.Size(181, 45);
             this.lnkDoorMiscFees.TabIndex = 72;
-            this.lnkDoorMiscFees.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDoorMiscFees.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDoorMiscFees.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDoorMiscFees.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDoorMiscFees.U_Click += new System.EventHandler(this.zv6yn9FK1yN);
             // 
             // lnkOutsourceFreight
@@ -386,8 +386,8 @@ namespace JXC.Forms
             this.lnkOutsourceFreight.Name = "UkUyivuSxyd";
             this.lnkOutsourceFreight.Size = new System.Drawing.Size(181, 45);
             this.lnkOutsourceFreight.TabIndex = 71;
-            this.lnkOutsourceFreight.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkOutsourceFreight.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkOutsourceFreight.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkOutsourceFreight.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkOutsourceFreight.U_Click += new System.EventHandler(this.oPdynvZ30VQ);
             // 
             // lnkDescRewardPenalty
@@ -408,8 +408,8 @@ namespace JXC.Forms
             this.lnkDescRewardPenalty.Name = "oD5yi9jZgxM";
             this.lnkDescRewardPenalty.Size = new System.Drawing.Size(181, 45);
             this.lnkDescRewardPenalty.TabIndex = 70;
-            this.lnkDescRewardPenalty.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDescRewardPenalty.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDescRewardPenalty.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDescRewardPenalty.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDescRewardPenalty.U_Click += new System.EventHandler(this.j2NynlannKb);
             // 
             // lblWarehouse
@@ -440,8 +440,8 @@ namespace JXC.Forms
             this.lnkProductionStart.Name = "qKSyieHS00r";
             this.lnkProductionStart.Size = new System.Drawing.Size(193, 45);
             this.lnkProductionStart.TabIndex = 68;
-            this.lnkProductionStart.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkProductionStart.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkProductionStart.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkProductionStart.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkProductionStart.U_Click += new System.EventHandler(this.dMCyneFPHbs);
             // 
             // lblSupplierNorthwest
@@ -452,8 +452,8 @@ namespace JXC.Forms
             this.lblSupplierNorthwest.Size = new System.Drawing.Size(149, 12);
             this.lblSupplierNorthwest.TabIndex = 30;
             this.lblSupplierNorthwest.Text = "华润雪花辐射电西北1%集团B区";
-            this.lblSupplierNorthwest.Click += new System.EventHandler(this.bCiyhHfEVGX);
-            this.lblSupplierNorthwest.MouseHover += new System.EventHandler(this.XuqyhIHf6YK);
+            this.lblSupplierNorthwest.Click += new System.EventHandler(this.llbQQ_LinkClicked);
+            this.lblSupplierNorthwest.MouseHover += new System.EventHandler(this.llbQQ_MouseEnter);
             // 
             // lnkReturnTransport
             // 
@@ -473,8 +473,8 @@ namespace JXC.Forms
             this.lnkReturnTransport.Name = "yXEyiWbg2gw";
             this.lnkReturnTransport.Size = new System.Drawing.Size(181, 45);
             this.lnkReturnTransport.TabIndex = 67;
-            this.lnkReturnTransport.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkReturnTransport.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkReturnTransport.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkReturnTransport.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkReturnTransport.U_Click += new System.EventHandler(this.mG4yn36svYG);
             // 
             // lnkMixingBoard
@@ -495,8 +495,8 @@ namespace JXC.Forms
             this.lnkMixingBoard.Name = "YNHyiwQlqlA";
             this.lnkMixingBoard.Size = new System.Drawing.Size(181, 45);
             this.lnkMixingBoard.TabIndex = 48;
-            this.lnkMixingBoard.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkMixingBoard.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkMixingBoard.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkMixingBoard.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkMixingBoard.U_Click += new System.EventHandler(this.VCgyhA6sEin);
             // 
             // lnkOutsourceBoard
@@ -517,8 +517,8 @@ namespace JXC.Forms
             this.lnkOutsourceBoard.Name = "hlPyitcP09w";
             this.lnkOutsourceBoard.Size = new System.Drawing.Size(181, 45);
             this.lnkOutsourceBoard.TabIndex = 66;
-            this.lnkOutsourceBoard.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkOutsourceBoard.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkOutsourceBoard.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkOutsourceBoard.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkOutsourceBoard.U_Click += new System.EventHandler(this.bljyntxlS1g);
             // 
             // lnkPlanDispatch
@@ -539,8 +539,8 @@ namespace JXC.Forms
             this.lnkPlanDispatch.Name = "u6xyi3PxbtP";
             this.lnkPlanDispatch.Size = new System.Drawing.Size(181, 45);
             this.lnkPlanDispatch.TabIndex = 65;
-            this.lnkPlanDispatch.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkPlanDispatch.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkPlanDispatch.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkPlanDispatch.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkPlanDispatch.U_Click += new System.EventHandler(this.EBZynWCmsEp);
             // 
             // lnkContainerLabel
@@ -561,8 +561,8 @@ namespace JXC.Forms
             this.lnkContainerLabel.Name = "ujeynda0LLC";
             this.lnkContainerLabel.Size = new System.Drawing.Size(193, 45);
             this.lnkContainerLabel.TabIndex = 64;
-            this.lnkContainerLabel.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkContainerLabel.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkContainerLabel.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkContainerLabel.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkContainerLabel.U_Click += new System.EventHandler(this.wfOynP5GHhC);
             // 
             // lnkSafetyLabel
@@ -583,8 +583,8 @@ namespace JXC.Forms
             this.lnkSafetyLabel.Name = "EHBynpYgfxX";
             this.lnkSafetyLabel.Size = new System.Drawing.Size(193, 45);
             this.lnkSafetyLabel.TabIndex = 63;
-            this.lnkSafetyLabel.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkSafetyLabel.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkSafetyLabel.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkSafetyLabel.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkSafetyLabel.U_Click += new System.EventHandler(this.fTiynUtFO2M);
             // 
             // lnkPackCount
@@ -605,8 +605,8 @@ namespace JXC.Forms
             this.lnkPackCount.Name = "PI4ynjFPVgF";
             this.lnkPackCount.Size = new System.Drawing.Size(193, 45);
             this.lnkPackCount.TabIndex = 62;
-            this.lnkPackCount.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkPackCount.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkPackCount.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkPackCount.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkPackCount.U_Click += new System.EventHandler(this.sSGyniCNssR);
             // 
             // lnkInboundAdjust
@@ -627,8 +627,8 @@ namespace JXC.Forms
             this.lnkInboundAdjust.Name = "rp6yn7WlhEa";
             this.lnkInboundAdjust.Size = new System.Drawing.Size(183, 45);
             this.lnkInboundAdjust.TabIndex = 61;
-            this.lnkInboundAdjust.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkInboundAdjust.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkInboundAdjust.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkInboundAdjust.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkInboundAdjust.U_Click += new System.EventHandler(this.tEAynnU4vUE);
             // 
             // lnkTransferAdjust
@@ -649,8 +649,8 @@ namespace JXC.Forms
             this.lnkTransferAdjust.Name = "G18ynLnMNYU";
             this.lnkTransferAdjust.Size = new System.Drawing.Size(181, 45);
             this.lnkTransferAdjust.TabIndex = 60;
-            this.lnkTransferAdjust.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkTransferAdjust.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkTransferAdjust.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkTransferAdjust.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkTransferAdjust.U_Click += new System.EventHandler(this.bRIynhQK5Tr);
             // 
             // lnkPackingWorkOrder
@@ -671,8 +671,8 @@ namespace JXC.Forms
             this.lnkPackingWorkOrder.Name = "xmnynC49La1";
             this.lnkPackingWorkOrder.Size = new System.Drawing.Size(181, 45);
             this.lnkPackingWorkOrder.TabIndex = 59;
-            this.lnkPackingWorkOrder.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkPackingWorkOrder.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkPackingWorkOrder.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkPackingWorkOrder.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkPackingWorkOrder.U_Click += new System.EventHandler(this.MyQyn0pNoQK);
             // 
             // lnkPackingDesc
@@ -693,8 +693,8 @@ namespace JXC.Forms
             this.lnkPackingDesc.Name = "zZXynuLZy4C";
             this.lnkPackingDesc.Size = new System.Drawing.Size(181, 45);
             this.lnkPackingDesc.TabIndex = 58;
-            this.lnkPackingDesc.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkPackingDesc.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkPackingDesc.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkPackingDesc.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkPackingDesc.U_Click += new System.EventHandler(this.FAbynEAR0sW);
             // 
             // lnkListPrint
@@ -715,8 +715,8 @@ namespace JXC.Forms
             this.lnkListPrint.Name = "Nb4ynAbBcx7";
             this.lnkListPrint.Size = new System.Drawing.Size(183, 45);
             this.lnkListPrint.TabIndex = 57;
-            this.lnkListPrint.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkListPrint.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkListPrint.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkListPrint.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkListPrint.U_Click += new System.EventHandler(this.LtAynw2fFVZ);
             // 
             // lnkPlanIssue
@@ -737,8 +737,8 @@ namespace JXC.Forms
             this.lnkPlanIssue.Name = "tArynrGX3Ku";
             this.lnkPlanIssue.Size = new System.Drawing.Size(183, 45);
             this.lnkPlanIssue.TabIndex = 56;
-            this.lnkPlanIssue.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkPlanIssue.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkPlanIssue.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkPlanIssue.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkPlanIssue.U_Click += new System.EventHandler(this.gOayn1SyXOk);
             // 
             // lnkMaterialLabel
@@ -759,8 +759,8 @@ namespace JXC.Forms
             this.lnkMaterialLabel.Name = "B0Ayn8pISAP";
             this.lnkMaterialLabel.Size = new System.Drawing.Size(183, 45);
             this.lnkMaterialLabel.TabIndex = 55;
-            this.lnkMaterialLabel.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkMaterialLabel.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkMaterialLabel.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkMaterialLabel.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkMaterialLabel.U_Click += new System.EventHandler(this.tpqynysgKON);
             // 
             // lnkMessageCenter
@@ -781,8 +781,8 @@ namespace JXC.Forms
             this.lnkMessageCenter.Name = "t1gynov1ZSa";
             this.lnkMessageCenter.Size = new System.Drawing.Size(161, 45);
             this.lnkMessageCenter.TabIndex = 54;
-            this.lnkMessageCenter.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkMessageCenter.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkMessageCenter.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkMessageCenter.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkMessageCenter.U_Click += new System.EventHandler(this.NTBynfvSHiR);
             // 
             // lnkGlobalBoard
@@ -803,8 +803,8 @@ namespace JXC.Forms
             this.lnkGlobalBoard.Name = "YprynzW5AEl";
             this.lnkGlobalBoard.Size = new System.Drawing.Size(181, 45);
             this.lnkGlobalBoard.TabIndex = 53;
-            this.lnkGlobalBoard.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkGlobalBoard.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkGlobalBoard.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkGlobalBoard.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkGlobalBoard.U_Click += new System.EventHandler(this.UeGyng7RiQ7);
             // 
             // lnkFinanceReconcile
@@ -825,8 +825,8 @@ namespace JXC.Forms
             this.lnkFinanceReconcile.Name = "a8cyigAG2sR";
             this.lnkFinanceReconcile.Size = new System.Drawing.Size(161, 45);
             this.lnkFinanceReconcile.TabIndex = 52;
-            this.lnkFinanceReconcile.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkFinanceReconcile.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkFinanceReconcile.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkFinanceReconcile.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkFinanceReconcile.U_Click += new System.EventHandler(this.h8Vyhzo9vyn);
             // 
             // lnkAuxMaterialBoard
@@ -847,8 +847,8 @@ namespace JXC.Forms
             this.lnkAuxMaterialBoard.Name = "XlxyifnviWS";
             this.lnkAuxMaterialBoard.Size = new System.Drawing.Size(181, 45);
             this.lnkAuxMaterialBoard.TabIndex = 51;
-            this.lnkAuxMaterialBoard.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkAuxMaterialBoard.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkAuxMaterialBoard.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkAuxMaterialBoard.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkAuxMaterialBoard.U_Click += new System.EventHandler(this.C53yhoASFRt);
             // 
             // lnkDispatchInterface
@@ -869,8 +869,8 @@ namespace JXC.Forms
             this.lnkDispatchInterface.Name = "pg8yiyxaY7x";
             this.lnkDispatchInterface.Size = new System.Drawing.Size(181, 45);
             this.lnkDispatchInterface.TabIndex = 50;
-            this.lnkDispatchInterface.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDispatchInterface.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDispatchInterface.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDispatchInterface.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDispatchInterface.U_Click += new System.EventHandler(this.tORyh8boU3O);
             // 
             // lnkDoorAdjust
@@ -891,8 +891,8 @@ namespace JXC.Forms
             this.lnkDoorAdjust.Name = "BJUyi1xSqY8";
             this.lnkDoorAdjust.Size = new System.Drawing.Size(184, 45);
             this.lnkDoorAdjust.TabIndex = 49;
-            this.lnkDoorAdjust.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDoorAdjust.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDoorAdjust.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDoorAdjust.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDoorAdjust.U_Click += new System.EventHandler(this.Fpvyhr3l3Uh);
             // 
             // lnkReturnAcceptance
@@ -913,8 +913,8 @@ namespace JXC.Forms
             this.lnkReturnAcceptance.Name = "Q0IyiEcxpF7";
             this.lnkReturnAcceptance.Size = new System.Drawing.Size(161, 45);
             this.lnkReturnAcceptance.TabIndex = 47;
-            this.lnkReturnAcceptance.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkReturnAcceptance.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkReturnAcceptance.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkReturnAcceptance.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkReturnAcceptance.U_Click += new System.EventHandler(this.CPxyhCo1QcB);
             // 
             // lnkDispatchConfirm
@@ -935,8 +935,8 @@ namespace JXC.Forms
             this.lnkDispatchConfirm.Name = "KlOyi0ohHXe";
             this.lnkDispatchConfirm.Size = new System.Drawing.Size(176, 45);
             this.lnkDispatchConfirm.TabIndex = 46;
-            this.lnkDispatchConfirm.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDispatchConfirm.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDispatchConfirm.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDispatchConfirm.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDispatchConfirm.U_Click += new System.EventHandler(this.ou0yhLmoRSJ);
             // 
             // lnkReturnHandling
@@ -957,8 +957,8 @@ namespace JXC.Forms
             this.lnkReturnHandling.Name = "Ly7yihBbFJ1";
             this.lnkReturnHandling.Size = new System.Drawing.Size(160, 45);
             this.lnkReturnHandling.TabIndex = 45;
-            this.lnkReturnHandling.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkReturnHandling.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkReturnHandling.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkReturnHandling.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkReturnHandling.U_Click += new System.EventHandler(this.gRByh7fLduY);
             // 
             // lnkDoorQtyAdjust
@@ -979,8 +979,8 @@ namespace JXC.Forms
             this.lnkDoorQtyAdjust.Name = "XVeyinQGvXj";
             this.lnkDoorQtyAdjust.Size = new System.Drawing.Size(176, 45);
             this.lnkDoorQtyAdjust.TabIndex = 44;
-            this.lnkDoorQtyAdjust.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDoorQtyAdjust.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDoorQtyAdjust.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDoorQtyAdjust.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDoorQtyAdjust.U_Click += new System.EventHandler(this.HBiyhjx9PEJ);
             // 
             // lnkProductionInterface
@@ -1001,8 +1001,8 @@ namespace JXC.Forms
             this.lnkProductionInterface.Name = "yi7yiiOdCMm";
             this.lnkProductionInterface.Size = new System.Drawing.Size(176, 45);
             this.lnkProductionInterface.TabIndex = 43;
-            this.lnkProductionInterface.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkProductionInterface.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkProductionInterface.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkProductionInterface.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkProductionInterface.U_Click += new System.EventHandler(this.X4syhp87NEe);
             // 
             // lnkDispatchPrint
@@ -1023,8 +1023,8 @@ namespace JXC.Forms
             this.lnkDispatchPrint.Name = "wZ6yiUEkR1K";
             this.lnkDispatchPrint.Size = new System.Drawing.Size(176, 45);
             this.lnkDispatchPrint.TabIndex = 42;
-            this.lnkDispatchPrint.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDispatchPrint.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDispatchPrint.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDispatchPrint.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDispatchPrint.U_Click += new System.EventHandler(this.dfhyhd3r7Rm);
             // 
             // lnkCancelAcceptance
@@ -1045,8 +1045,8 @@ namespace JXC.Forms
             this.lnkCancelAcceptance.Name = "MxnyiP38FGf";
             this.lnkCancelAcceptance.Size = new System.Drawing.Size(181, 45);
             this.lnkCancelAcceptance.TabIndex = 41;
-            this.lnkCancelAcceptance.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkCancelAcceptance.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkCancelAcceptance.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkCancelAcceptance.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkCancelAcceptance.U_Click += new System.EventHandler(this.v6FyhuPu1EF);
             // 
             // lnkAuxPurchaseOrder
@@ -1067,8 +1067,8 @@ namespace JXC.Forms
             this.lnkAuxPurchaseOrder.Name = "H1rynQ8VnsN";
             this.lnkAuxPurchaseOrder.Size = new System.Drawing.Size(181, 45);
             this.lnkAuxPurchaseOrder.TabIndex = 37;
-            this.lnkAuxPurchaseOrder.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkAuxPurchaseOrder.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkAuxPurchaseOrder.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkAuxPurchaseOrder.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkAuxPurchaseOrder.U_Click += new System.EventHandler(this.KRCyhSRkTPa);
             // 
             // lnkListExport
@@ -1089,8 +1089,8 @@ namespace JXC.Forms
             this.lnkListExport.Name = "XxUynsjxEO7";
             this.lnkListExport.Size = new System.Drawing.Size(181, 45);
             this.lnkListExport.TabIndex = 36;
-            this.lnkListExport.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkListExport.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkListExport.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkListExport.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkListExport.U_Click += new System.EventHandler(this.yDEyhN4jJUJ);
             // 
             // lnkDataChange
@@ -1111,8 +1111,8 @@ namespace JXC.Forms
             this.lnkDataChange.Name = "ojDynOQlDJH";
             this.lnkDataChange.Size = new System.Drawing.Size(181, 45);
             this.lnkDataChange.TabIndex = 35;
-            this.lnkDataChange.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkDataChange.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkDataChange.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkDataChange.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkDataChange.U_Click += new System.EventHandler(this.ydVyh5BQ0r1);
             // 
             // lnkProductChange
@@ -1133,8 +1133,8 @@ namespace JXC.Forms
             this.lnkProductChange.Name = "sEbynSbv1oT";
             this.lnkProductChange.Size = new System.Drawing.Size(181, 45);
             this.lnkProductChange.TabIndex = 34;
-            this.lnkProductChange.U_MouserEnter += new System.EventHandler(this.OKCyhM36g9F);
-            this.lnkProductChange.U_MouserLeave += new System.EventHandler(this.NdPyh6KjvLf);
+            this.lnkProductChange.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
+            this.lnkProductChange.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
             this.lnkProductChange.U_Click += new System.EventHandler(this.lnryh2bS8rp);
             // 
             // grpDivider3
@@ -1153,8 +1153,8 @@ namespace JXC.Forms
             this.lblSupplierSouthwest.Size = new System.Drawing.Size(155, 12);
             this.lblSupplierSouthwest.TabIndex = 33;
             this.lblSupplierSouthwest.Text = "华润雪花辐射电西南1%集团A区";
-            this.lblSupplierSouthwest.Click += new System.EventHandler(this.sgGyhRMq2gh);
-            this.lblSupplierSouthwest.MouseHover += new System.EventHandler(this.wNOyhcjvo1C);
+            this.lblSupplierSouthwest.Click += new System.EventHandler(this.llbMail_LinkClicked);
+            this.lblSupplierSouthwest.MouseHover += new System.EventHandler(this.llbMail_MouseEnter);
             // 
             // lblSupplierContact
             // 
@@ -1177,7 +1177,7 @@ namespace JXC.Forms
             this.lnkDemandContact.TabStop = true;
             this.lnkDemandContact.Text = "需求联系：fenlatia-mitefen";
             this.lnkDemandContact.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
-            this.lnkDemandContact.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.AY3ynTt576L);
+            this.lnkDemandContact.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbMail_LinkClicked);
             // 
             // grpDivider4
             // 
@@ -1219,7 +1219,7 @@ namespace JXC.Forms
             this.Name = "frmHomeIconH";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "掌上车间-主页";
-            this.Load += new System.EventHandler(this.DhDyhKloJco);
+            this.Load += new System.EventHandler(this.frmHomeIconH_Load);
             this.pnlMain.ResumeLayout(false);
             this.pnlMain.PerformLayout();
             this.ResumeLayout(false);

@@ -12,74 +12,18 @@ namespace JXC.Forms
         /// This supplies the colour strings parsed throughout this form.
         /// </summary>
         TConfigFile tc;
-        JXC.Models.TUser pUser;
+        JXC.Models.TUser userInfo;
         
-        JXC.Models.TProject mProject;
-        private MonthCalendar monthCalendar1;
-        private GroupBox groupBox1;
-        private GroupBox groupBox2;
-        private GroupBox groupBox3;
-        private LinkLabel llbMail;
-        private Label llbQQ;
-        private Label lblQQc;
-        private Label lblContect;
-        private ToolTip toolTip1;
-        private GroupBox groupBox4;
-        private JXC.Controls.ImgWordDispLinkH ilPyViewPurTran;
-        private JXC.Controls.ImgWordDispLinkH ilPyViewSalTran;
-        private JXC.Controls.ImgWordDispLinkH ilPygairViewMonth;
-        private JXC.Controls.ImgWordDispLinkH ilPyViewStook;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem29;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem30;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem31;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem22;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem23;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem24;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem25;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem26;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem27;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem28;
-        private JXC.Controls.ImgWordDispLinkH ilPySupList;
-        private JXC.Controls.ImgWordDispLinkH ilPyFpDoc;
-        private JXC.Controls.ImgWordDispLinkH ilPyUser;
-        private JXC.Controls.ImgWordDispLinkH ilPyDataBack;
-        private JXC.Controls.ImgWordDispLinkH ilPyAboutXb;
-        private JXC.Controls.ImgWordDispLinkH ilPy_SetGoodsIm;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem21;
-        private JXC.Controls.ImgWordDispLinkH ilPyshRitGoDown;
-        private JXC.Controls.ImgWordDispLinkH ilPyProSetup;
-        private JXC.Controls.ImgWordDispLinkH ilPySetCustomer;
-        private JXC.Controls.ImgWordDispLinkH ilPySetSupply;
-        private JXC.Controls.ImgWordDispLinkH ilPySetFP;
-        private JXC.Controls.ImgWordDispLinkH ilPyGoodsList;
-        private JXC.Controls.ImgWordDispLinkH ilPyCusList;
-        private JXC.Controls.ImgWordDispLinkH ilPyshRitGoUp;
-        private JXC.Controls.ImgWordDispLinkH ilPyshCommRit;
-        private JXC.Controls.ImgWordDispLinkH ilPyProView;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem32;
-        private Label label1;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem36;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem35;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem34;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem33;
-        private GroupBox groupBox5;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem37;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem38;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem39;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem40;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem41;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem44;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem43;
-        private JXC.Controls.ImgWordDispLinkH ilPyItem42;
+        JXC.Models.TProject projectInfo;
         public frmHomeIconH()
         {
             // tc is a shared instance. Every colour handler reads it again on each event, so
             // changed config values take effect on the next hover.
             tc = TConfigFile.Instance;
-            // Defaults keep pUser and mProject non-null until the owner calls SetUserInfo and
+            // Defaults keep userInfo and projectInfo non-null until the owner calls SetUserInfo and
             // SetProjectInfo.
-            pUser = new JXC.Models.TUser();
-            mProject = new JXC.Models.TProject();
+            userInfo = new JXC.Models.TUser();
+            projectInfo = new JXC.Models.TProject();
             InitializeComponent();
         }
         /// <summary>
@@ -88,7 +32,7 @@ namespace JXC.Forms
         /// </summary>
         public void SetUserInfo(JXC.Models.TUser user)
         {
-            pUser = user;
+            userInfo = user;
         }
         /// <summary>
         /// The stored project is passed to each dialog when it opens. Replacing it here affects
@@ -96,7 +40,7 @@ namespace JXC.Forms
         /// </summary>
         public void SetProjectInfo(JXC.Models.TProject _tp) 
         {
-            mProject = _tp;
+            projectInfo = _tp;
         }
         /// <summary>
         /// Hover state for a link. The sender must be an ImgWordDispLinkH. Any other sender makes
@@ -136,226 +80,226 @@ namespace JXC.Forms
                 // The panel gets the same colour as the form so that no seam shows around it.
                 pnlMain.BackColor = Color.FromArgb(int.Parse(tc.HomeBgColor));
                 //设置菜单属性
-                ilPyViewPurTran.DispActiveLinkColor = clr;
-                ilPyViewPurTran.DispLinkColor= clr;
-                ilPyViewPurTran.DispForeColor =clrB;
-                ilPyViewPurTran.BorderColor = clrB;
-                ilPyViewPurTran.DispBgColor = clrB;
-                ilPyViewSalTran.DispActiveLinkColor = clr;
-                ilPyViewSalTran.DispLinkColor = clr;
-                ilPyViewSalTran.DispForeColor = clrB;
-                ilPyViewSalTran.BorderColor = clrB;
-                ilPyViewSalTran.DispBgColor = clrB;
-                ilPyViewStook.DispActiveLinkColor = clr;
-                ilPyViewStook.DispLinkColor = clr;
-                ilPyViewStook.DispForeColor = clrB;
-                ilPyViewStook.BorderColor = clrB;
-                ilPyViewStook.DispBgColor = clrB;
-                ilPygairViewMonth.DispActiveLinkColor = clr;
-                ilPygairViewMonth.DispLinkColor = clr;
-                ilPygairViewMonth.DispForeColor = clrB;
-                ilPygairViewMonth.BorderColor = clrB;
-                ilPygairViewMonth.DispBgColor = clrB;
-                ilPyProView.DispActiveLinkColor = clr;
-                ilPyProView.DispLinkColor = clr;
-                ilPyProView.DispForeColor = clrB;
-                ilPyProView.BorderColor = clrB;
-                ilPyProView.DispBgColor = clrB;
-                ilPyshCommRit.DispActiveLinkColor = clr;
-                ilPyshCommRit.DispLinkColor = clr;
-                ilPyshCommRit.DispForeColor = clrB;
-                ilPyshCommRit.BorderColor = clrB;
-                ilPyshCommRit.DispBgColor = clrB;
-                ilPyshRitGoUp.DispActiveLinkColor = clr;
-                ilPyshRitGoUp.DispLinkColor = clr;
-                ilPyshRitGoUp.DispForeColor = clrB;
-                ilPyshRitGoUp.BorderColor = clrB;
-                ilPyshRitGoUp.DispBgColor = clrB;
-                ilPyshRitGoDown.DispActiveLinkColor = clr;
-                ilPyshRitGoDown.DispLinkColor = clr;
-                ilPyshRitGoDown.DispForeColor = clrB;
-                ilPyshRitGoDown.BorderColor = clrB;
-                ilPyshRitGoDown.DispBgColor = clrB;
-                ilPyProSetup.DispActiveLinkColor = clr;
-                ilPyProSetup.DispLinkColor = clr;
-                ilPyProSetup.DispForeColor = clrB;
-                ilPyProSetup.BorderColor = clrB;
-                ilPyProSetup.DispBgColor = clrB;
-                ilPySetCustomer.DispActiveLinkColor = clr;
-                ilPySetCustomer.DispLinkColor = clr;
-                ilPySetCustomer.DispForeColor = clrB;
-                ilPySetCustomer.BorderColor = clrB;
-                ilPySetCustomer.DispBgColor = clrB;
-                ilPySetSupply.DispActiveLinkColor = clr;
-                ilPySetSupply.DispLinkColor = clr;
-                ilPySetSupply.DispForeColor = clrB;
-                ilPySetSupply.BorderColor = clrB;
-                ilPySetSupply.DispBgColor = clrB;
-                ilPySetFP.DispActiveLinkColor = clr;
-                ilPySetFP.DispLinkColor = clr;
-                ilPySetFP.DispForeColor = clrB;
-                ilPySetFP.BorderColor = clrB;
-                ilPySetFP.DispBgColor = clrB;
-                ilPyGoodsList.DispActiveLinkColor = clr;
-                ilPyGoodsList.DispLinkColor = clr;
-                ilPyGoodsList.DispForeColor = clrB;
-                ilPyGoodsList.BorderColor = clrB;
-                ilPyGoodsList.DispBgColor = clrB;
-                ilPyCusList.DispActiveLinkColor = clr;
-                ilPyCusList.DispLinkColor = clr;
-                ilPyCusList.DispForeColor = clrB;
-                ilPyCusList.BorderColor = clrB;
-                ilPyCusList.DispBgColor = clrB;
-                ilPySupList.DispActiveLinkColor = clr;
-                ilPySupList.DispLinkColor = clr;
-                ilPySupList.DispForeColor = clrB;
-                ilPySupList.BorderColor = clrB;
-                ilPySupList.DispBgColor = clrB;
-                ilPyFpDoc.DispActiveLinkColor = clr;
-                ilPyFpDoc.DispLinkColor = clr;
-                ilPyFpDoc.DispForeColor = clrB;
-                ilPyFpDoc.BorderColor = clrB;
-                ilPyFpDoc.DispBgColor = clrB;
-                ilPyUser.DispActiveLinkColor = clr;
-                ilPyUser.DispLinkColor = clr;
-                ilPyUser.DispForeColor = clrB;
-                ilPyUser.BorderColor = clrB;
-                ilPyUser.DispBgColor = clrB;
-                ilPyDataBack.DispActiveLinkColor = clr;
-                ilPyDataBack.DispLinkColor = clr;
-                ilPyDataBack.DispForeColor = clrB;
-                ilPyDataBack.BorderColor = clrB;
-                ilPyDataBack.DispBgColor = clrB;
-                ilPyAboutXb.DispActiveLinkColor = clr;
-                ilPyAboutXb.DispLinkColor = clr;
-                ilPyAboutXb.DispForeColor = clrB;
-                ilPyAboutXb.BorderColor = clrB;
-                ilPyAboutXb.DispBgColor = clrB;
-                ilPy_SetGoodsIm.DispActiveLinkColor = clr;
-                ilPy_SetGoodsIm.DispLinkColor = clr;
-                ilPy_SetGoodsIm.DispForeColor = clrB;
-                ilPy_SetGoodsIm.BorderColor = clrB;
-                ilPy_SetGoodsIm.DispBgColor = clrB;
-                ilPyItem21.DispActiveLinkColor = clr;
-                ilPyItem21.DispLinkColor = clr;
-                ilPyItem21.DispForeColor = clrB;
-                ilPyItem21.BorderColor = clrB;
-                ilPyItem21.DispBgColor = clrB;
-                ilPyItem22.DispActiveLinkColor = clr;
-                ilPyItem22.DispLinkColor = clr;
-                ilPyItem22.DispForeColor = clrB;
-                ilPyItem22.BorderColor = clrB;
-                ilPyItem22.DispBgColor = clrB;
-                ilPyItem23.DispActiveLinkColor = clr;
-                ilPyItem23.DispLinkColor = clr;
-                ilPyItem23.DispForeColor = clrB;
-                ilPyItem23.BorderColor = clrB;
-                ilPyItem23.DispBgColor = clrB;
-                ilPyItem24.DispActiveLinkColor = clr;
-                ilPyItem24.DispLinkColor = clr;
-                ilPyItem24.DispForeColor = clrB;
-                ilPyItem24.BorderColor = clrB;
-                ilPyItem24.DispBgColor = clrB;
-                ilPyItem25.DispActiveLinkColor = clr;
-                ilPyItem25.DispLinkColor = clr;
-                ilPyItem25.DispForeColor = clrB;
-                ilPyItem25.BorderColor = clrB;
-                ilPyItem25.DispBgColor = clrB;
-                ilPyItem26.DispActiveLinkColor = clr;
-                ilPyItem26.DispLinkColor = clr;
-                ilPyItem26.DispForeColor = clrB;
-                ilPyItem26.BorderColor = clrB;
-                ilPyItem26.DispBgColor = clrB;
-                ilPyItem27.DispActiveLinkColor = clr;
-                ilPyItem27.DispLinkColor = clr;
-                ilPyItem27.DispForeColor = clrB;
-                ilPyItem27.BorderColor = clrB;
-                ilPyItem27.DispBgColor = clrB;
-                ilPyItem28.DispActiveLinkColor = clr;
-                ilPyItem28.DispLinkColor = clr;
-                ilPyItem28.DispForeColor = clrB;
-                ilPyItem28.BorderColor = clrB;
-                ilPyItem28.DispBgColor = clrB;
-                ilPyItem29.DispActiveLinkColor = clr;
-                ilPyItem29.DispLinkColor = clr;
-                ilPyItem29.DispForeColor = clrB;
-                ilPyItem29.BorderColor = clrB;
-                ilPyItem29.DispBgColor = clrB;
-                ilPyItem30.DispActiveLinkColor = clr;
-                ilPyItem30.DispLinkColor = clr;
-                ilPyItem30.DispForeColor = clrB;
-                ilPyItem30.BorderColor = clrB;
-                ilPyItem30.DispBgColor = clrB;
-                ilPyItem31.DispActiveLinkColor = clr;
-                ilPyItem31.DispLinkColor = clr;
-                ilPyItem31.DispForeColor = clrB;
-                ilPyItem31.BorderColor = clrB;
-                ilPyItem31.DispBgColor = clrB;
-                ilPyItem32.DispActiveLinkColor = clr;
-                ilPyItem32.DispLinkColor = clr;
-                ilPyItem32.DispForeColor = clrB;
-                ilPyItem32.BorderColor = clrB;
-                ilPyItem32.DispBgColor = clrB;
-                ilPyItem33.DispActiveLinkColor = clr;
-                ilPyItem33.DispLinkColor = clr;
-                ilPyItem33.DispForeColor = clrB;
-                ilPyItem33.BorderColor = clrB;
-                ilPyItem33.DispBgColor = clrB;
-                ilPyItem34.DispActiveLinkColor = clr;
-                ilPyItem34.DispLinkColor = clr;
-                ilPyItem34.DispForeColor = clrB;
-                ilPyItem34.BorderColor = clrB;
-                ilPyItem34.DispBgColor = clrB;
-                ilPyItem35.DispActiveLinkColor = clr;
-                ilPyItem35.DispLinkColor = clr;
-                ilPyItem35.DispForeColor = clrB;
-                ilPyItem35.BorderColor = clrB;
-                ilPyItem35.DispBgColor = clrB;
-                ilPyItem36.DispActiveLinkColor = clr;
-                ilPyItem36.DispLinkColor = clr;
-                ilPyItem36.DispForeColor = clrB;
-                ilPyItem36.BorderColor = clrB;
-                ilPyItem36.DispBgColor = clrB;
-                ilPyItem37.DispActiveLinkColor = clr;
-                ilPyItem37.DispLinkColor = clr;
-                ilPyItem37.DispForeColor = clrB;
-                ilPyItem37.BorderColor = clrB;
-                ilPyItem37.DispBgColor = clrB;
-                ilPyItem38.DispActiveLinkColor = clr;
-                ilPyItem38.DispLinkColor = clr;
-                ilPyItem38.DispForeColor = clrB;
-                ilPyItem38.BorderColor = clrB;
-                ilPyItem38.DispBgColor = clrB;
-                ilPyItem39.DispActiveLinkColor = clr;
-                ilPyItem39.DispLinkColor = clr;
-                ilPyItem39.DispForeColor = clrB;
-                ilPyItem39.BorderColor = clrB;
-                ilPyItem39.DispBgColor = clrB;
-                ilPyItem40.DispActiveLinkColor = clr;
-                ilPyItem40.DispLinkColor = clr;
-                ilPyItem40.DispForeColor = clrB;
-                ilPyItem40.BorderColor = clrB;
-                ilPyItem40.DispBgColor = clrB;
-                ilPyItem41.DispActiveLinkColor = clr;
-                ilPyItem41.DispLinkColor = clr;
-                ilPyItem41.DispForeColor = clrB;
-                ilPyItem41.BorderColor = clrB;
-                ilPyItem41.DispBgColor = clrB;
-                ilPyItem42.DispActiveLinkColor = clr;
-                ilPyItem42.DispLinkColor = clr;
-                ilPyItem42.DispForeColor = clrB;
-                ilPyItem42.BorderColor = clrB;
-                ilPyItem42.DispBgColor = clrB;
-                ilPyItem43.DispActiveLinkColor = clr;
-                ilPyItem43.DispLinkColor = clr;
-                ilPyItem43.DispForeColor = clrB;
-                ilPyItem43.BorderColor = clrB;
-                ilPyItem43.DispBgColor = clrB;
-                ilPyItem44.DispActiveLinkColor = clr;
-                ilPyItem44.DispLinkColor = clr;
-                ilPyItem44.DispForeColor = clrB;
-                ilPyItem44.BorderColor = clrB;
-                ilPyItem44.DispBgColor = clrB;
+                lnkProductChange.DispActiveLinkColor = clr;
+                lnkProductChange.DispLinkColor= clr;
+                lnkProductChange.DispForeColor =clrB;
+                lnkProductChange.BorderColor = clrB;
+                lnkProductChange.DispBgColor = clrB;
+                lnkDataChange.DispActiveLinkColor = clr;
+                lnkDataChange.DispLinkColor = clr;
+                lnkDataChange.DispForeColor = clrB;
+                lnkDataChange.BorderColor = clrB;
+                lnkDataChange.DispBgColor = clrB;
+                lnkAuxPurchaseOrder.DispActiveLinkColor = clr;
+                lnkAuxPurchaseOrder.DispLinkColor = clr;
+                lnkAuxPurchaseOrder.DispForeColor = clrB;
+                lnkAuxPurchaseOrder.BorderColor = clrB;
+                lnkAuxPurchaseOrder.DispBgColor = clrB;
+                lnkListExport.DispActiveLinkColor = clr;
+                lnkListExport.DispLinkColor = clr;
+                lnkListExport.DispForeColor = clrB;
+                lnkListExport.BorderColor = clrB;
+                lnkListExport.DispBgColor = clrB;
+                lnkReturnTransport.DispActiveLinkColor = clr;
+                lnkReturnTransport.DispLinkColor = clr;
+                lnkReturnTransport.DispForeColor = clrB;
+                lnkReturnTransport.BorderColor = clrB;
+                lnkReturnTransport.DispBgColor = clrB;
+                lnkOutsourceBoard.DispActiveLinkColor = clr;
+                lnkOutsourceBoard.DispLinkColor = clr;
+                lnkOutsourceBoard.DispForeColor = clrB;
+                lnkOutsourceBoard.BorderColor = clrB;
+                lnkOutsourceBoard.DispBgColor = clrB;
+                lnkPlanDispatch.DispActiveLinkColor = clr;
+                lnkPlanDispatch.DispLinkColor = clr;
+                lnkPlanDispatch.DispForeColor = clrB;
+                lnkPlanDispatch.BorderColor = clrB;
+                lnkPlanDispatch.DispBgColor = clrB;
+                lnkPackingDesc.DispActiveLinkColor = clr;
+                lnkPackingDesc.DispLinkColor = clr;
+                lnkPackingDesc.DispForeColor = clrB;
+                lnkPackingDesc.BorderColor = clrB;
+                lnkPackingDesc.DispBgColor = clrB;
+                lnkPackingWorkOrder.DispActiveLinkColor = clr;
+                lnkPackingWorkOrder.DispLinkColor = clr;
+                lnkPackingWorkOrder.DispForeColor = clrB;
+                lnkPackingWorkOrder.BorderColor = clrB;
+                lnkPackingWorkOrder.DispBgColor = clrB;
+                lnkTransferAdjust.DispActiveLinkColor = clr;
+                lnkTransferAdjust.DispLinkColor = clr;
+                lnkTransferAdjust.DispForeColor = clrB;
+                lnkTransferAdjust.BorderColor = clrB;
+                lnkTransferAdjust.DispBgColor = clrB;
+                lnkInboundAdjust.DispActiveLinkColor = clr;
+                lnkInboundAdjust.DispLinkColor = clr;
+                lnkInboundAdjust.DispForeColor = clrB;
+                lnkInboundAdjust.BorderColor = clrB;
+                lnkInboundAdjust.DispBgColor = clrB;
+                lnkPackCount.DispActiveLinkColor = clr;
+                lnkPackCount.DispLinkColor = clr;
+                lnkPackCount.DispForeColor = clrB;
+                lnkPackCount.BorderColor = clrB;
+                lnkPackCount.DispBgColor = clrB;
+                lnkSafetyLabel.DispActiveLinkColor = clr;
+                lnkSafetyLabel.DispLinkColor = clr;
+                lnkSafetyLabel.DispForeColor = clrB;
+                lnkSafetyLabel.BorderColor = clrB;
+                lnkSafetyLabel.DispBgColor = clrB;
+                lnkContainerLabel.DispActiveLinkColor = clr;
+                lnkContainerLabel.DispLinkColor = clr;
+                lnkContainerLabel.DispForeColor = clrB;
+                lnkContainerLabel.BorderColor = clrB;
+                lnkContainerLabel.DispBgColor = clrB;
+                lnkAuxMaterialBoard.DispActiveLinkColor = clr;
+                lnkAuxMaterialBoard.DispLinkColor = clr;
+                lnkAuxMaterialBoard.DispForeColor = clrB;
+                lnkAuxMaterialBoard.BorderColor = clrB;
+                lnkAuxMaterialBoard.DispBgColor = clrB;
+                lnkFinanceReconcile.DispActiveLinkColor = clr;
+                lnkFinanceReconcile.DispLinkColor = clr;
+                lnkFinanceReconcile.DispForeColor = clrB;
+                lnkFinanceReconcile.BorderColor = clrB;
+                lnkFinanceReconcile.DispBgColor = clrB;
+                lnkGlobalBoard.DispActiveLinkColor = clr;
+                lnkGlobalBoard.DispLinkColor = clr;
+                lnkGlobalBoard.DispForeColor = clrB;
+                lnkGlobalBoard.BorderColor = clrB;
+                lnkGlobalBoard.DispBgColor = clrB;
+                lnkMessageCenter.DispActiveLinkColor = clr;
+                lnkMessageCenter.DispLinkColor = clr;
+                lnkMessageCenter.DispForeColor = clrB;
+                lnkMessageCenter.BorderColor = clrB;
+                lnkMessageCenter.DispBgColor = clrB;
+                lnkMaterialLabel.DispActiveLinkColor = clr;
+                lnkMaterialLabel.DispLinkColor = clr;
+                lnkMaterialLabel.DispForeColor = clrB;
+                lnkMaterialLabel.BorderColor = clrB;
+                lnkMaterialLabel.DispBgColor = clrB;
+                lnkPlanIssue.DispActiveLinkColor = clr;
+                lnkPlanIssue.DispLinkColor = clr;
+                lnkPlanIssue.DispForeColor = clrB;
+                lnkPlanIssue.BorderColor = clrB;
+                lnkPlanIssue.DispBgColor = clrB;
+                lnkListPrint.DispActiveLinkColor = clr;
+                lnkListPrint.DispLinkColor = clr;
+                lnkListPrint.DispForeColor = clrB;
+                lnkListPrint.BorderColor = clrB;
+                lnkListPrint.DispBgColor = clrB;
+                lnkDoorQtyAdjust.DispActiveLinkColor = clr;
+                lnkDoorQtyAdjust.DispLinkColor = clr;
+                lnkDoorQtyAdjust.DispForeColor = clrB;
+                lnkDoorQtyAdjust.BorderColor = clrB;
+                lnkDoorQtyAdjust.DispBgColor = clrB;
+                lnkReturnHandling.DispActiveLinkColor = clr;
+                lnkReturnHandling.DispLinkColor = clr;
+                lnkReturnHandling.DispForeColor = clrB;
+                lnkReturnHandling.BorderColor = clrB;
+                lnkReturnHandling.DispBgColor = clrB;
+                lnkDispatchConfirm.DispActiveLinkColor = clr;
+                lnkDispatchConfirm.DispLinkColor = clr;
+                lnkDispatchConfirm.DispForeColor = clrB;
+                lnkDispatchConfirm.BorderColor = clrB;
+                lnkDispatchConfirm.DispBgColor = clrB;
+                lnkReturnAcceptance.DispActiveLinkColor = clr;
+                lnkReturnAcceptance.DispLinkColor = clr;
+                lnkReturnAcceptance.DispForeColor = clrB;
+                lnkReturnAcceptance.BorderColor = clrB;
+                lnkReturnAcceptance.DispBgColor = clrB;
+                lnkMixingBoard.DispActiveLinkColor = clr;
+                lnkMixingBoard.DispLinkColor = clr;
+                lnkMixingBoard.DispForeColor = clrB;
+                lnkMixingBoard.BorderColor = clrB;
+                lnkMixingBoard.DispBgColor = clrB;
+                lnkDoorAdjust.DispActiveLinkColor = clr;
+                lnkDoorAdjust.DispLinkColor = clr;
+                lnkDoorAdjust.DispForeColor = clrB;
+                lnkDoorAdjust.BorderColor = clrB;
+                lnkDoorAdjust.DispBgColor = clrB;
+                lnkDispatchInterface.DispActiveLinkColor = clr;
+                lnkDispatchInterface.DispLinkColor = clr;
+                lnkDispatchInterface.DispForeColor = clrB;
+                lnkDispatchInterface.BorderColor = clrB;
+                lnkDispatchInterface.DispBgColor = clrB;
+                lnkCancelAcceptance.DispActiveLinkColor = clr;
+                lnkCancelAcceptance.DispLinkColor = clr;
+                lnkCancelAcceptance.DispForeColor = clrB;
+                lnkCancelAcceptance.BorderColor = clrB;
+                lnkCancelAcceptance.DispBgColor = clrB;
+                lnkDispatchPrint.DispActiveLinkColor = clr;
+                lnkDispatchPrint.DispLinkColor = clr;
+                lnkDispatchPrint.DispForeColor = clrB;
+                lnkDispatchPrint.BorderColor = clrB;
+                lnkDispatchPrint.DispBgColor = clrB;
+                lnkProductionInterface.DispActiveLinkColor = clr;
+                lnkProductionInterface.DispLinkColor = clr;
+                lnkProductionInterface.DispForeColor = clrB;
+                lnkProductionInterface.BorderColor = clrB;
+                lnkProductionInterface.DispBgColor = clrB;
+                lnkProductionStart.DispActiveLinkColor = clr;
+                lnkProductionStart.DispLinkColor = clr;
+                lnkProductionStart.DispForeColor = clrB;
+                lnkProductionStart.BorderColor = clrB;
+                lnkProductionStart.DispBgColor = clrB;
+                lnkDoorTransfer.DispActiveLinkColor = clr;
+                lnkDoorTransfer.DispLinkColor = clr;
+                lnkDoorTransfer.DispForeColor = clrB;
+                lnkDoorTransfer.BorderColor = clrB;
+                lnkDoorTransfer.DispBgColor = clrB;
+                lnkDoorMiscFees.DispActiveLinkColor = clr;
+                lnkDoorMiscFees.DispLinkColor = clr;
+                lnkDoorMiscFees.DispForeColor = clrB;
+                lnkDoorMiscFees.BorderColor = clrB;
+                lnkDoorMiscFees.DispBgColor = clrB;
+                lnkOutsourceFreight.DispActiveLinkColor = clr;
+                lnkOutsourceFreight.DispLinkColor = clr;
+                lnkOutsourceFreight.DispForeColor = clrB;
+                lnkOutsourceFreight.BorderColor = clrB;
+                lnkOutsourceFreight.DispBgColor = clrB;
+                lnkDescRewardPenalty.DispActiveLinkColor = clr;
+                lnkDescRewardPenalty.DispLinkColor = clr;
+                lnkDescRewardPenalty.DispForeColor = clrB;
+                lnkDescRewardPenalty.BorderColor = clrB;
+                lnkDescRewardPenalty.DispBgColor = clrB;
+                lnkDispatchOrderDesc.DispActiveLinkColor = clr;
+                lnkDispatchOrderDesc.DispLinkColor = clr;
+                lnkDispatchOrderDesc.DispForeColor = clrB;
+                lnkDispatchOrderDesc.BorderColor = clrB;
+                lnkDispatchOrderDesc.DispBgColor = clrB;
+                lnkFormulaSign.DispActiveLinkColor = clr;
+                lnkFormulaSign.DispLinkColor = clr;
+                lnkFormulaSign.DispForeColor = clrB;
+                lnkFormulaSign.BorderColor = clrB;
+                lnkFormulaSign.DispBgColor = clrB;
+                lnkFormulaSafetyConfirm.DispActiveLinkColor = clr;
+                lnkFormulaSafetyConfirm.DispLinkColor = clr;
+                lnkFormulaSafetyConfirm.DispForeColor = clrB;
+                lnkFormulaSafetyConfirm.BorderColor = clrB;
+                lnkFormulaSafetyConfirm.DispBgColor = clrB;
+                lnkManualSlipConfirm.DispActiveLinkColor = clr;
+                lnkManualSlipConfirm.DispLinkColor = clr;
+                lnkManualSlipConfirm.DispForeColor = clrB;
+                lnkManualSlipConfirm.BorderColor = clrB;
+                lnkManualSlipConfirm.DispBgColor = clrB;
+                lnkConstructionTicket.DispActiveLinkColor = clr;
+                lnkConstructionTicket.DispLinkColor = clr;
+                lnkConstructionTicket.DispForeColor = clrB;
+                lnkConstructionTicket.BorderColor = clrB;
+                lnkConstructionTicket.DispBgColor = clrB;
+                lnkContractArchive.DispActiveLinkColor = clr;
+                lnkContractArchive.DispLinkColor = clr;
+                lnkContractArchive.DispForeColor = clrB;
+                lnkContractArchive.BorderColor = clrB;
+                lnkContractArchive.DispBgColor = clrB;
+                lnkRegister.DispActiveLinkColor = clr;
+                lnkRegister.DispLinkColor = clr;
+                lnkRegister.DispForeColor = clrB;
+                lnkRegister.BorderColor = clrB;
+                lnkRegister.DispBgColor = clrB;
+                lnkAcceptance.DispActiveLinkColor = clr;
+                lnkAcceptance.DispLinkColor = clr;
+                lnkAcceptance.DispForeColor = clrB;
+                lnkAcceptance.BorderColor = clrB;
+                lnkAcceptance.DispBgColor = clrB;
 
             }
             catch (Exception ex)
@@ -398,7 +342,7 @@ namespace JXC.Forms
                 // copied, so "12345rest" becomes "rest". Text shorter than five characters makes
                 // Substring throw ArgumentOutOfRangeException, which the catch below shows and
                 // logs, and nothing is copied.
-                Clipboard.SetDataObject(this.lblContect.Text.Substring(5, this.lblContect.Text.Length - 5));
+                Clipboard.SetDataObject(this.lblSupplierSouthwest.Text.Substring(5, this.lblSupplierSouthwest.Text.Length - 5));
                 // This message is shown only after SetDataObject returns without throwing.
                 // Clipboard access can throw while another program holds the clipboard, and the
                 // catch below handles that.
@@ -418,7 +362,7 @@ namespace JXC.Forms
         private void llbMail_MouseEnter(object sender, EventArgs e)
         {
             // The tooltip is anchored on lblContect, the label whose text a click copies.
-            toolTip1.Show("鼠标点击复制E-mail.........",this.lblContect);
+            toolTipMain.Show("鼠标点击复制E-mail.........",this.lblSupplierSouthwest);
         }
 
         private void llbQQ_LinkClicked(object sender, EventArgs e)
@@ -442,7 +386,7 @@ namespace JXC.Forms
         private void llbQQ_MouseEnter(object sender, EventArgs e)
         {
             // The tooltip is anchored on llbQQ itself.
-            toolTip1.Show("鼠标点击复制QQ.........", this.llbQQ);
+            toolTipMain.Show("鼠标点击复制QQ.........", this.lblSupplierNorthwest);
         }
 
        
@@ -475,7 +419,7 @@ namespace JXC.Forms
                 // was never called, this is the usertype of the default TUser made in the
                 // constructor. The page name is looked up before the check so the refusal message
                 // can name the page.
-                if (!JXC.Models.TUserRightsManage.HasRight(pUser.usertype, _page))
+                if (!JXC.Models.TUserRightsManage.HasRight(userInfo.usertype, _page))
                 {
                     TMsgBox.showMsg("[" + _page_name + "]没有权限，请与管理员联系。");
                     // Returning here means the dialog is never created.
@@ -484,10 +428,10 @@ namespace JXC.Forms
                 frmGoodsAdd HM = new frmGoodsAdd();
                 // The project and user are handed over before ShowDialog, so the dialog has them
                 // from the moment it appears.
-                HM.SetProjectInfo(mProject);
+                HM.SetProjectInfo(projectInfo);
                 HM.SetInfo(null);
                 HM.ShowInTaskbar = false;
-                HM.SetUserInfo(pUser);
+                HM.SetUserInfo(userInfo);
                 // ShowDialog blocks until the dialog closes and disables this form in the
                 // meantime. Because of that, hovering other links cannot open a second dialog
                 // while one is open.
@@ -509,16 +453,16 @@ namespace JXC.Forms
             {
                 string _page = "frmSupplyAdd";
                 string _page_name = JXC.Models.TUserPagesManage.getPageName(_page);
-                if (!JXC.Models.TUserRightsManage.HasRight(pUser.usertype, _page))
+                if (!JXC.Models.TUserRightsManage.HasRight(userInfo.usertype, _page))
                 {
                     TMsgBox.showMsg("[" + _page_name + "]没有权限，请与管理员联系。");
                     return;
                 }
                 frmSupplyAdd HM = new frmSupplyAdd();
                 HM.ShowInTaskbar = false;
-                HM.SetProjectInfo(mProject);
+                HM.SetProjectInfo(projectInfo);
                 HM.SetInfo(null);
-                HM.SetUserInfo(pUser);
+                HM.SetUserInfo(userInfo);
                 HM.ShowDialog();
             }
             catch (Exception ex)
@@ -537,16 +481,16 @@ namespace JXC.Forms
             {
                 string _page = "frmCustomerAdd";
                 string _page_name = JXC.Models.TUserPagesManage.getPageName(_page);
-                if (!JXC.Models.TUserRightsManage.HasRight(pUser.usertype, _page))
+                if (!JXC.Models.TUserRightsManage.HasRight(userInfo.usertype, _page))
                 {
                     TMsgBox.showMsg("[" + _page_name + "]没有权限，请与管理员联系。");
                     return;
                 }
                 frmCustomerAdd HM = new frmCustomerAdd();
                 HM.ShowInTaskbar = false;
-                HM.SetProjectInfo(mProject);
+                HM.SetProjectInfo(projectInfo);
                 HM.SetInfo(null);
-                HM.SetUserInfo(pUser);
+                HM.SetUserInfo(userInfo);
                 HM.ShowDialog();
             }
             catch (Exception ex)
@@ -570,15 +514,15 @@ namespace JXC.Forms
             {
                 string _page = "frmFPAdd";
                 string _page_name = JXC.Models.TUserPagesManage.getPageName(_page);
-                if (!JXC.Models.TUserRightsManage.HasRight(pUser.usertype, _page))
+                if (!JXC.Models.TUserRightsManage.HasRight(userInfo.usertype, _page))
                 {
                     TMsgBox.showMsg("[" + _page_name + "]没有权限，请与管理员联系。");
                     return;
                 }
                 frmFPAdd HM = new frmFPAdd();
-                HM.SetProjectInfo(mProject);
+                HM.SetProjectInfo(projectInfo);
                 HM.SetInfo(null, false, false);
-                HM.SetUserInfo(pUser);
+                HM.SetUserInfo(userInfo);
                 HM.ShowInTaskbar = false;
                 HM.ShowDialog();
             }

@@ -2018,7 +2018,7 @@ namespace JXC.Forms
 							{
 								if (dtPiHaoDanyuan.Rows[i][3].ToString() != "")
 								{
-									TGoods _goodtemp = TGoodsManage.GetGoodData(dtPiHaoDanyuan.Rows[i][3].ToString());
+									TGood _goodtemp = TGoodsManage.GetGoodData(dtPiHaoDanyuan.Rows[i][3].ToString());
 									if (_goodtemp.gHasAttach == "1")
 									{
 										DataTable dtBomChild = goodsBomBll.getBomDataToSingalGoodDataForBomAddNew(dtPiHaoDanyuan.Rows[i][3].ToString(), myproject.ProjectCode, "", _fromNum);

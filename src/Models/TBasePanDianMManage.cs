@@ -10,6 +10,11 @@ namespace JXC.Models
         public string strBianMaqian = "";
 
         /// <summary>
+        /// 盘点单已被他人修改或删除时的提示
+        /// </summary>
+        public const string tipDataChanged = "该盘点单数据已经发生变化，请刷新后再操作！";
+
+        /// <summary>
         /// Doubles each apostrophe so the value stays inside one SQL string literal. Null passes
         /// through, and concatenating null gives an empty literal. Only quotes are changed; LIKE
         /// wildcards such as % and _ are left as they are.

@@ -1,4 +1,5 @@
 using com.PelraVo.Data;
+using com.PelraVo.Common;
 using System;
 using System.Linq;
 using System.Text;

@@ -12,6 +12,11 @@ namespace JXC.Models
     /// </summary>
     public class TSysInfo
     {
+        /// <summary>
+        /// 单据日期所在期间已结存、不能修改时的提示
+        /// </summary>
+        public const string tipDataIsJieCun = "单据日期所在的期间已经结存，不能进行此操作";
+
         public string dGuid
         {
             set;

@@ -4,6 +4,7 @@ using System.Text;
 using System.Data;
 
 using com.PelraVo.Common;
+using com.PelraVo.Security;
 
 namespace JXC.Models
 {
@@ -103,6 +104,105 @@ namespace JXC.Models
             get { return _Guid; }
         }
         #endregion
+    }
+    /// <summary>
+    /// 用户管理: login check, new user codes and name lookups on User_Internal.
+    /// </summary>
+    public class TUserManage
+    {
+        /// <summary>
+        /// 用户登录
+        /// A user matches when the name is the same (case is ignored), the user belongs to the
+        /// chosen data set or to all of them (TConst.ManageAllProject), and
+        /// TMd5.MD5(password + salt) equals the stored password. isSucc tells whether one matched;
+        /// the user is returned then, null otherwise.
+        /// </summary>
+        public TUser UserLogin(string UserName, string Password, string ProjectCode, out bool isSucc)
+        {
+            isSucc = false;
+            try
+            {
+                string strSql = "select u.usercode,u.username,u.userpsw,u.userpswsalt,u.GroupID,u.usermemo,u.ProjectCode,u.userRealNameID,m.MemberName,u.userUpdateDate,u.userUpdateUser"
+                    + " from User_Internal u left join T_MemberInfo m on m.MemberID=u.userRealNameID"
+                    + " where lower(u.username)=lower(@username) and (u.ProjectCode=@ProjectCode or u.ProjectCode=@AllProject)";
+                string[] names = { "@username", "@ProjectCode", "@AllProject" };
+                object[] values = { UserName, ProjectCode, TConst.ManageAllProject };
+                DataTable dtr = TDBManager.GetDataTable(strSql, names, values, TUser.StringTypes(names.Length));
+                for (int i = 0; i < dtr.Rows.Count; i++)
+                {
+                    DataRow row = dtr.Rows[i];
+                    if (TMd5.MD5(Password + row["userpswsalt"].ToString()) != row["userpsw"].ToString())
+                    {
+                        continue;
+                    }
+                    isSucc = true;
+                    return new TUser
+                    {
+                        usercode = row["usercode"].ToString(),
+                        username = row["username"].ToString(),
+                        userpsw = row["userpsw"].ToString(),
+                        userpswsalt = row["userpswsalt"].ToString(),
+                        usertype = row["GroupID"].ToString(),
+                        usermemo = row["usermemo"].ToString(),
+                        ProjectCode = row["ProjectCode"].ToString(),
+                        userRealNameID = row["userRealNameID"].ToString(),
+                        userRealName = row["MemberName"].ToString(),
+                        userUpdateDate = row["userUpdateDate"].ToString(),
+                        userUpdateUser = row["userUpdateUser"].ToString()
+                    };
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 自动生成用户编码
+        /// Codes are four-digit numbers: the highest one plus 1, "0001" for the first user.
+        /// </summary>
+        public string CreateCode()
+        {
+            try
+            {
+                DataTable dtr = TDBManager.GetDataTable("select max(usercode) from User_Internal");
+                int number = 0;
+                if (dtr.Rows.Count > 0)
+                {
+                    // No users gives NULL, and a code that is not a number counts as 0 too.
+                    if (!int.TryParse(dtr.Rows[0][0].ToString(), out number))
+                    {
+                        number = 0;
+                    }
+                }
+                number++;
+                return number.ToString("D4");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 判断用户名是否存在(不分大小写)
+        /// </summary>
+        public bool ExistsUserName(string UserName)
+        {
+            try
+            {
+                string[] names = { "@username" };
+                object[] values = { UserName };
+                DataTable dtr = TDBManager.GetDataTable("select usercode from User_Internal where lower(username)=lower(@username)", names, values, TUser.StringTypes(names.Length));
+                return dtr.Rows.Count > 0;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
     /// <summary>
     /// Page rights per user group, gated by the hardware key and, in the demo build, by the trial

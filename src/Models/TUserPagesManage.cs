@@ -9,6 +9,18 @@ namespace JXC.Models
 {
   public  class TUserPagesManage
   {
+      // 订单、计划、检验各页面的权限编码(TUserPages.PageID)
+      public const string CODE_FORM_ORDER_LIST = "FORM_ORDER_LIST";
+      public const string CODE_FORM_ORDER_AUDIT = "FORM_ORDER_AUDIT";
+      public const string CODE_FORM_ORDER_CX = "FORM_ORDER_CX";
+      public const string CODE_FORM_PLAN_LIST = "FORM_PLAN_LIST";
+      public const string CODE_FORM_PLAN_LIST_CHANGE = "FORM_PLAN_LIST_CHANGE";
+      public const string CODE_FORM_PLAN_LIST_CHANGE2 = "FORM_PLAN_LIST_CHANGE2";
+      public const string CODE_FORM_PLAN_LIST_CHANGE_FULL = "FORM_PLAN_LIST_CHANGE_FULL";
+      public const string CODE_FORM_PLAN_LIST_CHANGE_FULL2 = "FORM_PLAN_LIST_CHANGE_FULL2";
+      public const string CODE_FORM_PLAN_AUDIT = "FORM_PLAN_AUDIT";
+      public const string CODE_FORM_PLAN_AUDIT2 = "FORM_PLAN_AUDIT2";
+      public const string CODE_FORM_JIANYAN_SHENHE = "FORM_JIANYAN_SHENHE";
 
       private static string SqlText(string value)
       {

@@ -13,6 +13,15 @@ namespace JXC.Models
     /// </summary>
     public class TWTIn
     {
+        // 本表表名(各 SQL 经 GuanJiaProCommon.ConfigInfo.DtName 取用)
+        private static class GuanJiaProCommon
+        {
+            public static class ConfigInfo
+            {
+                public const string DtName = "TWT_In";
+            }
+        }
+
         private string _rIsCaigou = null;//是否是采购暂估(是，否)
         /// <summary>
         /// 是否是采购暂估(是，否)

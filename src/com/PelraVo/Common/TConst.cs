@@ -222,5 +222,238 @@ namespace com.PelraVo.Common
         public static readonly string DayBeginTime = " 0:00:01";
         public static readonly string DayEndTime = " 23:59:59";
 
+        // 日期格式：单据日期按天保存，与界面上的 yyyy-MM-dd 一致
+        public static readonly string Date = "yyyy-MM-dd";
+        public static readonly string DateFormat = "yyyy-MM-dd";
+        public static readonly string DateFormatStr = "yyyy-MM-dd";
+        public static readonly string DateFormatString = "yyyy-MM-dd";
+        public static readonly string DateFormatYMD = "yyyy-MM-dd";
+        public static readonly string DateDayFormatString = "yyyy-MM-dd";
+        public static readonly string DateFormatToDayS = "yyyy-MM-dd";
+        public static readonly string Date_Format_Date = "yyyy-MM-dd";
+        public static readonly string Date_Short = "yyyy-MM-dd";
+        public static readonly string Format_Date = "yyyy-MM-dd";
+        public static readonly string DataTimeFormatString = "yyyy-MM-dd";
+        public static readonly string DateTimeFormatString = "yyyy-MM-dd";
+        public static readonly string SqlSelectDateString = "yyyy-MM-dd";
+        public static readonly string TTODayStyle = "yyyy-MM-dd";
+        public static readonly string XiaoShuDian2 = "yyyy-MM-dd";
+        public static readonly string dtFormat_String_ymd = "yyyy-MM-dd";
+        public static readonly string dayString = "yyyy-MM-dd";
+        // 精确到时分秒
+        public static readonly string DateLongFormatString = "yyyy-MM-dd HH:mm:ss";
+        public static readonly string DateTimeLongFormat = "yyyy-MM-dd HH:mm:ss";
+        public static readonly string StrDateTimeLongFormat = "yyyy-MM-dd HH:mm:ss";
+
+        // 数字格式
+        public static readonly string DoubleDot2Format = "0.00";
+        public static readonly string FormatPrecent2 = "0.00";
+        public static readonly string PublicZero = "0";
+        public static readonly string notNull = "0";
+
+        // 表格行头显示行号
+        public static readonly string RowHeaderCell = "{0}";
+        public static readonly string DgvRowHeaderCell = "{0}";
+        public static readonly string DGVRowStateFormatString = "{0}";
+        public static readonly string RowNo = "{0}";
+
+        public static readonly string NewLineChar = "\r\n";
+
+        // 列宽模式按钮的 Tag
+        public static readonly string ForceDGVColumFill = "Fill";
+        public static readonly string ReSettingDGVColumWidth = "DisplayedCells";
+
+        // 是/否标志：商品的 gban、gIsWai、gIsHalfGood、gHasAttach 存 "1"/"0"
+        public static readonly string Gbanyes = "1";
+        public static readonly string Gbanno = "0";
+        public static readonly string BoolIsYes = "1";
+        public static readonly string IsTrueTran = "1";
+        public static readonly string YesString = "1";
+        // 系统设置(tSysInfo)的开关存 "是"/"否"
+        public static readonly string YES = "是";
+        public static readonly string ShowPrice = "是";
+        public static readonly string CiShenHeType = "是";
+        public static readonly string XiaoShouMarkOld = "是";
+        // 配置文件 SmallReport 解密后 "1" 为开启小票
+        public static readonly string OpenSmallReport = "1";
+        public static readonly string CommitStatus = "已完成";
+
+        public static readonly bool isSeeWinCustom = false;
+        public static readonly string uploadSite = HomePage;
+
+        // 图片选择：imgFilterDesc 作为默认扩展名传给 TDialog
+        public static readonly string imgFilterDesc = "jpg";
+        public static readonly string imgFilter = "图片文件 (*.jpg;*.png;*.bmp;*.ico)|*.jpg;*.png;*.bmp;*.ico";
+
+        // 窗体标题、标签页标题
+        public static readonly string AliasBaseName = "-仓库选择";
+        public static readonly string CurrentSystemName = ProgramName;
+        public static readonly string GoodsSunYiManageShenHeName = "存货损益单审核";
+        public static readonly string AuthorizeXiaoshouTabString = "销售单";
+        public static readonly string AuthorizeXiaoshouTuihuoTabString = "销售退货";
+        public static readonly string AuthorizeLingyongTabString = "领用单";
+        public static readonly string AuthorizeLingyongTuihuoTabString = "退还单";
+        public static readonly string ValidXiaoShouReportName = "销售单";
+        public static readonly string ValidXiaoshouTuiReportName = "销售退货";
+        public static readonly string ValidLingYongReportName = "领用单";
+        public static readonly string ValidLingyongReportTuiReportName = "退还单";
+        public static readonly string MenuPreRukuInput = "预入库单";
+        public static readonly string MenuPreSRukuInput = "预送货单";
+        public static readonly string frmPreRukuText = "预入库单";
+        public static readonly string frmPreRukuManageWindowsText = "采购管理";
+        public static readonly string frmFPWindowsText = "收票管理";
+        public static readonly string frmFPCaiGouSumWindowsText = "采购发票汇总表";
+        public static readonly string frmFPXiaoGouSumWindowsText = "销售发票汇总表";
+        public static readonly string frmMaintainWindowsText = "大保养";
+        public static readonly string frmMaintainOverWindowsText = "保养完成";
+        public static readonly string frmOrderText = "订单";
+        public static readonly string frmPlanRukuText = "计划入库单";
+        public static readonly string frmPlanSRukuText = "材料批复入库";
+        public static readonly string programTips = "双击关闭";
+        public static readonly string ClickCloseButton = "双击关闭";
+        public static readonly string sBottonStartHelpString = "双击关闭";
+
+        // 表格列名
+        public static readonly string CangKuName = "仓库名称";
+        public static readonly string GoodCodeName = "商品编码";
+        public static readonly string GoodBackupCodeName = "备用编码";
+        public static readonly string GoodNameName = "商品名称";
+        public static readonly string GoodSpecName = "规格型号";
+        public static readonly string GoodBrandName = "品牌";
+        public static readonly string GoodProduceAreaName = "产地";
+        public static readonly string UnShenHeColCode = "单据编码";
+        public static readonly string UnShenHeColCangKuCode = "仓库编码";
+        public static readonly string UnShenHeColDate = "日期";
+        public static readonly string UnShenHeColTotal = "合计";
+        public static readonly string UnShenHeColUsername = "制单人";
+        public static readonly string UnShenHeColRemark = "备注";
+        public static readonly string UnShenHeDetailColGoodCode = "存货编码";
+        public static readonly string UnShenHeDetailColGoodName = "存货名称";
+        public static readonly string UnShenHeDetailColStyle = "规格型号";
+        public static readonly string UnShenHeDetailColTypeName = "种类";
+        public static readonly string UnShenHeDetailColUnitName = "单位";
+        public static readonly string UnShenHeDetailColNumber = "数量";
+        public static readonly string UnShenHeDetailColPrice = "单价";
+        public static readonly string UnShenHeDetailColRemark = "备注";
+
+        // 页面权限代码(TUserPages.PageID)
+        public static readonly string frmFP = "205";
+        public static readonly string frmPreRukuSum = "12";
+        public static readonly string frmPreRuku = "Power3440";
+        public static readonly string MenuPreRukuManage = "Power3440";
+        public static readonly string MenuPreSRukuManage = "Power3528";
+        public static readonly string frmOrder = "Power3486";
+        public static readonly string PageOrder = "Power3486";
+        public static readonly string PageOrderS = "Power7616";
+        public static readonly string frmPlanRuku = "Power3500";
+        public static readonly string frmPlanSRuku = "Power3514";
+        public static readonly string frmMaintainAdd = "Power3396";
+        public static readonly string LoadingManage = "Power7328";
+        public static readonly string XiaoshouContentInputCode = "Power1702";
+        public static readonly string XiaoshouTuihuoContentInputCode = "Power1716";
+        public static readonly string LingyongContentInputCode = "Power1818";
+        public static readonly string LingyongTuihuoContentInputCode = "Power1832";
+        public static readonly string ValidXiaoshouReport = "validXiaoshouReport";
+        public static readonly string ValidXiaoshouTuiReport = "validXiaoshouTuiReport";
+        public static readonly string ValidLingyongReport = "validLingyongReport";
+        public static readonly string ValidLingyongTuiReport = "validLingyongTuiReport";
+        public static readonly string Cus020200 = "AddSupply";
+        public static readonly string GoodsAdd = "GoodsAddPage";
+        public static readonly string GoodsManageCode = "GoodsAddPage";
+        public static readonly string Function_WuliaoAdd = "GoodsAddPage";
+        public static readonly string MenuStockPageCode = "GoodsAddPage";
+        public static readonly string frmFPCaiGouSum = "frmFPCaiGouSum";
+        public static readonly string frmFPXiaoGouSum = "frmFPXiaoGouSum";
+        public static readonly string frmMaintainSum = "frmMaintainSum";
+        public static readonly string frmMaintainOver = "frmMaintainOver";
+        public static readonly string DanJuShenHeButton = "DanJuShenHeButton";
+        public static readonly string modeGoodsAttachUpdateGoodsAttach = "modeGoodsAttachUpdateGoodsAttach";
+
+        // 权限提示(与页面名拼接)
+        public static readonly string MsgNotHaveMenuRight = "用户没有";
+        public static readonly string MsgNotHaveMenuRight2 = "的权限！请联系管理员赋权限。";
+        public static readonly string mccGQXTS_NOPAGE = "用户没有";
+        public static readonly string mccGQXTS_NOPAGE2 = "的权限！请联系管理员赋权限。";
+        public static readonly string NoAuthStr1 = "用户没有";
+        public static readonly string NoAuthStr2 = "的权限！请联系管理员赋权限。";
+        public static readonly string HasNotPowerTip = "您没有权限使用：";
+        public static readonly string HasNotPowerTip2 = "，请与管理员联系！";
+        public static readonly string noRight = "您没有";
+        public static readonly string PageNotRight = "，请与管理员联系！";
+        public static readonly string mccGQXTS = "您没有使用该功能的权限！请联系管理员。";
+        public static readonly string MsgNotHaveMenuUserDataExport = "只有管理员才能导出数据！";
+
+        public static readonly string PublicRecordSize = "共";
+        public static readonly string PublicRecord = "条记录";
+
+        // 提示信息
+        public static readonly string AskCreateRuKu = "确定要生成入库单吗？";
+        public static readonly string AskDelete = "确定要删除吗？";
+        public static readonly string DeleteWarn = "确定要删除该记录吗？";
+        public static readonly string Msg_DelRecord = "确定要删除该记录吗？";
+        public static readonly string Msg_DelDanJu = "确定要删除该单据吗？";
+        public static readonly string IsSureDelGood = "确定要删除该商品吗？";
+        public static readonly string ScrapDelete = "确定要删除该商品吗？";
+        public static readonly string DelQueRenMsgLingYong = "确定要删除该领用商品吗？";
+        public static readonly string infoDeleteQueRen = "确定要删除该附件吗？";
+        public static readonly string isdeleteHasAllData = "取消后将删除全部附件信息，是否继续？";
+        public static readonly string IsCanel = "确定要作废该单据吗？";
+        public static readonly string ClearBillContainsGoods = "确定要清空单据中的全部商品吗？";
+        public static readonly string CreateSuccess = "生成成功！";
+        public static readonly string CloseMsg = "单据已修改但未保存，是否保存？";
+        public static readonly string Msg_CloseFormCheck = "单据已修改但未保存，是否保存？";
+        public static readonly string IsSureExit = "单据已修改但未保存，是否保存？";
+        public static readonly string IsSaveExistBillBeforeExit = "单据已修改但未保存，是否保存？";
+        public static readonly string SaveQueRenMsgLingYongClosingRef = "领用单已修改但未保存，是否保存？";
+        public static readonly string SaveQueRenMsgLingYong = "确定要保存领用单吗？";
+        public static readonly string GoOnSaveDanJu = "确定要保存单据吗？";
+        public static readonly string DataBeHidden = "该单据不存在或已被删除！";
+        public static readonly string HasNotDanJuTip = "该单据不存在或已被删除！";
+        public static readonly string DeletedByOtherUserMsg = "该单据已被其他用户删除！";
+        public static readonly string OrderNoSaved = "该单据不存在或尚未保存！";
+        public static readonly string UnFindDanJuMsg = "没有找到单据的商品记录";
+        public static readonly string EmptyRecordTip = "该商品不存在或已被删除！";
+        public static readonly string LostData = "该商品不存在或已被删除！";
+        public static readonly string GOOD_NO_ = "该商品记录不存在或已被删除！";
+        public static readonly string GoodQueDleMsg = "该商品记录不存在或已被删除！";
+        public static readonly string ErrorEmptyBillNoSelect = "该商品记录不存在或已被删除！";
+        public static readonly string ErrorEmpytBillNoSave = "单据中没有商品，不能保存！";
+        public static readonly string UnInputGoodThenClickSaveTip = "请先录入商品再保存！";
+        public static readonly string ExistGoodInfoMsg = "单据中已有该商品，是否继续添加？";
+        public static readonly string GoodIsIn = "单据中已有该商品，是否继续添加？";
+        public static readonly string DataIsExistErr1 = "单据中已有该商品，是否继续添加？";
+        public static readonly string IsSureHasGoodNum = "商品数量不能为0！";
+        public static readonly string NumOtherZero = "数量不能为0！";
+        public static readonly string kcNumIsErr1 = "退货数量必须大于0！";
+        public static readonly string kcNumIsErr2 = "库存数量不足，是否继续添加？";
+        public static readonly string IsOutMuchGood = "出库数量大于库存数量，是否继续？";
+        public static readonly string OverOption_UpdateNum = "领用数量大于库存数量，是否继续？";
+        public static readonly string KuCunUnLingYongMsg = "库存数量不足，是否继续领用？";
+        public static readonly string tip_kucun_zhongdian = "有商品库存不足，是否继续？";
+        public static readonly string TuihuoWillHuiDaoOld = "退货数量大于原单可退数量，是否继续？";
+        public static readonly string GoodIsTuiHuoEd = "已退货";
+        public static readonly string RuKuMemo_TuiHuo = "退货";
+        public static readonly string DateMsg = "录入日期不在账本允许的范围内！";
+        public static readonly string Msg_BillDateIsError = "单据日期不在账本允许的范围内！";
+        public static readonly string InputDateInOut = "录入日期不在账本允许的范围内！";
+        public static readonly string ErrorForKunCunDate = "录入日期不在账本允许的范围内！";
+        public static readonly string inventoryDateTip = "录入日期受账本限制！";
+        public static readonly string ErrorForKunCunSuoDingDate = "尚未结存，录入日期不在允许的范围内！";
+        public static readonly string UnJieCunWarMsg = "尚未结存，录入日期不在允许的范围内！";
+        public static readonly string lock_no_ruku_saverTip = "单据日期已结存锁定，不能修改！";
+        public static readonly string JieCunTimeHasToEnd = "尚未结存，单据时间未到";
+        public static readonly string Msg_OperIsNotNull = "经办人不能为空！";
+        public static readonly string UnSelectJingBanRenMsg = "请选择经办人！";
+        public static readonly string MSG_NoQuerySelect = "请先选择查询条件！";
+        public static readonly string IshasGoodFenLei = "没有商品分类，请先添加商品分类！";
+        public static readonly string SelectError7 = "没有分类，请先添加分类！";
+        public static readonly string NoNeedShenHeMsg = "当前账套不需要审核！";
+        public static readonly string NotFindSDogError = "没有找到加密锁！";
+        public static readonly string NotSupport = "该功能需要服务器版并开启文件数据库！";
+        public static readonly string SerVersionTip = "该功能需要服务器版并开启文件数据库！";
+        public static readonly string Msg_NoSupportAttachFile = "附件的保存需要服务器版并开启文件数据库！";
+        public static readonly string msgMaintainOperator = "请输入维修内容！";
+        public static readonly string msgMaintainComit = "该维修单已完成，是否继续保存？";
+
     }
 }

@@ -29,4 +29,24 @@ namespace com.PelraVo.Data
         bool ExeSQLs(System.Collections.ArrayList Sqls);
         DataTable ExeSqlForDataTable(string SQL, string[] Params, object[] Values, DbType[] ParamDbType);
     }
+
+    /// <summary>
+    /// 按数据库类型创建数据库操作对象
+    /// </summary>
+    public class DBOperatorFactory
+    {
+        public static IDBOperator CreateDBOperator(TDBType dbType, string connectionString)
+        {
+            switch (dbType)
+            {
+                case TDBType.Sqlite:
+                    TSQLiteFunctions.Register();
+                    return new TDBOperator(System.Data.SQLite.SQLiteFactory.Instance, connectionString);
+                case TDBType.MySql:
+                    return new TDBOperator(MySql.Data.MySqlClient.MySqlClientFactory.Instance, connectionString);
+                default:
+                    throw new System.NotSupportedException(dbType.ToString());
+            }
+        }
+    }
 }

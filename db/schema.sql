@@ -1,0 +1,3008 @@
+-- Database schema for JXC (SQLite). The build makes SQLEXPRESS02.mdf from this file when none is there.
+-- Tables and columns are the ones the SQL in src/ names; column types follow how the code writes and reads them
+-- (numbers -> NUMERIC/INTEGER/REAL, codes and dates -> TEXT in the formats the code writes).
+-- An id column is INTEGER PRIMARY KEY AUTOINCREMENT where the code reads one or resets the table's
+-- sqlite_sequence entry. Views (after the tables) give the columns the code reads from them, built over
+-- the base tables. Then the login tables and rows (helper E1) and the default dictionary types.
+-- SQL Server-only statements in the code (select top n, getdate(), dbo./JXC. prefixes, ...) are not
+-- changed here; see the note that came with this file.
+
+CREATE TABLE IF NOT EXISTS _RL_DICTYPE (
+    No TEXT,
+    Content TEXT,
+    Seq TEXT,
+    ParentNo TEXT,
+    IsAllowDelete TEXT,
+    Memo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS _RL_EVENTLOG (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT  -- code names no column (select * / count only); SQLite needs one
+);
+
+CREATE TABLE IF NOT EXISTS _RL_SEQUENCE (
+    _IDX INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS AttachFileManage (
+    filename TEXT,
+    filesize NUMERIC,
+    updatedate TEXT,
+    updateuser TEXT,
+    filecontent TEXT,
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    code TEXT,
+    goodcode TEXT,
+    projectcode TEXT,
+    createdate TEXT,
+    createuser TEXT
+);
+
+CREATE TABLE IF NOT EXISTS Base_Danwei (
+    dGuid TEXT,
+    dName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS BaseJXCPlan (
+    OGoodCode TEXT,
+    OGoodHuoHao TEXT,
+    OGoodName TEXT,
+    OGoodType TEXT,
+    OGoodGuiGe TEXT,
+    OGoodColor TEXT,
+    OGoodDanWei TEXT,
+    OGoodNum NUMERIC,
+    OGoodPrice NUMERIC,
+    OGoodZongJia NUMERIC,
+    OGoodMemo TEXT,
+    OGoodDate TEXT,
+    OGoodWeight NUMERIC,
+    OGoodWeightDanWei TEXT,
+    OGoodSize NUMERIC,
+    OGoodSizeDanWei TEXT,
+    OUsed_项目编号 TEXT,
+    OUsed_号 TEXT,
+    OGoodIsOk TEXT,
+    OIsCaigou TEXT,
+    OOrderNo TEXT,
+    OUsed_供应商ID TEXT,
+    OUpdateUser TEXT,
+    OUpdateDate TEXT,
+    OGuid TEXT,
+    OCode TEXT,
+    JXCPlanNo TEXT,
+    JXCPlanGoodCode_计划项目编码 TEXT,
+    OGoodOldDanWei_老单位 TEXT,
+    OGoodDanWei_单位 TEXT,
+    OGoodBase_数量系数 TEXT,
+    OGoodBase_数量单位 TEXT,
+    OGoodBase_数量单位系数 TEXT,
+    OGoodBase_老数量系数 TEXT,
+    OGoodBase_老数量单位 TEXT,
+    OGoodBase_老数量单位系数 TEXT,
+    OGoodOldMemo_老备注 TEXT,
+    OGoodOldCode TEXT,
+    JXCPlanGoodGuiGe3 TEXT,
+    JXCPlanGoodCode_计划标识 TEXT,
+    JXCPlanGoodCode_类型 TEXT,
+    OUsed_供应商名称 TEXT,
+    OUsed_业务员 TEXT,
+    OUsed_职能部门ID TEXT,
+    jxcPlanGoodUsed_指定单位 TEXT,
+    jxcPlanGoodUsed_指定单价 NUMERIC,
+    jxcPlanGoodUsed_方式 TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS BasePanDianM (
+    Guid TEXT,
+    Code TEXT,
+    dDate TEXT,
+    BaseNo TEXT,
+    ZongJia NUMERIC,
+    Memo TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    UpdateUser TEXT,
+    UpdateDate TEXT,
+    ProjectCode TEXT,
+    Danhao TEXT,
+    JingBanRen TEXT,
+    ShenHeMark TEXT,
+    ShenHeUser TEXT,
+    ShenHeDate TEXT
+);
+
+CREATE TABLE IF NOT EXISTS BaseSunYi (
+    Code TEXT,
+    dDate TEXT,
+    BaseNo TEXT,
+    ZongJia NUMERIC,
+    Memo TEXT,
+    UpdateUser TEXT,
+    UpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    ProjectCode TEXT,
+    Danhao TEXT,
+    JingBanRen TEXT,
+    ShenHeMark TEXT,
+    ShenHeUser TEXT,
+    ShenHeDate TEXT
+);
+
+CREATE TABLE IF NOT EXISTS bduTType (
+    FId INTEGER PRIMARY KEY AUTOINCREMENT,
+    FType TEXT,
+    FNumber TEXT,
+    FEmptyWeight NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS btuTtype (
+    FType TEXT
+);
+
+CREATE TABLE IF NOT EXISTS caigou (
+    rCode TEXT,
+    rSupplyNo TEXT,
+    rBaseNo TEXT,
+    rDate TEXT,
+    rTuihuoMark TEXT,
+    rWarehousing TEXT,
+    ProjectCode TEXT,
+    rDanhao TEXT,
+    rZongJia NUMERIC,
+    rMemo TEXT,
+    rShenHeMark TEXT,
+    Rate NUMERIC,
+    rCustomerNo TEXT,
+    jingbanren TEXT
+);
+
+CREATE TABLE IF NOT EXISTS caigouyuangong (
+    base_Name TEXT,
+    base_No TEXT
+);
+
+CREATE TABLE IF NOT EXISTS customer (
+    sNo TEXT,
+    sName TEXT,
+    sCategory TEXT,
+    sIsWW TEXT
+);
+
+CREATE TABLE IF NOT EXISTS dictionarydata (
+    no TEXT,
+    content TEXT,
+    seq TEXT,
+    dictypeno TEXT,
+    memo TEXT,
+    id INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS dictionarydatatype (
+    content TEXT,
+    dictypeno TEXT
+);
+
+CREATE TABLE IF NOT EXISTS faPiao (
+    fNo TEXT,
+    fDate TEXT,
+    ProjectCode TEXT,
+    fHaoMa TEXT,
+    fZong NUMERIC,
+    fType TEXT,
+    fJingbanren TEXT,
+    fMemo TEXT,
+    fCSNo TEXT,
+    fIsSupply TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS FILES (
+    DATA TEXT,
+    name TEXT
+);
+
+CREATE TABLE IF NOT EXISTS G_Pic (
+    gPic TEXT,
+    gNo TEXT,
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    ProjectCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS GoodAttach (
+    BaseGoodCodeID TEXT,
+    MainGoodCode TEXT,
+    ProjectCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS Goods (
+    gNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS input (
+    xCode TEXT,
+    xDanhao TEXT,
+    xZongJia NUMERIC,
+    Rate NUMERIC,
+    xMemo TEXT,
+    xDate TEXT,
+    jingbanren TEXT,
+    xBaseNo TEXT,
+    xCustomerNo TEXT,
+    xCustomerName TEXT,
+    xShenHeMark TEXT,
+    xShenHeUser TEXT,
+    xShenHeDate TEXT,
+    xUpdateUser TEXT,
+    xUpdateDate TEXT,
+    xCreateUser TEXT,
+    xCreateDate TEXT,
+    xIsXiaoshou TEXT,
+    xProjectCode TEXT,
+    xTuihuoMark TEXT
+);
+
+CREATE TABLE IF NOT EXISTS IOMainDataMingXiData (
+    gNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS iteminfo (
+    iName TEXT,
+    iNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS JXC_BaseSunYiM (
+    Code TEXT,
+    dDate TEXT,
+    BaseNo TEXT,
+    Danhao TEXT,
+    BaseName TEXT,
+    ZongJia NUMERIC,
+    Memo TEXT,
+    JingBanRen TEXT,
+    ProjectCode TEXT,
+    ShenHeMark TEXT
+);
+
+CREATE TABLE IF NOT EXISTS JXC_TGoodStorageB (
+    rgGoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    rgGoodNum NUMERIC,
+    rgGoodBuyPrice NUMERIC,
+    rgGoodZongJia NUMERIC,
+    rgGoodMemo TEXT,
+    rgGoodDate TEXT,
+    rgGoodWeight NUMERIC,
+    GoodWeightDanWei TEXT,
+    rgGoodSize NUMERIC,
+    GoodSizeDanWei TEXT,
+    GoodStorageNum NUMERIC,
+    ProjectCode TEXT,
+    Rate NUMERIC,
+    BatchNo TEXT,
+    rgGuid TEXT,
+    rgCode TEXT,
+    rgGoodStatus TEXT,
+    OrgCreateTime TEXT,
+    rgDate TEXT,
+    GoodStatus TEXT
+);
+
+CREATE TABLE IF NOT EXISTS JXC_TPlanB (
+    OCode TEXT,
+    ODanhao TEXT,
+    ODate TEXT,
+    OEndDate TEXT,
+    OJingbanren TEXT,
+    OZongJia NUMERIC,
+    OMemo TEXT,
+    OStatus TEXT,
+    OOrderNo TEXT,
+    PIsCaigou TEXT,
+    OBaseNo TEXT,
+    ProjectCode TEXT,
+    OShenHeMark TEXT,
+    OShenHeUser TEXT,
+    OShenHeDate TEXT,
+    OUpdateUser TEXT,
+    OUpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS JXC_TPlanGoodB (
+    OGoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    OGoodNum NUMERIC,
+    OGoodPrice NUMERIC,
+    OGoodZongJia NUMERIC,
+    OGoodMemo TEXT,
+    GoodDate TEXT,
+    OGoodWeight NUMERIC,
+    GoodWeightDanWei TEXT,
+    OGoodSize NUMERIC,
+    GoodSizeDanWei TEXT,
+    ProjectCode TEXT,
+    OCode TEXT,
+    OGoodIsOk TEXT,
+    OIsCaigou TEXT,
+    OOrderNo TEXT,
+    OSupplyNo TEXT,
+    OUpdateUser TEXT,
+    OUpdateDate TEXT,
+    OrgCreateTime TEXT,
+    OGuid TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS JXC_YingFu (
+    yCode TEXT,
+    yDate TEXT,
+    yName TEXT,
+    SupplyNo TEXT,
+    SupplyName TEXT,
+    yZong NUMERIC,
+    yJingBanUser TEXT,
+    yMemo TEXT,
+    ProjectCode TEXT,
+    yUpdateDate TEXT,
+    yUpdateUser TEXT,
+    CreateDateTime TEXT,
+    yGuid TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS JXC_YingShou (
+    yCode TEXT,
+    yDate TEXT,
+    yName TEXT,
+    CustomerNo TEXT,
+    CustomerName TEXT,
+    yZong NUMERIC,
+    yJingBanUser TEXT,
+    yMemo TEXT,
+    ProjectCode TEXT,
+    yUpdateDate TEXT,
+    yUpdateUser TEXT,
+    CreateDateTime TEXT,
+    yGuid TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS kucun (
+    rKucuncb TEXT,
+    rDate TEXT,
+    rSupplyNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS KunCun (
+    GoodStorageNum NUMERIC,
+    GoodNum NUMERIC,
+    GoodCode TEXT,
+    OperatingUnitNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS Load (
+    Code TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    rDate TEXT,
+    rMemo TEXT,
+    jingbanren TEXT,
+    rDanhao TEXT,
+    rBaseNo TEXT,
+    BaseName TEXT,
+    basenum NUMERIC,
+    ProjectCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS LoadGoods (
+    GoodCode TEXT,
+    rDate TEXT,
+    basenum NUMERIC,
+    GoodNum NUMERIC,
+    code TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ProjectCode TEXT,
+    GoodName TEXT,
+    GoodsName TEXT,
+    rDanhao TEXT
+);
+
+CREATE TABLE IF NOT EXISTS productbumen (
+    p_no TEXT,
+    p_projectcode TEXT,
+    p_name TEXT
+);
+
+CREATE TABLE IF NOT EXISTS productrukuzonge (
+    pr_bumenno TEXT,
+    pr_code TEXT,
+    pr_date TEXT,
+    pr_zongjia NUMERIC,
+    pr_memo TEXT,
+    pr_jingbanren TEXT,
+    pr_baseno TEXT,
+    pr_danhao TEXT,
+    pr_rate NUMERIC,
+    pr_biaoji TEXT,
+    pr_tuihuomark TEXT,
+    pr_isweixiurk TEXT
+);
+
+CREATE TABLE IF NOT EXISTS rgGood (
+    rgCode TEXT,
+    rgGoodCode TEXT,
+    rgGoodZongJia NUMERIC,
+    rgGoodBuyPrice NUMERIC,
+    Rate NUMERIC,
+    rgGoodNum NUMERIC,
+    rgGoodDate TEXT,
+    rgGoodMemo TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    rgGoodIsOk TEXT,
+    ProjectCode TEXT,
+    rgGoodIsCaigou TEXT,
+    rgGoodWeight NUMERIC,
+    rgGoodSize NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS rukuzonge (
+    rate NUMERIC,
+    r_code TEXT,
+    r_supplyno TEXT,
+    r_date TEXT,
+    r_zongjia NUMERIC,
+    r_memo TEXT,
+    r_jingbanren TEXT,
+    r_baseno TEXT,
+    r_danhao TEXT,
+    r_rate NUMERIC,
+    r_biaoji TEXT,
+    r_tuihuomark TEXT,
+    r_isweixiurk TEXT
+);
+
+CREATE TABLE IF NOT EXISTS ST_Base (
+    BaseName TEXT,
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS ST_Ruku (
+    Rate NUMERIC,
+    rCode TEXT,
+    rFlag TEXT,
+    rBaseNo TEXT,
+    rZongjia NUMERIC,
+    rMemo TEXT,
+    rJingbanren TEXT,
+    rDanhao TEXT,
+    rTuihuoMark TEXT,
+    rSupplyNo TEXT,
+    rDate TEXT,
+    SupplyName TEXT,
+    rShenhe TEXT,
+    BaseName TEXT,
+    rSpecial TEXT,
+    rShenheren TEXT,
+    Lirun NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS ST_SRuku (
+    rZongjia NUMERIC,
+    rMemo TEXT,
+    rJingbanren TEXT,
+    rDanhao TEXT,
+    rTuihuoMark TEXT,
+    rSupplyNo TEXT,
+    rDate TEXT,
+    rBaseNo TEXT,
+    rCode TEXT,
+    rShouJingbanren TEXT,
+    rFlag TEXT,
+    rShenhe TEXT
+);
+
+CREATE TABLE IF NOT EXISTS ST_Supply (
+    SupplyName TEXT,
+    SupplyNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS suppcategory (
+    suName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS supply (
+    s_no TEXT,
+    s_projectcode TEXT,
+    s_name TEXT
+);
+
+CREATE TABLE IF NOT EXISTS SY_JIANYAN_REPORT (
+    FILENAME TEXT,
+    FILESIZE NUMERIC,
+    UPDATEDATE TEXT,
+    UPDATEUSER TEXT,
+    FILECONTENT TEXT,
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    CODE TEXT,
+    GOODCODE TEXT,
+    PROJECTCODE TEXT,
+    CREATEDATE TEXT,
+    CREATEUSER TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_Account (
+    dNO TEXT,
+    dName TEXT,
+    dAccount NUMERIC,
+    dAccountNumber TEXT,
+    dMemo TEXT,
+    ProjectCode TEXT,
+    dUpdateUser TEXT,
+    dUpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS T_AccountDetail (
+    dNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_BASE_DIAOBO (
+    ddate TEXT,
+    ZongJia NUMERIC,
+    Memo TEXT,
+    UpdateUser TEXT,
+    UpdateDate TEXT,
+    Danhao TEXT,
+    JingBanRen TEXT,
+    Code TEXT,
+    BaseNo TEXT,
+    BaseNoTarget TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    ProjectCode TEXT,
+    ShenHeMark TEXT,
+    ShenHeDate TEXT,
+    ShenHeUser TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS T_BASE_DIAOBO_MA (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT  -- code names no column (select * / count only); SQLite needs one
+);
+
+CREATE TABLE IF NOT EXISTS t_base_HSGood (
+    ddate TEXT,
+    BaseNo TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    Code TEXT,
+    IsOk TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    IsSun TEXT,
+    gRemark3 TEXT,
+    SunPrint TEXT,
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    GoodHuoHao TEXT,
+    GoodName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_base_HSGoodDetail (
+    Code TEXT,
+    Result TEXT,
+    SunPrint TEXT,
+    ddate TEXT,
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    GoodCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_BaseDiaoBo (
+    dDate TEXT,
+    GoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    GoodNum NUMERIC,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    BaseNo TEXT,
+    BaseName TEXT,
+    BaseNoTarget TEXT,
+    BaseNameTarget TEXT,
+    GoodStorageNum NUMERIC,
+    ProjectCode TEXT,
+    Code TEXT,
+    isOK TEXT,
+    isAudit TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_BaseDiaoBoHD (
+    isOK TEXT,
+    isAudit TEXT,
+    Code TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_BaseManage (
+    Code TEXT,
+    Name TEXT,
+    Phone TEXT,
+    Address TEXT,
+    ContactName TEXT,
+    Memo TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    Type TEXT,
+    Description TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS T_BaseManage_Composite (
+    BaseNo TEXT,
+    CompositeNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_BaseStockInfo (
+    GoodCode TEXT,
+    BaseNo TEXT,
+    Num NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS T_CashInLogInfo (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CashOutLogInfo (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_code_bumen (
+    mBumenNo TEXT,
+    mBumenName TEXT,
+    mProjectCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_EnterKind (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_Good (
+    gNo TEXT,
+    gName TEXT,
+    gLeiBie TEXT,
+    gDanWei TEXT,
+    gType TEXT,
+    gTiaoMa TEXT,
+    gMemo TEXT,
+    gCurrentNum NUMERIC,
+    gLowNum NUMERIC,
+    ghighnum NUMERIC,
+    gBuyPrice NUMERIC,
+    gSellPrice NUMERIC,
+    ProjectCode TEXT,
+    gUpdateUser TEXT,
+    gUpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    gHasAttach TEXT,
+    gBaseNo TEXT,
+    gShangqijieyu NUMERIC,
+    gColor TEXT,
+    gWeight NUMERIC,
+    gWeightDanWei TEXT,
+    gSize NUMERIC,
+    gSizeDanWei TEXT,
+    gPlace TEXT,
+    gPosition TEXT,
+    gSizeGuiGe TEXT,
+    gFenLeiNo TEXT,
+    gPic TEXT,
+    gSubName TEXT,
+    gSubType TEXT,
+    gSubColor TEXT,
+    gSubWeight NUMERIC,
+    gSubWeightDanWei TEXT,
+    gIsWai TEXT,
+    gWaiProdunctTiaoma TEXT,
+    gWaiPeiBi NUMERIC,
+    gIsHalfGood TEXT,
+    gModuleNo TEXT,
+    gtiaoxingma TEXT,
+    gban TEXT,
+    gdrawingno TEXT,
+    gProp TEXT,
+    gb1 TEXT,
+    gb2 TEXT,
+    innerNo TEXT,
+    gRealSupplyNo TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuige TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    GoodCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_GoodAddTemp_Type (
+    gSupplyNo TEXT,
+    ProjectCode TEXT,
+    gIsCaiGou TEXT,
+    gGoodAttachCode TEXT,
+    gGoodCode TEXT,
+    gFlag TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_GoodAttach_type (
+    ProjectCode TEXT,
+    gGoodAttachCode TEXT,
+    gaName TEXT,
+    gIsCaiGou TEXT,
+    gGoodCode TEXT,
+    gFlag INTEGER,
+    gSupplyNo TEXT,
+    gAttachAmount NUMERIC,
+    gCheckStatus TEXT,
+    gGoodModel TEXT,
+    gGoodName TEXT,
+    eBaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_GoodBaseInfo (
+    ProjectCode TEXT,
+    GoodTiaoMa TEXT,
+    GoodGUID TEXT,
+    GoodFenLeiNo TEXT,
+    GoodCode TEXT,
+    BaseNo TEXT,
+    GoodName TEXT,
+    GoodHuoHao TEXT,
+    SuoShuBaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_Goods (
+    gCode TEXT,
+    gName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_In_Plan (
+    MemberID TEXT,
+    GoodNum NUMERIC,
+    ProjectCode TEXT,
+    GoodAllMoney NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS T_InYunPayLogInfo (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_JC (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_JCExpress (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_JCExtend (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_JCTest (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_JCTestExpress (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_JCTestExtend (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_JCTestExtendExpress (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_Kucun (
+    kGoodCode TEXT,
+    kJxcCode TEXT,
+    kGuid TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_Load (
+    rCode TEXT,
+    rDanhao TEXT,
+    rZongJia NUMERIC,
+    Rate NUMERIC,
+    rMemo TEXT,
+    rDate TEXT,
+    jingbanren TEXT,
+    rSupplyNo TEXT,
+    rShenHeMark TEXT,
+    rShenHeUser TEXT,
+    rShenHeDate TEXT,
+    rUpdateUser TEXT,
+    rUpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    rIsCaigou TEXT,
+    rTuihuoMark TEXT,
+    ProjectCode TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    rBaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProduct (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProductExpress (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProductExtend (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProductExtendExpress (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProductExtendPriceDetailsTest (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProductTest (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProductTestExpress (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProductTestExtend (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_LSProductTestExtendExpress (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_order (
+    mOCode TEXT,
+    mODanhao TEXT,
+    mODate TEXT,
+    mOEndDate TEXT,
+    mCustomerName TEXT,
+    mOCustomerNo TEXT,
+    mOJingbanren TEXT,
+    mOZongJia NUMERIC,
+    mOMemo TEXT,
+    mOStatus TEXT,
+    mOProductNo TEXT,
+    mPIsCaigou TEXT,
+    mOProjectCode TEXT,
+    mOXiaDaNo TEXT,
+    mOBaseNo TEXT,
+    mOUpdateUser TEXT,
+    mOUpdateDate TEXT,
+    mOCreateDate TEXT,
+    mOShenHeUser TEXT,
+    mOShenHeDate TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS t_order_bumen (
+    mBumenName TEXT,
+    mProjectCode TEXT,
+    mBumenNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_OtherIn (
+    dRecordDate TEXT,
+    dMakeNo TEXT,
+    dUnitPrice NUMERIC,
+    dMemo TEXT,
+    dChoiceAccount NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS T_Out_Plan (
+    MemberID TEXT,
+    GoodNum NUMERIC,
+    ProjectCode TEXT,
+    GoodAllMoney NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS T_OutYunPayLogInfo (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_PreRuku (
+    rCode TEXT,
+    rDanhao TEXT,
+    rDate TEXT,
+    rZongJia NUMERIC,
+    rMemo TEXT,
+    jingbanren TEXT,
+    rSupplyNo TEXT,
+    SupplyName TEXT,
+    rShenHeMark TEXT,
+    rShenHeUser TEXT,
+    rShenHeDate TEXT,
+    rUpdateUser TEXT,
+    rUpdateDate TEXT,
+    rIsCaigou TEXT,
+    rTuihuoMark TEXT,
+    ProjectCode TEXT,
+    rBaseNo TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS T_PreRukuGoods (
+    rgCode TEXT,
+    rgGoodCode TEXT,
+    rgGoodNum NUMERIC,
+    rgGoodNumSrc TEXT,
+    rgGoodBuyPrice NUMERIC,
+    rgGoodZongJia NUMERIC,
+    rgGoodMemo TEXT,
+    rgGoodDate TEXT,
+    rgGoodWeight NUMERIC,
+    rgGoodWeightDanWei TEXT,
+    rgGoodSize NUMERIC,
+    rgGoodSizeDanWei TEXT,
+    rgBatchNo TEXT,
+    rgGoodIsCaigou TEXT,
+    rgGoodIsOk TEXT,
+    ProjectCode TEXT,
+    UpdateUser TEXT,
+    UpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    rgGuid TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS T_PriceStock (
+    BaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_product (
+    mPType TEXT,
+    mPNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_product_order_detail (
+    mOProductNo TEXT,
+    mOCustomerNo TEXT,
+    mPName TEXT,
+    mPGuige TEXT,
+    mPUnits TEXT,
+    mOProductCount NUMERIC,
+    mPPrice NUMERIC,
+    mOZongPrice NUMERIC,
+    mPBumen TEXT,
+    mOCreateDate TEXT,
+    mOXiaDaNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_StockInMoney (
+    dChoiceAccount NUMERIC,
+    dRecordDate TEXT,
+    dMakeNo TEXT,
+    dBillNo TEXT,
+    dUnitPrice NUMERIC,
+    dMemo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_StockOutMoney (
+    dChoiceAccount NUMERIC,
+    dRecordDate TEXT,
+    dMakeNo TEXT,
+    dUnitPrice NUMERIC,
+    dMemo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_SupplyArea (
+    No TEXT,
+    Name TEXT,
+    ParentID TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS T_SupplyCheckRecord (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_SupplyInvoiceApply (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_SupplyInvoiceFill (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_SupplyLinkedRecord1 (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_SupplyLinkedRecord2 (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_SupplyLinkedRecord3 (
+    ComeFrom TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_SupplyManage (
+    SupplyName TEXT,
+    SupplyNo TEXT,
+    OSupplyNo TEXT,
+    OSupplyName TEXT,
+    LinkMan TEXT,
+    LeiHeJieYu TEXT,
+    Phone TEXT,
+    Address TEXT,
+    SimpleName TEXT,
+    Memo TEXT,
+    fpShangQi TEXT,
+    FenLeiNo TEXT,
+    AreaNo TEXT,
+    ComeFrom TEXT,
+    EditDate TEXT,
+    EditUser TEXT,
+    ProjectCode TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS t_UserPage (
+    PageID TEXT,
+    PageName TEXT,
+    ParentID TEXT,
+    Guid TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_WT_InGoodSrc (
+    rgCode TEXT,
+    rgGoodCode TEXT,
+    rgGoodZongJia NUMERIC,
+    rgGoodBuyPrice NUMERIC,
+    Rate NUMERIC,
+    rgGoodNum NUMERIC,
+    rgGoodDate TEXT,
+    rgGoodMemo TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    rgGoodIsOk TEXT,
+    ProjectCode TEXT,
+    rgGoodIsCaigou TEXT,
+    BatchNo TEXT,
+    rgGoodWeight NUMERIC,
+    rgGoodSize NUMERIC,
+    rgGuid TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_xiaoshou (
+    Rate NUMERIC,
+    xCode TEXT,
+    xBaseNo TEXT,
+    DataStatus TEXT,
+    ProjectCode TEXT,
+    xDate TEXT,
+    CustomerName TEXT,
+    xZongJia NUMERIC,
+    xMemo TEXT,
+    xTuihuoMark TEXT,
+    ComIdentity TEXT,
+    youyou TEXT,
+    ZhuShoubiLi NUMERIC,
+    Xiaoshoubili NUMERIC,
+    JingBannianDu TEXT,
+    BaoZhuangMethod TEXT,
+    BZchicun TEXT,
+    MemberJifen NUMERIC,
+    CustomerNo TEXT,
+    TName TEXT,
+    TXingHao TEXT,
+    TWeight NUMERIC,
+    TChicun TEXT,
+    xNumber TEXT,
+    TPrice NUMERIC,
+    TbzName TEXT,
+    CName TEXT,
+    BumenNo TEXT,
+    xCustomerNo TEXT,
+    jingbanren TEXT,
+    xDanhao TEXT,
+    BaseName TEXT,
+    xCustomerName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_XiaoShouGood (
+    xCode TEXT,
+    xGoodCode TEXT,
+    xGoodLeibie TEXT,
+    xGoodZongJia NUMERIC,
+    xGoodSellPrice NUMERIC,
+    Rate NUMERIC,
+    xGoodNum NUMERIC,
+    xGoodDate TEXT,
+    xGoodMemo TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    xGoodIsOk TEXT,
+    xProjectCode TEXT,
+    xGoodIsXiaoshou TEXT,
+    BatchNo TEXT,
+    xGoodWeight NUMERIC,
+    xGoodSize NUMERIC,
+    xGuid TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TAssembleRelationship (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBarCodeEx (
+    GoodBaseNo TEXT,
+    Del TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBase (
+    CodeNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBASE_GOODNUM (
+    BaseNo TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    ProjectCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBaseBFGood (
+    DDATE TEXT,
+    BaseNo TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    Code TEXT,
+    IsOk TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    IsSun TEXT,
+    GoodName TEXT,
+    BFFlag TEXT,
+    GoodHuoHao TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    BaseName TEXT,
+    GoodStorageNum NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS TBaseBFHS (
+    Code TEXT,
+    dDate TEXT,
+    ProjectCode TEXT,
+    BaseNo TEXT,
+    BaseName TEXT,
+    ZongJia NUMERIC,
+    Memo TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    UpdateUser TEXT,
+    UpdateDate TEXT,
+    Danhao TEXT,
+    JingBanRen TEXT,
+    ShenHeMark TEXT,
+    ShenHeUser TEXT,
+    ShenHeDate TEXT,
+    "资料日期" TEXT,
+    "项目编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBaseDiaoBo (
+    ProjectCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tBaseDiaoBo_M (
+    Code TEXT,
+    dDate TEXT,
+    BaseNo TEXT,
+    BaseNoTarget TEXT,
+    BaseName TEXT,
+    DesBaseName TEXT,
+    ZongJia NUMERIC,
+    Memo TEXT,
+    Danhao TEXT,
+    JingBanRen TEXT,
+    ProjectCode TEXT,
+    ShenHeMark TEXT,
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    AppraisalTotalWeight NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS TBaseGoodNumInit (
+    GoodNum NUMERIC,
+    BaseNo TEXT,
+    GoodCode TEXT,
+    ProjectCode TEXT,
+    EndDate TEXT,
+    Id INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS TBaseGoodNumJieCun (
+    ProjectCode TEXT,
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    BaseNo TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    JieCunMonth TEXT,
+    IsOk TEXT,
+    UpdateDate TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBasePan (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT  -- code names no column (select * / count only); SQLite needs one
+);
+
+CREATE TABLE IF NOT EXISTS TBasePanDian (
+    PDate TEXT,
+    GoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    GoodNum NUMERIC,
+    GoodNumS NUMERIC,
+    GoodNumD NUMERIC,
+    BaseName TEXT,
+    GoodStorageNum NUMERIC,
+    projectCode TEXT,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    GUID TEXT,
+    BaseNo TEXT,
+    Code TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    IsOk TEXT,
+    "物品名称" TEXT,
+    "物品类型" TEXT,
+    "规格" TEXT,
+    "单价" NUMERIC,
+    "颜色" TEXT,
+    "单位" TEXT,
+    DDate TEXT,
+    "日期" TEXT,
+    Lot TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBasePanDianD (
+    Code TEXT,
+    Date TEXT,
+    GoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    GoodNum NUMERIC,
+    BaseName TEXT,
+    GoodStorageNum NUMERIC,
+    ProjectCode TEXT,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    IsSun TEXT,
+    BaseNo TEXT,
+    PDCode TEXT,
+    BillState TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBasePanDianM (
+    Code TEXT,
+    Date TEXT,
+    BaseNo TEXT,
+    Danhao TEXT,
+    BaseName TEXT,
+    ZongJia NUMERIC,
+    Memo TEXT,
+    JingBanRen TEXT,
+    ProjectCode TEXT,
+    ShenHeMark TEXT,
+    IsZaiGuo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBaseSunyi (
+    dDate TEXT,
+    BaseNo TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    Code TEXT,
+    IsOk TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    IsSun TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBaseSunYiD (
+    PDCode TEXT,
+    PDMasterCode TEXT,
+    BillState TEXT,
+    Code TEXT,
+    BaseNo TEXT,
+    Date TEXT,
+    GoodType TEXT,
+    GoodCode TEXT,
+    GoodName TEXT,
+    ProjectCode TEXT,
+    GoodHuoHao TEXT,
+    GoodNum NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS tblOutStorageGoodsSource (
+    xGoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    xGoodNum NUMERIC,
+    xGoodSellPrice NUMERIC,
+    xGoodZongJia NUMERIC,
+    xGoodMemo TEXT,
+    xGoodDate TEXT,
+    xGoodWeight NUMERIC,
+    GoodWeightDanWei TEXT,
+    xGoodSize NUMERIC,
+    GoodSizeDanWei TEXT,
+    GoodStorageNum NUMERIC,
+    ProjectCode TEXT,
+    Rate NUMERIC,
+    BatchNo TEXT,
+    xGuid TEXT,
+    xCode TEXT,
+    BaseNo TEXT,
+    Code TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS tblRuku (
+    rCode TEXT,
+    rDanhao TEXT,
+    rZongJia NUMERIC,
+    Rate NUMERIC,
+    rMemo TEXT,
+    rDate TEXT,
+    jingbanren TEXT,
+    rSupplyNo TEXT,
+    rShenHeMark TEXT,
+    rShenHeUser TEXT,
+    rShenHeDate TEXT,
+    rUpdateUser TEXT,
+    rUpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    rIsCaigou TEXT,
+    rTuihuoMark TEXT,
+    ProjectCode TEXT,
+    rBaseNo TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS tblStorage (
+    xRQ TEXT,
+    xCode TEXT,
+    xSPXX TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tBomGood (
+    BPGoodCode TEXT,
+    BGoodType TEXT,
+    BGoodCode TEXT,
+    OGoodCode TEXT,
+    OGuid TEXT,
+    OCode TEXT,
+    PGoodCode TEXT,
+    PGoodHuoHao TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tBomGoodAttachDetail (
+    BGoodCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tBomGoodOut (
+    ODetailNo TEXT,
+    OGoodCode TEXT,
+    OGoodName TEXT,
+    OGoodSum TEXT,
+    OGoodMemo TEXT,
+    XiadaBumenNo TEXT,
+    OrderBumenNo TEXT,
+    IndexNo TEXT,
+    OrderDate TEXT,
+    ProjectCode TEXT,
+    XiadaTime1 TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tBomGoodsAttach (
+    OCode TEXT,
+    UIDBom TEXT,
+    PID TEXT,
+    UID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBook (
+    bookAuthor TEXT,
+    bookContent TEXT,
+    bookPostTime TEXT,
+    bookReply TEXT,
+    bookReplyTime TEXT,
+    bookReplyAuthor TEXT,
+    bookIp TEXT,
+    bookPhone TEXT,
+    bookTitle TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tbsetgoods (
+    tBarCode TEXT,
+    tBarCode2 TEXT,
+    tMpn TEXT,
+    tguigexinghao TEXT,
+    twarestatus TEXT,
+    tProjectCode TEXT,
+    tMinWare TEXT,
+    tWareHouseStock TEXT,
+    tBaseNo TEXT,
+    tRecordId TEXT,
+    tFenLeiName TEXT,
+    tHuoHao TEXT,
+    tName TEXT,
+    tghzt TEXT,
+    tinbuycount NUMERIC,
+    tinbuycost TEXT,
+    toutsellcount NUMERIC,
+    toutsellpay TEXT,
+    twaregrade TEXT,
+    tsetter TEXT,
+    tsetdata TEXT,
+    tchanger TEXT,
+    tchangedata TEXT,
+    tremark TEXT,
+    tweight NUMERIC,
+    tvolum TEXT,
+    tpackinfo TEXT,
+    twaretype TEXT,
+    tstorage TEXT,
+    tfax TEXT,
+    tusequantity TEXT,
+    tBaseName TEXT,
+    tParameter1 TEXT,
+    tParameter2 TEXT,
+    tSetType TEXT,
+    tManufacturer TEXT,
+    tGuiGe TEXT,
+    tUnit TEXT,
+    tlinkman TEXT,
+    tlinkphone TEXT,
+    tshenqingdanwei TEXT,
+    tCost TEXT,
+    tMaxWare TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TBumen (
+    STR_BUMENNO TEXT,
+    STR_NAME TEXT,
+    STR_CONTACTNAME TEXT,
+    STR_PHONE TEXT,
+    STR_MEMO TEXT,
+    STR_ProjectCode TEXT,
+    STR_LastUpdateDate TEXT,
+    STR_LastUpdateUser TEXT,
+    INT_FLAG TEXT,
+    int_Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    OBumenNo TEXT,
+    OBumenName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tBumenManageBommable (
+    Onum NUMERIC,
+    OGoodCode TEXT,
+    OCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TCableGuideTubeStandards (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TClient (
+    STR_CLIENTNO TEXT,
+    STR_CLIENTNAME TEXT,
+    STR_CONTACTNAME TEXT,
+    NUM_QICHU TEXT,
+    STR_PHONE TEXT,
+    STR_ADDRESS TEXT,
+    STR_NearName TEXT,
+    STR_MEMO TEXT,
+    NUM_KAIPIAOQICHU TEXT,
+    STR_FENLEINO TEXT,
+    STR_AREANO TEXT,
+    STR_INNERNO TEXT,
+    STR_LastUpdateDate TEXT,
+    STR_LastUpdateUser TEXT,
+    STR_ProjectCode TEXT,
+    INT_FLAG TEXT,
+    int_Id INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS TCompany (
+    CompanyName TEXT,
+    CompanyCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TContainerStockData (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TCustomer (
+    CustomerNo TEXT,
+    CustomerName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TDIC_DICTYPE (
+    ISALLOWDELETE TEXT,
+    No TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TDictionary (
+    OValue TEXT,
+    OCode TEXT,
+    OIsCaigou TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TDLog (
+    BaseCreatorId TEXT,
+    BaseCreateTime TEXT,
+    logstatus TEXT,
+    ipaddress TEXT,
+    IpLocation TEXT,
+    remark TEXT,
+    logtype TEXT,
+    BusinessType TEXT,
+    ExecuteUrl TEXT,
+    ExecuteParam TEXT,
+    ExecuteResult TEXT,
+    ExecuteTime TEXT,
+    pagename TEXT,
+    ostype TEXT,
+    projectcode TEXT,
+    id INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS tfukuan (
+    yCode TEXT,
+    yDate TEXT,
+    yName TEXT,
+    SupplyNo TEXT,
+    SupplyName TEXT,
+    yZong NUMERIC,
+    AccountNo TEXT,
+    AccountName TEXT,
+    yJingBanUser TEXT,
+    yType TEXT,
+    yMemo TEXT,
+    ProjectCode TEXT,
+    yShenHeUser TEXT,
+    yUpdateDate TEXT,
+    yUpdateUser TEXT,
+    yGuid TEXT,
+    ymoney NUMERIC,
+    Outid TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS tFuKuanSupplyPrice (
+    ycode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TGood (
+    OGoodName TEXT,
+    OGUID TEXT,
+    OGoodCode TEXT,
+    OGoodHuoHao TEXT,
+    OGoodWeight NUMERIC,
+    OGoodSize NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS TGoodColor (
+    Name TEXT,
+    No TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TGoodFenLei (
+    FenLeiNO TEXT,
+    FenLeiName TEXT,
+    UpdateUser TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    ParentID TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS TGoods (
+    gNo TEXT,
+    gName TEXT,
+    gType TEXT,
+    gDanWei TEXT,
+    gSellPrice NUMERIC,
+    gBuyPrice NUMERIC,
+    gMemo TEXT,
+    gCurrentNum NUMERIC,
+    gLowNum NUMERIC,
+    gLeiBie TEXT,
+    gTiaoMa TEXT,
+    gUpdateUser TEXT,
+    gUpdateDate TEXT,
+    gHasAttach TEXT,
+    gshangqijieyu NUMERIC,
+    gBaseNo TEXT,
+    gColor TEXT,
+    gWeight NUMERIC,
+    gWeightDanWei TEXT,
+    gSize NUMERIC,
+    gSizeDanWei TEXT,
+    gPlace TEXT,
+    gPosition TEXT,
+    gFenLeiNo TEXT,
+    gSizeGuiGe TEXT,
+    gRealSupplyNo TEXT,
+    gIsHalfGood TEXT,
+    gtiaoxingma TEXT,
+    ProjectCode TEXT,
+    gWaiPeiBi NUMERIC,
+    gProp TEXT,
+    ginnerNo TEXT,
+    ghighnum NUMERIC,
+    FenLeiNo TEXT,
+    GoodBaseNo TEXT,
+    Del TEXT,
+    GoodHuoWeiNo TEXT,
+    gbegindate TEXT,
+    gStatus TEXT,
+    gWeiXinBind TEXT,
+    gIsOnSale TEXT,
+    haopinNumberGoodisPointed TEXT,
+    gshardui TEXT,
+    description TEXT,
+    gdetailType TEXT,
+    gSpecGuiGe TEXT,
+    restrictDateBegin TEXT,
+    restrictDays TEXT,
+    isShop TEXT,
+    shopCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    GoodCode TEXT,
+    GoodXingHao TEXT,
+    FKProjectCode TEXT,
+    GoodPeopleCount NUMERIC,
+    GoodMinAmt TEXT,
+    d_HuoWeiCode TEXT,
+    GoodMaxAmt TEXT,
+    GoodWarningOpenOrNot TEXT,
+    PiHao TEXT,
+    GoodDescript TEXT,
+    ReserveString1 TEXT,
+    ReserveString2 TEXT,
+    GoodTiaoMa TEXT,
+    GoodFenLeiCode TEXT,
+    GoodSuoShu TEXT,
+    Code TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TGoodsKunCun (
+    GoodCode TEXT,
+    BaseNo TEXT,
+    KunCunNum NUMERIC
+);
+
+CREATE TABLE IF NOT EXISTS TGoodsManage (
+    BaseNo TEXT,
+    GoodFenLeiNo TEXT,
+    ProjectCode TEXT,
+    SuoShuBaseNo TEXT,
+    GoodTiaoMa TEXT,
+    Count NUMERIC,
+    AddTime TEXT,
+    GoodName TEXT,
+    GoodHuoHao TEXT,
+    supplyNo TEXT,
+    GoodCode TEXT,
+    Code TEXT,
+    GoodOutOrIn TEXT,
+    SuoShuSupply TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS tJXCMerch (
+    MerchName TEXT,
+    Code TEXT,
+    flag TEXT,
+    SupplyNo TEXT,
+    cPersonCode TEXT,
+    CustomerNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TKuanProject (
+    Name TEXT,
+    No TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TKuanType (
+    Name TEXT,
+    No TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TMaintain (
+    mID TEXT,
+    mDate TEXT,
+    mCustomerNo TEXT,
+    mContactMan TEXT,
+    mPhone TEXT,
+    mAddress TEXT,
+    mProductNo TEXT,
+    mProdectName TEXT,
+    mErrorContent TEXT,
+    mMaintainContent TEXT,
+    mOrderDate TEXT,
+    mMaintainMan TEXT,
+    mStatus TEXT,
+    mUpdateUser TEXT,
+    mUpdateDate TEXT,
+    mCreateUser TEXT,
+    mCreateDate TEXT,
+    mMemo TEXT,
+    mJingbanren TEXT,
+    ProjectCode TEXT,
+    mEndDate TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TMaterial (
+    STR_BUMENNO TEXT,
+    STR_CLIENTNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TMaterialFlow (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TMaterialHis (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TMaterialPlanum (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TMaterialState (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TMaterialStockUse (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tOperateType (
+    Code TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TOrder (
+    OCode TEXT,
+    ODanhao TEXT,
+    ODate TEXT,
+    OEndDate TEXT,
+    CustomerName TEXT,
+    OCustomerNo TEXT,
+    OJingbanren TEXT,
+    OZongJia NUMERIC,
+    OMemo TEXT,
+    OStatus TEXT,
+    OProductNo TEXT,
+    PIsCaigou TEXT,
+    ProjectCode TEXT,
+    OXiaDaNo TEXT,
+    OBaseNo TEXT,
+    OUpdateUser TEXT,
+    OUpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    OShenHeUser TEXT,
+    OShenHeDate TEXT,
+    OGoodCode TEXT,
+    OGoodHuoHao TEXT,
+    OGoodName TEXT,
+    OGoodGuiGe TEXT,
+    OGoodType TEXT,
+    OGoodDanWei TEXT,
+    OGoodNum NUMERIC,
+    OGoodPrice NUMERIC,
+    OGoodZongJia NUMERIC,
+    OGoodMemo TEXT,
+    OGoodSize NUMERIC,
+    OGoodWeight NUMERIC,
+    BumenNo TEXT,
+    OGuid TEXT,
+    OrderDate TEXT,
+    XiadaBumenNo TEXT,
+    createtime TEXT,
+    SupplyName TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS tOrderGood (
+    OGoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    OGoodNum NUMERIC,
+    OGoodPrice NUMERIC,
+    OGoodZongJia NUMERIC,
+    OGoodMemo TEXT,
+    OGoodDate TEXT,
+    OGoodWeight NUMERIC,
+    GoodWeightDanWei TEXT,
+    OGoodSize NUMERIC,
+    GoodSizeDanWei TEXT,
+    OSupplyNo TEXT,
+    OIsCaigou TEXT,
+    OIsBOM TEXT,
+    ProjectCode TEXT,
+    OGuid TEXT,
+    OCode TEXT,
+    OGoodIsOk TEXT,
+    OUpdateUser TEXT,
+    OUpdateDate TEXT,
+    createtime TEXT,
+    OGoodID TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS TOrderGoodDetail (
+    OGuid TEXT,
+    OCode TEXT,
+    ProjectCode TEXT,
+    OIsCaigou TEXT,
+    OMainGoodCode TEXT,
+    OGoodCode TEXT,
+    OGoodDate TEXT,
+    OGoodNum NUMERIC,
+    OGoodPrice NUMERIC,
+    OSupplyName TEXT,
+    OGoodWeight NUMERIC,
+    OGoodSize NUMERIC,
+    OUpdateDate TEXT,
+    OUpdateUser TEXT,
+    OGoodMemo TEXT,
+    OSupplyNo TEXT,
+    OIsBOM TEXT,
+    ONum NUMERIC,
+    OIsHalfGood TEXT,
+    GoodName TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS TOtherRuku (
+    rCode TEXT,
+    rDanhao TEXT,
+    rZongJia NUMERIC,
+    Rate NUMERIC,
+    rMemo TEXT,
+    rDate TEXT,
+    jingbanren TEXT,
+    rSupplyNo TEXT,
+    rShenHeMark TEXT,
+    rShenHeUser TEXT,
+    rShenHeDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    rUpdateUser TEXT,
+    rUpdateDate TEXT,
+    rIsCaigou TEXT,
+    rTuihuoMark TEXT,
+    ProjectCode TEXT,
+    rBaseNo TEXT,
+    rCompanyCode TEXT,
+    rType TEXT,
+    rProject_Code TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TOtherRukuGood (
+    rgCode TEXT,
+    rgGoodCode TEXT,
+    rgGoodZongJia NUMERIC,
+    rgGoodBuyPrice NUMERIC,
+    Rate NUMERIC,
+    rgGoodNum NUMERIC,
+    rgGoodDate TEXT,
+    rgGoodMemo TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    rgGoodIsOk TEXT,
+    ProjectCode TEXT,
+    rgGoodIsCaigou TEXT,
+    rgGoodWeight NUMERIC,
+    rgGoodSize NUMERIC,
+    rgGoodName TEXT,
+    rgGoodHuoHao TEXT,
+    rgGoodType TEXT,
+    rgGoodGuiGe TEXT,
+    rgGoodColor TEXT,
+    rgGoodDanWei TEXT,
+    rgGoodWeightDanWei TEXT,
+    rgGoodSizeDanWei TEXT,
+    rgGoodStorageNum NUMERIC,
+    rProject_Code TEXT,
+    rBaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TPlan (
+    OCode TEXT,
+    ODanhao TEXT,
+    ODate TEXT,
+    OEndDate TEXT,
+    SupplyName TEXT,
+    OSupplyNo TEXT,
+    OJingbanren TEXT,
+    OZongJia NUMERIC,
+    OMemo TEXT,
+    OStatus TEXT,
+    OOrderNo TEXT,
+    PIsCaigou TEXT,
+    OBaseNo TEXT,
+    ProjectCode TEXT,
+    OShenHeMark TEXT,
+    OShenHeUser TEXT,
+    OShenHeDate TEXT,
+    OUpdateUser TEXT,
+    OUpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    OBillMan TEXT,
+    OBumenNo TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS TProject (
+    TPFenLeiNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TReport (
+    ReportContent TEXT,
+    ReportName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tRoleView (
+    Name TEXT,
+    Code TEXT,
+    cPersonCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TruckInfo (
+    StartOrgName TEXT,
+    EndOrgName TEXT,
+    MiddleSetOut TEXT,
+    MiddleSetIn TEXT,
+    FType TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tRukuGood (
+    rgGoodCode TEXT,
+    rgGoodHuoHao TEXT,
+    rgGoodName TEXT,
+    rgGoodType TEXT,
+    rgGoodGuiGe TEXT,
+    rgGoodColor TEXT,
+    rgGoodDanWei TEXT,
+    rgGoodNum NUMERIC,
+    rgGoodBuyPrice NUMERIC,
+    rgGoodZongJia NUMERIC,
+    rgGoodMemo TEXT,
+    rgGoodWeight NUMERIC,
+    rgGoodWeightDanWei TEXT,
+    rgGoodSize NUMERIC,
+    rgGoodSizeDanWei TEXT,
+    rProject_Code TEXT,
+    Rate NUMERIC,
+    rgCode TEXT,
+    rgGoodDate TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    rgGoodIsOk TEXT,
+    ProjectCode TEXT,
+    rgGoodIsCaigou TEXT,
+    BatchNo TEXT,
+    rgGuid TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tShoukuan (
+    yCode TEXT,
+    yDate TEXT,
+    yName TEXT,
+    CustomerName TEXT,
+    yZong NUMERIC,
+    AccountNo TEXT,
+    AccountName TEXT,
+    yJingBanUser TEXT,
+    yType TEXT,
+    XiaoshouCode TEXT,
+    yMemo TEXT,
+    ProjectCode TEXT,
+    yShenHeUser TEXT,
+    yUpdateDate TEXT,
+    yUpdateUser TEXT,
+    yGuid TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS tSRuku (
+    rCode TEXT,
+    rBaseNo TEXT,
+    rCompanyCode TEXT,
+    rProject_Code TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tSRukuGood (
+    rgGoodCode TEXT,
+    rgGoodHuoHao TEXT,
+    rgGoodName TEXT,
+    rgGoodType TEXT,
+    rgGoodGuiGe TEXT,
+    rgGoodColor TEXT,
+    rgDanWei TEXT,
+    rgGoodNum NUMERIC,
+    rgSalerPrice NUMERIC,
+    rgGoodZongJia NUMERIC,
+    rgGoodMemo TEXT,
+    rgCode TEXT,
+    rgGoodDate TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TSupplier (
+    OSupplyName TEXT,
+    OGUID TEXT,
+    OSupplyNo TEXT,
+    ProjectCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TSupply (
+    SupplyNo TEXT,
+    SupplyName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TSupplyFenLei (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    FenLeiNO TEXT,
+    FenLeiName TEXT,
+    UpdateUser TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    ParentID TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TTiHuoDan (
+    STR_CLIENTNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TUserGroup (
+    GroupID TEXT,
+    GroupName TEXT,
+    ProjectCode TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    UpdateUser TEXT,
+    UpdateDate TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TUserPages (
+    PageID TEXT,
+    PageName TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TUserRights (
+    Guid TEXT,
+    GroupID TEXT,
+    PageID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWNInGood (
+    Code TEXT,
+    rgGoodCode TEXT,
+    rgCode TEXT,
+    rgGoodNum NUMERIC,
+    Type TEXT,
+    IsOK TEXT,
+    rgGoodDate TEXT,
+    ZongE TEXT,
+    SubCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWNInMerch (
+    Date TEXT,
+    Code TEXT,
+    PiNo TEXT,
+    Memo TEXT,
+    CustomerNo TEXT,
+    OperateMan TEXT,
+    OperateTypeCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TWT_In (
+    rCode TEXT,
+    rDanhao TEXT,
+    rZongJia NUMERIC,
+    Rate NUMERIC,
+    rMemo TEXT,
+    rDate TEXT,
+    jingbanren TEXT,
+    rSupplyNo TEXT,
+    rShenHeMark TEXT,
+    rShenHeUser TEXT,
+    rShenHeDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    rUpdateUser TEXT,
+    rUpdateDate TEXT,
+    rIsCaigou TEXT,
+    rTuihuoMark TEXT,
+    ProjectCode TEXT,
+    rBaseNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TWT_InGood (
+    rgCode TEXT,
+    rgGoodCode TEXT,
+    rgGoodZongJia NUMERIC,
+    rgGoodBuyPrice NUMERIC,
+    Rate NUMERIC,
+    rgGoodNum NUMERIC,
+    rgGoodDate TEXT,
+    rgGoodMemo TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    rgGoodIsOk TEXT,
+    ProjectCode TEXT,
+    rgGoodIsCaigou TEXT,
+    BatchNo TEXT,
+    rgGoodWeight NUMERIC,
+    rgGoodSize NUMERIC,
+    rgGuid TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWTGood (
+    HuoHao TEXT,
+    Name TEXT,
+    Type TEXT,
+    GuiGe TEXT,
+    Color TEXT,
+    Weight NUMERIC,
+    WeightUnit TEXT,
+    Size NUMERIC,
+    SizeUnit TEXT,
+    Code TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWTInGood (
+    rgCode TEXT,
+    SubCode TEXT,
+    Code TEXT,
+    Unit TEXT,
+    Num NUMERIC,
+    price NUMERIC,
+    ZongE TEXT,
+    Memo TEXT,
+    Date TEXT,
+    BuyStorage TEXT,
+    ProjectCode TEXT,
+    Rate NUMERIC,
+    rgGoodCode TEXT,
+    rgGoodHuoHao TEXT,
+    rgGoodName TEXT,
+    rgGoodType TEXT,
+    rgGoodGuiGe TEXT,
+    rgGoodColor TEXT,
+    rgGoodDanWei TEXT,
+    rgGoodNum NUMERIC,
+    rgGoodPrice NUMERIC,
+    rgGoodZongJia NUMERIC,
+    rgGoodMemo TEXT,
+    rgGoodDate TEXT,
+    rgGoodWeight NUMERIC,
+    rgGoodWeightDanWei TEXT,
+    rgGoodSize NUMERIC,
+    rgGoodSizeDanWei TEXT,
+    rgGoodStorageNum NUMERIC,
+    rgGoodProjectCode TEXT,
+    rgGoodRate NUMERIC,
+    rgGoodBatchNo TEXT,
+    rgGuid TEXT,
+    SubGuid TEXT,
+    BaseNo TEXT,
+    rgGoodBuyPrice NUMERIC,
+    IsOK TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWTInMerch (
+    SupplyNo TEXT,
+    Date TEXT,
+    SubCode TEXT,
+    Code TEXT,
+    OperateMan TEXT,
+    PiNo TEXT,
+    Memo TEXT,
+    OperateTypeCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWTOutGood (
+    rgGoodNum NUMERIC,
+    SubCode TEXT,
+    BaseNo TEXT,
+    rgCode TEXT,
+    rgGoodDate TEXT,
+    xCode TEXT,
+    xGoodCode TEXT,
+    xGoodZongJia NUMERIC,
+    xGoodSellPrice NUMERIC,
+    Rate NUMERIC,
+    xGoodNum NUMERIC,
+    xGoodDate TEXT,
+    xGoodMemo TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    xGoodIsOk TEXT,
+    ProjectCode TEXT,
+    xGoodIsXiaoshou TEXT,
+    BatchNo TEXT,
+    xGoodWeight NUMERIC,
+    xGoodSize NUMERIC,
+    xGuid TEXT,
+    rgGoodCode TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS TWTOutGoodSrc (
+    xCode TEXT,
+    xGoodCode TEXT,
+    xGoodZongJia NUMERIC,
+    xGoodSellPrice NUMERIC,
+    Rate NUMERIC,
+    xGoodNum NUMERIC,
+    xGoodDate TEXT,
+    xGoodMemo TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    xGoodIsOk TEXT,
+    ProjectCode TEXT,
+    xGoodIsXiaoshou TEXT,
+    BatchNo TEXT,
+    xGoodWeight NUMERIC,
+    xGoodSize NUMERIC,
+    xGuid TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWTOutMerch (
+    Code TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWTPitch (
+    JingZongE TEXT,
+    SubCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tWWOutGood (
+    Code TEXT,
+    rgGoodCode TEXT,
+    rgCode TEXT,
+    rgGoodNum NUMERIC,
+    Type TEXT,
+    IsOK TEXT,
+    rgGoodDate TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TXiaoShou (
+    xCode TEXT,
+    xDanhao TEXT,
+    xZongJia NUMERIC,
+    Rate NUMERIC,
+    xMemo TEXT,
+    xDate TEXT,
+    jingbanren TEXT,
+    xBaseNo TEXT,
+    xCustomerNo TEXT,
+    xCustomerName TEXT,
+    xShenHeMark TEXT,
+    xShenHeUser TEXT,
+    xShenHeDate TEXT,
+    xUpdateUser TEXT,
+    xUpdateDate TEXT,
+    CreateUser TEXT,
+    CreateDate TEXT,
+    xIsXiaoshou TEXT,
+    ProjectCode TEXT,
+    xTuihuoMark TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TXiaoShouDan (
+    STR_CLIENTNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TYangGuang (
+    STR_BUMENNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TYuangongYingCaiGouDan (
+    STR_CLIENTNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TYuangongYingCaiGouThDan (
+    STR_CLIENTNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TYuangongyingfukuandan (
+    STR_CLIENTNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TYuanGongYingJiHuo (
+    STR_CLIENTNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS TYuangongyingshoukuandan (
+    STR_CLIENTNO TEXT
+);
+
+CREATE TABLE IF NOT EXISTS would (
+    GoodNum NUMERIC,
+    GoodNumTarget NUMERIC,
+    Price NUMERIC,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    ZongJinE NUMERIC,
+    Code TEXT,
+    GoodCode TEXT,
+    dDate TEXT,
+    IsOk TEXT,
+    BaseNo TEXT,
+    BaseNoTarget TEXT,
+    ProjectCode TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT
+);
+
+CREATE TABLE IF NOT EXISTS WTOutGood (
+    GoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
+    GoodType TEXT,
+    GoodGuiGe TEXT,
+    GoodColor TEXT,
+    GoodDanWei TEXT,
+    GoodNum NUMERIC,
+    GoodSellPrice NUMERIC,
+    GoodZongJia NUMERIC,
+    GoodMemo TEXT,
+    GoodDate TEXT,
+    GoodWeight NUMERIC,
+    GoodWeightDanWei TEXT,
+    GoodSize NUMERIC,
+    GoodSizeDanWei TEXT,
+    GoodStorageNum NUMERIC,
+    ProjectCode TEXT,
+    Rate NUMERIC,
+    BatchNo TEXT,
+    xGuid TEXT,
+    Code TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    OperatingUnitNo TEXT,
+    Orders TEXT,
+    xCode TEXT
+);
+
+CREATE TABLE IF NOT EXISTS xiaoshou (
+    rCode TEXT,
+    rSupplyNo TEXT,
+    rBaseNo TEXT,
+    rDate TEXT,
+    rTuihuoMark TEXT,
+    rWarehousing TEXT,
+    ProjectCode TEXT,
+    rDanhao TEXT,
+    rZongJia NUMERIC,
+    rMemo TEXT,
+    rShenHeMark TEXT,
+    Rate NUMERIC,
+    rCustomerNo TEXT,
+    jingbanren TEXT
+);
+
+CREATE TABLE IF NOT EXISTS yDaily (
+    yCode TEXT,
+    yName TEXT,
+    yShuoMing TEXT,
+    yDate TEXT,
+    yJingBanUser TEXT,
+    yMemo TEXT,
+    yleibie TEXT,
+    yZong NUMERIC,
+    yUpdateDate TEXT,
+    yUpdateUser TEXT,
+    yType TEXT,
+    yProjectCode TEXT,
+    yAccountNo TEXT,
+    yAccountName TEXT,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE IF NOT EXISTS "供应商外采物品货比表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "入库申请单物品数据表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "出库明细数据表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "委外加工指令领用和退货明细表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "委外加工退货明细表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "委外加工领用明细表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "小5" (
+    GoodCode TEXT,
+    DiaoBoOutNoFP TEXT,
+    DiaoBoInNoFP TEXT,
+    ProjectCode TEXT,
+    ClassID TEXT,
+    PandianOutNoFP TEXT,
+    SunYiNoFP TEXT,
+    ShengChanNoFP TEXT,
+    LingYongNoFP TEXT,
+    CaiGouNoFP TEXT,
+    ChuKuNoFP TEXT,
+    SupplyNo TEXT,
+    CustomNo TEXT,
+    YearMonth TEXT,
+    DataStatus TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "小B" (
+    BarCodeID TEXT,
+    BusTypeOutType TEXT,
+    NewFPNo TEXT,
+    CaiGouNewFPNo TEXT,
+    ChuKuNewFPNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "张" (
+    GoodCode TEXT,
+    GoodAttachGoodCode TEXT,
+    GoodAttachGoodNum NUMERIC,
+    GoodAttachIsOK TEXT,
+    ProjectCode TEXT,
+    IsCaiGou TEXT,
+    SupplyNo TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "征用单物品数据表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "报废单物品数据表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "报损单物品数据" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "拆卸调拨单明细" (
+    "物品编码" TEXT,
+    "组成物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "物品数据" (
+    gNo TEXT,
+    gBaseNo TEXT,
+    gName TEXT,
+    gphotoNo TEXT,
+    gType TEXT,
+    gguige TEXT,
+    gcolor TEXT,
+    gdanwei TEXT,
+    projectcode TEXT,
+    ginnerNo TEXT,
+    gtiaoxingma TEXT,
+    gTiaoMa TEXT,
+    gban TEXT,
+    gcurrentnum NUMERIC,
+    gselprice NUMERIC,
+    gbuyprice NUMERIC,
+    gmemo TEXT,
+    glownum NUMERIC,
+    gleibie TEXT,
+    gUpdateUser TEXT,
+    gUpdateDate TEXT,
+    ghasAttach TEXT,
+    gShangqijieyu NUMERIC,
+    gWeight NUMERIC,
+    gWeightDanWei TEXT,
+    gSize NUMERIC,
+    gSizeDanWei TEXT,
+    gPlace TEXT,
+    gPosition TEXT,
+    gFenLeiNo TEXT,
+    gPic TEXT,
+    gSizeguige TEXT,
+    gsubname TEXT,
+    gsubtype TEXT,
+    gsubcolor TEXT,
+    gsubweight NUMERIC,
+    gsubweightdanwei TEXT,
+    gfenleiname TEXT,
+    gcaigouleixing TEXT,
+    gIsWai TEXT,
+    gWaiProductTiaoMa TEXT,
+    gWaiPeiBi NUMERIC,
+    gRealSupplyNo TEXT,
+    gIsHalfGood TEXT,
+    gModuleNo TEXT,
+    gdrawingno TEXT,
+    gProp TEXT,
+    innerNo TEXT,
+    ghighnum NUMERIC,
+    gb1 TEXT,
+    gsuoshubasename TEXT,
+    gb2 TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "盘点数据表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "组装调拨单明细" (
+    "物品编码" TEXT,
+    "组成物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "表名入库明细管理" (
+    "随行条码" TEXT,
+    "退库批号" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "表名销售明细管理" (
+    "原条码" TEXT,
+    "销售类型" TEXT,
+    "工序" TEXT,
+    "合格类别" TEXT,
+    "货号" TEXT,
+    "品名" TEXT,
+    "材料类别" TEXT,
+    "规格" TEXT,
+    "颜色" TEXT,
+    "单位" TEXT,
+    "销售数量" NUMERIC,
+    "销售价格" NUMERIC,
+    "销售总价" NUMERIC,
+    "销售日期" TEXT,
+    "净重" NUMERIC,
+    "重量单位" TEXT,
+    "体积" NUMERIC,
+    "体积单位" TEXT,
+    "仓位号" TEXT,
+    "项目代码" TEXT,
+    "汇率" NUMERIC,
+    "品类" TEXT,
+    "备注" TEXT,
+    "领用清单号" TEXT,
+    "销售清单号" TEXT,
+    "批次号" TEXT,
+    "基地代码" TEXT,
+    "客户代码" TEXT,
+    "出库类别" TEXT,
+    "领用登记人卡号" TEXT,
+    "领用登记人名" TEXT,
+    "市编" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "调拨单明细表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "货架温度对应物品" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "超领申请物品数据表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "进价更改记录" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "退货明细数据表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "配送任务入库与微信任务入库和退货与微信退货" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "采购订单明细表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "销售订单明细表" (
+    "物品编码" TEXT
+);
+
+CREATE TABLE IF NOT EXISTS "附件物品数据表" (
+    "物品编码" TEXT
+);
+
+-- Tables the upgrade menu (frmMain.23.cs menuUpgradeDatabase_Click) creates; same columns as its SQLite statements.
+CREATE TABLE IF NOT EXISTS t_material_price ('s_no' TEXT, 's_supplier' TEXT, 's_purchase_no' TEXT, 'n_badnumber' INTEGER, 'n_number' INTEGER, 'n_supplier' REAL, 'n_pieces_price' REAL, 'n_money' REAL, 's_client' TEXT, 'n_pieces_price2' REAL, 'n_money2' REAL);
+CREATE TABLE IF NOT EXISTS 't_material_output' ('s_no' TEXT, 's_task_no' TEXT, 's_task_xh' TEXT, 's_customer' TEXT, 's_sales_no' TEXT, 's_supplier' TEXT, 's_purchase_no' TEXT, 's_consumer' TEXT, 's_consume_no' TEXT, 's_production' TEXT, 'n_number' INTEGER, 'd_order_date' DATETIME, 's_remark' TEXT);
+CREATE TABLE IF NOT EXISTS 't_material_stock' ('s_no' TEXT NOT NULL, 's_shelfnumber' TEXT NOT NULL, 'n_number' INTEGER, PRIMARY KEY ('s_no'));
+
+
+-- ---------------------------------------------------------------------------------------------
+-- Views. Each one gives the columns the code reads from it, built over the base tables above.
+-- Where the code reads a view's columns by position, the order here follows that code.
+-- ---------------------------------------------------------------------------------------------
+
+-- TFaPiaoManage.GetCustomerFaPiaoData / GetSupplyFaPiaoData read by position:
+-- fNo, fDate, fHaoMa, name, fZong, fType, fJingbanren, fMemo, fCSNo, fIsSupply, project code;
+-- the lists filter on Code (the project code), gysNo (the customer/supplier no), gysName and fDate.
+CREATE VIEW IF NOT EXISTS faPiaoCustomerView AS
+SELECT f.fNo, f.fDate, f.fHaoMa, c.STR_CLIENTNAME AS gysName, f.fZong, f.fType, f.fJingbanren, f.fMemo,
+       f.fCSNo AS gysNo, f.fIsSupply, f.ProjectCode AS Code
+FROM faPiao f INNER JOIN TClient c ON c.STR_CLIENTNO = f.fCSNo AND c.STR_ProjectCode = f.ProjectCode;
+
+CREATE VIEW IF NOT EXISTS faPiaoSupplyView AS
+SELECT f.fNo, f.fDate, f.fHaoMa, s.SupplyName AS gysName, f.fZong, f.fType, f.fJingbanren, f.fMemo,
+       f.fCSNo AS gysNo, f.fIsSupply, f.ProjectCode AS Code
+FROM faPiao f INNER JOIN T_SupplyManage s ON s.SupplyNo = f.fCSNo AND s.ProjectCode = f.ProjectCode;
+
+-- TMaintainManage.GetMaintainData reads by position: 0 mID ... 15 mEndDate.
+CREATE VIEW IF NOT EXISTS MIVOVIK_tMaintain AS
+SELECT mID, mDate, mCustomerNo, mContactMan, mPhone, mAddress, mProductNo, mProdectName, mErrorContent,
+       mMaintainContent, mOrderDate, mMaintainMan, mStatus, mMemo, mJingbanren, mEndDate, ProjectCode
+FROM TMaintain;
+
+-- frmMaintain's list: cell 0 mID, cell 2 mCustomerNo, cell 9 mMaintainMan; filters on ProjectCode,
+-- mStatus, CustomerName, ProductNo, mMaintainMan; ordered by mDate.
+CREATE VIEW IF NOT EXISTS MIVOVIK_view_tMaintainForDGV AS
+SELECT m.mID, m.mDate, m.mCustomerNo, c.STR_CLIENTNAME AS CustomerName, m.mContactMan, m.mPhone,
+       m.mProductNo AS ProductNo, m.mProdectName, m.mStatus, m.mMaintainMan, m.mOrderDate, m.mEndDate,
+       m.mErrorContent, m.mMaintainContent, m.mMemo, m.mJingbanren, m.ProjectCode
+FROM TMaintain m LEFT JOIN TClient c ON c.STR_CLIENTNO = m.mCustomerNo AND c.STR_ProjectCode = m.ProjectCode;
+
+-- TSupplyAreaManage.CanDelete: an area is in use while a supplier names it.
+CREATE VIEW IF NOT EXISTS V_Material_Base_Area AS
+SELECT SupplyNo, SupplyName, AreaNo, ProjectCode FROM T_SupplyManage;
+
+-- TSupplyAreaManage.CanDelete, second check. No base table the code names records an area for
+-- outgoing (customer) records, so this view has the column and no rows.
+CREATE VIEW IF NOT EXISTS V_CirculateOut_Base_Area AS
+SELECT NULL AS AreaNo WHERE 0;
+
+-- TGoodsAttachManage: goods and their attached goods (BOM). The goods views carry only gCode,
+-- because the joins filter on gGoodCode/ProjectCode/eBaseNo/gFlag/gIsCaiGou unqualified.
+CREATE VIEW IF NOT EXISTS v_JXC_Goods AS SELECT gCode FROM t_Goods;
+CREATE VIEW IF NOT EXISTS v_JXC_NoRevisionGoods AS SELECT gCode FROM t_Goods;
+CREATE VIEW IF NOT EXISTS V_JXC_Goods_Bom AS
+SELECT gGoodCode, gGoodAttachCode, gAttachAmount, gCheckStatus, gGoodModel, gGoodName, gaName, gIsCaiGou,
+       gSupplyNo, gFlag, eBaseNo, ProjectCode
+FROM t_GoodAttach_type;
+CREATE VIEW IF NOT EXISTS v_JXC_ProduceManage_Bom AS SELECT * FROM V_JXC_Goods_Bom;
+CREATE VIEW IF NOT EXISTS v_JXC_LingYongDanJuAdd_Bom AS SELECT * FROM V_JXC_Goods_Bom;
+CREATE VIEW IF NOT EXISTS v_JXC_CaiGouDanJuAdd_Bom AS SELECT * FROM V_JXC_Goods_Bom;
+CREATE VIEW IF NOT EXISTS v_JXC_RuKunDanJuAdd_ruku_Bom AS SELECT * FROM V_JXC_Goods_Bom;
+CREATE VIEW IF NOT EXISTS v_JXC_XiaoShouDanJuAdd_Bom AS SELECT * FROM V_JXC_Goods_Bom;
+
+-- TDataSumManage: stock movement lines by bill type. Columns read: Id, BaseNo, BumenNo (the
+-- supplier no for 采购入库, the customer no for 销售出库: frmPlanRukuSum passes the supplier code),
+-- Number (bill code), Good_Code, Good_Name, Good_Num (item no), GoodName, Good_Unit,
+-- Good_count (quantity), Good_Price, Type, CreateDate.
+CREATE VIEW IF NOT EXISTS v_Billmingxi AS
+SELECT g.rowid AS Id, r.rBaseNo AS BaseNo, r.rSupplyNo AS BumenNo, r.rCode AS Number,
+       g.rgGoodCode AS Good_Code, g.rgGoodName AS Good_Name, g.rgGoodHuoHao AS Good_Num, g.rgGoodName AS GoodName,
+       g.rgGoodDanWei AS Good_Unit, g.rgGoodNum AS Good_count, g.rgGoodBuyPrice AS Good_Price,
+       '采购入库' AS Type, g.CreateDate AS CreateDate
+FROM tRukuGood g INNER JOIN tblRuku r ON r.rCode = g.rgCode
+UNION ALL
+SELECT x.rowid, s.xBaseNo, s.CustomerNo, s.xCode,
+       x.xGoodCode, gd.gName, gd.GoodHuoHao, gd.gName,
+       gd.gDanWei, x.xGoodNum, x.xGoodSellPrice,
+       '销售出库', x.CreateDate
+FROM T_XiaoShouGood x INNER JOIN t_xiaoshou s ON s.xCode = x.xCode
+LEFT JOIN T_Good gd ON gd.gNo = x.xGoodCode
+UNION ALL
+SELECT d.rowid, d.BaseNo, NULL, d.Code,
+       d.GoodCode, d.GoodName, d.GoodHuoHao, d.GoodName,
+       NULL, d.GoodNum, NULL,
+       '调拨调出', d.dDate
+FROM T_BaseDiaoBo d
+UNION ALL
+SELECT d.rowid, d.BaseNoTarget, NULL, d.Code,
+       d.GoodCode, d.GoodName, d.GoodHuoHao, d.GoodName,
+       NULL, d.GoodNum, NULL,
+       '调拨调入', d.dDate
+FROM T_BaseDiaoBo d
+UNION ALL
+SELECT p.rowid, p.BaseNo, NULL, p.Code,
+       p.GoodCode, p.GoodName, p.GoodHuoHao, p.GoodName,
+       p.GoodDanWei, p.GoodNumD, p.Price,
+       '盘点入库', p.CreateDate
+FROM TBasePanDian p
+UNION ALL
+SELECT y.rowid, y.BaseNo, NULL, y.Code,
+       y.GoodCode, NULL, NULL, NULL,
+       NULL, y.GoodNum, y.Price,
+       '报损出库', y.CreateDate
+FROM TBaseSunyi y;
+
+-- TDataSumManage: production receipts/issues. Columns read: Id, RukuBaseNo, ChukuBaseNo, Number,
+-- Good_Code, Good_Num, GoodName, Good_Unit, Good_Count, Good_Price, ChukuBumen, RukuBumen,
+-- CreateDate. No base table the code names holds production bill lines (the production receipt
+-- header productrukuzonge has no goods lines), so this view has the columns and no rows.
+CREATE VIEW IF NOT EXISTS v_BillShengChan AS
+SELECT NULL AS Id, NULL AS RukuBaseNo, NULL AS ChukuBaseNo, NULL AS Number, NULL AS Good_Code,
+       NULL AS Good_Num, NULL AS GoodName, NULL AS Good_Unit, NULL AS Good_Count, NULL AS Good_Price,
+       NULL AS ChukuBumen, NULL AS RukuBumen, NULL AS CreateDate
+WHERE 0;
+
+-- TWTOutGoodManage: outsourced-issue lines (WTOutGood) with their bill header (input).
+CREATE VIEW IF NOT EXISTS vw_WTOutData AS
+SELECT w.ID, w.xGuid, w.xCode, w.Code, w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe,
+       w.GoodColor, w.GoodDanWei, w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate,
+       w.GoodWeight, w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum,
+       w.OperatingUnitNo, w.ProjectCode, w.Rate, w.BatchNo, w.Orders,
+       h.xDate AS xGoodDate, NULL AS isOK, NULL AS IsState  -- no base column holds these two flags
+FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+
+CREATE VIEW IF NOT EXISTS vw_WTOutData_XiaoLiang AS
+SELECT w.xGuid, h.xCustomerNo AS CustomerNo, w.Code, NULL AS ManageUnitNo, w.OperatingUnitNo, w.GoodCode,
+       w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe, w.GoodColor, w.GoodDanWei, w.GoodNum,
+       w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate, w.GoodWeight, w.GoodWeightDanWei,
+       w.GoodSize, w.GoodSizeDanWei, NULL AS ManageUnitName, NULL AS OperatingUnitName,
+       h.xCustomerName AS CustomerName, h.xCreateDate AS CreateTime, w.GoodStorageNum, w.ProjectCode,
+       w.Rate, w.BatchNo, NULL AS YSYGuid, NULL AS GDGuid, h.xDate AS xGoodDate
+FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+
+CREATE VIEW IF NOT EXISTS vw_WNOutDetail AS
+SELECT w.xGuid, w.xCode, w.Orders, h.xCustomerNo AS CustomerNo, h.xCustomerName AS CustomerName,
+       h.xCustomerNo AS SupplyNo, w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe, w.GoodColor,
+       w.GoodDanWei, w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate, w.GoodWeight,
+       w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, NULL AS ManageUnitName, NULL AS OperatingUnitName,
+       h.xDate AS OrderTime
+FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+
+CREATE VIEW IF NOT EXISTS vw_WTOutAndWNOutData AS
+SELECT w.GoodCode, w.GoodName, w.GoodNum, w.xCode, h.xCreateDate AS CreateTime
+FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+
+CREATE VIEW IF NOT EXISTS vw_WNOutAndWNGoodsReturnData AS
+SELECT w.GoodCode, w.GoodName, w.GoodNum, w.xCode, h.xCreateDate AS CreateTime
+FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+
+-- ---------------------------------------------------------------------------------------------
+-- Login tables and their rows, as helper E1 wrote them (login_tables.sql)
+-- ---------------------------------------------------------------------------------------------
+-- Tables the login path reads or writes, and the rows a fresh install needs (helper E1).
+-- For db/schema.sql (owned by helper F). Plain SQLite.
+--
+-- Who reads what:
+--   TProjectManage.GetAllProjectDataForDGV  t_ProjectManage (columns by position 0..4)
+--   TUserManage.UserLogin / ExistsUserName / CreateCode, TUser.Add/Update/UpdateExceptPSW
+--                                           User_Internal, left join T_MemberInfo (MemberID, MemberName)
+--   TSysInfo.isStartLogMark -> GetSysInfo   tSysInfo (columns by position 0..23; no row needed)
+--   TUserRightsManage.HasRight / UserRights t_UserRightsManage (GroupID, PageID)
+--   TUserRightsManage.IsDataOver (demo)     SELECT * of t_BaseAssetInfo, t_BaseMainType,
+--                                           t_BaseMoveType, t_SpaceMain, t_UserGroupManage,
+--                                           User_Internal: these six must exist
+--   TUserGroupManage                        t_UserGroupManage (GroupID, GroupName, GroupCode, Remark, ProjectCode)
+--   TVersion (server builds only)           t_VersionInfo (Version, IsMustUpdate)
+--   TLogHelper.LogInfo (login log)          whatever helper A/B's TLogHelper writes
+--
+-- Passwords: userpsw = TMd5.MD5(password + userpswsalt), lower-case hex MD5 of the UTF-8 text
+-- (frmUserAdd writes it so, TUserManage.UserLogin checks it so). usertype = GroupID;
+-- GroupID 'nothing' (TConst.AdminCode) is the administrator, who passes every right check.
+-- ProjectCode '〖全 部〗' (TConst.ManageAllProject) lets a user into every data set.
+
+CREATE TABLE IF NOT EXISTS t_ProjectManage (
+    ProjectCode TEXT PRIMARY KEY,
+    ProjectName TEXT,
+    ProjectMemo TEXT,
+    ProjectStartDate TEXT,
+    isNeedJieCun TEXT,
+    OCode TEXT  -- named by the joins in TPlanManage (DBTableNameLIB)
+);
+
+CREATE TABLE IF NOT EXISTS User_Internal (
+    usercode TEXT PRIMARY KEY,
+    username TEXT,
+    userpsw TEXT,
+    userpswsalt TEXT,
+    GroupID TEXT,
+    usermemo TEXT,
+    ProjectCode TEXT,
+    userRealNameID TEXT,
+    userUpdateDate TEXT,
+    userUpdateUser TEXT,
+    ID INTEGER  -- named by the joins in TPlanManage (DBTableNameLIB)
+);
+
+-- frmUserAdd and TFormUtil.FillJingBanRenComboBox read "select *" of this table with column 0 as
+-- the shown member name and column 1 as the member code, so MemberName comes first, MemberID second.
+CREATE TABLE IF NOT EXISTS T_MemberInfo (
+    MemberName TEXT,
+    MemberID TEXT,
+    Rowguid TEXT,
+    ProjectCode TEXT,
+    MemberFlag TEXT,
+    MemberFenLeiNo TEXT,
+    MemberPhone TEXT,
+    MemberAddress TEXT,
+    MemberMemo TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_UserGroupManage (
+    GroupID TEXT,
+    GroupName TEXT,
+    ProjectCode TEXT,
+    GroupCode TEXT,
+    Remark TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_UserRightsManage (
+    PageID TEXT,
+    GroupID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS t_VersionInfo (
+    Version TEXT,
+    IsMustUpdate TEXT
+);
+
+-- Only counted by IsDataOver; nothing else uses them.
+CREATE TABLE IF NOT EXISTS t_BaseAssetInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE IF NOT EXISTS t_BaseMainType (ID INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE IF NOT EXISTS t_BaseMoveType (ID INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE IF NOT EXISTS t_SpaceMain (ID INTEGER PRIMARY KEY AUTOINCREMENT);
+
+-- tSysInfo: GetSysInfo reads columns 0..23 by position, in exactly this order.
+CREATE TABLE IF NOT EXISTS tSysInfo (
+    SmallReport TEXT, NoPriceReport TEXT, ChaZhi NUMERIC, CompanyName TEXT, CompanyAddress TEXT,
+    CompanyPhone TEXT, NoPriceSystem TEXT, ProgramName TEXT, b1 TEXT, b2 TEXT, b3 TEXT, b4 TEXT,
+    b5 TEXT, Order1 TEXT, Plan TEXT, DiaoBo TEXT, Ruku TEXT, SRuku TEXT, XiaoShou TEXT,
+    LingYong TEXT, ShenHeMark TEXT, CompanyFax TEXT, ReportDisplayCompanyName TEXT, ReportTear TEXT,
+    ProjectCode TEXT, UpdateDate TEXT, UpdateUser TEXT
+);
+
+-- Rows a fresh install needs --------------------------------------------------------------
+
+-- One data set, or the login refuses ("no data set saved").
+INSERT INTO t_ProjectManage (ProjectCode, ProjectName, ProjectMemo, ProjectStartDate, isNeedJieCun)
+SELECT '001', '默认账套', '', '2026-01-01', '否'
+WHERE NOT EXISTS (SELECT 1 FROM t_ProjectManage WHERE ProjectCode = '001');
+
+-- The administrator: user name admin, password 0 (the demo build's own login tooltip gives the
+-- initial password as 0). userpsw = md5('0' || 'Jx8kQm').
+INSERT INTO User_Internal (usercode, username, userpsw, userpswsalt, GroupID, usermemo, ProjectCode,
+                           userRealNameID, userUpdateDate, userUpdateUser)
+SELECT '0001', 'admin', 'd0c96755c8df4a2f8730f8686d5fa292', 'Jx8kQm', 'nothing', '系统管理员', '〖全 部〗',
+       '', '2026-01-01 00:00:00', 'admin'
+WHERE NOT EXISTS (SELECT 1 FROM User_Internal WHERE usercode = '0001');
+
+
+-- ---------------------------------------------------------------------------------------------
+-- Rows a fresh install needs.
+-- Dictionary types looked up by fixed code: TConst.JXCSystemDictypeNo ("进销存系统", content "系统")
+-- and TConst.ShelfLocationDictypeNo ("仓库库位", content "货位", under the system type), as
+-- frmMain's "初始化数据库" (menuInitDatabase_Click) adds them through
+-- TDictionaryTypeManage.AddDicTypeData: IsAllowDelete '1', Memo '', Seq a number 100..999.
+-- ---------------------------------------------------------------------------------------------
+INSERT INTO _RL_DICTYPE (No, Content, Seq, ParentNo, IsAllowDelete, Memo)
+SELECT '进销存系统', '系统', '100', '', '1', ''
+WHERE NOT EXISTS (SELECT 1 FROM _RL_DICTYPE WHERE No = '进销存系统');
+INSERT INTO _RL_DICTYPE (No, Content, Seq, ParentNo, IsAllowDelete, Memo)
+SELECT '仓库库位', '货位', '101', '进销存系统', '1', ''
+WHERE NOT EXISTS (SELECT 1 FROM _RL_DICTYPE WHERE No = '仓库库位');

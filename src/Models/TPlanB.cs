@@ -1,0 +1,264 @@
+using System;
+using System.Text;
+using com.PelraVo.Common;
+
+namespace JXC.Models
+{
+    /// <summary>
+    /// One row of JXC_TPlanB, the plan header that TPlanManageB reads. Every update and delete
+    /// finds its row by OCode, so OCode must be set before any of them is called. Values go to the
+    /// database as parameters.
+    /// </summary>
+    public class TPlanB
+    {
+        #region 定义属性
+
+        /// <summary>
+        /// 计划单编码
+        /// </summary>
+        public string OCode { get; set; }
+        /// <summary>
+        /// 单号
+        /// </summary>
+        public string ODanhao { get; set; }
+        /// <summary>
+        /// 日期
+        /// </summary>
+        public string ODate { get; set; }
+        /// <summary>
+        /// 交货日期
+        /// </summary>
+        public string OEndDate { get; set; }
+        /// <summary>
+        /// 经办人
+        /// </summary>
+        public string OJingbanren { get; set; }
+        /// <summary>
+        /// 总金额
+        /// </summary>
+        public decimal OZongJia { get; set; }
+        /// <summary>
+        /// 备注
+        /// </summary>
+        public string OMemo { get; set; }
+        /// <summary>
+        /// 状态
+        /// </summary>
+        public string OStatus { get; set; }
+        /// <summary>
+        /// 订单号
+        /// </summary>
+        public string OOrderNo { get; set; }
+        /// <summary>
+        /// 是否采购
+        /// </summary>
+        public string PIsCaigou { get; set; }
+        /// <summary>
+        /// 仓库编号
+        /// </summary>
+        public string OBaseNo { get; set; }
+        /// <summary>
+        /// 项目编码
+        /// </summary>
+        public string ProjectCode { get; set; }
+        /// <summary>
+        /// 审核标记
+        /// </summary>
+        public string OShenHeMark { get; set; }
+        /// <summary>
+        /// 审核员
+        /// </summary>
+        public string OShenHeUser { get; set; }
+        /// <summary>
+        /// 审核时间
+        /// </summary>
+        public string OShenHeDate { get; set; }
+        /// <summary>
+        /// 更新者
+        /// </summary>
+        public string OUpdateUser { get; set; }
+        /// <summary>
+        /// 更新时间
+        /// </summary>
+        public string OUpdateDate { get; set; }
+        /// <summary>
+        /// 供应商名称(不保存)
+        /// </summary>
+        public string SupplyName { get; set; }
+        #endregion
+
+        #region 增删改
+        /// <summary>
+        /// 保存计划单
+        /// </summary>
+        /// <returns></returns>
+        public int Add()
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("insert into JXC_TPlanB (");
+            strSql.Append("OCode,ODanhao,ODate,OEndDate,OJingbanren,OZongJia,OMemo,OStatus,OOrderNo,PIsCaigou,OBaseNo,ProjectCode,");
+            strSql.Append("OShenHeMark,OShenHeUser,OShenHeDate,OUpdateUser,OUpdateDate,CreateUser,CreateDate)");
+            strSql.Append(" values (");
+            strSql.Append("@OCode,@ODanhao,@ODate,@OEndDate,@OJingbanren,@OZongJia,@OMemo,@OStatus,@OOrderNo,@PIsCaigou,@OBaseNo,@ProjectCode,");
+            // CreateUser and CreateDate take the update user and date, as in TPlan.
+            strSql.Append("@OShenHeMark,@OShenHeUser,@OShenHeDate,@OUpdateUser,@OUpdateDate,@OUpdateUser,@OUpdateDate)");
+            try
+            {
+                return TDBManager.ExeSQL(strSql.ToString(),
+                    new string[] { "@OCode", "@ODanhao", "@ODate", "@OEndDate", "@OJingbanren", "@OZongJia", "@OMemo", "@OStatus", "@OOrderNo", "@PIsCaigou", "@OBaseNo", "@ProjectCode", "@OShenHeMark", "@OShenHeUser", "@OShenHeDate", "@OUpdateUser", "@OUpdateDate" },
+                    new object[] { OCode, ODanhao, ODate, OEndDate, OJingbanren, OZongJia, OMemo, OStatus, OOrderNo, PIsCaigou, OBaseNo, ProjectCode, OShenHeMark, OShenHeUser, OShenHeDate, OUpdateUser, OUpdateDate }, null);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 更新计划单信息(状态与审核不在此修改)
+        /// </summary>
+        /// <returns></returns>
+        public int Update()
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("update JXC_TPlanB set ");
+            strSql.Append("ODanhao=@ODanhao,ODate=@ODate,OEndDate=@OEndDate,OZongJia=@OZongJia,OMemo=@OMemo,OJingbanren=@OJingbanren,");
+            strSql.Append("OOrderNo=@OOrderNo,OUpdateUser=@OUpdateUser,OUpdateDate=@OUpdateDate");
+            strSql.Append(" where OCode=@OCode");
+            try
+            {
+                return TDBManager.ExeSQL(strSql.ToString(),
+                    new string[] { "@ODanhao", "@ODate", "@OEndDate", "@OZongJia", "@OMemo", "@OJingbanren", "@OOrderNo", "@OUpdateUser", "@OUpdateDate", "@OCode" },
+                    new object[] { ODanhao, ODate, OEndDate, OZongJia, OMemo, OJingbanren, OOrderNo, OUpdateUser, OUpdateDate, OCode }, null);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 更新计划单状态
+        /// </summary>
+        /// <returns></returns>
+        public int UpdateStatus()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("update JXC_TPlanB set OStatus=@OStatus,OUpdateUser=@OUpdateUser,OUpdateDate=@OUpdateDate where OCode=@OCode",
+                    new string[] { "@OStatus", "@OUpdateUser", "@OUpdateDate", "@OCode" },
+                    new object[] { OStatus, OUpdateUser, OUpdateDate, OCode }, null);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 更新计划单状态-审核
+        /// </summary>
+        /// <returns></returns>
+        public int UpdateStatusShenHe()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("update JXC_TPlanB set OStatus=@OStatus,OShenHeUser=@OShenHeUser,OShenHeDate=@OShenHeDate,OUpdateUser=@OUpdateUser,OUpdateDate=@OUpdateDate where OCode=@OCode",
+                    new string[] { "@OStatus", "@OShenHeUser", "@OShenHeDate", "@OUpdateUser", "@OUpdateDate", "@OCode" },
+                    new object[] { OStatus, OShenHeUser, OShenHeDate, OUpdateUser, OUpdateDate, OCode }, null);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 删除计划单
+        /// </summary>
+        /// <returns></returns>
+        public int Delete()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("delete from JXC_TPlanB where OCode=@OCode",
+                    new string[] { "@OCode" }, new object[] { OCode }, null);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 删除截至日期之前的计划单(ODate 之前，当前项目)
+        /// </summary>
+        /// <returns></returns>
+        public int DeleteDataBeforeTheDate()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("delete from JXC_TPlanB where ODate<@ODate and ProjectCode=@ProjectCode",
+                    new string[] { "@ODate", "@ProjectCode" }, new object[] { ODate, ProjectCode }, null);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 清除指定工程项目数据
+        /// </summary>
+        /// <param name="ProjectCode"></param>
+        /// <returns></returns>
+        public static int DeleteOneProjectData(string ProjectCode)
+        {
+            try
+            {
+                return TDBManager.ExeSQL("delete from JXC_TPlanB where ProjectCode=@ProjectCode",
+                    new string[] { "@ProjectCode" }, new object[] { ProjectCode }, null);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 把所有數據都清除，並且ID從1開始重新生成
+        /// </summary>
+        /// <returns></returns>
+        public static int DeleteAllAndRebuildID()
+        {
+            try
+            {
+                TDBManager.ExeSQL("delete from JXC_TPlanB");
+                return TDBManager.ExeSQL("delete from sqlite_sequence where name='JXC_TPlanB'");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 表中已無數據時，ID從1開始重新生成
+        /// </summary>
+        public static void RebuildID()
+        {
+            try
+            {
+                if (int.Parse(TDBManager.GetDataTable("select count(*) from JXC_TPlanB").Rows[0][0].ToString()) <= 0)
+                {
+                    TDBManager.ExeSQL("delete from sqlite_sequence where name='JXC_TPlanB'");
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+    }
+}
