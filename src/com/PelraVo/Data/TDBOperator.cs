@@ -8,6 +8,8 @@ namespace com.PelraVo.Data
     /// <summary>
     /// 数据库操作类：一个连接，最多一个进行中的事务。
     /// 连接由所给的 DbProviderFactory 创建（SQLite 用 System.Data.SQLite，MySql 用 MySql.Data）。
+    /// 事务中有语句出错时立即回滚该事务再抛出异常（窗体出错后不调用回滚）；
+    /// 开始新事务时若上一个事务未提交也未回滚（其中的语句都已成功），先提交它。
     /// </summary>
     public class TDBOperator : IDBOperator
     {
@@ -51,6 +53,7 @@ namespace com.PelraVo.Data
         public void BeginTrans()
         {
             Open();
+            CommitTrans();
             mTrans = mConn.BeginTransaction();
         }
 
@@ -98,9 +101,17 @@ namespace com.PelraVo.Data
 
         public int ExeSQL(string SQL, string[] Params, object[] Values, DbType[] ParamDbType)
         {
-            using (DbCommand cmd = CreateCommand(SQL, Params, Values, ParamDbType))
+            try
             {
-                return cmd.ExecuteNonQuery();
+                using (DbCommand cmd = CreateCommand(SQL, Params, Values, ParamDbType))
+                {
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception)
+            {
+                RollbackTrans();
+                throw;
             }
         }
 
@@ -150,13 +161,21 @@ namespace com.PelraVo.Data
 
         public DataTable ExeSqlForDataTable(string SQL, string[] Params, object[] Values, DbType[] ParamDbType)
         {
-            using (DbCommand cmd = CreateCommand(SQL, Params, Values, ParamDbType))
+            try
             {
-                DbDataAdapter adapter = mFactory.CreateDataAdapter();
-                adapter.SelectCommand = cmd;
-                DataTable dt = new DataTable();
-                adapter.Fill(dt);
-                return dt;
+                using (DbCommand cmd = CreateCommand(SQL, Params, Values, ParamDbType))
+                {
+                    DbDataAdapter adapter = mFactory.CreateDataAdapter();
+                    adapter.SelectCommand = cmd;
+                    DataTable dt = new DataTable();
+                    adapter.Fill(dt);
+                    return dt;
+                }
+            }
+            catch (Exception)
+            {
+                RollbackTrans();
+                throw;
             }
         }
     }
