@@ -2,7 +2,9 @@
 -- Tables and columns are the ones the SQL in src/ names; column types follow how the code writes and reads them
 -- (numbers -> NUMERIC/INTEGER/REAL, codes and dates -> TEXT in the formats the code writes).
 -- An id column is INTEGER PRIMARY KEY AUTOINCREMENT where the code reads one or resets the table's
--- sqlite_sequence entry. Views (after the tables) give the columns the code reads from them, built over
+-- sqlite_sequence entry (or TRUNCATE / DBCC CHECKIDENT). On goods-line tables that id is the line's
+-- guid column (OGuid, rgGuid, xGuid): the inserts never write it and Update/Delete find the line by it,
+-- so the database makes it. Views (after the tables) give the columns the code reads from them, built over
 -- the base tables. Then the login tables and rows (helper E1) and the default dictionary types.
 -- SQL Server-only statements in the code (select top n, getdate(), dbo./JXC. prefixes, ...) are not
 -- changed here; see the note that came with this file.
@@ -68,7 +70,7 @@ CREATE TABLE IF NOT EXISTS BaseJXCPlan (
     OUsed_供应商ID TEXT,
     OUpdateUser TEXT,
     OUpdateDate TEXT,
-    OGuid TEXT,
+    OGuid INTEGER PRIMARY KEY AUTOINCREMENT,
     OCode TEXT,
     JXCPlanNo TEXT,
     JXCPlanGoodCode_计划项目编码 TEXT,
@@ -90,8 +92,7 @@ CREATE TABLE IF NOT EXISTS BaseJXCPlan (
     OUsed_职能部门ID TEXT,
     jxcPlanGoodUsed_指定单位 TEXT,
     jxcPlanGoodUsed_指定单价 NUMERIC,
-    jxcPlanGoodUsed_方式 TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
+    jxcPlanGoodUsed_方式 TEXT
 );
 
 CREATE TABLE IF NOT EXISTS BasePanDianM (
@@ -344,8 +345,7 @@ CREATE TABLE IF NOT EXISTS JXC_TPlanGoodB (
     OUpdateUser TEXT,
     OUpdateDate TEXT,
     OrgCreateTime TEXT,
-    OGuid TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
+    OGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 CREATE TABLE IF NOT EXISTS JXC_YingFu (
@@ -463,22 +463,6 @@ CREATE TABLE IF NOT EXISTS rgGood (
     rgGoodSize NUMERIC
 );
 
-CREATE TABLE IF NOT EXISTS rukuzonge (
-    rate NUMERIC,
-    r_code TEXT,
-    r_supplyno TEXT,
-    r_date TEXT,
-    r_zongjia NUMERIC,
-    r_memo TEXT,
-    r_jingbanren TEXT,
-    r_baseno TEXT,
-    r_danhao TEXT,
-    r_rate NUMERIC,
-    r_biaoji TEXT,
-    r_tuihuomark TEXT,
-    r_isweixiurk TEXT
-);
-
 CREATE TABLE IF NOT EXISTS ST_Base (
     BaseName TEXT,
     BaseNo TEXT
@@ -526,12 +510,6 @@ CREATE TABLE IF NOT EXISTS ST_Supply (
 
 CREATE TABLE IF NOT EXISTS suppcategory (
     suName TEXT
-);
-
-CREATE TABLE IF NOT EXISTS supply (
-    s_no TEXT,
-    s_projectcode TEXT,
-    s_name TEXT
 );
 
 CREATE TABLE IF NOT EXISTS SY_JIANYAN_REPORT (
@@ -991,8 +969,7 @@ CREATE TABLE IF NOT EXISTS T_PreRukuGoods (
     UpdateDate TEXT,
     CreateUser TEXT,
     CreateDate TEXT,
-    rgGuid TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
+    rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 CREATE TABLE IF NOT EXISTS T_PriceStock (
@@ -1069,11 +1046,12 @@ CREATE TABLE IF NOT EXISTS T_SupplyLinkedRecord3 (
     ComeFrom TEXT
 );
 
+-- GetSupplierDataForDGV (select *) is read by position in frmSupply, frmDataTranlate,
+-- frmKuanYingFuDetailAll and frmRukuDetail: 0 SupplyNo, 1 SupplyName, 2 LinkMan, 3 LeiHeJieYu ...
+-- 8 fpShangQi, 9 FenLeiNo, 10 AreaNo, 11 ComeFrom.
 CREATE TABLE IF NOT EXISTS T_SupplyManage (
-    SupplyName TEXT,
     SupplyNo TEXT,
-    OSupplyNo TEXT,
-    OSupplyName TEXT,
+    SupplyName TEXT,
     LinkMan TEXT,
     LeiHeJieYu TEXT,
     Phone TEXT,
@@ -1087,6 +1065,8 @@ CREATE TABLE IF NOT EXISTS T_SupplyManage (
     EditDate TEXT,
     EditUser TEXT,
     ProjectCode TEXT,
+    OSupplyNo TEXT,
+    OSupplyName TEXT,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
@@ -1116,43 +1096,7 @@ CREATE TABLE IF NOT EXISTS T_WT_InGoodSrc (
     BatchNo TEXT,
     rgGoodWeight NUMERIC,
     rgGoodSize NUMERIC,
-    rgGuid TEXT
-);
-
-CREATE TABLE IF NOT EXISTS t_xiaoshou (
-    Rate NUMERIC,
-    xCode TEXT,
-    xBaseNo TEXT,
-    DataStatus TEXT,
-    ProjectCode TEXT,
-    xDate TEXT,
-    CustomerName TEXT,
-    xZongJia NUMERIC,
-    xMemo TEXT,
-    xTuihuoMark TEXT,
-    ComIdentity TEXT,
-    youyou TEXT,
-    ZhuShoubiLi NUMERIC,
-    Xiaoshoubili NUMERIC,
-    JingBannianDu TEXT,
-    BaoZhuangMethod TEXT,
-    BZchicun TEXT,
-    MemberJifen NUMERIC,
-    CustomerNo TEXT,
-    TName TEXT,
-    TXingHao TEXT,
-    TWeight NUMERIC,
-    TChicun TEXT,
-    xNumber TEXT,
-    TPrice NUMERIC,
-    TbzName TEXT,
-    CName TEXT,
-    BumenNo TEXT,
-    xCustomerNo TEXT,
-    jingbanren TEXT,
-    xDanhao TEXT,
-    BaseName TEXT,
-    xCustomerName TEXT
+    rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 CREATE TABLE IF NOT EXISTS T_XiaoShouGood (
@@ -1175,7 +1119,7 @@ CREATE TABLE IF NOT EXISTS T_XiaoShouGood (
     BatchNo TEXT,
     xGoodWeight NUMERIC,
     xGoodSize NUMERIC,
-    xGuid TEXT
+    xGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 CREATE TABLE IF NOT EXISTS TAssembleRelationship (
@@ -1497,52 +1441,6 @@ CREATE TABLE IF NOT EXISTS TBook (
     bookIp TEXT,
     bookPhone TEXT,
     bookTitle TEXT
-);
-
-CREATE TABLE IF NOT EXISTS tbsetgoods (
-    tBarCode TEXT,
-    tBarCode2 TEXT,
-    tMpn TEXT,
-    tguigexinghao TEXT,
-    twarestatus TEXT,
-    tProjectCode TEXT,
-    tMinWare TEXT,
-    tWareHouseStock TEXT,
-    tBaseNo TEXT,
-    tRecordId TEXT,
-    tFenLeiName TEXT,
-    tHuoHao TEXT,
-    tName TEXT,
-    tghzt TEXT,
-    tinbuycount NUMERIC,
-    tinbuycost TEXT,
-    toutsellcount NUMERIC,
-    toutsellpay TEXT,
-    twaregrade TEXT,
-    tsetter TEXT,
-    tsetdata TEXT,
-    tchanger TEXT,
-    tchangedata TEXT,
-    tremark TEXT,
-    tweight NUMERIC,
-    tvolum TEXT,
-    tpackinfo TEXT,
-    twaretype TEXT,
-    tstorage TEXT,
-    tfax TEXT,
-    tusequantity TEXT,
-    tBaseName TEXT,
-    tParameter1 TEXT,
-    tParameter2 TEXT,
-    tSetType TEXT,
-    tManufacturer TEXT,
-    tGuiGe TEXT,
-    tUnit TEXT,
-    tlinkman TEXT,
-    tlinkphone TEXT,
-    tshenqingdanwei TEXT,
-    tCost TEXT,
-    tMaxWare TEXT
 );
 
 CREATE TABLE IF NOT EXISTS TBumen (
@@ -1921,18 +1819,17 @@ CREATE TABLE IF NOT EXISTS tOrderGood (
     OIsCaigou TEXT,
     OIsBOM TEXT,
     ProjectCode TEXT,
-    OGuid TEXT,
+    OGuid INTEGER PRIMARY KEY AUTOINCREMENT,
     OCode TEXT,
     OGoodIsOk TEXT,
     OUpdateUser TEXT,
     OUpdateDate TEXT,
     createtime TEXT,
-    OGoodID TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
+    OGoodID TEXT
 );
 
 CREATE TABLE IF NOT EXISTS TOrderGoodDetail (
-    OGuid TEXT,
+    OGuid INTEGER PRIMARY KEY AUTOINCREMENT,
     OCode TEXT,
     ProjectCode TEXT,
     OIsCaigou TEXT,
@@ -1951,8 +1848,7 @@ CREATE TABLE IF NOT EXISTS TOrderGoodDetail (
     OIsBOM TEXT,
     ONum NUMERIC,
     OIsHalfGood TEXT,
-    GoodName TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
+    GoodName TEXT
 );
 
 CREATE TABLE IF NOT EXISTS TOtherRuku (
@@ -2089,7 +1985,7 @@ CREATE TABLE IF NOT EXISTS tRukuGood (
     ProjectCode TEXT,
     rgGoodIsCaigou TEXT,
     BatchNo TEXT,
-    rgGuid TEXT
+    rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 CREATE TABLE IF NOT EXISTS tShoukuan (
@@ -2247,7 +2143,7 @@ CREATE TABLE IF NOT EXISTS TWT_InGood (
     BatchNo TEXT,
     rgGoodWeight NUMERIC,
     rgGoodSize NUMERIC,
-    rgGuid TEXT
+    rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 CREATE TABLE IF NOT EXISTS tWTGood (
@@ -2338,9 +2234,8 @@ CREATE TABLE IF NOT EXISTS tWTOutGood (
     BatchNo TEXT,
     xGoodWeight NUMERIC,
     xGoodSize NUMERIC,
-    xGuid TEXT,
-    rgGoodCode TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
+    xGuid INTEGER PRIMARY KEY AUTOINCREMENT,
+    rgGoodCode TEXT
 );
 
 CREATE TABLE IF NOT EXISTS TWTOutGoodSrc (
@@ -2362,7 +2257,7 @@ CREATE TABLE IF NOT EXISTS TWTOutGoodSrc (
     BatchNo TEXT,
     xGoodWeight NUMERIC,
     xGoodSize NUMERIC,
-    xGuid TEXT
+    xGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 CREATE TABLE IF NOT EXISTS tWTOutMerch (
@@ -2594,61 +2489,6 @@ CREATE TABLE IF NOT EXISTS "拆卸调拨单明细" (
     "组成物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "物品数据" (
-    gNo TEXT,
-    gBaseNo TEXT,
-    gName TEXT,
-    gphotoNo TEXT,
-    gType TEXT,
-    gguige TEXT,
-    gcolor TEXT,
-    gdanwei TEXT,
-    projectcode TEXT,
-    ginnerNo TEXT,
-    gtiaoxingma TEXT,
-    gTiaoMa TEXT,
-    gban TEXT,
-    gcurrentnum NUMERIC,
-    gselprice NUMERIC,
-    gbuyprice NUMERIC,
-    gmemo TEXT,
-    glownum NUMERIC,
-    gleibie TEXT,
-    gUpdateUser TEXT,
-    gUpdateDate TEXT,
-    ghasAttach TEXT,
-    gShangqijieyu NUMERIC,
-    gWeight NUMERIC,
-    gWeightDanWei TEXT,
-    gSize NUMERIC,
-    gSizeDanWei TEXT,
-    gPlace TEXT,
-    gPosition TEXT,
-    gFenLeiNo TEXT,
-    gPic TEXT,
-    gSizeguige TEXT,
-    gsubname TEXT,
-    gsubtype TEXT,
-    gsubcolor TEXT,
-    gsubweight NUMERIC,
-    gsubweightdanwei TEXT,
-    gfenleiname TEXT,
-    gcaigouleixing TEXT,
-    gIsWai TEXT,
-    gWaiProductTiaoMa TEXT,
-    gWaiPeiBi NUMERIC,
-    gRealSupplyNo TEXT,
-    gIsHalfGood TEXT,
-    gModuleNo TEXT,
-    gdrawingno TEXT,
-    gProp TEXT,
-    innerNo TEXT,
-    ghighnum NUMERIC,
-    gb1 TEXT,
-    gsuoshubasename TEXT,
-    gb2 TEXT
-);
-
 CREATE TABLE IF NOT EXISTS "盘点数据表" (
     "物品编码" TEXT
 );
@@ -2748,6 +2588,14 @@ CREATE TABLE IF NOT EXISTS 't_material_stock' ('s_no' TEXT NOT NULL, 's_shelfnum
 -- TFaPiaoManage.GetCustomerFaPiaoData / GetSupplyFaPiaoData read by position:
 -- fNo, fDate, fHaoMa, name, fZong, fType, fJingbanren, fMemo, fCSNo, fIsSupply, project code;
 -- the lists filter on Code (the project code), gysNo (the customer/supplier no), gysName and fDate.
+-- Older names the code reads the same documents and goods under (written to tblRuku, TXiaoShou, T_Good).
+CREATE VIEW IF NOT EXISTS supply AS SELECT SupplyNo s_no, ProjectCode s_projectcode, SupplyName s_name FROM T_SupplyManage;
+CREATE VIEW IF NOT EXISTS rukuzonge AS SELECT r.rCode r_code, r.rDate r_date, s.SupplyName s_name, r.rZongJia r_zongjia, r.rMemo r_memo, r.rSupplyNo r_supplyno, r.jingbanren r_jingbanren, 0 r_unused, r.rDanhao r_danhao, r.rTuihuoMark r_tuihuomark, r.rBaseNo r_baseno, '' base_name, r.Rate r_rate, 0 r_isweixiurk, 2 r_biaoji FROM tblRuku r LEFT JOIN T_SupplyManage s ON s.SupplyNo=r.rSupplyNo WHERE r.rIsCaigou='是';
+CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, xCustomerName CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, '' BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode FROM TXiaoShou;
+CREATE VIEW IF NOT EXISTS 物品数据 AS SELECT gNo gno, gBaseNo, gName gname, gTiaoMa gphotoNo, gType gtype, gLeiBie gguige, gColor gcolor, gDanWei gdanwei, ProjectCode projectcode, innerNo ginnerNo, gtiaoxingma, gTiaoMa, gban, gCurrentNum gcurrentnum, gSellPrice gselprice, gBuyPrice gbuyprice, gMemo gmemo, gLowNum glownum, gLeiBie gleibie, gUpdateUser, gUpdateDate, gHasAttach ghasAttach, gShangqijieyu, gWeight, gWeightDanWei, gSize, gSizeDanWei, gPlace, gPosition, gFenLeiNo, gPic, gSizeGuiGe gSizeguige, gSubName gsubname, gSubType gsubtype, gSubColor gsubcolor, gSubWeight gsubweight, gSubWeightDanWei gsubweightdanwei, '' gfenleiname, '' gcaigouleixing, gIsWai, gWaiProdunctTiaoma gWaiProductTiaoMa, gWaiPeiBi, gRealSupplyNo, gIsHalfGood, gModuleNo, gdrawingno, gProp, innerNo, ghighnum, gb1, '' gsuoshubasename, gb2 FROM T_Good;
+CREATE TRIGGER IF NOT EXISTS 物品数据_upd INSTEAD OF UPDATE ON 物品数据 BEGIN UPDATE T_Good SET gCurrentNum=NEW.gcurrentnum WHERE gNo=OLD.gno; END;
+CREATE VIEW IF NOT EXISTS tbsetgoods AS SELECT rowid tRecordId, '' tFenLeiName, gTiaoMa tHuoHao, gName tName, gTiaoMa tBarCode, gtiaoxingma tBarCode2, gType tguigexinghao, '' tghzt, 0 tinbuycount, gBuyPrice tinbuycost, 0 toutsellcount, gSellPrice toutsellpay, '' twaregrade, '正常' twarestatus, '' tsetter, '' tsetdata, '' tchanger, '' tchangedata, gMemo tremark, gWeight tweight, gSize tvolum, '' tpackinfo, '' twaretype, '' tstorage, '' tfax, 0 tusequantity, '' tBaseName, '' tParameter1, '' tParameter2, '' tSetType, ProjectCode tProjectCode, '' tMpn, '' tManufacturer, '' tGuiGe, gDanWei tUnit, '' tlinkman, '' tlinkphone, '' tshenqingdanwei, 0 tCost, gLowNum tMinWare, ghighnum tMaxWare, gCurrentNum tWareHouseStock FROM T_Good;
+
 CREATE VIEW IF NOT EXISTS faPiaoCustomerView AS
 SELECT f.fNo, f.fDate, f.fHaoMa, c.STR_CLIENTNAME AS gysName, f.fZong, f.fType, f.fJingbanren, f.fMemo,
        f.fCSNo AS gysNo, f.fIsSupply, f.ProjectCode AS Code
@@ -2930,10 +2778,12 @@ CREATE TABLE IF NOT EXISTS User_Internal (
 
 -- frmUserAdd and TFormUtil.FillJingBanRenComboBox read "select *" of this table with column 0 as
 -- the shown member name and column 1 as the member code, so MemberName comes first, MemberID second.
+-- Rowguid is made by the database (TMember.Add never writes it; MemberManage takes the newest
+-- MemberID by ORDER BY Rowguid DESC, and the reset clears the table's sqlite_sequence entry).
 CREATE TABLE IF NOT EXISTS T_MemberInfo (
     MemberName TEXT,
     MemberID TEXT,
-    Rowguid TEXT,
+    Rowguid INTEGER PRIMARY KEY AUTOINCREMENT,
     ProjectCode TEXT,
     MemberFlag TEXT,
     MemberFenLeiNo TEXT,

@@ -22,6 +22,7 @@ namespace JXC
         private bool d8shZ0Jsc8;                        // 标题栏拖动中
         private Point jErhaXSpJF;                       // 拖动起点
         private string plugin = "";                     // 加密狗端口
+        private static readonly byte[] compressed_utf8_MenuCmdTips = new byte[0];   // 页签提示（随隐藏字符串表，不在本仓库）
 
         public frmMain()
         {
@@ -270,6 +271,29 @@ namespace JXC
         /// example, "-16777216" is 0xFF000000, opaque black. Int32.Parse throws on text that is not
         /// a number. The sender must be an ImgWordDispV; otherwise the cast gives null.
         /// </summary>
+        /// <summary>
+        /// 界面初始化：导航项样式、导航链接、导航项、导航文字颜色，然后打开首页
+        /// </summary>
+        private void uInit()
+        {
+            InitNavItemStyle();
+            InitNavLinks();
+            InitNavItems();
+            ApplyNavForeColor();
+            ShowHomePages();
+        }
+
+        // The steps below are called by frmMain_Load and the menu handlers, but no file holds
+        // their bodies and the code does not tell what they do, so they do nothing here.
+        private void uInitRight() { }
+        private void u9PaySoftInit() { }
+        private void u3AltAS() { }
+        private void InitMenus() { }
+        private void FrmMainLoad() { }
+        private void atBw0t1yqh() { }
+        private void kFGfYTQCIK() { }
+        private void TsFfbtMgtN() { }
+
         private void NavItem_MouseEnter(object sender, EventArgs e)
         {
             (sender as ImgWordDispV).DispBgColor = Color.FromArgb(Int32.Parse(sysSetting.NavSelectedBackColor));

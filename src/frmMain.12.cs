@@ -55,6 +55,7 @@ namespace JXC
 
         private void mnuCloseAll_Click(object a, EventArgs b)
         {
+            CloseAllTabs();
         }
 
         /// <summary>

@@ -237,7 +237,7 @@ namespace JXC
             // handler swaps them back. The two images trade places between the themes.
             if (this.sysSetting.DarkMode)
             {
-                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA();
+                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA;
             }
             else
             {
@@ -257,7 +257,7 @@ namespace JXC
             }
             else
             {
-                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA();
+                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA;
             }
         }
 
@@ -271,7 +271,7 @@ namespace JXC
             this.panelClose.BackColor = Color.FromArgb(255, 73, 36);
             if (this.sysSetting.DarkMode)
             {
-                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA();
+                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA;
             }
             else
             {
@@ -288,7 +288,7 @@ namespace JXC
             }
             else
             {
-                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA();
+                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA;
             }
         }
 

@@ -310,7 +310,7 @@ namespace JXC
         {
             try
             {
-                MaxWindow();
+                panelMaximize_Click(sender, e);
             }
             catch (Exception ex)
             {

@@ -93,7 +93,7 @@ namespace JXC.Forms
             // 
             // tsmiAddRoot
             // 
-            this.tsmiAddRoot.Image = global::JXC.Properties.Resources.XbDYubAu5Z();
+            this.tsmiAddRoot.Image = global::JXC.Properties.Resources.XbDYubAu5Z;
             this.tsmiAddRoot.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiAddRoot.Name = "tsmiAddRoot";
             this.tsmiAddRoot.Size = new System.Drawing.Size(36, 46);
@@ -124,7 +124,7 @@ namespace JXC.Forms
             // 
             // tsmiDelChild
             // 
-            this.tsmiDelChild.Image = global::JXC.Properties.Resources.vJJbMKNiaV();
+            this.tsmiDelChild.Image = global::JXC.Properties.Resources.vJJbMKNiaV;
             this.tsmiDelChild.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiDelChild.Name = "tsmiDelChild";
             this.tsmiDelChild.Size = new System.Drawing.Size(36, 46);
@@ -139,7 +139,7 @@ namespace JXC.Forms
             // 
             // tsmiDataLoad
             // 
-            this.tsmiDataLoad.Image = global::JXC.Properties.Resources.N9BbVWonK4();
+            this.tsmiDataLoad.Image = global::JXC.Properties.Resources.N9BbVWonK4;
             this.tsmiDataLoad.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiDataLoad.Name = "tsmiDataLoad";
             this.tsmiDataLoad.Size = new System.Drawing.Size(36, 46);

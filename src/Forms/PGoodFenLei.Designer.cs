@@ -223,7 +223,7 @@ namespace JXC.Forms
 			this.btnSave.BackColor = global::System.Drawing.SystemColors.Control;
 			this.btnSave.FlatAppearance.BorderSize = 0;
 			this.btnSave.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-			this.btnSave.Image = global::JXC.Properties.Resources.SaveImage();
+			this.btnSave.Image = global::JXC.Properties.Resources.SaveImage;
 			this.btnSave.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnSave.Location = new global::System.Drawing.Point(321, 14);
 			this.btnSave.Name = "btnSave";

@@ -245,9 +245,9 @@ namespace JXC.Forms
                                         thisTiaozhengallAmount = 0;
                                     }
 
-                                    TWTInManage myWTIn = new TWTInManage();
+                                    TWTInManage myWTInMg = new TWTInManage();
 
-                                    decimal ldecWTInRemain = myWTIn.getOneSupplyNoDefineDateZong(ls_SupplyID, ContentDate);//往来收货入库单余额
+                                    decimal ldecWTInRemain = myWTInMg.getOneSupplyNoDefineDateZong(ls_SupplyID, ContentDate);//往来收货入库单余额
 
                                     // This sum feeds both results below. The RK and YF parts
                                     // depend on the radio choice, but the WTIn remainder, the
@@ -334,9 +334,9 @@ namespace JXC.Forms
                                         thisTiaozhengallAmount = 0;
                                     }
 
-                                    TWTOutManage myWTOut = new TWTOutManage();
+                                    TWTOutManage myWTOutMg = new TWTOutManage();
 
-                                    decimal ldecWTOutRemain = myWTOut.getOneCustomerDefineDateZong(ls_CustomerID, ContentDate);
+                                    decimal ldecWTOutRemain = myWTOutMg.getOneCustomerDefineDateZong(ls_CustomerID, ContentDate);
 
 
                                     // This mirrors the supplier sum, with XS, YS and WTOut in

@@ -106,12 +106,12 @@ namespace JXC.Forms
                 foreach (DataRow rowData in drData)
                 {
                     TreeNode treeNode = new TreeNode();
-                    treeNode.Text = rowData[1].ToString();
+                    treeNode.Text = rowData["Content"].ToString();
                     // Every node tag holds "number|parent number", taken from columns 0 and 2 of
                     // the row, and the rest of the form reads them back with Split('|')[0] and
                     // [1]. Example: a root row "A01" gives "A01|", and its child "A0101" gives
                     // "A0101|A01".
-                    treeNode.Tag = rowData[0].ToString() + "|" + rowData[2].ToString();
+                    treeNode.Tag = rowData[0].ToString() + "|" + rowData["ParentNo"].ToString();
                     treeNode.ImageIndex = 0;
                     tvDicType.Nodes.Add(treeNode);
 
@@ -141,8 +141,8 @@ namespace JXC.Forms
                 foreach (DataRow dr in childrow_find)
                 {
                     System.Windows.Forms.TreeNode newnode = new System.Windows.Forms.TreeNode();
-                    newnode.Text = dr[1].ToString();
-                    newnode.Tag = dr[0].ToString() + "|" + dr[2].ToString();
+                    newnode.Text = dr["Content"].ToString();
+                    newnode.Tag = dr[0].ToString() + "|" + dr["ParentNo"].ToString();
                     newnode.ImageIndex = 0;
                     pttreenode.Nodes.Add(newnode);
                     ShowDicTypeTreeSub(dr[0].ToString(), newnode, FachTable);

@@ -254,17 +254,17 @@ namespace JXC.Forms
         private void BindEmptyTable()
         {
             System.Data.DataTable table = new System.Data.DataTable();
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75766), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75778), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75790), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75802), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75814), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75826), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75838), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(110424), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(154382), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75874), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
-            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(154394), System.Type.GetTypeFromHandle(g1k3aPLxOA2QfHyqu8.oSUv0wdepDU0gaxX1S.yAes045ribo8J(16777226)));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75766), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75778), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75790), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75802), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75814), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75826), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75838), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(110424), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(154382), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75874), typeof(string));
+            table.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(154394), typeof(string));
             dgvGoods.DataSource = table;
         }
         /// <summary>
@@ -1511,14 +1511,14 @@ namespace JXC.Forms
                 this.menuSearchAll,
                 this.menuReadData
             });
-            this.ddbSearch.Image = (System.Drawing.Image)JXC.Properties.Resources.N9BbVWonK4();
+            this.ddbSearch.Image = (System.Drawing.Image)JXC.Properties.Resources.N9BbVWonK4;
             this.ddbSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbSearch.Name = "ddbSearch";
             this.ddbSearch.Size = new System.Drawing.Size(69, 46);
             this.ddbSearch.Text = "搜索设置";
             this.ddbSearch.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.ddbSearch.Click += new System.EventHandler(this.ddbSearch_Click);
-            this.menuSearchAll.Image = (System.Drawing.Image)JXC.Properties.Resources.N9BbVWonK4();
+            this.menuSearchAll.Image = (System.Drawing.Image)JXC.Properties.Resources.N9BbVWonK4;
             this.menuSearchAll.Name = "menuSearchAll";
             this.menuSearchAll.Size = new System.Drawing.Size(196, 32);
             this.menuSearchAll.Text = "高级搜索";
@@ -1552,7 +1552,7 @@ namespace JXC.Forms
             this.menuBomBase.Size = new System.Drawing.Size(202, 22);
             this.menuBomBase.Text = "打开物料BOM底单";
             this.menuBomBase.Click += new System.EventHandler(this.menuBomBase_Click);
-            this.menuExportAll.Image = (System.Drawing.Image)JXC.Properties.Resources.vPPvsj9hB0();
+            this.menuExportAll.Image = (System.Drawing.Image)JXC.Properties.Resources.vPPvsj9hB0;
             this.menuExportAll.Name = "menuExportAll";
             this.menuExportAll.Size = new System.Drawing.Size(202, 22);
             this.menuExportAll.Text = "导出全部物料数据";
@@ -1564,14 +1564,14 @@ namespace JXC.Forms
                 this.menuKuCun,
                 this.menuReport
             });
-            this.ddbReport.Image = (System.Drawing.Image)JXC.Properties.Resources.o69TQnP8eE();
+            this.ddbReport.Image = (System.Drawing.Image)JXC.Properties.Resources.o69TQnP8eE;
             this.ddbReport.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbReport.Name = "ddbReport";
             this.ddbReport.Size = new System.Drawing.Size(69, 46);
             this.ddbReport.Text = "物料报表";
             this.ddbReport.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.ddbReport.Click += new System.EventHandler(this.ddbReport_Click);
-            this.menuKuCun.Image = (System.Drawing.Image)JXC.Properties.Resources.o69TQnP8eE();
+            this.menuKuCun.Image = (System.Drawing.Image)JXC.Properties.Resources.o69TQnP8eE;
             this.menuKuCun.Name = "menuKuCun";
             this.menuKuCun.Size = new System.Drawing.Size(124, 22);
             this.menuKuCun.Text = "查看库存";
@@ -1600,7 +1600,7 @@ namespace JXC.Forms
             this.cmbFenLei.Name = "cmbFenLei";
             this.cmbFenLei.Size = new System.Drawing.Size(100, 49);
             this.cmbFenLei.Click += new System.EventHandler(this.cmbFenLei_Click);
-            this.btnSelectFenLei.Image = (System.Drawing.Image)JXC.Properties.Resources.UkNYLHEp4v();
+            this.btnSelectFenLei.Image = (System.Drawing.Image)JXC.Properties.Resources.UkNYLHEp4v;
             this.btnSelectFenLei.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSelectFenLei.Name = "btnSelectFenLei";
             this.btnSelectFenLei.Size = new System.Drawing.Size(60, 46);
@@ -1636,14 +1636,14 @@ namespace JXC.Forms
                 this.menuQueryAll,
                 this.menuQueryCurrent
             });
-            this.ddbQuery.Image = (System.Drawing.Image)JXC.Properties.Resources.cfJYZKpyU5();
+            this.ddbQuery.Image = (System.Drawing.Image)JXC.Properties.Resources.cfJYZKpyU5;
             this.ddbQuery.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbQuery.Name = "ddbQuery";
             this.ddbQuery.Size = new System.Drawing.Size(45, 46);
             this.ddbQuery.Text = "关闭";
             this.ddbQuery.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.ddbQuery.Click += new System.EventHandler(this.ddbQuery_Click);
-            this.menuQueryAll.Image = (System.Drawing.Image)JXC.Properties.Resources.cfJYZKpyU5();
+            this.menuQueryAll.Image = (System.Drawing.Image)JXC.Properties.Resources.cfJYZKpyU5;
             this.menuQueryAll.Name = "menuQueryAll";
             this.menuQueryAll.Size = new System.Drawing.Size(184, 22);
             this.menuQueryAll.Text = "查看全部仓的物料数据";
@@ -1777,14 +1777,14 @@ namespace JXC.Forms
                 this.menuExportSearch,
                 this.menuExportNotEnough
             });
-            this.ddbExport.Image = (System.Drawing.Image)JXC.Properties.Resources.vPPvsj9hB0();
+            this.ddbExport.Image = (System.Drawing.Image)JXC.Properties.Resources.vPPvsj9hB0;
             this.ddbExport.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbExport.Name = "ddbExport";
             this.ddbExport.Size = new System.Drawing.Size(69, 46);
             this.ddbExport.Text = "导出设置";
             this.ddbExport.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.ddbExport.Click += new System.EventHandler(this.ddbExport_Click);
-            this.menuExportSearch.Image = (System.Drawing.Image)JXC.Properties.Resources.vPPvsj9hB0();
+            this.menuExportSearch.Image = (System.Drawing.Image)JXC.Properties.Resources.vPPvsj9hB0;
             this.menuExportSearch.Name = "menuExportSearch";
             this.menuExportSearch.Size = new System.Drawing.Size(208, 32);
             this.menuExportSearch.Text = "导出搜索的数据";

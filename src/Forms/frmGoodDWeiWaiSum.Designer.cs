@@ -131,7 +131,7 @@ namespace JXC.Forms
             this.lblBumen.Size = new System.Drawing.Size(65, 12);
             this.lblBumen.TabIndex = 23;
             this.lblBumen.Text = "查询结果";
-            this.btnReturn.Image = global::JXC.Properties.Resources.y6qB4ZUcQc();
+            this.btnReturn.Image = global::JXC.Properties.Resources.y6qB4ZUcQc;
             this.btnReturn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnReturn.Location = new System.Drawing.Point(693, 15);
             this.btnReturn.Name = "btnReturn";
@@ -141,7 +141,7 @@ namespace JXC.Forms
             this.btnReturn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnReturn.UseVisualStyleBackColor = true;
             this.btnReturn.Click += new System.EventHandler(this.btnReturn_Click);
-            this.btnList.Image = global::JXC.Properties.Resources.OXYBj5ASjf();
+            this.btnList.Image = global::JXC.Properties.Resources.OXYBj5ASjf;
             this.btnList.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnList.Location = new System.Drawing.Point(607, 15);
             this.btnList.Name = "btnList";

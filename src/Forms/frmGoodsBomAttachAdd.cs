@@ -1061,11 +1061,11 @@ namespace JXC.Forms
                     tXG.xGoodSellPrice = decimal.Parse(dt.Rows[i][4].ToString());
                     decimal srcnum;
                     srcnum = default(decimal);
-                    // The quantity comes from column 10 when column 2 equals TData.Null, and from
+                    // The quantity comes from column 10 when column 2 equals TConst.Yes, and from
                     // column 9 otherwise. No multiplier is applied. The total is that quantity ×
                     // the sell price in column 4, for example 6 × 1.5 = 9. The row is flagged
                     // GoodIsNotXiaoshou, the same as an ordinary requisition row.
-                    if (dt.Rows[i][2].ToString() == TData.Null)
+                    if (dt.Rows[i][2].ToString() == TConst.Yes)
                     {
                         srcnum = decimal.Parse(dt.Rows[i][10].ToString());
                     }
@@ -1624,7 +1624,7 @@ namespace JXC.Forms
                     // Forced retail applies only when the box is checked and the document is
                     // Lingyong. The box is made visible only for that type on load. dtPlan carries
                     // a column layout that is passed into both builder calls. The resulting dt has
-                    // the extra columns read later: column 2 is compared with TData.Null, and
+                    // the extra columns read later: column 2 is compared with TConst.Yes, and
                     // columns 9 and 10 hold the quantities.
                     if (chk强行零售.Checked && _TDataAddType == TDataAddType.Lingyong)
                     {
@@ -1706,11 +1706,11 @@ namespace JXC.Forms
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 kuCunGoodCode = dt.Rows[i][0].ToString();
-                                // In the forced path, rows whose column 2 equals TData.Null are
+                                // In the forced path, rows whose column 2 equals TConst.Yes are
                                 // skipped both for the stock check and for the duplicate check.
                                 // Only the other rows compare the quantity in column 9 against the
                                 // stock in column 7.
-                                if (dt.Rows[i][2].ToString() != TData.Null)
+                                if (dt.Rows[i][2].ToString() != TConst.Yes)
                                 {
                                     decimal NewBomNum = decimal.Parse(dt.Rows[i][9].ToString());
                                     GoodKuCun = decimal.Parse(dt.Rows[i][7].ToString());
@@ -1732,7 +1732,7 @@ namespace JXC.Forms
                             {
                                 goodCode = dt.Rows[i][0].ToString();
 
-                                if (dt.Rows[i][2].ToString() != TData.Null)
+                                if (dt.Rows[i][2].ToString() != TConst.Yes)
                                 {
                                     TXiaoshouGoodsManage tb = new TXiaoshouGoodsManage();
                                     havesamegood = tb.Exists(danHao, goodCode);

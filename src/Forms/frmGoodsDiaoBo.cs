@@ -37,7 +37,7 @@ namespace JXC.Forms
         TUser user;
         TProject tp;
         /// <summary>
-        /// True only when the project's DiaoBo setting equals Const.no. It controls whether the
+        /// True only when the project's DiaoBo setting equals TConst.No. It controls whether the
         /// amount columns and the total are shown, and it is passed to the add and edit dialogs.
         /// </summary>
         bool eedit;
@@ -196,9 +196,9 @@ namespace JXC.Forms
                 this.Chukuname.DropDownStyle = ComboBoxStyle.DropDownList;
                 this.Rukuname.DropDownStyle = ComboBoxStyle.DropDownList;
                 //严格模式
-                if (TSysInfo.GetSysInfo(this.tp.ProjectCode).DiaoBo == Const.no)
+                if (TSysInfo.GetSysInfo(this.tp.ProjectCode).DiaoBo == TConst.No)
                 {
-                    // Strict mode is any setting other than Const.no. It hides the total here, and
+                    // Strict mode is any setting other than TConst.No. It hides the total here, and
                     // refreshSelectedData drops the two amount columns.
                     eedit = true;
                 }
@@ -312,11 +312,11 @@ namespace JXC.Forms
                             //未启动严格审核检查 或 所有（零售结算 或 明细账）都已结存
                             if (TBaseGoodNumJieCun.HadJieCun(tp) == false && !TFormUtil.UnJieCunInputDateIsOk(linelw.Value, tp))
                             {
-                                TMsgBox.showMsg(TMessagesBoxText.CannoAppendrecord);//这个日期是前面月份,且已经结存过时, 不允许记录
+                                TMsgBox.showMsg(TConst.UnJieCunWarMsg);//这个日期是前面月份,且已经结存过时, 不允许记录
                                 return;
                             }
                             //添加库存检查
-                            if (TMsgBox.showAskTip(TMessagesBoxText.kuCunJianCaSaveTip) != DialogResult.Yes)
+                            if (TMsgBox.showAskTip(TConst.GoOnSaveDanJu) != DialogResult.Yes)
                             {
                                 return;
                             }
@@ -360,7 +360,7 @@ namespace JXC.Forms
                         }
                         if (!TFormUtil.InputDateIsOk(linelw.Value, tp))
                         {
-                            TMsgBox.showMsg(TMessagesBoxText.CannoAppend);
+                            TMsgBox.showMsg(TConst.DateMsg);
                             return;
                         }
                         if (this.Rukuname.Text == this.Chukuname.Text)
@@ -528,14 +528,14 @@ namespace JXC.Forms
                             //未启动严格审核检查 或 所有（零售结算 或 明细账）都已结存
                             if (TBaseGoodNumJieCun.HadJieCun(tp) == false && !TFormUtil.UnJieCunInputDateIsOk(linelw.Value, tp))
                             {
-                                TMsgBox.showMsg(TMessagesBoxText.CannoAppendrecord);//这个日期是前面月份,且已经结存过时, 不允许记录
+                                TMsgBox.showMsg(TConst.UnJieCunWarMsg);//这个日期是前面月份,且已经结存过时, 不允许记录
                                 // Setting Cancel on any failed check keeps the form open, so the
                                 // user can correct the input.
                                 e.Cancel = true;
                                 return;
                             }
                             //添加库存检查
-                            if (TMsgBox.showAskTip(TMessagesBoxText.kuCunJianCaSaveTip) != DialogResult.Yes)
+                            if (TMsgBox.showAskTip(TConst.GoOnSaveDanJu) != DialogResult.Yes)
                             {
                                 e.Cancel = true;
                                 return;
@@ -569,7 +569,7 @@ namespace JXC.Forms
                         #region 校验保存数据项
                         if (!TFormUtil.InputDateIsOk(linelw.Value, tp))
                         {
-                            TMsgBox.showMsg(TMessagesBoxText.CannoAppend);
+                            TMsgBox.showMsg(TConst.DateMsg);
                             e.Cancel = true;
                             return;
                         }

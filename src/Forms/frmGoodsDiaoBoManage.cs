@@ -872,7 +872,7 @@ namespace JXC.Forms
           }
 
           //-------------------
-          if (HeFei.Security.TDes.DecryptString(MyConfig.SmallReport, "") == TConst.YES)
+          if (com.PelraVo.Security.TDes.DecryptString(MyConfig.SmallReport, "") == TConst.YES)
           {
             f1.setInfo(TReportType.DiaoBoS, ht, d, showFlag, MyProject, null);
           }

@@ -24,18 +24,18 @@ namespace JXC.Forms
                 // page name, then Msg_5, and no form opens.
                 var c1 = Forms_QuanXian.frmGoodsDisp_4; var frmcname = TUserPagesManage.getPageName(c1);
 
-                if (!TUserRightsManage.HasRight(sRHEyCTbOgn.usertype, c1))
+                if (!TUserRightsManage.HasRight(_user.usertype, c1))
                 {
                     com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_1) + frmcname + Tip_TextInfo.Get(Tip_TextInfo_List.Msg_5));
                     return;
                 }
 
                 frmGoodsAdd f = new frmGoodsAdd() { ShowInTaskbar = false };
-                f.SetProjectInfo(Oc1EyuoUfoc);
+                f.SetProjectInfo(_project);
                 // The add form gets null as its record info, whereas the edit form receives a
                 // TGood carrying gNo.
                 f.SetInfo(null);
-                f.SetUserInfo(sRHEyCTbOgn);
+                f.SetUserInfo(_user);
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     // The loading screen appears only after the dialog returns OK. The finally
@@ -44,12 +44,12 @@ namespace JXC.Forms
 
                     // After an add, the search type becomes Refresh and replaces whatever search
                     // was active. The page count is recomputed first, then page 1 is shown.
-                    ircE1yEVles = TSearchDataType.Refresh;
-                    qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                    searchType = TSearchDataType.Refresh;
+                    recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                    naeEyz3HaFs = 1;
+                    currentPage = 1;
 
-                    this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                    this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                 }
 
 
@@ -80,13 +80,13 @@ namespace JXC.Forms
         {
             try
             {
-                if (lYQE1xQhj5J.Rows.Count>0)
+                if (dgv.Rows.Count>0)
                 {
                     TGoodsManage Goodsmanage = new TGoodsManage();
                     // Column 0 of the current row holds the goods code. It is used for the lookup
                     // and for the record handed to the edit form.
-                    string tgcode = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();
-                    DataTable Gooddt = Goodsmanage.GetGoodDataAllInfo(tgcode);
+                    string tgcode = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();
+                    TGood Gooddt = Goodsmanage.GetGoodDataAllInfo(tgcode);
                     // A null table stops the edit here, before the edit form opens.
                     if (Gooddt == null)
                     {
@@ -96,30 +96,30 @@ namespace JXC.Forms
 
                     frmGoodsAddEdit f = new frmGoodsAddEdit() { ShowInTaskbar = false };
                     TGood data = new TGood();
-                    data.gNo = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();
+                    data.gNo = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();
 
-                    f.SetProjectInfo(Oc1EyuoUfoc);
-                    f.SetUserInfo(sRHEyCTbOgn);
-                    f.SetInfo(data,jo1E1gBLYEB);
+                    f.SetProjectInfo(_project);
+                    f.SetUserInfo(_user);
+                    f.SetInfo(data,isAdmin);
                     if (f.ShowDialog() == DialogResult.OK)
                     {
                         TLoadingHelper.ShowLoadingScreen();
                         //记录当前行数
-                        int selectrow = lYQE1xQhj5J.CurrentRow.Index;
+                        int selectrow = dgv.CurrentRow.Index;
 
                         int findpagenum = 1;
-                        if (vekE165tEVo.Text.Trim() != "" && vekE165tEVo.Text.Trim() != "1")
+                        if (txbGotoPageIndex.Text.Trim() != "" && txbGotoPageIndex.Text.Trim() != "1")
                         {
-                            findpagenum = int.Parse(vekE165tEVo.Text);
+                            findpagenum = int.Parse(txbGotoPageIndex.Text);
                         }
 
-                        // The grid is refreshed on the current page naeEyz3HaFs, with the same
+                        // The grid is refreshed on the current page currentPage, with the same
                         // search type and terms that produced it.
-                        this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
 
                         // If the page comes back empty, the page count is recomputed before the
                         // data is fetched again.
-                        if (lYQE1xQhj5J.Rows.Count == 0)
+                        if (dgv.Rows.Count == 0)
                         {
                             if (findpagenum > 1)
                             {
@@ -127,20 +127,20 @@ namespace JXC.Forms
                             }
                             
                             
-                            qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                            recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                            this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                            this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                         }
 
-                        if (lYQE1xQhj5J.Rows.Count > 0)
+                        if (dgv.Rows.Count > 0)
                         {
                             // This follows the same restore rule as the delete handler: reuse the
                             // saved index if it still exists, otherwise step back one and clamp to
                             // the last row.
-                            if (selectrow >= 0 && selectrow < lYQE1xQhj5J.Rows.Count)
+                            if (selectrow >= 0 && selectrow < dgv.Rows.Count)
                             {
-                                lYQE1xQhj5J.Rows[selectrow].Selected = true;
-                                lYQE1xQhj5J.CurrentCell = lYQE1xQhj5J.Rows[selectrow].Cells[0];
+                                dgv.Rows[selectrow].Selected = true;
+                                dgv.CurrentCell = dgv.Rows[selectrow].Cells[0];
                             }
                             else
                             {
@@ -150,15 +150,15 @@ namespace JXC.Forms
                                     selectrow = 0;
                                 }
 
-                                if (selectrow >=lYQE1xQhj5J.Rows.Count )
+                                if (selectrow >=dgv.Rows.Count )
                                 {
-                                    selectrow = lYQE1xQhj5J.Rows.Count - 1;
+                                    selectrow = dgv.Rows.Count - 1;
                                 }
 
-                                if (selectrow >= 0 && selectrow < lYQE1xQhj5J.Rows.Count)
+                                if (selectrow >= 0 && selectrow < dgv.Rows.Count)
                                 {
-                                    lYQE1xQhj5J.Rows[selectrow].Selected = true;
-                                    lYQE1xQhj5J.CurrentCell = lYQE1xQhj5J.Rows[selectrow].Cells[0];
+                                    dgv.Rows[selectrow].Selected = true;
+                                    dgv.CurrentCell = dgv.Rows[selectrow].Cells[0];
                                 }
                             }
                         }
@@ -205,13 +205,13 @@ namespace JXC.Forms
             {
                 // With an empty grid this handler does nothing and shows no message, unlike the
                 // edit handler.
-                if (lYQE1xQhj5J.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     // Deleting needs its own right, separate from the one for adding. The refusal
                     // text is Msg_1, then the page name, then Msg_7.
                     var c1 = Forms_QuanXian.frmGoodsDisp_6; var frmcname = TUserPagesManage.getPageName(c1);
 
-                    if (!TUserRightsManage.HasRight(sRHEyCTbOgn.usertype, c1))
+                    if (!TUserRightsManage.HasRight(_user.usertype, c1))
                     {
                         com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_1) + frmcname + Tip_TextInfo.Get(Tip_TextInfo_List.Msg_7));
                         return;
@@ -220,8 +220,8 @@ namespace JXC.Forms
                     TGoodsManage Goodsmanage = new TGoodsManage();
                     // Column 0 of the current row holds the goods code, and every later step of
                     // the delete keys on it.
-                    string tgcode = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();
-                    DataTable Gooddt = Goodsmanage.GetGoodDataAllInfo(tgcode);
+                    string tgcode = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();
+                    TGood Gooddt = Goodsmanage.GetGoodDataAllInfo(tgcode);
                     if (Gooddt==null)
                     {
                         com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_107));//no data select
@@ -235,7 +235,7 @@ namespace JXC.Forms
                         if (com.PelraVo.Common.TMsgBox.showAskTip(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_108)) == DialogResult.Yes)
                         {
                             //记录当前行数
-                            int selectrow = lYQE1xQhj5J.CurrentRow.Index;
+                            int selectrow = dgv.CurrentRow.Index;
 
                             // Everything from here to the commit runs in one database transaction.
                             // It deletes the attachments filed under this goods code, then the
@@ -246,7 +246,7 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
 
                             TGood data = new TGood();
-                            data.gNo = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();
+                            data.gNo = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();
                             //删除物品附件
                             TGoodAttach attachmanage = new TGoodAttach();
                             attachmanage.gGoodCode = data.gNo;
@@ -262,51 +262,51 @@ namespace JXC.Forms
                             attachmanage.gGoodAttachGoodCode = data.gNo;
                             attachmanage.DeletebyAttachGoodCode();
 
-                            TLogHelper.LogInfo(sRHEyCTbOgn.username, this.Name, Oc1EyuoUfoc.ProjectCode, data.gNo, TConst.LogActionNameDelete, Oc1EyuoUfoc.isStartLog);
+                            TLogHelper.LogInfo(_user.username, this.Name, _project.ProjectCode, data.gNo, TConst.LogActionNameDelete, _project.isStartLog);
                             TDBTransation.CommitTransation();
 
                             //删除附件
                             TAttachFileManage.DeleteByCode(tgcode);
 
                             int findpagenum = 1;
-                            if (vekE165tEVo.Text.Trim() != "" && vekE165tEVo.Text.Trim() != "1" )
+                            if (txbGotoPageIndex.Text.Trim() != "" && txbGotoPageIndex.Text.Trim() != "1" )
                             {
                                 // int.Parse throws on text that is not a whole number, and that
                                 // exception lands in the catch below.
-                                findpagenum = int.Parse(vekE165tEVo.Text);
+                                findpagenum = int.Parse(txbGotoPageIndex.Text);
                             }
 
 
-                            qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                            recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                            this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                            this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
 
                             // Deleting the only row on a page leaves that page empty, and the data
                             // is then fetched again with a freshly computed page count. This
                             // second fetch happens only when the page box holds a number above 1.
-                            if (lYQE1xQhj5J.Rows.Count == 0 && findpagenum>1)
+                            if (dgv.Rows.Count == 0 && findpagenum>1)
                             {
                                 findpagenum--;
 
-                                qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                                recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                                this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                                this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
 
                             }
 
 
-                            if (lYQE1xQhj5J.Rows.Count > 0)
+                            if (dgv.Rows.Count > 0)
                             {
                                 // If the saved index still exists, the same position is selected
                                 // again. Otherwise the index steps back one and is clamped into
                                 // range. For example, index 7 on a page that now has 5 rows
                                 // becomes 6 and is then clamped to 4, the last row.
-                                if (selectrow >= 0 && selectrow < lYQE1xQhj5J.Rows.Count)
+                                if (selectrow >= 0 && selectrow < dgv.Rows.Count)
                                 {
-                                    lYQE1xQhj5J.Rows[selectrow].Selected = true;
+                                    dgv.Rows[selectrow].Selected = true;
                                     // Setting CurrentCell also moves CurrentRow, which the edit
                                     // and delete handlers read to get the goods code.
-                                    lYQE1xQhj5J.CurrentCell = lYQE1xQhj5J.Rows[selectrow].Cells[0];
+                                    dgv.CurrentCell = dgv.Rows[selectrow].Cells[0];
                                 }
                                 else
                                 {
@@ -317,15 +317,15 @@ namespace JXC.Forms
                                         selectrow = 0;
                                     }
 
-                                    if (selectrow >= lYQE1xQhj5J.Rows.Count)
+                                    if (selectrow >= dgv.Rows.Count)
                                     {
-                                        selectrow = lYQE1xQhj5J.Rows.Count - 1;
+                                        selectrow = dgv.Rows.Count - 1;
                                     }
 
-                                    if (selectrow >= 0 && selectrow < lYQE1xQhj5J.Rows.Count)
+                                    if (selectrow >= 0 && selectrow < dgv.Rows.Count)
                                     {
-                                        lYQE1xQhj5J.Rows[selectrow].Selected = true;
-                                        lYQE1xQhj5J.CurrentCell = lYQE1xQhj5J.Rows[selectrow].Cells[0];
+                                        dgv.Rows[selectrow].Selected = true;
+                                        dgv.CurrentCell = dgv.Rows[selectrow].Cells[0];
                                     }
                                     
                                     
@@ -365,51 +365,51 @@ namespace JXC.Forms
             try
             {
                 //条形码
-                if (wOyE1kLIRq3.SelectedIndex == 2)
+                if (sortToolStripComboBox.SelectedIndex == 2)
                 {
                     //此处强制使用全匹配
-                    DxyE1E38oc1 = com.PelraVo.TUtil.ReplaceSQLSpecialChar(OIjE1YQgxAp.Text.Trim());
+                    strNameOrCode = com.PelraVo.TUtil.ReplaceSQLSpecialChar(toolStripTextBox1.Text.Trim());
 
-                    // The barcode is kept in DxyE1E38oc1, not in zXkE11XCSWh, which the other text
+                    // The barcode is kept in strNameOrCode, not in strIsDel, which the other text
                     // searches use. Input that is empty after trimming and character replacement
                     // stops here, before the loading screen appears.
-                    if (DxyE1E38oc1 == "")
+                    if (strNameOrCode == "")
                     {
                         com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_51));//没有录入搜索关键字
                         return;
                     }
                     TLoadingHelper.ShowLoadingScreen();
 
-                    ircE1yEVles = TSearchDataType.SearchTiaoXingMa;
+                    searchType = TSearchDataType.SearchTiaoXingMa;
 
 
                     // Each search recomputes the page count and then resets the current page to 1
                     // before fetching, so paging starts over with the new results.
-                    qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                    recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                    naeEyz3HaFs = 1;
+                    currentPage = 1;
 
-                    this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                    this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                 }
-                else if (wOyE1kLIRq3.SelectedIndex == 6) //所属信息
+                else if (sortToolStripComboBox.SelectedIndex == 6) //所属信息
                 {
-                    // The owner search takes its value from the dropdown fArEwZAEbBD instead of
+                    // The owner search takes its value from the dropdown ddlWareHouse instead of
                     // the text box. With no items it shows Msg_136 and searches nothing.
-                    if (fArEwZAEbBD.Items.Count>0)
+                    if (ddlWareHouse.Items.Count>0)
                     {
                         TLoadingHelper.ShowLoadingScreen();
-                        ircE1yEVles = TSearchDataType.SearchSuoShuBase;
+                        searchType = TSearchDataType.SearchSuoShuBase;
 
-                        // The entry of oxgE1fIoIMu at the dropdown's selected position is used.
+                        // The entry of wareHouseList at the dropdown's selected position is used.
                         // The two must therefore line up by position, and an item must be
                         // selected.
-                        z92E1iCLUHQ = oxgE1fIoIMu[fArEwZAEbBD.SelectedIndex].ToString();
+                        strDelivery = wareHouseList[ddlWareHouse.SelectedIndex].ToString();
 
-                        qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                        recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                        naeEyz3HaFs = 1;
+                        currentPage = 1;
 
-                        this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
 
 
                     }
@@ -423,9 +423,9 @@ namespace JXC.Forms
                 else //其余按字段搜索
                 {
 
-                    zXkE11XCSWh = com.PelraVo.TUtil.ReplaceSQLSpecialChar(OIjE1YQgxAp.Text.Trim());
+                    strIsDel = com.PelraVo.TUtil.ReplaceSQLSpecialChar(toolStripTextBox1.Text.Trim());
 
-                    if (zXkE11XCSWh == "")
+                    if (strIsDel == "")
                     {
                         com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_51));//没有录入搜索关键字
                         return;
@@ -434,78 +434,78 @@ namespace JXC.Forms
 
                     // An index not handled below, for example -1, searches nothing. The loading
                     // screen is still closed by finally.
-                    if (wOyE1kLIRq3.SelectedIndex == 0)
+                    if (sortToolStripComboBox.SelectedIndex == 0)
                     {
-                        ircE1yEVles = TSearchDataType.SearchName;
-                        qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                        searchType = TSearchDataType.SearchName;
+                        recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                        naeEyz3HaFs = 1;
+                        currentPage = 1;
 
-                        this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
 
 
                     }
-                    else if (wOyE1kLIRq3.SelectedIndex == 1)
+                    else if (sortToolStripComboBox.SelectedIndex == 1)
                     {
-                        ircE1yEVles = TSearchDataType.SearchHuoHao;
+                        searchType = TSearchDataType.SearchHuoHao;
 
-                        qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode); ;
+                        recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode); ;
 
-                        naeEyz3HaFs = 1;
+                        currentPage = 1;
 
-                        this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                     }
-                    else if (wOyE1kLIRq3.SelectedIndex == 3)
+                    else if (sortToolStripComboBox.SelectedIndex == 3)
                     {
-                        ircE1yEVles = TSearchDataType.SearchXingHao;
+                        searchType = TSearchDataType.SearchXingHao;
                         // Model, specification, shelf and code searches also copy the keyword into
                         // their own field. These fields are not cleared between searches, so
                         // values left by earlier searches are still passed along, and the search
                         // type decides which one counts.
-                        F7oE10JJhL2 = zXkE11XCSWh;
-                        qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                        strProjectType = strIsDel;
+                        recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
                         
 
-                        naeEyz3HaFs = 1;
+                        currentPage = 1;
 
-                        this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                     }
-                    else if (wOyE1kLIRq3.SelectedIndex == 4)
+                    else if (sortToolStripComboBox.SelectedIndex == 4)
                     {
-                        ircE1yEVles = TSearchDataType.SearchGuiGe;
+                        searchType = TSearchDataType.SearchGuiGe;
 
-                        WL3E1hyxGcA = zXkE11XCSWh;
+                        strGrads = strIsDel;
 
-                        qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                        recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                        naeEyz3HaFs = 1;
+                        currentPage = 1;
 
-                        this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                     }
-                    else if (wOyE1kLIRq3.SelectedIndex == 5)
+                    else if (sortToolStripComboBox.SelectedIndex == 5)
                     {
-                        ircE1yEVles = TSearchDataType.SearchShelfPosition;
+                        searchType = TSearchDataType.SearchShelfPosition;
 
-                        gN6E1nTc03p = zXkE11XCSWh;
+                        strHiberarchy = strIsDel;
 
-                        qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                        recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                        naeEyz3HaFs = 1;
+                        currentPage = 1;
 
-                        this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                     }
-                    else if (wOyE1kLIRq3.SelectedIndex == 7)
+                    else if (sortToolStripComboBox.SelectedIndex == 7)
                     {
-                        ircE1yEVles = TSearchDataType.SearchDaiMa;
+                        searchType = TSearchDataType.SearchDaiMa;
 
-                        // A code search overwrites DxyE1E38oc1, the same field a barcode search
+                        // A code search overwrites strNameOrCode, the same field a barcode search
                         // fills.
-                        DxyE1E38oc1 = zXkE11XCSWh;
-                        qD4Ey8072JL = this.GetDataPageCount(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                        strNameOrCode = strIsDel;
+                        recordCount = this.GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                        naeEyz3HaFs = 1;
+                        currentPage = 1;
 
-                        this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                     }
 
                 }
@@ -539,22 +539,22 @@ namespace JXC.Forms
             // a grid 600 wide they keep their content widths under DisplayedCells, while in a grid
             // 700 wide Fill stretches them to the grid width.
             int allwidth = 0;
-            for (int i = 0; i < lYQE1xQhj5J.Columns.Count; i++)
+            for (int i = 0; i < dgv.Columns.Count; i++)
             {
-                lYQE1xQhj5J.AutoResizeColumn(i, System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells);
-                allwidth = allwidth + lYQE1xQhj5J.Columns[i].Width;
+                dgv.AutoResizeColumn(i, System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells);
+                allwidth = allwidth + dgv.Columns[i].Width;
 
             }
 
-            if (allwidth > lYQE1xQhj5J.Size.Width)
+            if (allwidth > dgv.Size.Width)
             {
-                lYQE1xQhj5J.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-                lYQE1xQhj5J.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+                dgv.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+                dgv.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }
             else
             {
-                lYQE1xQhj5J.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-                lYQE1xQhj5J.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+                dgv.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+                dgv.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             }
 
 
@@ -576,12 +576,12 @@ namespace JXC.Forms
             try
             {
                 // This handler goes to page 1. It does nothing when the page count from
-                // GetDataPageCount is 0, or when the current page is 1 or 0.
-                if (qD4Ey8072JL > 0 && naeEyz3HaFs != 1 && naeEyz3HaFs != 0)
+                // GetRecordCount is 0, or when the current page is 1 or 0.
+                if (recordCount > 0 && currentPage != 1 && currentPage != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    naeEyz3HaFs = 1;
-                    this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                    currentPage = 1;
+                    this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                 }
             }
             catch (Exception ex)
@@ -606,19 +606,19 @@ namespace JXC.Forms
 
             try
             {
-                // The upper bound here is jmNEyoLUZPU, not qD4Ey8072JL. For example, page 3 with
-                // jmNEyoLUZPU at 5 moves to 4, and the clamp below keeps the page from passing
-                // jmNEyoLUZPU.
-                if (qD4Ey8072JL > 0 && naeEyz3HaFs != jmNEyoLUZPU && naeEyz3HaFs != 0)
+                // The upper bound here is pageCount, not recordCount. For example, page 3 with
+                // pageCount at 5 moves to 4, and the clamp below keeps the page from passing
+                // pageCount.
+                if (recordCount > 0 && currentPage != pageCount && currentPage != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    naeEyz3HaFs = naeEyz3HaFs + 1;
-                    if (naeEyz3HaFs > jmNEyoLUZPU)
+                    currentPage = currentPage + 1;
+                    if (currentPage > pageCount)
                     {
-                        naeEyz3HaFs = jmNEyoLUZPU;
+                        currentPage = pageCount;
                     }
 
-                    this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                    this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                 }
             }
             catch (Exception ex)
@@ -642,16 +642,16 @@ namespace JXC.Forms
         {
             try
             {
-                if (qD4Ey8072JL > 0 && naeEyz3HaFs != 1 && naeEyz3HaFs != 0)
+                if (recordCount > 0 && currentPage != 1 && currentPage != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    naeEyz3HaFs = naeEyz3HaFs - 1;
+                    currentPage = currentPage - 1;
                     // The clamp keeps the page at 1 or above.
-                    if (naeEyz3HaFs < 1)
+                    if (currentPage < 1)
                     {
-                        naeEyz3HaFs = 1;
+                        currentPage = 1;
                     }
-                    this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                    this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                 }
             }
             catch (Exception ex)
@@ -675,13 +675,13 @@ namespace JXC.Forms
         {
             try
             {
-                // This moves straight to page jmNEyoLUZPU under the same guards as the other
+                // This moves straight to page pageCount under the same guards as the other
                 // paging buttons.
-                if (qD4Ey8072JL > 0 && naeEyz3HaFs != jmNEyoLUZPU && naeEyz3HaFs != 0)
+                if (recordCount > 0 && currentPage != pageCount && currentPage != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    naeEyz3HaFs = jmNEyoLUZPU;
-                    this.ShowFindedData(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                    currentPage = pageCount;
+                    this.ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                 }
             }
             catch (Exception ex)

@@ -14,7 +14,7 @@ namespace JXC.Forms
         {
             try
             {
-                if (lYQE1xQhj5J.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     //检查权限
                     string pageid = "__TDEdit";
@@ -22,7 +22,7 @@ namespace JXC.Forms
                     // Rights are checked by user type against page id "__TDEdit", the same id the
                     // import uses. Without the right, the user is told the page name and nothing
                     // is copied.
-                    if (Models.TUserRightsManage.HasRight(sRHEyCTbOgn.usertype, pageid) == false)
+                    if (Models.TUserRightsManage.HasRight(_user.usertype, pageid) == false)
                     { com.PelraVo.Common.TMsgBox.showMsg("没有操作权限" + pagename + "，请与管理员联系"); 
                         return; 
                     }
@@ -32,7 +32,7 @@ namespace JXC.Forms
                     // The good code is always read from cell 0 of the current row, so the grid's
                     // first column must stay the good code. The Rows.Count check above keeps this
                     // off an empty grid.
-                    string code = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
+                    string code = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
                     Models.TGood ss = goodsManage.GetGoodDataAllInfo(code);
                     //start 不存在
                     if (ss == null)
@@ -70,7 +70,7 @@ namespace JXC.Forms
                         ss.gSizeGuiGe = com.PelraVo.TUtil.ReplaceSQLSpecialChar(ss.gSizeGuiGe);
                         ss.gSubName = com.PelraVo.TUtil.ReplaceSQLSpecialChar(ss.gSubName);
                         ss.gUpdateDate = com.PelraVo.TDate.getNowDateTime();
-                        ss.gUpdateUser = sRHEyCTbOgn.username;
+                        ss.gUpdateUser = _user.username;
                         // The copy starts with no stock and no carried-over balance, whatever the
                         // source held.
                         ss.gCurrentNum = 0;//现在库存、在制数量置0
@@ -91,7 +91,7 @@ namespace JXC.Forms
 
                         // The insert is logged before the result of Add is checked, so a failed
                         // Add is logged as well.
-                        com.PelraVo.Common.TLogHelper.LogInfo(sRHEyCTbOgn.username, this.Name, Oc1EyuoUfoc.ProjectCode, ss.gNo, com.PelraVo.Common.TConst.LogActionNameInsert, Oc1EyuoUfoc.isStartLog);
+                        com.PelraVo.Common.TLogHelper.LogInfo(_user.username, this.Name, _project.ProjectCode, ss.gNo, com.PelraVo.Common.TConst.LogActionNameInsert, _project.isStartLog);
                         
                         //添加成功
                         if (ret > 0)
@@ -100,15 +100,15 @@ namespace JXC.Forms
                             // Every warehouse returned here gets a row for the new code with
                             // quantity 0, and column 0 is taken as the warehouse code. An empty
                             // table adds no warehouse rows.
-                            DataTable dt = ccom.GetBaseDataForDGV(Oc1EyuoUfoc.ProjectCode);//得到当前所有仓库
+                            DataTable dt = ccom.GetBaseDataForDGV(_project.ProjectCode);//得到当前所有仓库
                             int ck = dt.Rows.Count;
                             for (int j = 0; j < ck; j++)
                             {
                                 var ckNo = dt.Rows[j][0].ToString();//仓库代码
                                 //复制商品与仓库对应关系表信息到新的商品来
-                                Models.TBaseGoodNum.SetGoodNumNew(ckNo, ss.gNo, 0, Oc1EyuoUfoc.ProjectCode);
-                                com.PelraVo.Common.TLogHelper.LogDanJuGood(sRHEyCTbOgn.username, this.Name, Oc1EyuoUfoc.ProjectCode, ckNo, "",
-                                    ss.gNo, 0, com.PelraVo.Common.TConst.LogActionNameInsert, Oc1EyuoUfoc.isStartLog);
+                                Models.TBaseGoodNum.SetGoodNumNew(ckNo, ss.gNo, 0, _project.ProjectCode);
+                                com.PelraVo.Common.TLogHelper.LogDanJuGood(_user.username, this.Name, _project.ProjectCode, ckNo, "",
+                                    ss.gNo, 0, com.PelraVo.Common.TConst.LogActionNameInsert, _project.isStartLog);
                             }
 
                             // BOM rows are copied only when the flag is exactly "有". Any other
@@ -120,7 +120,7 @@ namespace JXC.Forms
                                 // BOM rows are read by the source code held in `code`, not by the
                                 // new gNo, and are re-added under ss.gNo. Columns 0 to 4 are
                                 // mapped by position, so the query must keep that column order.
-                                DataTable attach = attachMan.GetGoodsAttachDataByGoodCode(code, Oc1EyuoUfoc.ProjectCode);
+                                DataTable attach = attachMan.GetGoodsAttachDataByGoodCode(code, _project.ProjectCode);
                                 for (int i = 0; i < attach.Rows.Count; i++)
                                 {
                                     var g = new Models.TGoodAttach()
@@ -131,7 +131,7 @@ namespace JXC.Forms
                                         gSupplyNo = attach.Rows[i][2].ToString(),
                                         gIsCaiGou = attach.Rows[i][3].ToString(),
                                         gGoodAttachIsOK = attach.Rows[i][4].ToString(),
-                                        ProjectCode = Oc1EyuoUfoc.ProjectCode
+                                        ProjectCode = _project.ProjectCode
                                     };
                                     g.Add();//存储到数据库里去
                                 }
@@ -142,40 +142,40 @@ namespace JXC.Forms
                         Models.TDBTransation.CommitTransation();
 
                         //刷新数据、恢复当前选中行
-                        int index = lYQE1xQhj5J.CurrentRow.Index;
+                        int index = dgv.CurrentRow.Index;
                         int page = 1;//当前页信息
                         // An empty page box or "*" both count as page 1. Any other text must parse
                         // as an integer, or int.Parse throws into the catch.
-                        if (vekE165tEVo.Text.Trim() != "" && vekE165tEVo.Text.Trim() != "*")
+                        if (txbGotoPageIndex.Text.Trim() != "" && txbGotoPageIndex.Text.Trim() != "*")
                         {
-                            page = int.Parse(vekE165tEVo.Text);
+                            page = int.Parse(txbGotoPageIndex.Text);
                         }
-                        lGmEfdWUh2B(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ,
-                             Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                        ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType, strGrads, strHiberarchy, strDelivery,
+                             _project.ProjectCode, isAdmin, currentPage, pageSize);
                         // If the reload returns no rows, the page count is recomputed and the list
                         // is loaded again.
-                        if (lYQE1xQhj5J.Rows.Count == 0)
+                        if (dgv.Rows.Count == 0)
                         {
                             //向前翻一页
                             if (page > 1)
                             {
                                 page = page - 1;
                             }
-                            qD4Ey8072JL = zdaEfp95DDD(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1,
-                            F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
-                            lGmEfdWUh2B(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2,
-                                WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                            recordCount = GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode,
+                            strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
+                            ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType,
+                                strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                         }
                         //选中
-                        if (lYQE1xQhj5J.Rows.Count > 0)
+                        if (dgv.Rows.Count > 0)
                         {
                             //存在与之前同样的行数
-                            if (index >= 0 && index < lYQE1xQhj5J.Rows.Count)
+                            if (index >= 0 && index < dgv.Rows.Count)
                             {
                                 // CurrentCell is set as well as Selected so CurrentRow follows.
                                 // The other actions read the good code from CurrentRow.
-                                lYQE1xQhj5J.Rows[index].Selected = true;
-                                lYQE1xQhj5J.CurrentCell = lYQE1xQhj5J.Rows[index].Cells[0];
+                                dgv.Rows[index].Selected = true;
+                                dgv.CurrentCell = dgv.Rows[index].Cells[0];
 
                             }
 
@@ -189,14 +189,14 @@ namespace JXC.Forms
                                 {
                                     index = 0;
                                 }
-                                if (index >= lYQE1xQhj5J.Rows.Count)
+                                if (index >= dgv.Rows.Count)
                                 {
-                                    index = lYQE1xQhj5J.Rows.Count - 1;
+                                    index = dgv.Rows.Count - 1;
                                 }
-                                if (index >= 0 && index < lYQE1xQhj5J.Rows.Count)
+                                if (index >= 0 && index < dgv.Rows.Count)
                                 {
-                                    lYQE1xQhj5J.Rows[index].Selected = true;
-                                    lYQE1xQhj5J.CurrentCell = lYQE1xQhj5J.Rows[index].Cells[0];
+                                    dgv.Rows[index].Selected = true;
+                                    dgv.CurrentCell = dgv.Rows[index].Cells[0];
                                 }
                             }
                         }
@@ -233,25 +233,25 @@ namespace JXC.Forms
                 //检查权限
                 string pageid = "__TDEdit";
                 string pagename = Models.TUserPagesManage.getPageName(pageid);
-                if (Models.TUserRightsManage.HasRight(sRHEyCTbOgn.usertype, pageid) == false)
+                if (Models.TUserRightsManage.HasRight(_user.usertype, pageid) == false)
                 { com.PelraVo.Common.TMsgBox.showMsg("没有操作权限" + pagename + "，请与管理员联系"); return; }
 
                 JXC.Forms.frmGoodImport m = new JXC.Forms.frmGoodImport();
                 m.ShowInTaskbar = false;
-                m.SetUserInfo(this.sRHEyCTbOgn);
-                m.SetProjectInfo(this.Oc1EyuoUfoc);
+                m.SetUserInfo(this._user);
+                m.SetProjectInfo(this._project);
                 if (m.ShowDialog() == DialogResult.OK)
                 {
                     // On OK the search mode is set to Refresh, the page count is recomputed and
                     // the page is reset to 1 before reloading. Cancelling the import leaves the
                     // list as it was.
-                    ircE1yEVles = JXC.Models.TSearchDataType.Refresh;
-                    qD4Ey8072JL = zdaEfp95DDD(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1,
-                    F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                    searchType = JXC.Models.TSearchDataType.Refresh;
+                    recordCount = GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode,
+                    strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                    naeEyz3HaFs = 1;
-                    lGmEfdWUh2B(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2,
-                       WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                    currentPage = 1;
+                    ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType,
+                       strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                 }
             }
             catch (Exception ex)
@@ -277,15 +277,15 @@ namespace JXC.Forms
         {
             try
             {
-                if (lYQE1xQhj5J.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     JXC.Forms.frmGoodDWeiWaiSum m = new JXC.Forms.frmGoodDWeiWaiSum();
                     m.ShowInTaskbar = false;
-                    m.SetUserInfo(this.sRHEyCTbOgn);
-                    m.SetProjectInfo(this.Oc1EyuoUfoc);
+                    m.SetUserInfo(this._user);
+                    m.SetProjectInfo(this._project);
 
                     Models.TGood good = new Models.TGood();
-                    string goodCode = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
+                    string goodCode = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
                     Models.TGoodsManage goodsManage = new Models.TGoodsManage();
                     good = goodsManage.GetGoodDataAllInfo(goodCode);
                     //start 不存在
@@ -323,29 +323,29 @@ namespace JXC.Forms
             try
             {
                 //值发生变化才会发起查询请求
-                if (qD4Ey8072JL > 0 &&
-                        zwqE1Q5KLdW.Text.Trim() != "" &&
-                        bnQE1Kxr6ZH.Text.Trim() != "" && bnQE1Kxr6ZH.Text.Trim() != "*")
+                if (recordCount > 0 &&
+                        toolStripTextBox2.Text.Trim() != "" &&
+                        txbTotalPageIndex.Text.Trim() != "" && txbTotalPageIndex.Text.Trim() != "*")
                 {
-                    if (vekE165tEVo.Text != "*")
+                    if (txbGotoPageIndex.Text != "*")
                     {
                         // Non-integer input is ignored silently, so int.Parse below only sees text
                         // that passed this check.
-                        if (com.PelraVo.TString.isInteger(zwqE1Q5KLdW.Text.Trim())) //是否是整数
+                        if (com.PelraVo.TString.isInteger(toolStripTextBox2.Text.Trim())) //是否是整数
                         {
-                            int i = int.Parse(zwqE1Q5KLdW.Text.Trim());
+                            int i = int.Parse(toolStripTextBox2.Text.Trim());
                             // The target page must lie in 1..total and differ from the current
                             // page. For example, with a total of 5, entering 3 while on page 3
                             // sends no query, and entering 6 is ignored without a message.
-                            if (i >= 1 && i <= int.Parse(bnQE1Kxr6ZH.Text) && vekE165tEVo.Text != zwqE1Q5KLdW.Text.Trim())
+                            if (i >= 1 && i <= int.Parse(txbTotalPageIndex.Text) && txbGotoPageIndex.Text != toolStripTextBox2.Text.Trim())
                             {
                                 com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();//显示加载提示界面
 
                                 // The requested page is stored before the reload, which reads it
                                 // as its page argument.
-                                naeEyz3HaFs = i;
-                                lGmEfdWUh2B(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2,
-                                    WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                                currentPage = i;
+                                ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType,
+                                    strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                             }
                         }
                     }
@@ -382,7 +382,7 @@ namespace JXC.Forms
                 {
                     com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();//显示加载提示界面
                     Models.TGoodsManage goodsManage = new Models.TGoodsManage();
-                    DataTable dt = goodsManage.GetGoodsDataForDGVForOutputSupply(Oc1EyuoUfoc.ProjectCode);
+                    DataTable dt = goodsManage.GetGoodsDataForDGVForOutputSupply(_project.ProjectCode);
                     // FileMode.Create replaces any existing file of that name.
                     fs = new System.IO.FileStream(filename, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     sw = new System.IO.StreamWriter(fs, com.PelraVo.Common.TConst.OutputEncoding);//写到文件里去//支持中文，指定编码
@@ -438,10 +438,10 @@ namespace JXC.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowLeftPanel_Click(Object sender, EventArgs e)
         {
-			xpIE1LVk8yO.BringToFront();
+			tv_classtree.BringToFront();
 			// Bringing the tree to the front alone is not enough while Panel1 is collapsed, so the
 			// split panel is expanded as well.
-			PPqE1jvCK9F.Panel1Collapsed = false;
+			splGoodsInfo.Panel1Collapsed = false;
         }
 
         /// <summary>
@@ -457,23 +457,23 @@ namespace JXC.Forms
                 {
                     return;//父节点没有任何实际功能
                 }
-                HZjE1wIPEGv = e.Node.Tag.ToString();
-                // The ManageAllProject value goes to P5QEfrHN7bG instead of a category search.
-                if (HZjE1wIPEGv == com.PelraVo.Common.TConst.ManageAllProject)//如果是管理全部项目,需要特殊处理哦
+                strTypeCode = e.Node.Tag.ToString();
+                // The ManageAllProject value goes to btnRefresh_Click instead of a category search.
+                if (strTypeCode == com.PelraVo.Common.TConst.ManageAllProject)//如果是管理全部项目,需要特殊处理哦
                 {
-                    P5QEfrHN7bG(sender, e);
+                    btnRefresh_Click(sender, e);
                     return;
                 }
                 com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();//显示加载提示界面
-                ircE1yEVles = JXC.Models.TSearchDataType.SearchFenlei;
+                searchType = JXC.Models.TSearchDataType.SearchFenlei;
                 // The page count is recomputed for the new category before the page is reset to 1
                 // and the list is loaded.
-                qD4Ey8072JL = zdaEfp95DDD(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1,
-                  F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                recordCount = GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode,
+                  strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                naeEyz3HaFs = 1;
-                lGmEfdWUh2B(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2,
-                   WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                currentPage = 1;
+                ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType,
+                   strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
                 return;
 
             }
@@ -522,31 +522,31 @@ namespace JXC.Forms
         {
             try
             {
-                if (this.xpIE1LVk8yO.SelectedNode == null)
+                if (this.tv_classtree.SelectedNode == null)
                 {
                     return;
                 }
                 // Only the text before the first '|' is used as the category, and text without '|'
                 // is used whole. For example, "Tools|12" gives "Tools".
-                string[] ax = xpIE1LVk8yO.SelectedNode.Text.Trim().Split(new char[] { '|' });
-                HZjE1wIPEGv = ax[0];
+                string[] ax = tv_classtree.SelectedNode.Text.Trim().Split(new char[] { '|' });
+                strTypeCode = ax[0];
 
 
                 // This check matches the tree-tag handler, so both paths treat the all-projects
                 // node the same way.
-                if (HZjE1wIPEGv == com.PelraVo.Common.TConst.ManageAllProject)//如果是管理全部项目,需要特殊处理哦
+                if (strTypeCode == com.PelraVo.Common.TConst.ManageAllProject)//如果是管理全部项目,需要特殊处理哦
                 {
-                    P5QEfrHN7bG(sender, e);
+                    btnRefresh_Click(sender, e);
                     return;
                 }
                 com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();//显示加载提示界面
-                ircE1yEVles = JXC.Models.TSearchDataType.SearchFenlei;
-                qD4Ey8072JL = zdaEfp95DDD(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1,
-                  F7oE10JJhL2, WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode);
+                searchType = JXC.Models.TSearchDataType.SearchFenlei;
+                recordCount = GetRecordCount(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode,
+                  strProjectType, strGrads, strHiberarchy, strDelivery, _project.ProjectCode);
 
-                naeEyz3HaFs = 1;
-                lGmEfdWUh2B(ircE1yEVles, zXkE11XCSWh, HZjE1wIPEGv, zXkE11XCSWh, DxyE1E38oc1, F7oE10JJhL2,
-                   WL3E1hyxGcA, gN6E1nTc03p, z92E1iCLUHQ, Oc1EyuoUfoc.ProjectCode, jo1E1gBLYEB, naeEyz3HaFs, AfaEyrIdYB2);
+                currentPage = 1;
+                ShowData(searchType, strIsDel, strTypeCode, strIsDel, strNameOrCode, strProjectType,
+                   strGrads, strHiberarchy, strDelivery, _project.ProjectCode, isAdmin, currentPage, pageSize);
 
                 return;
             }
@@ -593,10 +593,10 @@ namespace JXC.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Form_KeyDown(object sender, KeyEventArgs e)
         {
-            // F5 goes through the same P5QEfrHN7bG handler used for the all-projects node.
+            // F5 goes through the same btnRefresh_Click handler used for the all-projects node.
             if (e.KeyCode == Keys.F5)
             {
-                P5QEfrHN7bG(sender, e);
+                btnRefresh_Click(sender, e);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -613,17 +613,17 @@ namespace JXC.Forms
         {
             try
             {
-                if (lYQE1xQhj5J.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     // Both IsServer and isSupportFileDB must be true. If either is false, the user
                     // gets a message and no window opens.
                     if (com.PelraVo.Common.TConst.IsServer && com.PelraVo.Common.TConst.isSupportFileDB)
                     {
-                        string goodCode = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
+                        string goodCode = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
                         JXC.Forms.frmJianYanReprotListByGoodCode dialogForm = new JXC.Forms.frmJianYanReprotListByGoodCode();
                         dialogForm.ShowInTaskbar = false;
-                        dialogForm.SetUserInfo(this.sRHEyCTbOgn);
-                        dialogForm.SetProjectInfo(this.Oc1EyuoUfoc);
+                        dialogForm.SetUserInfo(this._user);
+                        dialogForm.SetProjectInfo(this._project);
                         // The report list is filtered by the good code taken from cell 0 of the
                         // current row.
                         dialogForm.setInfo(goodCode, Models.TSearchDataType.SearchGoodCode);//按商品代码查询
@@ -652,10 +652,10 @@ namespace JXC.Forms
         {
             try
             {
-                if (lYQE1xQhj5J.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     Models.TGood good = new Models.TGood();
-                    string gcode = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
+                    string gcode = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
                     Models.TGoodsManage com1 = new Models.TGoodsManage();
                     good = com1.GetGoodDataAllInfo(gcode);
                     if (good == null)
@@ -684,8 +684,8 @@ namespace JXC.Forms
 
 
                     Forms.frmGoodDBomDisp m = new frmGoodDBomDisp();
-                    m.SetUserInfo(this.sRHEyCTbOgn);
-                    m.SetProjectInfo(this.Oc1EyuoUfoc);
+                    m.SetUserInfo(this._user);
+                    m.SetProjectInfo(this._project);
                     m.SetInfo(good);
                     // This is opened modeless with Show, unlike the other views here, so the BOM
                     // window stays open beside the list.
@@ -710,10 +710,10 @@ namespace JXC.Forms
         {
             try
             {
-                if (lYQE1xQhj5J.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     Models.TGood good = new Models.TGood();
-                    string goodCode = lYQE1xQhj5J.Rows[lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
+                    string goodCode = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();//商品代码      
                     Models.TGoodsManage goodsManage = new Models.TGoodsManage();
                     good = goodsManage.GetGoodDataAllInfo(goodCode);
                     //start 不存在
@@ -725,8 +725,8 @@ namespace JXC.Forms
                     //end
                     JXC.Forms.frmGoodDPrevBomDisp m = new frmGoodDPrevBomDisp();
                     m.ShowInTaskbar = false;
-                    m.SetUserInfo(this.sRHEyCTbOgn);
-                    m.SetProjectInfo(this.Oc1EyuoUfoc);
+                    m.SetUserInfo(this._user);
+                    m.SetProjectInfo(this._project);
                     m.setInfo(good);
                     m.ShowDialog();
                 }

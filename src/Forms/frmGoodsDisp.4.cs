@@ -8,6 +8,7 @@ using System.Drawing;
 using JXC.Models;
 using com.PelraVo;
 using com.PelraVo.Common;
+using static Microsoft.VisualBasic.Strings;
 
 namespace JXC.Forms
 {
@@ -23,7 +24,7 @@ namespace JXC.Forms
         /// <param name="e"></param>
         private void outToCSV_setienv_Click(object sender, EventArgs e)
         {
-            if (dgv_List.Rows.Count > 0)
+            if (dgv.Rows.Count > 0)
             {
                 string filename = TDialog.ShowSaveFileDialogs("OutCSVFileNamePreTitle", TConst.CSVDefaultExt, TConst.CSVFileFilter);
                 if (filename != "")
@@ -35,7 +36,7 @@ namespace JXC.Forms
                         TGood modelGood = new TGood();
                         // Cell 0 of the current row holds the goods number used for every lookup
                         // below.
-                        string goodNo = dgv_List.Rows[dgv_List.CurrentRow.Index].Cells[0].Value.ToString();
+                        string goodNo = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();
 
                         TGoodsManage vmanage = new TGoodsManage();
                         modelGood = vmanage.GetGoodDataAllInfo(goodNo);
@@ -79,7 +80,7 @@ namespace JXC.Forms
                         TGoodsAttachManage vmanageAttach = new TGoodsAttachManage();
                         // All attachment rows for the project are loaded once and passed down, so
                         // each level of the recursion filters in memory instead of querying again.
-                        DataTable dt = vmanageAttach.GetAllGoodAttachData(Project.ProjectCode);
+                        DataTable dt = vmanageAttach.GetAllGoodAttachData(_project.ProjectCode);
                         spaceNum++;
                         // Single quotes are doubled so a goods number containing an apostrophe
                         // still forms a valid DataTable filter expression. If no row matches,
@@ -103,7 +104,7 @@ namespace JXC.Forms
                             // expanded into their own children.
                             if (dt2.Rows[i][3].ToString() == "True")//当前子商品有下级子商品
                             {
-                                subGoodsInfo(dt2.Rows[i][0].ToString(), ref strb, spaceNum, dt, Project.ProjectCode);
+                                subGoodsInfo(dt2.Rows[i][0].ToString(), ref strb, spaceNum, dt, _project.ProjectCode);
                             }
                         }
                         // The file is opened only after the whole script is built, so a failure
@@ -182,10 +183,10 @@ namespace JXC.Forms
         {
             try
             {
-                if (dgv_List.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     TGood modelGood = new TGood();
-                    string goodNo = dgv_List.Rows[dgv_List.CurrentRow.Index].Cells[0].Value.ToString();
+                    string goodNo = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TGoodsManage vmanage = new TGoodsManage();
                     modelGood = vmanage.GetGoodDataAllInfo(goodNo);
@@ -200,8 +201,8 @@ namespace JXC.Forms
                     {
                         frmDanJuAttachView frm = new frmDanJuAttachView();
                         frm.ShowInTaskbar = false;
-                        frm.SetProjectInfo(Project);
-                        frm.SetUserInfo(User);
+                        frm.SetProjectInfo(_project);
+                        frm.SetUserInfo(_user);
                         frm.setInfo(goodNo, TDanJuType.GoodInfo);
                         frm.ShowDialog();
                     }
@@ -226,7 +227,7 @@ namespace JXC.Forms
             try
             {
                 string parentid = "";
-                if (tv_List.SelectedNode == null)
+                if (tv_classtree.SelectedNode == null)
                 {
                     parentid = "";
                 }
@@ -234,15 +235,15 @@ namespace JXC.Forms
                 {
                     // Node text has the form no|name, the same form tsmi_Edit_Click builds for an
                     // existing parent. An empty string adds a root category.
-                    parentid = tv_List.SelectedNode.Text.Trim();
+                    parentid = tv_classtree.SelectedNode.Text.Trim();
                 }
                 frmGoodFenLeiTreeAdd frmAdd = new frmGoodFenLeiTreeAdd();
                 frmAdd.setInfo(null, parentid);
-                frmAdd.SetUserInfo(User);
-                frmAdd.SetProjectInfo(Project);
+                frmAdd.SetUserInfo(_user);
+                frmAdd.SetProjectInfo(_project);
                 if (frmAdd.ShowDialog() == DialogResult.OK)
                 {
-                    LoadAllTreeInfo(Project.ProjectCode);
+                    ShowFenLeiTree(_project.ProjectCode);
                 }
             }
             catch (Exception ex)
@@ -259,18 +260,18 @@ namespace JXC.Forms
         {
             try
             {
-                if (tv_List.SelectedNode == null)
+                if (tv_classtree.SelectedNode == null)
                 {
                     TMsgBox.showMsg("NotSelectOprateValidate");
                     return;
                 }
                 // Node text must contain '|'. Otherwise str[1] throws, and the error is shown and
                 // logged.
-                string[] str = tv_List.SelectedNode.Text.Trim().Split('|');
+                string[] str = tv_classtree.SelectedNode.Text.Trim().Split('|');
                 TGoodFenLei model = new TGoodFenLei();
                 model.FenLeiNO = str[0];
                 model.FenLeiName = str[1];
-                string parentid = tv_List.SelectedNode.Tag.ToString();
+                string parentid = tv_classtree.SelectedNode.Tag.ToString();
                 model.ParentID = parentid;
                 if (parentid != "")
                 {
@@ -291,11 +292,11 @@ namespace JXC.Forms
                 }
                 frmGoodFenLeiTreeAdd frmAdd = new frmGoodFenLeiTreeAdd();
                 frmAdd.setInfo(model, parentid);
-                frmAdd.SetUserInfo(User);
-                frmAdd.SetProjectInfo(Project);
+                frmAdd.SetUserInfo(_user);
+                frmAdd.SetProjectInfo(_project);
                 if (frmAdd.ShowDialog() == DialogResult.OK)
                 {
-                    LoadAllTreeInfo(Project.ProjectCode);
+                    ShowFenLeiTree(_project.ProjectCode);
                 }
             }
             catch (Exception ex)
@@ -312,18 +313,18 @@ namespace JXC.Forms
         {
             try
             {
-                if (tv_List.SelectedNode == null)
+                if (tv_classtree.SelectedNode == null)
                 {
                     return;
                 }
                 // Only leaf categories can be deleted. CanDelete then refuses categories that are
                 // still referenced.
-                if (tv_List.SelectedNode.Nodes.Count > 0)
+                if (tv_classtree.SelectedNode.Nodes.Count > 0)
                 {
                     TMsgBox.showMsg("currentSelectNodeHasSubNodeDontdelete");
                     return;
                 }
-                string[] str = tv_List.SelectedNode.Text.Trim().Split('|');
+                string[] str = tv_classtree.SelectedNode.Text.Trim().Split('|');
                 TGoodFenLeiManage vmanage = new TGoodFenLeiManage();
                 if (vmanage.CanDelete(str[0]))
                 {
@@ -337,10 +338,10 @@ namespace JXC.Forms
 
                         model.Delete();
 
-                        TLogHelper.LogInfo(User.username, this.Name, Project.ProjectCode, model.FenLeiNO, TConst.LogActionNameDelete, Project.isStartLog);
+                        TLogHelper.LogInfo(_user.username, this.Name, _project.ProjectCode, model.FenLeiNO, TConst.LogActionNameDelete, _project.isStartLog);
 
                         TDBTransation.CommitTransation();
-                        LoadAllTreeInfo(Project.ProjectCode);
+                        ShowFenLeiTree(_project.ProjectCode);
                     }
                 }
                 else
@@ -362,7 +363,7 @@ namespace JXC.Forms
         {
             try
             {
-                LoadAllTreeInfo(Project.ProjectCode);
+                ShowFenLeiTree(_project.ProjectCode);
             }
             catch (Exception ex)
             {
@@ -423,16 +424,16 @@ namespace JXC.Forms
 
                             // The clone is added before the original is removed, because one
                             // TreeNode cannot belong to two parents.
-                            tv_List.Nodes.Add((TreeNode)selNode.Clone());
+                            tv_classtree.Nodes.Add((TreeNode)selNode.Clone());
                             selNode.Remove();
 
                             TGoodFenLei modelGoodFenLei = new TGoodFenLei();
                             modelGoodFenLei.FenLeiNO = selstr[0];
                             modelGoodFenLei.FenLeiName = selstr[1];
-                            modelGoodFenLei.ProjectCode = Project.ProjectCode;
+                            modelGoodFenLei.ProjectCode = _project.ProjectCode;
                             modelGoodFenLei.ParentID = "";
                             modelGoodFenLei.UpdateDate = TDate.getNowDateTime();
-                            modelGoodFenLei.UpdateUser = User.username;
+                            modelGoodFenLei.UpdateUser = _user.username;
                             modelGoodFenLei.Update();
                         }
                         return;
@@ -459,10 +460,10 @@ namespace JXC.Forms
                     TGoodFenLei modelGoodFenLeii = new TGoodFenLei();
                     modelGoodFenLeii.FenLeiNO = selstr[0];
                     modelGoodFenLeii.FenLeiName = selstr[1];
-                    modelGoodFenLeii.ProjectCode = Project.ProjectCode;
+                    modelGoodFenLeii.ProjectCode = _project.ProjectCode;
                     modelGoodFenLeii.ParentID = mudestr[0];
                     modelGoodFenLeii.UpdateDate = TDate.getNowDateTime();
-                    modelGoodFenLeii.UpdateUser = User.username;
+                    modelGoodFenLeii.UpdateUser = _user.username;
                     modelGoodFenLeii.Update();
                 }
             }
@@ -477,19 +478,19 @@ namespace JXC.Forms
         }
         private void tsmi_expand_Click(object sender, EventArgs e)
         {
-            tv_List.ExpandAll();
+            tv_classtree.ExpandAll();
 
         }
 
         private void tsmi_shouqi_Click(object sender, EventArgs e)
         {
-            tv_List.CollapseAll();
+            tv_classtree.CollapseAll();
         }
 
         private void tsmi_Close_Click(object sender, EventArgs e)
         {
             // This only hides the tree panel; the form stays open.
-            this.splitContainer1.Panel1Collapsed = true;
+            this.splGoodsInfo.Panel1Collapsed = true;
         }
 
         /// <summary>
@@ -501,10 +502,10 @@ namespace JXC.Forms
         {
             try
             {
-                if (dgv_List.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     TGood modelGood = new TGood();
-                    string goodNo = dgv_List.Rows[dgv_List.CurrentRow.Index].Cells[0].Value.ToString();
+                    string goodNo = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TGoodsManage vmanage = new TGoodsManage();
                     modelGood = vmanage.GetGoodDataAllInfo(goodNo);
@@ -515,8 +516,8 @@ namespace JXC.Forms
                     }
                     frmGoodDKunCun fm = new frmGoodDKunCun();
                     fm.ShowInTaskbar = false;
-                    fm.SetUserInfo(User);
-                    fm.SetProjectInfo(Project);
+                    fm.SetUserInfo(_user);
+                    fm.SetProjectInfo(_project);
                     fm.setInfo(modelGood);
                     fm.ShowDialog();
                 }
@@ -539,14 +540,14 @@ namespace JXC.Forms
         {
             try
             {
-                if (dgv_List.Rows.Count > 0)
+                if (dgv.Rows.Count > 0)
                 {
                     frmGoodDSum fm = new frmGoodDSum();
                     fm.ShowInTaskbar = false;
-                    fm.SetUserInfo(User);
-                    fm.SetProjectInfo(Project);
+                    fm.SetUserInfo(_user);
+                    fm.SetProjectInfo(_project);
                     TGood modelGood = new TGood();
-                    string goodNo = dgv_List.Rows[dgv_List.CurrentRow.Index].Cells[0].Value.ToString();
+                    string goodNo = dgv.Rows[dgv.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TGoodsManage vmanage = new TGoodsManage();
                     modelGood = vmanage.GetGoodDataAllInfo(goodNo);

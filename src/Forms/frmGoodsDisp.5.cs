@@ -14,18 +14,18 @@ namespace JXC.Forms
         {
             // An empty list does nothing. The good recounted is the one in column 0 of the current
             // row.
-            if (this.lYQE1xQhj5J.Rows.Count > 0)
+            if (this.dgv.Rows.Count > 0)
             {
                 string item = "应等于OVOJ+oBOZ-OYyq";
                 string menuName = TUserPagesManage.getPageName(item);
                 // Rights are checked against the same page item as the other actions on this
                 // screen, before any confirmation or database work.
-                if (!TUserRightsManage.HasRight(this.sRHEyCTbOgn.usertype, item))
+                if (!TUserRightsManage.HasRight(this._user.usertype, item))
                 {
                     TMsgBox.showMsg("'" + menuName + "'应等于oLpY+rxvd-ivUL");
                     return;
                 }
-                string goodCode = this.lYQE1xQhj5J.Rows[this.lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();
+                string goodCode = this.dgv.Rows[this.dgv.CurrentRow.Index].Cells[0].Value.ToString();
                 // Any answer other than Yes leaves the data untouched.
                 if (TMsgBox.showAskTip("应等于REdE+utgy-zFRV" + goodCode + "'应等于ggXf+iRer-CQxV") == DialogResult.Yes)
                 {
@@ -42,22 +42,22 @@ namespace JXC.Forms
                             return;
                         }
                         bool needJieCun = false;
-                        if (this.Oc1EyuoUfoc.isNeedJieCun == "应等于Mfeb+SrBi-KtKM")
+                        if (this._project.isNeedJieCun == "应等于Mfeb+SrBi-KtKM")
                         {
                             needJieCun = true;
                         }
                         // Captured as a position before the reload replaces the rows. The
                         // reselection below therefore picks whatever good lands at the same
                         // position.
-                        int index = this.lYQE1xQhj5J.CurrentRow.Index;
+                        int index = this.dgv.CurrentRow.Index;
                         TBaseManage bbll = new TBaseManage();
-                        DataTable dtBase = bbll.GetBaseDataForDGV(this.Oc1EyuoUfoc.ProjectCode);
+                        DataTable dtBase = bbll.GetBaseDataForDGV(this._project.ProjectCode);
                         // The transaction opens only after the warehouse list is read. The delete
                         // and every per-warehouse write are committed together after the loop. An
                         // exception anywhere in the loop means the commit is never reached.
                         TDBTransation.BeginTransation();
                         TBaseGoodNum baseGoodNum = new TBaseGoodNum();
-                        baseGoodNum.ProjectCode = this.Oc1EyuoUfoc.ProjectCode;
+                        baseGoodNum.ProjectCode = this._project.ProjectCode;
                         baseGoodNum.GoodCode = goodCode;
                         // Existing per-warehouse quantities for this good and project are deleted
                         // first, then rewritten one per warehouse in the loop. A warehouse missing
@@ -169,10 +169,10 @@ namespace JXC.Forms
                             // The per-warehouse results are summed into totalNum; with no
                             // warehouses, the good's quantity becomes 0.
                             totalNum += goodNumNew;
-                            TBaseGoodNum.SetGoodNumNew(baseCode, goodCode, goodNumNew, this.Oc1EyuoUfoc.ProjectCode);
+                            TBaseGoodNum.SetGoodNumNew(baseCode, goodCode, goodNumNew, this._project.ProjectCode);
                             // One log entry per warehouse, carrying the new quantity and the
                             // project's isStartLog value.
-                            TLogHelper.LogDanJuGood(this.sRHEyCTbOgn.username, this.Name, this.Oc1EyuoUfoc.ProjectCode, baseCode, "", goodCode, goodNumNew, TConst.LogActionNameInsert, this.Oc1EyuoUfoc.isStartLog);
+                            TLogHelper.LogDanJuGood(this._user.username, this.Name, this._project.ProjectCode, baseCode, "", goodCode, goodNumNew, TConst.LogActionNameInsert, this._project.isStartLog);
                         }
                         // Written once, after all warehouses and before the commit.
                         TGoodsManage.SetGoodCurrentNumNew(goodCode, totalNum);
@@ -181,26 +181,26 @@ namespace JXC.Forms
                         // Any page text other than the two excluded values must parse as an
                         // integer. Otherwise int.Parse throws into the catch after the commit has
                         // already happened.
-                        if (this.vekE165tEVo.Text.Trim() != "" && this.vekE165tEVo.Text.Trim() != "应等于Udoy+LTAQ-NlrX")
+                        if (this.txbGotoPageIndex.Text.Trim() != "" && this.txbGotoPageIndex.Text.Trim() != "应等于Udoy+LTAQ-NlrX")
                         {
-                            currentPage = int.Parse(this.vekE165tEVo.Text);
+                            currentPage = int.Parse(this.txbGotoPageIndex.Text);
                         }
-                        LoadGoodDatas(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode, this.jo1E1gBLYEB, this.naeEyz3HaFs, this.AfaEyrIdYB2);
+                        ShowData(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode, this.isAdmin, this.currentPage, this.pageSize);
                         // An empty page after the reload triggers a page-count refresh and a
                         // second load.
-                        if (this.lYQE1xQhj5J.Rows.Count == 0)
+                        if (this.dgv.Rows.Count == 0)
                         {
                             if (currentPage > 1)
                                 currentPage--;
-                            this.qD4Ey8072JL = GetGoodDataPageCount(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode);
-                            LoadGoodDatas(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode, this.jo1E1gBLYEB, this.naeEyz3HaFs, this.AfaEyrIdYB2);
+                            this.recordCount = GetRecordCount(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode);
+                            ShowData(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode, this.isAdmin, this.currentPage, this.pageSize);
                         }
-                        if (this.lYQE1xQhj5J.Rows.Count > 0)
+                        if (this.dgv.Rows.Count > 0)
                         {
-                            if (index >= 0 && index < this.lYQE1xQhj5J.Rows.Count)
+                            if (index >= 0 && index < this.dgv.Rows.Count)
                             {
-                                this.lYQE1xQhj5J.Rows[index].Selected = true;
-                                this.lYQE1xQhj5J.CurrentCell = this.lYQE1xQhj5J.Rows[index].Cells[0];
+                                this.dgv.Rows[index].Selected = true;
+                                this.dgv.CurrentCell = this.dgv.Rows[index].Cells[0];
                             }
                             else
                             {
@@ -210,12 +210,12 @@ namespace JXC.Forms
                                 index = index - 1;
                                 if (index < 0)
                                     index = 0;
-                                if (index >= this.lYQE1xQhj5J.Rows.Count)
-                                    index = this.lYQE1xQhj5J.Rows.Count - 1;
-                                if (index >= 0 && index < this.lYQE1xQhj5J.Rows.Count)
+                                if (index >= this.dgv.Rows.Count)
+                                    index = this.dgv.Rows.Count - 1;
+                                if (index >= 0 && index < this.dgv.Rows.Count)
                                 {
-                                    this.lYQE1xQhj5J.Rows[index].Selected = true;
-                                    this.lYQE1xQhj5J.CurrentCell = this.lYQE1xQhj5J.Rows[index].Cells[0];
+                                    this.dgv.Rows[index].Selected = true;
+                                    this.dgv.CurrentCell = this.dgv.Rows[index].Cells[0];
                                 }
                             }
                         }
@@ -244,17 +244,17 @@ namespace JXC.Forms
         {
             try
             {
-                if (this.lYQE1xQhj5J.Rows.Count > 0)
+                if (this.dgv.Rows.Count > 0)
                 {
                     string item = "应等于OVOJ+oBOZ-OYyq";
                     string menuName = TUserPagesManage.getPageName(item);
-                    if (!TUserRightsManage.HasRight(this.sRHEyCTbOgn.usertype, item))
+                    if (!TUserRightsManage.HasRight(this._user.usertype, item))
                     {
                         TMsgBox.showMsg("'" + menuName + "'应等于oLpY+rxvd-ivUL");
                         return;
                     }
                     TGood goodInfo = new TGood();
-                    string goodCode = this.lYQE1xQhj5J.Rows[this.lYQE1xQhj5J.CurrentRow.Index].Cells[0].Value.ToString();
+                    string goodCode = this.dgv.Rows[this.dgv.CurrentRow.Index].Cells[0].Value.ToString();
                     TGoodsManage goodbll = new TGoodsManage();
                     goodInfo = goodbll.GetGoodDataAllInfo(goodCode);
                     if (goodInfo == null)
@@ -284,45 +284,45 @@ namespace JXC.Forms
                     }
                     frmGoodDBomDispManage frmForm = new frmGoodDBomDispManage();
                     frmForm.ShowInTaskbar = false;
-                    frmForm.SetUserInfo(this.sRHEyCTbOgn);
-                    frmForm.SetProjectInfo(this.Oc1EyuoUfoc);
+                    frmForm.SetUserInfo(this._user);
+                    frmForm.SetProjectInfo(this._project);
                     frmForm.SetInfo(goodInfo, goodCodeArr);
                     // The list is reloaded only when the dialog returns OK, using the same
                     // position-based reselection as the recount.
                     if (frmForm.ShowDialog() == DialogResult.OK)
                     {
-                        int index = this.lYQE1xQhj5J.CurrentRow.Index;
+                        int index = this.dgv.CurrentRow.Index;
                         int currentPage = 1;
-                        if (this.vekE165tEVo.Text.Trim() != "" && this.vekE165tEVo.Text.Trim() != "应等于Udoy+LTAQ-NlrX")
+                        if (this.txbGotoPageIndex.Text.Trim() != "" && this.txbGotoPageIndex.Text.Trim() != "应等于Udoy+LTAQ-NlrX")
                         {
-                            currentPage = int.Parse(this.vekE165tEVo.Text);
+                            currentPage = int.Parse(this.txbGotoPageIndex.Text);
                         }
-                        LoadGoodDatas(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode, this.jo1E1gBLYEB, this.naeEyz3HaFs, this.AfaEyrIdYB2);
-                        if (this.lYQE1xQhj5J.Rows.Count == 0)
+                        ShowData(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode, this.isAdmin, this.currentPage, this.pageSize);
+                        if (this.dgv.Rows.Count == 0)
                         {
                             if (currentPage > 1)
                                 currentPage--;
-                            this.qD4Ey8072JL = GetGoodDataPageCount(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode);
-                            LoadGoodDatas(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode, this.jo1E1gBLYEB, this.naeEyz3HaFs, this.AfaEyrIdYB2);
+                            this.recordCount = GetRecordCount(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode);
+                            ShowData(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode, this.isAdmin, this.currentPage, this.pageSize);
                         }
-                        if (this.lYQE1xQhj5J.Rows.Count > 0)
+                        if (this.dgv.Rows.Count > 0)
                         {
-                            if (index >= 0 && index < this.lYQE1xQhj5J.Rows.Count)
+                            if (index >= 0 && index < this.dgv.Rows.Count)
                             {
-                                this.lYQE1xQhj5J.Rows[index].Selected = true;
-                                this.lYQE1xQhj5J.CurrentCell = this.lYQE1xQhj5J.Rows[index].Cells[0];
+                                this.dgv.Rows[index].Selected = true;
+                                this.dgv.CurrentCell = this.dgv.Rows[index].Cells[0];
                             }
                             else
                             {
                                 index = index - 1;
                                 if (index < 0)
                                     index = 0;
-                                if (index >= this.lYQE1xQhj5J.Rows.Count)
-                                    index = this.lYQE1xQhj5J.Rows.Count - 1;
-                                if (index >= 0 && index < this.lYQE1xQhj5J.Rows.Count)
+                                if (index >= this.dgv.Rows.Count)
+                                    index = this.dgv.Rows.Count - 1;
+                                if (index >= 0 && index < this.dgv.Rows.Count)
                                 {
-                                    this.lYQE1xQhj5J.Rows[index].Selected = true;
-                                    this.lYQE1xQhj5J.CurrentCell = this.lYQE1xQhj5J.Rows[index].Cells[0];
+                                    this.dgv.Rows[index].Selected = true;
+                                    this.dgv.CurrentCell = this.dgv.Rows[index].Cells[0];
                                 }
                             }
                         }
@@ -345,16 +345,16 @@ namespace JXC.Forms
             {
                 string item = "应等于OVOJ+oBOZ-OYyq";
                 string menuName = TUserPagesManage.getPageName(item);
-                if (!TUserRightsManage.HasRight(this.sRHEyCTbOgn.usertype, item))
+                if (!TUserRightsManage.HasRight(this._user.usertype, item))
                 {
                     TMsgBox.showMsg("'" + menuName + "'应等于oLpY+rxvd-ivUL");
                     return;
                 }
                 // At least one selected row is required. The project uniqueness check runs before
                 // any codes are collected, and failing it opens nothing.
-                if (this.lYQE1xQhj5J.Rows.Count > 0 && this.lYQE1xQhj5J.SelectedRows.Count > 0)
+                if (this.dgv.Rows.Count > 0 && this.dgv.SelectedRows.Count > 0)
                 {
-                    if (!TSysInfo.isHuohaoUnique(this.Oc1EyuoUfoc))
+                    if (!TSysInfo.isHuohaoUnique(this._project))
                     {
                         TMsgBox.showMsg("应等于iXfB-MeZM-uVDq");
                         return;
@@ -362,51 +362,51 @@ namespace JXC.Forms
                     ArrayList goodCodeArr = new ArrayList();
                     // Codes come from column 0 of each selected row, in SelectedRows order, and
                     // the whole list goes to the edit dialog.
-                    for (int i = 0; i < this.lYQE1xQhj5J.SelectedRows.Count; i++)
+                    for (int i = 0; i < this.dgv.SelectedRows.Count; i++)
                     {
-                        goodCodeArr.Add(this.lYQE1xQhj5J.SelectedRows[i].Cells[0].Value.ToString());
+                        goodCodeArr.Add(this.dgv.SelectedRows[i].Cells[0].Value.ToString());
                     }
                     frmGoodsBatchEdit frmForm = new frmGoodsBatchEdit();
                     frmForm.ShowInTaskbar = false;
-                    frmForm.SetUserInfo(this.sRHEyCTbOgn);
-                    frmForm.SetProjectInfo(this.Oc1EyuoUfoc);
+                    frmForm.SetUserInfo(this._user);
+                    frmForm.SetProjectInfo(this._project);
                     frmForm.SetGoodCodes(goodCodeArr);
                     if (frmForm.ShowDialog() == DialogResult.OK)
                     {
-                        int index = this.lYQE1xQhj5J.CurrentRow.Index;
+                        int index = this.dgv.CurrentRow.Index;
                         int currentPage = 1;
-                        if (this.vekE165tEVo.Text.Trim() != "" && this.vekE165tEVo.Text.Trim() != "应等于Udoy+LTAQ-NlrX")
+                        if (this.txbGotoPageIndex.Text.Trim() != "" && this.txbGotoPageIndex.Text.Trim() != "应等于Udoy+LTAQ-NlrX")
                         {
-                            currentPage = int.Parse(this.vekE165tEVo.Text);
+                            currentPage = int.Parse(this.txbGotoPageIndex.Text);
                         }
                         // Here the page count is refreshed before the first reload. A second load
                         // on an empty page happens only when currentPage is above 1.
-                        this.qD4Ey8072JL = GetGoodDataPageCount(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode);
-                        LoadGoodDatas(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode, this.jo1E1gBLYEB, this.naeEyz3HaFs, this.AfaEyrIdYB2);
-                        if (this.lYQE1xQhj5J.Rows.Count == 0 && currentPage > 1)
+                        this.recordCount = GetRecordCount(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode);
+                        ShowData(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode, this.isAdmin, this.currentPage, this.pageSize);
+                        if (this.dgv.Rows.Count == 0 && currentPage > 1)
                         {
                             currentPage--;
-                            this.qD4Ey8072JL = GetGoodDataPageCount(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode);
-                            LoadGoodDatas(this.ircE1yEVles, this.zXkE11XCSWh, this.HZjE1wIPEGv, this.zXkE11XCSWh, this.DxyE1E38oc1, this.F7oE10JJhL2, this.WL3E1hyxGcA, this.gN6E1nTc03p, this.z92E1iCLUHQ, this.Oc1EyuoUfoc.ProjectCode, this.jo1E1gBLYEB, this.naeEyz3HaFs, this.AfaEyrIdYB2);
+                            this.recordCount = GetRecordCount(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode);
+                            ShowData(this.searchType, this.strIsDel, this.strTypeCode, this.strIsDel, this.strNameOrCode, this.strProjectType, this.strGrads, this.strHiberarchy, this.strDelivery, this._project.ProjectCode, this.isAdmin, this.currentPage, this.pageSize);
                         }
-                        if (this.lYQE1xQhj5J.Rows.Count > 0)
+                        if (this.dgv.Rows.Count > 0)
                         {
-                            if (index >= 0 && index < this.lYQE1xQhj5J.Rows.Count)
+                            if (index >= 0 && index < this.dgv.Rows.Count)
                             {
-                                this.lYQE1xQhj5J.Rows[index].Selected = true;
-                                this.lYQE1xQhj5J.CurrentCell = this.lYQE1xQhj5J.Rows[index].Cells[0];
+                                this.dgv.Rows[index].Selected = true;
+                                this.dgv.CurrentCell = this.dgv.Rows[index].Cells[0];
                             }
                             else
                             {
                                 index = index - 1;
                                 if (index < 0)
                                     index = 0;
-                                if (index >= this.lYQE1xQhj5J.Rows.Count)
-                                    index = this.lYQE1xQhj5J.Rows.Count - 1;
-                                if (index >= 0 && index < this.lYQE1xQhj5J.Rows.Count)
+                                if (index >= this.dgv.Rows.Count)
+                                    index = this.dgv.Rows.Count - 1;
+                                if (index >= 0 && index < this.dgv.Rows.Count)
                                 {
-                                    this.lYQE1xQhj5J.Rows[index].Selected = true;
-                                    this.lYQE1xQhj5J.CurrentCell = this.lYQE1xQhj5J.Rows[index].Cells[0];
+                                    this.dgv.Rows[index].Selected = true;
+                                    this.dgv.CurrentCell = this.dgv.Rows[index].Cells[0];
                                 }
                             }
                         }
@@ -429,21 +429,21 @@ namespace JXC.Forms
             {
                 string item = "应等于OVOJ+oBOZ-OYyq";
                 string menuName = TUserPagesManage.getPageName(item);
-                if (!TUserRightsManage.HasRight(this.sRHEyCTbOgn.usertype, item))
+                if (!TUserRightsManage.HasRight(this._user.usertype, item))
                 {
                     TMsgBox.showMsg("'" + menuName + "'应等于oLpY+rxvd-ivUL");
                     return;
                 }
-                if (this.lYQE1xQhj5J.Rows.Count > 0)
+                if (this.dgv.Rows.Count > 0)
                 {
                     // With rows but no selection, the click returns without a message.
-                    if (this.lYQE1xQhj5J.SelectedRows.Count <= 0)
+                    if (this.dgv.SelectedRows.Count <= 0)
                     {
                         return;
                     }
                     // A null table stops the action with a message. Otherwise the table is used as
                     // a set keyed by good code.
-                    Hashtable allBomGoodCode = TGoodsManage.GetAllBomGoodCode(this.Oc1EyuoUfoc.ProjectCode);
+                    Hashtable allBomGoodCode = TGoodsManage.GetAllBomGoodCode(this._project.ProjectCode);
                     if (allBomGoodCode == null)
                     {
                         TMsgBox.showMsg("应等于pCKC-BvPy-pAAH");
@@ -452,23 +452,23 @@ namespace JXC.Forms
                     // Every selected good must be a key in that set. The first one missing aborts
                     // the whole batch, with its columns 1 and 2 in the message, so the dialog
                     // never sees a partial list.
-                    for (int i = 0; i < this.lYQE1xQhj5J.SelectedRows.Count; i++)
+                    for (int i = 0; i < this.dgv.SelectedRows.Count; i++)
                     {
-                        if (!allBomGoodCode.ContainsKey(this.lYQE1xQhj5J.SelectedRows[i].Cells[0].Value.ToString()))
+                        if (!allBomGoodCode.ContainsKey(this.dgv.SelectedRows[i].Cells[0].Value.ToString()))
                         {
-                            TMsgBox.showMsg("应等于noBC+lyZW-wnfi" + this.lYQE1xQhj5J.SelectedRows[i].Cells[1].Value.ToString() + "应等于OiGj-ZPoa-kFIH" + this.lYQE1xQhj5J.SelectedRows[i].Cells[2].Value.ToString() + "应等于rVgf-IkkG-mCJe");
+                            TMsgBox.showMsg("应等于noBC+lyZW-wnfi" + this.dgv.SelectedRows[i].Cells[1].Value.ToString() + "应等于OiGj-ZPoa-kFIH" + this.dgv.SelectedRows[i].Cells[2].Value.ToString() + "应等于rVgf-IkkG-mCJe");
                             return;
                         }
                     }
                     ArrayList goodCodeArr = new ArrayList();
-                    for (int i = 0; i < this.lYQE1xQhj5J.SelectedRows.Count; i++)
+                    for (int i = 0; i < this.dgv.SelectedRows.Count; i++)
                     {
-                        goodCodeArr.Add(this.lYQE1xQhj5J.SelectedRows[i].Cells[0].Value.ToString());
+                        goodCodeArr.Add(this.dgv.SelectedRows[i].Cells[0].Value.ToString());
                     }
                     frmGoodsAttachAddEditBatch frmForm = new frmGoodsAttachAddEditBatch();
                     frmForm.ShowInTaskbar = false;
-                    frmForm.SetUserInfo(this.sRHEyCTbOgn);
-                    frmForm.SetProjectInfo(this.Oc1EyuoUfoc);
+                    frmForm.SetUserInfo(this._user);
+                    frmForm.SetProjectInfo(this._project);
                     frmForm.SetGoodCodes(goodCodeArr);
                     // The dialog result is not checked, and the list is not reloaded afterwards.
                     frmForm.ShowDialog();
@@ -485,14 +485,14 @@ namespace JXC.Forms
         }
 
         /// <summary>
-        /// JxdE1UCXtKZ is released only on an explicit dispose, when disposing is true, never from
+        /// components is released only on an explicit dispose, when disposing is true, never from
         /// the finalizer. The base call always runs.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (JxdE1UCXtKZ != null))
+            if (disposing && (components != null))
             {
-                JxdE1UCXtKZ.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -10,8 +10,10 @@ namespace JXC.Forms
 		///Required method for Designer support - do not modify
 		///the contents of this method with the code editor.
 		///</summary>
+		// This layout belongs to another form (its controls and handlers, e.g. frmSuppliers_Load, exist nowhere in frmGoodsDisp);
+		// frmGoodsDisp is laid out by InitializeComponent in frmGoodsDisp.Layout.cs.
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void InitializeComponent()
+		private void InitializeComponentForeign()
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGoodsDisp));

@@ -315,7 +315,7 @@ namespace JXC.Forms
             try
             {
                 TGoodFenLeiManage _goodfenlei = new TGoodFenLeiManage();
-                DataTable dt = _goodfenlei.GetAllFenLeiDataForTree(ProjectCode);
+                DataTable dt = _goodfenlei.GetFenLeiTreeData(ProjectCode);
                 BindTree(dt);
             }
             catch (Exception ex)
@@ -330,12 +330,12 @@ namespace JXC.Forms
             {
                 this.tv_classtree.Nodes.Clear();
                 // Root categories are the rows with an empty parent code. Column 0 is the code and
-                // column 1 the name, which together make the node text; column 2 becomes the tag.
-                DataRow[] drs = dt.Select("LTypeCode=''");
+                // column 1 the name, which make the node text "code|name"; column 2 (parent code) is the tag.
+                DataRow[] drs = dt.Select("ParentID=''");
                 foreach (DataRow dr in drs)
                 {
                     TreeNode tr = new TreeNode();
-                    tr.Text = dr[0].ToString() + " " + dr[1].ToString();
+                    tr.Text = dr[0].ToString() + "|" + dr[1].ToString();
                     tr.Tag = dr[2].ToString();
                     tr.ImageIndex = 0;
                     this.tv_classtree.Nodes.Add(tr);
@@ -356,13 +356,13 @@ namespace JXC.Forms
                 // Single quotes in the code are doubled so the filter expression stays valid. The
                 // rows must form a tree: a code that leads back to one of its ancestors, or an
                 // empty code that selects the root rows again, recurses without end.
-                DataRow[] drs = dt.Select("LTypeCode='" + (Code ?? "").Replace("'", "''") + "'");
+                DataRow[] drs = dt.Select("ParentID='" + (Code ?? "").Replace("'", "''") + "'");
                 if (drs.Length > 0)
                 {
                     foreach (DataRow dr in drs)
                     {
                         TreeNode ctr = new TreeNode();
-                        ctr.Text = dr[0].ToString() + " " + dr[1].ToString();
+                        ctr.Text = dr[0].ToString() + "|" + dr[1].ToString();
                         ctr.Tag = dr[2].ToString();
                         ctr.ImageIndex = 0;
                         tr.Nodes.Add(ctr);

@@ -872,7 +872,7 @@ namespace JXC.Forms
                     // instead of an empty dialog.
                     if (!model.Exists(code))
                     {
-                        TMsgBox.showMsg(TDanJuBasePageManage.tipDataChange);
+                        TMsgBox.showMsg(TBasePanDianMManage.tipDataChanged);
                         return;
                     }
 
@@ -1072,7 +1072,7 @@ namespace JXC.Forms
                     // Withdrawing approval is refused when the project does not use approval.
                     if (!TSysInfo.NeedShenHe(p.ProjectCode))
                     {
-                        TMsgBox.showMsg(TDanJuBasePageManage.tipShenHe3);
+                        TMsgBox.showMsg(TConst.NoNeedShenHeMsg);
                         return;
                     }
 

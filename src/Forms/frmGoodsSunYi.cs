@@ -198,7 +198,7 @@ namespace JXC.Forms
 				// the add dialog.
 				if (comboBoxCangKu.Items.Count <= 0)
 				{
-					TMsgBox.showMsg(TMessage.GetCangKuNoData());
+					TMsgBox.showMsg(TConst.NoCangKuMsg);
 					return;
 				}
 				frmGoodsSunYiAdd frmAdd = new frmGoodsSunYiAdd();
@@ -206,7 +206,7 @@ namespace JXC.Forms
 				TBaseSunYiM tBaseSunYiM = new TBaseSunYiM();
 				tBaseSunYiM.Code = label22.Text;
 				tBaseSunYiM.BaseNo = this.baseBillNumArray[comboBoxCangKu.SelectedIndex].ToString();
-				tBaseSunYiM.dDate = dtkdate.Value.ToString(TDBDateUtil.LongDateFormat);
+				tBaseSunYiM.dDate = dtkdate.Value.ToString(TConst.DateLongFormatString);
 				frmAdd.SetProjectInfo(this.projectInfo);
 				frmAdd.SetUserInfo(this.UserInfo);
 				frmAdd.setInfo(tBaseSunYiM, comboBoxCangKu.Text);
@@ -245,7 +245,7 @@ namespace JXC.Forms
 			{
 				if (dataGridViewCon.Rows.Count == 0)
 				{
-					TMsgBox.showMsg(TMessage.Get_noGoodInput());
+					TMsgBox.showMsg(TConst.UnInputGoodThenClickSaveTip);
 					return;
 				}
 				if (dataGridViewCon.Rows.Count > 0)
@@ -261,12 +261,12 @@ namespace JXC.Forms
 							if (!TBaseGoodNumJieCun.HadJieCun(projectInfo) && !TFormUtil.UnJieCunInputDateIsOk(dtkdate.Value, projectInfo))
 							{
 								//没有设置，且没盘点，按系统的截止时间判断是否允许保存
-								TMsgBox.showMsg(TMessage.getMessageOfinputTime_1());
+								TMsgBox.showMsg(TConst.UnJieCunWarMsg);
 								return;
 							}
 							else
 							{
-								if (TMsgBox.showAskTip(TMessage.Get_isSave()) != DialogResult.Yes)
+								if (TMsgBox.showAskTip(TConst.GoOnSaveDanJu) != DialogResult.Yes)
 								{
 									return;
 								}
@@ -274,7 +274,7 @@ namespace JXC.Forms
 								DataTable oneCodeAllGoodKunCunNum = tBaseSunYiManage.GetOneCodeAllGoodKunCunNum(label22.Text, baseBillNumArray[comboBoxCangKu.SelectedIndex].ToString());
 								if (oneCodeAllGoodKunCunNum.Rows.Count == 0)
 								{
-									TMsgBox.showMsg(TMessage.GetNoDataInoutCangKu());
+									TMsgBox.showMsg(TConst.UnFindDanJuMsg);
 									return;
 								}
 								bool flag2 = false;
@@ -292,7 +292,7 @@ namespace JXC.Forms
 										break;
 									}
 								}
-								if (flag2 && TMsgBox.showAskTip(TMessage.getMessageOfnotenought()) != DialogResult.Yes)
+								if (flag2 && TMsgBox.showAskTip(TConst.tip_kucun_zhongdian) != DialogResult.Yes)
 								{
 									return;
 								}
@@ -300,7 +300,7 @@ namespace JXC.Forms
 						}
 						if (!TFormUtil.InputDateIsOk(dtkdate.Value, projectInfo))
 						{
-							TMsgBox.showMsg(TMessage.getMessageOfinputTime_2());
+							TMsgBox.showMsg(TConst.DateMsg);
 						}
 						else if (comboBoxJingBanRen.Text == "")
 						{
@@ -315,7 +315,7 @@ namespace JXC.Forms
 							// stored.
 							tBaseSunYiM.Danhao = TUtil.ReplaceSQLSpecialChar(textBoxDanhao.Text.Trim());
 							tBaseSunYiM.BaseNo = this.baseBillNumArray[comboBoxCangKu.SelectedIndex].ToString();
-							tBaseSunYiM.dDate = dtkdate.Value.ToString(TDBDateUtil.LongDateFormat);
+							tBaseSunYiM.dDate = dtkdate.Value.ToString(TConst.DateLongFormatString);
 							tBaseSunYiM.UpdateDate = TDate.getNowDateTime();
 							tBaseSunYiM.UpdateUser = this.UserInfo.username;
 							tBaseSunYiM.JingBanRen = comboBoxJingBanRen.Text;
@@ -343,7 +343,7 @@ namespace JXC.Forms
 							TLogHelper.LogDanJu(this.UserInfo.username, Name, this.projectInfo.ProjectCode, tBaseSunYiM.BaseNo, label22.Text, TConst.LogActionNameInsert, this.projectInfo.isStartLog);
 							TBaseSunYi tBaseSunYi = new TBaseSunYi();
 							tBaseSunYi.Code = label22.Text;
-							tBaseSunYi.dDate = dtkdate.Value.ToString(TDBDateUtil.LongDateFormat);
+							tBaseSunYi.dDate = dtkdate.Value.ToString(TConst.DateLongFormatString);
 							// Sets the stored lines of this bill to the header date, since the
 							// user may have changed the date after adding lines.
 							tBaseSunYi.UpdateSunYiGoodDate();
@@ -393,7 +393,7 @@ namespace JXC.Forms
 				}
 				else
 				{
-					TMsgBox.showMsg(TMessage.Get_SaveButNoData());
+					TMsgBox.showMsg(TConst.ErrorEmpytBillNoSave);
 				}
 			}
 			catch (Exception ex2)
@@ -434,7 +434,7 @@ namespace JXC.Forms
 				// breaks out of the switch, which keeps the form open with its lines.
 				if (dataGridViewCon.Rows.Count > 0 && !isEnableChange)
 				{
-					DialogResult dialogResult = TMsgBox.showAskYesNoCancelTip(TMessage.Get_SaveGood());
+					DialogResult dialogResult = TMsgBox.showAskYesNoCancelTip(TConst.CloseMsg);
 					switch (dialogResult)
 					{
 					case DialogResult.Yes:
@@ -446,11 +446,11 @@ namespace JXC.Forms
 								if (!TBaseGoodNumJieCun.HadJieCun(projectInfo) && !TFormUtil.UnJieCunInputDateIsOk(dtkdate.Value, projectInfo))
 								{
 									//没有设置，且没盘点，按系统的截止时间判断是否允许保存
-									TMsgBox.showMsg(TMessage.getMessageOfinputTime_1());
+									TMsgBox.showMsg(TConst.UnJieCunWarMsg);
 									e.Cancel = true;
 									break;
 								}
-								if (TMsgBox.showAskTip(TMessage.Get_isSave()) != DialogResult.Yes)
+								if (TMsgBox.showAskTip(TConst.GoOnSaveDanJu) != DialogResult.Yes)
 								{
 									e.Cancel = true;
 									break;
@@ -459,7 +459,7 @@ namespace JXC.Forms
 								DataTable oneCodeAllGoodKunCunNum = tBaseSunYiManage.GetOneCodeAllGoodKunCunNum(label22.Text, baseBillNumArray[comboBoxCangKu.SelectedIndex].ToString());
 								if (oneCodeAllGoodKunCunNum.Rows.Count == 0)
 								{
-									TMsgBox.showMsg(TMessage.GetNoDataInoutCangKu());
+									TMsgBox.showMsg(TConst.UnFindDanJuMsg);
 									e.Cancel = true;
 									break;
 								}
@@ -474,7 +474,7 @@ namespace JXC.Forms
 										break;
 									}
 								}
-								if (flag2 && TMsgBox.showAskTip(TMessage.getMessageOfnotenought()) != DialogResult.Yes)
+								if (flag2 && TMsgBox.showAskTip(TConst.tip_kucun_zhongdian) != DialogResult.Yes)
 								{
 									e.Cancel = true;
 									break;
@@ -482,7 +482,7 @@ namespace JXC.Forms
 							}
 							if (!TFormUtil.InputDateIsOk(dtkdate.Value, projectInfo))
 							{
-								TMsgBox.showMsg(TMessage.getMessageOfinputTime_2());
+								TMsgBox.showMsg(TConst.DateMsg);
 								e.Cancel = true;
 								break;
 							}
@@ -497,7 +497,7 @@ namespace JXC.Forms
 							tBaseSunYiM.Code = label22.Text;
 							tBaseSunYiM.Danhao = TUtil.ReplaceSQLSpecialChar(textBoxDanhao.Text.Trim());
 							tBaseSunYiM.BaseNo = this.baseBillNumArray[comboBoxCangKu.SelectedIndex].ToString();
-							tBaseSunYiM.dDate = dtkdate.Value.ToString(TDBDateUtil.LongDateFormat);
+							tBaseSunYiM.dDate = dtkdate.Value.ToString(TConst.DateLongFormatString);
 							tBaseSunYiM.UpdateDate = TDate.getNowDateTime();
 							tBaseSunYiM.UpdateUser = this.UserInfo.username;
 							tBaseSunYiM.JingBanRen = comboBoxJingBanRen.Text;
@@ -521,7 +521,7 @@ namespace JXC.Forms
 							TLogHelper.LogDanJu(this.UserInfo.username, Name, this.projectInfo.ProjectCode, tBaseSunYiM.BaseNo, label22.Text, TConst.LogActionNameInsert, this.projectInfo.isStartLog);
 							TBaseSunYi tBaseSunYi = new TBaseSunYi();
 							tBaseSunYi.Code = label22.Text;
-							tBaseSunYi.dDate = dtkdate.Value.ToString(TDBDateUtil.LongDateFormat);
+							tBaseSunYi.dDate = dtkdate.Value.ToString(TConst.DateLongFormatString);
 							tBaseSunYi.UpdateSunYiGoodDate();
 							if (!flag && num > 0)
 							{
@@ -663,7 +663,7 @@ namespace JXC.Forms
 					tBaseSunYi = TBaseSunYiManage.GetSunYiData(tBaseSunYi.Code, tBaseSunYi.GoodCode, tBaseSunYi.BaseNo);
 					if (tBaseSunYi == null)
 					{
-						TMsgBox.showMsg(TMessage.Get_SelectedGoodData());
+						TMsgBox.showMsg(TConst.GoodQueDleMsg);
 						return;
 					}
 					frmGoodsSunYiAddNum frmAddNum = new frmGoodsSunYiAddNum();
@@ -700,7 +700,7 @@ namespace JXC.Forms
 
 		private void buttonDel_Click(object sender, EventArgs e)
 		{
-			if (dataGridViewCon.Rows.Count > 0 && TMsgBox.showAskTip(TMessage.getMessageOfDelBeforCheck()) == DialogResult.Yes)
+			if (dataGridViewCon.Rows.Count > 0 && TMsgBox.showAskTip(TConst.IsSureDelGood) == DialogResult.Yes)
 			{
 				try
 				{
@@ -846,7 +846,7 @@ namespace JXC.Forms
 				}
 				else
 				{
-					TMsgBox.showMsg(TMessage.onlySupportSQLyanSuo());
+					TMsgBox.showMsg(TConst.NotSupport);
 				}
 			}
 			catch (Exception ex)

@@ -579,7 +579,7 @@ namespace JXC.Forms
 			bt_save.BackColor = SystemColors.Control;
 			bt_save.FlatAppearance.BorderSize = 0;
 			bt_save.FlatStyle = FlatStyle.Flat;
-			bt_save.Image = Resources.u6sBrKf7yk();
+			bt_save.Image = Resources.u6sBrKf7yk;
 			bt_save.ImageAlign = ContentAlignment.MiddleLeft;
 			bt_save.Location = new Point(458, 15);
 			bt_save.Name = "";
@@ -592,7 +592,7 @@ namespace JXC.Forms
 			bt_cancel.BackColor = SystemColors.Control;
 			bt_cancel.FlatAppearance.BorderSize = 0;
 			bt_cancel.FlatStyle = FlatStyle.Flat;
-			bt_cancel.Image = Resources.y6qB4ZUcQc();
+			bt_cancel.Image = Resources.y6qB4ZUcQc;
 			bt_cancel.ImageAlign = ContentAlignment.MiddleLeft;
 			bt_cancel.Location = new Point(534, 15);
 			bt_cancel.Name = "";

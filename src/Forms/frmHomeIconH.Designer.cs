@@ -160,7 +160,6 @@ namespace JXC.Forms
             this.lnkContractArchive.TabIndex = 81;
             this.lnkContractArchive.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkContractArchive.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkContractArchive.U_Click += new System.EventHandler(this.ym3ynJImpsU);
             // 
             // lnkRegister
             // 
@@ -182,7 +181,6 @@ namespace JXC.Forms
             this.lnkRegister.TabIndex = 80;
             this.lnkRegister.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkRegister.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkRegister.U_Click += new System.EventHandler(this.P1wyn4hQZxh);
             // 
             // lnkAcceptance
             // 
@@ -204,7 +202,6 @@ namespace JXC.Forms
             this.lnkAcceptance.TabIndex = 79;
             this.lnkAcceptance.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkAcceptance.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkAcceptance.U_Click += new System.EventHandler(this.ETDynm7WGFJ);
             // 
             // lnkConstructionTicket
             // 
@@ -226,7 +223,6 @@ namespace JXC.Forms
             this.lnkConstructionTicket.TabIndex = 78;
             this.lnkConstructionTicket.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkConstructionTicket.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkConstructionTicket.U_Click += new System.EventHandler(this.SyRynZvfFy6);
             // 
             // lnkManualSlipConfirm
             // 
@@ -248,7 +244,6 @@ namespace JXC.Forms
             this.lnkManualSlipConfirm.TabIndex = 77;
             this.lnkManualSlipConfirm.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkManualSlipConfirm.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkManualSlipConfirm.U_Click += new System.EventHandler(this.hSbynagGIxa);
             // 
             // lnkFormulaSafetyConfirm
             // 
@@ -270,7 +265,6 @@ namespace JXC.Forms
             this.lnkFormulaSafetyConfirm.TabIndex = 76;
             this.lnkFormulaSafetyConfirm.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkFormulaSafetyConfirm.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkFormulaSafetyConfirm.U_Click += new System.EventHandler(this.LCjynGhHnJ7);
             // 
             // lnkFormulaSign
             // 
@@ -292,7 +286,6 @@ namespace JXC.Forms
             this.lnkFormulaSign.TabIndex = 75;
             this.lnkFormulaSign.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkFormulaSign.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkFormulaSign.U_Click += new System.EventHandler(this.MLiynYwbe4c);
             // 
             // lnkDispatchOrderDesc
             // 
@@ -314,7 +307,6 @@ namespace JXC.Forms
             this.lnkDispatchOrderDesc.TabIndex = 74;
             this.lnkDispatchOrderDesc.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDispatchOrderDesc.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDispatchOrderDesc.U_Click += new System.EventHandler(this.EpEynbMRb5N);
             // 
             // grpDivider5
             // 
@@ -344,7 +336,6 @@ namespace JXC.Forms
             this.lnkDoorTransfer.TabIndex = 73;
             this.lnkDoorTransfer.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDoorTransfer.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDoorTransfer.U_Click += new System.EventHandler(this.SJYynxUuEVR);
             // 
             // lnkDoorMiscFees
             // 
@@ -366,7 +357,6 @@ namespace JXC.Forms
             this.lnkDoorMiscFees.TabIndex = 72;
             this.lnkDoorMiscFees.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDoorMiscFees.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDoorMiscFees.U_Click += new System.EventHandler(this.zv6yn9FK1yN);
             // 
             // lnkOutsourceFreight
             // 
@@ -388,7 +378,6 @@ namespace JXC.Forms
             this.lnkOutsourceFreight.TabIndex = 71;
             this.lnkOutsourceFreight.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkOutsourceFreight.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkOutsourceFreight.U_Click += new System.EventHandler(this.oPdynvZ30VQ);
             // 
             // lnkDescRewardPenalty
             // 
@@ -410,7 +399,6 @@ namespace JXC.Forms
             this.lnkDescRewardPenalty.TabIndex = 70;
             this.lnkDescRewardPenalty.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDescRewardPenalty.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDescRewardPenalty.U_Click += new System.EventHandler(this.j2NynlannKb);
             // 
             // lblWarehouse
             // 
@@ -420,7 +408,6 @@ namespace JXC.Forms
             this.lblWarehouse.Size = new System.Drawing.Size(197, 12);
             this.lblWarehouse.TabIndex = 69;
             this.lblWarehouse.Text = "银泰国际城3号楼宏景科技产品库";
-            this.lblWarehouse.Click += new System.EventHandler(this.vXKynBZZ7h4);
             // 
             // lnkProductionStart
             // 
@@ -442,7 +429,6 @@ namespace JXC.Forms
             this.lnkProductionStart.TabIndex = 68;
             this.lnkProductionStart.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkProductionStart.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkProductionStart.U_Click += new System.EventHandler(this.dMCyneFPHbs);
             // 
             // lblSupplierNorthwest
             // 
@@ -475,7 +461,6 @@ namespace JXC.Forms
             this.lnkReturnTransport.TabIndex = 67;
             this.lnkReturnTransport.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkReturnTransport.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkReturnTransport.U_Click += new System.EventHandler(this.mG4yn36svYG);
             // 
             // lnkMixingBoard
             // 
@@ -497,7 +482,6 @@ namespace JXC.Forms
             this.lnkMixingBoard.TabIndex = 48;
             this.lnkMixingBoard.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkMixingBoard.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkMixingBoard.U_Click += new System.EventHandler(this.VCgyhA6sEin);
             // 
             // lnkOutsourceBoard
             // 
@@ -519,7 +503,6 @@ namespace JXC.Forms
             this.lnkOutsourceBoard.TabIndex = 66;
             this.lnkOutsourceBoard.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkOutsourceBoard.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkOutsourceBoard.U_Click += new System.EventHandler(this.bljyntxlS1g);
             // 
             // lnkPlanDispatch
             // 
@@ -541,7 +524,6 @@ namespace JXC.Forms
             this.lnkPlanDispatch.TabIndex = 65;
             this.lnkPlanDispatch.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkPlanDispatch.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkPlanDispatch.U_Click += new System.EventHandler(this.EBZynWCmsEp);
             // 
             // lnkContainerLabel
             // 
@@ -563,7 +545,6 @@ namespace JXC.Forms
             this.lnkContainerLabel.TabIndex = 64;
             this.lnkContainerLabel.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkContainerLabel.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkContainerLabel.U_Click += new System.EventHandler(this.wfOynP5GHhC);
             // 
             // lnkSafetyLabel
             // 
@@ -585,7 +566,6 @@ namespace JXC.Forms
             this.lnkSafetyLabel.TabIndex = 63;
             this.lnkSafetyLabel.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkSafetyLabel.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkSafetyLabel.U_Click += new System.EventHandler(this.fTiynUtFO2M);
             // 
             // lnkPackCount
             // 
@@ -607,7 +587,6 @@ namespace JXC.Forms
             this.lnkPackCount.TabIndex = 62;
             this.lnkPackCount.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkPackCount.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkPackCount.U_Click += new System.EventHandler(this.sSGyniCNssR);
             // 
             // lnkInboundAdjust
             // 
@@ -629,7 +608,6 @@ namespace JXC.Forms
             this.lnkInboundAdjust.TabIndex = 61;
             this.lnkInboundAdjust.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkInboundAdjust.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkInboundAdjust.U_Click += new System.EventHandler(this.tEAynnU4vUE);
             // 
             // lnkTransferAdjust
             // 
@@ -651,7 +629,6 @@ namespace JXC.Forms
             this.lnkTransferAdjust.TabIndex = 60;
             this.lnkTransferAdjust.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkTransferAdjust.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkTransferAdjust.U_Click += new System.EventHandler(this.bRIynhQK5Tr);
             // 
             // lnkPackingWorkOrder
             // 
@@ -673,7 +650,6 @@ namespace JXC.Forms
             this.lnkPackingWorkOrder.TabIndex = 59;
             this.lnkPackingWorkOrder.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkPackingWorkOrder.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkPackingWorkOrder.U_Click += new System.EventHandler(this.MyQyn0pNoQK);
             // 
             // lnkPackingDesc
             // 
@@ -695,7 +671,6 @@ namespace JXC.Forms
             this.lnkPackingDesc.TabIndex = 58;
             this.lnkPackingDesc.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkPackingDesc.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkPackingDesc.U_Click += new System.EventHandler(this.FAbynEAR0sW);
             // 
             // lnkListPrint
             // 
@@ -717,7 +692,6 @@ namespace JXC.Forms
             this.lnkListPrint.TabIndex = 57;
             this.lnkListPrint.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkListPrint.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkListPrint.U_Click += new System.EventHandler(this.LtAynw2fFVZ);
             // 
             // lnkPlanIssue
             // 
@@ -739,7 +713,6 @@ namespace JXC.Forms
             this.lnkPlanIssue.TabIndex = 56;
             this.lnkPlanIssue.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkPlanIssue.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkPlanIssue.U_Click += new System.EventHandler(this.gOayn1SyXOk);
             // 
             // lnkMaterialLabel
             // 
@@ -761,7 +734,6 @@ namespace JXC.Forms
             this.lnkMaterialLabel.TabIndex = 55;
             this.lnkMaterialLabel.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkMaterialLabel.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkMaterialLabel.U_Click += new System.EventHandler(this.tpqynysgKON);
             // 
             // lnkMessageCenter
             // 
@@ -783,7 +755,6 @@ namespace JXC.Forms
             this.lnkMessageCenter.TabIndex = 54;
             this.lnkMessageCenter.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkMessageCenter.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkMessageCenter.U_Click += new System.EventHandler(this.NTBynfvSHiR);
             // 
             // lnkGlobalBoard
             // 
@@ -805,7 +776,6 @@ namespace JXC.Forms
             this.lnkGlobalBoard.TabIndex = 53;
             this.lnkGlobalBoard.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkGlobalBoard.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkGlobalBoard.U_Click += new System.EventHandler(this.UeGyng7RiQ7);
             // 
             // lnkFinanceReconcile
             // 
@@ -827,7 +797,6 @@ namespace JXC.Forms
             this.lnkFinanceReconcile.TabIndex = 52;
             this.lnkFinanceReconcile.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkFinanceReconcile.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkFinanceReconcile.U_Click += new System.EventHandler(this.h8Vyhzo9vyn);
             // 
             // lnkAuxMaterialBoard
             // 
@@ -849,7 +818,6 @@ namespace JXC.Forms
             this.lnkAuxMaterialBoard.TabIndex = 51;
             this.lnkAuxMaterialBoard.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkAuxMaterialBoard.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkAuxMaterialBoard.U_Click += new System.EventHandler(this.C53yhoASFRt);
             // 
             // lnkDispatchInterface
             // 
@@ -871,7 +839,6 @@ namespace JXC.Forms
             this.lnkDispatchInterface.TabIndex = 50;
             this.lnkDispatchInterface.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDispatchInterface.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDispatchInterface.U_Click += new System.EventHandler(this.tORyh8boU3O);
             // 
             // lnkDoorAdjust
             // 
@@ -893,7 +860,6 @@ namespace JXC.Forms
             this.lnkDoorAdjust.TabIndex = 49;
             this.lnkDoorAdjust.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDoorAdjust.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDoorAdjust.U_Click += new System.EventHandler(this.Fpvyhr3l3Uh);
             // 
             // lnkReturnAcceptance
             // 
@@ -915,7 +881,6 @@ namespace JXC.Forms
             this.lnkReturnAcceptance.TabIndex = 47;
             this.lnkReturnAcceptance.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkReturnAcceptance.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkReturnAcceptance.U_Click += new System.EventHandler(this.CPxyhCo1QcB);
             // 
             // lnkDispatchConfirm
             // 
@@ -937,7 +902,6 @@ namespace JXC.Forms
             this.lnkDispatchConfirm.TabIndex = 46;
             this.lnkDispatchConfirm.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDispatchConfirm.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDispatchConfirm.U_Click += new System.EventHandler(this.ou0yhLmoRSJ);
             // 
             // lnkReturnHandling
             // 
@@ -959,7 +923,6 @@ namespace JXC.Forms
             this.lnkReturnHandling.TabIndex = 45;
             this.lnkReturnHandling.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkReturnHandling.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkReturnHandling.U_Click += new System.EventHandler(this.gRByh7fLduY);
             // 
             // lnkDoorQtyAdjust
             // 
@@ -981,7 +944,6 @@ namespace JXC.Forms
             this.lnkDoorQtyAdjust.TabIndex = 44;
             this.lnkDoorQtyAdjust.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDoorQtyAdjust.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDoorQtyAdjust.U_Click += new System.EventHandler(this.HBiyhjx9PEJ);
             // 
             // lnkProductionInterface
             // 
@@ -1003,7 +965,6 @@ namespace JXC.Forms
             this.lnkProductionInterface.TabIndex = 43;
             this.lnkProductionInterface.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkProductionInterface.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkProductionInterface.U_Click += new System.EventHandler(this.X4syhp87NEe);
             // 
             // lnkDispatchPrint
             // 
@@ -1025,7 +986,6 @@ namespace JXC.Forms
             this.lnkDispatchPrint.TabIndex = 42;
             this.lnkDispatchPrint.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDispatchPrint.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDispatchPrint.U_Click += new System.EventHandler(this.dfhyhd3r7Rm);
             // 
             // lnkCancelAcceptance
             // 
@@ -1047,7 +1007,6 @@ namespace JXC.Forms
             this.lnkCancelAcceptance.TabIndex = 41;
             this.lnkCancelAcceptance.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkCancelAcceptance.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkCancelAcceptance.U_Click += new System.EventHandler(this.v6FyhuPu1EF);
             // 
             // lnkAuxPurchaseOrder
             // 
@@ -1069,7 +1028,6 @@ namespace JXC.Forms
             this.lnkAuxPurchaseOrder.TabIndex = 37;
             this.lnkAuxPurchaseOrder.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkAuxPurchaseOrder.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkAuxPurchaseOrder.U_Click += new System.EventHandler(this.KRCyhSRkTPa);
             // 
             // lnkListExport
             // 
@@ -1091,7 +1049,6 @@ namespace JXC.Forms
             this.lnkListExport.TabIndex = 36;
             this.lnkListExport.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkListExport.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkListExport.U_Click += new System.EventHandler(this.yDEyhN4jJUJ);
             // 
             // lnkDataChange
             // 
@@ -1113,7 +1070,6 @@ namespace JXC.Forms
             this.lnkDataChange.TabIndex = 35;
             this.lnkDataChange.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkDataChange.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkDataChange.U_Click += new System.EventHandler(this.ydVyh5BQ0r1);
             // 
             // lnkProductChange
             // 
@@ -1135,7 +1091,6 @@ namespace JXC.Forms
             this.lnkProductChange.TabIndex = 34;
             this.lnkProductChange.U_MouserEnter += new System.EventHandler(this.dlPySetGoods_MouseEnter);
             this.lnkProductChange.U_MouserLeave += new System.EventHandler(this.dlPySetGoods_MouseLeave);
-            this.lnkProductChange.U_Click += new System.EventHandler(this.lnryh2bS8rp);
             // 
             // grpDivider3
             // 

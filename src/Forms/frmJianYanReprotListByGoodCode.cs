@@ -923,7 +923,7 @@ namespace JXC.Forms
 			btnFind.Click += btnFind_Click;
 			toolStripSeparator4.Name = "toolStripSeparator4";
 			toolStripSeparator4.Size = new System.Drawing.Size(6, 49);
-			btnEdit.Image = JXC.Properties.Resources.xI5YNLaaul();
+			btnEdit.Image = JXC.Properties.Resources.xI5YNLaaul;
 			btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnEdit.Name = "btnEdit";
 			btnEdit.Size = new System.Drawing.Size(60, 46);
@@ -933,7 +933,7 @@ namespace JXC.Forms
 			btnEdit.Click += btnEdit_Click;
 			toolStripSeparator3.Name = "toolStripSeparator3";
 			toolStripSeparator3.Size = new System.Drawing.Size(6, 49);
-			btnDelete.Image = JXC.Properties.Resources.vJJbMKNiaV();
+			btnDelete.Image = JXC.Properties.Resources.vJJbMKNiaV;
 			btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnDelete.Name = "btnDelete";
 			btnDelete.Size = new System.Drawing.Size(60, 46);
@@ -960,7 +960,7 @@ namespace JXC.Forms
 			btnGoodDetail.Click += btnGoodDetail_Click;
 			toolStripSeparator7.Name = "toolStripSeparator7";
 			toolStripSeparator7.Size = new System.Drawing.Size(6, 49);
-			btnRefresh.Image = JXC.Properties.Resources.N9BbVWonK4();
+			btnRefresh.Image = JXC.Properties.Resources.N9BbVWonK4;
 			btnRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnRefresh.Name = "btnRefresh";
 			btnRefresh.Size = new System.Drawing.Size(36, 46);

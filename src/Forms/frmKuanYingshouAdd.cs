@@ -463,7 +463,7 @@ namespace JXC.Forms
             btnSelect.BackColor = SystemColors.Control;
             btnSelect.FlatAppearance.BorderSize = 0;
             btnSelect.FlatStyle = FlatStyle.Flat;
-            btnSelect.Image = Resources.lwKBG9WOos();
+            btnSelect.Image = Resources.lwKBG9WOos;
             btnSelect.ImageAlign = ContentAlignment.MiddleLeft;
             btnSelect.Location = new Point(442, 49);
             btnSelect.Name = "btnSelect";
@@ -545,7 +545,7 @@ namespace JXC.Forms
             btnCancel.BackColor = SystemColors.Control;
             btnCancel.FlatAppearance.BorderSize = 0;
             btnCancel.FlatStyle = FlatStyle.Flat;
-            btnCancel.Image = Resources.y6qB4ZUcQc();
+            btnCancel.Image = Resources.y6qB4ZUcQc;
             btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
             btnCancel.Location = new Point(427, 12);
             btnCancel.Name = "btnCancel";
@@ -558,7 +558,7 @@ namespace JXC.Forms
             btnOK.BackColor = SystemColors.Control;
             btnOK.FlatAppearance.BorderSize = 0;
             btnOK.FlatStyle = FlatStyle.Flat;
-            btnOK.Image = Resources.u6sBrKf7yk();
+            btnOK.Image = Resources.u6sBrKf7yk;
             btnOK.ImageAlign = ContentAlignment.MiddleLeft;
             btnOK.Location = new Point(351, 12);
             btnOK.Name = "btnOK";

@@ -1108,7 +1108,7 @@ namespace JXC.Forms
                 {
                     if (dtgoodstorage.Rows.Count > 0)
                     {
-                        DataRow[] findRowsArrOK = dtgoodstorage.Select(U_c.gtiaomaLikeGoodTiaoMaTemp + strTmp + "%'");
+                        DataRow[] findRowsArrOK = dtgoodstorage.Select("gTiaoMa like '" + strTmp + "%'");
                         DataTable dataTable = dtgoodstorage.Clone();
                         for (int i = 0; i < findRowsArrOK.Length; i++)
                         {

@@ -1334,7 +1334,7 @@ namespace JXC.Forms
             btnSelectCustomer.BackColor = SystemColors.Control;
             btnSelectCustomer.FlatAppearance.BorderSize = 0;
             btnSelectCustomer.FlatStyle = FlatStyle.Flat;
-            btnSelectCustomer.Image = JXC.Properties.Resources.lwKBG9WOos();
+            btnSelectCustomer.Image = JXC.Properties.Resources.lwKBG9WOos;
             btnSelectCustomer.ImageAlign = ContentAlignment.MiddleLeft;
             btnSelectCustomer.Location = new Point(896, 0);
             btnSelectCustomer.Margin = new Padding(3, 0, 3, 3);
@@ -1348,7 +1348,7 @@ namespace JXC.Forms
             btnAddGood.BackColor = SystemColors.Control;
             btnAddGood.FlatAppearance.BorderSize = 0;
             btnAddGood.FlatStyle = FlatStyle.Flat;
-            btnAddGood.Image = JXC.Properties.Resources.BGOBUQZgVu();
+            btnAddGood.Image = JXC.Properties.Resources.BGOBUQZgVu;
             btnAddGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnAddGood.Location = new Point(957, 0);
             btnAddGood.Margin = new Padding(3, 0, 3, 3);
@@ -1362,7 +1362,7 @@ namespace JXC.Forms
             btnEditGood.BackColor = SystemColors.Control;
             btnEditGood.FlatAppearance.BorderSize = 0;
             btnEditGood.FlatStyle = FlatStyle.Flat;
-            btnEditGood.Image = JXC.Properties.Resources.sRxBRQMXmw();
+            btnEditGood.Image = JXC.Properties.Resources.sRxBRQMXmw;
             btnEditGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnEditGood.Location = new Point(1038, 0);
             btnEditGood.Margin = new Padding(3, 0, 3, 3);
@@ -1376,7 +1376,7 @@ namespace JXC.Forms
             btnDeleteGood.BackColor = SystemColors.Control;
             btnDeleteGood.FlatAppearance.BorderSize = 0;
             btnDeleteGood.FlatStyle = FlatStyle.Flat;
-            btnDeleteGood.Image = JXC.Properties.Resources.ICBBq8GkXq();
+            btnDeleteGood.Image = JXC.Properties.Resources.ICBBq8GkXq;
             btnDeleteGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnDeleteGood.Location = new Point(1114, 0);
             btnDeleteGood.Margin = new Padding(3, 0, 3, 3);
@@ -1390,7 +1390,7 @@ namespace JXC.Forms
             btnColumnMode.BackColor = SystemColors.Control;
             btnColumnMode.FlatAppearance.BorderSize = 0;
             btnColumnMode.FlatStyle = FlatStyle.Flat;
-            btnColumnMode.Image = JXC.Properties.Resources.kwbbup763n();
+            btnColumnMode.Image = JXC.Properties.Resources.kwbbup763n;
             btnColumnMode.Location = new Point(1190, 0);
             btnColumnMode.Margin = new Padding(3, 0, 3, 3);
             btnColumnMode.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(72802);
@@ -1431,7 +1431,7 @@ namespace JXC.Forms
             lblMemoTitle.TextAlign = ContentAlignment.MiddleLeft;
             picCloseMemo.BackColor = Color.Transparent;
             picCloseMemo.Cursor = Cursors.Arrow;
-            picCloseMemo.Image = JXC.Properties.Resources.as4luULyGA();
+            picCloseMemo.Image = JXC.Properties.Resources.as4luULyGA;
             picCloseMemo.Location = new Point(362, 0);
             picCloseMemo.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(52042);
             picCloseMemo.Size = new Size(10, 10);
@@ -1601,7 +1601,7 @@ namespace JXC.Forms
             btnSave.BackColor = SystemColors.Control;
             btnSave.FlatAppearance.BorderSize = 0;
             btnSave.FlatStyle = FlatStyle.Flat;
-            btnSave.Image = JXC.Properties.Resources.qOMlWg1JbJ();
+            btnSave.Image = JXC.Properties.Resources.qOMlWg1JbJ;
             btnSave.ImageAlign = ContentAlignment.MiddleLeft;
             btnSave.Location = new Point(924, 0);
             btnSave.Margin = new Padding(3, 0, 3, 3);
@@ -1615,7 +1615,7 @@ namespace JXC.Forms
             btnAttach.BackColor = SystemColors.Control;
             btnAttach.FlatAppearance.BorderSize = 0;
             btnAttach.FlatStyle = FlatStyle.Flat;
-            btnAttach.Image = JXC.Properties.Resources.gQ3bW9PYs6();
+            btnAttach.Image = JXC.Properties.Resources.gQ3bW9PYs6;
             btnAttach.ImageAlign = ContentAlignment.MiddleLeft;
             btnAttach.Location = new Point(1010, 0);
             btnAttach.Margin = new Padding(3, 0, 3, 3);
@@ -1628,7 +1628,7 @@ namespace JXC.Forms
             btnClose.BackColor = SystemColors.Control;
             btnClose.FlatAppearance.BorderSize = 0;
             btnClose.FlatStyle = FlatStyle.Flat;
-            btnClose.Image = JXC.Properties.Resources.y6qB4ZUcQc();
+            btnClose.Image = JXC.Properties.Resources.y6qB4ZUcQc;
             btnClose.ImageAlign = ContentAlignment.MiddleLeft;
             btnClose.Location = new Point(1079, 0);
             btnClose.Margin = new Padding(3, 0, 3, 3);

@@ -237,7 +237,7 @@ namespace JXC.Forms
                 //check changed
                 if (isChanged)
                 {
-                    DialogResult dr = TMsgBox.showAskYesNoCancelTip(TConstJXC.MsgAskToSave);
+                    DialogResult dr = TMsgBox.showAskYesNoCancelTip(TConst.Msg_CloseFormCheck);
                     if (dr == DialogResult.Yes)
                     {
                         isChanged = false;
@@ -307,7 +307,7 @@ namespace JXC.Forms
         {
             try
             {
-                string fid = UPermissions.pFORM0031_产品资料;
+                string fid = "Fms_GoodsAdd";
                 string FormName = TUserPagesManage.getPageName(fid);
 
                 // Creating a good needs the goods-page right. Without it, the user sees which page
@@ -358,7 +358,7 @@ namespace JXC.Forms
         {
             if (uiOrderGoodGD.Rows.Count > 0)
             {
-                if (TMsgBox.showAskTip(TConstJXC.MsgAskToDelete) == DialogResult.Yes)
+                if (TMsgBox.showAskTip(TConst.Msg_DelRecord) == DialogResult.Yes)
                 {
                     try
                     {
@@ -499,7 +499,7 @@ namespace JXC.Forms
                     
                     if (good == null)
                     {
-                        TMsgBox.showMsg(TConstJXC.MsgNotExist);
+                        TMsgBox.showMsg(TConst.GoodQueDleMsg);
                         return;
                     }
 
@@ -544,7 +544,7 @@ namespace JXC.Forms
                         // anything is saved.
                         if (i == decimal.Zero)
                         {
-                            TMsgBox.showMsg(TConstJXC.MsgNumEmpty);
+                            TMsgBox.showMsg(TConst.IsSureHasGoodNum);
                             return;
                         }
 
@@ -552,7 +552,7 @@ namespace JXC.Forms
                         //check if exist;if exist then query;
                         if (tOrderGoodManage.Exists(tog.OCode, tog.OGoodCode))
                         {
-                            if (TMsgBox.showAskTip(TConstJXC.MsgOrderRepeatedDoQueren)
+                            if (TMsgBox.showAskTip(TConst.ExistGoodInfoMsg)
                                 == DialogResult.Yes)
                             {
                                 //pass
@@ -634,7 +634,7 @@ namespace JXC.Forms
 
                     if (tog == null)
                     {
-                        TMsgBox.showMsg(TConstJXC.MsgNotExist);
+                        TMsgBox.showMsg(TConst.GoodQueDleMsg);
                         return;
                     }
 

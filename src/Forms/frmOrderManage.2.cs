@@ -8,52 +8,52 @@ namespace JXC.Forms
             {
                 com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
                 // Index 0, and any index outside 1–9, leaves the status filter as an empty string.
-                // Entries 1–9 map by position, so the item order in P331nXYCK0f must match these
+                // Entries 1–9 map by position, so the item order in cbIsChecked must match these
                 // cases. The same mapping is repeated in each search branch.
-                switch (P331nXYCK0f.SelectedIndex)
+                switch (cbIsChecked.SelectedIndex)
                 {
                     case 1:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReg;
+                        ddzt = com.PelraVo.Common.TConst.HasReg;
                         break;
                     case 2:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasShenHe;
+                        ddzt = com.PelraVo.Common.TConst.HasShenHe;
                         break;
                     case 3:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasCreate;
+                        ddzt = com.PelraVo.Common.TConst.HasCreate;
                         break;
                     case 4:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasSaled;
+                        ddzt = com.PelraVo.Common.TConst.HasSaled;
                         break;
                     case 5:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReady;
+                        ddzt = com.PelraVo.Common.TConst.HasReady;
                         break;
                     case 6:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReadyed;
+                        ddzt = com.PelraVo.Common.TConst.HasReadyed;
                         break;
                     case 7:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasWorking;
+                        ddzt = com.PelraVo.Common.TConst.HasWorking;
                         break;
                     case 8:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasWorked;
+                        ddzt = com.PelraVo.Common.TConst.HasWorked;
                         break;
                     case 9:
-                        SZ71n3Tj8My = com.PelraVo.Common.TConst.HasOver;
+                        ddzt = com.PelraVo.Common.TConst.HasOver;
                         break;
                     default:
-                        SZ71n3Tj8My = "";
+                        ddzt = "";
                         break;
                 }
 
-                // SLb1hzo7RL0 is copied from RCW1ng1pJ35 on every refresh and search. Edit, delete
+                // isDistributionN is copied from isDistributionC on every refresh and search. Edit, delete
                 // and the paging buttons use the value taken at the last load.
-                SLb1hzo7RL0 = RCW1ng1pJ35;
-                mAf1nBJmKPI = JXC.Models.TSearchDataType.Refresh;
+                isDistributionN = isDistributionC;
+                dataType = JXC.Models.TSearchDataType.Refresh;
                 // Refresh passes the name, order number and date fields unchanged, so they keep
                 // whatever the last search put in them. Only the search type changes.
-                olZ1ntSYDCr = UwN1hW4Pdwp(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2);
+                recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
                 // Refresh and every new search always return to page 1.
-                D2p1nW4agmV = 1;
-                rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, D2p1nW4agmV, vFs1nUAbI6k);
+                pageNumber = 1;
+                SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
             }
             catch (System.Exception exception)
             {
@@ -79,15 +79,15 @@ namespace JXC.Forms
             {
                 // Opening the detail needs at least one row and a current row. Otherwise the
                 // handler does nothing.
-                if (Wmk1nZIZlvu.Rows.Count > 0 && Wmk1nZIZlvu.CurrentRow != null)
+                if (dgv1.Rows.Count > 0 && dgv1.CurrentRow != null)
                 {
                     JXC.Models.TOrder order = new JXC.Models.TOrder();
-                    order.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    order.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                     JXC.Models.TOrderManage orderManage = new JXC.Models.TOrderManage();
                     // The order is read again by its code, because the grid row can be out of
                     // date. A null result means the order no longer exists, and the user is told
                     // so.
-                    order = orderManage.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    order = orderManage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (order == null)
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("单子不存在,可能已经被别的用户删除掉了");
@@ -96,15 +96,15 @@ namespace JXC.Forms
 
                     JXC.Forms.frmDanJuGoodsDetail detailForm = new JXC.Forms.frmDanJuGoodsDetail();
                     detailForm.ShowInTaskbar = false;
-                    detailForm.SetProjectInfo(fev1nw3jfdF);
-                    detailForm.SetUserInfo(K2a1n1UTvCe);
+                    detailForm.SetProjectInfo(projectInfo);
+                    detailForm.SetUserInfo(userInfo);
 
-                    // The third SetInfo argument works out to !SLb1hzo7RL0, except when
-                    // gTo1nnysjIK is false and T6b1nhxkidH is true; then it is always true. The
+                    // The third SetInfo argument works out to !isDistributionN, except when
+                    // isAdmin is false and isAlert is true; then it is always true. The
                     // fourth argument is always true.
-                    if (gTo1nnysjIK)
+                    if (isAdmin)
                     {
-                        if (SLb1hzo7RL0)
+                        if (isDistributionN)
                         {
                             detailForm.SetInfo(JXC.Models.TDataAddType.Order, order.OCode, false, true);
                         }
@@ -113,13 +113,13 @@ namespace JXC.Forms
                             detailForm.SetInfo(JXC.Models.TDataAddType.Order, order.OCode, true, true);
                         }
                     }
-                    else if (T6b1nhxkidH)
+                    else if (isAlert)
                     {
                         detailForm.SetInfo(JXC.Models.TDataAddType.Order, order.OCode, true, true);
                     }
                     else
                     {
-                        if (SLb1hzo7RL0)
+                        if (isDistributionN)
                         {
                             detailForm.SetInfo(JXC.Models.TDataAddType.Order, order.OCode, false, true);
                         }
@@ -150,12 +150,12 @@ namespace JXC.Forms
 
         private void toolStripButtonDelete_Click(object sender, System.EventArgs e)
         {
-            if (Wmk1nZIZlvu.Rows.Count > 0)
+            if (dgv1.Rows.Count > 0)
             {
                 JXC.Models.TOrder order = new JXC.Models.TOrder();
-                order.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                order.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                 JXC.Models.TOrderManage orderManage = new JXC.Models.TOrderManage();
-                order = orderManage.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                order = orderManage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                 if (order == null)
                 {
                     com.PelraVo.Common.TMsgBox.showMsg("单子不存在,可能已经被别的用户删除掉了");
@@ -173,7 +173,7 @@ namespace JXC.Forms
                         JXC.Models.TOrderGood orderGood = new JXC.Models.TOrderGood();
                         // The code is read from the grid again and written to both order and
                         // orderGood, so both deletes match the selected row.
-                        string orderCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                        string orderCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                         order.OCode = orderCode;
                         orderGood.OCode = orderCode;
                         try
@@ -185,11 +185,11 @@ namespace JXC.Forms
                             JXC.Models.TDBTransation.BeginTransation();
                             // Captured before anything is deleted, because reloading the grid
                             // replaces its rows and its current row.
-                            int rowIndex = Wmk1nZIZlvu.CurrentRow.Index;
+                            int rowIndex = dgv1.CurrentRow.Index;
                             int deleted = order.Delete();
                             // The delete is logged before the row count is checked, so a log entry
                             // is written even when order.Delete removed nothing.
-                            com.PelraVo.Common.TLogHelper.LogDanJu(K2a1n1UTvCe.username, this.Name, fev1nw3jfdF.ProjectCode, "", order.OCode, com.PelraVo.Common.TConst.LogActionNameDelete, fev1nw3jfdF.isStartLog);
+                            com.PelraVo.Common.TLogHelper.LogDanJu(userInfo.username, this.Name, projectInfo.ProjectCode, "", order.OCode, com.PelraVo.Common.TConst.LogActionNameDelete, projectInfo.isStartLog);
                             // When Delete reports zero rows, the goods, detail rows and
                             // attachments are left alone and the grid is not reloaded.
                             if (deleted > 0)
@@ -197,7 +197,7 @@ namespace JXC.Forms
                                 orderGood.DeleteOnlyOrderCode();
                                 JXC.Models.TOrderGoodDetail goodDetail = new JXC.Models.TOrderGoodDetail();
                                 goodDetail.OCode = orderCode;
-                                goodDetail.ProjectCode = fev1nw3jfdF.ProjectCode;
+                                goodDetail.ProjectCode = projectInfo.ProjectCode;
                                 goodDetail.Delete();
                                 // Commit comes before the attachments are removed, so attachments
                                 // are deleted only after the database rows are gone. Any exception
@@ -208,41 +208,41 @@ namespace JXC.Forms
                                 JXC.Models.TAttachFileManage.DeleteByCode(orderCode);
 
                                 int page = 1;
-                                // The page is read from the text of Im31njI77qL. A blank value or
+                                // The page is read from the text of txtPageNumber. A blank value or
                                 // "/" means page 1; "3" reloads page 3.
-                                if (Im31njI77qL.Text.Trim() != "" && Im31njI77qL.Text.Trim() != "/")
+                                if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "/")
                                 {
-                                    page = int.Parse(Im31njI77qL.Text);
+                                    page = int.Parse(txtPageNumber.Text);
                                 }
-                                D2p1nW4agmV = page;
-                                olZ1ntSYDCr = UwN1hW4Pdwp(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2);
-                                rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, D2p1nW4agmV, vFs1nUAbI6k);
+                                pageNumber = page;
+                                recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                                SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
 
                                 // If this deletion emptied the page, step back one page and
                                 // reload. For example, page 4 held one row; after the delete page
                                 // 4 comes back empty, so page 3 is loaded. Page 1 is never stepped
                                 // below.
-                                if (Wmk1nZIZlvu.Rows.Count == 0 && page > 1)
+                                if (dgv1.Rows.Count == 0 && page > 1)
                                 {
                                     page--;
-                                    olZ1ntSYDCr = UwN1hW4Pdwp(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2);
-                                    rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, page, vFs1nUAbI6k);
+                                    recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                                    SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, page, pageSize);
                                 }
 
-                                if (Wmk1nZIZlvu.Rows.Count > 0)
+                                if (dgv1.Rows.Count > 0)
                                 {
                                     // The saved index now points at the row that followed the
                                     // deleted one. If that index is past the end, the previous row
                                     // is selected instead.
-                                    if (rowIndex >= 0 && rowIndex < Wmk1nZIZlvu.Rows.Count)
+                                    if (rowIndex >= 0 && rowIndex < dgv1.Rows.Count)
                                     {
-                                        Wmk1nZIZlvu.Rows[rowIndex].Selected = true;
+                                        dgv1.Rows[rowIndex].Selected = true;
                                         // CurrentCell is set before CurrentRow is read on the next
-                                        // line, so the code passed to LhL1htXn1to is the one for
+                                        // line, so the code passed to SearchGoodsByOrderCode is the one for
                                         // the reselected row.
-                                        Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[rowIndex].Cells[0];
-                                        string currentCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LhL1htXn1to(currentCode);
+                                        dgv1.CurrentCell = dgv1.Rows[rowIndex].Cells[0];
+                                        string currentCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(currentCode);
                                     }
                                     else
                                     {
@@ -255,14 +255,14 @@ namespace JXC.Forms
                                         {
                                             rowIndex = 0;
                                         }
-                                        if (rowIndex >= Wmk1nZIZlvu.Rows.Count)
+                                        if (rowIndex >= dgv1.Rows.Count)
                                         {
-                                            rowIndex = Wmk1nZIZlvu.Rows.Count - 1;
+                                            rowIndex = dgv1.Rows.Count - 1;
                                         }
-                                        Wmk1nZIZlvu.Rows[rowIndex].Selected = true;
-                                        Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[rowIndex].Cells[0];
-                                        string currentCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LhL1htXn1to(currentCode);
+                                        dgv1.Rows[rowIndex].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[rowIndex].Cells[0];
+                                        string currentCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(currentCode);
                                     }
                                 }
 
@@ -310,46 +310,46 @@ namespace JXC.Forms
             System.Windows.Forms.DataGridViewBindingCompleteEventArgs e)
         {
             int totalWidth = 0;
-            for (int i = 0; i < Wmk1nZIZlvu.Columns.Count; i++)
+            for (int i = 0; i < dgv1.Columns.Count; i++)
             {
-                Wmk1nZIZlvu.AutoResizeColumn(i, System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells);
-                totalWidth += Wmk1nZIZlvu.Columns[i].Width;
+                dgv1.AutoResizeColumn(i, System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells);
+                totalWidth += dgv1.Columns[i].Width;
             }
 
-            if (totalWidth > Wmk1nZIZlvu.Size.Width)
+            if (totalWidth > dgv1.Size.Width)
             {
-                Wmk1nZIZlvu.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-                Wmk1nZIZlvu.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+                dgv1.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+                dgv1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }
             else
             {
-                Wmk1nZIZlvu.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-                Wmk1nZIZlvu.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+                dgv1.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+                dgv1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             }
         }
 
         /// <summary>
-        /// Same sizing rule as the order grid, applied to kjG1nJbf4nE.
+        /// Same sizing rule as the order grid, applied to dgv2.
         /// </summary>
         private void dgvGoodDetail_BindingComplete(object sender,
             System.Windows.Forms.DataGridViewBindingCompleteEventArgs e)
         {
             int totalWidth = 0;
-            for (int i = 0; i < kjG1nJbf4nE.Columns.Count; i++)
+            for (int i = 0; i < dgv2.Columns.Count; i++)
             {
-                kjG1nJbf4nE.AutoResizeColumn(i, System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells);
-                totalWidth += kjG1nJbf4nE.Columns[i].Width;
+                dgv2.AutoResizeColumn(i, System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells);
+                totalWidth += dgv2.Columns[i].Width;
             }
 
-            if (totalWidth > kjG1nJbf4nE.Size.Width)
+            if (totalWidth > dgv2.Size.Width)
             {
-                kjG1nJbf4nE.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-                kjG1nJbf4nE.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+                dgv2.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+                dgv2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }
             else
             {
-                kjG1nJbf4nE.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-                kjG1nJbf4nE.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+                dgv2.ColumnHeadersDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+                dgv2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             }
         }
 
@@ -357,14 +357,14 @@ namespace JXC.Forms
         {
             try
             {
-                // X1E1nIqGkrk picks the search mode. 0 searches by customer name, 1 by date range,
+                // cbDistribution picks the search mode. 0 searches by customer name, 1 by date range,
                 // and any other index by order number.
-                if (X1E1nIqGkrk.SelectedIndex == 0)
+                if (cbDistribution.SelectedIndex == 0)
                 {
                     // An empty result returns before the loading screen is shown. finally still
                     // calls CloseForm on that path.
-                    kde1nlDPKog = com.PelraVo.TUtil.ReplaceSQLSpecialChar(d6B1nmyj8JK.Text.Trim());
-                    if (kde1nlDPKog == "")
+                    pm = com.PelraVo.TUtil.ReplaceSQLSpecialChar(toolStripTextBox1.Text.Trim());
+                    if (pm == "")
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("请输入您客户名称");
                         return;
@@ -372,162 +372,162 @@ namespace JXC.Forms
 
                     // Names that isSpecialFlag rejects stop the search with a message, and no
                     // query is run.
-                    if (com.PelraVo.TString.isSpecialFlag(kde1nlDPKog))
+                    if (com.PelraVo.TString.isSpecialFlag(pm))
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("你搜索的客户名称含有系统禁用的关键字占位符，请于管理员联系");
                         return;
                     }
 
                     com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
-                    switch (P331nXYCK0f.SelectedIndex)
+                    switch (cbIsChecked.SelectedIndex)
                     {
                         case 1:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReg;
+                            ddzt = com.PelraVo.Common.TConst.HasReg;
                             break;
                         case 2:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasShenHe;
+                            ddzt = com.PelraVo.Common.TConst.HasShenHe;
                             break;
                         case 3:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasCreate;
+                            ddzt = com.PelraVo.Common.TConst.HasCreate;
                             break;
                         case 4:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasSaled;
+                            ddzt = com.PelraVo.Common.TConst.HasSaled;
                             break;
                         case 5:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReady;
+                            ddzt = com.PelraVo.Common.TConst.HasReady;
                             break;
                         case 6:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReadyed;
+                            ddzt = com.PelraVo.Common.TConst.HasReadyed;
                             break;
                         case 7:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasWorking;
+                            ddzt = com.PelraVo.Common.TConst.HasWorking;
                             break;
                         case 8:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasWorked;
+                            ddzt = com.PelraVo.Common.TConst.HasWorked;
                             break;
                         case 9:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasOver;
+                            ddzt = com.PelraVo.Common.TConst.HasOver;
                             break;
                         default:
-                            SZ71n3Tj8My = "";
+                            ddzt = "";
                             break;
                     }
 
-                    SLb1hzo7RL0 = RCW1ng1pJ35;
-                    mAf1nBJmKPI = JXC.Models.TSearchDataType.SearchName;
-                    olZ1ntSYDCr = UwN1hW4Pdwp(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2);
-                    D2p1nW4agmV = 1;
-                    rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, D2p1nW4agmV, vFs1nUAbI6k);
+                    isDistributionN = isDistributionC;
+                    dataType = JXC.Models.TSearchDataType.SearchName;
+                    recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                    pageNumber = 1;
+                    SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                 }
-                else if (X1E1nIqGkrk.SelectedIndex == 1)
+                else if (cbDistribution.SelectedIndex == 1)
                 {
-                    // The two date pickers are found by position, as items 4 and 6 of Ckc1n4WLrdt.
+                    // The two date pickers are found by position, as items 4 and 6 of toolStripCondition.
                     // Moving or inserting toolbar items before them makes these casts throw, and
                     // the error is shown through the catch below.
                     ZenraTor.ColorDateTimePicker datePicker =
-                        (ZenraTor.ColorDateTimePicker) ((System.Windows.Forms.ToolStripControlHost) Ckc1n4WLrdt.Items[4])
+                        (ZenraTor.ColorDateTimePicker) ((System.Windows.Forms.ToolStripControlHost) toolStripCondition.Items[4])
                             .Control;
                     // Only the date part is kept, in yyyy-MM-dd form. The time of day on the
                     // picker never reaches the query.
-                    Pck1neOOKAf = datePicker.Value.ToString("yyyy-MM-dd");
+                    PM = datePicker.Value.ToString("yyyy-MM-dd");
                     datePicker =
-                        (ZenraTor.ColorDateTimePicker) ((System.Windows.Forms.ToolStripControlHost) Ckc1n4WLrdt.Items[6])
+                        (ZenraTor.ColorDateTimePicker) ((System.Windows.Forms.ToolStripControlHost) toolStripCondition.Items[6])
                             .Control;
-                    bmv1nT9wFl2 = datePicker.Value.ToString("yyyy-MM-dd");
+                    PF = datePicker.Value.ToString("yyyy-MM-dd");
 
                     com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
-                    switch (P331nXYCK0f.SelectedIndex)
+                    switch (cbIsChecked.SelectedIndex)
                     {
                         case 1:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReg;
+                            ddzt = com.PelraVo.Common.TConst.HasReg;
                             break;
                         case 2:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasShenHe;
+                            ddzt = com.PelraVo.Common.TConst.HasShenHe;
                             break;
                         case 3:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasCreate;
+                            ddzt = com.PelraVo.Common.TConst.HasCreate;
                             break;
                         case 4:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasSaled;
+                            ddzt = com.PelraVo.Common.TConst.HasSaled;
                             break;
                         case 5:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReady;
+                            ddzt = com.PelraVo.Common.TConst.HasReady;
                             break;
                         case 6:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReadyed;
+                            ddzt = com.PelraVo.Common.TConst.HasReadyed;
                             break;
                         case 7:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasWorking;
+                            ddzt = com.PelraVo.Common.TConst.HasWorking;
                             break;
                         case 8:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasWorked;
+                            ddzt = com.PelraVo.Common.TConst.HasWorked;
                             break;
                         case 9:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasOver;
+                            ddzt = com.PelraVo.Common.TConst.HasOver;
                             break;
                         default:
-                            SZ71n3Tj8My = "";
+                            ddzt = "";
                             break;
                     }
 
-                    SLb1hzo7RL0 = RCW1ng1pJ35;
-                    mAf1nBJmKPI = JXC.Models.TSearchDataType.SearchDateInterval;
-                    olZ1ntSYDCr = UwN1hW4Pdwp(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2);
-                    D2p1nW4agmV = 1;
-                    rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, D2p1nW4agmV, vFs1nUAbI6k);
+                    isDistributionN = isDistributionC;
+                    dataType = JXC.Models.TSearchDataType.SearchDateInterval;
+                    recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                    pageNumber = 1;
+                    SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                 }
                 else
                 {
                     // An order number search still passes the name and dates left over from
                     // earlier searches. Which ones apply is decided by the search type
                     // SearchDanhao.
-                    q2g1nv9g6W2 = com.PelraVo.TUtil.ReplaceSQLSpecialChar(o411ncygPW2.Text.Trim());
-                    if (q2g1nv9g6W2 == "")
+                    pf = com.PelraVo.TUtil.ReplaceSQLSpecialChar(toolStripTextBox2.Text.Trim());
+                    if (pf == "")
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("请输入您要查询的出库单号");
                         return;
                     }
 
                     com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
-                    switch (P331nXYCK0f.SelectedIndex)
+                    switch (cbIsChecked.SelectedIndex)
                     {
                         case 1:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReg;
+                            ddzt = com.PelraVo.Common.TConst.HasReg;
                             break;
                         case 2:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasShenHe;
+                            ddzt = com.PelraVo.Common.TConst.HasShenHe;
                             break;
                         case 3:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasCreate;
+                            ddzt = com.PelraVo.Common.TConst.HasCreate;
                             break;
                         case 4:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasSaled;
+                            ddzt = com.PelraVo.Common.TConst.HasSaled;
                             break;
                         case 5:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReady;
+                            ddzt = com.PelraVo.Common.TConst.HasReady;
                             break;
                         case 6:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasReadyed;
+                            ddzt = com.PelraVo.Common.TConst.HasReadyed;
                             break;
                         case 7:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasWorking;
+                            ddzt = com.PelraVo.Common.TConst.HasWorking;
                             break;
                         case 8:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasWorked;
+                            ddzt = com.PelraVo.Common.TConst.HasWorked;
                             break;
                         case 9:
-                            SZ71n3Tj8My = com.PelraVo.Common.TConst.HasOver;
+                            ddzt = com.PelraVo.Common.TConst.HasOver;
                             break;
                         default:
-                            SZ71n3Tj8My = "";
+                            ddzt = "";
                             break;
                     }
 
-                    SLb1hzo7RL0 = RCW1ng1pJ35;
-                    mAf1nBJmKPI = JXC.Models.TSearchDataType.SearchDanhao;
-                    olZ1ntSYDCr = UwN1hW4Pdwp(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2);
-                    D2p1nW4agmV = 1;
-                    rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, D2p1nW4agmV, vFs1nUAbI6k);
+                    isDistributionN = isDistributionC;
+                    dataType = JXC.Models.TSearchDataType.SearchDanhao;
+                    recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                    pageNumber = 1;
+                    SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                 }
             }
             catch (System.Exception exception)
@@ -555,12 +555,12 @@ namespace JXC.Forms
         {
             try
             {
-                if (Wmk1nZIZlvu.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     JXC.Models.TOrder order = new JXC.Models.TOrder();
-                    order.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    order.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                     JXC.Models.TOrderManage orderManage = new JXC.Models.TOrderManage();
-                    order = orderManage.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    order = orderManage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (order == null)
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("单子不存在,可能已经被别的用户删除掉了");
@@ -571,21 +571,21 @@ namespace JXC.Forms
                     if (order.OStatus == com.PelraVo.Common.TConst.HasReg)
                     {
                         System.Windows.Forms.DialogResult dialogResult;
-                        // SLb1hzo7RL0 chooses the edit form. When it is true, frmOrder is used and
-                        // its third SetInfo argument depends on gTo1nnysjIK and T6b1nhxkidH. When
+                        // isDistributionN chooses the edit form. When it is true, frmOrder is used and
+                        // its third SetInfo argument depends on isAdmin and isAlert. When
                         // it is false, frmOrderS is used with no such flags.
-                        if (SLb1hzo7RL0)
+                        if (isDistributionN)
                         {
                             JXC.Forms.frmOrder orderForm = new JXC.Forms.frmOrder();
-                            orderForm.SetUserInfo(K2a1n1UTvCe);
-                            orderForm.SetProjectInfo(fev1nw3jfdF);
-                            // The third argument is false only when gTo1nnysjIK is false and
-                            // T6b1nhxkidH is true. In every other case it is true.
-                            if (gTo1nnysjIK)
+                            orderForm.SetUserInfo(userInfo);
+                            orderForm.SetProjectInfo(projectInfo);
+                            // The third argument is false only when isAdmin is false and
+                            // isAlert is true. In every other case it is true.
+                            if (isAdmin)
                             {
                                 orderForm.SetInfo(order, false, true);
                             }
-                            else if (T6b1nhxkidH)
+                            else if (isAlert)
                             {
                                 orderForm.SetInfo(order, false, false);
                             }
@@ -599,8 +599,8 @@ namespace JXC.Forms
                         else
                         {
                             JXC.Forms.frmOrderS orderSForm = new JXC.Forms.frmOrderS();
-                            orderSForm.SetUserInfo(K2a1n1UTvCe);
-                            orderSForm.SetProjectInfo(fev1nw3jfdF);
+                            orderSForm.SetUserInfo(userInfo);
+                            orderSForm.SetProjectInfo(projectInfo);
                             orderSForm.SetInfo(order, false);
                             dialogResult = orderSForm.ShowDialog();
                         }
@@ -612,42 +612,42 @@ namespace JXC.Forms
                         {
                             JXC.Models.TOrderGoodDetail goodDetail = new JXC.Models.TOrderGoodDetail();
                             goodDetail.OCode = order.OCode;
-                            goodDetail.ProjectCode = fev1nw3jfdF.ProjectCode;
+                            goodDetail.ProjectCode = projectInfo.ProjectCode;
                             goodDetail.Delete();
 
                             com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
                             int page = 1;
-                            int rowIndex = Wmk1nZIZlvu.CurrentRow.Index;
-                            if (Im31njI77qL.Text.Trim() != "" && Im31njI77qL.Text.Trim() != "/")
+                            int rowIndex = dgv1.CurrentRow.Index;
+                            if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "/")
                             {
-                                page = int.Parse(Im31njI77qL.Text);
+                                page = int.Parse(txtPageNumber.Text);
                             }
-                            D2p1nW4agmV = page;
-                            // This first reload reuses the existing olZ1ntSYDCr. It is recomputed
+                            pageNumber = page;
+                            // This first reload reuses the existing recordCount. It is recomputed
                             // only when the reloaded page comes back empty.
-                            rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, D2p1nW4agmV, vFs1nUAbI6k);
-                            if (Wmk1nZIZlvu.Rows.Count == 0)
+                            SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
+                            if (dgv1.Rows.Count == 0)
                             {
                                 // Unlike delete, the reload below also runs when the page is
                                 // already 1. In that case it simply reloads page 1 with a fresh
-                                // olZ1ntSYDCr.
+                                // recordCount.
                                 if (page > 1)
                                 {
                                     page--;
                                 }
 
-                                olZ1ntSYDCr = UwN1hW4Pdwp(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2);
-                                rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, page, vFs1nUAbI6k);
+                                recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                                SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, page, pageSize);
                             }
 
-                            if (Wmk1nZIZlvu.Rows.Count > 0)
+                            if (dgv1.Rows.Count > 0)
                             {
-                                if (rowIndex >= 0 && rowIndex < Wmk1nZIZlvu.Rows.Count)
+                                if (rowIndex >= 0 && rowIndex < dgv1.Rows.Count)
                                 {
-                                    Wmk1nZIZlvu.Rows[rowIndex].Selected = true;
-                                    Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[rowIndex].Cells[0];
-                                    string currentCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                    LhL1htXn1to(currentCode);
+                                    dgv1.Rows[rowIndex].Selected = true;
+                                    dgv1.CurrentCell = dgv1.Rows[rowIndex].Cells[0];
+                                    string currentCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                    SearchGoodsByOrderCode(currentCode);
                                 }
                                 else
                                 {
@@ -656,14 +656,14 @@ namespace JXC.Forms
                                     {
                                         rowIndex = 0;
                                     }
-                                    if (rowIndex >= Wmk1nZIZlvu.Rows.Count)
+                                    if (rowIndex >= dgv1.Rows.Count)
                                     {
-                                        rowIndex = Wmk1nZIZlvu.Rows.Count - 1;
+                                        rowIndex = dgv1.Rows.Count - 1;
                                     }
-                                    Wmk1nZIZlvu.Rows[rowIndex].Selected = true;
-                                    Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[rowIndex].Cells[0];
-                                    string currentCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                    LhL1htXn1to(currentCode);
+                                    dgv1.Rows[rowIndex].Selected = true;
+                                    dgv1.CurrentCell = dgv1.Rows[rowIndex].Cells[0];
+                                    string currentCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                    SearchGoodsByOrderCode(currentCode);
                                 }
                             }
                         }
@@ -695,13 +695,13 @@ namespace JXC.Forms
         {
             try
             {
-                // Jumping to the first page needs olZ1ntSYDCr above zero and a current page other
+                // Jumping to the first page needs recordCount above zero and a current page other
                 // than 0 or 1. Otherwise the button does nothing.
-                if (olZ1ntSYDCr > 0 && D2p1nW4agmV != 1 && D2p1nW4agmV != 0)
+                if (recordCount > 0 && pageNumber != 1 && pageNumber != 0)
                 {
                     com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
-                    D2p1nW4agmV = 1;
-                    rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, D2p1nW4agmV, vFs1nUAbI6k);
+                    pageNumber = 1;
+                    SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                 }
             }
             catch (System.Exception exception)
@@ -725,18 +725,18 @@ namespace JXC.Forms
             try
             {
                 // Same guard as the first-page button, so page 1 and page 0 never go back further.
-                if (olZ1ntSYDCr > 0 && D2p1nW4agmV != 1 && D2p1nW4agmV != 0)
+                if (recordCount > 0 && pageNumber != 1 && pageNumber != 0)
                 {
 
                     com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
                     // For example, page 3 becomes 2. The clamp below keeps the page at 1 or more.
-                    D2p1nW4agmV--;
-                    if (D2p1nW4agmV < 1)
+                    pageNumber--;
+                    if (pageNumber < 1)
                     {
-                        D2p1nW4agmV = 1;
+                        pageNumber = 1;
                     }
 
-                    rXi1hPfcRrB(SLb1hzo7RL0, mAf1nBJmKPI, fev1nw3jfdF.ProjectCode, SZ71n3Tj8My, kde1nlDPKog, q2g1nv9g6W2, Pck1neOOKAf, bmv1nT9wFl2, D2p1nW4agmV, vFs1nUAbI6k);
+                    SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                 }
             }
             catch (System.Exception exception)

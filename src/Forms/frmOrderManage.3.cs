@@ -27,17 +27,17 @@ namespace JXC.Forms
             try
             {
                 // The move happens only when there are records, the list is not on the last page
-                // and CurrentPage is not 0.
-                if (RecordNum > 0 && CurrentPage != TotalPage && CurrentPage != 0)
+                // and pageNumber is not 0.
+                if (recordCount > 0 && pageNumber != pageCount && pageNumber != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    CurrentPage = CurrentPage + 1;
-                    if (CurrentPage > TotalPage)
+                    pageNumber = pageNumber + 1;
+                    if (pageNumber > pageCount)
                     {
-                        // Keeps the page number from passing TotalPage.
-                        CurrentPage = TotalPage;
+                        // Keeps the page number from passing pageCount.
+                        pageNumber = pageCount;
                     }
-                    this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, CurrentPage, PageSize);
+                    this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                 }
             }
             catch (Exception ex)
@@ -67,11 +67,11 @@ namespace JXC.Forms
             {
                 // Uses the same guard as the next-page button, so nothing reloads when the list is
                 // already on the last page.
-                if (RecordNum > 0 && CurrentPage != TotalPage && CurrentPage != 0)
+                if (recordCount > 0 && pageNumber != pageCount && pageNumber != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    CurrentPage = TotalPage;
-                    this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, CurrentPage, PageSize);
+                    pageNumber = pageCount;
+                    this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                 }
             }
             catch (Exception ex)
@@ -96,15 +96,15 @@ namespace JXC.Forms
         {
             try
             {
-                if (dgvList.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     TOrder myTOrder = new TOrder();
-                    myTOrder.OCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
+                    myTOrder.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                     TOrderManage temTOrderManage = new TOrderManage();
                     // The order is re-read by its code, so the status checks below use the loaded
                     // record rather than grid cell values. A null result means no order was found
                     // for that code.
-                    myTOrder = temTOrderManage.GetOrderDataByCode(isEdit, dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString());
+                    myTOrder = temTOrderManage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (myTOrder == null)
                     {
                         TMsgBox.showMsg("数据为空!");
@@ -123,14 +123,14 @@ namespace JXC.Forms
                             // Approval stamps the approver and time, and mirrors both into the
                             // last-update fields.
                             myTOrder.OStatus = TConst.HasShenHe;
-                            myTOrder.OShenHeUser = myUser.username;
+                            myTOrder.OShenHeUser = userInfo.username;
                             myTOrder.OShenHeDate = TDate.getNowDateTime();
 
                             myTOrder.OUpdateDate = myTOrder.OShenHeDate;
                             myTOrder.OUpdateUser = myTOrder.OShenHeUser;
                             int rowM = myTOrder.UpdateStatusShenHe();
 
-                            TLogHelper.LogDanJu(myUser.username, this.Name, mProject.ProjectCode, "", myTOrder.OCode, TConst.LogActionNameShenHe, mProject.isStartLog);
+                            TLogHelper.LogDanJu(userInfo.username, this.Name, projectInfo.ProjectCode, "", myTOrder.OCode, TConst.LogActionNameShenHe, projectInfo.isStartLog);
 
                             TDBTransation.CommitTransation();
                             // The list is refreshed only when the update reported at least one
@@ -141,44 +141,44 @@ namespace JXC.Forms
 
                                 // The row position is taken before the reload so the same position
                                 // can be reselected afterwards.
-                                int index = dgvList.CurrentRow.Index;
+                                int index = dgv1.CurrentRow.Index;
                                 int page = 1;
-                                // The current page number is read from toolStripTextBox1. An empty
+                                // The current page number is read from txtPageNumber. An empty
                                 // box or "0" falls back to page 1. A non-numeric value makes
                                 // int.Parse throw, and the catch block handles it.
-                                if (toolStripTextBox1.Text.Trim() != "" && toolStripTextBox1.Text.Trim() != "0")
+                                if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "0")
                                 {
-                                    page = int.Parse(toolStripTextBox1.Text);
+                                    page = int.Parse(txtPageNumber.Text);
                                 }
 
-                                CurrentPage = page;
+                                pageNumber = page;
 
-                                this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, CurrentPage, PageSize);
+                                this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                                 // If the reloaded page comes back with no rows, the record count
                                 // is reloaded and the previous page is shown instead. For example,
                                 // with a page size of 10 and 21 records, page 3 holds one row; if
                                 // that page returns empty, page 2 is loaded. Page 1 is never
                                 // stepped below.
-                                if (dgvList.Rows.Count == 0)
+                                if (dgv1.Rows.Count == 0)
                                 {
                                     if (page > 1)
                                     {
                                         page--;
                                     }
-                                    RecordNum = this.LoadRecordNum(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere);
-                                    this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, page, PageSize);
+                                    recordCount = this.SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                                    this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, page, pageSize);
                                 }
 
                                 // The row is reselected only when the reloaded grid has rows, and
-                                // LoadInfo then shows that row's order.
-                                if (dgvList.Rows.Count > 0)
+                                // SearchGoodsByOrderCode then shows that row's order.
+                                if (dgv1.Rows.Count > 0)
                                 {
-                                    if (index >= 0 && index < dgvList.Rows.Count)
+                                    if (index >= 0 && index < dgv1.Rows.Count)
                                     {
-                                        dgvList.Rows[index].Selected = true;
-                                        dgvList.CurrentCell = dgvList.Rows[index].Cells[0];
-                                        string tOID = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadInfo(tOID);
+                                        dgv1.Rows[index].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[index].Cells[0];
+                                        string tOID = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tOID);
                                     }
                                     else
                                     {
@@ -191,15 +191,15 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= dgvList.Rows.Count)
+                                        if (index >= dgv1.Rows.Count)
                                         {
-                                            index = dgvList.Rows.Count - 1;
+                                            index = dgv1.Rows.Count - 1;
                                         }
 
-                                        dgvList.Rows[index].Selected = true;
-                                        dgvList.CurrentCell = dgvList.Rows[index].Cells[0];
-                                        string tOID = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadInfo(tOID);
+                                        dgv1.Rows[index].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[index].Cells[0];
+                                        string tOID = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tOID);
                                     }
                                 }
                             }
@@ -212,7 +212,7 @@ namespace JXC.Forms
                             // Undoing approval returns the order to HasReg and writes the current
                             // user and time into the same approver and update fields.
                             myTOrder.OStatus = TConst.HasReg;
-                            myTOrder.OShenHeUser = myUser.username;
+                            myTOrder.OShenHeUser = userInfo.username;
                             myTOrder.OShenHeDate = TDate.getNowDateTime();
 
                             myTOrder.OUpdateDate = myTOrder.OShenHeDate;
@@ -221,41 +221,41 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
 
                             int rowD = myTOrder.UpdateStatusShenHe();
-                            TLogHelper.LogDanJu(myUser.username, this.Name, mProject.ProjectCode, "", myTOrder.OCode, TConst.LogActionNameCancelShenHe, mProject.isStartLog);
+                            TLogHelper.LogDanJu(userInfo.username, this.Name, projectInfo.ProjectCode, "", myTOrder.OCode, TConst.LogActionNameCancelShenHe, projectInfo.isStartLog);
 
                             TDBTransation.CommitTransation();
                             if (rowD > 0)
                             {
                                 TLoadingHelper.ShowLoadingScreen();
 
-                                int index = dgvList.CurrentRow.Index;
+                                int index = dgv1.CurrentRow.Index;
                                 int page = 1;
-                                if (toolStripTextBox1.Text.Trim() != "" && toolStripTextBox1.Text.Trim() != "0")
+                                if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "0")
                                 {
-                                    page = int.Parse(toolStripTextBox1.Text);
+                                    page = int.Parse(txtPageNumber.Text);
                                 }
 
-                                CurrentPage = page;
+                                pageNumber = page;
 
-                                this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, CurrentPage, PageSize);
-                                if (dgvList.Rows.Count == 0)
+                                this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
+                                if (dgv1.Rows.Count == 0)
                                 {
                                     if (page > 1)
                                     {
                                         page--;
                                     }
-                                    RecordNum = this.LoadRecordNum(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere);
-                                    this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, page, PageSize);
+                                    recordCount = this.SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                                    this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, page, pageSize);
                                 }
 
-                                if (dgvList.Rows.Count > 0)
+                                if (dgv1.Rows.Count > 0)
                                 {
-                                    if (index >= 0 && index < dgvList.Rows.Count)
+                                    if (index >= 0 && index < dgv1.Rows.Count)
                                     {
-                                        dgvList.Rows[index].Selected = true;
-                                        dgvList.CurrentCell = dgvList.Rows[index].Cells[0];
-                                        string tOID = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadInfo(tOID);
+                                        dgv1.Rows[index].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[index].Cells[0];
+                                        string tOID = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tOID);
                                     }
                                     else
                                     {
@@ -264,15 +264,15 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= dgvList.Rows.Count)
+                                        if (index >= dgv1.Rows.Count)
                                         {
-                                            index = dgvList.Rows.Count - 1;
+                                            index = dgv1.Rows.Count - 1;
                                         }
 
-                                        dgvList.Rows[index].Selected = true;
-                                        dgvList.CurrentCell = dgvList.Rows[index].Cells[0];
-                                        string tOID = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadInfo(tOID);
+                                        dgv1.Rows[index].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[index].Cells[0];
+                                        string tOID = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tOID);
                                     }
                                 }
                             }
@@ -310,19 +310,19 @@ namespace JXC.Forms
         {
             try
             {
-                if (dgvList.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
-                    // A stock-out requires isEdit. The check runs before the order is loaded.
-                    if (!isEdit)
+                    // A stock-out requires isDistributionN. The check runs before the order is loaded.
+                    if (!isDistributionN)
                     {
                         TMsgBox.showMsg("你没有此权限,无法操作!");
                         return;
                     }
 
                     TOrder myTOrder = new TOrder();
-                    myTOrder.OCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
+                    myTOrder.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                     TOrderManage temTOrderManage = new TOrderManage();
-                    myTOrder = temTOrderManage.GetOrderDataByCode(isEdit, dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString());
+                    myTOrder = temTOrderManage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (myTOrder == null)
                     {
                         TMsgBox.showMsg("数据为空!");
@@ -341,43 +341,43 @@ namespace JXC.Forms
                             }
                             frmOrderXiaoshouCreate f = new frmOrderXiaoshouCreate();
                             f.ShowInTaskbar = false;
-                            f.SetUserInfo(myUser);
-                            f.SetProjectInfo(mProject);
+                            f.SetUserInfo(userInfo);
+                            f.SetProjectInfo(projectInfo);
                             // The stock-out dialog receives today's date and the order's OBaseNo.
-                            f.setInfo(isEdit, myTOrder.OCode, TDate.getNowDate(), myTOrder.OBaseNo);
+                            f.setInfo(isDistributionN, myTOrder.OCode, TDate.getNowDate(), myTOrder.OBaseNo);
 
                             // The list is refreshed only when the stock-out dialog closes with OK.
                             if (f.ShowDialog() == DialogResult.OK)
                             {
                                 TLoadingHelper.ShowLoadingScreen();
-                                int index = dgvList.CurrentRow.Index;
+                                int index = dgv1.CurrentRow.Index;
                                 int page = 1;
-                                if (toolStripTextBox1.Text.Trim() != "" && toolStripTextBox1.Text.Trim() != "0")
+                                if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "0")
                                 {
-                                    page = int.Parse(toolStripTextBox1.Text);
+                                    page = int.Parse(txtPageNumber.Text);
                                 }
 
-                                CurrentPage = page;
+                                pageNumber = page;
 
-                                this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, CurrentPage, PageSize);
-                                if (dgvList.Rows.Count == 0)
+                                this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
+                                if (dgv1.Rows.Count == 0)
                                 {
                                     if (page > 1)
                                     {
                                         page--;
                                     }
-                                    RecordNum = this.LoadRecordNum(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere);
-                                    this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, page, PageSize);
+                                    recordCount = this.SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                                    this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, page, pageSize);
                                 }
 
-                                if (dgvList.Rows.Count > 0)
+                                if (dgv1.Rows.Count > 0)
                                 {
-                                    if (index >= 0 && index < dgvList.Rows.Count)
+                                    if (index >= 0 && index < dgv1.Rows.Count)
                                     {
-                                        dgvList.Rows[index].Selected = true;
-                                        dgvList.CurrentCell = dgvList.Rows[index].Cells[0];
-                                        string tOID = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadInfo(tOID);
+                                        dgv1.Rows[index].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[index].Cells[0];
+                                        string tOID = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tOID);
                                     }
                                     else
                                     {
@@ -386,15 +386,15 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= dgvList.Rows.Count)
+                                        if (index >= dgv1.Rows.Count)
                                         {
-                                            index = dgvList.Rows.Count - 1;
+                                            index = dgv1.Rows.Count - 1;
                                         }
 
-                                        dgvList.Rows[index].Selected = true;
-                                        dgvList.CurrentCell = dgvList.Rows[index].Cells[0];
-                                        string tOID = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadInfo(tOID);
+                                        dgv1.Rows[index].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[index].Cells[0];
+                                        string tOID = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tOID);
                                     }
                                 }
                             }
@@ -438,15 +438,15 @@ namespace JXC.Forms
         /// </summary>
         private void ToolStripButton1_Click_1(object sender, System.EventArgs e)
         {
-            if (dgvList.Rows.Count > 0)
+            if (dgv1.Rows.Count > 0)
             {
                 try
                 {
                     TOrder myTOrder = new TOrder();
-                    myTOrder.OCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
+                    myTOrder.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TOrderManage temTOrderManage = new TOrderManage();
-                    myTOrder = temTOrderManage.GetOrderDataByCode(isEdit, dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString());
+                    myTOrder = temTOrderManage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (myTOrder == null)
                     {
                         TMsgBox.showMsg("数据为空!");
@@ -484,17 +484,17 @@ namespace JXC.Forms
 
                     frmReport f3 = new frmReport();
                     f3.ShowInTaskbar = true;
-                    // When isPuRuOut is set, prices are hidden whatever isShowMoney says.
-                    // Otherwise isShowMoney decides.
+                    // When isAlert is set, prices are hidden whatever isAdmin says.
+                    // Otherwise isAdmin decides.
                     bool isShowPrice = false;
-                    if (this.isPuRuOut)
+                    if (this.isAlert)
                     {
                         //出入库单子据报表明细不显示单价和金额
                         isShowPrice = false;
                     }
                     else
                     {
-                        if (this.isShowMoney)
+                        if (this.isAdmin)
                         {
                             isShowPrice = true;
                         }
@@ -503,14 +503,14 @@ namespace JXC.Forms
                             isShowPrice = false;
                         }
                     }
-                    // isEdit selects the report type, Order when true and OrderS when false.
-                    if (isEdit)
+                    // isDistributionN selects the report type, Order when true and OrderS when false.
+                    if (isDistributionN)
                     {
-                        f3.setInfo(TReportType.Order, ht, dt, isShowPrice, mProject, null);
+                        f3.setInfo(TReportType.Order, ht, dt, isShowPrice, projectInfo, null);
                     }
                     else
                     {
-                        f3.setInfo(TReportType.OrderS, ht, dt, isShowPrice, mProject, null);
+                        f3.setInfo(TReportType.OrderS, ht, dt, isShowPrice, projectInfo, null);
                     }
                     f3.Show();
                 }
@@ -532,15 +532,15 @@ namespace JXC.Forms
         /// </summary>
         private void BtnCopy_Click(object sender, System.EventArgs e)
         {
-            if (dgvList.Rows.Count > 0)
+            if (dgv1.Rows.Count > 0)
             {
                 try
                 {
                     TOrder myTOrder = new TOrder();
-                    myTOrder.OCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
+                    myTOrder.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TOrderManage temTOrderManage = new TOrderManage();
-                    myTOrder = temTOrderManage.GetOrderDataByCode(isEdit, dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString());
+                    myTOrder = temTOrderManage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
 
                     if (myTOrder == null)
                     {
@@ -577,11 +577,11 @@ namespace JXC.Forms
                     insertTOrder.OEndDate = insertTOrder.ODate;
                     insertTOrder.OStatus = TConst.HasReg;
                     insertTOrder.OUpdateDate = TDate.getNowDateTime();
-                    insertTOrder.OUpdateUser = myUser.username;
+                    insertTOrder.OUpdateUser = userInfo.username;
                     insertTOrder.OMemo = "";
                     int rowI = insertTOrder.Add();
 
-                    TLogHelper.LogDanJu(myUser.username, this.Name, mProject.ProjectCode, "", insertTOrder.OCode, TConst.LogActionNameInsert, mProject.isStartLog);
+                    TLogHelper.LogDanJu(userInfo.username, this.Name, projectInfo.ProjectCode, "", insertTOrder.OCode, TConst.LogActionNameInsert, projectInfo.isStartLog);
 
                     // Line items are inserted only when the header insert reported a row.
                     if (rowI > 0)
@@ -605,8 +605,8 @@ namespace JXC.Forms
                             insertTOrderGood.OIsBOM = dt.Rows[fI][10].ToString();
 
                             insertTOrderGood.OUpdateDate = TDate.getNowDateTime();
-                            insertTOrderGood.OUpdateUser = myUser.username;
-                            insertTOrderGood.ProjectCode = mProject.ProjectCode;
+                            insertTOrderGood.OUpdateUser = userInfo.username;
+                            insertTOrderGood.ProjectCode = projectInfo.ProjectCode;
                             // Each copied line gets today's date, the current user and the current
                             // project.
                             insertTOrderGood.OGoodDate = TDate.getNowDate();
@@ -619,7 +619,7 @@ namespace JXC.Forms
 
                     TMsgBox.showMsg("成功复制此单据.");
                     // The search is rerun so the new order shows in the list.
-                    toolStripButtonFind_Click(sender, e);
+                    toolStripButtonRefresh_Click(sender, e);
                 }
                 catch (Exception ex)
                 {
@@ -646,19 +646,19 @@ namespace JXC.Forms
             try
             {
                 // The jump needs records, a non-empty integer in toolStripTextBox3, a non-empty
-                // non-zero toolStripTextBox2 and a current page other than "0".
-                if (RecordNum > 0 && toolStripTextBox3.Text.Trim() != "" && toolStripTextBox2.Text.Trim() != "" && toolStripTextBox2.Text.Trim() != "0" && toolStripTextBox1.Text != "0" && TString.isInteger(toolStripTextBox3.Text.Trim()))
+                // non-zero lblTotalPageNumber and a current page other than "0".
+                if (recordCount > 0 && toolStripTextBox3.Text.Trim() != "" && lblTotalPageNumber.Text.Trim() != "" && lblTotalPageNumber.Text.Trim() != "0" && txtPageNumber.Text != "0" && TString.isInteger(toolStripTextBox3.Text.Trim()))
                 {
                     int i = int.Parse(toolStripTextBox3.Text.Trim());
-                    // The target must lie between 1 and the value in toolStripTextBox2 and differ
+                    // The target must lie between 1 and the value in lblTotalPageNumber and differ
                     // from the current page, so the page on screen is not reloaded.
-                    if (i >= 1 && i <= int.Parse(toolStripTextBox2.Text) && toolStripTextBox1.Text != toolStripTextBox3.Text.Trim())
+                    if (i >= 1 && i <= int.Parse(lblTotalPageNumber.Text) && txtPageNumber.Text != toolStripTextBox3.Text.Trim())
                     {
                         TLoadingHelper.ShowLoadingScreen();
 
-                        CurrentPage = i;
+                        pageNumber = i;
 
-                        this.LoadAllDataToGridView(isEdit, mDataType, mProject.ProjectCode, mOIDfind, mKeyWord, mFindTopCount, mDateType, mCommWhere, CurrentPage, PageSize);
+                        this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                     }
                 }
             }
@@ -689,18 +689,18 @@ namespace JXC.Forms
             try
             {
                 // Nothing happens while the grid has no current row.
-                if (dgvList.CurrentRow != null)
+                if (dgv1.CurrentRow != null)
                 {
-                    if (dgvList.Rows.Count > 0)
+                    if (dgv1.Rows.Count > 0)
                     {
-                        string tOID = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
-                        LoadInfo(tOID);
+                        string tOID = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                        SearchGoodsByOrderCode(tOID);
                     }
                     else
                     {
                         // The detail area is cleared when a current row exists but the grid has no
                         // rows.
-                        ClearInfo();
+                        BuildDGV2();
                     }
                 }
             }

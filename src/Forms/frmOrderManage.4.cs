@@ -26,13 +26,13 @@ namespace JXC.Forms
             try
             {
                 // With no rows there is nothing selected, and the handler does nothing.
-                if (Wmk1nZIZlvu.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     TOrder mOdj = new TOrder();
-                    mOdj.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    mOdj.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TOrderManage omanage = new TOrderManage();
-                    mOdj = omanage.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    mOdj = omanage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (mOdj == null)
                     {
                         TMsgBox.showMsg("指定生产单据不存在！");
@@ -67,7 +67,7 @@ namespace JXC.Forms
                     // dayinxiaoji is passed as false here. The 打印入库单详细 handler passes true and is
                     // otherwise the same.
                     bool dayinxiaoji = false;
-                    frm.setInfo(TReportType.Order, hsan, mTable, dayinxiaoji, this.fev1nw3jfdF, null);
+                    frm.setInfo(TReportType.Order, hsan, mTable, dayinxiaoji, this.projectInfo, null);
                     frm.Show();
 
                 }
@@ -91,8 +91,8 @@ namespace JXC.Forms
         private void frmOrderManage_Shown(object sender, EventArgs e)
         {
             // Shown runs after Load, so this setting for both grids follows the one made in Load.
-            TFormUtil.ForceDGVColumFill(Wmk1nZIZlvu);
-            TFormUtil.ForceDGVColumFill(kjG1nJbf4nE);
+            TFormUtil.ForceDGVColumFill(dgv1);
+            TFormUtil.ForceDGVColumFill(dgv2);
            
         }
 
@@ -132,25 +132,25 @@ namespace JXC.Forms
                 // true. Otherwise the menu item does nothing and shows no message.
                 if (TConst.isSupportFileDB && TConst.IsServer)
                 {
-                    if (Wmk1nZIZlvu.Rows.Count > 0)
+                    if (dgv1.Rows.Count > 0)
                     {
                         TOrder mOdj = new TOrder();
-                        mOdj.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                        mOdj.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                         // The order is looked up again by its code, and a missing one stops here
                         // with a message before the attachment view opens.
                         TOrderManage omanage = new TOrderManage();
-                        TOrder obj = omanage.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                        TOrder obj = omanage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                         if (obj == null)
                         {
                             TMsgBox.showMsg("指定生产单据不存在！");
                             return;
                         }
-                        string odjcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                        string odjcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                         frmDanJuAttachView frm = new frmDanJuAttachView();
-                        frm.SetUserInfo(this.K2a1n1UTvCe);
-                        frm.SetProjectInfo(this.fev1nw3jfdF);
+                        frm.SetUserInfo(this.userInfo);
+                        frm.SetProjectInfo(this.projectInfo);
                         frm.setInfo(odjcode, TDanJuType.Order);
                         frm.ShowDialog();
 
@@ -176,13 +176,13 @@ namespace JXC.Forms
         {
             try
             {
-                if (Wmk1nZIZlvu.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     TOrder mOdj = new TOrder();
-                    mOdj.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    mOdj.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TOrderManage omanage = new TOrderManage();
-                    mOdj = omanage.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    mOdj = omanage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (mOdj == null)
                     {
                         TMsgBox.showMsg("指定生产单据不存在！");
@@ -227,8 +227,8 @@ namespace JXC.Forms
 
                         frmOrderDetailView frm = new frmOrderDetailView();
                         frm.ShowInTaskbar = true;
-                        frm.SetUserInfo(this.K2a1n1UTvCe);
-                        frm.SetProjectInfo(this.fev1nw3jfdF);
+                        frm.SetUserInfo(this.userInfo);
+                        frm.SetProjectInfo(this.projectInfo);
                         frm.SetInfo(mOdj);
                         DialogResult sresult = frm.ShowDialog();
                         // The list is reloaded only when the detail form returns OK. Any other
@@ -236,43 +236,43 @@ namespace JXC.Forms
                         if (sresult == DialogResult.OK)
                         {
                             TLoadingHelper.ShowLoadingScreen();
-                            // Save the current row index before reloading. After LoadClientData
+                            // Save the current row index before reloading. After SearchOnePageData
                             // the grid holds new rows, and CurrentRow no longer points at the
                             // edited order.
-                            int rows = Wmk1nZIZlvu.CurrentRow.Index;
+                            int rows = dgv1.CurrentRow.Index;
                             int page = 1;
                             // The page comes from the pager text. int.Parse throws on non-numeric
                             // text, which lands in the catch below, so the error is shown and
                             // nothing is reloaded.
-                            if (this.Im31njI77qL.Text.Trim() != "" && this.Im31njI77qL.Text.Trim() != "1 ")
+                            if (this.txtPageNumber.Text.Trim() != "" && this.txtPageNumber.Text.Trim() != "1 ")
                             {
-                                page = int.Parse(this.Im31njI77qL.Text);
+                                page = int.Parse(this.txtPageNumber.Text);
                             }
-                            this.D2p1nW4agmV = page;
-                            LoadClientData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, this.D2p1nW4agmV, this.vFs1nUAbI6k);
+                            this.pageNumber = page;
+                            SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, this.pageNumber, this.pageSize);
                             // An empty result means the edit took the last row of this page out of
                             // the listed data. Step back one page (never below 1), recount the
                             // pages and load again.
-                            if (this.Wmk1nZIZlvu.Rows.Count == 0)
+                            if (this.dgv1.Rows.Count == 0)
                             {
                                 if (page > 1)
                                 {
                                     page--;
                                 }
-                                this.olZ1ntSYDCr = LoadClientDataPageCount(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2);
-                                LoadClientData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, page, this.vFs1nUAbI6k);
+                                this.recordCount = SearchOnePageDataTotalCount(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF);
+                                SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, page, this.pageSize);
                             }
-                            if (this.Wmk1nZIZlvu.Rows.Count > 0)
+                            if (this.dgv1.Rows.Count > 0)
                             {
                                 // If the saved index still exists, reselect the same position.
                                 // Setting CurrentCell also moves CurrentRow, so the detail load
                                 // below reads the restored row's code.
-                                if (rows >= 0 && rows < Wmk1nZIZlvu.Rows.Count)
+                                if (rows >= 0 && rows < dgv1.Rows.Count)
                                 {
-                                    Wmk1nZIZlvu.Rows[rows].Selected = true;
-                                    Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[rows].Cells[0];
-                                    string modelcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                    LoadClientDetailData(modelcode);
+                                    dgv1.Rows[rows].Selected = true;
+                                    dgv1.CurrentCell = dgv1.Rows[rows].Cells[0];
+                                    string modelcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                    SearchGoodsByOrderCode(modelcode);
                                 }
                                 else
                                 {
@@ -284,14 +284,14 @@ namespace JXC.Forms
                                     {
                                         rows = 0;
                                     }
-                                    if (rows >= Wmk1nZIZlvu.Rows.Count)
+                                    if (rows >= dgv1.Rows.Count)
                                     {
-                                        rows = Wmk1nZIZlvu.Rows.Count - 1;
+                                        rows = dgv1.Rows.Count - 1;
                                     }
-                                    Wmk1nZIZlvu.Rows[rows].Selected = true;
-                                    Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[rows].Cells[0];
-                                    string modelcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                    LoadClientDetailData(modelcode);
+                                    dgv1.Rows[rows].Selected = true;
+                                    dgv1.CurrentCell = dgv1.Rows[rows].Cells[0];
+                                    string modelcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                    SearchGoodsByOrderCode(modelcode);
                                 }
 
                             }
@@ -323,13 +323,13 @@ namespace JXC.Forms
         {
             try
             {
-                if (Wmk1nZIZlvu.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     TOrder mOdj = new TOrder();
-                    mOdj.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    mOdj.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TOrderManage omanage = new TOrderManage();
-                    mOdj = omanage.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    mOdj = omanage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (mOdj == null)
                     {
                         TMsgBox.showMsg("指定生产单据不存在！");
@@ -365,39 +365,39 @@ namespace JXC.Forms
 
                         frmOrderDetailViewBom frm = new frmOrderDetailViewBom();
                         frm.ShowInTaskbar = true;
-                        frm.SetUserInfo(this.K2a1n1UTvCe);
-                        frm.SetProjectInfo(this.fev1nw3jfdF);
+                        frm.SetUserInfo(this.userInfo);
+                        frm.SetProjectInfo(this.projectInfo);
                         frm.SetInfo(mOdj);
                         DialogResult sresult = frm.ShowDialog();
                         // Reload and row restore follow the same steps as the plain edit handler.
                         if (sresult == DialogResult.OK)
                         {
                             TLoadingHelper.ShowLoadingScreen();
-                            int rows = Wmk1nZIZlvu.CurrentRow.Index;
+                            int rows = dgv1.CurrentRow.Index;
                             int page = 1;
-                            if (this.Im31njI77qL.Text.Trim() != "" && this.Im31njI77qL.Text.Trim() != "1 ")
+                            if (this.txtPageNumber.Text.Trim() != "" && this.txtPageNumber.Text.Trim() != "1 ")
                             {
-                                page = int.Parse(this.Im31njI77qL.Text);
+                                page = int.Parse(this.txtPageNumber.Text);
                             }
-                            this.D2p1nW4agmV = page;
-                            LoadClientData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, this.D2p1nW4agmV, this.vFs1nUAbI6k);
-                            if (this.Wmk1nZIZlvu.Rows.Count == 0)
+                            this.pageNumber = page;
+                            SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, this.pageNumber, this.pageSize);
+                            if (this.dgv1.Rows.Count == 0)
                             {
                                 if (page > 1)
                                 {
                                     page--;
                                 }
-                                this.olZ1ntSYDCr = LoadClientDataPageCount(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2);
-                                LoadClientData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, page, this.vFs1nUAbI6k);
+                                this.recordCount = SearchOnePageDataTotalCount(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF);
+                                SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, page, this.pageSize);
                             }
-                            if (this.Wmk1nZIZlvu.Rows.Count > 0)
+                            if (this.dgv1.Rows.Count > 0)
                             {
-                                if (rows >= 0 && rows < Wmk1nZIZlvu.Rows.Count)
+                                if (rows >= 0 && rows < dgv1.Rows.Count)
                                 {
-                                    Wmk1nZIZlvu.Rows[rows].Selected = true;
-                                    Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[rows].Cells[0];
-                                    string modelcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                    LoadClientDetailData(modelcode);
+                                    dgv1.Rows[rows].Selected = true;
+                                    dgv1.CurrentCell = dgv1.Rows[rows].Cells[0];
+                                    string modelcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                    SearchGoodsByOrderCode(modelcode);
                                 }
                                 else
                                 {
@@ -406,14 +406,14 @@ namespace JXC.Forms
                                     {
                                         rows = 0;
                                     }
-                                    if (rows >= Wmk1nZIZlvu.Rows.Count)
+                                    if (rows >= dgv1.Rows.Count)
                                     {
-                                        rows = Wmk1nZIZlvu.Rows.Count - 1;
+                                        rows = dgv1.Rows.Count - 1;
                                     }
-                                    Wmk1nZIZlvu.Rows[rows].Selected = true;
-                                    Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[rows].Cells[0];
-                                    string modelcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                    LoadClientDetailData(modelcode);
+                                    dgv1.Rows[rows].Selected = true;
+                                    dgv1.CurrentCell = dgv1.Rows[rows].Cells[0];
+                                    string modelcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                    SearchGoodsByOrderCode(modelcode);
                                 }
                             }
                         }
@@ -443,13 +443,13 @@ namespace JXC.Forms
         private void 隐藏明细ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Flip the collapsed state of Panel2, so the same menu item both hides and shows it.
-            if (this.PIo1nanmvLc.Panel2Collapsed)
+            if (this.panelShow.Panel2Collapsed)
             {
-                this.PIo1nanmvLc.Panel2Collapsed = false;
+                this.panelShow.Panel2Collapsed = false;
             }
             else
             {
-                this.PIo1nanmvLc.Panel2Collapsed = true;
+                this.panelShow.Panel2Collapsed = true;
             }
         }
 
@@ -475,15 +475,15 @@ namespace JXC.Forms
 
         private void 打印入库单详细ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Wmk1nZIZlvu.Rows.Count > 0)
+            if (dgv1.Rows.Count > 0)
             {
                 try
                 {
                     TOrder mOdj = new TOrder();
-                    mOdj.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    mOdj.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TOrderManage omanage = new TOrderManage();
-                    mOdj = omanage.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    mOdj = omanage.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (mOdj == null)
                     {
                         TMsgBox.showMsg("指定生产单据不存在！");
@@ -515,7 +515,7 @@ namespace JXC.Forms
                     // dayinxiaoji is true here. Everything else matches the 打印详细 handler, which
                     // passes false.
                     bool dayinxiaoji = true;
-                    frm.setInfo(TReportType.Order, hsan, mTable, dayinxiaoji, this.fev1nw3jfdF, null);
+                    frm.setInfo(TReportType.Order, hsan, mTable, dayinxiaoji, this.projectInfo, null);
                     frm.Show();
                 }
                 catch (Exception ex)
@@ -537,14 +537,14 @@ namespace JXC.Forms
 
         private void toolStripComboBoxsearchtype_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 0 sets RCW1ng1pJ35 to true; any other index sets it to false.
-            if (this.ai51ix5q2qL.SelectedIndex == 0)
+            // Index 0 sets isDistributionC to true; any other index sets it to false.
+            if (this.cbISIn.SelectedIndex == 0)
             {
-                this.RCW1ng1pJ35 = true;
+                this.isDistributionC = true;
             }
             else
             {
-                this.RCW1ng1pJ35 = false;
+                this.isDistributionC = false;
             }
         }
     }

@@ -16,27 +16,27 @@ namespace JXC.Forms
         {
             try
             {
-                // SLb1hzo7RL0 picks between the outbound form (frmOrder) and the requisition form
-                // (frmOrderS). It is also passed to GetOrderDataByCode and LoadData in the
+                // isDistributionN picks between the outbound form (frmOrder) and the requisition form
+                // (frmOrderS). It is also passed to GetOrderDataByCode and SearchOnePageData in the
                 // handlers below.
-                if (this.SLb1hzo7RL0)
+                if (this.isDistributionN)
                 {
                     string PageCode = TConst.PageOrder;
                     string PageName = TUserPagesManage.getPageName(PageCode);
                     //判断用户是否有该权限
-                    if (!TUserRightsManage.HasRight(K2a1n1UTvCe.usertype, PageCode))
+                    if (!TUserRightsManage.HasRight(userInfo.usertype, PageCode))
                     {
                         TMsgBox.showMsg("您所属的用户组没有（" + PageName + "）模块的访问权限！");
                         return;
                     }
                     frmOrder frm = new frmOrder();
                     TOrder mo = new TOrder();
-                    frm.SetUserInfo(this.K2a1n1UTvCe);
-                    frm.SetProjectInfo(fev1nw3jfdF);
+                    frm.SetUserInfo(this.userInfo);
+                    frm.SetProjectInfo(projectInfo);
                     bool is4 = false;
                     // The third SetInfo argument is true only when the project's Order1 setting
                     // equals TConst.Yes. The requisition branch has no such argument.
-                    if (TSysInfo.GetSysInfo(this.fev1nw3jfdF.ProjectCode).Order1 == TConst.Yes)
+                    if (TSysInfo.GetSysInfo(this.projectInfo.ProjectCode).Order1 == TConst.Yes)
                     {
                         is4 = true;
                     }
@@ -73,15 +73,15 @@ namespace JXC.Forms
                     string PageCode = TConst.PageOrderS;
                     string PageName = TUserPagesManage.getPageName(PageCode);
                     //判断用户是否有该权限
-                    if (!TUserRightsManage.HasRight(K2a1n1UTvCe.usertype, PageCode))
+                    if (!TUserRightsManage.HasRight(userInfo.usertype, PageCode))
                     {
                         TMsgBox.showMsg("您所属的用户组没有（" + PageName + "）模块的访问权限！");
                         return;
                     }
                     frmOrderS frm = new frmOrderS();
                     TOrder mo = new TOrder();
-                    frm.SetUserInfo(this.K2a1n1UTvCe);
-                    frm.SetProjectInfo(fev1nw3jfdF);
+                    frm.SetUserInfo(this.userInfo);
+                    frm.SetProjectInfo(projectInfo);
                     frm.SetInfo(mo, true);
                     string tabname = "领用";
                     TabControl tab = this.Tag as TabControl;
@@ -124,7 +124,7 @@ namespace JXC.Forms
             {
                 // All status handlers do nothing on an empty grid. Otherwise they act on the
                 // current row, whose first cell holds the order code.
-                if (Wmk1nZIZlvu.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     // Nothing is read or written unless the user confirms with Yes.
                     if (TMsgBox.showAskTip("您确定要把该订单提交生产吗？") != DialogResult.Yes)
@@ -132,9 +132,9 @@ namespace JXC.Forms
                         return;
                     }
                     TOrder mo = new TOrder();
-                    mo.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();                
+                    mo.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();                
                     TOrderManage dal = new TOrderManage();
-                    mo = dal.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    mo = dal.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     // The order is reloaded from the database by code rather than taken from the
                     // grid, so the status checks below see the stored status, not the cached row.
                     if (mo == null)
@@ -179,20 +179,20 @@ namespace JXC.Forms
                             // NotCaigou.
                             plan.OZongJia = 0;
                             plan.OStatus = TConst.HasReg;
-                            plan.ProjectCode = fev1nw3jfdF.ProjectCode;//项目编号
+                            plan.ProjectCode = projectInfo.ProjectCode;//项目编号
                             plan.OSupplyNo = mo.OProductNo;//产品类别                          
                             plan.PIsCaigou = TConst.NotCaigou;
                             plan.OUpdateDate = TDate.getNowDateTime();
-                            plan.OUpdateUser = K2a1n1UTvCe.username;
+                            plan.OUpdateUser = userInfo.username;
                             plan.OOrderNo = mo.OCode;//订单号
                             plan.OBaseNo = "";
-                            plan.OJingbanren = K2a1n1UTvCe.userRealName;
+                            plan.OJingbanren = userInfo.userRealName;
                             // Goods rows are written only when the plan insert reports a positive
                             // count. If the order has no goods rows at all, no plan is created,
                             // yet the status change and commit below still run.
                             if (plan.Add() > 0)
                             {
-                                TLogHelper.LogDanJu(K2a1n1UTvCe.username,this.Name,fev1nw3jfdF.ProjectCode, "", plan.OCode, TConst.LogActionNameInsert,fev1nw3jfdF.isStartLog);
+                                TLogHelper.LogDanJu(userInfo.username,this.Name,projectInfo.ProjectCode, "", plan.OCode, TConst.LogActionNameInsert,projectInfo.isStartLog);
                                 for (int i = 0; i < dt.Rows.Count; i++)
                                 {
                                     TPlanGood OData = new TPlanGood();
@@ -214,10 +214,10 @@ namespace JXC.Forms
                                     OData.OGoodPrice = 0;//单价
                                     OData.OSupplyNo = mo.OProductNo;//供应商
                                     OData.OIsCaigou = TConst.NotCaigou;
-                                    OData.ProjectCode = fev1nw3jfdF.ProjectCode;
+                                    OData.ProjectCode = projectInfo.ProjectCode;
                                     OData.OGoodMemo = dt.Rows[i][10].ToString();
                                     OData.OUpdateDate = TDate.getNowDateTime();
-                                    OData.OUpdateUser = K2a1n1UTvCe.username;
+                                    OData.OUpdateUser = userInfo.username;
                                     OData.OGoodIsOk = TConst.GoodIsNotOk;
                                     OData.Add();
                                 }
@@ -229,7 +229,7 @@ namespace JXC.Forms
                             TOrder mo1 = new TOrder();
                             mo1.OCode = mo.OCode;
                             mo1.OStatus = TConst.HasCreate;
-                            mo1.OUpdateUser = K2a1n1UTvCe.username;
+                            mo1.OUpdateUser = userInfo.username;
                             mo1.OUpdateDate = TDate.getNowDateTime();
                             int iCount = mo1.UpdateStatus();
                         }
@@ -237,49 +237,49 @@ namespace JXC.Forms
                         // BeginTransation and this commit. The grid is reloaded only after the
                         // commit, so the list reads the stored state.
                         TDBTransation.CommitTransation();
-                        // The row index is captured before LoadData rebuilds the grid, because the
+                        // The row index is captured before SearchOnePageData rebuilds the grid, because the
                         // old CurrentRow is gone after the reload.
-                        int inow = Wmk1nZIZlvu.CurrentRow.Index;
+                        int inow = dgv1.CurrentRow.Index;
                         //刷新                                           
                         int cpage = 1;
                         // An empty page box or its placeholder text "输入页码" counts as page 1. Any
                         // other text goes through int.Parse, so non-numeric input throws into the
                         // catch block.
-                        if (Im31njI77qL.Text.Trim() != "" && Im31njI77qL.Text.Trim() != "输入页码")
+                        if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "输入页码")
                         {
-                            cpage = int.Parse(Im31njI77qL.Text);
+                            cpage = int.Parse(txtPageNumber.Text);
                         }
-                        this.D2p1nW4agmV = cpage;
-                        LoadData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, this.D2p1nW4agmV, this.vFs1nUAbI6k);
+                        this.pageNumber = cpage;
+                        SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, this.pageNumber, this.pageSize);
                         // The reload can come back empty when the changed order was the only row
                         // on that page and no longer matches the list filter. In that case the
                         // code steps back one page, never below 1, recounts the records, and loads
                         // the earlier page.
-                        if (Wmk1nZIZlvu.Rows.Count == 0)
+                        if (dgv1.Rows.Count == 0)
                         {
                             if (cpage > 1)
                             {
                                 cpage = cpage - 1;
                             }
-                            this.olZ1ntSYDCr = GetRecordCount(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2);
+                            this.recordCount = SearchOnePageDataTotalCount(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF);
 
-                            LoadData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, cpage, this.vFs1nUAbI6k);
+                            SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, cpage, this.pageSize);
                         }
 
-                        if (Wmk1nZIZlvu.Rows.Count > 0)
+                        if (dgv1.Rows.Count > 0)
                         {
                             // The old index is reused while it still fits the reloaded grid, which
                             // keeps the cursor on the same position after a status change.
-                            if (inow >= 0 && inow < Wmk1nZIZlvu.Rows.Count)
+                            if (inow >= 0 && inow < dgv1.Rows.Count)
                             {
-                                Wmk1nZIZlvu.Rows[inow].Selected = true;
-                                Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[inow].Cells[0];
+                                dgv1.Rows[inow].Selected = true;
+                                dgv1.CurrentCell = dgv1.Rows[inow].Cells[0];
 
-                                string tmpcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                                string tmpcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                                 // The detail view is refreshed from the code in the newly selected
                                 // row, not from mo.OCode, so it always matches what the grid now
                                 // shows.
-                                LastDataShow(tmpcode);
+                                SearchGoodsByOrderCode(tmpcode);
                             }
                             else
                             {
@@ -292,15 +292,15 @@ namespace JXC.Forms
                                 {
                                     inow = 0;
                                 }
-                                if (inow >= Wmk1nZIZlvu.Rows.Count)
+                                if (inow >= dgv1.Rows.Count)
                                 {
-                                    inow = Wmk1nZIZlvu.Rows.Count - 1;
+                                    inow = dgv1.Rows.Count - 1;
                                 }
 
-                                Wmk1nZIZlvu.Rows[inow].Selected = true;
-                                Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[inow].Cells[0];
-                                string tmpcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                LastDataShow(tmpcode);
+                                dgv1.Rows[inow].Selected = true;
+                                dgv1.CurrentCell = dgv1.Rows[inow].Cells[0];
+                                string tmpcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                SearchGoodsByOrderCode(tmpcode);
                             }
                         }
                     }
@@ -335,13 +335,13 @@ namespace JXC.Forms
         {
             try
             {
-                if (Wmk1nZIZlvu.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     TOrder mo = new TOrder();
-                    mo.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    mo.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                     
                     TOrderManage dal = new TOrderManage();
-                    mo = dal.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    mo = dal.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (mo == null)
                     {
                         TMsgBox.showMsg("订单编号不存在！");
@@ -361,9 +361,9 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
                             mo.OStatus = TConst.HasReady;
                             mo.OUpdateDate = TDate.getNowDateTime();
-                            mo.OUpdateUser = this.K2a1n1UTvCe.username;
+                            mo.OUpdateUser = this.userInfo.username;
                             int iCount = mo.UpdateStatus();
-                            TLogHelper.LogDanJu(K2a1n1UTvCe.username, this.Name,fev1nw3jfdF.ProjectCode, "", mo.OCode, TConst.LogActionNameStatusUpdate, fev1nw3jfdF.isStartLog);
+                            TLogHelper.LogDanJu(userInfo.username, this.Name,projectInfo.ProjectCode, "", mo.OCode, TConst.LogActionNameStatusUpdate, projectInfo.isStartLog);
                             TDBTransation.CommitTransation();
                             // The grid is refreshed, and the loading screen shown, only when
                             // UpdateStatus reports at least one changed row. Otherwise the list
@@ -371,35 +371,35 @@ namespace JXC.Forms
                             if (iCount > 0)
                             {
                                 TLoadingHelper.ShowLoadingScreen();                              
-                                int inow = Wmk1nZIZlvu.CurrentRow.Index;
+                                int inow = dgv1.CurrentRow.Index;
                                 //刷新                                           
                                 int cpage = 1;
-                                if (Im31njI77qL.Text.Trim() != "" && Im31njI77qL.Text.Trim() != "输入页码")
+                                if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "输入页码")
                                 {
-                                    cpage = int.Parse(Im31njI77qL.Text);
+                                    cpage = int.Parse(txtPageNumber.Text);
                                 }
-                                this.D2p1nW4agmV = cpage;
-                                LoadData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, this.D2p1nW4agmV, this.vFs1nUAbI6k);
-                                if (Wmk1nZIZlvu.Rows.Count == 0)
+                                this.pageNumber = cpage;
+                                SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, this.pageNumber, this.pageSize);
+                                if (dgv1.Rows.Count == 0)
                                 {
                                     if (cpage > 1)
                                     {
                                         cpage = cpage - 1;
                                     }
-                                    this.olZ1ntSYDCr = GetRecordCount(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2);
+                                    this.recordCount = SearchOnePageDataTotalCount(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF);
 
-                                    LoadData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, cpage, this.vFs1nUAbI6k);
+                                    SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, cpage, this.pageSize);
                                 }
 
-                                if (Wmk1nZIZlvu.Rows.Count > 0)
+                                if (dgv1.Rows.Count > 0)
                                 {
-                                    if (inow >= 0 && inow < Wmk1nZIZlvu.Rows.Count)
+                                    if (inow >= 0 && inow < dgv1.Rows.Count)
                                     {
-                                        Wmk1nZIZlvu.Rows[inow].Selected = true;
-                                        Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[inow].Cells[0];
+                                        dgv1.Rows[inow].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[inow].Cells[0];
 
-                                        string tmpcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LastDataShow(tmpcode);
+                                        string tmpcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tmpcode);
                                     }
                                     else
                                     {
@@ -408,15 +408,15 @@ namespace JXC.Forms
                                         {
                                             inow = 0;
                                         }
-                                        if (inow >= Wmk1nZIZlvu.Rows.Count)
+                                        if (inow >= dgv1.Rows.Count)
                                         {
-                                            inow = Wmk1nZIZlvu.Rows.Count - 1;
+                                            inow = dgv1.Rows.Count - 1;
                                         }
 
-                                        Wmk1nZIZlvu.Rows[inow].Selected = true;
-                                        Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[inow].Cells[0];
-                                        string tmpcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LastDataShow(tmpcode);
+                                        dgv1.Rows[inow].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[inow].Cells[0];
+                                        string tmpcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tmpcode);
                                     }
                                 }
                             }
@@ -452,13 +452,13 @@ namespace JXC.Forms
         {
             try
             {
-                if (Wmk1nZIZlvu.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     TOrder mo = new TOrder();
-                    mo.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    mo.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                     
                     TOrderManage dal = new TOrderManage();
-                    mo = dal.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    mo = dal.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (mo == null)
                     {
                         TMsgBox.showMsg("订单编号不存在！");
@@ -476,42 +476,42 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
                             mo.OStatus = TConst.HasReadyed;
                             mo.OUpdateDate = TDate.getNowDateTime();
-                            mo.OUpdateUser = this.K2a1n1UTvCe.username;
+                            mo.OUpdateUser = this.userInfo.username;
                             int iCount = mo.UpdateStatus();
-                            TLogHelper.LogDanJu(K2a1n1UTvCe.username,this.Name, fev1nw3jfdF.ProjectCode, "", mo.OCode, TConst.LogActionNameStatusUpdate,fev1nw3jfdF.isStartLog);
+                            TLogHelper.LogDanJu(userInfo.username,this.Name, projectInfo.ProjectCode, "", mo.OCode, TConst.LogActionNameStatusUpdate,projectInfo.isStartLog);
                             TDBTransation.CommitTransation();
                             if (iCount > 0)
                             {
                                 TLoadingHelper.ShowLoadingScreen();                              
-                                int inow = Wmk1nZIZlvu.CurrentRow.Index;
+                                int inow = dgv1.CurrentRow.Index;
                                 //刷新                                           
                                 int cpage = 1;
-                                if (Im31njI77qL.Text.Trim() != "" && Im31njI77qL.Text.Trim() != "输入页码")
+                                if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "输入页码")
                                 {
-                                    cpage = int.Parse(Im31njI77qL.Text);
+                                    cpage = int.Parse(txtPageNumber.Text);
                                 }
-                                this.D2p1nW4agmV = cpage;
-                                LoadData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, this.D2p1nW4agmV, this.vFs1nUAbI6k);
-                                if (Wmk1nZIZlvu.Rows.Count == 0)
+                                this.pageNumber = cpage;
+                                SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, this.pageNumber, this.pageSize);
+                                if (dgv1.Rows.Count == 0)
                                 {
                                     if (cpage > 1)
                                     {
                                         cpage = cpage - 1;
                                     }
-                                    this.olZ1ntSYDCr = GetRecordCount(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2);
+                                    this.recordCount = SearchOnePageDataTotalCount(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF);
 
-                                    LoadData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, cpage, this.vFs1nUAbI6k);
+                                    SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, cpage, this.pageSize);
                                 }
 
-                                if (Wmk1nZIZlvu.Rows.Count > 0)
+                                if (dgv1.Rows.Count > 0)
                                 {
-                                    if (inow >= 0 && inow < Wmk1nZIZlvu.Rows.Count)
+                                    if (inow >= 0 && inow < dgv1.Rows.Count)
                                     {
-                                        Wmk1nZIZlvu.Rows[inow].Selected = true;
-                                        Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[inow].Cells[0];
+                                        dgv1.Rows[inow].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[inow].Cells[0];
 
-                                        string tmpcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LastDataShow(tmpcode);
+                                        string tmpcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tmpcode);
                                     }
                                     else
                                     {
@@ -520,15 +520,15 @@ namespace JXC.Forms
                                         {
                                             inow = 0;
                                         }
-                                        if (inow >= Wmk1nZIZlvu.Rows.Count)
+                                        if (inow >= dgv1.Rows.Count)
                                         {
-                                            inow = Wmk1nZIZlvu.Rows.Count - 1;
+                                            inow = dgv1.Rows.Count - 1;
                                         }
 
-                                        Wmk1nZIZlvu.Rows[inow].Selected = true;
-                                        Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[inow].Cells[0];
-                                        string tmpcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LastDataShow(tmpcode);
+                                        dgv1.Rows[inow].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[inow].Cells[0];
+                                        string tmpcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tmpcode);
                                     }
                                 }
                             }
@@ -565,13 +565,13 @@ namespace JXC.Forms
         {
             try
             {
-                if (Wmk1nZIZlvu.Rows.Count > 0)
+                if (dgv1.Rows.Count > 0)
                 {
                     TOrder mo = new TOrder();
-                    mo.OCode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
+                    mo.OCode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
                     
                     TOrderManage dal = new TOrderManage();
-                    mo = dal.GetOrderDataByCode(SLb1hzo7RL0, Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString());
+                    mo = dal.GetOrderDataByCode(isDistributionN, dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString());
                     if (mo == null)
                     {
                         TMsgBox.showMsg("订单编号不存在！");
@@ -588,42 +588,42 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
                             mo.OStatus = TConst.HasWorking;
                             mo.OUpdateDate = TDate.getNowDateTime();
-                            mo.OUpdateUser = this.K2a1n1UTvCe.username;
+                            mo.OUpdateUser = this.userInfo.username;
                             int iCount = mo.UpdateStatus();
-                            TLogHelper.LogDanJu(K2a1n1UTvCe.username, this.Name, fev1nw3jfdF.ProjectCode, "", mo.OCode, TConst.LogActionNameStatusUpdate, fev1nw3jfdF.isStartLog);
+                            TLogHelper.LogDanJu(userInfo.username, this.Name, projectInfo.ProjectCode, "", mo.OCode, TConst.LogActionNameStatusUpdate, projectInfo.isStartLog);
                             TDBTransation.CommitTransation();
                             if (iCount > 0)
                             {
                                 TLoadingHelper.ShowLoadingScreen();                               
-                                int inow = Wmk1nZIZlvu.CurrentRow.Index;
+                                int inow = dgv1.CurrentRow.Index;
                                 //刷新                                           
                                 int cpage = 1;
-                                if (Im31njI77qL.Text.Trim() != "" && Im31njI77qL.Text.Trim() != "输入页码")
+                                if (txtPageNumber.Text.Trim() != "" && txtPageNumber.Text.Trim() != "输入页码")
                                 {
-                                    cpage = int.Parse(Im31njI77qL.Text);
+                                    cpage = int.Parse(txtPageNumber.Text);
                                 }
-                                this.D2p1nW4agmV = cpage;
-                                LoadData(this.SLb1hzo7RL0, this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, this.D2p1nW4agmV, this.vFs1nUAbI6k);
-                                if (Wmk1nZIZlvu.Rows.Count == 0)
+                                this.pageNumber = cpage;
+                                SearchOnePageData(this.isDistributionN, this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, this.pageNumber, this.pageSize);
+                                if (dgv1.Rows.Count == 0)
                                 {
                                     if (cpage > 1)
                                     {
                                         cpage = cpage - 1;
                                     }
-                                    this.olZ1ntSYDCr = GetRecordCount(this.SLb1hzo7RL0,this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2);
+                                    this.recordCount = SearchOnePageDataTotalCount(this.isDistributionN,this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF);
 
-                                    LoadData(this.SLb1hzo7RL0,this.mAf1nBJmKPI, this.fev1nw3jfdF.ProjectCode, this.SZ71n3Tj8My, this.kde1nlDPKog, this.q2g1nv9g6W2, this.Pck1neOOKAf, this.bmv1nT9wFl2, cpage, this.vFs1nUAbI6k);
+                                    SearchOnePageData(this.isDistributionN,this.dataType, this.projectInfo.ProjectCode, this.ddzt, this.pm, this.pf, this.PM, this.PF, cpage, this.pageSize);
                                 }
 
-                                if (Wmk1nZIZlvu.Rows.Count > 0)
+                                if (dgv1.Rows.Count > 0)
                                 {
-                                    if (inow >= 0 && inow < Wmk1nZIZlvu.Rows.Count)
+                                    if (inow >= 0 && inow < dgv1.Rows.Count)
                                     {
-                                        Wmk1nZIZlvu.Rows[inow].Selected = true;
-                                        Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[inow].Cells[0];
+                                        dgv1.Rows[inow].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[inow].Cells[0];
 
-                                        string tmpcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LastDataShow(tmpcode);
+                                        string tmpcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tmpcode);
                                     }
                                     else
                                     {
@@ -632,15 +632,15 @@ namespace JXC.Forms
                                         {
                                             inow = 0;
                                         }
-                                        if (inow >= Wmk1nZIZlvu.Rows.Count)
+                                        if (inow >= dgv1.Rows.Count)
                                         {
-                                            inow = Wmk1nZIZlvu.Rows.Count - 1;
+                                            inow = dgv1.Rows.Count - 1;
                                         }
 
-                                        Wmk1nZIZlvu.Rows[inow].Selected = true;
-                                        Wmk1nZIZlvu.CurrentCell = Wmk1nZIZlvu.Rows[inow].Cells[0];
-                                        string tmpcode = Wmk1nZIZlvu.Rows[Wmk1nZIZlvu.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LastDataShow(tmpcode);
+                                        dgv1.Rows[inow].Selected = true;
+                                        dgv1.CurrentCell = dgv1.Rows[inow].Cells[0];
+                                        string tmpcode = dgv1.Rows[dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(tmpcode);
                                     }
                                 }
                             }

@@ -33,15 +33,15 @@ namespace JXC.Forms
             try
             {
                 // With an empty grid the click does nothing and shows no message.
-                if (this.mygrid.Rows.Count > 0)
+                if (this.dgv1.Rows.Count > 0)
                 {
                     TOrder order = new TOrder();
-                    order.OCode = mygrid.Rows[this.mygrid.CurrentRow.Index].Cells[0].Value.ToString();
+                    order.OCode = dgv1.Rows[this.dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TOrderManage omg = new TOrderManage();
                     // The order is read again by the code in column 0, so the status check uses
                     // the stored status rather than what the grid shows.
-                    order = omg.GetOrderDataByCode(isSuperUser, mygrid.Rows[this.mygrid.CurrentRow.Index].Cells[0].Value.ToString());
+                    order = omg.GetOrderDataByCode(isDistributionN, dgv1.Rows[this.dgv1.CurrentRow.Index].Cells[0].Value.ToString());
 
                     if (order == null)
                     {
@@ -61,10 +61,10 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
                             order.OStatus = TConst.HasWorked;
                             order.OUpdateDate = TDate.getNowDateTime();
-                            order.OUpdateUser = userData.username;
+                            order.OUpdateUser = userInfo.username;
                             int uSt = order.UpdateStatus();
 
-                            TLogHelper.LogDanJu(userData.username, this.Name.ToString(), PData.ProjectCode, "", order.OCode, TConst.LogActionNameStatusUpdate,PData.isStartLog);
+                            TLogHelper.LogDanJu(userInfo.username, this.Name.ToString(), projectInfo.ProjectCode, "", order.OCode, TConst.LogActionNameStatusUpdate,projectInfo.isStartLog);
 
                             TDBTransation.CommitTransation();
 
@@ -74,49 +74,49 @@ namespace JXC.Forms
                             {
                                 TLoadingHelper.ShowLoadingScreen();
 
-                                // The row index is taken before reloading, because LoadOrderData
+                                // The row index is taken before reloading, because SearchOnePageData
                                 // replaces the grid rows.
-                                int seleciIndex = this.mygrid.CurrentRow.Index;
+                                int seleciIndex = this.dgv1.CurrentRow.Index;
 
                                 int nowPage = 1;
                                 // An empty page box, or one holding the MM00061 text, means page
                                 // 1. Any other non-numeric text makes int.Parse throw, and the
                                 // catch below reports it.
-                                if (this.txtPage.Text.Trim() != "" && this.txtPage.Text.Trim() != LangInfo.GetAllLangInfo().MM00061)
+                                if (this.txtPageNumber.Text.Trim() != "" && this.txtPageNumber.Text.Trim() != LangInfo.GetAllLangInfo().MM00061)
                                 {
-                                    nowPage = int.Parse(this.txtPage.Text);
+                                    nowPage = int.Parse(this.txtPageNumber.Text);
                                 }
-                                this.Page = nowPage;
-                                this.LoadOrderData(isSuperUser, userStatus, PData.ProjectCode, ODateType, ODateStart, ODateEnd, PJCode, ODateText, Page, RowSize);
+                                this.pageNumber = nowPage;
+                                this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                                 // The changed order may drop out of the current filter. If it was
                                 // the only row on the page, the page is now empty, so the code
                                 // steps back one page and recounts the total. For example, with 21
-                                // rows and RowSize 20, page 2 holds one row; once that row leaves,
+                                // rows and pageSize 20, page 2 holds one row; once that row leaves,
                                 // page 1 is loaded instead.
-                                if (this.mygrid.Rows.Count == 0)
+                                if (this.dgv1.Rows.Count == 0)
                                 {
                                     if (nowPage > 1)
                                     {
                                         nowPage--;
                                     }
-                                    this.TotalRow = GetOrderAllRowNum(isSuperUser, userStatus, PData.ProjectCode, ODateType, ODateStart, ODateEnd, PJCode, ODateText);
-                                    this.LoadOrderData(isSuperUser, userStatus, PData.ProjectCode, ODateType, ODateStart, ODateEnd, PJCode,ODateText, nowPage, RowSize);
+                                    this.recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                                    this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM,PF, nowPage, pageSize);
                                 }
 
-                                if (this.mygrid.Rows.Count > 0)
+                                if (this.dgv1.Rows.Count > 0)
                                 {
                                     // The same index is kept if it still exists. Otherwise it
                                     // steps back one and is clamped into 0..Count-1. For example,
                                     // a selection at index 19 on a page that now holds 19 rows
                                     // moves to 18.
-                                    if (seleciIndex >= 0 && seleciIndex < this.mygrid.Rows.Count)
+                                    if (seleciIndex >= 0 && seleciIndex < this.dgv1.Rows.Count)
                                     {
-                                        this.mygrid.Rows[seleciIndex].Selected = true;
+                                        this.dgv1.Rows[seleciIndex].Selected = true;
                                         // Setting CurrentCell moves CurrentRow, so the next line
                                         // reads the code of the newly selected row.
-                                        this.mygrid.CurrentCell = this.mygrid.Rows[seleciIndex].Cells[0];
-                                        string ocode = mygrid.Rows[this.mygrid.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowDetail(ocode);
+                                        this.dgv1.CurrentCell = this.dgv1.Rows[seleciIndex].Cells[0];
+                                        string ocode = dgv1.Rows[this.dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(ocode);
                                     }
                                     else
                                     {
@@ -125,14 +125,14 @@ namespace JXC.Forms
                                         {
                                             seleciIndex = 0;
                                         }
-                                        if (seleciIndex >= this.mygrid.Rows.Count)
+                                        if (seleciIndex >= this.dgv1.Rows.Count)
                                         {
-                                            seleciIndex = this.mygrid.Rows.Count - 1;
+                                            seleciIndex = this.dgv1.Rows.Count - 1;
                                         }
-                                        this.mygrid.Rows[seleciIndex].Selected = true;
-                                        this.mygrid.CurrentCell = this.mygrid.Rows[seleciIndex].Cells[0];
-                                        string ocode = mygrid.Rows[this.mygrid.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowDetail(ocode);
+                                        this.dgv1.Rows[seleciIndex].Selected = true;
+                                        this.dgv1.CurrentCell = this.dgv1.Rows[seleciIndex].Cells[0];
+                                        string ocode = dgv1.Rows[this.dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(ocode);
                                     }
                                 }
 
@@ -174,13 +174,13 @@ namespace JXC.Forms
         {
             try
             {
-                if (this.mygrid.Rows.Count > 0)
+                if (this.dgv1.Rows.Count > 0)
                 {
                     TOrder order = new TOrder();
-                    order.OCode = mygrid.Rows[this.mygrid.CurrentRow.Index].Cells[0].Value.ToString();
+                    order.OCode = dgv1.Rows[this.dgv1.CurrentRow.Index].Cells[0].Value.ToString();
 
                     TOrderManage omg = new TOrderManage();
-                    order = omg.GetOrderDataByCode(isSuperUser, mygrid.Rows[this.mygrid.CurrentRow.Index].Cells[0].Value.ToString());
+                    order = omg.GetOrderDataByCode(isDistributionN, dgv1.Rows[this.dgv1.CurrentRow.Index].Cells[0].Value.ToString());
 
                     if (order == null)
                     {
@@ -200,10 +200,10 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
                             order.OStatus = TConst.HasOver;
                             order.OUpdateDate = TDate.getNowDateTime();
-                            order.OUpdateUser = userData.username;
+                            order.OUpdateUser = userInfo.username;
                             int uSt = order.UpdateStatus();
 
-                            TLogHelper.LogDanJu(userData.username, this.Name.ToString(), PData.ProjectCode, "", order.OCode, TConst.LogActionNameStatusUpdate,PData.isStartLog);
+                            TLogHelper.LogDanJu(userInfo.username, this.Name.ToString(), projectInfo.ProjectCode, "", order.OCode, TConst.LogActionNameStatusUpdate,projectInfo.isStartLog);
 
                             TDBTransation.CommitTransation();
 
@@ -212,37 +212,37 @@ namespace JXC.Forms
                                 TLoadingHelper.ShowLoadingScreen();
 
                                 // The index is captured before the reload replaces the grid rows.
-                                int seleciIndex = this.mygrid.CurrentRow.Index;
+                                int seleciIndex = this.dgv1.CurrentRow.Index;
 
                                 int nowPage = 1;
-                                if (this.txtPage.Text.Trim() != "" && this.txtPage.Text.Trim() != LangInfo.GetAllLangInfo().MM00061)
+                                if (this.txtPageNumber.Text.Trim() != "" && this.txtPageNumber.Text.Trim() != LangInfo.GetAllLangInfo().MM00061)
                                 {
-                                    nowPage = int.Parse(this.txtPage.Text);
+                                    nowPage = int.Parse(this.txtPageNumber.Text);
                                 }
-                                this.Page = nowPage;
-                                this.LoadOrderData(isSuperUser, userStatus, PData.ProjectCode, ODateType, ODateStart, ODateEnd, PJCode, ODateText, Page, RowSize);
+                                this.pageNumber = nowPage;
+                                this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, pageNumber, pageSize);
                                 // An emptied page falls back one page and the total row count is
                                 // refreshed.
-                                if (this.mygrid.Rows.Count == 0)
+                                if (this.dgv1.Rows.Count == 0)
                                 {
                                     if (nowPage > 1)
                                     {
                                         nowPage--;
                                     }
-                                    this.TotalRow = GetOrderAllRowNum(isSuperUser, userStatus, PData.ProjectCode, ODateType, ODateStart, ODateEnd, PJCode, ODateText);
-                                    this.LoadOrderData(isSuperUser, userStatus, PData.ProjectCode, ODateType, ODateStart, ODateEnd, PJCode, ODateText, nowPage, RowSize);
+                                    this.recordCount = SearchOnePageDataTotalCount(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF);
+                                    this.SearchOnePageData(isDistributionN, dataType, projectInfo.ProjectCode, ddzt, pm, pf, PM, PF, nowPage, pageSize);
                                 }
 
-                                if (this.mygrid.Rows.Count > 0)
+                                if (this.dgv1.Rows.Count > 0)
                                 {
                                     // The index is kept if it is still valid; otherwise it steps
                                     // back one and is clamped to the rows now shown.
-                                    if (seleciIndex >= 0 && seleciIndex < this.mygrid.Rows.Count)
+                                    if (seleciIndex >= 0 && seleciIndex < this.dgv1.Rows.Count)
                                     {
-                                        this.mygrid.Rows[seleciIndex].Selected = true;
-                                        this.mygrid.CurrentCell = this.mygrid.Rows[seleciIndex].Cells[0];
-                                        string ocode = mygrid.Rows[this.mygrid.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowDetail(ocode);
+                                        this.dgv1.Rows[seleciIndex].Selected = true;
+                                        this.dgv1.CurrentCell = this.dgv1.Rows[seleciIndex].Cells[0];
+                                        string ocode = dgv1.Rows[this.dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(ocode);
                                     }
                                     else
                                     {
@@ -251,14 +251,14 @@ namespace JXC.Forms
                                         {
                                             seleciIndex = 0;
                                         }
-                                        if (seleciIndex >= this.mygrid.Rows.Count)
+                                        if (seleciIndex >= this.dgv1.Rows.Count)
                                         {
-                                            seleciIndex = this.mygrid.Rows.Count - 1;
+                                            seleciIndex = this.dgv1.Rows.Count - 1;
                                         }
-                                        this.mygrid.Rows[seleciIndex].Selected = true;
-                                        this.mygrid.CurrentCell = this.mygrid.Rows[seleciIndex].Cells[0];
-                                        string ocode = mygrid.Rows[this.mygrid.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowDetail(ocode);
+                                        this.dgv1.Rows[seleciIndex].Selected = true;
+                                        this.dgv1.CurrentCell = this.dgv1.Rows[seleciIndex].Cells[0];
+                                        string ocode = dgv1.Rows[this.dgv1.CurrentRow.Index].Cells[0].Value.ToString();
+                                        SearchGoodsByOrderCode(ocode);
                                     }
                                 }
 

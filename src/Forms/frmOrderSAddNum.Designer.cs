@@ -591,7 +591,7 @@ namespace JXC.Forms
             btnReturn.BackColor = System.Drawing.SystemColors.Control;
             btnReturn.FlatAppearance.BorderSize = 0;
             btnReturn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnReturn.Image = Properties.Resources.y6qB4ZUcQc();
+            btnReturn.Image = Properties.Resources.y6qB4ZUcQc;
             btnReturn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnReturn.Location = new System.Drawing.Point(510, 13);
             btnReturn.Name = "btnReturn";
@@ -607,7 +607,7 @@ namespace JXC.Forms
             btnSave.BackColor = System.Drawing.SystemColors.Control;
             btnSave.FlatAppearance.BorderSize = 0;
             btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnSave.Image = Properties.Resources.u6sBrKf7yk();
+            btnSave.Image = Properties.Resources.u6sBrKf7yk;
             btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnSave.Location = new System.Drawing.Point(434, 13);
             btnSave.Name = "btnSave";
@@ -700,7 +700,7 @@ namespace JXC.Forms
             btnSupplier.BackColor = System.Drawing.SystemColors.Control;
             btnSupplier.FlatAppearance.BorderSize = 0;
             btnSupplier.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnSupplier.Image = Properties.Resources.lwKBG9WOos();
+            btnSupplier.Image = Properties.Resources.lwKBG9WOos;
             btnSupplier.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnSupplier.Location = new System.Drawing.Point(524, 13);
             btnSupplier.Name = "btnSupplier";

@@ -602,7 +602,7 @@ namespace JXC.Forms
             this.saveBtn.BackColor = SystemColors.Control;
             this.saveBtn.FlatAppearance.BorderSize = 0;
             this.saveBtn.FlatStyle = FlatStyle.Flat;
-            this.saveBtn.Image = Resources.u6sBrKf7yk();
+            this.saveBtn.Image = Resources.u6sBrKf7yk;
             this.saveBtn.ImageAlign = ContentAlignment.MiddleLeft;
             this.saveBtn.Location = new Point(0x97, 0x12);
             this.saveBtn.Name = "saveBtn";
@@ -615,7 +615,7 @@ namespace JXC.Forms
             this.cancelBtn.BackColor = SystemColors.Control;
             this.cancelBtn.FlatAppearance.BorderSize = 0;
             this.cancelBtn.FlatStyle = FlatStyle.Flat;
-            this.cancelBtn.Image = Resources.y6qB4ZUcQc();
+            this.cancelBtn.Image = Resources.y6qB4ZUcQc;
             this.cancelBtn.ImageAlign = ContentAlignment.MiddleLeft;
             this.cancelBtn.Location = new Point(0xe3, 0x12);
             this.cancelBtn.Name = "cancelBtn";

@@ -23,40 +23,40 @@ namespace JXC.Forms
 private void sd_status_Click(object sender, EventArgs e)
         {
             #region --状态选项--
-            // SelectedIndex 0, or any index above 11, leaves mDataStatus empty. Indexes 1 to 11
+            // SelectedIndex 0, or any index above 11, leaves stateFilter empty. Indexes 1 to 11
             // map in order to the status constants. The same mapping is repeated in each search
             // branch of tsbtn_search1_Click, so a change here has to be made there too.
-            switch (sd_status.SelectedIndex)
+            switch (cboState.SelectedIndex)
             {
-                case 1: mDataStatus = TConst.HasReg; break;
-                case 2: mDataStatus = TConst.HasShenHe; break;
-                case 3: mDataStatus = TConst.HasAction; break;
-                case 4: mDataStatus = TConst.HasWait; break;
-                case 5: mDataStatus = TConst.HasRuku; break;
-                case 6: mDataStatus = TConst.HasLingYong; break;
-                case 7: mDataStatus = TConst.HasOver; break;
-                case 8: mDataStatus = TConst.HasReady; break;
-                case 9: mDataStatus = TConst.HasReadyed; break;
-                case 10: mDataStatus = TConst.HasWorking; break;
-                case 11: mDataStatus = TConst.HasWorked; break;
-                default: mDataStatus = ""; break;
+                case 1: stateFilter = TConst.HasReg; break;
+                case 2: stateFilter = TConst.HasShenHe; break;
+                case 3: stateFilter = TConst.HasAction; break;
+                case 4: stateFilter = TConst.HasWait; break;
+                case 5: stateFilter = TConst.HasRuku; break;
+                case 6: stateFilter = TConst.HasLingYong; break;
+                case 7: stateFilter = TConst.HasOver; break;
+                case 8: stateFilter = TConst.HasReady; break;
+                case 9: stateFilter = TConst.HasReadyed; break;
+                case 10: stateFilter = TConst.HasWorking; break;
+                case 11: stateFilter = TConst.HasWorked; break;
+                default: stateFilter = ""; break;
             }
             #endregion
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                mSearchDataType = TSearchDataType.Refresh;
-                // The list mode is copied from mIsTongYong only when a query runs. Changing
-                // sd_distype does nothing until the next query. Delete, book-in and the detail
-                // view all read mIsRefreshed, so they look plans up in the same mode as the rows
+                searchType = TSearchDataType.Refresh;
+                // The list mode is copied from isPurchase only when a query runs. Changing
+                // cboPurchaseType does nothing until the next query. Delete, book-in and the detail
+                // view all read searchIsPurchase, so they look plans up in the same mode as the rows
                 // on screen.
-                mIsRefreshed = mIsTongYong;
+                searchIsPurchase = isPurchase;
                 // The total is counted before binding so the pager can use it for the first page.
                 // Any filter change restarts at page 1.
-                mCountRecord = TotalSearchItems(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime);
-                mCurrPageIndex = 1;
-                BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime, mCurrPageIndex, mPageSize);
+                recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                currentPage = 1;
+                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
             }
             catch (Exception ex)
             {
@@ -84,15 +84,15 @@ private void dgvSearchRst_MouseDoubleClick(object sender, MouseEventArgs e)
             {
                 // Both checks are needed because a grid with rows can still have no current row.
                 // Column 0 of each row holds the plan code.
-                if (dgvSearchRst.CurrentRow != null && dgvSearchRst.Rows.Count > 0)
+                if (dgvPlan.CurrentRow != null && dgvPlan.Rows.Count > 0)
                 {
                     TPlan n = new TPlan();
-                    n.OCode = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
+                    n.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     // 获取出入库登记信息
                     TPlanManage m = new TPlanManage();
                     // The plan is re-read from the database rather than taken from the grid, so a
                     // plan removed since the last query comes back as null.
-                    n = m.GetPlanDataByCode(dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString(), mIsRefreshed);
+                    n = m.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                     if (n == null)
                     {
                         TMsgBox.showMsg(lbWB73ECfnQFvURdQd.pvlE7kMsLZB(90804));
@@ -101,18 +101,18 @@ private void dgvSearchRst_MouseDoubleClick(object sender, MouseEventArgs e)
 
                     frmDanJuGoodsDetail frm = new frmDanJuGoodsDetail();
                     frm.ShowInTaskbar = false;
-                    frm.SetProjectInfo(currProjectInfo);
-                    frm.SetUserInfo(mUser);
+                    frm.SetProjectInfo(cp);
+                    frm.SetUserInfo(user);
                     // The third SetInfo argument is false only when the list mode is on and the
-                    // user is not an admin with mIsShenHe. An admin with mIsShenHe always gets
+                    // user is not an admin with planPriceHidden. An admin with planPriceHidden always gets
                     // true. The fourth argument is always true.
-                    if (mIsAdmin)
+                    if (!hidePrice)
                     {
-                        if (mIsShenHe)
+                        if (planPriceHidden)
                         {
                             frm.SetInfo(TDataAddType.Plan, n.OCode, true, true);
                         }
-                        else if (mIsRefreshed)
+                        else if (searchIsPurchase)
                         {
                             frm.SetInfo(TDataAddType.Plan, n.OCode, false, true);
                         }
@@ -121,7 +121,7 @@ private void dgvSearchRst_MouseDoubleClick(object sender, MouseEventArgs e)
                             frm.SetInfo(TDataAddType.Plan, n.OCode, true, true);
                         }
                     }
-                    else if (mIsRefreshed)
+                    else if (searchIsPurchase)
                     {
                         frm.SetInfo(TDataAddType.Plan, n.OCode, false, true);
                     }
@@ -152,16 +152,16 @@ private void dgvSearchRst_RowEnter(object sender, MouseEventArgs e)
         [MethodImpl(MethodImplOptions.NoInlining)]
 private void tsbtn_del_Click(object sender, EventArgs e)
         {
-            if (dgvSearchRst.Rows.Count > 0)
+            if (dgvPlan.Rows.Count > 0)
             {
                 try
                 {
                     // 设置出入库登记信息
                     TPlan n = new TPlan();
-                    n.OCode = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
+                    n.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     // 获取出入库登记信息
                     TPlanManage m = new TPlanManage();
-                    n = m.GetPlanDataByCode(dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString(), mIsRefreshed);
+                    n = m.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                     if (n == null)
                     {
                         TMsgBox.showMsg(lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75990));
@@ -174,7 +174,7 @@ private void tsbtn_del_Click(object sender, EventArgs e)
                         {
                             // The row position is saved before rebinding, because rebinding
                             // replaces every row and moves the current row.
-                            int jj = dgvSearchRst.CurrentRow.Index;
+                            int jj = dgvPlan.CurrentRow.Index;
                             // The item rows are deleted before the plan itself. Both deletes and
                             // the log entry are committed together in one transaction.
                             TDBTransation.BeginTransation();
@@ -182,7 +182,7 @@ private void tsbtn_del_Click(object sender, EventArgs e)
                             good.OCode = n.OCode;
                             good.DeleteOnlyByCode();
                             int nDelRst = n.Delete();
-                            TLogHelper.LogDanJu(mUser.username, this.Name, currProjectInfo.ProjectCode, "", n.OCode, TConst.LogActionNameDelete, currProjectInfo.isStartLog);
+                            TLogHelper.LogDanJu(user.username, this.Name, cp.ProjectCode, "", n.OCode, TConst.LogActionNameDelete, cp.isStartLog);
                             TDBTransation.CommitTransation();
                             
                             // Attachment removal runs after the commit and is not part of the
@@ -199,43 +199,43 @@ private void tsbtn_del_Click(object sender, EventArgs e)
                                 // or one holding the fixed text compared here, keeps page 1. Any
                                 // other non-numeric text makes int.Parse throw, and the catch
                                 // below reports it.
-                                if(ipt_tspageindex.Text.Trim()!="" && ipt_tspageindex.Text.Trim()!= lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
+                                if(txtCurrentPage.Text.Trim()!="" && txtCurrentPage.Text.Trim()!= lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
                                 {
-                                    pageJ = int.Parse(ipt_tspageindex.Text);
+                                    pageJ = int.Parse(txtCurrentPage.Text);
                                 }
-                                mCurrPageIndex = pageJ;
+                                currentPage = pageJ;
 
                                 // The total is recounted because the delete reduced it, and the
                                 // pager depends on it.
-                                mCountRecord = TotalSearchItems(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime);
+                                recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
 
-                                BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime, mCurrPageIndex, mPageSize);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
 
                                 // If the delete emptied the current page, the previous page is
                                 // loaded instead. For example, with a page size of 10 and 21
                                 // plans, deleting the single row on page 3 leaves 20 plans, so
                                 // page 3 is empty and page 2 is shown.
-                                if (dgvSearchRst.Rows.Count == 0 && pageJ > 1)
+                                if (dgvPlan.Rows.Count == 0 && pageJ > 1)
                                 {
                                     pageJ = pageJ - 1;
-                                    mCountRecord = TotalSearchItems(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
 
-                                    BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime, pageJ, mPageSize);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, pageJ, pageSize);
                                 }
 
-                                if (dgvSearchRst.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
                                     // The same row position is reselected when it still exists, so
                                     // the next plan moves into the deleted one's place.
-                                    if (jj >= 0 && jj < dgvSearchRst.Rows.Count)
+                                    if (jj >= 0 && jj < dgvPlan.Rows.Count)
                                     {
-                                        dgvSearchRst.Rows[jj].Selected = true;
-                                        dgvSearchRst.CurrentCell = dgvSearchRst.Rows[jj].Cells[0];
+                                        dgvPlan.Rows[jj].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[jj].Cells[0];
 
-                                        string contentCode1 = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
+                                        string contentCode1 = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                                         // The item grid is reloaded for the newly selected plan so
                                         // it does not keep showing the deleted plan's items.
-                                        BindDanJuGoodData(contentCode1);
+                                        LoadPlanGoods(contentCode1);
                                     }
                                     else
                                     {
@@ -248,15 +248,15 @@ private void tsbtn_del_Click(object sender, EventArgs e)
                                         {
                                             jj = 0;
                                         }
-                                        if (jj >= dgvSearchRst.Rows.Count)
+                                        if (jj >= dgvPlan.Rows.Count)
                                         {
-                                            jj = dgvSearchRst.Rows.Count - 1;
+                                            jj = dgvPlan.Rows.Count - 1;
                                         }
-                                        dgvSearchRst.Rows[jj].Selected = true;
-                                        dgvSearchRst.CurrentCell = dgvSearchRst.Rows[jj].Cells[0];
+                                        dgvPlan.Rows[jj].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[jj].Cells[0];
 
-                                        string contentCode1 = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
-                                        BindDanJuGoodData(contentCode1);
+                                        string contentCode1 = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(contentCode1);
                                     }
                                 }
                             }
@@ -304,22 +304,22 @@ private void dgvSearchRst_DataBindingComplete(object sender, DataGridViewBinding
             // Every column is first sized to its content, and the widths are summed to decide how
             // the grid fills its width.
             int count = 0;
-            for (int i = 0; i < dgvSearchRst.Columns.Count; i++)
+            for (int i = 0; i < dgvPlan.Columns.Count; i++)
             {
-                dgvSearchRst.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells);
-                count += dgvSearchRst.Columns[i].Width;
+                dgvPlan.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells);
+                count += dgvPlan.Columns[i].Width;
             }
             // When the content is wider than the grid, columns keep their content width and the
             // grid scrolls horizontally. Otherwise Fill stretches them across the grid.
-            if (count > dgvSearchRst.Size.Width)
+            if (count > dgvPlan.Size.Width)
             {
-                dgvSearchRst.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
-                dgvSearchRst.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+                dgvPlan.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
+                dgvPlan.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }
             else
             {
-                dgvSearchRst.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
-                dgvSearchRst.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+                dgvPlan.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
+                dgvPlan.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             }
         }
 
@@ -329,20 +329,20 @@ private void dgvDanJuGood_DataBindingComplete(object sender, DataGridViewBinding
         {
             // Same sizing rule as the result grid, applied to the item grid.
             int count = 0;
-            for (int i = 0; i < dgvDanJuGood.Columns.Count; i++)
+            for (int i = 0; i < dgvPlanGoods.Columns.Count; i++)
             {
-                dgvDanJuGood.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells);
-                count += dgvDanJuGood.Columns[i].Width;
+                dgvPlanGoods.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells);
+                count += dgvPlanGoods.Columns[i].Width;
             }
-            if (count > dgvDanJuGood.Size.Width)
+            if (count > dgvPlanGoods.Size.Width)
             {
-                dgvDanJuGood.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
-                dgvDanJuGood.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+                dgvPlanGoods.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
+                dgvPlanGoods.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }
             else
             {
-                dgvDanJuGood.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
-                dgvDanJuGood.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+                dgvPlanGoods.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
+                dgvPlanGoods.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             }
         }
 
@@ -353,15 +353,15 @@ private void tsbtn_search1_Click(object sender, EventArgs e)
             try
             {
                 // 按单号进行查询
-                if (sd_mode.SelectedIndex == 0)
+                if (toolStripComboBox1.SelectedIndex == 0)
                 {
                     // The trimmed input is stored even when it is empty, so the stored value
                     // always matches the box. Special SQL characters are replaced before the value
                     // reaches any query.
-                    mDanhao = TUtil.ReplaceSQLSpecialChar(ipt_tssearch.Text.Trim());
+                    filterValue1 = TUtil.ReplaceSQLSpecialChar(toolStripTextBox1.Text.Trim());
                     // Empty input only shows a message. The previous results and page stay on
                     // screen.
-                    if (mDanhao == "")
+                    if (filterValue1 == "")
                     {
                         TLoadingHelper.CloseForm();
 
@@ -371,77 +371,77 @@ private void tsbtn_search1_Click(object sender, EventArgs e)
                     {
                         TLoadingHelper.ShowLoadingScreen();
                         #region --状态选项--
-                        switch (sd_status.SelectedIndex)
+                        switch (cboState.SelectedIndex)
                         {
-                            case 1: mDataStatus = TConst.HasReg; break;
-                            case 2: mDataStatus = TConst.HasShenHe; break;
-                            case 3: mDataStatus = TConst.HasAction; break;
-                            case 4: mDataStatus = TConst.HasWait; break;
-                            case 5: mDataStatus = TConst.HasRuku; break;
-                            case 6: mDataStatus = TConst.HasLingYong; break;
-                            case 7: mDataStatus = TConst.HasOver; break;
-                            case 8: mDataStatus = TConst.HasReady; break;
-                            case 9: mDataStatus = TConst.HasReadyed; break;
-                            case 10: mDataStatus = TConst.HasWorking; break;
-                            case 11: mDataStatus = TConst.HasWorked; break;
-                            default: mDataStatus = ""; break;
+                            case 1: stateFilter = TConst.HasReg; break;
+                            case 2: stateFilter = TConst.HasShenHe; break;
+                            case 3: stateFilter = TConst.HasAction; break;
+                            case 4: stateFilter = TConst.HasWait; break;
+                            case 5: stateFilter = TConst.HasRuku; break;
+                            case 6: stateFilter = TConst.HasLingYong; break;
+                            case 7: stateFilter = TConst.HasOver; break;
+                            case 8: stateFilter = TConst.HasReady; break;
+                            case 9: stateFilter = TConst.HasReadyed; break;
+                            case 10: stateFilter = TConst.HasWorking; break;
+                            case 11: stateFilter = TConst.HasWorked; break;
+                            default: stateFilter = ""; break;
                         }
                         #endregion
 
-                        mSearchDataType = TSearchDataType.SearchName;
-                        mIsRefreshed = mIsTongYong;
-                        mCountRecord = TotalSearchItems(mSearchDataType, mIsRefreshed,
-                            currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime);
-                        mCurrPageIndex = 1;
-                        BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus,
-                            mDanhao, mName, mSTime, mETime, mCurrPageIndex, mPageSize);
+                        searchType = TSearchDataType.SearchName;
+                        searchIsPurchase = isPurchase;
+                        recordCount = GetRecordCount(searchType, searchIsPurchase,
+                            cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                        currentPage = 1;
+                        LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter,
+                            filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                     }
                 }
-                else if (sd_mode.SelectedIndex == 1)// 按时间范围进行查询
+                else if (toolStripComboBox1.SelectedIndex == 1)// 按时间范围进行查询
                 {
                     // 获取时间选择框组件句柄
-                    ZenraTor.ColorDateTimePicker dtpTemp = (ZenraTor.ColorDateTimePicker)((ToolStripControlHost)tsSearch.Items[4]).Control;
+                    ZenraTor.ColorDateTimePicker dtpTemp = (ZenraTor.ColorDateTimePicker)((ToolStripControlHost)toolStripSearch.Items[4]).Control;
                     // Only the date part is kept, formatted as yyyy-MM-dd. Items[4] and Items[6]
-                    // of tsSearch must stay the start and end date pickers. Any other item at
+                    // of toolStripSearch must stay the start and end date pickers. Any other item at
                     // those positions makes the cast throw InvalidCastException.
-                    mSTime = dtpTemp.Value.ToString("yyyy-MM-dd");
+                    filterValue3 = dtpTemp.Value.ToString("yyyy-MM-dd");
 
-                    dtpTemp = (ZenraTor.ColorDateTimePicker)((ToolStripControlHost)tsSearch.Items[6]).Control;
-                    mETime = dtpTemp.Value.ToString("yyyy-MM-dd");
+                    dtpTemp = (ZenraTor.ColorDateTimePicker)((ToolStripControlHost)toolStripSearch.Items[6]).Control;
+                    filterValue4 = dtpTemp.Value.ToString("yyyy-MM-dd");
 
                     TLoadingHelper.ShowLoadingScreen();
                     #region --状态选项--
-                    switch (sd_status.SelectedIndex)
+                    switch (cboState.SelectedIndex)
                     {
-                        case 1: mDataStatus = TConst.HasReg; break;
-                        case 2: mDataStatus = TConst.HasShenHe; break;
-                        case 3: mDataStatus = TConst.HasAction; break;
-                        case 4: mDataStatus = TConst.HasWait; break;
-                        case 5: mDataStatus = TConst.HasRuku; break;
-                        case 6: mDataStatus = TConst.HasLingYong; break;
-                        case 7: mDataStatus = TConst.HasOver; break;
-                        case 8: mDataStatus = TConst.HasReady; break;
-                        case 9: mDataStatus = TConst.HasReadyed; break;
-                        case 10: mDataStatus = TConst.HasWorking; break;
-                        case 11: mDataStatus = TConst.HasWorked; break;
-                        default: mDataStatus = ""; break;
+                        case 1: stateFilter = TConst.HasReg; break;
+                        case 2: stateFilter = TConst.HasShenHe; break;
+                        case 3: stateFilter = TConst.HasAction; break;
+                        case 4: stateFilter = TConst.HasWait; break;
+                        case 5: stateFilter = TConst.HasRuku; break;
+                        case 6: stateFilter = TConst.HasLingYong; break;
+                        case 7: stateFilter = TConst.HasOver; break;
+                        case 8: stateFilter = TConst.HasReady; break;
+                        case 9: stateFilter = TConst.HasReadyed; break;
+                        case 10: stateFilter = TConst.HasWorking; break;
+                        case 11: stateFilter = TConst.HasWorked; break;
+                        default: stateFilter = ""; break;
                     }
                     #endregion
                     // The date range search keeps whatever plan number and name were stored by
                     // earlier searches and passes them along unchanged.
-                    mSearchDataType = TSearchDataType.SearchDateInterval;
-                    mIsRefreshed = mIsTongYong;
-                    mCountRecord = TotalSearchItems(mSearchDataType, mIsRefreshed,
-                        currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime);
-                    mCurrPageIndex = 1;
-                    BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus,
-                        mDanhao, mName, mSTime, mETime, mCurrPageIndex, mPageSize);
+                    searchType = TSearchDataType.SearchDateInterval;
+                    searchIsPurchase = isPurchase;
+                    recordCount = GetRecordCount(searchType, searchIsPurchase,
+                        cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                    currentPage = 1;
+                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter,
+                        filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                 }
                 else
                 {
-                    mName = TUtil.ReplaceSQLSpecialChar(ipt_tsname.Text.Trim());
+                    filterValue2 = TUtil.ReplaceSQLSpecialChar(toolStripTextBox2.Text.Trim());
                     // An empty supplier name only shows a message and runs no query.
-                    if (mName == "")
+                    if (filterValue2 == "")
                     {
                         TLoadingHelper.CloseForm();
                         TMsgBox.showMsg(lbWB73ECfnQFvURdQd.pvlE7kMsLZB(76206));
@@ -450,29 +450,29 @@ private void tsbtn_search1_Click(object sender, EventArgs e)
                     {
                         TLoadingHelper.ShowLoadingScreen();
                         #region --状态选项--
-                        switch (sd_status.SelectedIndex)
+                        switch (cboState.SelectedIndex)
                         {
-                            case 1: mDataStatus = TConst.HasReg; break;
-                            case 2: mDataStatus = TConst.HasShenHe; break;
-                            case 3: mDataStatus = TConst.HasAction; break;
-                            case 4: mDataStatus = TConst.HasWait; break;
-                            case 5: mDataStatus = TConst.HasRuku; break;
-                            case 6: mDataStatus = TConst.HasLingYong; break;
-                            case 7: mDataStatus = TConst.HasOver; break;
-                            case 8: mDataStatus = TConst.HasReady; break;
-                            case 9: mDataStatus = TConst.HasReadyed; break;
-                            case 10: mDataStatus = TConst.HasWorking; break;
-                            case 11: mDataStatus = TConst.HasWorked; break;
-                            default: mDataStatus = ""; break;
+                            case 1: stateFilter = TConst.HasReg; break;
+                            case 2: stateFilter = TConst.HasShenHe; break;
+                            case 3: stateFilter = TConst.HasAction; break;
+                            case 4: stateFilter = TConst.HasWait; break;
+                            case 5: stateFilter = TConst.HasRuku; break;
+                            case 6: stateFilter = TConst.HasLingYong; break;
+                            case 7: stateFilter = TConst.HasOver; break;
+                            case 8: stateFilter = TConst.HasReady; break;
+                            case 9: stateFilter = TConst.HasReadyed; break;
+                            case 10: stateFilter = TConst.HasWorking; break;
+                            case 11: stateFilter = TConst.HasWorked; break;
+                            default: stateFilter = ""; break;
                         }
                         #endregion
-                        mSearchDataType = TSearchDataType.SearchDanhao;
-                        mIsRefreshed = mIsTongYong;
-                        mCountRecord = TotalSearchItems(mSearchDataType, mIsRefreshed,
-                            currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime);
-                        mCurrPageIndex = 1;
-                        BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus,
-                            mDanhao, mName, mSTime, mETime, mCurrPageIndex, mPageSize);
+                        searchType = TSearchDataType.SearchDanhao;
+                        searchIsPurchase = isPurchase;
+                        recordCount = GetRecordCount(searchType, searchIsPurchase,
+                            cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                        currentPage = 1;
+                        LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter,
+                            filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                     }
                 }
             }
@@ -498,13 +498,13 @@ private void sd_distype_Click(object sender, EventArgs e)
         {
             // Index 0 turns the list mode on and any other index turns it off. The change takes
             // effect on the next query.
-            if (sd_distype.SelectedIndex == 0)
+            if (cboPurchaseType.SelectedIndex == 0)
             {
-                mIsTongYong = true;
+                isPurchase = true;
             }
             else
             {
-                mIsTongYong = false;
+                isPurchase = false;
             }
         }
 
@@ -514,12 +514,12 @@ private void tsbtn_addin_Click(object sender, EventArgs e)
         {
             try
             {
-                if (dgvSearchRst.Rows.Count > 0)
+                if (dgvPlan.Rows.Count > 0)
                 {
                     TPlan n = new TPlan();
-                    n.OCode = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
+                    n.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage m = new TPlanManage();
-                    n = m.GetPlanDataByCode(dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString(), mIsRefreshed);
+                    n = m.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                     if (n == null)
                     {
                         TMsgBox.showMsg(lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75990));
@@ -529,16 +529,16 @@ private void tsbtn_addin_Click(object sender, EventArgs e)
                     // checked on the freshly read plan, not on the grid row.
                     if (n.OStatus == TConst.HasReg)
                     {
-                        if (mIsRefreshed)// 汇总表
+                        if (searchIsPurchase)// 汇总表
                         {
                             frmPlanRuku frm = new frmPlanRuku();
-                            frm.SetUserInfo(mUser);
-                            frm.SetProjectInfo(currProjectInfo);
+                            frm.SetUserInfo(user);
+                            frm.SetProjectInfo(cp);
                             // The third SetInfo argument is false only for an admin with
-                            // mIsShenHe. Every other user gets true.
-                            if (mIsAdmin)
+                            // planPriceHidden. Every other user gets true.
+                            if (!hidePrice)
                             {
-                                if (mIsShenHe)
+                                if (planPriceHidden)
                                 {
                                     frm.SetInfo(n, false, false);
                                 }
@@ -561,41 +561,41 @@ private void tsbtn_addin_Click(object sender, EventArgs e)
                                 // The row position is saved before rebinding, because booking
                                 // changes the plan's state and the plan may drop out of a
                                 // status-filtered list.
-                                int currRowIndex = dgvSearchRst.CurrentRow.Index;
-                                if (ipt_tspageindex.Text.Trim() != "" && ipt_tspageindex.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
+                                int currRowIndex = dgvPlan.CurrentRow.Index;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
                                 {
-                                    pageJ = int.Parse(ipt_tspageindex.Text);
+                                    pageJ = int.Parse(txtCurrentPage.Text);
                                 }
-                                mCurrPageIndex = pageJ;
+                                currentPage = pageJ;
 
                                 // The current page is rebound without recounting first. The total
                                 // is recounted only if the page comes back empty.
-                                BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime, mCurrPageIndex, mPageSize);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
 
                                 // An empty page always triggers a recount and a second bind, even
                                 // on page 1, where pageJ stays 1.
-                                if (dgvSearchRst.Rows.Count == 0)
+                                if (dgvPlan.Rows.Count == 0)
                                 {
                                     if (pageJ > 1)
                                     {
                                         pageJ = pageJ - 1;
                                     }
-                                    mCountRecord = TotalSearchItems(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
 
-                                    BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime, pageJ, mPageSize);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, pageJ, pageSize);
                                 }
 
-                                if (dgvSearchRst.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
                                     // The same reselect-or-clamp rule used after a delete applies
                                     // here.
-                                    if (currRowIndex >= 0 && currRowIndex < dgvSearchRst.Rows.Count)
+                                    if (currRowIndex >= 0 && currRowIndex < dgvPlan.Rows.Count)
                                     {
-                                        dgvSearchRst.Rows[currRowIndex].Selected = true;
-                                        dgvSearchRst.CurrentCell = dgvSearchRst.Rows[currRowIndex].Cells[0];
+                                        dgvPlan.Rows[currRowIndex].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[currRowIndex].Cells[0];
 
-                                        string contentCode1 = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
-                                        BindDanJuGoodData(contentCode1);
+                                        string contentCode1 = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(contentCode1);
                                     }
                                     else
                                     {
@@ -604,15 +604,15 @@ private void tsbtn_addin_Click(object sender, EventArgs e)
                                         {
                                             currRowIndex = 0;
                                         }
-                                        if (currRowIndex >= dgvSearchRst.Rows.Count)
+                                        if (currRowIndex >= dgvPlan.Rows.Count)
                                         {
-                                            currRowIndex = dgvSearchRst.Rows.Count - 1;
+                                            currRowIndex = dgvPlan.Rows.Count - 1;
                                         }
-                                        dgvSearchRst.Rows[currRowIndex].Selected = true;
-                                        dgvSearchRst.CurrentCell = dgvSearchRst.Rows[currRowIndex].Cells[0];
+                                        dgvPlan.Rows[currRowIndex].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[currRowIndex].Cells[0];
 
-                                        string contentCode1 = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
-                                        BindDanJuGoodData(contentCode1);
+                                        string contentCode1 = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(contentCode1);
                                     }
                                 }
                             }
@@ -622,43 +622,43 @@ private void tsbtn_addin_Click(object sender, EventArgs e)
                             // With the list mode off, the other book-in form is used, and it takes
                             // no user-rights flag.
                             frmPlanSRuku frm = new frmPlanSRuku();
-                            frm.SetUserInfo(mUser);
-                            frm.SetProjectInfo(currProjectInfo);
+                            frm.SetUserInfo(user);
+                            frm.SetProjectInfo(cp);
                             frm.SetInfo(n, false);
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 TLoadingHelper.ShowLoadingScreen();
 
                                 int pageJ = 1;
-                                int currRowIndex = dgvSearchRst.CurrentRow.Index;
-                                if (ipt_tspageindex.Text.Trim() != "" && ipt_tspageindex.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
+                                int currRowIndex = dgvPlan.CurrentRow.Index;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
                                 {
-                                    pageJ = int.Parse(ipt_tspageindex.Text);
+                                    pageJ = int.Parse(txtCurrentPage.Text);
                                 }
-                                mCurrPageIndex = pageJ;
+                                currentPage = pageJ;
 
-                                BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime, mCurrPageIndex, mPageSize);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
 
-                                if (dgvSearchRst.Rows.Count == 0)
+                                if (dgvPlan.Rows.Count == 0)
                                 {
                                     if (pageJ > 1)
                                     {
                                         pageJ = pageJ - 1;
                                     }
-                                    mCountRecord = TotalSearchItems(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
 
-                                    BindSearchData(mSearchDataType, mIsRefreshed, currProjectInfo.ProjectCode, mDataStatus, mDanhao, mName, mSTime, mETime, pageJ, mPageSize);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, pageJ, pageSize);
                                 }
 
-                                if (dgvSearchRst.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (currRowIndex >= 0 && currRowIndex < dgvSearchRst.Rows.Count)
+                                    if (currRowIndex >= 0 && currRowIndex < dgvPlan.Rows.Count)
                                     {
-                                        dgvSearchRst.Rows[currRowIndex].Selected = true;
-                                        dgvSearchRst.CurrentCell = dgvSearchRst.Rows[currRowIndex].Cells[0];
+                                        dgvPlan.Rows[currRowIndex].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[currRowIndex].Cells[0];
 
-                                        string contentCode1 = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
-                                        BindDanJuGoodData(contentCode1);
+                                        string contentCode1 = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(contentCode1);
                                     }
                                     else
                                     {
@@ -667,15 +667,15 @@ private void tsbtn_addin_Click(object sender, EventArgs e)
                                         {
                                             currRowIndex = 0;
                                         }
-                                        if (currRowIndex >= dgvSearchRst.Rows.Count)
+                                        if (currRowIndex >= dgvPlan.Rows.Count)
                                         {
-                                            currRowIndex = dgvSearchRst.Rows.Count - 1;
+                                            currRowIndex = dgvPlan.Rows.Count - 1;
                                         }
-                                        dgvSearchRst.Rows[currRowIndex].Selected = true;
-                                        dgvSearchRst.CurrentCell = dgvSearchRst.Rows[currRowIndex].Cells[0];
+                                        dgvPlan.Rows[currRowIndex].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[currRowIndex].Cells[0];
 
-                                        string contentCode1 = dgvSearchRst.Rows[dgvSearchRst.CurrentRow.Index].Cells[0].Value.ToString();
-                                        BindDanJuGoodData(contentCode1);
+                                        string contentCode1 = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(contentCode1);
                                     }
                                 }
                             }

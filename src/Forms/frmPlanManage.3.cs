@@ -19,16 +19,16 @@ namespace JXC.Forms
         {
             try
             {
-                // xDO1fXZBfKY is the page index passed to LoadDataPlanByPageIndex. 0 means no page
-                // has been set yet, and qIc1fIGwx1Z is the record count from
-                // getRecordCountForPlanList. Nothing happens with no records, no page, or when
+                // currentPage is the page index passed to LoadPageData. 0 means no page
+                // has been set yet, and recordCount is the record count from
+                // GetRecordCount. Nothing happens with no records, no page, or when
                 // already on page 1.
-                if (qIc1fIGwx1Z > 0 && xDO1fXZBfKY != 1 && xDO1fXZBfKY != 0)
+                if (recordCount > 0 && currentPage != 1 && currentPage != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    xDO1fXZBfKY = 1;
+                    currentPage = 1;
 
-                    LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, xDO1fXZBfKY, TWf1fHHPQw9);
+                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                 }
             }
             catch (Exception ex)
@@ -54,14 +54,14 @@ namespace JXC.Forms
         {
             try
             {
-                if (qIc1fIGwx1Z > 0 && xDO1fXZBfKY != 1 && xDO1fXZBfKY != 0)
+                if (recordCount > 0 && currentPage != 1 && currentPage != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
                     // Decrement, then clamp, keeps the index at 1 or above.
-                    xDO1fXZBfKY--;
-                    if (xDO1fXZBfKY < 1) { xDO1fXZBfKY = 1; }
+                    currentPage--;
+                    if (currentPage < 1) { currentPage = 1; }
 
-                    LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, xDO1fXZBfKY, TWf1fHHPQw9);
+                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                 }
             }
             catch (Exception ex)
@@ -84,16 +84,16 @@ namespace JXC.Forms
         {
             try
             {
-                // HIP1fk6et4U is the upper bound for the page index. Nothing happens when already
+                // pageCount is the upper bound for the page index. Nothing happens when already
                 // on that page.
-                if (qIc1fIGwx1Z > 0 && xDO1fXZBfKY != HIP1fk6et4U && xDO1fXZBfKY != 0)
+                if (recordCount > 0 && currentPage != pageCount && currentPage != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    // Increment, then clamp, keeps the index at HIP1fk6et4U or below.
-                    xDO1fXZBfKY++;
-                    if (xDO1fXZBfKY > HIP1fk6et4U) { xDO1fXZBfKY = HIP1fk6et4U; }
+                    // Increment, then clamp, keeps the index at pageCount or below.
+                    currentPage++;
+                    if (currentPage > pageCount) { currentPage = pageCount; }
 
-                    LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, xDO1fXZBfKY, TWf1fHHPQw9);
+                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                 }
             }
             catch (Exception ex)
@@ -116,13 +116,13 @@ namespace JXC.Forms
         {
             try
             {
-                // Jumps straight to HIP1fk6et4U under the same guard as the next-page button.
-                if (qIc1fIGwx1Z > 0 && xDO1fXZBfKY != HIP1fk6et4U && xDO1fXZBfKY != 0)
+                // Jumps straight to pageCount under the same guard as the next-page button.
+                if (recordCount > 0 && currentPage != pageCount && currentPage != 0)
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    xDO1fXZBfKY = HIP1fk6et4U;
+                    currentPage = pageCount;
 
-                    LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, xDO1fXZBfKY, TWf1fHHPQw9);
+                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                 }
             }
             catch (Exception ex)
@@ -152,16 +152,16 @@ namespace JXC.Forms
         {
             try
             {
-                if (rq81fLmU4IJ.Rows.Count > 0)
+                if (dgvPlan.Rows.Count > 0)
                 {
 
                     TPlan t = new TPlan();
-                    t.OCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
+                    t.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage pm = new TPlanManage();
                     // The plan is read again from the database by its code, so the status checks
                     // below use the stored status, not what the grid shows. A null result means no
                     // plan was found for that code.
-                    t = pm.GetPlanDataByCode(rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString(), CyZ1fVRQUw5);
+                    t = pm.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
 
                     if (t == null)
                     {
@@ -177,7 +177,7 @@ namespace JXC.Forms
                             + t.OCode + lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1122)) == DialogResult.Yes)
                         {
                             t.OStatus = TConst.HasShenHe;
-                            t.OShenHeUser = WAj1fapLMuS.username;
+                            t.OShenHeUser = user.username;
                             t.OShenHeDate = TDate.getNowDateTime();
                             t.OUpdateDate = t.OShenHeDate;
                             t.OUpdateUser = t.OShenHeUser;
@@ -187,45 +187,45 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
                             if (t.UpdateStatusShenHe() > 0)
                             {
-                                TLogHelper.LogDanJu(WAj1fapLMuS.username, this.Name, gJD1fZgvpPw.ProjectCode, "", t.OCode, TConst.LogActionNameShenHe, gJD1fZgvpPw.isStartLog);
+                                TLogHelper.LogDanJu(user.username, this.Name, cp.ProjectCode, "", t.OCode, TConst.LogActionNameShenHe, cp.isStartLog);
                                 TDBTransation.CommitTransation();
 
                                 TLoadingHelper.ShowLoadingScreen();
 
                                 int pageIndex = 1;
-                                int index = rq81fLmU4IJ.CurrentRow.Index;
-                                // The page to reload comes from XUX1ylr0T93. When it is blank or
+                                int index = dgvPlan.CurrentRow.Index;
+                                // The page to reload comes from txtCurrentPage. When it is blank or
                                 // equals the fixed string compared here, page 1 is used. Any other
                                 // text must parse as an int, or int.Parse throws into the catch
                                 // block.
-                                if (XUX1ylr0T93.Text.Trim() != "" && XUX1ylr0T93.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
                                 {
-                                    pageIndex = int.Parse(XUX1ylr0T93.Text);
+                                    pageIndex = int.Parse(txtCurrentPage.Text);
                                 }
-                                xDO1fXZBfKY = pageIndex;
+                                currentPage = pageIndex;
 
-                                LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, xDO1fXZBfKY, TWf1fHHPQw9);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
 
-                                if (rq81fLmU4IJ.Rows.Count == 0)
+                                if (dgvPlan.Rows.Count == 0)
                                 {
                                     if (pageIndex > 1)
                                     {
                                         pageIndex--;
                                     }
-                                    // Recounting updates qIc1fIGwx1Z so later paging checks see
+                                    // Recounting updates recordCount so later paging checks see
                                     // the new total.
-                                    qIc1fIGwx1Z = getRecordCountForPlanList(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1);
-                                    LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, pageIndex, TWf1fHHPQw9);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, pageIndex, pageSize);
                                 }
 
-                                if (rq81fLmU4IJ.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (index >= 0 && index < rq81fLmU4IJ.Rows.Count)
+                                    if (index >= 0 && index < dgvPlan.Rows.Count)
                                     {
-                                        rq81fLmU4IJ.Rows[index].Selected = true;
-                                        rq81fLmU4IJ.CurrentCell = rq81fLmU4IJ.Rows[index].Cells[0];
-                                        string oCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        loadDataToTreeForPlanDetails(oCode);
+                                        dgvPlan.Rows[index].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
+                                        string oCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(oCode);
                                     }
                                     else
                                     {
@@ -237,15 +237,15 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= rq81fLmU4IJ.Rows.Count)
+                                        if (index >= dgvPlan.Rows.Count)
                                         {
-                                            index = rq81fLmU4IJ.Rows.Count - 1;
+                                            index = dgvPlan.Rows.Count - 1;
                                         }
 
-                                        rq81fLmU4IJ.Rows[index].Selected = true;
-                                        rq81fLmU4IJ.CurrentCell = rq81fLmU4IJ.Rows[index].Cells[0];
-                                        string oCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        loadDataToTreeForPlanDetails(oCode);
+                                        dgvPlan.Rows[index].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
+                                        string oCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(oCode);
                                     }
                                 }
                             }
@@ -259,46 +259,46 @@ namespace JXC.Forms
                             // Withdrawing approval also overwrites OShenHeUser and OShenHeDate, so
                             // they now record who withdrew it and when.
                             t.OStatus = TConst.HasReg;
-                            t.OShenHeUser = WAj1fapLMuS.username;
+                            t.OShenHeUser = user.username;
                             t.OShenHeDate = TDate.getNowDateTime();
                             t.OUpdateDate = t.OShenHeDate;
                             t.OUpdateUser = t.OShenHeUser;
                             TDBTransation.BeginTransation();
                             if (t.UpdateStatusShenHe() > 0)
                             {
-                                TLogHelper.LogDanJu(WAj1fapLMuS.username, this.Name, gJD1fZgvpPw.ProjectCode, "", t.OCode, TConst.LogActionNameCancelShenHe, gJD1fZgvpPw.isStartLog);
+                                TLogHelper.LogDanJu(user.username, this.Name, cp.ProjectCode, "", t.OCode, TConst.LogActionNameCancelShenHe, cp.isStartLog);
                                 TDBTransation.CommitTransation();
 
                                 TLoadingHelper.ShowLoadingScreen();
 
                                 int pageIndex = 1;
-                                int index = rq81fLmU4IJ.CurrentRow.Index;
-                                if (XUX1ylr0T93.Text.Trim() != "" && XUX1ylr0T93.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
+                                int index = dgvPlan.CurrentRow.Index;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
                                 {
-                                    pageIndex = int.Parse(XUX1ylr0T93.Text);
+                                    pageIndex = int.Parse(txtCurrentPage.Text);
                                 }
-                                xDO1fXZBfKY = pageIndex;
+                                currentPage = pageIndex;
 
-                                LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, xDO1fXZBfKY, TWf1fHHPQw9);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
 
-                                if (rq81fLmU4IJ.Rows.Count == 0)
+                                if (dgvPlan.Rows.Count == 0)
                                 {
                                     if (pageIndex > 1)
                                     {
                                         pageIndex--;
                                     }
-                                    qIc1fIGwx1Z = getRecordCountForPlanList(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1);
-                                    LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, pageIndex, TWf1fHHPQw9);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, pageIndex, pageSize);
                                 }
 
-                                if (rq81fLmU4IJ.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (index >= 0 && index < rq81fLmU4IJ.Rows.Count)
+                                    if (index >= 0 && index < dgvPlan.Rows.Count)
                                     {
-                                        rq81fLmU4IJ.Rows[index].Selected = true;
-                                        rq81fLmU4IJ.CurrentCell = rq81fLmU4IJ.Rows[index].Cells[0];
-                                        string oCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        loadDataToTreeForPlanDetails(oCode);
+                                        dgvPlan.Rows[index].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
+                                        string oCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(oCode);
                                     }
                                     else
                                     {
@@ -307,15 +307,15 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= rq81fLmU4IJ.Rows.Count)
+                                        if (index >= dgvPlan.Rows.Count)
                                         {
-                                            index = rq81fLmU4IJ.Rows.Count - 1;
+                                            index = dgvPlan.Rows.Count - 1;
                                         }
 
-                                        rq81fLmU4IJ.Rows[index].Selected = true;
-                                        rq81fLmU4IJ.CurrentCell = rq81fLmU4IJ.Rows[index].Cells[0];
-                                        string oCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        loadDataToTreeForPlanDetails(oCode);
+                                        dgvPlan.Rows[index].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
+                                        string oCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(oCode);
                                     }
                                 }
                             }
@@ -363,12 +363,12 @@ namespace JXC.Forms
 
             try
             {
-                if (rq81fLmU4IJ.Rows.Count > 0)
+                if (dgvPlan.Rows.Count > 0)
                 {
                     TPlan t = new TPlan();
-                    t.OCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
+                    t.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage pm = new TPlanManage();
-                    t = pm.GetPlanDataByCode(rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString(), CyZ1fVRQUw5);
+                    t = pm.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
 
                     if (t == null)
                     {
@@ -418,16 +418,16 @@ namespace JXC.Forms
                                 // memo after special SQL characters are replaced.
                                 pre.rMemo = lbWB73ECfnQFvURdQd.pvlE7kMsLZB(139728) + t.OCode + TUtil.ReplaceSQLSpecialChar(t.OMemo);
                                 pre.rUpdateDate = TDate.getNowDateTime();
-                                pre.rUpdateUser = WAj1fapLMuS.username;
-                                pre.jingbanren = WAj1fapLMuS.userRealName;
-                                // The new receipt starts as unapproved (UnShenHeMark). CyZ1fVRQUw5
+                                pre.rUpdateUser = user.username;
+                                pre.jingbanren = user.userRealName;
+                                // The new receipt starts as unapproved (UnShenHeMark). searchIsPurchase
                                 // picks the IsCaigou or NotCaigou mark for the header, and the
                                 // matching Good mark for each line.
                                 pre.rTuihuoMark = TConst.HasReg;
                                 pre.rSupplyNo = t.OSupplyNo;
                                 pre.rShenHeMark = TConst.UnShenHeMark;
                                 pre.rBaseNo = "";
-                                if (CyZ1fVRQUw5)
+                                if (searchIsPurchase)
                                 {
                                     pre.rIsCaigou = TConst.IsCaigou;
                                 }
@@ -435,13 +435,13 @@ namespace JXC.Forms
                                 {
                                     pre.rIsCaigou = TConst.NotCaigou;
                                 }
-                                pre.ProjectCode = gJD1fZgvpPw.ProjectCode;
+                                pre.ProjectCode = cp.ProjectCode;
 
                                 // Goods lines are added only when the header insert reports at
                                 // least one row.
                                 int n = pre.Add();
 
-                                TLogHelper.LogDanJu(WAj1fapLMuS.username, this.Name, gJD1fZgvpPw.ProjectCode, "", pre.rCode, TConst.LogActionNameInsert, gJD1fZgvpPw.isStartLog);
+                                TLogHelper.LogDanJu(user.username, this.Name, cp.ProjectCode, "", pre.rCode, TConst.LogActionNameInsert, cp.isStartLog);
 
                                 if (n > 0)
                                 {
@@ -466,8 +466,8 @@ namespace JXC.Forms
                                         prg.rgGoodWeight = decimal.Parse(listData.Rows[i][12].ToString());
                                         prg.rgGoodSize = decimal.Parse(listData.Rows[i][14].ToString());
                                         prg.UpdateDate = TDate.getNowDateTime();
-                                        prg.UpdateUser = WAj1fapLMuS.username;
-                                        if (CyZ1fVRQUw5)
+                                        prg.UpdateUser = user.username;
+                                        if (searchIsPurchase)
                                         {
                                             prg.rgGoodIsCaigou = TConst.GoodIsCaigou;
                                         }
@@ -475,7 +475,7 @@ namespace JXC.Forms
                                         {
                                             prg.rgGoodIsCaigou = TConst.GoodIsNotCaigou;
                                         }
-                                        prg.ProjectCode = gJD1fZgvpPw.ProjectCode;
+                                        prg.ProjectCode = cp.ProjectCode;
                                         prg.Add();
                                     }
                                     // Only plans in HasAction or HasLingYong move to HasWait.
@@ -487,7 +487,7 @@ namespace JXC.Forms
                                     )
                                     {
                                         t.OStatus = TConst.HasWait;
-                                        t.OShenHeUser = WAj1fapLMuS.username;
+                                        t.OShenHeUser = user.username;
                                         t.OShenHeDate = TDate.getNowDateTime();
                                         t.OUpdateDate = t.OShenHeDate;
                                         t.OUpdateUser = t.OShenHeUser;
@@ -511,45 +511,45 @@ namespace JXC.Forms
                                 // not a number) shows an error but leaves the new receipt and
                                 // status in place. The same holds after the commits in the
                                 // approval handler.
-                                int index = rq81fLmU4IJ.CurrentRow.Index;
-                                if (XUX1ylr0T93.Text.Trim() != "" && XUX1ylr0T93.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
+                                int index = dgvPlan.CurrentRow.Index;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
                                 {
-                                    pageIndex = int.Parse(XUX1ylr0T93.Text);
+                                    pageIndex = int.Parse(txtCurrentPage.Text);
                                 }
-                                xDO1fXZBfKY = pageIndex;
+                                currentPage = pageIndex;
 
-                                LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, xDO1fXZBfKY, TWf1fHHPQw9);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
 
                                 // An empty reload means the current page has no rows left. Step
                                 // back one page, but never below 1: page 3 becomes page 2, page 1
                                 // stays page 1. The record count is refreshed first, so the paging
                                 // buttons check against the new total.
-                                if (rq81fLmU4IJ.Rows.Count == 0)
+                                if (dgvPlan.Rows.Count == 0)
                                 {
                                     if (pageIndex > 1)
                                     {
                                         pageIndex--;
                                     }
-                                    qIc1fIGwx1Z = getRecordCountForPlanList(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1);
-                                    LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, pageIndex, TWf1fHHPQw9);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, pageIndex, pageSize);
                                 }
 
-                                if (rq81fLmU4IJ.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
                                     // Put the selection back at the same row position if it still
                                     // exists. Otherwise use the row above it, clamped to
                                     // 0..Rows.Count-1. For example, index 4 with 4 rows left
                                     // selects row 3. Index 4 with 2 rows left gives 3, which is
                                     // clamped to 1.
-                                    if (index >= 0 && index < rq81fLmU4IJ.Rows.Count)
+                                    if (index >= 0 && index < dgvPlan.Rows.Count)
                                     {
-                                        rq81fLmU4IJ.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         // Setting CurrentCell moves CurrentRow, so the next line
                                         // reads the plan code of the restored row and reloads its
                                         // detail tree.
-                                        rq81fLmU4IJ.CurrentCell = rq81fLmU4IJ.Rows[index].Cells[0];
-                                        string oCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        loadDataToTreeForPlanDetails(oCode);
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
+                                        string oCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(oCode);
                                     }
                                     else
                                     {
@@ -558,15 +558,15 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= rq81fLmU4IJ.Rows.Count)
+                                        if (index >= dgvPlan.Rows.Count)
                                         {
-                                            index = rq81fLmU4IJ.Rows.Count - 1;
+                                            index = dgvPlan.Rows.Count - 1;
                                         }
 
-                                        rq81fLmU4IJ.Rows[index].Selected = true;
-                                        rq81fLmU4IJ.CurrentCell = rq81fLmU4IJ.Rows[index].Cells[0];
-                                        string oCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        loadDataToTreeForPlanDetails(oCode);
+                                        dgvPlan.Rows[index].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
+                                        string oCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(oCode);
                                     }
                                 }
                             }
@@ -605,12 +605,12 @@ namespace JXC.Forms
         {
             try
             {
-                if (rq81fLmU4IJ.Rows.Count > 0)
+                if (dgvPlan.Rows.Count > 0)
                 {
                     TPlan t = new TPlan();
-                    t.OCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
+                    t.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage pm = new TPlanManage();
-                    t = pm.GetPlanDataByCode(rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString(), CyZ1fVRQUw5);
+                    t = pm.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
 
                     if (t == null)
                     {
@@ -630,12 +630,12 @@ namespace JXC.Forms
                             + t.OCode + lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1122)) == DialogResult.Yes)
                         {
                             // The dialog gets the project, user, plan code, plan date and the
-                            // CyZ1fVRQUw5 flag before it is shown.
+                            // searchIsPurchase flag before it is shown.
                             frmPlanManageRukuCreate frm = new frmPlanManageRukuCreate();
-                            frm.SetProjectInfo(gJD1fZgvpPw);
-                            frm.SetUserInfo(WAj1fapLMuS);
+                            frm.SetProjectInfo(cp);
+                            frm.SetUserInfo(user);
 
-                            frm.setInfo(t.OCode, t.ODate, CyZ1fVRQUw5);
+                            frm.setInfo(t.OCode, t.ODate, searchIsPurchase);
 
                             // The list is reloaded only when the dialog returns OK. Cancel leaves
                             // the grid and selection as they are.
@@ -643,35 +643,35 @@ namespace JXC.Forms
                             {
                                 TLoadingHelper.ShowLoadingScreen();
                                 int pageIndex = 1;
-                                int index = rq81fLmU4IJ.CurrentRow.Index;
-                                if (XUX1ylr0T93.Text.Trim() != "" && XUX1ylr0T93.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
+                                int index = dgvPlan.CurrentRow.Index;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732))
                                 {
-                                    pageIndex = int.Parse(XUX1ylr0T93.Text);
+                                    pageIndex = int.Parse(txtCurrentPage.Text);
                                 }
-                                xDO1fXZBfKY = pageIndex;
+                                currentPage = pageIndex;
 
-                                LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, xDO1fXZBfKY, TWf1fHHPQw9);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
 
                                 // Same recovery as in the other handlers: an empty page steps back
                                 // one page, not below 1, after refreshing the record count.
-                                if (rq81fLmU4IJ.Rows.Count == 0)
+                                if (dgvPlan.Rows.Count == 0)
                                 {
                                     if (pageIndex > 1)
                                     {
                                         pageIndex--;
                                     }
-                                    qIc1fIGwx1Z = getRecordCountForPlanList(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1);
-                                    LoadDataPlanByPageIndex(Xct1fOh0C8N, CyZ1fVRQUw5, gJD1fZgvpPw.ProjectCode, JIG1fF8Zdiv, rC71f2b7Pw1, t771fSV1xrx, Gg71fNUuO37, HY11f533gb1, pageIndex, TWf1fHHPQw9);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, pageIndex, pageSize);
                                 }
 
-                                if (rq81fLmU4IJ.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (index >= 0 && index < rq81fLmU4IJ.Rows.Count)
+                                    if (index >= 0 && index < dgvPlan.Rows.Count)
                                     {
-                                        rq81fLmU4IJ.Rows[index].Selected = true;
-                                        rq81fLmU4IJ.CurrentCell = rq81fLmU4IJ.Rows[index].Cells[0];
-                                        string oCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        loadDataToTreeForPlanDetails(oCode);
+                                        dgvPlan.Rows[index].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
+                                        string oCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(oCode);
                                     }
                                     else
                                     {
@@ -680,15 +680,15 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= rq81fLmU4IJ.Rows.Count)
+                                        if (index >= dgvPlan.Rows.Count)
                                         {
-                                            index = rq81fLmU4IJ.Rows.Count - 1;
+                                            index = dgvPlan.Rows.Count - 1;
                                         }
 
-                                        rq81fLmU4IJ.Rows[index].Selected = true;
-                                        rq81fLmU4IJ.CurrentCell = rq81fLmU4IJ.Rows[index].Cells[0];
-                                        string oCode = rq81fLmU4IJ.Rows[rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        loadDataToTreeForPlanDetails(oCode);
+                                        dgvPlan.Rows[index].Selected = true;
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
+                                        string oCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(oCode);
                                     }
                                 }
                             }

@@ -24,14 +24,14 @@ namespace JXC.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportPlan_Click(object sender, EventArgs e)
         {
-            if (this.rq81fLmU4IJ.Rows.Count > 0)
+            if (this.dgvPlan.Rows.Count > 0)
             {
                 try
                 {
                     TPlan plan = new TPlan();
-                    plan.OCode = this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
+                    plan.OCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage planManage = new TPlanManage();
-                    plan = planManage.GetPlanDataByCode(this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString(), this.CyZ1fVRQUw5);
+                    plan = planManage.GetPlanDataByCode(this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), this.searchIsPurchase);
 
                     if (plan == null) { TMsgBox.showMsg(TLanguage._90804); return; }
 
@@ -48,9 +48,9 @@ namespace JXC.Forms
                         string myDate = plan.ODate;
                         string myJingBanRen = plan.OJingbanren;
                         orderInfo = TLanguage._139940 + myCode + TLanguage._139952 + myName + TLanguage._139972 + myShenhe + TLanguage._139990 + myJingBanRen + TLanguage._140006 + myDate;
-                        // The tip and the name label both change when CyZ1fVRQUw5 is false. The
+                        // The tip and the name label both change when searchIsPurchase is false. The
                         // rest of the header line is the same.
-                        if (!this.CyZ1fVRQUw5)
+                        if (!this.searchIsPurchase)
                         {
                             tip = TLanguage._742;
                             orderInfo = TLanguage._139940 + myCode + TLanguage._140020 + myName + TLanguage._139972 + myShenhe + TLanguage._139990 + myJingBanRen + TLanguage._140006 + myDate;
@@ -77,17 +77,17 @@ namespace JXC.Forms
                                 // The index here counts after the first removal: position 10 now
                                 // holds original column 11.
                                 dt.Columns.RemoveAt(10);
-                                string power = TSysInfo.GetSysInfo(this.gJD1fZgvpPw.ProjectCode).Plan;
+                                string power = TSysInfo.GetSysInfo(this.cp.ProjectCode).Plan;
                                 bool isNoShowPower = false;
                                 if (power == TLanguage._45732)
                                 {
                                     isNoShowPower = true;
                                 }
-                                // When CyZ1fVRQUw5 is false or the project's Plan setting equals
+                                // When searchIsPurchase is false or the project's Plan setting equals
                                 // TLanguage._45732, the two price columns are dropped. Both
                                 // operands are plain bools, so the non-short-circuit | gives the
                                 // same result as ||.
-                                if (!this.CyZ1fVRQUw5 | isNoShowPower)
+                                if (!this.searchIsPurchase | isNoShowPower)
                                 {
                                     // After the two earlier removals, position 7 holds original
                                     // column 8 (cost price). Once it is removed, original column 9
@@ -143,14 +143,14 @@ namespace JXC.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PrintPlan_Click(object sender, EventArgs e)
         {
-            if (this.rq81fLmU4IJ.Rows.Count > 0)
+            if (this.dgvPlan.Rows.Count > 0)
             {
                 try
                 {
                     TPlan plan = new TPlan();
-                    plan.OCode = this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
+                    plan.OCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage planManage = new TPlanManage();
-                    plan = planManage.GetPlanDataByCode(this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString(), this.CyZ1fVRQUw5);
+                    plan = planManage.GetPlanDataByCode(this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), this.searchIsPurchase);
 
                     if (plan == null) { TMsgBox.showMsg(TLanguage._75990); return; }
 
@@ -168,7 +168,7 @@ namespace JXC.Forms
                         // Hashtable.Add throws on a duplicate key, so every TLanguage key added
                         // below must be distinct.
                         Hashtable info = new Hashtable();
-                        if (!this.CyZ1fVRQUw5)
+                        if (!this.searchIsPurchase)
                         {
                             tip = TLanguage._742;
                             banheTitle = TLanguage._99304;
@@ -176,7 +176,7 @@ namespace JXC.Forms
                         }
                         else
                         {
-                            // The total price goes into the report only when CyZ1fVRQUw5 is true.
+                            // The total price goes into the report only when searchIsPurchase is true.
                             info.Add(TLanguage._76694, plan.OZongJia);
                         }
                         info.Add(TLanguage._82792, tip);
@@ -193,23 +193,23 @@ namespace JXC.Forms
                         DataTable dt = planGoodManage.GetPlanGoodsByCodeForDGV(plan.OCode, true);
                         frmReport frmR = new frmReport();
                         frmR.ShowInTaskbar = true;
-                        string power = TSysInfo.GetSysInfo(this.gJD1fZgvpPw.ProjectCode).Plan;
+                        string power = TSysInfo.GetSysInfo(this.cp.ProjectCode).Plan;
                         bool isNoShowPower = false;
-                        // Unlike the export, hiding prices here also requires wuQ1fJS2Qr7 to be
+                        // Unlike the export, hiding prices here also requires hidePrice to be
                         // true.
-                        if (this.wuQ1fJS2Qr7 && power == TLanguage._45732)
+                        if (this.hidePrice && power == TLanguage._45732)
                         {
                             isNoShowPower = true;
                         }
 
-                        // The report type follows CyZ1fVRQUw5: Plan when true, PlanS when false.
-                        if (this.CyZ1fVRQUw5)
+                        // The report type follows searchIsPurchase: Plan when true, PlanS when false.
+                        if (this.searchIsPurchase)
                         {
-                            frmR.setInfo(TReportType.Plan, info, dt, isNoShowPower, this.gJD1fZgvpPw, null);
+                            frmR.setInfo(TReportType.Plan, info, dt, isNoShowPower, this.cp, null);
                         }
                         else
                         {
-                            frmR.setInfo(TReportType.PlanS, info, dt, isNoShowPower, this.gJD1fZgvpPw, null);
+                            frmR.setInfo(TReportType.PlanS, info, dt, isNoShowPower, this.cp, null);
                         }
 
                         frmR.Show();
@@ -234,25 +234,25 @@ namespace JXC.Forms
             try
             {
                 // All of these must hold before any parse. isInteger is checked last, so int.Parse
-                // of wJa1y27htMQ only runs on text it accepted.
-                if (this.qIc1fIGwx1Z > 0 &&
-                    this.wJa1y27htMQ.Text.Trim() != "" &&
-                    this.Jcs1y9FQOgb.Text.Trim() != "" &&
-                    this.Jcs1y9FQOgb.Text.Trim() != TLanguage._45732 &&
-                    this.XUX1ylr0T93.Text != TLanguage._45732 &&
-                    TString.isInteger(this.wJa1y27htMQ.Text.Trim()))
+                // of toolStripTextBox3 only runs on text it accepted.
+                if (this.recordCount > 0 &&
+                    this.toolStripTextBox3.Text.Trim() != "" &&
+                    this.txtPageCount.Text.Trim() != "" &&
+                    this.txtPageCount.Text.Trim() != TLanguage._45732 &&
+                    this.txtCurrentPage.Text != TLanguage._45732 &&
+                    TString.isInteger(this.toolStripTextBox3.Text.Trim()))
                 {
-                    int jumpPage = int.Parse(this.wJa1y27htMQ.Text.Trim());
-                    // The page must lie between 1 and the number in Jcs1y9FQOgb, and differ from
-                    // the text in XUX1ylr0T93, or nothing is reloaded.
-                    if (jumpPage >= 1 && jumpPage <= int.Parse(this.Jcs1y9FQOgb.Text) && this.XUX1ylr0T93.Text != this.wJa1y27htMQ.Text.Trim())
+                    int jumpPage = int.Parse(this.toolStripTextBox3.Text.Trim());
+                    // The page must lie between 1 and the number in txtPageCount, and differ from
+                    // the text in txtCurrentPage, or nothing is reloaded.
+                    if (jumpPage >= 1 && jumpPage <= int.Parse(this.txtPageCount.Text) && this.txtCurrentPage.Text != this.toolStripTextBox3.Text.Trim())
                     {
                         TLoadingHelper.ShowLoadingScreen();
-                        // Store the target page in xDO1fXZBfKY before the reload, which receives
+                        // Store the target page in currentPage before the reload, which receives
                         // it.
-                        this.xDO1fXZBfKY = jumpPage;
-                        this.Tw41gR9KihB(this.Xct1fOh0C8N, this.CyZ1fVRQUw5, this.gJD1fZgvpPw.ProjectCode, this.JIG1fF8Zdiv, this.rC71f2b7Pw1, this.t771fSV1xrx, this.Gg71fNUuO37, this.HY11f533gb1,
-                                        this.xDO1fXZBfKY, this.TWf1fHHPQw9);
+                        this.currentPage = jumpPage;
+                        this.LoadPageData(this.searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4,
+                                        this.currentPage, this.pageSize);
                     }
                 }
             }
@@ -282,20 +282,20 @@ namespace JXC.Forms
         {
             try
             {
-                if (this.rq81fLmU4IJ.Rows.Count > 0)
+                if (this.dgvPlan.Rows.Count > 0)
                 {
                     // The grid can have rows and still no current row during a rebind, so the null
                     // check comes before reading the code.
-                    if (this.rq81fLmU4IJ.CurrentRow != null)
+                    if (this.dgvPlan.CurrentRow != null)
                     {
-                        string myCode = this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                        this.Vgd1gkWAOZo(myCode);
+                        string myCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                        this.LoadPlanGoods(myCode);
                     }
                 }
                 else
                 {
-                    // With no plans listed, jP51gIRuxJR runs instead of loading a detail.
-                    this.jP51gIRuxJR();
+                    // With no plans listed, InitGoodsGrid runs instead of loading a detail.
+                    this.InitGoodsGrid();
                 }
             }
             catch (System.Exception ex)
@@ -316,13 +316,13 @@ namespace JXC.Forms
         {
             try
             {
-                if (this.rq81fLmU4IJ.Rows.Count > 0)
+                if (this.dgvPlan.Rows.Count > 0)
                 {
                     //获取订单的详细内容
                     TPlan plan = new TPlan();
-                    plan.OCode = this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
+                    plan.OCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage planManage = new TPlanManage();
-                    plan = planManage.GetPlanDataByCode(this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString(), this.CyZ1fVRQUw5);
+                    plan = planManage.GetPlanDataByCode(this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), this.searchIsPurchase);
 
                     if (plan == null) { TMsgBox.showMsg(TLanguage._75990); return; }
                     // Only plans whose PIsCaigou equals NotCaigou can produce an issue document.
@@ -334,9 +334,9 @@ namespace JXC.Forms
                         if (TMsgBox.showAskTip(TLanguage._140156 + plan.OCode + TLanguage._1122) == DialogResult.Yes)
                         {
                             frmPlanManageLingYongCreate frmDl = new frmPlanManageLingYongCreate();
-                            frmDl.SetProjectInfo(this.gJD1fZgvpPw);
-                            frmDl.SetUserInfo(this.WAj1fapLMuS);
-                            frmDl.setInfo(plan.OCode, plan.ODate, this.CyZ1fVRQUw5);
+                            frmDl.SetProjectInfo(this.cp);
+                            frmDl.SetUserInfo(this.user);
+                            frmDl.setInfo(plan.OCode, plan.ODate, this.searchIsPurchase);
                             if (frmDl.ShowDialog() == DialogResult.OK)
                             {
                                 //重新载入
@@ -345,47 +345,47 @@ namespace JXC.Forms
                                 int currentPage = 1;
                                 // Capture the row index before reloading, because the reload
                                 // replaces the grid rows.
-                                int oindex = this.rq81fLmU4IJ.CurrentRow.Index;
+                                int oindex = this.dgvPlan.CurrentRow.Index;
 
                                 // A blank page box or one showing TLanguage._45732 falls back to
                                 // page 1.
-                                if (this.XUX1ylr0T93.Text.Trim() != "" && this.XUX1ylr0T93.Text.Trim() != TLanguage._45732)
+                                if (this.txtCurrentPage.Text.Trim() != "" && this.txtCurrentPage.Text.Trim() != TLanguage._45732)
                                 {
-                                    currentPage = int.Parse(this.XUX1ylr0T93.Text);
+                                    currentPage = int.Parse(this.txtCurrentPage.Text);
                                 }
-                                this.xDO1fXZBfKY = currentPage;
+                                this.currentPage = currentPage;
 
-                                this.Tw41gR9KihB(this.Xct1fOh0C8N, this.CyZ1fVRQUw5, this.gJD1fZgvpPw.ProjectCode, this.JIG1fF8Zdiv, this.rC71f2b7Pw1, this.t771fSV1xrx, this.Gg71fNUuO37, this.HY11f533gb1,
-                                                     this.xDO1fXZBfKY, this.TWf1fHHPQw9);
+                                this.LoadPageData(this.searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4,
+                                                     this.currentPage, this.pageSize);
 
                                 // The reload emptied the page, for example after its last plan
                                 // changed state. Step back one page, but never below 1, recount
-                                // into qIc1fIGwx1Z, and load again.
-                                if (this.rq81fLmU4IJ.Rows.Count == 0)
+                                // into recordCount, and load again.
+                                if (this.dgvPlan.Rows.Count == 0)
                                 {
                                     if (currentPage > 1)
                                     {
                                         currentPage = currentPage - 1;
                                     }
-                                    this.qIc1fIGwx1Z = this.tOu1gcj31yS(this.Xct1fOh0C8N, this.CyZ1fVRQUw5, this.gJD1fZgvpPw.ProjectCode, this.JIG1fF8Zdiv, this.rC71f2b7Pw1, this.t771fSV1xrx, this.Gg71fNUuO37, this.HY11f533gb1);
-                                    this.Tw41gR9KihB(this.Xct1fOh0C8N, this.CyZ1fVRQUw5, this.gJD1fZgvpPw.ProjectCode, this.JIG1fF8Zdiv, this.rC71f2b7Pw1, this.t771fSV1xrx, this.Gg71fNUuO37, this.HY11f533gb1,
-                                                      currentPage, this.TWf1fHHPQw9);
+                                    this.recordCount = this.GetRecordCount(this.searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4);
+                                    this.LoadPageData(this.searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4,
+                                                      currentPage, this.pageSize);
                                 }
 
                                 //定位
-                                if (this.rq81fLmU4IJ.Rows.Count > 0)
+                                if (this.dgvPlan.Rows.Count > 0)
                                 {
                                     // If the same index still exists after the reload, reselect it
                                     // and reload its detail.
-                                    if (oindex >= 0 && oindex < this.rq81fLmU4IJ.Rows.Count)
+                                    if (oindex >= 0 && oindex < this.dgvPlan.Rows.Count)
                                     {
-                                        this.rq81fLmU4IJ.Rows[oindex].Selected = true;
-                                        this.rq81fLmU4IJ.CurrentCell = this.rq81fLmU4IJ.Rows[oindex].Cells[0];
+                                        this.dgvPlan.Rows[oindex].Selected = true;
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[oindex].Cells[0];
 
                                         //获取订单的详细内容
 
-                                        string sCode = this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        this.Vgd1gkWAOZo(sCode);
+                                        string sCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        this.LoadPlanGoods(sCode);
 
                                     }
                                     else
@@ -395,12 +395,12 @@ namespace JXC.Forms
                                         // with 3 rows left gives 4, which is clamped to 2.
                                         oindex = oindex - 1;
                                         if (oindex < 0) { oindex = 0; }
-                                        if (oindex >= this.rq81fLmU4IJ.Rows.Count) { oindex = this.rq81fLmU4IJ.Rows.Count - 1; }
-                                        this.rq81fLmU4IJ.Rows[oindex].Selected = true;
-                                        this.rq81fLmU4IJ.CurrentCell = this.rq81fLmU4IJ.Rows[oindex].Cells[0];
+                                        if (oindex >= this.dgvPlan.Rows.Count) { oindex = this.dgvPlan.Rows.Count - 1; }
+                                        this.dgvPlan.Rows[oindex].Selected = true;
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[oindex].Cells[0];
 
-                                        string myCode = this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
-                                        this.Vgd1gkWAOZo(myCode);
+                                        string myCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        this.LoadPlanGoods(myCode);
                                     }
                                 }
                             }
@@ -430,13 +430,13 @@ namespace JXC.Forms
         private void TogglePanel_Click(object sender, EventArgs e)
         {
             // This flips Panel2Collapsed on each click.
-            if (this.Evu1f7Thv5x.Panel2Collapsed)
+            if (this.splitContainerMain.Panel2Collapsed)
             {
-                this.Evu1f7Thv5x.Panel2Collapsed = false;
+                this.splitContainerMain.Panel2Collapsed = false;
             }
             else
             {
-                this.Evu1f7Thv5x.Panel2Collapsed = true;
+                this.splitContainerMain.Panel2Collapsed = true;
             }
 
         }
@@ -448,7 +448,7 @@ namespace JXC.Forms
         {
             try
             {
-                if (this.rq81fLmU4IJ.Rows.Count > 0)
+                if (this.dgvPlan.Rows.Count > 0)
                 {
                     // Only an explicit No cancels. Any other answer goes on to copy.
                     if (TMsgBox.showAskTip(TLanguage._140244) == DialogResult.No)
@@ -457,9 +457,9 @@ namespace JXC.Forms
                     }
 
                     TPlan plan = new TPlan();
-                    string code = this.rq81fLmU4IJ.Rows[this.rq81fLmU4IJ.CurrentRow.Index].Cells[0].Value.ToString();
+                    string code = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage planManage = new TPlanManage();
-                    plan = planManage.GetPlanDataByCode(code, this.CyZ1fVRQUw5);
+                    plan = planManage.GetPlanDataByCode(code, this.searchIsPurchase);
 
                     if (plan == null) { TMsgBox.showMsg(TLanguage._75990); return; }
 
@@ -473,9 +473,9 @@ namespace JXC.Forms
                     plan.ODanhao = "";
                     plan.OOrderNo = "";//复制时清空订单号
                     plan.OMemo = "";
-                    plan.ProjectCode = this.gJD1fZgvpPw.ProjectCode;
+                    plan.ProjectCode = this.cp.ProjectCode;
                     plan.OUpdateDate = TDate.getNowDateTime();
-                    plan.OUpdateUser = this.WAj1fapLMuS.username;
+                    plan.OUpdateUser = this.user.username;
                     plan.OStatus = TConst.HasReg;
 
                     plan.OCode = planManage.CreateCode();
@@ -483,7 +483,7 @@ namespace JXC.Forms
                     int result = plan.Add();
 
                     // The insert is logged before the result of Add is checked.
-                    TLogHelper.LogDanJu(this.WAj1fapLMuS.username, this.Name, this.gJD1fZgvpPw.ProjectCode, "", plan.OCode, TConst.LogActionNameInsert, this.gJD1fZgvpPw.isStartLog);
+                    TLogHelper.LogDanJu(this.user.username, this.Name, this.cp.ProjectCode, "", plan.OCode, TConst.LogActionNameInsert, this.cp.isStartLog);
                     if (result > 0)
                     {
                         TPlanGoodManage planGoodManage = new TPlanGoodManage();
@@ -515,7 +515,7 @@ namespace JXC.Forms
                                 planGood.OGoodIsOk = TConst.GoodIsOk;
                                 planGood.ProjectCode = plan.ProjectCode;
                                 planGood.OUpdateDate = TDate.getNowDateTime();
-                                planGood.OUpdateUser = this.WAj1fapLMuS.username;
+                                planGood.OUpdateUser = this.user.username;
                                 planGood.OIsCaigou = plan.PIsCaigou;
                                 planGood.Add();
                             }
@@ -524,7 +524,7 @@ namespace JXC.Forms
                         // The loading screen is closed before the message box is shown.
                         TLoadingHelper.CloseForm();
                         TMsgBox.showMsg(TLanguage._91216);
-                        this.xFL1g2MvQCJ(sender, e);
+                        this.sd_status_Click(sender, e);
                     }
 
                 }
@@ -579,17 +579,17 @@ namespace JXC.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ColumnFill_Click(object sender, EventArgs e)
         {
-            // Both grids, rq81fLmU4IJ and hiw1fC11tB8, get the same column mode.
-            TFormUtil.ForceDGVColumFill(this.rq81fLmU4IJ);
-            TFormUtil.ForceDGVColumFill(this.hiw1fC11tB8);
+            // Both grids, dgvPlan and dgvPlanGoods, get the same column mode.
+            TFormUtil.ForceDGVColumFill(this.dgvPlan);
+            TFormUtil.ForceDGVColumFill(this.dgvPlanGoods);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ColumnDisplayedCells_Click(object sender, EventArgs e)
         {
             //显示完整
-            TFormUtil.ForceDGVColumDisplayedCells(this.rq81fLmU4IJ);
-            TFormUtil.ForceDGVColumDisplayedCells(this.hiw1fC11tB8);
+            TFormUtil.ForceDGVColumDisplayedCells(this.dgvPlan);
+            TFormUtil.ForceDGVColumDisplayedCells(this.dgvPlanGoods);
         }
         #endregion
     }

@@ -17,14 +17,14 @@ namespace JXC.Forms
         {
             try
             {
-                if (dataGridView1.Rows.Count > 0)
+                if (dgvPlan.Rows.Count > 0)
                 {
                     TPlan plan = new TPlan();
-                    plan.OCode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
+                    plan.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage shDAO = new TPlanManage();
                     // The plan is fetched again by code, so the status checks below see the stored
                     // state rather than the grid's copy.
-                    plan = shDAO.GetPlanDataByCode(dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString(), isInput);
+                    plan = shDAO.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                     // A code that is no longer found shows a message and stops before any status
                     // change.
                     if (plan == null)
@@ -43,74 +43,74 @@ namespace JXC.Forms
                             // reached when UpdateStatus reports a changed row.
                             TDBTransation.BeginTransation();
                             plan.OStatus = TConst.HasReg;
-                            plan.OShenHeUser = _user.username;
+                            plan.OShenHeUser = user.username;
                             plan.OShenHeDate = TDate.getNowDateTime();
                             plan.OUpdateDate = plan.OShenHeDate;
                             plan.OUpdateUser = plan.OShenHeUser;
                             if (plan.UpdateStatus() > 0)
                             {
-                                TLogHelper.LogDanJu(_user.username, this.Name,
-                                    _projectInfo.ProjectCode, "", plan.OCode,
-                                    TConst.LogActionNameCancelXiaDa, _projectInfo.isStartLog);
+                                TLogHelper.LogDanJu(user.username, this.Name,
+                                    cp.ProjectCode, "", plan.OCode,
+                                    TConst.LogActionNameCancelXiaDa, cp.isStartLog);
                                 //处理定货量
                                 if (plan.OBaseNo != Info.DefaultNo)
                                 {
                                     // Quantities come from the detail grid as displayed, not from
-                                    // the plan loaded above. This relies on dataGridView2 showing
+                                    // the plan loaded above. This relies on dgvPlanGoods showing
                                     // the lines of the selected plan. Each row takes back the
                                     // column-7 quantity that issuing added; a line of 12 lowers
                                     // the ordered count by 12.
-                                    for (int k = 0; k < dataGridView2.Rows.Count; k++)
+                                    for (int k = 0; k < dgvPlanGoods.Rows.Count; k++)
                                     {
-                                        string goodcode = dataGridView2.Rows[k].Cells[0].Value.ToString();
+                                        string goodcode = dgvPlanGoods.Rows[k].Cells[0].Value.ToString();
                                         // A blank or non-numeric cell makes decimal.Parse throw.
                                         // Control then goes to the catch before CommitTransation,
                                         // with the status update already sent.
-                                        decimal num = decimal.Parse(dataGridView2.Rows[k].Cells[7].Value.ToString());
+                                        decimal num = decimal.Parse(dgvPlanGoods.Rows[k].Cells[7].Value.ToString());
                                         TOrderGoodNum.SetOrderedGoodNumOnlyUpdate(goodcode,
-                                            _projectInfo.ProjectCode,
+                                            cp.ProjectCode,
                                             -num);
                                     }
                                 }
                                 TDBTransation.CommitTransation();
                                 TLoadingHelper.ShowLoadingScreen();
-                                // The index is taken before getData replaces the rows, so the same
+                                // The index is taken before LoadPageData replaces the rows, so the same
                                 // position can be reselected afterwards.
-                                int page = 1; int index = dataGridView1.CurrentRow.Index;
-                                if (textBox1.Text.Trim() != "" && textBox1.Text.Trim() != Info.DefaultInputRemind)
+                                int page = 1; int index = dgvPlan.CurrentRow.Index;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != Info.DefaultInputRemind)
                                 {
-                                    // textBox1 holds the page number unless it is blank or shows
+                                    // txtCurrentPage holds the page number unless it is blank or shows
                                     // the placeholder prompt. A non-numeric entry throws here,
                                     // after CommitTransation has already run.
-                                    page = int.Parse(textBox1.Text);
+                                    page = int.Parse(txtCurrentPage.Text);
                                 }
-                                curPage = page;
-                                getData(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote, curPage, pageSize);
-                                if (dataGridView1.Rows.Count == 0)                  //如果已经是最后页,执行删除后如果没数据,执行往前的数据
+                                currentPage = page;
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
+                                if (dgvPlan.Rows.Count == 0)                  //如果已经是最后页,执行删除后如果没数据,执行往前的数据
                                 {
                                     if (page > 1)
                                     {
                                         page = page - 1;
                                     }
-                                    // totalPage is refreshed only in this fallback. When page 1
+                                    // recordCount is refreshed only in this fallback. When page 1
                                     // comes back empty, page 1 is simply loaded again.
-                                    totalPage = gettotalpage(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote);
-                                    getData(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote, page, pageSize);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, page, pageSize);
                                 }
                                 //选中正确的行
                                 //就在行数的范围，直接选中
-                                if (dataGridView1.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
                                     
-                                    if (index >= 0 && index < dataGridView1.Rows.Count)///就在行数的范围，直接选中
+                                    if (index >= 0 && index < dgvPlan.Rows.Count)///就在行数的范围，直接选中
                                     {
                                         //选中下标为index的行
-                                        dataGridView1.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         //获取选中行单元格
-                                        dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[0];
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
                                         //选中
-                                        string dcode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadDataByMasterRow2(dcode);
+                                        string dcode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(dcode);
                                     }
                                     else
                                     {
@@ -125,17 +125,17 @@ namespace JXC.Forms
                                         }
                                         // The enclosing check guarantees Count is at least 1, so
                                         // Count - 1 is a valid index.
-                                        if (index >= dataGridView1.Rows.Count - 1)
+                                        if (index >= dgvPlan.Rows.Count - 1)
                                         {
-                                            index = dataGridView1.Rows.Count - 1;
+                                            index = dgvPlan.Rows.Count - 1;
                                         }
                                         //选中下标为index的行
-                                        dataGridView1.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         //获取选中行单元格
-                                        dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[0];
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
                                         //选中
-                                        string dcode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadDataByMasterRow2(dcode);
+                                        string dcode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(dcode);
                                     }
 
                                 }
@@ -174,12 +174,12 @@ namespace JXC.Forms
         {
             try
             {
-                if (dataGridView1.Rows.Count > 0)
+                if (dgvPlan.Rows.Count > 0)
                 {
                     TPlan plan = new TPlan();
-                    plan.OCode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
+                    plan.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage shDAO = new TPlanManage();
-                    plan = shDAO.GetPlanDataByCode(dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString(), isInput);
+                    plan = shDAO.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                     if (plan == null)
                     {
                         TMsgBox.showMsg(Info.maNotdata);
@@ -196,74 +196,74 @@ namespace JXC.Forms
                             // zero.
                             TDBTransation.BeginTransation();
                             plan.OStatus = TConst.HasAction;
-                            plan.OShenHeUser = _user.username;
+                            plan.OShenHeUser = user.username;
                             plan.OShenHeDate = TDate.getNowDateTime();
                             plan.OUpdateDate = plan.OShenHeDate;
                             plan.OUpdateUser = plan.OShenHeUser;
                             if (plan.UpdateStatus() > 0)
                             {
-                                TLogHelper.LogDanJu(_user.username, this.Name,
-                                    _projectInfo.ProjectCode, "", plan.OCode,
-                                    TConst.LogActionNameXiaDa, _projectInfo.isStartLog);
+                                TLogHelper.LogDanJu(user.username, this.Name,
+                                    cp.ProjectCode, "", plan.OCode,
+                                    TConst.LogActionNameXiaDa, cp.isStartLog);
                                 //处理定货量
                                 if (plan.OBaseNo != Info.DefaultNo)
                                 {
                                     // Issuing adds each line's column-7 quantity, mirroring the
                                     // subtraction done on withdraw.
-                                    for (int k = 0; k < dataGridView2.Rows.Count; k++)
+                                    for (int k = 0; k < dgvPlanGoods.Rows.Count; k++)
                                     {
-                                        string goodcode = dataGridView2.Rows[k].Cells[0].Value.ToString();
+                                        string goodcode = dgvPlanGoods.Rows[k].Cells[0].Value.ToString();
                                         // A non-numeric quantity throws here, before
                                         // CommitTransation is reached.
-                                        decimal num = decimal.Parse(dataGridView2.Rows[k].Cells[7].Value.ToString());
+                                        decimal num = decimal.Parse(dgvPlanGoods.Rows[k].Cells[7].Value.ToString());
                                         // An empty OOrderNo selects the count-only call. Withdraw
                                         // always uses the count-only call, whatever OOrderNo
                                         // holds.
                                         if (plan.OOrderNo != "")
                                         {
                                             TOrderGoodNum.SetOrderedGoodNum(goodcode,
-                                             _projectInfo.ProjectCode, num);
+                                             cp.ProjectCode, num);
                                         }
                                         else
                                         {
                                             TOrderGoodNum.SetOrderedGoodNumOnlyUpdate(goodcode,
-                                            _projectInfo.ProjectCode, num);//如果没有单号进行回滚,只处理数量
+                                            cp.ProjectCode, num);//如果没有单号进行回滚,只处理数量
                                         }
                                     }
                                 }
                                 TDBTransation.CommitTransation();
                                 TLoadingHelper.ShowLoadingScreen();
-                                int page = 1; int index = dataGridView1.CurrentRow.Index;
-                                if (textBox1.Text.Trim() != "" && textBox1.Text.Trim() != Info.DefaultInputRemind)
+                                int page = 1; int index = dgvPlan.CurrentRow.Index;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != Info.DefaultInputRemind)
                                 {
                                     // Same page rule as withdraw. A parse failure here also comes
                                     // after the commit.
-                                    page = int.Parse(textBox1.Text);
+                                    page = int.Parse(txtCurrentPage.Text);
                                 }
-                                curPage = page;
-                                getData(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote, curPage, pageSize);
-                                if (dataGridView1.Rows.Count == 0)                  //如果已经是最后页,执行删除后如果没数据,执行往前的数据
+                                currentPage = page;
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
+                                if (dgvPlan.Rows.Count == 0)                  //如果已经是最后页,执行删除后如果没数据,执行往前的数据
                                 {
                                     if (page > 1)
                                     {
                                         page = page - 1;
                                     }
-                                    totalPage = gettotalpage(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote);
-                                    getData(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote, page, pageSize);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, page, pageSize);
                                 }
                                 //选中正确的行
                                 //就在行数的范围，直接选中
-                                if (dataGridView1.Rows.Count>0)
+                                if (dgvPlan.Rows.Count>0)
                                 {
-                                    if (index >= 0 && index < dataGridView1.Rows.Count)///就在行数的范围，直接选中
+                                    if (index >= 0 && index < dgvPlan.Rows.Count)///就在行数的范围，直接选中
                                     {
                                         //选中下标为index的行
-                                        dataGridView1.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         //获取选中行单元格
-                                        dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[0];
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
                                         //选中
-                                        string dcode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadDataByMasterRow2(dcode);
+                                        string dcode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(dcode);
                                     }
                                     else
                                     {
@@ -273,17 +273,17 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= dataGridView1.Rows.Count)
+                                        if (index >= dgvPlan.Rows.Count)
                                         {
-                                            index = dataGridView1.Rows.Count - 1;
+                                            index = dgvPlan.Rows.Count - 1;
                                         }
                                         //选中下标为index的行
-                                        dataGridView1.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         //获取选中行单元格
-                                        dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[0];
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
                                         //选中
-                                        string dcode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadDataByMasterRow2(dcode);
+                                        string dcode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(dcode);
                                     }
                                 }
                                 
@@ -323,12 +323,12 @@ namespace JXC.Forms
                 // Otherwise the click does nothing and shows no message.
                 if (TConst.isSupportFileDB && TConst.IsServer)
                 {
-                    if (dataGridView1.Rows.Count > 0)
+                    if (dgvPlan.Rows.Count > 0)
                     {
                         TPlan plan = new TPlan();
-                        plan.OCode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
+                        plan.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                         TPlanManage shDAO = new TPlanManage();
-                        plan = shDAO.GetPlanDataByCode(dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString(), isInput);
+                        plan = shDAO.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                         if (plan == null)
                         {
                             TMsgBox.showMsg(Info.maNotdata);
@@ -336,8 +336,8 @@ namespace JXC.Forms
                         }
                         string code = plan.OCode;//单号
                         frmDanJuAttachView view = new frmDanJuAttachView();
-                        view.SetUserInfo(_user);
-                        view.SetProjectInfo(_projectInfo);
+                        view.SetUserInfo(user);
+                        view.SetProjectInfo(cp);
                         view.setInfo(code, TDanJuType.Plan);
                         // The viewer is modal, so this screen stays blocked until it closes.
                         view.ShowDialog();
@@ -360,14 +360,14 @@ namespace JXC.Forms
         {
             // Finishes the selected plan. The status change and log are committed, and the list is
             // reloaded only when a row was changed.
-            if (dataGridView1.Rows.Count > 0)
+            if (dgvPlan.Rows.Count > 0)
             {
                 try
                 {
                     TPlan plan = new TPlan();
-                    plan.OCode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
+                    plan.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage sBLL = new TPlanManage();
-                    plan = sBLL.GetPlanDataByCode(dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString(), isInput);
+                    plan = sBLL.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                     if (plan == null)
                     {
                         TMsgBox.showMsg(Info.maNotdata);
@@ -382,56 +382,56 @@ namespace JXC.Forms
                         if (TMsgBox.showAskTip(Info.CommonWanjie + plan.OCode + Info.CommonQuestionMark) == DialogResult.Yes)
                         {
                             // The index is captured before the update and reload change the rows.
-                            int index = dataGridView1.CurrentRow.Index;
+                            int index = dgvPlan.CurrentRow.Index;
                             // The status write and the log entry run inside the transaction. The
                             // commit happens whether or not flag reports a changed row; the list
                             // is refreshed only when it does.
                             TDBTransation.BeginTransation();
                             plan.OStatus = TConst.HasOver;
-                            plan.OUpdateUser = _user.username;
+                            plan.OUpdateUser = user.username;
                             plan.OUpdateDate = TDate.getNowDateTime();
                             int flag = plan.UpdateStatus();
                             // The status constant HasOver is passed as the log action, whereas
                             // issue and withdraw pass LogActionName constants.
-                            TLogHelper.LogDanJu(_user.username, this.Name,
-                      _projectInfo.ProjectCode, "", plan.OCode,
-                      TConst.HasOver, _projectInfo.isStartLog);
+                            TLogHelper.LogDanJu(user.username, this.Name,
+                      cp.ProjectCode, "", plan.OCode,
+                      TConst.HasOver, cp.isStartLog);
 
                             TDBTransation.CommitTransation();
                             if (flag > 0)
                             {
                                 TLoadingHelper.ShowLoadingScreen();
                                 int page = 1;
-                                if (textBox1.Text.Trim() != "" && textBox1.Text.Trim() != Info.DefaultInputRemind)
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != Info.DefaultInputRemind)
                                 {
-                                    page = int.Parse(textBox1.Text);
+                                    page = int.Parse(txtCurrentPage.Text);
                                 }
-                                curPage = page;
-                                // Unlike the issue and withdraw handlers, totalPage is recomputed
+                                currentPage = page;
+                                // Unlike the issue and withdraw handlers, recordCount is recomputed
                                 // before the first reload as well.
-                                totalPage = gettotalpage(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote);
-                                getData(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote, curPage, pageSize);
+                                recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                                 // This steps back only from page 2 or later; an empty page 1 is
                                 // left as it is.
-                                if (dataGridView1.Rows.Count == 0 && page > 1)//如果已经是最后页,执行删除后如果没数据,执行往前的数据
+                                if (dgvPlan.Rows.Count == 0 && page > 1)//如果已经是最后页,执行删除后如果没数据,执行往前的数据
                                 {
                                     page = page - 1;
-                                    totalPage = gettotalpage(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote);
-                                    getData(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote, page, pageSize);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, page, pageSize);
                                 }
                                 //判断是否超出数据界面
                                 //就在行数的范围，直接选中
-                                if (dataGridView1.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (index >= 0 && index < dataGridView1.Rows.Count)
+                                    if (index >= 0 && index < dgvPlan.Rows.Count)
                                     {
                                         //选中下标为index的行
-                                        dataGridView1.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         //获取选中行单元格
-                                        dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[0];
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
                                         //选中
-                                        string dcode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadDataByMasterRow2(dcode);
+                                        string dcode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(dcode);
                                     }
                                     else
                                     {
@@ -441,17 +441,17 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= dataGridView1.Rows.Count)
+                                        if (index >= dgvPlan.Rows.Count)
                                         {
-                                            index = dataGridView1.Rows.Count - 1;
+                                            index = dgvPlan.Rows.Count - 1;
                                         }
                                         //选中下标为index的行
-                                        dataGridView1.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         //获取选中行单元格
-                                        dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[0];
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
                                         //选中
-                                        string dcode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadDataByMasterRow2(dcode);
+                                        string dcode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(dcode);
                                     }
                                 }
                                 
@@ -485,14 +485,14 @@ namespace JXC.Forms
         {
             // Reopens a finished or later-stage plan by setting it back to HasAction, then reloads
             // the list when a row was changed.
-            if (dataGridView1.Rows.Count > 0)
+            if (dgvPlan.Rows.Count > 0)
             {
                 try
                 {
                     TPlan plan = new TPlan();
-                    plan.OCode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
+                    plan.OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
                     TPlanManage shDAO = new TPlanManage();
-                    plan = shDAO.GetPlanDataByCode(dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString(), isInput);
+                    plan = shDAO.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                     if (plan == null)
                     {
                         TMsgBox.showMsg(Info.maNotdata);
@@ -507,47 +507,47 @@ namespace JXC.Forms
                     {
                         if (TMsgBox.showAskTip(Info.JMDH + plan.OCode + Info.CommonQuestionMark) == DialogResult.Yes)
                         {
-                            int index = dataGridView1.CurrentRow.Index;
+                            int index = dgvPlan.CurrentRow.Index;
                             // No transaction is opened here, unlike in finish, so the status
                             // update and log entry are not grouped.
                             plan.OStatus = TConst.HasAction;
-                            plan.OUpdateUser = _user.username;
+                            plan.OUpdateUser = user.username;
                             plan.OUpdateDate = TDate.getNowDateTime();
                             int flag = plan.UpdateStatus();
-                            TLogHelper.LogDanJu(_user.username, this.Name,
-                      _projectInfo.ProjectCode, "", plan.OCode,
-                      TConst.HasAction, _projectInfo.isStartLog);
+                            TLogHelper.LogDanJu(user.username, this.Name,
+                      cp.ProjectCode, "", plan.OCode,
+                      TConst.HasAction, cp.isStartLog);
                             if (flag > 0)
                             {
                                 TLoadingHelper.ShowLoadingScreen();
                                 int page = 1;
-                                if (textBox1.Text.Trim() != "" && textBox1.Text.Trim() != Info.DefaultInputRemind)
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != Info.DefaultInputRemind)
                                 {
-                                    page = int.Parse(textBox1.Text);
+                                    page = int.Parse(txtCurrentPage.Text);
                                 }
-                                curPage = page;
-                                totalPage = gettotalpage(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote);
-                                getData(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote, curPage, pageSize);
+                                currentPage = page;
+                                recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, currentPage, pageSize);
                                 // As in finish, this steps back only from page 2 or later.
-                                if (dataGridView1.Rows.Count == 0 && page > 1)//如果已经是最后页,执行删除后如果没数据,执行往前的数据
+                                if (dgvPlan.Rows.Count == 0 && page > 1)//如果已经是最后页,执行删除后如果没数据,执行往前的数据
                                 {
                                     page = page - 1;
-                                    totalPage = gettotalpage(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote);
-                                    getData(pType, isInput, _projectInfo.ProjectCode, pcode, pclient, pstaff, pdepot, pnote, page, pageSize);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4, page, pageSize);
                                 }
                                 //判断是否超出数据界面
                                 //就在行数的范围，直接选中
-                                if (dataGridView1.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (index >= 0 && index < dataGridView1.Rows.Count)
+                                    if (index >= 0 && index < dgvPlan.Rows.Count)
                                     {
                                         //选中下标为index的行
-                                        dataGridView1.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         //获取选中行单元格
-                                        dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[0];
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
                                         //选中
-                                        string dcode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadDataByMasterRow2(dcode);
+                                        string dcode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(dcode);
                                     }
                                     else
                                     {
@@ -557,17 +557,17 @@ namespace JXC.Forms
                                         {
                                             index = 0;
                                         }
-                                        if (index >= dataGridView1.Rows.Count)
+                                        if (index >= dgvPlan.Rows.Count)
                                         {
-                                            index = dataGridView1.Rows.Count - 1;
+                                            index = dgvPlan.Rows.Count - 1;
                                         }
                                         //选中下标为index的行
-                                        dataGridView1.Rows[index].Selected = true;
+                                        dgvPlan.Rows[index].Selected = true;
                                         //获取选中行单元格
-                                        dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells[0];
+                                        dgvPlan.CurrentCell = dgvPlan.Rows[index].Cells[0];
                                         //选中
-                                        string dcode = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells[0].Value.ToString();
-                                        LoadDataByMasterRow2(dcode);
+                                        string dcode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(dcode);
                                     }
                                 }
                                
@@ -605,26 +605,26 @@ namespace JXC.Forms
         {
             try
             {
-                // isInput chooses which batch-receipt form opens, and each one is guarded by its
+                // searchIsPurchase chooses which batch-receipt form opens, and each one is guarded by its
                 // own page right.
-                if (isInput)
+                if (searchIsPurchase)
                 {
-                    string formKey = PageView.frmPlanRuku;
+                    string formKey = TConst.frmPlanRuku;
                     string formName = TUserPagesManage.getPageName(formKey);
                     // The right is checked before any form is created, so a user without it gets
                     // only the message.
-                    if (!TUserRightsManage.HasRight(_user.usertype, formKey))
+                    if (!TUserRightsManage.HasRight(user.usertype, formKey))
                     {
                         TMsgBox.showMsg(Info.CommonNoPrivilege0 + formName + Info.CommonNoPrivilege);
                         return;
                     }
                     frmPlanRuku form = new frmPlanRuku();
-                    form.SetProjectInfo(_projectInfo);
-                    form.SetUserInfo(_user);
+                    form.SetProjectInfo(cp);
+                    form.SetUserInfo(user);
                     bool isDefaultInput = false;
                     // When the system setting Plan equals TConst.Yes, the batch-receipt form
                     // starts in default-input mode. The other branch has no such option.
-                    if (TSysInfo.GetSysInfo(_projectInfo.ProjectCode).Plan == TConst.Yes)
+                    if (TSysInfo.GetSysInfo(cp.ProjectCode).Plan == TConst.Yes)
                     {
                         isDefaultInput = true;
                     }
@@ -650,7 +650,7 @@ namespace JXC.Forms
                         // The form is made borderless so it sits inside the tab page without its
                         // own window frame.
                         form.FormBorderStyle = FormBorderStyle.None;
-                        form.SetUserInfo(_user);
+                        form.SetUserInfo(user);
                         // This must stay ahead of the Parent assignment below, because a form that
                         // is still top-level cannot be given a parent control.
                         form.TopLevel = false;
@@ -664,16 +664,16 @@ namespace JXC.Forms
                 }
                 else
                 {
-                    string formKey = PageView.frmPlanSRuku;
+                    string formKey = TConst.frmPlanSRuku;
                     string formName = TUserPagesManage.getPageName(formKey);
-                    if (!TUserRightsManage.HasRight(_user.usertype, formKey))
+                    if (!TUserRightsManage.HasRight(user.usertype, formKey))
                     {
                         TMsgBox.showMsg(Info.CommonNoPrivilege0 + formName + Info.CommonNoPrivilege);
                         return;
                     }
                     frmPlanSRuku form = new frmPlanSRuku();
-                    form.SetProjectInfo(_projectInfo);
-                    form.SetUserInfo(_user);
+                    form.SetProjectInfo(cp);
+                    form.SetUserInfo(user);
                     form.SetInfo(null, true);
                     //打开添加
                     TabControl tab = this.Tag as TabControl;
@@ -690,7 +690,7 @@ namespace JXC.Forms
                         tab.SelectTab(tab.TabPages.Count - 1);
                         form.FormBorderStyle = FormBorderStyle.None;
 
-                        form.SetUserInfo(_user);
+                        form.SetUserInfo(user);
                         form.TopLevel = false;
                         form.Show();
                         form.Dock = DockStyle.Fill;
@@ -709,6 +709,28 @@ namespace JXC.Forms
                     Message = ex.Message
                 }.ErrorLog();
             }
+        }
+
+        /// <summary>
+        /// 计划下达、撤销下达、完结、解除完结用到的提示文字
+        /// </summary>
+        private static class Info
+        {
+            public static string maNotdata { get { return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(90804); } }
+            public static string DefaultInputRemind { get { return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732); } }
+            public static string CommonNoPrivilege0 { get { return TConst.NoAuthStr1; } }
+            public static string CommonNoPrivilege { get { return TConst.NoAuthStr2; } }
+            // 不是从订单生成的计划，库房号为空
+            public const string DefaultNo = "";
+            public const string CommonQuestionMark = "吗？";
+            public const string ConfirmXiaDan = "确定要下达计划单";
+            public const string CancelReSh = "确定要撤销下达计划单";
+            public const string CommonWanjie = "确定要完结计划单";
+            public const string JMDH = "确定要解除完结计划单";
+            public const string onlyRegCanChange = "只有已登记或已审核的计划单才能下达！";
+            public const string onlyReShenCanCancel = "只有已下达的计划单才能撤销下达！";
+            public const string OnlyReSheAndActionCanWJDH = "只有执行中的计划单才能完结！";
+            public const string OnlyFinishedCanCancel = "只有已完结的计划单才能解除完结！";
         }
     }
 }

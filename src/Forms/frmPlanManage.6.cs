@@ -19,7 +19,7 @@ namespace JXC.Forms
         private void ButtonApproved_Click(object sender, EventArgs e)
         {
             // An empty grid has no row to read a plan code from, so the click does nothing.
-            if (dataGridView.Rows.Count <= 0)
+            if (dgvPlan.Rows.Count <= 0)
             {
                 return;
             }
@@ -28,13 +28,13 @@ namespace JXC.Forms
 
             try
             {
-                TPlan plan = new TPlan { OCode = dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[0].Value.ToString() };
+                TPlan plan = new TPlan { OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString() };
 
                 //获取当前最新状态
                 TPlanManage manage = new TPlanManage();
                 // The grid row can be stale, so the status checks below use the plan read again by
                 // its code, not the grid cells. This replaces the object built on the line above.
-                plan = manage.GetPlanDataByCode(dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[0].Value.ToString(), isDisplayLingYongInfo);
+                plan = manage.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                 if (plan != null)
                 {
                     // Once a plan has produced a purchase request, none of the four status buttons
@@ -56,7 +56,7 @@ namespace JXC.Forms
                         {
                             // The index is saved before the reload, because the reload rebuilds
                             // the grid rows.
-                            int pos = dataGridView.CurrentRow.Index;
+                            int pos = dgvPlan.CurrentRow.Index;
 
                             TDBTransation.BeginTransation();
 
@@ -68,7 +68,7 @@ namespace JXC.Forms
                             int rs = plan.UpdateStatus();
                             // Logging runs before the commit, so if it throws, the commit is
                             // skipped and the error goes to the catch.
-                            TLogHelper.LogDanJu(user.username, Name, project.ProjectCode, "", plan.OCode, TConst.LogActionNameStatusUpdate, project.isStartLog);
+                            TLogHelper.LogDanJu(user.username, Name, cp.ProjectCode, "", plan.OCode, TConst.LogActionNameStatusUpdate, cp.isStartLog);
 
                             TDBTransation.CommitTransation();
 
@@ -78,47 +78,47 @@ namespace JXC.Forms
                                 // commit. Cancelling the prompt, or an rs of zero, never shows it.
                                 TLoadingHelper.ShowLoadingScreen();
 
-                                int pagenum = 1;
+                                int currentPage = 1;
                                 // An empty box or "0" means page 1. Any other text goes to
                                 // Int32.Parse, and a non-numeric value throws into the catch after
                                 // the status change is already committed.
-                                if (TextBoxGoPagePageNum.Text.Trim() != "" && TextBoxGoPagePageNum.Text.Trim() != "0")
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != "0")
                                 {
-                                    pagenum = Int32.Parse(TextBoxGoPagePageNum.Text);
+                                    currentPage = Int32.Parse(txtCurrentPage.Text);
                                 }
-                                this.pagenum = pagenum;
+                                this.currentPage = currentPage;
 
                                 // Both the count and the page are queried again so that the paging
                                 // figures match the rows after the status change.
-                                totalCount = SearchPlanCountFromPlanCodeUseBetween(searchDataType, isDisplayLingYongInfo, project.ProjectCode, txtMajor, txtMinor, txtPlanDateBegin, txtPlanDateEnd, txtRemark);
-                                SearchPlanPageFromPlanCodeUseBetween(searchDataType, this.isDisplayLingYongInfo, this.project.ProjectCode, this.txtMajor, this.txtMinor, this.txtPlanDateBegin, this.txtPlanDateEnd, this.txtRemark, this.pagenum, this.pagesize);
+                                recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                LoadPageData(searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4, this.currentPage, this.pageSize);
 
                                 // If the requested page came back empty, the list is reloaded one
                                 // page earlier. This can happen when the changed plan was the only
                                 // row on the last page and no longer matches the search. It steps
-                                // back only once and uses the local pagenum, so this.pagenum keeps
+                                // back only once and uses the local currentPage, so this.currentPage keeps
                                 // the page taken from the box.
-                                if (dataGridView.Rows.Count == 0 && pagenum > 1)
+                                if (dgvPlan.Rows.Count == 0 && currentPage > 1)
                                 {
-                                    pagenum -= 1;
+                                    currentPage -= 1;
 
-                                    totalCount = SearchPlanCountFromPlanCodeUseBetween(searchDataType, isDisplayLingYongInfo, project.ProjectCode, txtMajor, txtMinor, txtPlanDateBegin, txtPlanDateEnd, txtRemark);
-                                    SearchPlanPageFromPlanCodeUseBetween(searchDataType, this.isDisplayLingYongInfo, this.project.ProjectCode, this.txtMajor, this.txtMinor, this.txtPlanDateBegin, this.txtPlanDateEnd, this.txtRemark, pagenum, pagesize);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4, currentPage, pageSize);
                                 }
 
-                                if (dataGridView.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
                                     // The old row index is reused only if it still exists after
                                     // the reload.
-                                    if (pos >= 0 && pos < dataGridView.Rows.Count)
+                                    if (pos >= 0 && pos < dgvPlan.Rows.Count)
                                     {
-                                        dataGridView.Rows[pos].Selected = true;
+                                        dgvPlan.Rows[pos].Selected = true;
 
-                                        this.dataGridView.CurrentCell = this.dataGridView.Rows[pos].Cells[0];
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[pos].Cells[0];
 
                                         //因CurrentCell不能改变RowEnter，手工调RowEnter事件
-                                        string singleCode = this.dataGridView.Rows[this.dataGridView.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowPlanDetailByCode(singleCode);
+                                        string singleCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(singleCode);
                                     }
                                     else
                                     {
@@ -133,18 +133,18 @@ namespace JXC.Forms
                                         }
                                         // This clamp is needed when the list shrank by more than
                                         // one row.
-                                        if (pos >= dataGridView.Rows.Count)
+                                        if (pos >= dgvPlan.Rows.Count)
                                         {
-                                            pos = dataGridView.Rows.Count - 1;
+                                            pos = dgvPlan.Rows.Count - 1;
                                         }
 
-                                        dataGridView.Rows[pos].Selected = true;
+                                        dgvPlan.Rows[pos].Selected = true;
 
-                                        this.dataGridView.CurrentCell = this.dataGridView.Rows[pos].Cells[0];
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[pos].Cells[0];
 
                                         //因CurrentCell不能改变RowEnter，手工调RowEnter事件
-                                        string singleCode = this.dataGridView.Rows[this.dataGridView.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowPlanDetailByCode(singleCode);
+                                        string singleCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(singleCode);
                                     }
                                 }
 
@@ -190,7 +190,7 @@ namespace JXC.Forms
         /// </summary>
         private void ButtonAuth_Click(object sender, EventArgs e)
         {
-            if (dataGridView.Rows.Count <= 0)
+            if (dgvPlan.Rows.Count <= 0)
             {
                 return;
             }
@@ -198,11 +198,11 @@ namespace JXC.Forms
             TLog log = new TLog(TConst.LogFileName) { PageName = Text };
             try
             {
-                TPlan plan = new TPlan { OCode = dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[0].Value.ToString() };
+                TPlan plan = new TPlan { OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString() };
 
                 //获取当前最新状态
                 TPlanManage manage = new TPlanManage();
-                plan = manage.GetPlanDataByCode(dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[0].Value.ToString(), isDisplayLingYongInfo);
+                plan = manage.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                 if (plan != null)
                 {
                     // This is the same lock as in the other status buttons: a plan with a purchase
@@ -220,7 +220,7 @@ namespace JXC.Forms
                     {
                         if (TMsgBox.showAskTip("是否已审核通过 [" + plan.OCode + "] ？") == DialogResult.Yes)
                         {
-                            int pos = dataGridView.CurrentRow.Index;
+                            int pos = dgvPlan.CurrentRow.Index;
 
                             TDBTransation.BeginTransation();
 
@@ -230,7 +230,7 @@ namespace JXC.Forms
                             plan.OUpdateUser = user.username;
                             plan.OUpdateDate = TDate.getNowDateTime();                            
                             int rs = plan.UpdateStatus();
-                            TLogHelper.LogDanJu(user.username, Name, project.ProjectCode, "", plan.OCode, TConst.LogActionNameStatusUpdate, project.isStartLog);
+                            TLogHelper.LogDanJu(user.username, Name, cp.ProjectCode, "", plan.OCode, TConst.LogActionNameStatusUpdate, cp.isStartLog);
 
                             TDBTransation.CommitTransation();
 
@@ -238,37 +238,37 @@ namespace JXC.Forms
                             {
                                 TLoadingHelper.ShowLoadingScreen();
 
-                                int pagenum = 1;
-                                if (TextBoxGoPagePageNum.Text.Trim() != "" && TextBoxGoPagePageNum.Text.Trim() != "0")
+                                int currentPage = 1;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != "0")
                                 {
-                                    pagenum = Int32.Parse(TextBoxGoPagePageNum.Text);
+                                    currentPage = Int32.Parse(txtCurrentPage.Text);
                                 }
-                                this.pagenum = pagenum;
+                                this.currentPage = currentPage;
 
-                                totalCount = SearchPlanCountFromPlanCodeUseBetween(searchDataType, isDisplayLingYongInfo, project.ProjectCode, txtMajor, txtMinor, txtPlanDateBegin, txtPlanDateEnd, txtRemark);
-                                SearchPlanPageFromPlanCodeUseBetween(searchDataType, this.isDisplayLingYongInfo, this.project.ProjectCode, this.txtMajor, this.txtMinor, this.txtPlanDateBegin, this.txtPlanDateEnd, this.txtRemark, this.pagenum, this.pagesize);
+                                recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                LoadPageData(searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4, this.currentPage, this.pageSize);
 
                                 // This is the same one-page step back as in the approve handler,
-                                // and it leaves this.pagenum unchanged.
-                                if (dataGridView.Rows.Count == 0 && pagenum > 1)
+                                // and it leaves this.currentPage unchanged.
+                                if (dgvPlan.Rows.Count == 0 && currentPage > 1)
                                 {
-                                    pagenum -= 1;
+                                    currentPage -= 1;
 
-                                    totalCount = SearchPlanCountFromPlanCodeUseBetween(searchDataType, isDisplayLingYongInfo, project.ProjectCode, txtMajor, txtMinor, txtPlanDateBegin, txtPlanDateEnd, txtRemark);
-                                    SearchPlanPageFromPlanCodeUseBetween(searchDataType, this.isDisplayLingYongInfo, this.project.ProjectCode, this.txtMajor, this.txtMinor, this.txtPlanDateBegin, this.txtPlanDateEnd, this.txtRemark, pagenum, pagesize);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4, currentPage, pageSize);
                                 }
 
-                                if (dataGridView.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (pos >= 0 && pos < dataGridView.Rows.Count)
+                                    if (pos >= 0 && pos < dgvPlan.Rows.Count)
                                     {
-                                        dataGridView.Rows[pos].Selected = true;
+                                        dgvPlan.Rows[pos].Selected = true;
 
-                                        this.dataGridView.CurrentCell = this.dataGridView.Rows[pos].Cells[0];
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[pos].Cells[0];
 
                                         //因CurrentCell不能改变RowEnter，手工调RowEnter事件
-                                        string singleCode = this.dataGridView.Rows[this.dataGridView.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowPlanDetailByCode(singleCode);
+                                        string singleCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(singleCode);
                                     }
                                     else
                                     {
@@ -279,18 +279,18 @@ namespace JXC.Forms
                                         {
                                             pos = 0;
                                         }
-                                        if (pos >= dataGridView.Rows.Count)
+                                        if (pos >= dgvPlan.Rows.Count)
                                         {
-                                            pos = dataGridView.Rows.Count - 1;
+                                            pos = dgvPlan.Rows.Count - 1;
                                         }
 
-                                        dataGridView.Rows[pos].Selected = true;
+                                        dgvPlan.Rows[pos].Selected = true;
 
-                                        this.dataGridView.CurrentCell = this.dataGridView.Rows[pos].Cells[0];
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[pos].Cells[0];
 
                                         //因CurrentCell不能改变RowEnter，手工调RowEnter事件
-                                        string singleCode = this.dataGridView.Rows[this.dataGridView.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowPlanDetailByCode(singleCode);
+                                        string singleCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(singleCode);
                                     }
                                 }
 
@@ -331,7 +331,7 @@ namespace JXC.Forms
         /// </summary>
         private void ButtonyemianFanKui_Click(object sender, EventArgs e)
         {
-            if (dataGridView.Rows.Count <= 0)
+            if (dgvPlan.Rows.Count <= 0)
             {
                 return;
             }
@@ -339,11 +339,11 @@ namespace JXC.Forms
             TLog log = new TLog(TConst.LogFileName) { PageName = Text };
             try
             {
-                TPlan plan = new TPlan { OCode = dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[0].Value.ToString() };
+                TPlan plan = new TPlan { OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString() };
 
                 //获取当前最新状态
                 TPlanManage manage = new TPlanManage();
-                plan = manage.GetPlanDataByCode(dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[0].Value.ToString(), isDisplayLingYongInfo);
+                plan = manage.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                 if (plan != null)
                 {
                     if (plan.PIsCaigou != TConst.NotCaigou)
@@ -358,7 +358,7 @@ namespace JXC.Forms
                     {
                         if (TMsgBox.showAskTip("是否生成预免费申请 [" + plan.OCode + "] ？") == DialogResult.Yes)
                         {
-                            int pos = dataGridView.CurrentRow.Index;
+                            int pos = dgvPlan.CurrentRow.Index;
 
                             TDBTransation.BeginTransation();
 
@@ -368,7 +368,7 @@ namespace JXC.Forms
                             plan.OUpdateUser = user.username;
                             plan.OUpdateDate = TDate.getNowDateTime();                            
                             int rs = plan.UpdateStatus();
-                            TLogHelper.LogDanJu(user.username, Name, project.ProjectCode, "", plan.OCode, TConst.LogActionNameStatusUpdate, project.isStartLog);
+                            TLogHelper.LogDanJu(user.username, Name, cp.ProjectCode, "", plan.OCode, TConst.LogActionNameStatusUpdate, cp.isStartLog);
 
                             TDBTransation.CommitTransation();
 
@@ -376,35 +376,35 @@ namespace JXC.Forms
                             {
                                 TLoadingHelper.ShowLoadingScreen();
 
-                                int pagenum = 1;
-                                if (TextBoxGoPagePageNum.Text.Trim() != "" && TextBoxGoPagePageNum.Text.Trim() != "0")
+                                int currentPage = 1;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != "0")
                                 {
-                                    pagenum = Int32.Parse(TextBoxGoPagePageNum.Text);
+                                    currentPage = Int32.Parse(txtCurrentPage.Text);
                                 }
-                                this.pagenum = pagenum;
+                                this.currentPage = currentPage;
                                                                 
-                                totalCount = SearchPlanCountFromPlanCodeUseBetween(searchDataType, isDisplayLingYongInfo, project.ProjectCode, txtMajor, txtMinor, txtPlanDateBegin, txtPlanDateEnd, txtRemark);
-                                SearchPlanPageFromPlanCodeUseBetween(searchDataType, this.isDisplayLingYongInfo, this.project.ProjectCode, this.txtMajor, this.txtMinor, this.txtPlanDateBegin, this.txtPlanDateEnd, this.txtRemark, this.pagenum, this.pagesize);
+                                recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                LoadPageData(searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4, this.currentPage, this.pageSize);
 
-                                if (dataGridView.Rows.Count == 0 && pagenum > 1)
+                                if (dgvPlan.Rows.Count == 0 && currentPage > 1)
                                 {
-                                    pagenum -= 1;
+                                    currentPage -= 1;
 
-                                    totalCount = SearchPlanCountFromPlanCodeUseBetween(searchDataType, isDisplayLingYongInfo, project.ProjectCode, txtMajor, txtMinor, txtPlanDateBegin, txtPlanDateEnd, txtRemark);
-                                    SearchPlanPageFromPlanCodeUseBetween(searchDataType, this.isDisplayLingYongInfo, this.project.ProjectCode, this.txtMajor, this.txtMinor, this.txtPlanDateBegin, this.txtPlanDateEnd, this.txtRemark, pagenum, pagesize);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4, currentPage, pageSize);
                                 }
 
-                                if (dataGridView.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (pos >= 0 && pos < dataGridView.Rows.Count)
+                                    if (pos >= 0 && pos < dgvPlan.Rows.Count)
                                     {
-                                        dataGridView.Rows[pos].Selected = true;
+                                        dgvPlan.Rows[pos].Selected = true;
 
-                                        this.dataGridView.CurrentCell = this.dataGridView.Rows[pos].Cells[0];
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[pos].Cells[0];
 
                                         //因CurrentCell不能改变RowEnter，手工调RowEnter事件
-                                        string singleCode = this.dataGridView.Rows[this.dataGridView.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowPlanDetailByCode(singleCode);
+                                        string singleCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(singleCode);
                                     }
                                     else
                                     {
@@ -413,18 +413,18 @@ namespace JXC.Forms
                                         {
                                             pos = 0;
                                         }
-                                        if (pos >= dataGridView.Rows.Count)
+                                        if (pos >= dgvPlan.Rows.Count)
                                         {
-                                            pos = dataGridView.Rows.Count - 1;
+                                            pos = dgvPlan.Rows.Count - 1;
                                         }
 
-                                        dataGridView.Rows[pos].Selected = true;
+                                        dgvPlan.Rows[pos].Selected = true;
 
-                                        this.dataGridView.CurrentCell = this.dataGridView.Rows[pos].Cells[0];
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[pos].Cells[0];
 
                                         //因CurrentCell不能改变RowEnter，手工调RowEnter事件
-                                        string singleCode = this.dataGridView.Rows[this.dataGridView.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowPlanDetailByCode(singleCode);
+                                        string singleCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(singleCode);
                                     }
                                 }
 
@@ -462,7 +462,7 @@ namespace JXC.Forms
         /// </summary>
         private void ButtonCaiGou_Click(object sender, EventArgs e)
         {
-            if (dataGridView.Rows.Count <= 0)
+            if (dgvPlan.Rows.Count <= 0)
             {
                 return;
             }
@@ -471,11 +471,11 @@ namespace JXC.Forms
 
             try
             {
-                TPlan plan = new TPlan { OCode = dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[0].Value.ToString() };
+                TPlan plan = new TPlan { OCode = dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString() };
 
                 //获取当前最新状态
                 TPlanManage manage = new TPlanManage();
-                plan = manage.GetPlanDataByCode(dataGridView.Rows[dataGridView.CurrentRow.Index].Cells[0].Value.ToString(), isDisplayLingYongInfo);
+                plan = manage.GetPlanDataByCode(dgvPlan.Rows[dgvPlan.CurrentRow.Index].Cells[0].Value.ToString(), searchIsPurchase);
                 if (plan != null)
                 {
                     if (plan.PIsCaigou != TConst.NotCaigou)
@@ -491,7 +491,7 @@ namespace JXC.Forms
                     {
                         if (TMsgBox.showAskTip("是否已打印采购计划 [" + plan.OCode + "] ？") == DialogResult.Yes)
                         {
-                            int pos = dataGridView.CurrentRow.Index;
+                            int pos = dgvPlan.CurrentRow.Index;
 
                             TDBTransation.BeginTransation();
 
@@ -501,7 +501,7 @@ namespace JXC.Forms
                             plan.OUpdateUser = user.username;
                             plan.OUpdateDate = TDate.getNowDateTime();                            
                             int rs = plan.UpdateStatus();
-                            TLogHelper.LogDanJu(user.username, Name, project.ProjectCode, "", plan.OCode, TConst.LogActionNameStatusUpdate, project.isStartLog);
+                            TLogHelper.LogDanJu(user.username, Name, cp.ProjectCode, "", plan.OCode, TConst.LogActionNameStatusUpdate, cp.isStartLog);
 
                             TDBTransation.CommitTransation();
 
@@ -509,35 +509,35 @@ namespace JXC.Forms
                             {
                                 TLoadingHelper.ShowLoadingScreen();
 
-                                int pagenum = 1;
-                                if (TextBoxGoPagePageNum.Text.Trim() != "" && TextBoxGoPagePageNum.Text.Trim() != "0")
+                                int currentPage = 1;
+                                if (txtCurrentPage.Text.Trim() != "" && txtCurrentPage.Text.Trim() != "0")
                                 {
-                                    pagenum = Int32.Parse(TextBoxGoPagePageNum.Text);
+                                    currentPage = Int32.Parse(txtCurrentPage.Text);
                                 }
-                                this.pagenum = pagenum;
+                                this.currentPage = currentPage;
                                                                 
-                                totalCount = SearchPlanCountFromPlanCodeUseBetween(searchDataType, isDisplayLingYongInfo, project.ProjectCode, txtMajor, txtMinor, txtPlanDateBegin, txtPlanDateEnd, txtRemark);
-                                SearchPlanPageFromPlanCodeUseBetween(searchDataType, this.isDisplayLingYongInfo, this.project.ProjectCode, this.txtMajor, this.txtMinor, this.txtPlanDateBegin, this.txtPlanDateEnd, this.txtRemark, this.pagenum, this.pagesize);
+                                recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                LoadPageData(searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4, this.currentPage, this.pageSize);
 
-                                if (dataGridView.Rows.Count == 0 && pagenum > 1)
+                                if (dgvPlan.Rows.Count == 0 && currentPage > 1)
                                 {
-                                    pagenum -= 1;
+                                    currentPage -= 1;
 
-                                    totalCount = SearchPlanCountFromPlanCodeUseBetween(searchDataType, isDisplayLingYongInfo, project.ProjectCode, txtMajor, txtMinor, txtPlanDateBegin, txtPlanDateEnd, txtRemark);
-                                    SearchPlanPageFromPlanCodeUseBetween(searchDataType, this.isDisplayLingYongInfo, this.project.ProjectCode, this.txtMajor, this.txtMinor, this.txtPlanDateBegin, this.txtPlanDateEnd, this.txtRemark, pagenum, pagesize);
+                                    recordCount = GetRecordCount(searchType, searchIsPurchase, cp.ProjectCode, stateFilter, filterValue1, filterValue2, filterValue3, filterValue4);
+                                    LoadPageData(searchType, this.searchIsPurchase, this.cp.ProjectCode, this.stateFilter, this.filterValue1, this.filterValue2, this.filterValue3, this.filterValue4, currentPage, pageSize);
                                 }
 
-                                if (dataGridView.Rows.Count > 0)
+                                if (dgvPlan.Rows.Count > 0)
                                 {
-                                    if (pos >= 0 && pos < dataGridView.Rows.Count)
+                                    if (pos >= 0 && pos < dgvPlan.Rows.Count)
                                     {
-                                        dataGridView.Rows[pos].Selected = true;
+                                        dgvPlan.Rows[pos].Selected = true;
 
-                                        this.dataGridView.CurrentCell = this.dataGridView.Rows[pos].Cells[0];
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[pos].Cells[0];
 
                                         //因CurrentCell不能改变RowEnter，手工调RowEnter事件
-                                        string singleCode = this.dataGridView.Rows[this.dataGridView.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowPlanDetailByCode(singleCode);
+                                        string singleCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(singleCode);
                                     }
                                     else
                                     {
@@ -546,18 +546,18 @@ namespace JXC.Forms
                                         {
                                             pos = 0;
                                         }
-                                        if (pos >= dataGridView.Rows.Count)
+                                        if (pos >= dgvPlan.Rows.Count)
                                         {
-                                            pos = dataGridView.Rows.Count - 1;
+                                            pos = dgvPlan.Rows.Count - 1;
                                         }
 
-                                        dataGridView.Rows[pos].Selected = true;
+                                        dgvPlan.Rows[pos].Selected = true;
 
-                                        this.dataGridView.CurrentCell = this.dataGridView.Rows[pos].Cells[0];
+                                        this.dgvPlan.CurrentCell = this.dgvPlan.Rows[pos].Cells[0];
 
                                         //因CurrentCell不能改变RowEnter，手工调RowEnter事件
-                                        string singleCode = this.dataGridView.Rows[this.dataGridView.CurrentRow.Index].Cells[0].Value.ToString();
-                                        ShowPlanDetailByCode(singleCode);
+                                        string singleCode = this.dgvPlan.Rows[this.dgvPlan.CurrentRow.Index].Cells[0].Value.ToString();
+                                        LoadPlanGoods(singleCode);
                                     }
                                 }
 

@@ -12,182 +12,182 @@ namespace JXC.Forms
 	public partial class frmPlanManage : Form
 	{
 		/// <summary>
-		/// Controls are added in reverse so tsMain docks topmost, then tsQuery.
+		/// Controls are added in reverse so toolStripMain docks topmost, then toolStripSearch.
 		/// </summary>
 		private void InitializeComponent()
 		{
 			this.components = new Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(frmPlanManage));
-			this.tsMain = new ToolStrip();
-			this.tslType = new ToolStripLabel();
-			this.tscbType = new ToolStripComboBox();
-			this.tss1 = new ToolStripSeparator();
-			this.tslMonth = new ToolStripLabel();
-			this.tscbMonth = new ToolStripComboBox();
-			this.tss2 = new ToolStripSeparator();
-			this.tsbNew = new ToolStripButton();
-			this.tss3 = new ToolStripSeparator();
-			this.tsbCopy = new ToolStripButton();
-			this.tss4 = new ToolStripSeparator();
-			this.tsbEdit = new ToolStripButton();
-			this.tss5 = new ToolStripSeparator();
-			this.tsbDelete = new ToolStripButton();
-			this.tss6 = new ToolStripSeparator();
-			this.tsbSave = new ToolStripButton();
-			this.tss7 = new ToolStripSeparator();
-			this.tsbCancel = new ToolStripButton();
-			this.tss8 = new ToolStripSeparator();
-			this.tsbApprove = new ToolStripDropDownButton();
-			this.tsmiApprove = new ToolStripMenuItem();
-			this.tsmiUnapprove = new ToolStripMenuItem();
-			this.tss9 = new ToolStripSeparator();
-			this.tsbView = new ToolStripButton();
-			this.tss10 = new ToolStripSeparator();
-			this.tsddbStatus = new ToolStripDropDownButton();
-			this.tsmiSettle = new ToolStripMenuItem();
-			this.tsmiExecute = new ToolStripMenuItem();
-			this.tsmiReset = new ToolStripMenuItem();
-			this.tss11 = new ToolStripSeparator();
-			this.tsddbnPrint = new ToolStripDropDownButton();
-			this.tsmiPrintPreview = new ToolStripMenuItem();
-			this.tsmiPrint = new ToolStripMenuItem();
-			this.tsmiPrintMaintainPlan = new ToolStripMenuItem();
-			this.tsmiPrintOilPlan = new ToolStripMenuItem();
-			this.tsmiPrintDetail = new ToolStripMenuItem();
-			this.tsmiPrintSummary = new ToolStripMenuItem();
-			this.tss12 = new ToolStripSeparator();
-			this.tsbStat = new ToolStripButton();
-			this.tss13 = new ToolStripSeparator();
-			this.tsbExit = new ToolStripButton();
-			this.tss14 = new ToolStripSeparator();
-			this.tsddbExcel = new ToolStripDropDownButton();
-			this.tsmiImportExcel = new ToolStripMenuItem();
-			this.tsmiExportExcel = new ToolStripMenuItem();
-			this.splitContainer1 = new SplitContainer();
-			this.dgvData = new DataGridView();
-			this.tsPager = new ToolStrip();
-			this.tsbFirstPage = new ToolStripButton();
-			this.tsbPrevPage = new ToolStripButton();
-			this.tsbNextPage = new ToolStripButton();
-			this.tsbLastPage = new ToolStripButton();
-			this.tss15 = new ToolStripSeparator();
-			this.tslPage = new ToolStripLabel();
-			this.tstbPageIndex = new ToolStripTextBox();
-			this.tslSlash = new ToolStripLabel();
-			this.tstbPageCount = new ToolStripTextBox();
-			this.tslGoto = new ToolStripLabel();
-			this.tstbGotoPage = new ToolStripTextBox();
-			this.tsbGoPage = new ToolStripButton();
-			this.tss16 = new ToolStripSeparator();
-			this.tslRecordInfo = new ToolStripLabel();
-			this.tsbExitSmall = new ToolStripButton();
-			this.dgvDetail = new DataGridView();
-			this.cmsData = new ContextMenuStrip(this.components);
-			this.cmsiNew = new ToolStripMenuItem();
-			this.cmsiEdit = new ToolStripMenuItem();
-			this.cmsiDelete = new ToolStripMenuItem();
-			this.cmsiCancel = new ToolStripMenuItem();
-			this.cmsiView = new ToolStripMenuItem();
-			this.cmsiApprove = new ToolStripMenuItem();
-			this.cmsiSettle = new ToolStripMenuItem();
-			this.cmsiExecute = new ToolStripMenuItem();
-			this.tsQuery = new ToolStrip();
-			this.tslCode = new ToolStripLabel();
-			this.tstbCode = new ToolStripTextBox();
-			this.tss17 = new ToolStripSeparator();
-			this.tslCount = new ToolStripLabel();
-			this.tslCountValue = new ToolStripLabel();
-			this.tss18 = new ToolStripSeparator();
-			this.tslName = new ToolStripLabel();
-			this.tstbName = new ToolStripTextBox();
-			this.tss19 = new ToolStripSeparator();
-			this.tscbField = new ToolStripComboBox();
-			this.tsbQuery = new ToolStripButton();
-			this.tsMain.SuspendLayout();
-			((ISupportInitialize)(this.splitContainer1)).BeginInit();
-			this.splitContainer1.Panel1.SuspendLayout();
-			this.splitContainer1.Panel2.SuspendLayout();
-			this.splitContainer1.SuspendLayout();
-			((ISupportInitialize)(this.dgvData)).BeginInit();
-			this.tsPager.SuspendLayout();
-			((ISupportInitialize)(this.dgvDetail)).BeginInit();
-			this.cmsData.SuspendLayout();
-			this.tsQuery.SuspendLayout();
+			this.toolStripMain = new ToolStrip();
+			this.toolStripLabel9 = new ToolStripLabel();
+			this.cboPurchaseType = new ToolStripComboBox();
+			this.toolStripSeparator1 = new ToolStripSeparator();
+			this.toolStripLabel5 = new ToolStripLabel();
+			this.cboState = new ToolStripComboBox();
+			this.toolStripSeparator2 = new ToolStripSeparator();
+			this.toolStripButton1 = new ToolStripButton();
+			this.toolStripSeparator3 = new ToolStripSeparator();
+			this.toolStripButton2 = new ToolStripButton();
+			this.toolStripSeparator4 = new ToolStripSeparator();
+			this.toolStripButton4 = new ToolStripButton();
+			this.toolStripSeparator5 = new ToolStripSeparator();
+			this.toolStripButton5 = new ToolStripButton();
+			this.toolStripSeparator6 = new ToolStripSeparator();
+			this.toolStripButton6 = new ToolStripButton();
+			this.toolStripSeparator7 = new ToolStripSeparator();
+			this.toolStripButton9 = new ToolStripButton();
+			this.toolStripSeparator8 = new ToolStripSeparator();
+			this.toolStripDropDownButton1 = new ToolStripDropDownButton();
+			this.toolStripMenuItem9 = new ToolStripMenuItem();
+			this.toolStripMenuItem10 = new ToolStripMenuItem();
+			this.toolStripSeparator9 = new ToolStripSeparator();
+			this.toolStripButton10 = new ToolStripButton();
+			this.toolStripSeparator10 = new ToolStripSeparator();
+			this.toolStripDropDownButton4 = new ToolStripDropDownButton();
+			this.toolStripMenuItem15 = new ToolStripMenuItem();
+			this.toolStripMenuItem16 = new ToolStripMenuItem();
+			this.toolStripMenuItem17 = new ToolStripMenuItem();
+			this.toolStripSeparator11 = new ToolStripSeparator();
+			this.toolStripDropDownButton3 = new ToolStripDropDownButton();
+			this.toolStripMenuItem13 = new ToolStripMenuItem();
+			this.toolStripMenuItem14 = new ToolStripMenuItem();
+			this.toolStripMenuItem18 = new ToolStripMenuItem();
+			this.toolStripMenuItem19 = new ToolStripMenuItem();
+			this.toolStripMenuItem20 = new ToolStripMenuItem();
+			this.toolStripMenuItem21 = new ToolStripMenuItem();
+			this.toolStripSeparator12 = new ToolStripSeparator();
+			this.toolStripButton11 = new ToolStripButton();
+			this.toolStripSeparator13 = new ToolStripSeparator();
+			this.toolStripButton12 = new ToolStripButton();
+			this.toolStripSeparator14 = new ToolStripSeparator();
+			this.toolStripDropDownButton2 = new ToolStripDropDownButton();
+			this.toolStripMenuItem11 = new ToolStripMenuItem();
+			this.toolStripMenuItem12 = new ToolStripMenuItem();
+			this.splitContainerMain = new SplitContainer();
+			this.dgvPlan = new DataGridView();
+			this.toolStripPaging = new ToolStrip();
+			this.btnFirstPage = new ToolStripButton();
+			this.btnPrevPage = new ToolStripButton();
+			this.btnNextPage = new ToolStripButton();
+			this.btnLastPage = new ToolStripButton();
+			this.toolStripSeparator15 = new ToolStripSeparator();
+			this.toolStripLabel6 = new ToolStripLabel();
+			this.txtCurrentPage = new ToolStripTextBox();
+			this.toolStripLabel7 = new ToolStripLabel();
+			this.txtPageCount = new ToolStripTextBox();
+			this.toolStripLabel8 = new ToolStripLabel();
+			this.toolStripTextBox3 = new ToolStripTextBox();
+			this.toolStripButton7 = new ToolStripButton();
+			this.toolStripSeparator16 = new ToolStripSeparator();
+			this.lblRecordCount = new ToolStripLabel();
+			this.toolStripButton8 = new ToolStripButton();
+			this.dgvPlanGoods = new DataGridView();
+			this.contextMenuPlan = new ContextMenuStrip(this.components);
+			this.toolStripMenuItem1 = new ToolStripMenuItem();
+			this.toolStripMenuItem2 = new ToolStripMenuItem();
+			this.toolStripMenuItem3 = new ToolStripMenuItem();
+			this.toolStripMenuItem4 = new ToolStripMenuItem();
+			this.toolStripMenuItem5 = new ToolStripMenuItem();
+			this.toolStripMenuItem6 = new ToolStripMenuItem();
+			this.toolStripMenuItem7 = new ToolStripMenuItem();
+			this.toolStripMenuItem8 = new ToolStripMenuItem();
+			this.toolStripSearch = new ToolStrip();
+			this.toolStripLabel1 = new ToolStripLabel();
+			this.toolStripTextBox1 = new ToolStripTextBox();
+			this.toolStripSeparator17 = new ToolStripSeparator();
+			this.toolStripLabel2 = new ToolStripLabel();
+			this.toolStripLabel3 = new ToolStripLabel();
+			this.toolStripSeparator18 = new ToolStripSeparator();
+			this.toolStripLabel4 = new ToolStripLabel();
+			this.toolStripTextBox2 = new ToolStripTextBox();
+			this.toolStripSeparator19 = new ToolStripSeparator();
+			this.toolStripComboBox1 = new ToolStripComboBox();
+			this.toolStripButton3 = new ToolStripButton();
+			this.toolStripMain.SuspendLayout();
+			((ISupportInitialize)(this.splitContainerMain)).BeginInit();
+			this.splitContainerMain.Panel1.SuspendLayout();
+			this.splitContainerMain.Panel2.SuspendLayout();
+			this.splitContainerMain.SuspendLayout();
+			((ISupportInitialize)(this.dgvPlan)).BeginInit();
+			this.toolStripPaging.SuspendLayout();
+			((ISupportInitialize)(this.dgvPlanGoods)).BeginInit();
+			this.contextMenuPlan.SuspendLayout();
+			this.toolStripSearch.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// tsMain
+			// toolStripMain
 			// 
-			this.tsMain.BackColor = Color.White;
-			this.tsMain.ImageScalingSize = new Size(28, 25);
-			this.tsMain.Items.AddRange(new ToolStripItem[] {
-				this.tslType,
-				this.tscbType,
-				this.tss1,
-				this.tslMonth,
-				this.tscbMonth,
-				this.tss2,
-				this.tsbNew,
-				this.tss3,
-				this.tsbCopy,
-				this.tss4,
-				this.tsbEdit,
-				this.tss5,
-				this.tsbDelete,
-				this.tss6,
-				this.tsbSave,
-				this.tss7,
-				this.tsbCancel,
-				this.tss8,
-				this.tsbApprove,
-				this.tss9,
-				this.tsbView,
-				this.tss10,
-				this.tsddbStatus,
-				this.tss11,
-				this.tsddbnPrint,
-				this.tss12,
-				this.tsbStat,
-				this.tss13,
-				this.tsbExit,
-				this.tss14,
-				this.tsddbExcel});
-			this.tsMain.Location = new Point(0, 0);
-			this.tsMain.Name = "tsMain";
-			this.tsMain.Size = new Size(1293, 49);
-			this.tsMain.TabIndex = 3;
-			this.tsMain.Text = "tsMain";
+			this.toolStripMain.BackColor = Color.White;
+			this.toolStripMain.ImageScalingSize = new Size(28, 25);
+			this.toolStripMain.Items.AddRange(new ToolStripItem[] {
+				this.toolStripLabel9,
+				this.cboPurchaseType,
+				this.toolStripSeparator1,
+				this.toolStripLabel5,
+				this.cboState,
+				this.toolStripSeparator2,
+				this.toolStripButton1,
+				this.toolStripSeparator3,
+				this.toolStripButton2,
+				this.toolStripSeparator4,
+				this.toolStripButton4,
+				this.toolStripSeparator5,
+				this.toolStripButton5,
+				this.toolStripSeparator6,
+				this.toolStripButton6,
+				this.toolStripSeparator7,
+				this.toolStripButton9,
+				this.toolStripSeparator8,
+				this.toolStripDropDownButton1,
+				this.toolStripSeparator9,
+				this.toolStripButton10,
+				this.toolStripSeparator10,
+				this.toolStripDropDownButton4,
+				this.toolStripSeparator11,
+				this.toolStripDropDownButton3,
+				this.toolStripSeparator12,
+				this.toolStripButton11,
+				this.toolStripSeparator13,
+				this.toolStripButton12,
+				this.toolStripSeparator14,
+				this.toolStripDropDownButton2});
+			this.toolStripMain.Location = new Point(0, 0);
+			this.toolStripMain.Name = "toolStripMain";
+			this.toolStripMain.Size = new Size(1293, 49);
+			this.toolStripMain.TabIndex = 3;
+			this.toolStripMain.Text = "toolStripMain";
 			// 
-			// tslType
+			// toolStripLabel9
 			// 
-			this.tslType.Name = "tslType";
-			this.tslType.Size = new Size(44, 46);
-			this.tslType.Text = "类型：";
+			this.toolStripLabel9.Name = "toolStripLabel9";
+			this.toolStripLabel9.Size = new Size(44, 46);
+			this.toolStripLabel9.Text = "类型：";
 			// 
-			// tscbType
+			// cboPurchaseType
 			// 
-			this.tscbType.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.tscbType.Items.AddRange(new object[] {
+			this.cboPurchaseType.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cboPurchaseType.Items.AddRange(new object[] {
 				"年度计划",
 				"月度计划"});
-			this.tscbType.Name = "tscbType";
-			this.tscbType.Size = new Size(80, 49);
-			this.tscbType.SelectedIndexChanged += new EventHandler(this.tscbType_SelectedIndexChanged);
+			this.cboPurchaseType.Name = "cboPurchaseType";
+			this.cboPurchaseType.Size = new Size(80, 49);
+			this.cboPurchaseType.SelectedIndexChanged += new EventHandler(this.sd_distype_Click);
 			// 
-			// tss1
+			// toolStripSeparator1
 			// 
-			this.tss1.Name = "tss1";
-			this.tss1.Size = new Size(6, 49);
+			this.toolStripSeparator1.Name = "toolStripSeparator1";
+			this.toolStripSeparator1.Size = new Size(6, 49);
 			// 
-			// tslMonth
+			// toolStripLabel5
 			// 
-			this.tslMonth.Name = "tslMonth";
-			this.tslMonth.Size = new Size(44, 46);
-			this.tslMonth.Text = "月份：";
+			this.toolStripLabel5.Name = "toolStripLabel5";
+			this.toolStripLabel5.Size = new Size(44, 46);
+			this.toolStripLabel5.Text = "月份：";
 			// 
-			// tscbMonth
+			// cboState
 			// 
-			this.tscbMonth.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.tscbMonth.Items.AddRange(new object[] {
+			this.cboState.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cboState.Items.AddRange(new object[] {
 				"1月",
 				"2月",
 				"3月",
@@ -200,687 +200,687 @@ namespace JXC.Forms
 				"10月",
 				"11月",
 				"12月"});
-			this.tscbMonth.Name = "tscbMonth";
-			this.tscbMonth.Size = new Size(135, 49);
-			this.tscbMonth.SelectedIndexChanged += new EventHandler(this.tscbMonth_SelectedIndexChanged);
-			this.tscbMonth.Click += new EventHandler(this.tscbMonth_Click);
+			this.cboState.Name = "cboState";
+			this.cboState.Size = new Size(135, 49);
+			this.cboState.SelectedIndexChanged += new EventHandler(this.sd_status_Click);
+			this.cboState.Click += new EventHandler(this.NoAction_Click);
 			// 
-			// tss2
+			// toolStripSeparator2
 			// 
-			this.tss2.Name = "tss2";
-			this.tss2.Size = new Size(6, 49);
+			this.toolStripSeparator2.Name = "toolStripSeparator2";
+			this.toolStripSeparator2.Size = new Size(6, 49);
 			// 
-			// tsbNew
+			// toolStripButton1
 			// 
-			this.tsbNew.Image = Resources.New;
-			this.tsbNew.ImageTransparentColor = Color.Magenta;
-			this.tsbNew.Name = "tsbNew";
-			this.tsbNew.Size = new Size(60, 46);
-			this.tsbNew.Text = "新增";
-			this.tsbNew.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbNew.ToolTipText = "新增";
-			this.tsbNew.Click += new EventHandler(this.tsbNew_Click);
+			this.toolStripButton1.Image = Resources.New;
+			this.toolStripButton1.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton1.Name = "toolStripButton1";
+			this.toolStripButton1.Size = new Size(60, 46);
+			this.toolStripButton1.Text = "新增";
+			this.toolStripButton1.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton1.ToolTipText = "新增";
+			this.toolStripButton1.Click += new EventHandler(this.tsbtn_addin_Click);
 			// 
-			// tss3
-			// 
-			this.tss3.Name = "tss3";
-			this.tss3.Size = new Size(6, 49);
+			// toolStripSeparator3
+			// 
+			this.toolStripSeparator3.Name = "toolStripSeparator3";
+			this.toolStripSeparator3.Size = new Size(6, 49);
 			// 
-			// tsbCopy
+			// toolStripButton2
 			// 
-			this.tsbCopy.Image = Resources.Copy;
-			this.tsbCopy.ImageTransparentColor = Color.Magenta;
-			this.tsbCopy.Name = "tsbCopy";
-			this.tsbCopy.Size = new Size(60, 46);
-			this.tsbCopy.Text = "复制";
-			this.tsbCopy.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbCopy.Click += new EventHandler(this.tsbCopy_Click);
+			this.toolStripButton2.Image = Resources.Copy;
+			this.toolStripButton2.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton2.Name = "toolStripButton2";
+			this.toolStripButton2.Size = new Size(60, 46);
+			this.toolStripButton2.Text = "复制";
+			this.toolStripButton2.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton2.Click += new EventHandler(this.CopyPlan_Click);
 			// 
-			// tss4
+			// toolStripSeparator4
 			// 
-			this.tss4.Name = "tss4";
-			this.tss4.Size = new Size(6, 49);
+			this.toolStripSeparator4.Name = "toolStripSeparator4";
+			this.toolStripSeparator4.Size = new Size(6, 49);
 			// 
-			// tsbEdit
+			// toolStripButton4
 			// 
-			this.tsbEdit.Image = Resources.Edit;
-			this.tsbEdit.ImageTransparentColor = Color.Magenta;
-			this.tsbEdit.Name = "tsbEdit";
-			this.tsbEdit.Size = new Size(60, 46);
-			this.tsbEdit.Text = "修改";
-			this.tsbEdit.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbEdit.Click += new EventHandler(this.tsbEdit_Click);
+			this.toolStripButton4.Image = Resources.Edit;
+			this.toolStripButton4.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton4.Name = "toolStripButton4";
+			this.toolStripButton4.Size = new Size(60, 46);
+			this.toolStripButton4.Text = "修改";
+			this.toolStripButton4.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton4.Click += new EventHandler(this.kryButton7_Click);
 			// 
-			// tss5
+			// toolStripSeparator5
 			// 
-			this.tss5.Name = "tss5";
-			this.tss5.Size = new Size(6, 49);
+			this.toolStripSeparator5.Name = "toolStripSeparator5";
+			this.toolStripSeparator5.Size = new Size(6, 49);
 			// 
-			// tsbDelete
+			// toolStripButton5
 			// 
-			this.tsbDelete.Image = Resources.Delete;
-			this.tsbDelete.ImageTransparentColor = Color.Magenta;
-			this.tsbDelete.Name = "tsbDelete";
-			this.tsbDelete.Size = new Size(60, 46);
-			this.tsbDelete.Text = "删除";
-			this.tsbDelete.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbDelete.Click += new EventHandler(this.tsbDelete_Click);
-			// 
-			// tss6
+			this.toolStripButton5.Image = Resources.Delete;
+			this.toolStripButton5.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton5.Name = "toolStripButton5";
+			this.toolStripButton5.Size = new Size(60, 46);
+			this.toolStripButton5.Text = "删除";
+			this.toolStripButton5.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton5.Click += new EventHandler(this.tsbtn_del_Click);
+			// 
+			// toolStripSeparator6
 			// 
-			this.tss6.Name = "tss6";
-			this.tss6.Size = new Size(6, 49);
-			// 
-			// tsbSave
+			this.toolStripSeparator6.Name = "toolStripSeparator6";
+			this.toolStripSeparator6.Size = new Size(6, 49);
+			// 
+			// toolStripButton6
 			// 
-			this.tsbSave.Image = Resources.Save;
-			this.tsbSave.ImageTransparentColor = Color.Magenta;
-			this.tsbSave.Name = "tsbSave";
-			this.tsbSave.Size = new Size(60, 46);
-			this.tsbSave.Text = "保存";
-			this.tsbSave.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbSave.Click += new EventHandler(this.tsbSave_Click);
+			this.toolStripButton6.Image = Resources.Save;
+			this.toolStripButton6.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton6.Name = "toolStripButton6";
+			this.toolStripButton6.Size = new Size(60, 46);
+			this.toolStripButton6.Text = "保存";
+			this.toolStripButton6.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton6.Click += new EventHandler(this.kryButton6_Click);
 			// 
-			// tss7
+			// toolStripSeparator7
 			// 
-			this.tss7.Name = "tss7";
-			this.tss7.Size = new Size(6, 49);
-			// 
-			// tsbCancel
-			// 
-			this.tsbCancel.Image = Resources.Cancel;
-			this.tsbCancel.ImageTransparentColor = Color.Magenta;
-			this.tsbCancel.Name = "tsbCancel";
-			this.tsbCancel.Size = new Size(60, 46);
-			this.tsbCancel.Text = "取消";
-			this.tsbCancel.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbCancel.Click += new EventHandler(this.tsbCancel_Click);
+			this.toolStripSeparator7.Name = "toolStripSeparator7";
+			this.toolStripSeparator7.Size = new Size(6, 49);
+			// 
+			// toolStripButton9
+			// 
+			this.toolStripButton9.Image = Resources.Cancel;
+			this.toolStripButton9.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton9.Name = "toolStripButton9";
+			this.toolStripButton9.Size = new Size(60, 46);
+			this.toolStripButton9.Text = "取消";
+			this.toolStripButton9.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton9.Click += new EventHandler(this.kryButton2_Click);
 			// 
-			// tss8
+			// toolStripSeparator8
 			// 
-			this.tss8.Name = "tss8";
-			this.tss8.Size = new Size(6, 49);
+			this.toolStripSeparator8.Name = "toolStripSeparator8";
+			this.toolStripSeparator8.Size = new Size(6, 49);
 			// 
-			// tsbApprove
-			// 
-			this.tsbApprove.DropDownItems.AddRange(new ToolStripItem[] {
-				this.tsmiApprove,
-				this.tsmiUnapprove});
-			this.tsbApprove.Image = Resources.Approve;
-			this.tsbApprove.ImageTransparentColor = Color.Magenta;
-			this.tsbApprove.Name = "tsbApprove";
-			this.tsbApprove.Size = new Size(81, 46);
-			this.tsbApprove.Text = "审核";
-			this.tsbApprove.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbApprove.ToolTipText = "审核";
-			this.tsbApprove.Click += new EventHandler(this.tsbApprove_Click);
-			// 
-			// tsmiApprove
-			// 
-			this.tsmiApprove.Image = Resources.Approve;
-			this.tsmiApprove.Name = "tsmiApprove";
-			this.tsmiApprove.Size = new Size(192, 32);
-			this.tsmiApprove.Text = "审核";
-			this.tsmiApprove.Click += new EventHandler(this.tsmiApprove_Click);
-			// 
-			// tsmiUnapprove
-			// 
-			this.tsmiUnapprove.Image = Resources.Unapprove;
-			this.tsmiUnapprove.Name = "tsmiUnapprove";
-			this.tsmiUnapprove.Size = new Size(192, 32);
-			this.tsmiUnapprove.Text = "反审核";
-			this.tsmiUnapprove.Click += new EventHandler(this.tsmiUnapprove_Click);
-			// 
-			// tss9
-			// 
-			this.tss9.Name = "tss9";
-			this.tss9.Size = new Size(6, 49);
-			// 
-			// tsbView
-			// 
-			this.tsbView.Image = Resources.View;
-			this.tsbView.ImageTransparentColor = Color.Magenta;
-			this.tsbView.Name = "tsbView";
-			this.tsbView.Size = new Size(60, 46);
-			this.tsbView.Text = "查看";
-			this.tsbView.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbView.Click += new EventHandler(this.tsbView_Click);
-			// 
-			// tss10
-			// 
-			this.tss10.Name = "tss10";
-			this.tss10.Size = new Size(6, 49);
-			// 
-			// tsddbStatus
-			// 
-			this.tsddbStatus.DropDownItems.AddRange(new ToolStripItem[] {
-				this.tsmiSettle,
-				this.tsmiExecute,
-				this.tsmiReset});
-			this.tsddbStatus.Image = Resources.Status;
-			this.tsddbStatus.ImageTransparentColor = Color.Magenta;
-			this.tsddbStatus.Name = "tsddbStatus";
-			this.tsddbStatus.Size = new Size(69, 46);
-			this.tsddbStatus.Text = "状态";
-			this.tsddbStatus.TextImageRelation = TextImageRelation.ImageAboveText;
-			// 
-			// tsmiSettle
-			// 
-			this.tsmiSettle.Image = Resources.Settle;
-			this.tsmiSettle.Name = "tsmiSettle";
-			this.tsmiSettle.Size = new Size(192, 32);
-			this.tsmiSettle.Text = "结算";
-			this.tsmiSettle.Click += new EventHandler(this.tsmiSettle_Click);
-			// 
-			// tsmiExecute
-			// 
-			this.tsmiExecute.Image = Resources.Execute;
-			this.tsmiExecute.Name = "tsmiExecute";
-			this.tsmiExecute.Size = new Size(192, 32);
-			this.tsmiExecute.Text = "执行";
-			this.tsmiExecute.Click += new EventHandler(this.tsmiExecute_Click);
-			// 
-			// tsmiReset
-			// 
-			this.tsmiReset.Image = Resources.Reset;
-			this.tsmiReset.Name = "tsmiReset";
-			this.tsmiReset.Size = new Size(192, 32);
-			this.tsmiReset.Text = "重置";
-			this.tsmiReset.Click += new EventHandler(this.tsmiReset_Click);
-			// 
-			// tss11
-			// 
-			this.tss11.Name = "tss11";
-			this.tss11.Size = new Size(6, 49);
+			// toolStripDropDownButton1
+			// 
+			this.toolStripDropDownButton1.DropDownItems.AddRange(new ToolStripItem[] {
+				this.toolStripMenuItem9,
+				this.toolStripMenuItem10});
+			this.toolStripDropDownButton1.Image = Resources.Approve;
+			this.toolStripDropDownButton1.ImageTransparentColor = Color.Magenta;
+			this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
+			this.toolStripDropDownButton1.Size = new Size(81, 46);
+			this.toolStripDropDownButton1.Text = "审核";
+			this.toolStripDropDownButton1.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripDropDownButton1.ToolTipText = "审核";
+			this.toolStripDropDownButton1.Click += new EventHandler(this.NoAction2_Click);
+			// 
+			// toolStripMenuItem9
+			// 
+			this.toolStripMenuItem9.Image = Resources.Approve;
+			this.toolStripMenuItem9.Name = "toolStripMenuItem9";
+			this.toolStripMenuItem9.Size = new Size(192, 32);
+			this.toolStripMenuItem9.Text = "审核";
+			this.toolStripMenuItem9.Click += new EventHandler(this.toolStripMenuItem18红冲_Click);
+			// 
+			// toolStripMenuItem10
+			// 
+			this.toolStripMenuItem10.Image = Resources.Unapprove;
+			this.toolStripMenuItem10.Name = "toolStripMenuItem10";
+			this.toolStripMenuItem10.Size = new Size(192, 32);
+			this.toolStripMenuItem10.Text = "反审核";
+			this.toolStripMenuItem10.Click += new EventHandler(this.toolStripMenuItem18红冲_Click);
+			// 
+			// toolStripSeparator9
+			// 
+			this.toolStripSeparator9.Name = "toolStripSeparator9";
+			this.toolStripSeparator9.Size = new Size(6, 49);
+			// 
+			// toolStripButton10
+			// 
+			this.toolStripButton10.Image = Resources.View;
+			this.toolStripButton10.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton10.Name = "toolStripButton10";
+			this.toolStripButton10.Size = new Size(60, 46);
+			this.toolStripButton10.Text = "查看";
+			this.toolStripButton10.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton10.Click += new EventHandler(this.kryButton5_Click);
+			// 
+			// toolStripSeparator10
+			// 
+			this.toolStripSeparator10.Name = "toolStripSeparator10";
+			this.toolStripSeparator10.Size = new Size(6, 49);
+			// 
+			// toolStripDropDownButton4
+			// 
+			this.toolStripDropDownButton4.DropDownItems.AddRange(new ToolStripItem[] {
+				this.toolStripMenuItem15,
+				this.toolStripMenuItem16,
+				this.toolStripMenuItem17});
+			this.toolStripDropDownButton4.Image = Resources.Status;
+			this.toolStripDropDownButton4.ImageTransparentColor = Color.Magenta;
+			this.toolStripDropDownButton4.Name = "toolStripDropDownButton4";
+			this.toolStripDropDownButton4.Size = new Size(69, 46);
+			this.toolStripDropDownButton4.Text = "状态";
+			this.toolStripDropDownButton4.TextImageRelation = TextImageRelation.ImageAboveText;
+			// 
+			// toolStripMenuItem15
+			// 
+			this.toolStripMenuItem15.Image = Resources.Settle;
+			this.toolStripMenuItem15.Name = "toolStripMenuItem15";
+			this.toolStripMenuItem15.Size = new Size(192, 32);
+			this.toolStripMenuItem15.Text = "结算";
+			this.toolStripMenuItem15.Click += new EventHandler(this.kryButton3_Click);
+			// 
+			// toolStripMenuItem16
+			// 
+			this.toolStripMenuItem16.Image = Resources.Execute;
+			this.toolStripMenuItem16.Name = "toolStripMenuItem16";
+			this.toolStripMenuItem16.Size = new Size(192, 32);
+			this.toolStripMenuItem16.Text = "执行";
+			this.toolStripMenuItem16.Click += new EventHandler(this.ButtonApproved_Click);
+			// 
+			// toolStripMenuItem17
+			// 
+			this.toolStripMenuItem17.Image = Resources.Reset;
+			this.toolStripMenuItem17.Name = "toolStripMenuItem17";
+			this.toolStripMenuItem17.Size = new Size(192, 32);
+			this.toolStripMenuItem17.Text = "重置";
+			this.toolStripMenuItem17.Click += new EventHandler(this.ButtonAuth_Click);
+			// 
+			// toolStripSeparator11
+			// 
+			this.toolStripSeparator11.Name = "toolStripSeparator11";
+			this.toolStripSeparator11.Size = new Size(6, 49);
 			// 
-			// tsddbnPrint
-			// 
-			this.tsddbnPrint.DropDownItems.AddRange(new ToolStripItem[] {
-				this.tsmiPrintPreview,
-				this.tsmiPrint,
-				this.tsmiPrintMaintainPlan,
-				this.tsmiPrintOilPlan,
-				this.tsmiPrintDetail,
-				this.tsmiPrintSummary});
-			this.tsddbnPrint.Image = Resources.Print;
-			this.tsddbnPrint.ImageTransparentColor = Color.Magenta;
-			this.tsddbnPrint.Name = "tsddbnPrint";
-			this.tsddbnPrint.Size = new Size(69, 46);
-			this.tsddbnPrint.Text = "打印";
-			this.tsddbnPrint.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsddbnPrint.Click += new EventHandler(this.tsddbnPrint_Click);
-			// 
-			// tsmiPrintPreview
-			// 
-			this.tsmiPrintPreview.Image = Resources.PrintPreview;
-			this.tsmiPrintPreview.Name = "tsmiPrintPreview";
-			this.tsmiPrintPreview.Size = new Size(184, 22);
-			this.tsmiPrintPreview.Text = "打印预览";
-			this.tsmiPrintPreview.Click += new EventHandler(this.tsmiPrintPreview_Click);
-			// 
-			// tsmiPrint
-			// 
-			this.tsmiPrint.Image = Resources.Print;
-			this.tsmiPrint.Name = "tsmiPrint";
-			this.tsmiPrint.Size = new Size(184, 22);
-			this.tsmiPrint.Text = "打印计划";
-			this.tsmiPrint.Click += new EventHandler(this.tsmiPrint_Click);
-			// 
-			// tsmiPrintMaintainPlan
-			// 
-			this.tsmiPrintMaintainPlan.Name = "tsmiPrintMaintainPlan";
-			this.tsmiPrintMaintainPlan.Size = new Size(184, 22);
-			this.tsmiPrintMaintainPlan.Text = "打印维修计划";
-			this.tsmiPrintMaintainPlan.Click += new EventHandler(this.tsmiPrintMaintainPlan_Click);
+			// toolStripDropDownButton3
+			// 
+			this.toolStripDropDownButton3.DropDownItems.AddRange(new ToolStripItem[] {
+				this.toolStripMenuItem13,
+				this.toolStripMenuItem14,
+				this.toolStripMenuItem18,
+				this.toolStripMenuItem19,
+				this.toolStripMenuItem20,
+				this.toolStripMenuItem21});
+			this.toolStripDropDownButton3.Image = Resources.Print;
+			this.toolStripDropDownButton3.ImageTransparentColor = Color.Magenta;
+			this.toolStripDropDownButton3.Name = "toolStripDropDownButton3";
+			this.toolStripDropDownButton3.Size = new Size(69, 46);
+			this.toolStripDropDownButton3.Text = "打印";
+			this.toolStripDropDownButton3.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripDropDownButton3.Click += new EventHandler(this.timer1_Tick);
+			// 
+			// toolStripMenuItem13
+			// 
+			this.toolStripMenuItem13.Image = Resources.PrintPreview;
+			this.toolStripMenuItem13.Name = "toolStripMenuItem13";
+			this.toolStripMenuItem13.Size = new Size(184, 22);
+			this.toolStripMenuItem13.Text = "打印预览";
+			this.toolStripMenuItem13.Click += new EventHandler(this.PrintPlan_Click);
+			// 
+			// toolStripMenuItem14
+			// 
+			this.toolStripMenuItem14.Image = Resources.Print;
+			this.toolStripMenuItem14.Name = "toolStripMenuItem14";
+			this.toolStripMenuItem14.Size = new Size(184, 22);
+			this.toolStripMenuItem14.Text = "打印计划";
+			this.toolStripMenuItem14.Click += new EventHandler(this.ExportPlan_Click);
+			// 
+			// toolStripMenuItem18
+			// 
+			this.toolStripMenuItem18.Name = "toolStripMenuItem18";
+			this.toolStripMenuItem18.Size = new Size(184, 22);
+			this.toolStripMenuItem18.Text = "打印维修计划";
+			this.toolStripMenuItem18.Click += new EventHandler(this.ButtonyemianFanKui_Click);
 			// 
-			// tsmiPrintOilPlan
-			// 
-			this.tsmiPrintOilPlan.Name = "tsmiPrintOilPlan";
-			this.tsmiPrintOilPlan.Size = new Size(184, 22);
-			this.tsmiPrintOilPlan.Text = "打印油料计划";
-			this.tsmiPrintOilPlan.Click += new EventHandler(this.tsmiPrintOilPlan_Click);
+			// toolStripMenuItem19
+			// 
+			this.toolStripMenuItem19.Name = "toolStripMenuItem19";
+			this.toolStripMenuItem19.Size = new Size(184, 22);
+			this.toolStripMenuItem19.Text = "打印油料计划";
+			this.toolStripMenuItem19.Click += new EventHandler(this.ButtonCaiGou_Click);
 			// 
-			// tsmiPrintDetail
-			// 
-			this.tsmiPrintDetail.Name = "tsmiPrintDetail";
-			this.tsmiPrintDetail.Size = new Size(184, 22);
-			this.tsmiPrintDetail.Text = "打印明细";
-			this.tsmiPrintDetail.Click += new EventHandler(this.tsmiPrintDetail_Click);
-			// 
-			// tsmiPrintSummary
-			// 
-			this.tsmiPrintSummary.Name = "tsmiPrintSummary";
-			this.tsmiPrintSummary.Size = new Size(184, 22);
-			this.tsmiPrintSummary.Text = "打印汇总";
-			this.tsmiPrintSummary.Click += new EventHandler(this.tsmiPrintSummary_Click);
-			// 
-			// tss12
-			// 
-			this.tss12.Name = "tss12";
-			this.tss12.Size = new Size(6, 49);
-			// 
-			// tsbStat
-			// 
-			this.tsbStat.Image = Resources.Stat;
-			this.tsbStat.ImageTransparentColor = Color.Magenta;
-			this.tsbStat.Name = "tsbStat";
-			this.tsbStat.Size = new Size(60, 46);
-			this.tsbStat.Text = "统计";
-			this.tsbStat.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbStat.Click += new EventHandler(this.tsbStat_Click);
-			// 
-			// tss13
-			// 
-			this.tss13.Name = "tss13";
-			this.tss13.Size = new Size(6, 49);
-			// 
-			// tsbExit
-			// 
-			this.tsbExit.Image = Resources.Exit;
-			this.tsbExit.ImageTransparentColor = Color.Magenta;
-			this.tsbExit.Name = "tsbExit";
-			this.tsbExit.Size = new Size(60, 46);
-			this.tsbExit.Text = "退出";
-			this.tsbExit.TextImageRelation = TextImageRelation.ImageAboveText;
-			this.tsbExit.Click += new EventHandler(this.tsbExit_Click);
-			// 
-			// tss14
-			// 
-			this.tss14.Name = "tss14";
-			this.tss14.Size = new Size(6, 49);
-			// 
-			// tsddbExcel
-			// 
-			this.tsddbExcel.DropDownItems.AddRange(new ToolStripItem[] {
-				this.tsmiImportExcel,
-				this.tsmiExportExcel});
-			this.tsddbExcel.Image = Resources.Excel;
-			this.tsddbExcel.ImageTransparentColor = Color.Magenta;
-			this.tsddbExcel.Name = "tsddbExcel";
-			this.tsddbExcel.Size = new Size(69, 46);
-			this.tsddbExcel.Text = "Excel";
-			this.tsddbExcel.TextImageRelation = TextImageRelation.ImageAboveText;
-			// 
-			// tsmiImportExcel
-			// 
-			this.tsmiImportExcel.Image = Resources.ImportExcel;
-			this.tsmiImportExcel.Name = "tsmiImportExcel";
-			this.tsmiImportExcel.Size = new Size(148, 22);
-			this.tsmiImportExcel.Text = "导入";
-			this.tsmiImportExcel.Click += new EventHandler(this.tsmiImportExcel_Click);
-			// 
-			// tsmiExportExcel
-			// 
-			this.tsmiExportExcel.Image = Resources.ExportExcel;
-			this.tsmiExportExcel.Name = "tsmiExportExcel";
-			this.tsmiExportExcel.Size = new Size(148, 22);
-			this.tsmiExportExcel.Text = "导出";
-			this.tsmiExportExcel.Click += new EventHandler(this.tsmiExportExcel_Click);
-			// 
-			// splitContainer1
-			// 
-			this.splitContainer1.Dock = DockStyle.Fill;
-			this.splitContainer1.Location = new Point(0, 81);
-			this.splitContainer1.Name = "splitContainer1";
-			this.splitContainer1.Orientation = Orientation.Horizontal;
-			// 
-			// splitContainer1.Panel1
-			// 
-			this.splitContainer1.Panel1.Controls.Add(this.dgvData);
-			this.splitContainer1.Panel1.Controls.Add(this.tsPager);
-			// 
-			// splitContainer1.Panel2
-			// 
-			this.splitContainer1.Panel2.Controls.Add(this.dgvDetail);
-			this.splitContainer1.Size = new Size(1293, 446);
-			this.splitContainer1.SplitterDistance = 251;
-			this.splitContainer1.TabIndex = 4;
-			// 
-			// dgvData
-			// 
-			this.dgvData.BackgroundColor = SystemColors.Control;
-			this.dgvData.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.dgvData.Dock = DockStyle.Fill;
-			this.dgvData.Location = new Point(0, 0);
-			this.dgvData.Name = "dgvData";
-			this.dgvData.RowTemplate.Height = 23;
-			this.dgvData.Size = new Size(1293, 226);
-			this.dgvData.TabIndex = 0;
-			this.dgvData.CurrentCellChanged += new EventHandler(this.dgvData_CurrentCellChanged);
-			this.dgvData.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvData_DataBindingComplete);
-			this.dgvData.RowStateChanged += new DataGridViewRowStateChangedEventHandler(this.dgvData_RowStateChanged);
-			this.dgvData.KeyDown += new KeyEventHandler(this.dgvData_KeyDown);
-			this.dgvData.MouseClick += new MouseEventHandler(this.dgvData_MouseClick);
-			this.dgvData.MouseDoubleClick += new MouseEventHandler(this.dgvData_MouseDoubleClick);
-			// 
-			// tsPager
-			// 
-			this.tsPager.BackColor = Color.White;
-			this.tsPager.Dock = DockStyle.Bottom;
-			this.tsPager.Items.AddRange(new ToolStripItem[] {
-				this.tsbFirstPage,
-				this.tsbPrevPage,
-				this.tsbNextPage,
-				this.tsbLastPage,
-				this.tss15,
-				this.tslPage,
-				this.tstbPageIndex,
-				this.tslSlash,
-				this.tstbPageCount,
-				this.tslGoto,
-				this.tstbGotoPage,
-				this.tsbGoPage,
-				this.tss16,
-				this.tslRecordInfo,
-				this.tsbExitSmall});
-			this.tsPager.Location = new Point(0, 226);
-			this.tsPager.Name = "tsPager";
-			this.tsPager.Size = new Size(1293, 25);
-			this.tsPager.TabIndex = 7;
-			this.tsPager.Text = "tsPager";
-			// 
-			// tsbFirstPage
-			// 
-			this.tsbFirstPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
-			this.tsbFirstPage.Image = ((Image)(resources.GetObject("tsbFirstPage.Image")));
-			this.tsbFirstPage.ImageTransparentColor = Color.Magenta;
-			this.tsbFirstPage.Name = "tsbFirstPage";
-			this.tsbFirstPage.Size = new Size(48, 22);
-			this.tsbFirstPage.Text = "首页";
-			this.tsbFirstPage.Click += new EventHandler(this.tsbFirstPage_Click);
-			// 
-			// tsbPrevPage
-			// 
-			this.tsbPrevPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
-			this.tsbPrevPage.Image = ((Image)(resources.GetObject("tsbPrevPage.Image")));
-			this.tsbPrevPage.ImageTransparentColor = Color.Magenta;
-			this.tsbPrevPage.Name = "tsbPrevPage";
-			this.tsbPrevPage.Size = new Size(48, 22);
-			this.tsbPrevPage.Text = "上一页";
-			this.tsbPrevPage.Click += new EventHandler(this.tsbPrevPage_Click);
-			// 
-			// tsbNextPage
-			// 
-			this.tsbNextPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
-			this.tsbNextPage.Image = ((Image)(resources.GetObject("tsbNextPage.Image")));
-			this.tsbNextPage.ImageTransparentColor = Color.Magenta;
-			this.tsbNextPage.Name = "tsbNextPage";
-			this.tsbNextPage.Size = new Size(48, 22);
-			this.tsbNextPage.Text = "下一页";
-			this.tsbNextPage.Click += new EventHandler(this.tsbNextPage_Click);
-			// 
-			// tsbLastPage
-			// 
-			this.tsbLastPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
-			this.tsbLastPage.Image = ((Image)(resources.GetObject("tsbLastPage.Image")));
-			this.tsbLastPage.ImageTransparentColor = Color.Magenta;
-			this.tsbLastPage.Name = "tsbLastPage";
-			this.tsbLastPage.Size = new Size(60, 22);
-			this.tsbLastPage.Text = "末页";
-			this.tsbLastPage.Click += new EventHandler(this.tsbLastPage_Click);
-			// 
-			// tss15
-			// 
-			this.tss15.Name = "tss15";
-			this.tss15.Size = new Size(6, 25);
-			// 
-			// tslPage
-			// 
-			this.tslPage.Name = "tslPage";
-			this.tslPage.Size = new Size(44, 22);
-			this.tslPage.Text = "当前页";
-			// 
-			// tstbPageIndex
-			// 
-			this.tstbPageIndex.BackColor = Color.White;
-			this.tstbPageIndex.Font = new Font("宋体", 9F);
-			this.tstbPageIndex.Name = "tstbPageIndex";
-			this.tstbPageIndex.ReadOnly = true;
-			this.tstbPageIndex.Size = new Size(50, 25);
-			// 
-			// tslSlash
-			// 
-			this.tslSlash.Name = "tslSlash";
-			this.tslSlash.Size = new Size(13, 22);
-			this.tslSlash.Text = "/";
-			// 
-			// tstbPageCount
-			// 
-			this.tstbPageCount.BackColor = Color.White;
-			this.tstbPageCount.Font = new Font("宋体", 9F);
-			this.tstbPageCount.Name = "tstbPageCount";
-			this.tstbPageCount.ReadOnly = true;
-			this.tstbPageCount.Size = new Size(50, 25);
-			// 
-			// tslGoto
-			// 
-			this.tslGoto.Name = "tslGoto";
-			this.tslGoto.Size = new Size(20, 22);
-			this.tslGoto.Text = "页";
-			// 
-			// tstbGotoPage
-			// 
-			this.tstbGotoPage.Font = new Font("微软雅黑", 9F);
-			this.tstbGotoPage.Name = "tstbGotoPage";
-			this.tstbGotoPage.Size = new Size(100, 25);
-			// 
-			// tsbGoPage
-			// 
-			this.tsbGoPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
-			this.tsbGoPage.Image = ((Image)(resources.GetObject("tsbGoPage.Image")));
-			this.tsbGoPage.ImageTransparentColor = Color.Magenta;
-			this.tsbGoPage.Name = "tsbGoPage";
-			this.tsbGoPage.Size = new Size(36, 22);
-			this.tsbGoPage.Text = "跳转";
-			this.tsbGoPage.Click += new EventHandler(this.tsbGoPage_Click);
-			// 
-			// tss16
-			// 
-			this.tss16.Name = "tss16";
-			this.tss16.Size = new Size(6, 25);
-			// 
-			// tslRecordInfo
-			// 
-			this.tslRecordInfo.Name = "tslRecordInfo";
-			this.tslRecordInfo.Size = new Size(0, 22);
-			// 
-			// tsbExitSmall
-			// 
-			this.tsbExitSmall.Alignment = ToolStripItemAlignment.Right;
-			this.tsbExitSmall.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.tsbExitSmall.Image = Resources.Exit;
-			this.tsbExitSmall.ImageTransparentColor = Color.Magenta;
-			this.tsbExitSmall.Name = "tsbExitSmall";
-			this.tsbExitSmall.Size = new Size(23, 22);
-			this.tsbExitSmall.Text = "退出";
-			this.tsbExitSmall.Click += new EventHandler(this.tsbExit_Click);
-			// 
-			// dgvDetail
-			// 
-			this.dgvDetail.BackgroundColor = SystemColors.Control;
-			this.dgvDetail.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.dgvDetail.Dock = DockStyle.Fill;
-			this.dgvDetail.Location = new Point(0, 0);
-			this.dgvDetail.Name = "dgvDetail";
-			this.dgvDetail.RowTemplate.Height = 23;
-			this.dgvDetail.Size = new Size(1293, 191);
-			this.dgvDetail.TabIndex = 0;
-			this.dgvDetail.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvDetail_DataBindingComplete);
-			this.dgvDetail.RowStateChanged += new DataGridViewRowStateChangedEventHandler(this.dgvDetail_RowStateChanged);
-			// 
-			// cmsData
-			// 
-			this.cmsData.Items.AddRange(new ToolStripItem[] {
-				this.cmsiNew,
-				this.cmsiEdit,
-				this.cmsiDelete,
-				this.cmsiCancel,
-				this.cmsiView,
-				this.cmsiApprove,
-				this.cmsiSettle,
-				this.cmsiExecute});
-			this.cmsData.Name = "cmsData";
-			this.cmsData.Size = new Size(137, 180);
-			// 
-			// cmsiNew
-			// 
-			this.cmsiNew.Image = Resources.New;
-			this.cmsiNew.Name = "cmsiNew";
-			this.cmsiNew.Size = new Size(136, 22);
-			this.cmsiNew.Text = "新增";
-			this.cmsiNew.Click += new EventHandler(this.tsbNew_Click);
-			// 
-			// cmsiEdit
-			// 
-			this.cmsiEdit.Image = Resources.Edit;
-			this.cmsiEdit.Name = "cmsiEdit";
-			this.cmsiEdit.Size = new Size(136, 22);
-			this.cmsiEdit.Text = "修改";
-			this.cmsiEdit.Click += new EventHandler(this.tsbEdit_Click);
-			// 
-			// cmsiDelete
-			// 
-			this.cmsiDelete.Image = Resources.Delete;
-			this.cmsiDelete.Name = "cmsiDelete";
-			this.cmsiDelete.Size = new Size(136, 22);
-			this.cmsiDelete.Text = "删除";
-			this.cmsiDelete.Click += new EventHandler(this.tsbDelete_Click);
-			// 
-			// cmsiCancel
-			// 
-			this.cmsiCancel.Image = Resources.Cancel;
-			this.cmsiCancel.Name = "cmsiCancel";
-			this.cmsiCancel.Size = new Size(136, 22);
-			this.cmsiCancel.Text = "取消";
-			this.cmsiCancel.Click += new EventHandler(this.tsbCancel_Click);
-			// 
-			// cmsiView
-			// 
-			this.cmsiView.Image = Resources.View;
-			this.cmsiView.Name = "cmsiView";
-			this.cmsiView.Size = new Size(136, 22);
-			this.cmsiView.Text = "查看";
-			this.cmsiView.Click += new EventHandler(this.tsbView_Click);
-			// 
-			// cmsiApprove
-			// 
-			this.cmsiApprove.Image = Resources.Approve;
-			this.cmsiApprove.Name = "cmsiApprove";
-			this.cmsiApprove.Size = new Size(136, 22);
-			this.cmsiApprove.Text = "审核";
-			this.cmsiApprove.Click += new EventHandler(this.tsbApprove_Click);
-			// 
-			// cmsiSettle
-			// 
-			this.cmsiSettle.Image = Resources.Settle;
-			this.cmsiSettle.Name = "cmsiSettle";
-			this.cmsiSettle.Size = new Size(136, 22);
-			this.cmsiSettle.Text = "结算";
-			this.cmsiSettle.Click += new EventHandler(this.tsmiSettle_Click);
-			// 
-			// cmsiExecute
-			// 
-			this.cmsiExecute.Image = Resources.Run;
-			this.cmsiExecute.Name = "cmsiExecute";
-			this.cmsiExecute.Size = new Size(136, 22);
-			this.cmsiExecute.Text = "执行";
-			this.cmsiExecute.Click += new EventHandler(this.tsmiExecute_Click);
-			// 
-			// tsQuery
-			// 
-			this.tsQuery.BackColor = Color.White;
-			this.tsQuery.ImageScalingSize = new Size(25, 25);
-			this.tsQuery.Items.AddRange(new ToolStripItem[] {
-				this.tslCode,
-				this.tstbCode,
-				this.tss17,
-				this.tslCount,
-				this.tslCountValue,
-				this.tss18,
-				this.tslName,
-				this.tstbName,
-				this.tss19,
-				this.tscbField,
-				this.tsbQuery});
-			this.tsQuery.Location = new Point(0, 49);
-			this.tsQuery.Name = "tsQuery";
-			this.tsQuery.Size = new Size(1293, 32);
-			this.tsQuery.TabIndex = 5;
-			this.tsQuery.Text = "tsQuery";
-			// 
-			// tslCode
-			// 
-			this.tslCode.Name = "tslCode";
-			this.tslCode.Size = new Size(44, 29);
-			this.tslCode.Text = "编码：";
-			// 
-			// tstbCode
-			// 
-			this.tstbCode.Font = new Font("宋体", 9F);
-			this.tstbCode.MaxLength = 32;
-			this.tstbCode.Name = "tstbCode";
-			this.tstbCode.Size = new Size(100, 32);
-			// 
-			// tss17
-			// 
-			this.tss17.Name = "tss17";
-			this.tss17.Size = new Size(6, 32);
-			// 
-			// tslCount
-			// 
-			this.tslCount.Name = "tslCount";
-			this.tslCount.Size = new Size(80, 29);
-			this.tslCount.Text = "记录数：";
-			// 
-			// tslCountValue
-			// 
-			this.tslCountValue.Name = "tslCountValue";
-			this.tslCountValue.Size = new Size(20, 29);
-			this.tslCountValue.Text = "0";
-			// 
-			// tss18
-			// 
-			this.tss18.Name = "tss18";
-			this.tss18.Size = new Size(6, 32);
-			// 
-			// tslName
-			// 
-			this.tslName.Name = "tslName";
-			this.tslName.Size = new Size(44, 29);
-			this.tslName.Text = "名称：";
-			// 
-			// tstbName
-			// 
-			this.tstbName.Font = new Font("宋体", 9F);
-			this.tstbName.MaxLength = 20;
-			this.tstbName.Name = "tstbName";
-			this.tstbName.Size = new Size(100, 32);
-			// 
-			// tss19
-			// 
-			this.tss19.Name = "tss19";
-			this.tss19.Size = new Size(6, 32);
-			// 
-			// tscbField
-			// 
-			this.tscbField.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.tscbField.Items.AddRange(new object[] {
+			// toolStripMenuItem20
+			// 
+			this.toolStripMenuItem20.Name = "toolStripMenuItem20";
+			this.toolStripMenuItem20.Size = new Size(184, 22);
+			this.toolStripMenuItem20.Text = "打印明细";
+			this.toolStripMenuItem20.Click += new EventHandler(this.toolStripMenuItem16_Click);
+			// 
+			// toolStripMenuItem21
+			// 
+			this.toolStripMenuItem21.Name = "toolStripMenuItem21";
+			this.toolStripMenuItem21.Size = new Size(184, 22);
+			this.toolStripMenuItem21.Text = "打印汇总";
+			this.toolStripMenuItem21.Click += new EventHandler(this.toolStripMenuItem17_Click);
+			// 
+			// toolStripSeparator12
+			// 
+			this.toolStripSeparator12.Name = "toolStripSeparator12";
+			this.toolStripSeparator12.Size = new Size(6, 49);
+			// 
+			// toolStripButton11
+			// 
+			this.toolStripButton11.Image = Resources.Stat;
+			this.toolStripButton11.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton11.Name = "toolStripButton11";
+			this.toolStripButton11.Size = new Size(60, 46);
+			this.toolStripButton11.Text = "统计";
+			this.toolStripButton11.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton11.Click += new EventHandler(this.CreateLingYong_Click);
+			// 
+			// toolStripSeparator13
+			// 
+			this.toolStripSeparator13.Name = "toolStripSeparator13";
+			this.toolStripSeparator13.Size = new Size(6, 49);
+			// 
+			// toolStripButton12
+			// 
+			this.toolStripButton12.Image = Resources.Exit;
+			this.toolStripButton12.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton12.Name = "toolStripButton12";
+			this.toolStripButton12.Size = new Size(60, 46);
+			this.toolStripButton12.Text = "退出";
+			this.toolStripButton12.TextImageRelation = TextImageRelation.ImageAboveText;
+			this.toolStripButton12.Click += new EventHandler(this.btnClose_Click);
+			// 
+			// toolStripSeparator14
+			// 
+			this.toolStripSeparator14.Name = "toolStripSeparator14";
+			this.toolStripSeparator14.Size = new Size(6, 49);
+			// 
+			// toolStripDropDownButton2
+			// 
+			this.toolStripDropDownButton2.DropDownItems.AddRange(new ToolStripItem[] {
+				this.toolStripMenuItem11,
+				this.toolStripMenuItem12});
+			this.toolStripDropDownButton2.Image = Resources.Excel;
+			this.toolStripDropDownButton2.ImageTransparentColor = Color.Magenta;
+			this.toolStripDropDownButton2.Name = "toolStripDropDownButton2";
+			this.toolStripDropDownButton2.Size = new Size(69, 46);
+			this.toolStripDropDownButton2.Text = "Excel";
+			this.toolStripDropDownButton2.TextImageRelation = TextImageRelation.ImageAboveText;
+			// 
+			// toolStripMenuItem11
+			// 
+			this.toolStripMenuItem11.Image = Resources.ImportExcel;
+			this.toolStripMenuItem11.Name = "toolStripMenuItem11";
+			this.toolStripMenuItem11.Size = new Size(148, 22);
+			this.toolStripMenuItem11.Text = "导入";
+			this.toolStripMenuItem11.Click += new EventHandler(this.kryButton1_Click);
+			// 
+			// toolStripMenuItem12
+			// 
+			this.toolStripMenuItem12.Image = Resources.ExportExcel;
+			this.toolStripMenuItem12.Name = "toolStripMenuItem12";
+			this.toolStripMenuItem12.Size = new Size(148, 22);
+			this.toolStripMenuItem12.Text = "导出";
+			this.toolStripMenuItem12.Click += new EventHandler(this.TogglePanel_Click);
+			// 
+			// splitContainerMain
+			// 
+			this.splitContainerMain.Dock = DockStyle.Fill;
+			this.splitContainerMain.Location = new Point(0, 81);
+			this.splitContainerMain.Name = "splitContainerMain";
+			this.splitContainerMain.Orientation = Orientation.Horizontal;
+			// 
+			// splitContainerMain.Panel1
+			// 
+			this.splitContainerMain.Panel1.Controls.Add(this.dgvPlan);
+			this.splitContainerMain.Panel1.Controls.Add(this.toolStripPaging);
+			// 
+			// splitContainerMain.Panel2
+			// 
+			this.splitContainerMain.Panel2.Controls.Add(this.dgvPlanGoods);
+			this.splitContainerMain.Size = new Size(1293, 446);
+			this.splitContainerMain.SplitterDistance = 251;
+			this.splitContainerMain.TabIndex = 4;
+			// 
+			// dgvPlan
+			// 
+			this.dgvPlan.BackgroundColor = SystemColors.Control;
+			this.dgvPlan.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.dgvPlan.Dock = DockStyle.Fill;
+			this.dgvPlan.Location = new Point(0, 0);
+			this.dgvPlan.Name = "dgvPlan";
+			this.dgvPlan.RowTemplate.Height = 23;
+			this.dgvPlan.Size = new Size(1293, 226);
+			this.dgvPlan.TabIndex = 0;
+			this.dgvPlan.CurrentCellChanged += new EventHandler(this.PlanGrid_SelectionChanged);
+			this.dgvPlan.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvSearchRst_DataBindingComplete);
+			this.dgvPlan.RowStateChanged += new DataGridViewRowStateChangedEventHandler(this.PlanGrid_RowStateChanged);
+			this.dgvPlan.KeyDown += new KeyEventHandler(this.frmDanJuInfo_KeyDown);
+			this.dgvPlan.MouseClick += new MouseEventHandler(this.dgvSearchRst_RowEnter);
+			this.dgvPlan.MouseDoubleClick += new MouseEventHandler(this.dgvSearchRst_MouseDoubleClick);
+			// 
+			// toolStripPaging
+			// 
+			this.toolStripPaging.BackColor = Color.White;
+			this.toolStripPaging.Dock = DockStyle.Bottom;
+			this.toolStripPaging.Items.AddRange(new ToolStripItem[] {
+				this.btnFirstPage,
+				this.btnPrevPage,
+				this.btnNextPage,
+				this.btnLastPage,
+				this.toolStripSeparator15,
+				this.toolStripLabel6,
+				this.txtCurrentPage,
+				this.toolStripLabel7,
+				this.txtPageCount,
+				this.toolStripLabel8,
+				this.toolStripTextBox3,
+				this.toolStripButton7,
+				this.toolStripSeparator16,
+				this.lblRecordCount,
+				this.toolStripButton8});
+			this.toolStripPaging.Location = new Point(0, 226);
+			this.toolStripPaging.Name = "toolStripPaging";
+			this.toolStripPaging.Size = new Size(1293, 25);
+			this.toolStripPaging.TabIndex = 7;
+			this.toolStripPaging.Text = "toolStripPaging";
+			// 
+			// btnFirstPage
+			// 
+			this.btnFirstPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
+			this.btnFirstPage.Image = ((Image)(resources.GetObject("btnFirstPage.Image")));
+			this.btnFirstPage.ImageTransparentColor = Color.Magenta;
+			this.btnFirstPage.Name = "btnFirstPage";
+			this.btnFirstPage.Size = new Size(48, 22);
+			this.btnFirstPage.Text = "首页";
+			this.btnFirstPage.Click += new EventHandler(this.toolStripSplitButton3_ButtonClick);
+			// 
+			// btnPrevPage
+			// 
+			this.btnPrevPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
+			this.btnPrevPage.Image = ((Image)(resources.GetObject("btnPrevPage.Image")));
+			this.btnPrevPage.ImageTransparentColor = Color.Magenta;
+			this.btnPrevPage.Name = "btnPrevPage";
+			this.btnPrevPage.Size = new Size(48, 22);
+			this.btnPrevPage.Text = "上一页";
+			this.btnPrevPage.Click += new EventHandler(this.toolStripSplitButton4_ButtonClick);
+			// 
+			// btnNextPage
+			// 
+			this.btnNextPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
+			this.btnNextPage.Image = ((Image)(resources.GetObject("btnNextPage.Image")));
+			this.btnNextPage.ImageTransparentColor = Color.Magenta;
+			this.btnNextPage.Name = "btnNextPage";
+			this.btnNextPage.Size = new Size(48, 22);
+			this.btnNextPage.Text = "下一页";
+			this.btnNextPage.Click += new EventHandler(this.toolStripSplitButton2_ButtonClick);
+			// 
+			// btnLastPage
+			// 
+			this.btnLastPage.DisplayStyle = ToolStripItemDisplayStyle.Text;
+			this.btnLastPage.Image = ((Image)(resources.GetObject("btnLastPage.Image")));
+			this.btnLastPage.ImageTransparentColor = Color.Magenta;
+			this.btnLastPage.Name = "btnLastPage";
+			this.btnLastPage.Size = new Size(60, 22);
+			this.btnLastPage.Text = "末页";
+			this.btnLastPage.Click += new EventHandler(this.toolStripSplitButton7_ButtonClick);
+			// 
+			// toolStripSeparator15
+			// 
+			this.toolStripSeparator15.Name = "toolStripSeparator15";
+			this.toolStripSeparator15.Size = new Size(6, 25);
+			// 
+			// toolStripLabel6
+			// 
+			this.toolStripLabel6.Name = "toolStripLabel6";
+			this.toolStripLabel6.Size = new Size(44, 22);
+			this.toolStripLabel6.Text = "当前页";
+			// 
+			// txtCurrentPage
+			// 
+			this.txtCurrentPage.BackColor = Color.White;
+			this.txtCurrentPage.Font = new Font("宋体", 9F);
+			this.txtCurrentPage.Name = "txtCurrentPage";
+			this.txtCurrentPage.ReadOnly = true;
+			this.txtCurrentPage.Size = new Size(50, 25);
+			// 
+			// toolStripLabel7
+			// 
+			this.toolStripLabel7.Name = "toolStripLabel7";
+			this.toolStripLabel7.Size = new Size(13, 22);
+			this.toolStripLabel7.Text = "/";
+			// 
+			// txtPageCount
+			// 
+			this.txtPageCount.BackColor = Color.White;
+			this.txtPageCount.Font = new Font("宋体", 9F);
+			this.txtPageCount.Name = "txtPageCount";
+			this.txtPageCount.ReadOnly = true;
+			this.txtPageCount.Size = new Size(50, 25);
+			// 
+			// toolStripLabel8
+			// 
+			this.toolStripLabel8.Name = "toolStripLabel8";
+			this.toolStripLabel8.Size = new Size(20, 22);
+			this.toolStripLabel8.Text = "页";
+			// 
+			// toolStripTextBox3
+			// 
+			this.toolStripTextBox3.Font = new Font("微软雅黑", 9F);
+			this.toolStripTextBox3.Name = "toolStripTextBox3";
+			this.toolStripTextBox3.Size = new Size(100, 25);
+			// 
+			// toolStripButton7
+			// 
+			this.toolStripButton7.DisplayStyle = ToolStripItemDisplayStyle.Text;
+			this.toolStripButton7.Image = ((Image)(resources.GetObject("toolStripButton7.Image")));
+			this.toolStripButton7.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton7.Name = "toolStripButton7";
+			this.toolStripButton7.Size = new Size(36, 22);
+			this.toolStripButton7.Text = "跳转";
+			this.toolStripButton7.Click += new EventHandler(this.JumpPage_Click);
+			// 
+			// toolStripSeparator16
+			// 
+			this.toolStripSeparator16.Name = "toolStripSeparator16";
+			this.toolStripSeparator16.Size = new Size(6, 25);
+			// 
+			// lblRecordCount
+			// 
+			this.lblRecordCount.Name = "lblRecordCount";
+			this.lblRecordCount.Size = new Size(0, 22);
+			// 
+			// toolStripButton8
+			// 
+			this.toolStripButton8.Alignment = ToolStripItemAlignment.Right;
+			this.toolStripButton8.DisplayStyle = ToolStripItemDisplayStyle.Image;
+			this.toolStripButton8.Image = Resources.Exit;
+			this.toolStripButton8.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton8.Name = "toolStripButton8";
+			this.toolStripButton8.Size = new Size(23, 22);
+			this.toolStripButton8.Text = "退出";
+			this.toolStripButton8.Click += new EventHandler(this.btnClose_Click);
+			// 
+			// dgvPlanGoods
+			// 
+			this.dgvPlanGoods.BackgroundColor = SystemColors.Control;
+			this.dgvPlanGoods.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.dgvPlanGoods.Dock = DockStyle.Fill;
+			this.dgvPlanGoods.Location = new Point(0, 0);
+			this.dgvPlanGoods.Name = "dgvPlanGoods";
+			this.dgvPlanGoods.RowTemplate.Height = 23;
+			this.dgvPlanGoods.Size = new Size(1293, 191);
+			this.dgvPlanGoods.TabIndex = 0;
+			this.dgvPlanGoods.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvDanJuGood_DataBindingComplete);
+			this.dgvPlanGoods.RowStateChanged += new DataGridViewRowStateChangedEventHandler(this.DetailGrid_RowStateChanged);
+			// 
+			// contextMenuPlan
+			// 
+			this.contextMenuPlan.Items.AddRange(new ToolStripItem[] {
+				this.toolStripMenuItem1,
+				this.toolStripMenuItem2,
+				this.toolStripMenuItem3,
+				this.toolStripMenuItem4,
+				this.toolStripMenuItem5,
+				this.toolStripMenuItem6,
+				this.toolStripMenuItem7,
+				this.toolStripMenuItem8});
+			this.contextMenuPlan.Name = "contextMenuPlan";
+			this.contextMenuPlan.Size = new Size(137, 180);
+			// 
+			// toolStripMenuItem1
+			// 
+			this.toolStripMenuItem1.Image = Resources.New;
+			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+			this.toolStripMenuItem1.Size = new Size(136, 22);
+			this.toolStripMenuItem1.Text = "新增";
+			this.toolStripMenuItem1.Click += new EventHandler(this.tsbtn_addin_Click);
+			// 
+			// toolStripMenuItem2
+			// 
+			this.toolStripMenuItem2.Image = Resources.Edit;
+			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
+			this.toolStripMenuItem2.Size = new Size(136, 22);
+			this.toolStripMenuItem2.Text = "修改";
+			this.toolStripMenuItem2.Click += new EventHandler(this.kryButton7_Click);
+			// 
+			// toolStripMenuItem3
+			// 
+			this.toolStripMenuItem3.Image = Resources.Delete;
+			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
+			this.toolStripMenuItem3.Size = new Size(136, 22);
+			this.toolStripMenuItem3.Text = "删除";
+			this.toolStripMenuItem3.Click += new EventHandler(this.tsbtn_del_Click);
+			// 
+			// toolStripMenuItem4
+			// 
+			this.toolStripMenuItem4.Image = Resources.Cancel;
+			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
+			this.toolStripMenuItem4.Size = new Size(136, 22);
+			this.toolStripMenuItem4.Text = "取消";
+			this.toolStripMenuItem4.Click += new EventHandler(this.kryButton2_Click);
+			// 
+			// toolStripMenuItem5
+			// 
+			this.toolStripMenuItem5.Image = Resources.View;
+			this.toolStripMenuItem5.Name = "toolStripMenuItem5";
+			this.toolStripMenuItem5.Size = new Size(136, 22);
+			this.toolStripMenuItem5.Text = "查看";
+			this.toolStripMenuItem5.Click += new EventHandler(this.kryButton5_Click);
+			// 
+			// toolStripMenuItem6
+			// 
+			this.toolStripMenuItem6.Image = Resources.Approve;
+			this.toolStripMenuItem6.Name = "toolStripMenuItem6";
+			this.toolStripMenuItem6.Size = new Size(136, 22);
+			this.toolStripMenuItem6.Text = "审核";
+			this.toolStripMenuItem6.Click += new EventHandler(this.NoAction2_Click);
+			// 
+			// toolStripMenuItem7
+			// 
+			this.toolStripMenuItem7.Image = Resources.Settle;
+			this.toolStripMenuItem7.Name = "toolStripMenuItem7";
+			this.toolStripMenuItem7.Size = new Size(136, 22);
+			this.toolStripMenuItem7.Text = "结算";
+			this.toolStripMenuItem7.Click += new EventHandler(this.kryButton3_Click);
+			// 
+			// toolStripMenuItem8
+			// 
+			this.toolStripMenuItem8.Image = Resources.Run;
+			this.toolStripMenuItem8.Name = "toolStripMenuItem8";
+			this.toolStripMenuItem8.Size = new Size(136, 22);
+			this.toolStripMenuItem8.Text = "执行";
+			this.toolStripMenuItem8.Click += new EventHandler(this.ButtonApproved_Click);
+			// 
+			// toolStripSearch
+			// 
+			this.toolStripSearch.BackColor = Color.White;
+			this.toolStripSearch.ImageScalingSize = new Size(25, 25);
+			this.toolStripSearch.Items.AddRange(new ToolStripItem[] {
+				this.toolStripLabel1,
+				this.toolStripTextBox1,
+				this.toolStripSeparator17,
+				this.toolStripLabel2,
+				this.toolStripLabel3,
+				this.toolStripSeparator18,
+				this.toolStripLabel4,
+				this.toolStripTextBox2,
+				this.toolStripSeparator19,
+				this.toolStripComboBox1,
+				this.toolStripButton3});
+			this.toolStripSearch.Location = new Point(0, 49);
+			this.toolStripSearch.Name = "toolStripSearch";
+			this.toolStripSearch.Size = new Size(1293, 32);
+			this.toolStripSearch.TabIndex = 5;
+			this.toolStripSearch.Text = "toolStripSearch";
+			// 
+			// toolStripLabel1
+			// 
+			this.toolStripLabel1.Name = "toolStripLabel1";
+			this.toolStripLabel1.Size = new Size(44, 29);
+			this.toolStripLabel1.Text = "编码：";
+			// 
+			// toolStripTextBox1
+			// 
+			this.toolStripTextBox1.Font = new Font("宋体", 9F);
+			this.toolStripTextBox1.MaxLength = 32;
+			this.toolStripTextBox1.Name = "toolStripTextBox1";
+			this.toolStripTextBox1.Size = new Size(100, 32);
+			// 
+			// toolStripSeparator17
+			// 
+			this.toolStripSeparator17.Name = "toolStripSeparator17";
+			this.toolStripSeparator17.Size = new Size(6, 32);
+			// 
+			// toolStripLabel2
+			// 
+			this.toolStripLabel2.Name = "toolStripLabel2";
+			this.toolStripLabel2.Size = new Size(80, 29);
+			this.toolStripLabel2.Text = "记录数：";
+			// 
+			// toolStripLabel3
+			// 
+			this.toolStripLabel3.Name = "toolStripLabel3";
+			this.toolStripLabel3.Size = new Size(20, 29);
+			this.toolStripLabel3.Text = "0";
+			// 
+			// toolStripSeparator18
+			// 
+			this.toolStripSeparator18.Name = "toolStripSeparator18";
+			this.toolStripSeparator18.Size = new Size(6, 32);
+			// 
+			// toolStripLabel4
+			// 
+			this.toolStripLabel4.Name = "toolStripLabel4";
+			this.toolStripLabel4.Size = new Size(44, 29);
+			this.toolStripLabel4.Text = "名称：";
+			// 
+			// toolStripTextBox2
+			// 
+			this.toolStripTextBox2.Font = new Font("宋体", 9F);
+			this.toolStripTextBox2.MaxLength = 20;
+			this.toolStripTextBox2.Name = "toolStripTextBox2";
+			this.toolStripTextBox2.Size = new Size(100, 32);
+			// 
+			// toolStripSeparator19
+			// 
+			this.toolStripSeparator19.Name = "toolStripSeparator19";
+			this.toolStripSeparator19.Size = new Size(6, 32);
+			// 
+			// toolStripComboBox1
+			// 
+			this.toolStripComboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.toolStripComboBox1.Items.AddRange(new object[] {
 				"全部",
 				"编码",
 				"名称"});
-			this.tscbField.MaxLength = 20;
-			this.tscbField.Name = "tscbField";
-			this.tscbField.Size = new Size(121, 32);
+			this.toolStripComboBox1.MaxLength = 20;
+			this.toolStripComboBox1.Name = "toolStripComboBox1";
+			this.toolStripComboBox1.Size = new Size(121, 32);
 			// 
-			// tsbQuery
+			// toolStripButton3
 			// 
-			this.tsbQuery.Image = Resources.Query;
-			this.tsbQuery.ImageTransparentColor = Color.Magenta;
-			this.tsbQuery.Name = "tsbQuery";
-			this.tsbQuery.Size = new Size(85, 29);
-			this.tsbQuery.Text = "查询";
-			this.tsbQuery.ToolTipText = "按条件查询";
-			this.tsbQuery.Click += new EventHandler(this.tsbQuery_Click);
+			this.toolStripButton3.Image = Resources.Query;
+			this.toolStripButton3.ImageTransparentColor = Color.Magenta;
+			this.toolStripButton3.Name = "toolStripButton3";
+			this.toolStripButton3.Size = new Size(85, 29);
+			this.toolStripButton3.Text = "查询";
+			this.toolStripButton3.ToolTipText = "按条件查询";
+			this.toolStripButton3.Click += new EventHandler(this.tsbtn_search1_Click);
 			// 
 			// frmPlanManage
 			// 
@@ -888,29 +888,29 @@ namespace JXC.Forms
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.White;
 			this.ClientSize = new Size(1293, 527);
-			this.Controls.Add(this.splitContainer1);
-			this.Controls.Add(this.tsQuery);
-			this.Controls.Add(this.tsMain);
+			this.Controls.Add(this.splitContainerMain);
+			this.Controls.Add(this.toolStripSearch);
+			this.Controls.Add(this.toolStripMain);
 			this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
 			this.MinimizeBox = false;
 			this.Name = "frmPlanManage";
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "计划管理";
 			this.Load += new EventHandler(this.frmPlanManage_Load);
-			this.tsMain.ResumeLayout(false);
-			this.tsMain.PerformLayout();
-			this.splitContainer1.Panel1.ResumeLayout(false);
-			this.splitContainer1.Panel1.PerformLayout();
-			this.splitContainer1.Panel2.ResumeLayout(false);
-			((ISupportInitialize)(this.splitContainer1)).EndInit();
-			this.splitContainer1.ResumeLayout(false);
-			((ISupportInitialize)(this.dgvData)).EndInit();
-			this.tsPager.ResumeLayout(false);
-			this.tsPager.PerformLayout();
-			((ISupportInitialize)(this.dgvDetail)).EndInit();
-			this.cmsData.ResumeLayout(false);
-			this.tsQuery.ResumeLayout(false);
-			this.tsQuery.PerformLayout();
+			this.toolStripMain.ResumeLayout(false);
+			this.toolStripMain.PerformLayout();
+			this.splitContainerMain.Panel1.ResumeLayout(false);
+			this.splitContainerMain.Panel1.PerformLayout();
+			this.splitContainerMain.Panel2.ResumeLayout(false);
+			((ISupportInitialize)(this.splitContainerMain)).EndInit();
+			this.splitContainerMain.ResumeLayout(false);
+			((ISupportInitialize)(this.dgvPlan)).EndInit();
+			this.toolStripPaging.ResumeLayout(false);
+			this.toolStripPaging.PerformLayout();
+			((ISupportInitialize)(this.dgvPlanGoods)).EndInit();
+			this.contextMenuPlan.ResumeLayout(false);
+			this.toolStripSearch.ResumeLayout(false);
+			this.toolStripSearch.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -255,7 +255,7 @@ namespace JXC.Forms
 				dateTimePickerEnd.FColor = Color.FromArgb(int.Parse(ucSetting.HomeForeColor));
 				AcceptButton = button10;
 				pagesize = ucSetting.GoodsPageSize;
-				TFormUtil.FormatDataGridView(dataGridView1, ucSetting, isReadOnly: false);
+				TFormUtil.FormatDataGridView(dataGridView1, ucSetting, isAllowMultiSelect: false);
 				// The default range is the last three months up to now.
 				dateTimePickerBegin.Value = DateTime.Now.AddMonths(-3);
 				dateTimePickerEnd.Value = DateTime.Now;
@@ -1463,7 +1463,7 @@ namespace JXC.Forms
 			button10.BackColor = System.Drawing.SystemColors.Control;
 			button10.FlatAppearance.BorderSize = 0;
 			button10.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			button10.Image = JXC.Properties.Resources.cqmBMhdd5p();
+			button10.Image = JXC.Properties.Resources.cqmBMhdd5p;
 			button10.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			button10.Location = new System.Drawing.Point(671, 3);
 			button10.Name = "button10";
@@ -1476,7 +1476,7 @@ namespace JXC.Forms
 			button9.BackColor = System.Drawing.SystemColors.Control;
 			button9.FlatAppearance.BorderSize = 0;
 			button9.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			button9.Image = JXC.Properties.Resources.ruxBQVoaEc();
+			button9.Image = JXC.Properties.Resources.ruxBQVoaEc;
 			button9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			button9.Location = new System.Drawing.Point(757, 3);
 			button9.Name = "button9";
@@ -1489,7 +1489,7 @@ namespace JXC.Forms
 			button8.BackColor = System.Drawing.SystemColors.Control;
 			button8.FlatAppearance.BorderSize = 0;
 			button8.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			button8.Image = JXC.Properties.Resources.OXYBj5ASjf();
+			button8.Image = JXC.Properties.Resources.OXYBj5ASjf;
 			button8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			button8.Location = new System.Drawing.Point(843, 3);
 			button8.Name = "button8";
@@ -1502,7 +1502,7 @@ namespace JXC.Forms
 			button12.BackColor = System.Drawing.SystemColors.Control;
 			button12.FlatAppearance.BorderSize = 0;
 			button12.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			button12.Image = JXC.Properties.Resources.kwbbup763n();
+			button12.Image = JXC.Properties.Resources.kwbbup763n;
 			button12.Location = new System.Drawing.Point(929, 3);
 			button12.Name = "button12";
 			button12.Size = new System.Drawing.Size(28, 23);
@@ -1625,17 +1625,17 @@ namespace JXC.Forms
 			});
 			contextMenuStrip1.Name = "contextMenuStrip1";
 			contextMenuStrip1.Size = new System.Drawing.Size(259, 100);
-			toolStripMenuItem6.Image = JXC.Properties.Resources.FbyxQc91jG();
+			toolStripMenuItem6.Image = JXC.Properties.Resources.FbyxQc91jG;
 			toolStripMenuItem6.Name = "toolStripMenuItem6";
 			toolStripMenuItem6.Size = new System.Drawing.Size(258, 32);
 			toolStripMenuItem6.Text = "查询库存";
 			toolStripMenuItem6.Click += new System.EventHandler(每种产品入库汇总ToolStripMenu_Click);
-			每种产品入库汇总ToolStripMenu.Image = JXC.Properties.Resources.C2cbZduFIK();
+			每种产品入库汇总ToolStripMenu.Image = JXC.Properties.Resources.C2cbZduFIK;
 			每种产品入库汇总ToolStripMenu.Name = "每种产品入库汇总ToolStripMenu";
 			每种产品入库汇总ToolStripMenu.Size = new System.Drawing.Size(258, 32);
 			每种产品入库汇总ToolStripMenu.Text = "每种产品加工汇总(汇总表在上方)";
 			每种产品入库汇总ToolStripMenu.Click += new System.EventHandler(打印当前部门的当前分类的商品汇总表ToolStripMenu_Click);
-			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Image = JXC.Properties.Resources.vPPvsj9hB0();
+			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Image = JXC.Properties.Resources.vPPvsj9hB0;
 			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Name = "每种产品生产加工汇总ToolStripMenu_PrintRkSum";
 			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Size = new System.Drawing.Size(258, 32);
 			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Text = "会计联打印(每种产品生产加工汇总)";
@@ -1648,12 +1648,12 @@ namespace JXC.Forms
 			});
 			contextMenuStrip3.Name = "contextMenuStrip3";
 			contextMenuStrip3.Size = new System.Drawing.Size(259, 68);
-			toolStripMenuItem8.Image = JXC.Properties.Resources.OXYBj5ASjf();
+			toolStripMenuItem8.Image = JXC.Properties.Resources.OXYBj5ASjf;
 			toolStripMenuItem8.Name = "toolStripMenuItem8";
 			toolStripMenuItem8.Size = new System.Drawing.Size(258, 32);
 			toolStripMenuItem8.Text = "导出汇总表";
 			toolStripMenuItem8.Click += new System.EventHandler(商品汇总ToolStripMenu_Click);
-			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Image = JXC.Properties.Resources.vPPvsj9hB0();
+			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Image = JXC.Properties.Resources.vPPvsj9hB0;
 			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Name = "导出成XML格式文件ToolStripMenuItem_PrintSumRk";
 			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Size = new System.Drawing.Size(258, 32);
 			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Text = "导出成XML格式文件";
@@ -1670,7 +1670,7 @@ namespace JXC.Forms
 			当前部门未上交汇总ToolStripMenu.Size = new System.Drawing.Size(193, 32);
 			当前部门未上交汇总ToolStripMenu.Text = "当前部门未上交汇总";
 			当前部门未上交汇总ToolStripMenu.Click += new System.EventHandler(当前部门未上交汇总ToolStripMenu_Click);
-			查询明细ToolStripMenu.Image = JXC.Properties.Resources.FbyxQc91jG();
+			查询明细ToolStripMenu.Image = JXC.Properties.Resources.FbyxQc91jG;
 			查询明细ToolStripMenu.Name = "查询明细ToolStripMenu";
 			查询明细ToolStripMenu.Size = new System.Drawing.Size(193, 32);
 			查询明细ToolStripMenu.Text = "查询库存";

@@ -585,7 +585,7 @@ namespace JXC.Forms
             // 
             // btAppend
             // 
-            this.btAppend.Image = global::JXC.Properties.Resources.XbDYubAu5Z();
+            this.btAppend.Image = global::JXC.Properties.Resources.XbDYubAu5Z;
             this.btAppend.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btAppend.Name = "btAppend";
             this.btAppend.Size = new System.Drawing.Size(36, 46);
@@ -616,7 +616,7 @@ namespace JXC.Forms
             // 
             // btDelete
             // 
-            this.btDelete.Image = global::JXC.Properties.Resources.vJJbMKNiaV();
+            this.btDelete.Image = global::JXC.Properties.Resources.vJJbMKNiaV;
             this.btDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btDelete.Name = "btDelete";
             this.btDelete.Size = new System.Drawing.Size(36, 46);
@@ -631,7 +631,7 @@ namespace JXC.Forms
             // 
             // btnRefresh
             // 
-            this.btnRefresh.Image = global::JXC.Properties.Resources.N9BbVWonK4();
+            this.btnRefresh.Image = global::JXC.Properties.Resources.N9BbVWonK4;
             this.btnRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(36, 46);

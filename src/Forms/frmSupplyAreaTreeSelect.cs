@@ -146,7 +146,7 @@ namespace JXC.Forms
             try
             {
                 //权限验证
-                string form_name = TUserPagesManage.getPageName(FormBase.PERMIT_SUPPLYAREA_ADD);
+                string form_name = TUserPagesManage.getPageName(TConst.PERMIT_SUPPLYAREA_ADD);
     
                 // The permission is checked before the add dialog opens, so a user without the
                 // right never sees it.

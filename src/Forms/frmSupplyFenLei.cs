@@ -404,7 +404,7 @@ namespace JXC.Forms
             // 
             // btnNew
             // 
-            this.btnNew.Image = (Image)Resources.XbDYubAu5Z();
+            this.btnNew.Image = (Image)Resources.XbDYubAu5Z;
             this.btnNew.ImageTransparentColor = Color.Magenta;
             this.btnNew.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(54852);
             this.btnNew.Size = new Size(36, 46);
@@ -435,7 +435,7 @@ namespace JXC.Forms
             // 
             // btnDelete
             // 
-            this.btnDelete.Image = (Image)Resources.vJJbMKNiaV();
+            this.btnDelete.Image = (Image)Resources.vJJbMKNiaV;
             this.btnDelete.ImageTransparentColor = Color.Magenta;
             this.btnDelete.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(55838);
             this.btnDelete.Size = new Size(36, 46);
@@ -450,7 +450,7 @@ namespace JXC.Forms
             // 
             // btnRefresh
             // 
-            this.btnRefresh.Image = (Image)Resources.N9BbVWonK4();
+            this.btnRefresh.Image = (Image)Resources.N9BbVWonK4;
             this.btnRefresh.ImageTransparentColor = Color.Magenta;
             this.btnRefresh.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(52342);
             this.btnRefresh.Size = new Size(36, 46);

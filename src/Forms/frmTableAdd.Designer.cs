@@ -153,7 +153,7 @@ namespace JXC.Forms
             this.grpButtons.Size = new Size(422, 43);
             this.grpButtons.TabIndex = 6;
             this.grpButtons.TabStop = false;
-            this.btnCancel.Image = Resources.y6qB4ZUcQc();
+            this.btnCancel.Image = Resources.y6qB4ZUcQc;
             this.btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnCancel.Location = new Point(346, 13);
             this.btnCancel.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(79508);
@@ -163,7 +163,7 @@ namespace JXC.Forms
             this.btnCancel.TextAlign = ContentAlignment.MiddleRight;
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-            this.btnOK.Image = Resources.u6sBrKf7yk();
+            this.btnOK.Image = Resources.u6sBrKf7yk;
             this.btnOK.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnOK.Location = new Point(270, 13);
             this.btnOK.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75528);

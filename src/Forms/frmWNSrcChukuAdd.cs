@@ -1422,7 +1422,7 @@ namespace JXC.Forms
       this.pnlEditNum.MouseUp += new MouseEventHandler(this.pnlEditNum_MouseUp);
       this.picClosePanel.BackColor = Color.Transparent;
       this.picClosePanel.Cursor = Cursors.Arrow;
-      this.picClosePanel.Image = (Image) JXC.Properties.Resources.as4luULyGA();
+      this.picClosePanel.Image = (Image) JXC.Properties.Resources.as4luULyGA;
       this.picClosePanel.Location = new Point(362, 0);
       this.picClosePanel.Name = StringTable.Get(52042);
       this.picClosePanel.Size = new Size(10, 10);
@@ -1467,7 +1467,7 @@ namespace JXC.Forms
       this.btnSaveNum.Cursor = Cursors.Arrow;
       this.btnSaveNum.FlatAppearance.BorderSize = 0;
       this.btnSaveNum.FlatStyle = FlatStyle.Flat;
-      this.btnSaveNum.Image = (Image) JXC.Properties.Resources.sRxBRQMXmw();
+      this.btnSaveNum.Image = (Image) JXC.Properties.Resources.sRxBRQMXmw;
       this.btnSaveNum.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnSaveNum.Location = new Point(301, 6);
       this.btnSaveNum.Name = StringTable.Get(90582);
@@ -1511,7 +1511,7 @@ namespace JXC.Forms
       this.btnCancel.BackColor = SystemColors.Control;
       this.btnCancel.FlatAppearance.BorderSize = 0;
       this.btnCancel.FlatStyle = FlatStyle.Flat;
-      this.btnCancel.Image = (Image) JXC.Properties.Resources.y6qB4ZUcQc();
+      this.btnCancel.Image = (Image) JXC.Properties.Resources.y6qB4ZUcQc;
       this.btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnCancel.Location = new Point(638, 3);
       this.btnCancel.Name = StringTable.Get(274);
@@ -1537,7 +1537,7 @@ namespace JXC.Forms
       this.btnDelete.BackColor = SystemColors.Control;
       this.btnDelete.FlatAppearance.BorderSize = 0;
       this.btnDelete.FlatStyle = FlatStyle.Flat;
-      this.btnDelete.Image = (Image) JXC.Properties.Resources.ICBBq8GkXq();
+      this.btnDelete.Image = (Image) JXC.Properties.Resources.ICBBq8GkXq;
       this.btnDelete.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnDelete.Location = new Point(486, 3);
       this.btnDelete.Name = StringTable.Get(72772);
@@ -1550,7 +1550,7 @@ namespace JXC.Forms
       this.btnEdit.BackColor = SystemColors.Control;
       this.btnEdit.FlatAppearance.BorderSize = 0;
       this.btnEdit.FlatStyle = FlatStyle.Flat;
-      this.btnEdit.Image = (Image) JXC.Properties.Resources.sRxBRQMXmw();
+      this.btnEdit.Image = (Image) JXC.Properties.Resources.sRxBRQMXmw;
       this.btnEdit.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnEdit.Location = new Point(410, 3);
       this.btnEdit.Name = StringTable.Get(72746);

@@ -730,7 +730,7 @@ namespace JXC.Forms
                 if(this.isWW)//外外
                 {
 
-                    string TYpe = FrmGoodAdd.Name;//窗体名称
+                    string TYpe = "WWLingyong";//窗体名称
                     string TYpeName = TUserPagesManage.getPageName(TYpe);//从权限中得到的窗体名称,窗体Title
 
                     if(!TUserRightsManage.HasRight(mTUser.usertype, TYpe))
@@ -777,7 +777,7 @@ namespace JXC.Forms
                 }
                 else//外内
                 {
-                    string TYpe = FrmGoodOut.Name;//窗体名称
+                    string TYpe = "WNChuku";//窗体名称
                     string TYpeName = TUserPagesManage.getPageName(TYpe);//从权限中得到的窗体名称,窗体Title
 
                     if(!TUserRightsManage.HasRight(mTUser.usertype, TYpe))
@@ -833,7 +833,7 @@ namespace JXC.Forms
                 if(this.isWW)//外外
                 {
 
-                    string TYpe = FrmGoodAdd.Name;//窗体名称
+                    string TYpe = "WWLingyong";//窗体名称
                     string TYpeName = TUserPagesManage.getPageName(TYpe);//从权限中得到的窗体名称,窗体Title
 
                     if(!TUserRightsManage.HasRight(mTUser.usertype, TYpe))
@@ -874,7 +874,7 @@ namespace JXC.Forms
                 }
                 else//外内
                 {
-                    string TYpe = FrmGoodOut.Name;//窗体名称
+                    string TYpe = "WNChuku";//窗体名称
                     string TYpeName = TUserPagesManage.getPageName(TYpe);//从权限中得到的窗体名称,窗体Title
 
                     if(!TUserRightsManage.HasRight(mTUser.usertype, TYpe))
@@ -1139,9 +1139,9 @@ namespace JXC.Forms
             {
                 if(dgv_main.Rows.Count > 0)//如果有单据信息
                 {
-                    // The approval right is checked against FormWWShenHeEdit.Name for both 外外 and
+                    // The approval right is checked against page WTOutShenHe for both 外外 and
                     // 外内 documents.
-                    string TYpe = FormWWShenHeEdit.Name;//窗体名称
+                    string TYpe = "WTOutShenHe";//窗体名称
                     string TYpeName = TUserPagesManage.getPageName(TYpe);//从权限中得到的窗体名称,窗体Title
                     if(!TUserRightsManage.HasRight(mTUser.usertype, TYpe))
                     {

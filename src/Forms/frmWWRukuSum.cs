@@ -205,7 +205,7 @@ namespace JXC.Forms
 				dtpStart.FColor = Color.FromArgb(int.Parse(ZYKconfig.HomeForeColor));
 				dtpEnd.BgColor = Color.FromArgb(int.Parse(ZYKconfig.InputBgColor));
 				dtpEnd.FColor = Color.FromArgb(int.Parse(ZYKconfig.HomeForeColor));
-				TFormUtil.FormatDataGridView(dgv, ZYKconfig, showChk: false);
+				TFormUtil.FormatDataGridView(dgv, ZYKconfig, false);
 				dtpStart.Value = DateTime.Now.AddMonths(-3);
 				DataTable dataTable = new DataTable();
 				dataTable.Columns.Add("入库编号", Type.GetType("System.String"));
@@ -790,7 +790,7 @@ namespace JXC.Forms
 				frmSupplySelect.ShowInTaskbar = false;
 				frmSupplySelect.SetUserInfo(user);
 				frmSupplySelect.SetProjectInfo(tp);
-				frmSupplySelect.SetGetStatus(status: true);
+				frmSupplySelect.SetGetStatus(true);
 				frmSupplySelect.TransfEvent += wangWangCallBackHandler;
 				frmSupplySelect.ShowDialog();
 			}

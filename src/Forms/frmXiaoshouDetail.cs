@@ -113,7 +113,7 @@ namespace JXC.Forms
 		{
 			InitializeComponent();
 			toolStrip1.Renderer = new ValbeTro(toolStrip1, tconfigfile);
-			contextMenuStrip1.Renderer = new TeltaRix(contextMenuStrip1, tconfigfile);
+			contextMenuStrip1.Renderer = new YWContextMenuRenderer(contextMenuStrip1, tconfigfile);
 		}
 
 		/// <summary>
@@ -184,7 +184,7 @@ namespace JXC.Forms
 				txt_QueryDateTo.FColor = Color.FromArgb(int.Parse(tconfigfile.HomeForeColor));
 				pageSize = tconfigfile.GoodsPageSize;
 				base.AcceptButton = btn_Query;
-				TFormUtil.FormatDataGridView(dataGridView1, tconfigfile, isBest: false);
+				TFormUtil.FormatDataGridView(dataGridView1, tconfigfile, isAllowMultiSelect: false);
 				txt_QueryDateFrom.Value = DateTime.Now.AddMonths(-3);
 				txt_QueryDateTo.Value = DateTime.Now;
 				// Placeholder columns give the grid headers before any query runs.
@@ -328,8 +328,8 @@ namespace JXC.Forms
 						string text3 = customerDataForDGV.Rows[i][0].ToString();
 						string text4 = customerDataForDGV.Rows[i][1].ToString();
 						TXiaoshouManage tXiaoshouManage = new TXiaoshouManage();
-						num = tXiaoshouManage.getOneCustomerDefineDateZong(text3, text, text2, isSR: false);
-						num2 = tXiaoshouManage.getOneCustomerDefineDateZong(text3, text, text2, isSR: true);
+						num = tXiaoshouManage.getOneCustomerDefineDateZong(text3, text, text2, isTuihuo: false);
+						num2 = tXiaoshouManage.getOneCustomerDefineDateZong(text3, text, text2, isTuihuo: true);
 						// The row total is the plain sum of the two figures. num4 carries it
 						// across customers for the totals row.
 						num3 = num + num2;

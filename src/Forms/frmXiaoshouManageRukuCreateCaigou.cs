@@ -44,7 +44,7 @@ namespace JXC.Forms
         string _XRDate;
         string _baseName;
         //是否是采购入库单
-        bool _isCaiGou = true;
+        protected bool _isCaiGou = true;
         TConfigFile cfg;
         #endregion
 
@@ -232,7 +232,7 @@ namespace JXC.Forms
                     TRuku RukuInfo = new TRuku();
                     TRukuManage rukuManage = new TRukuManage();
 
-                    RukuInfo.rCode = rukuManage.CreateCGCode();
+                    RukuInfo.rCode = _isCaiGou ? rukuManage.CreateCGCode() : rukuManage.CreateCPCode();
                     RukuInfo.rDate = _rInDate;
                     // The memo carries the sales order code, which links the note back to its
                     // source order.

@@ -64,6 +64,37 @@ namespace JXC.Models
         }
         #endregion
 
+        #region 修改、删除(frmBumen / frmBumenAdd)
+        public int Update()
+        {
+            string sql = "update TBumen set STR_NAME=@name,STR_CONTACTNAME=@contact,STR_PHONE=@phone,STR_MEMO=@memo,STR_LastUpdateDate=@date,STR_LastUpdateUser=@user where STR_BUMENNO=@no";
+            try
+            {
+                return TDBManager.ExeSQL(sql,
+                    new string[] { "@name", "@contact", "@phone", "@memo", "@date", "@user", "@no" },
+                    new object[] { dName ?? "", dContactName ?? "", dPhone ?? "", dMemo ?? "", dUpdateDate ?? "", dUpdateUser ?? "", dNO ?? "" },
+                    new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String });
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public int Delete()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("delete from TBumen where STR_BUMENNO=@no",
+                    new string[] { "@no" }, new object[] { dNO ?? "" }, new DbType[] { DbType.String });
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
         #region 系统重置
         public static int DeleteOneProjectData(string ProjectCode)
         {

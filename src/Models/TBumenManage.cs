@@ -176,6 +176,23 @@ namespace JXC.Models
             }
         }
         #endregion
+        #region GetBumenDataForDGV---部门单位列表(frmBumen)
+        /// <summary>
+        /// 部门单位列表，列顺序: 编号、名称、联系人、电话、备注
+        /// </summary>
+        public DataTable GetBumenDataForDGV(string ProjectCode)
+        {
+            try
+            {
+                return TDBManager.GetDataTable("select STR_BUMENNO as '部门编号',STR_NAME as '部门名称',STR_CONTACTNAME as '联系人',STR_PHONE as '联系电话',STR_MEMO as '备注' from TBumen where STR_ProjectCode=@project order by STR_BUMENNO",
+                    new string[] { "@project" }, new object[] { ProjectCode ?? "" }, new DbType[] { DbType.String });
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
         #region HasBumenName---判断是否有这个部门
         /// <summary>
         /// 判断是否有这个部门

@@ -16,7 +16,8 @@ namespace JXC.Models
         public TCustomerManage()
         {
             strBianMaqian = "";
-            strBianMaStart = "";
+            // 第一个客户的编码；为空时第一个客户没有编码
+            strBianMaStart = "1";
         }
 
         #region 基础功能
@@ -35,7 +36,7 @@ namespace JXC.Models
                 if (MaxRow > 0)
                 {
                     strNewNo = dt.Rows[0][0].ToString();
-                    strNewNo = strNewNo.Substring(2, 14);
+                    strNewNo = strNewNo.Substring(strBianMaqian.Length);
                 long lastNo = 0;
                 if (!long.TryParse(strNewNo, out lastNo))
                     lastNo = 0;

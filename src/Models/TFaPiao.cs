@@ -57,6 +57,43 @@ namespace JXC.Models
         public string ProjectCode { get; set; }
         #endregion
 
+        #region 增改
+        /// <summary>
+        /// 新增税票(frmFPAdd)
+        /// </summary>
+        public int Add()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("insert into faPiao (fNo,fDate,ProjectCode,fHaoMa,fZong,fType,fJingbanren,fMemo,fCSNo,fIsSupply)"
+                    + " values (@no,@date,@project,@haoma,@zong,@type,@jingban,@memo,@csno,@issupply)",
+                    new string[] { "@no", "@date", "@project", "@haoma", "@zong", "@type", "@jingban", "@memo", "@csno", "@issupply" },
+                    new object[] { fNo ?? "", fDate ?? "", ProjectCode ?? "", fHaoMa ?? "", fZong, fType ?? "", fJingbanren ?? "", fMemo ?? "", fCSNo ?? "", fIsSupply ?? "" },
+                    new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String, DbType.Decimal, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String });
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        /// <summary>
+        /// 修改税票(日期、号码、金额、类型、经办人、备注)，按 fNo 找行
+        /// </summary>
+        public int Update()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("update faPiao set fDate=@date,fHaoMa=@haoma,fZong=@zong,fType=@type,fJingbanren=@jingban,fMemo=@memo where fNo=@no",
+                    new string[] { "@date", "@haoma", "@zong", "@type", "@jingban", "@memo", "@no" },
+                    new object[] { fDate ?? "", fHaoMa ?? "", fZong, fType ?? "", fJingbanren ?? "", fMemo ?? "", fNo ?? "" },
+                    new DbType[] { DbType.String, DbType.String, DbType.Decimal, DbType.String, DbType.String, DbType.String, DbType.String });
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
         #region 删除
         public int Delete()
         {

@@ -585,6 +585,17 @@ namespace JXC.Models
         }
 
         /// <summary>
+        /// 分类树数据：编号、名称、上级编号（空为根）
+        /// </summary>
+        public DataTable GetFenLeiTreeData(string ProjectCode)
+        {
+            string sql = "select FenLeiNO,FenLeiName,ifnull(ParentID,'') as ParentID from TGoodFenLei"
+                + " where ProjectCode=@project order by FenLeiNO, UpdateDate";
+            return com.PelraVo.Common.TDBManager.GetDataTable(sql, new string[] { "@project" },
+                new object[] { ProjectCode ?? "" }, new DbType[] { DbType.String });
+        }
+
+        /// <summary>
         /// 查询记录是否存在
         /// </summary>
         /// <param name="FenLeiName">分类名称</param> 

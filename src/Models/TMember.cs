@@ -68,6 +68,37 @@ namespace JXC.Models
         }
         #endregion
 
+        #region 修改、删除(frmMember / frmMemberAdd)
+        public int Update()
+        {
+            string sql = "update T_MemberInfo set MemberName=@name,MemberFenLeiNo=@bumen,MemberPhone=@phone,MemberAddress=@address,MemberMemo=@memo,UpdateDate=@date,UpdateUser=@user where MemberID=@no";
+            try
+            {
+                return TDBManager.ExeSQL(sql,
+                    new string[] { "@name", "@bumen", "@phone", "@address", "@memo", "@date", "@user", "@no" },
+                    new object[] { mName ?? "", mBumenNo ?? "", mPhone ?? "", mAddress ?? "", mMemo ?? "", mUpdateDate ?? "", mUpdateUser ?? "", mNo ?? "" },
+                    new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String });
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public int Delete()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("delete from T_MemberInfo where MemberID=@no",
+                    new string[] { "@no" }, new object[] { mNo ?? "" }, new DbType[] { DbType.String });
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
         #region 系统重置
         public static int DeleteOneProjectData(string ProjectCode)
         {

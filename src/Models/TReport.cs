@@ -30,5 +30,60 @@ namespace JXC.Models
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// 报表列表(frmReportManage)：报表名及内容长度
+        /// </summary>
+        public static DataTable GetReportList()
+        {
+            try
+            {
+                return TDBManager.GetDataTable("select ReportName,length(ReportContent) as ContentLength from TReport order by ReportName",
+                    new string[0], new object[0], new DbType[0]);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 保存报表内容：已有该报表名则更新，否则新增
+        /// </summary>
+        public static int SaveReportContent(string ReportName, string ReportContent)
+        {
+            try
+            {
+                string[] names = { "@name", "@content" };
+                object[] values = { ReportName, ReportContent };
+                DbType[] types = { DbType.String, DbType.String };
+                int count = TDBManager.ExeSQL("update TReport set ReportContent=@content where ReportName=@name", names, values, types);
+                if (count == 0)
+                {
+                    count = TDBManager.ExeSQL("insert into TReport (ReportName,ReportContent) values (@name,@content)", names, values, types);
+                }
+                return count;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 删除报表
+        /// </summary>
+        public static int DeleteReport(string ReportName)
+        {
+            try
+            {
+                return TDBManager.ExeSQL("delete from TReport where ReportName=@name",
+                    new string[] { "@name" }, new object[] { ReportName }, new DbType[] { DbType.String });
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }

@@ -43,18 +43,17 @@ namespace JXC.Models
                 if (row > 0)
                 {
                     strResult = dt.Rows[0][0].ToString();
-                    // Takes the 14 characters after the two-letter prefix. Substring throws if the
-                    // code is shorter than 16 characters, and the catch rethrows it.
-                    strResult = strResult.Substring(2, 14);
+                    // Takes the number after the prefix.
+                    strResult = strResult.Substring(strBianMaqian.Length);
                     long iJianMaStart = 0;
                     // If those characters are not a number, counting restarts from 0, so the next
                     // code gets the number 1.
                     if (!Int64.TryParse(strResult, out iJianMaStart))
                         iJianMaStart = 0;
                     iJianMaStart++;
-                    // The number is written without padding. For example, "00000000000041" parses
-                    // to 41 and the next code is "ZL42".
-                    strResult = strBianMaqian + iJianMaStart.ToString();
+                    // Padded to the width of strBianMaStart, so "ZL00000041" is followed by
+                    // "ZL00000042" and the codes keep sorting in order.
+                    strResult = strBianMaqian + iJianMaStart.ToString().PadLeft(strBianMaStart.Length, '0');
                 }
                 else
                 {

@@ -160,6 +160,23 @@ namespace JXC.Models
             }
         }
 
+        /// <summary>
+        /// 删除用户
+        /// </summary>
+        public int Delete()
+        {
+            string[] names = { "@usercode" };
+            object[] values = { usercode };
+            try
+            {
+                return TDBManager.ExeSQL("delete from User_Internal where usercode=@usercode", names, values, StringTypes(names.Length));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
         #endregion
 
         /// <summary>

@@ -203,6 +203,26 @@ namespace JXC.Models
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// 用户列表(frmUser): the codes come with the names of group, data set and member
+        /// </summary>
+        public DataTable GetUserForDGV()
+        {
+            try
+            {
+                string strSql = "select u.usercode,u.username,g.GroupName,p.ProjectName,m.MemberName,u.usermemo,u.GroupID,u.ProjectCode,u.userRealNameID"
+                    + " from User_Internal u left join (select GroupID,max(GroupName) as GroupName from t_UserGroupManage group by GroupID) g on g.GroupID=u.GroupID"
+                    + " left join t_ProjectManage p on p.ProjectCode=u.ProjectCode"
+                    + " left join T_MemberInfo m on m.MemberID=u.userRealNameID"
+                    + " order by u.usercode";
+                return TDBManager.GetDataTable(strSql, new string[0], new object[0], new DbType[0]);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
     /// <summary>
     /// Page rights per user group, gated by the hardware key and, in the demo build, by the trial

@@ -81,6 +81,21 @@ namespace JXC.Models
           }
       }
 
+      /// <summary>
+      /// 菜单列表 (t_UserPage, frmUserPageManage); Guid first, it keys TUserPage.Update/Delete
+      /// </summary>
+      public static DataTable GetUserPageForDGV()
+      {
+          try
+          {
+              return TDBManager.GetDataTable("select Guid,PageID,PageName,ParentID from t_UserPage order by PageID");
+          }
+          catch (Exception exp)
+          {
+              throw exp;
+          }
+      }
+
       public DataTable getUserPages()
       {
           string sql = "select PageID,PageName from TUserPages order by PageID";

@@ -853,12 +853,12 @@ namespace JXC.Models
                         xZongJia = decimal.Parse(whatTable.Rows[0][3].ToString()),
                         xMemo = whatTable.Rows[0][4].ToString(),
                         xCustomerNo = whatTable.Rows[0][5].ToString(),
-                        jingbanren = whatTable.Rows[0][6].ToString(),
-                        xDanhao = whatTable.Rows[0][8].ToString(),
-                        xTuihuoMark = whatTable.Rows[0][9].ToString(),
-                        xBaseNo = whatTable.Rows[0][10].ToString(),
-                        BaseName = whatTable.Rows[0][11].ToString(),
-                        Rate = decimal.Parse(whatTable.Rows[0][12].ToString()),
+                        jingbanren = whatTable.Rows[0][7].ToString(),
+                        xDanhao = whatTable.Rows[0][9].ToString(),
+                        xTuihuoMark = whatTable.Rows[0][10].ToString(),
+                        xBaseNo = whatTable.Rows[0][11].ToString(),
+                        BaseName = whatTable.Rows[0][12].ToString(),
+                        Rate = decimal.Parse(whatTable.Rows[0][8].ToString()),
                         xCustomerName = whatTable.Rows[0][13].ToString()
                     };
                     return whatModel;

@@ -12,6 +12,18 @@ namespace aPepp840MTcj10T8LZ
     }
 }
 
+// AssemblyLoader.Load0() (constructor of JXC.Forms.PMember) is the same start-up call.
+namespace JXC
+{
+    public static class AssemblyLoader
+    {
+        public static void Load0()
+        {
+            JXC.Runtime.StartupGuard.Initialize();
+        }
+    }
+}
+
 namespace Protection
 {
     public static class Startup

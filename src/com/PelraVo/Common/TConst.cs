@@ -358,6 +358,8 @@ namespace com.PelraVo.Common
         public static readonly string ValidLingyongReport = "validLingyongReport";
         public static readonly string ValidLingyongTuiReport = "validLingyongTuiReport";
         public static readonly string Cus020200 = "AddSupply";
+        // frmSupplyAreaTreeSelect 新增区域: 与主窗口供应区域菜单同一页面权限
+        public static readonly string PERMIT_SUPPLYAREA_ADD = "menuitemSupplyAreaInfo";
         public static readonly string GoodsAdd = "GoodsAddPage";
         public static readonly string GoodsManageCode = "GoodsAddPage";
         public static readonly string Function_WuliaoAdd = "GoodsAddPage";
@@ -446,6 +448,7 @@ namespace com.PelraVo.Common
         public static readonly string UnSelectJingBanRenMsg = "请选择经办人！";
         public static readonly string MSG_NoQuerySelect = "请先选择查询条件！";
         public static readonly string IshasGoodFenLei = "没有商品分类，请先添加商品分类！";
+        public static readonly string NoCangKuMsg = "没有仓库，请先添加仓库！";
         public static readonly string SelectError7 = "没有分类，请先添加分类！";
         public static readonly string NoNeedShenHeMsg = "当前账套不需要审核！";
         public static readonly string NotFindSDogError = "没有找到加密锁！";

@@ -4,7 +4,7 @@ using System.Data.SQLite;
 namespace com.PelraVo.Data
 {
     /// <summary>
-    /// 给定 SQL 中用到而 SQLite 没有的 SQL Server 函数：len、newid。
+    /// 给定 SQL 中用到而 SQLite 没有的函数：len、newid、tolower、uuid_short。
     /// （isnull 在 SQLite 中是关键字，isnull(a,b) 无法解析，不能以函数补上。）
     /// Register 在创建第一个 SQLite 操作对象时调用一次，之后打开的连接都可用。
     /// </summary>
@@ -20,6 +20,8 @@ namespace com.PelraVo.Data
             }
             SQLiteFunction.RegisterFunction(typeof(Len));
             SQLiteFunction.RegisterFunction(typeof(NewId));
+            SQLiteFunction.RegisterFunction(typeof(ToLower));
+            SQLiteFunction.RegisterFunction(typeof(UuidShort));
             mRegistered = true;
         }
 
@@ -48,6 +50,34 @@ namespace com.PelraVo.Data
             public override object Invoke(object[] args)
             {
                 return Guid.NewGuid().ToString().ToUpper();
+            }
+        }
+
+        /// <summary>
+        /// tolower(s)：小写文字，NULL 为 NULL
+        /// </summary>
+        [SQLiteFunction(Name = "tolower", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class ToLower : SQLiteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args[0] == null || args[0] is DBNull)
+                {
+                    return DBNull.Value;
+                }
+                return Convert.ToString(args[0]).ToLower();
+            }
+        }
+
+        /// <summary>
+        /// uuid_short()：每次调用都不同的 64 位整数（雪花 ID）
+        /// </summary>
+        [SQLiteFunction(Name = "uuid_short", Arguments = 0, FuncType = FunctionType.Scalar)]
+        private class UuidShort : SQLiteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                return com.PelraVo.SnowFlake.IdGeneratorHelper.Instance.GetId();
             }
         }
     }

@@ -1,0 +1,90 @@
+using com.PelraVo;
+using com.PelraVo.Common;
+using JXC.Models;
+using Xunit;
+
+namespace JXC.Tests
+{
+    /// <summary>
+    /// 采购入库：frmRukuAddNum 录入明细，frmRuku 保存(不需审核、不付款)，frmRukuUpdate 修改，frmRukuManage 查询。
+    /// </summary>
+    public class StockInTests
+    {
+        private const string Project = "001";
+        private const string Base = "R01";
+
+        public StockInTests()
+        {
+            TestDb.Ensure();
+        }
+
+        // 入库单要选一个供应商(frmSupplyAdd 新增的)
+        private static string AddSupplier(string name)
+        {
+            TSupply supply = new TSupply { sSupplyName = name, ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            supply.sNO = new TSupplyManage().CreateCode();
+            supply.Add();
+            return supply.sNO;
+        }
+
+        // 明细行 + 单据头 + 库存增加，与 frmRuku.DoAdd 的顺序相同
+        private static string AddStockIn(string goodCode, decimal num, decimal price, string danhao)
+        {
+            string supplyNo = AddSupplier("入库供应商" + goodCode);
+            TBaseGoodNum.SetGoodNumNew(Base, goodCode, 0, Project);
+            string code = new TRukuManage().CreateCGCode();
+            string date = System.DateTime.Now.ToString(TConst.Date_Format_Date);
+            TRukuGood line = new TRukuGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = date, rgGoodMemo = "", rgGoodBuyPrice = price, Rate = 1, rgGoodNum = num, rgGoodZongJia = num * price, rgGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, BatchNo = "", rgGoodIsCaigou = TConst.GoodIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
+            line.Add();
+
+            TRuku ruku = new TRuku { rCode = code, rDanhao = danhao, rDate = date, rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = supplyNo, rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = TConst.IsCaigou, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = num * price, ProjectCode = Project, Rate = 1 };
+            TDBTransation.BeginTransation();
+            Assert.True(ruku.Add() > 0);
+            new TRukuGood { rgCode = code, rgGoodDate = date }.UpdateRukuDate();
+            TGoodsManage.SetGoodCurrentNum(goodCode, num);
+            TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
+            TDBTransation.CommitTransation();
+            return code;
+        }
+
+        [Fact]
+        public void SavedStockInIsReadBackAndRaisesTheStock()
+        {
+            string code = AddStockIn("RK-G1", 4m, 2.5m, "D-RK1");
+            TRuku read = new TRukuManage().GetRukuData(code, true);
+            Assert.Equal(10m, read.rZongJia);
+            Assert.Equal("D-RK1", read.rDanhao);
+            Assert.Equal("入库供应商RK-G1", read.SupplyName);
+            Assert.Equal(Base, read.rBaseNo);
+            Assert.Equal(4m, TBaseGoodNum.GetGoodNum(Base, "RK-G1"));
+        }
+
+        [Fact]
+        public void ChangingAStockInRewritesItsHeader()
+        {
+            string code = AddStockIn("RK-G2", 1m, 1m, "D-RK2");
+            TRukuManage manage = new TRukuManage();
+            TRuku ruku = manage.GetRukuData(code, true);
+            ruku.rMemo = "改过";
+            ruku.rZongJia = 3m;
+            ruku.rUpdateDate = TDate.getNowDateTime();
+            ruku.rUpdateUser = "admin";
+            Assert.True(ruku.Update() > 0);
+
+            TRuku read = manage.GetRukuData(code, true);
+            Assert.Equal("改过", read.rMemo);
+            Assert.Equal(3m, read.rZongJia);
+        }
+
+        [Fact]
+        public void SearchingByDanhaoFindsTheStockIn()
+        {
+            string code = AddStockIn("RK-G3", 1m, 1m, "D-RK-FIND");
+            TRukuManage manage = new TRukuManage();
+            System.Data.DataTable page = manage.GetPageData(TSearchDataType.SearchDanhao, true, Base, "", "RK-FIND", "", "", Project, 1, 20);
+            Assert.Equal(1, page.Rows.Count);
+            Assert.Equal(code, page.Rows[0][0].ToString());
+            Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.SearchDanhao, true, Base, "", "RK-FIND", "", "", Project));
+        }
+    }
+}
