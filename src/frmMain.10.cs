@@ -19,7 +19,7 @@ namespace JXC
         /// position: 0 username, 1 usertype, 2 project code, 3 project name, 4 real name, 5 real
         /// name ID, 6 project start date, 7 isNeedJieCun, 8 user code, and 9, which is only checked
         /// against the empty placeholder. With fewer than ten fields the indexer throws, the catch
-        /// below shows and logs the error, and 开机参数初始化 is skipped.
+        /// below shows and logs the error, and uInitRight is skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmMain_TransfEvent(string a)
@@ -28,7 +28,7 @@ namespace JXC
             {
                 // Runs before any field is read, so it has already run even when the string turns
                 // out to be malformed.
-                开机初始化();
+                uInit();
                 var l = TString.Split(a, TConst.splitMark);
                 currentUser.username = l[0].ToString();
                 currentUser.usertype = l[1].ToString();
@@ -84,7 +84,7 @@ namespace JXC
                 lblUsers.Text = "状态："+s+"\t\t用户名："+currentUser.username+"\t\t姓名："+currentUser.userRealName;
                  // Runs only after user and project fields and the status bar are set, and only if
                  // nothing above threw.
-                 开机参数初始化();
+                 uInitRight();
             }
             catch (Exception s)
             {

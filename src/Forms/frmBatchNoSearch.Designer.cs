@@ -904,6 +904,8 @@ namespace JXC.Forms
             // imglstBatchNo
             // 
             this.imglstBatchNo.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imglstBatchNo.ImageStream")));
+            // the three pictures of the image stream are not in the resources: blank ones stand in
+            this.imglstBatchNo.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imglstBatchNo.TransparentColor = System.Drawing.Color.Transparent;
             this.imglstBatchNo.Images.SetKeyName(0, "tabPage3.ico");
             this.imglstBatchNo.Images.SetKeyName(1, "searchOthers.ico");

@@ -956,6 +956,8 @@ namespace JXC.Forms
 			// imgList
 			// 
 			this.imgList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgList.ImageStream")));
+			// the three pictures of the image stream are not in the resources: blank ones stand in
+			this.imgList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
 			this.imgList.TransparentColor = System.Drawing.Color.Transparent;
 			this.imgList.Images.SetKeyName(0, "cpgl_24.png");
 			this.imgList.Images.SetKeyName(1, "fj_180.png");

@@ -2733,6 +2733,8 @@ namespace JXC.Forms
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            // 图片流不在窗体资源里: 放一张空白图，下面 SetKeyName(0) 才有图可用
+            this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "folder.png");
             // 

@@ -303,6 +303,8 @@ namespace JXC.Forms
             // ilDicType
             // 
             this.ilDicType.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ilDicType.ImageStream")));
+            // 图片流不在窗体资源里: 放一张空白图，下面 SetKeyName(0) 才有图可用
+            this.ilDicType.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ilDicType.TransparentColor = System.Drawing.Color.Transparent;
             this.ilDicType.Images.SetKeyName(0, "dictype.png");
             // 

@@ -108,6 +108,7 @@ namespace JXC.Forms
                 {
                     TFaPiaoManage manage = new TFaPiaoManage();
                     txtCode.Text = manage.CreateCode();
+                    dtpDate.Value = DateTime.Now;
                     IsNew = true;
                     if (user.userRealName != "")
                     {

@@ -102,6 +102,7 @@ namespace JXC.Forms
                 {
                     TFukuanManage manage = new TFukuanManage();
                     txtCode.Text = manage.CreateCode();
+                    dtpDate.Value = DateTime.Now;
                     IsNew = true;
                     if (user.userRealName != "")
                     {

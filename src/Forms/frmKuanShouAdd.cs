@@ -102,6 +102,7 @@ namespace JXC.Forms
                 {
                     TShoukuanManage manage = new TShoukuanManage();
                     txtCode.Text = manage.CreateCode();
+                    dtpDate.Value = DateTime.Now;
                     IsNew = true;
                     if (user.userRealName != "")
                     {

@@ -94,7 +94,7 @@ partial class frmMaintainAdd {
 		this.gbxQuery.Controls.Add(this.btnSelectMaintainMan);
 		this.gbxQuery.Location = new System.Drawing.Point(12, 12);
 		this.gbxQuery.Name = "gbxQuery";
-		this.gbxQuery.Size = new System.Drawing.Size(438, 403);
+		this.gbxQuery.Size = new System.Drawing.Size(438, 413);
 		this.gbxQuery.TabIndex = 0;
 		this.gbxQuery.TabStop = false;
 		this.gbxQuery.Text = " 维修信息 ";
@@ -388,7 +388,7 @@ partial class frmMaintainAdd {
 		// 
 		this.groupBox1.Controls.Add(this.btnExit);
 		this.groupBox1.Controls.Add(this.btnSubmit);
-		this.groupBox1.Location = new System.Drawing.Point(12, 416);
+		this.groupBox1.Location = new System.Drawing.Point(12, 426);
 		this.groupBox1.Name = "groupBox1";
 		this.groupBox1.Size = new System.Drawing.Size(438, 43);
 		this.groupBox1.TabIndex = 1;
@@ -431,7 +431,7 @@ partial class frmMaintainAdd {
 		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.BackColor = System.Drawing.Color.White;
-		this.ClientSize = new System.Drawing.Size(459, 466);
+		this.ClientSize = new System.Drawing.Size(459, 476);
 		this.Controls.Add(this.groupBox1);
 		this.Controls.Add(this.gbxQuery);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

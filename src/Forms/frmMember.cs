@@ -67,13 +67,12 @@ namespace JXC.Forms
             string[] headers = { "人员编号", "姓名", "部门单位", "联系电话", "地址", "备注" };
             foreach (DataGridViewColumn col in dgvMember.Columns)
             {
-                int i = Array.IndexOf(shown, col.DataPropertyName);
-                col.Visible = i >= 0;
-                if (i >= 0)
-                {
-                    col.HeaderText = headers[i];
-                    col.DisplayIndex = i;
-                }
+                col.Visible = Array.IndexOf(shown, col.DataPropertyName) >= 0;
+            }
+            for (int i = 0; i < shown.Length; i++)
+            {
+                dgvMember.Columns[shown[i]].HeaderText = headers[i];
+                dgvMember.Columns[shown[i]].DisplayIndex = i;
             }
         }
 

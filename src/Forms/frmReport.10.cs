@@ -11,22 +11,22 @@ namespace JXC.Forms
     {
         /// <summary>
         /// Shows the IOM28 document. It loads the template from the server or the temp folder, sets
-        /// header parameters from htMessage and system info, and binds myMaster as the only data
+        /// header parameters from paraTable and system info, and binds dtGoods as the only data
         /// source.
         /// </summary>
         private void RunRP_IOM28()
         {
             // Appends to the current caption, so each call adds the caption text again.
-            this.Text = this.Text + htMessage["MessageCaption"].ToString();
-            rptId = "IOM28";
+            this.Text = this.Text + paraTable["MessageCaption"].ToString();
+            rdlcFileName = "IOM28";
             // The temp folder must already exist, because FileStream does not create directories
             // when the server copy is written.
-            sTemplateFile = Application.StartupPath + @"\temp\IOM28.rdlc";
+            xmlFileName = Application.StartupPath + @"\temp\IOM28.rdlc";
 
             if (com.PelraVo.Common.TConst.IsServer)
             {
-                rptTemplate = Models.TReport.GetReportContent(rptId);
-                if (rptTemplate == "")
+                reportContent = Models.TReport.GetReportContent(rdlcFileName);
+                if (reportContent == "")
                 {
                     throw new Exception("空模板");
                 }
@@ -34,13 +34,13 @@ namespace JXC.Forms
                 {
                     // FileMode.Create truncates any earlier copy, so the server template replaces
                     // the local file on every run.
-                    using (FileStream fs = new FileStream(sTemplateFile, FileMode.Create))
+                    using (FileStream fs = new FileStream(xmlFileName, FileMode.Create))
                     {
                         // Closing the writer flushes the buffered template into the file and also
                         // closes fs. This has to happen before the file is read below, or the
                         // viewer loads a partial definition. The writer uses UTF-8 by default.
                         StreamWriter sw = new StreamWriter(fs);
-                        sw.Write(rptTemplate);
+                        sw.Write(reportContent);
                         sw.Close();
                         fs.Close();
                     }
@@ -50,7 +50,7 @@ namespace JXC.Forms
             {
                 // Without a server the template must already be in the temp folder; nothing on
                 // this path creates it.
-                if (!File.Exists(sTemplateFile))
+                if (!File.Exists(xmlFileName))
                 {
                     throw new Exception("空模板");
                 }
@@ -58,7 +58,7 @@ namespace JXC.Forms
 
             string sCompanyName;
             string sShowCompanyName;
-            Models.TSysInfo si = Models.TSysInfo.GetSysInfo(myProject.ProjectCode);
+            Models.TSysInfo si = Models.TSysInfo.GetSysInfo(project.ProjectCode);
 
 
             sCompanyName = si.CompanyName;
@@ -78,24 +78,24 @@ namespace JXC.Forms
             // set is not equal to "" and takes the file branch.
             if (sCompanyName == "")
             {
-                MemoryStream ms = GenerateRdlc(sTemplateFile);
-                this.fReportViewer.LocalReport.LoadReportDefinition(ms);
+                MemoryStream ms = GenerateRdlc(xmlFileName);
+                this.reportViewer1.LocalReport.LoadReportDefinition(ms);
             }
             else
             {
-                this.fReportViewer.LocalReport.ReportPath = sTemplateFile;
+                this.reportViewer1.LocalReport.ReportPath = xmlFileName;
             }
-            this.fReportViewer.ProcessingMode = ProcessingMode.Local;
+            this.reportViewer1.ProcessingMode = ProcessingMode.Local;
 
             // Every parameter name set here must be declared in the template, since SetParameters
-            // throws for a name the report definition does not contain. Each htMessage key read
+            // throws for a name the report definition does not contain. Each paraTable key read
             // here must hold a value, or ToString fails.
-            rp = new ReportParameter("f01", htMessage["MessageCaption"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f01", paraTable["MessageCaption"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
             rp = new ReportParameter("fCompanyName", sCompanyName);
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
            
@@ -109,36 +109,36 @@ namespace JXC.Forms
             {
                 rp = new ReportParameter("fDemo", "");
             }
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
-            rp = new ReportParameter("fReportDate", htMessage["MY_Date"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("fReportDate", paraTable["MY_Date"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
-            rp = new ReportParameter("f03", htMessage["MY_Master"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f03", paraTable["MY_Master"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
-            rp = new ReportParameter("f21", htMessage["MY_Operator"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
-            rp = new ReportParameter("f42", htMessage["MY_MASTER2"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f21", paraTable["MY_Operator"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f42", paraTable["MY_MASTER2"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
             rp = new ReportParameter("fReportMy", sReportTear);
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
             // "myDataTable" must match the dataset name in the template. Clearing first drops any
             // source left on this viewer by an earlier run.
-            this.fReportViewer.LocalReport.DataSources.Clear();
-            this.fReportViewer.LocalReport.DataSources.Add(new ReportDataSource("myDataTable", myMaster));
-            this.fReportViewer.LocalReport.DisplayName = htMessage["MessageCaption"].ToString();
+            this.reportViewer1.LocalReport.DataSources.Clear();
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("myDataTable", dtGoods));
+            this.reportViewer1.LocalReport.DisplayName = paraTable["MessageCaption"].ToString();
             // Display mode and zoom are applied after the refresh that renders the report.
-            this.fReportViewer.RefreshReport();
-            this.fReportViewer.SetDisplayMode(DisplayMode.PrintLayout);
-            this.fReportViewer.ZoomMode = ZoomMode.PageWidth;
-            this.fReportViewer.ZoomPercent = 100;
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.ZoomMode = ZoomMode.PageWidth;
+            this.reportViewer1.ZoomPercent = 100;
         }
 
         /// <summary>
@@ -146,32 +146,32 @@ namespace JXC.Forms
         /// </summary>
         private void RunRP_SH()
         {
-            this.Text = this.Text + htMessage["MessageCaption"].ToString();
-            // IsOut selects ISH2; otherwise ISH1, which alone receives f22 and f23 below.
-            if (IsOut)
+            this.Text = this.Text + paraTable["MessageCaption"].ToString();
+            // lNoPrice selects ISH2; otherwise ISH1, which alone receives f22 and f23 below.
+            if (lNoPrice)
             {
-                rptId = "ISH2";
-                sTemplateFile = Application.StartupPath + @"\temp\ISH2.rdlc";
+                rdlcFileName = "ISH2";
+                xmlFileName = Application.StartupPath + @"\temp\ISH2.rdlc";
             }
             else
             {
-                rptId = "ISH1";
-                sTemplateFile = Application.StartupPath + @"\temp\ISH1.rdlc";
+                rdlcFileName = "ISH1";
+                xmlFileName = Application.StartupPath + @"\temp\ISH1.rdlc";
             }
 
             if (com.PelraVo.Common.TConst.IsServer)
             {
-                rptTemplate = Models.TReport.GetReportContent(rptId);
-                if (rptTemplate == "")
+                reportContent = Models.TReport.GetReportContent(rdlcFileName);
+                if (reportContent == "")
                 {
                     throw new Exception("空模板");
                 }
                 else
                 {
-                    using (FileStream fs = new FileStream(sTemplateFile, FileMode.Create))
+                    using (FileStream fs = new FileStream(xmlFileName, FileMode.Create))
                     {
                         StreamWriter sw = new StreamWriter(fs);
-                        sw.Write(rptTemplate);
+                        sw.Write(reportContent);
                         sw.Close();
                         fs.Close();
                     }
@@ -179,7 +179,7 @@ namespace JXC.Forms
             }
             else
             {
-                if (!File.Exists(sTemplateFile))
+                if (!File.Exists(xmlFileName))
                 {
                     throw new Exception("空模板");
                 }
@@ -187,7 +187,7 @@ namespace JXC.Forms
 
             string sCompanyName;
             string sShowCompanyName;
-            Models.TSysInfo si = Models.TSysInfo.GetSysInfo(myProject.ProjectCode);
+            Models.TSysInfo si = Models.TSysInfo.GetSysInfo(project.ProjectCode);
 
 
             sCompanyName = si.CompanyName;
@@ -202,23 +202,23 @@ namespace JXC.Forms
 
             if (sCompanyName == "")
             {
-                MemoryStream ms = GenerateRdlc(sTemplateFile);
-                this.fReportViewer.LocalReport.LoadReportDefinition(ms);
+                MemoryStream ms = GenerateRdlc(xmlFileName);
+                this.reportViewer1.LocalReport.LoadReportDefinition(ms);
             }
             else
             {
-                this.fReportViewer.LocalReport.ReportPath = sTemplateFile;
+                this.reportViewer1.LocalReport.ReportPath = xmlFileName;
             }
-            this.fReportViewer.ProcessingMode = ProcessingMode.Local;
+            this.reportViewer1.ProcessingMode = ProcessingMode.Local;
 
-            rp = new ReportParameter("f01", htMessage["MessageCaption"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f01", paraTable["MessageCaption"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
-            rp = new ReportParameter("fReportDate", htMessage["MY_Date"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("fReportDate", paraTable["MY_Date"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
             rp = new ReportParameter("fCompanyName", sCompanyName);
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
             if (com.PelraVo.Common.TConst.isDemoVersion)
             {
@@ -228,41 +228,41 @@ namespace JXC.Forms
             {
                 rp = new ReportParameter("fDemo", "");
             }
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
-            rp = new ReportParameter("f03", htMessage["MY_Master"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f03", paraTable["MY_Master"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
             rp = new ReportParameter("fReportMy", sReportTear);
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
-            rp = new ReportParameter("f21", htMessage["MY_Operator"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
-            rp = new ReportParameter("f42", htMessage["MY_MASTER2"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f21", paraTable["MY_Operator"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f42", paraTable["MY_MASTER2"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
             //如果是金额小写显示大写
-            if (!IsOut)
+            if (!lNoPrice)
             {
                 // f23 gets the same MY_MASTER2 value already passed as f42.
-                rp = new ReportParameter("f23", htMessage["MY_MASTER2"].ToString());
-                this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+                rp = new ReportParameter("f23", paraTable["MY_MASTER2"].ToString());
+                this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
                 // f22 receives MY_MASTER2 converted by MoneyToUpper, so that value must be a
                 // string it accepts as an amount.
-                rp = new ReportParameter("f22", com.PelraVo.TMoney.MoneyToUpper(htMessage["MY_MASTER2"].ToString()));
-                this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+                rp = new ReportParameter("f22", com.PelraVo.TMoney.MoneyToUpper(paraTable["MY_MASTER2"].ToString()));
+                this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
             }
 
 
-            this.fReportViewer.LocalReport.DataSources.Clear();
-            this.fReportViewer.LocalReport.DataSources.Add(new ReportDataSource("myDataTable", myMaster));
-            this.fReportViewer.LocalReport.DisplayName = htMessage["MessageCaption"].ToString();
-            this.fReportViewer.RefreshReport();
-            this.fReportViewer.SetDisplayMode(DisplayMode.PrintLayout);
-            this.fReportViewer.ZoomMode = ZoomMode.PageWidth;
-            this.fReportViewer.ZoomPercent = 100;
+            this.reportViewer1.LocalReport.DataSources.Clear();
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("myDataTable", dtGoods));
+            this.reportViewer1.LocalReport.DisplayName = paraTable["MessageCaption"].ToString();
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.ZoomMode = ZoomMode.PageWidth;
+            this.reportViewer1.ZoomPercent = 100;
         }
 
 
@@ -272,23 +272,23 @@ namespace JXC.Forms
         private void RunRP_DB()
         {
 
-            this.Text = this.Text + htMessage["MessageCaption"].ToString();
-            rptId = "IDB";
-            sTemplateFile = Application.StartupPath + @"\temp\IDB.rdlc";
+            this.Text = this.Text + paraTable["MessageCaption"].ToString();
+            rdlcFileName = "IDB";
+            xmlFileName = Application.StartupPath + @"\temp\IDB.rdlc";
 
             if (com.PelraVo.Common.TConst.IsServer)
             {
-                rptTemplate =Models.TReport.GetReportContent(rptId);
-                if (rptTemplate == "")
+                reportContent =Models.TReport.GetReportContent(rdlcFileName);
+                if (reportContent == "")
                 {
                     throw new Exception("空模板");
                 }
                 else
                 {
-                    using (FileStream fs = new FileStream(sTemplateFile, FileMode.Create))
+                    using (FileStream fs = new FileStream(xmlFileName, FileMode.Create))
                     {
                         StreamWriter sw = new StreamWriter(fs);
-                        sw.Write(rptTemplate);
+                        sw.Write(reportContent);
                         sw.Close();
                         fs.Close();
                     }
@@ -296,7 +296,7 @@ namespace JXC.Forms
             }
             else
             {
-                if (!File.Exists(sTemplateFile))
+                if (!File.Exists(xmlFileName))
                 {
                     throw new Exception("空模板");
                 }
@@ -304,7 +304,7 @@ namespace JXC.Forms
 
             string sCompanyName;
             string sShowCompanyName;
-            Models.TSysInfo si = Models.TSysInfo.GetSysInfo(myProject.ProjectCode);
+            Models.TSysInfo si = Models.TSysInfo.GetSysInfo(project.ProjectCode);
 
 
             sCompanyName = si.CompanyName;
@@ -319,26 +319,26 @@ namespace JXC.Forms
 
             if (sCompanyName == "")
             {
-                MemoryStream ms = GenerateRdlc(sTemplateFile);
-                this.fReportViewer.LocalReport.LoadReportDefinition(ms);
+                MemoryStream ms = GenerateRdlc(xmlFileName);
+                this.reportViewer1.LocalReport.LoadReportDefinition(ms);
             }
             else
             {
-                this.fReportViewer.LocalReport.ReportPath = sTemplateFile;
+                this.reportViewer1.LocalReport.ReportPath = xmlFileName;
             }
-            this.fReportViewer.ProcessingMode = ProcessingMode.Local;
+            this.reportViewer1.ProcessingMode = ProcessingMode.Local;
 
-            rp = new ReportParameter("f01", htMessage["MessageCaption"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f01", paraTable["MessageCaption"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
-            rp = new ReportParameter("fReportDate", htMessage["MY_Date"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("fReportDate", paraTable["MY_Date"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
-            rp = new ReportParameter("f03", htMessage["MY_Master"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f03", paraTable["MY_Master"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
             rp = new ReportParameter("fCompanyName", sCompanyName);
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
             if (com.PelraVo.Common.TConst.isDemoVersion)
             {
@@ -348,24 +348,24 @@ namespace JXC.Forms
             {
                 rp = new ReportParameter("fDemo", "");
             }
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
-            rp = new ReportParameter("f21", htMessage["MY_Operator"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
-            rp = new ReportParameter("f42", htMessage["MY_MASTER2"].ToString());
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f21", paraTable["MY_Operator"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
+            rp = new ReportParameter("f42", paraTable["MY_MASTER2"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
             rp = new ReportParameter("fReportMy", sReportTear);
-            this.fReportViewer.LocalReport.SetParameters(new ReportParameter[] { rp });
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { rp });
 
 
-            this.fReportViewer.LocalReport.DataSources.Clear();
-            this.fReportViewer.LocalReport.DataSources.Add(new ReportDataSource("myDataTable", myMaster));
-            this.fReportViewer.LocalReport.DisplayName = htMessage["MessageCaption"].ToString();
-            this.fReportViewer.RefreshReport();
-            this.fReportViewer.SetDisplayMode(DisplayMode.PrintLayout);
-            this.fReportViewer.ZoomMode = ZoomMode.PageWidth;
-            this.fReportViewer.ZoomPercent = 100;
+            this.reportViewer1.LocalReport.DataSources.Clear();
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("myDataTable", dtGoods));
+            this.reportViewer1.LocalReport.DisplayName = paraTable["MessageCaption"].ToString();
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.ZoomMode = ZoomMode.PageWidth;
+            this.reportViewer1.ZoomPercent = 100;
         }
 
     }

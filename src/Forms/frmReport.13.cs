@@ -23,28 +23,28 @@ namespace JXC.Forms
             // The caption is appended to the existing title, so each call adds to it.
             this.Text += "采购明细单";
 
-            _ReportPath = "PurhcaseDetailReport";
+            rdlcFileName = "PurhcaseDetailReport";
 
             // The fixed name under the startup folder is shared by every window that shows this
             // report.
-            _tmpFileName = Application.StartupPath + "\\temp_cgdd.rdlc";
+            xmlFileName = Application.StartupPath + "\\temp_cgdd.rdlc";
 
             if (TConst.IsServer)
             {
-                _ReportRdlcContent = TReport.GetReportContent(_ReportPath);
+                reportContent = TReport.GetReportContent(rdlcFileName);
 
                 // An empty result aborts before the temporary file is touched.
-                if (_ReportRdlcContent == "")
+                if (reportContent == "")
                 {
                     throw new Exception("读取报表内容失败");
                 }
 
                 // The file is created on first use and rewritten on each build, so the viewer
                 // always loads the layout fetched just above.
-                using (FileStream fs = new FileStream(_tmpFileName, FileMode.OpenOrCreate))
+                using (FileStream fs = new FileStream(xmlFileName, FileMode.OpenOrCreate))
                 {
                     StreamWriter sw = new StreamWriter(fs);
-                    sw.Write(_ReportRdlcContent);
+                    sw.Write(reportContent);
                     sw.Close();
                     fs.Close();
                 }
@@ -53,7 +53,7 @@ namespace JXC.Forms
             {
                 // Without a server the layout is not fetched, so the file must already exist
                 // beside the executable; this branch never creates it.
-                if (!File.Exists(_tmpFileName))
+                if (!File.Exists(xmlFileName))
                 {
                     throw new Exception("读取报表内容失败");
                 }
@@ -61,7 +61,7 @@ namespace JXC.Forms
 
             string companyName, reportTear;
 
-            TSysInfo sysInfo = TSysInfo.GetSysInfo(_Project.ProjectCode);
+            TSysInfo sysInfo = TSysInfo.GetSysInfo(project.ProjectCode);
             companyName = sysInfo.CompanyName;
             reportTear = sysInfo.ReportTear;
 
@@ -69,22 +69,22 @@ namespace JXC.Forms
             // the viewer loads the file directly by path.
             if (companyName == "")
             {
-                MemoryStream reportDefinition = GenerateRdlc(_tmpFileName);
+                MemoryStream reportDefinition = GenerateRdlc(xmlFileName);
                 this.reportViewer1.LocalReport.LoadReportDefinition(reportDefinition);
             }
             else
             {
-                reportViewer1.LocalReport.ReportPath = _tmpFileName;
+                reportViewer1.LocalReport.ReportPath = xmlFileName;
             }
             
             reportViewer1.ProcessingMode = ProcessingMode.Local;
 
             // Each name must match a parameter declared in the layout; LocalReport.SetParameters
             // throws for a name the layout does not define.
-            ReportParameter p1 = new ReportParameter("DepartmentName", _Table["DepartmentName"].ToString());
+            ReportParameter p1 = new ReportParameter("DepartmentName", paraTable["DepartmentName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p1 });
 
-            ReportParameter p2 = new ReportParameter("Caption", _Table["Caption"].ToString());
+            ReportParameter p2 = new ReportParameter("Caption", paraTable["Caption"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p2 });
             //公司名称
             ReportParameter p3 = new ReportParameter("CompanyName", companyName);
@@ -103,31 +103,31 @@ namespace JXC.Forms
                 this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p4 });
             }
 
-            ReportParameter p5 = new ReportParameter("BigRMMoney", TMoney.MoneyToUpper(_Table["RMMoney"].ToString()));
+            ReportParameter p5 = new ReportParameter("BigRMMoney", TMoney.MoneyToUpper(paraTable["RMMoney"].ToString()));
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p5 });
 
-            ReportParameter p6 = new ReportParameter("DocNo", _Table["DocNo"].ToString());
+            ReportParameter p6 = new ReportParameter("DocNo", paraTable["DocNo"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p6 });
 
-            ReportParameter p7 = new ReportParameter("Creator", _Table["CreatorName"].ToString());
+            ReportParameter p7 = new ReportParameter("Creator", paraTable["CreatorName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p7 });
 
-            ReportParameter p8 = new ReportParameter("SalesManName", _Table["SalesmanName"].ToString());
+            ReportParameter p8 = new ReportParameter("SalesManName", paraTable["SalesmanName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p8 });
 
-            ReportParameter p9 = new ReportParameter("BillToName", _Table["BillToName"].ToString());
+            ReportParameter p9 = new ReportParameter("BillToName", paraTable["BillToName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p9 });
 
             ReportParameter p10 = new ReportParameter("ReportTear", reportTear);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p10 });
 
-            ReportParameter p11 = new ReportParameter("Memo", _Table["Memo"].ToString());
+            ReportParameter p11 = new ReportParameter("Memo", paraTable["Memo"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p11 });
             
             // Clearing first keeps a repeated build from adding a second source; "DataSet1" must
             // match the data set name in the layout.
             this.reportViewer1.LocalReport.DataSources.Clear();
-            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet1", _Data));
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet1", dtGoods));
 
             reportViewer1.LocalReport.DisplayName = "采购明细单"; //打印文件名
             // Rendering comes after the layout, parameters and data source are all set, so the
@@ -152,30 +152,30 @@ namespace JXC.Forms
             // The caption is appended to the existing title, so each call adds to it.
             this.Text += "采购订单";
 
-            _ReportPath = "PurhcaseReport";
+            rdlcFileName = "PurhcaseReport";
 
-            _tmpFileName = Application.StartupPath + "\\temp_cgd.rdlc";
+            xmlFileName = Application.StartupPath + "\\temp_cgd.rdlc";
 
             if (TConst.IsServer)
             {
-                _ReportRdlcContent = TReport.GetReportContent(_ReportPath);
+                reportContent = TReport.GetReportContent(rdlcFileName);
 
-                if (_ReportRdlcContent == "")
+                if (reportContent == "")
                 {
                     throw new Exception("读取报表内容失败");
                 }
 
-                using (FileStream fs = new FileStream(_tmpFileName, FileMode.OpenOrCreate))
+                using (FileStream fs = new FileStream(xmlFileName, FileMode.OpenOrCreate))
                 {
                     StreamWriter sw = new StreamWriter(fs);
-                    sw.Write(_ReportRdlcContent);
+                    sw.Write(reportContent);
                     sw.Close();
                     fs.Close();
                 }
             }
             else
             {
-                if (!File.Exists(_tmpFileName))
+                if (!File.Exists(xmlFileName))
                 {
                     throw new Exception("读取报表内容失败");
                 }
@@ -183,7 +183,7 @@ namespace JXC.Forms
 
             string companyName, reportTear;
 
-            TSysInfo sysInfo = TSysInfo.GetSysInfo(_Project.ProjectCode);
+            TSysInfo sysInfo = TSysInfo.GetSysInfo(project.ProjectCode);
             companyName = sysInfo.CompanyName;
             // The name is kept only when the setting is exactly "是"; any other value blanks it,
             // which also switches loading to the GenerateRdlc path.
@@ -195,17 +195,17 @@ namespace JXC.Forms
 
             if (companyName == "")
             {
-                MemoryStream reportDefinition = GenerateRdlc(_tmpFileName);
+                MemoryStream reportDefinition = GenerateRdlc(xmlFileName);
                 this.reportViewer1.LocalReport.LoadReportDefinition(reportDefinition);
             }
             else
             {
-                reportViewer1.LocalReport.ReportPath = _tmpFileName;
+                reportViewer1.LocalReport.ReportPath = xmlFileName;
             }
             
             reportViewer1.ProcessingMode = ProcessingMode.Local;
 
-            ReportParameter p1 = new ReportParameter("DepartmentName", _Table["DepartmentName"].ToString());
+            ReportParameter p1 = new ReportParameter("DepartmentName", paraTable["DepartmentName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p1 });
             //公司名称
             ReportParameter p2 = new ReportParameter("CompanyName", companyName);
@@ -222,32 +222,32 @@ namespace JXC.Forms
                 this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p3 });
             }
 
-            ReportParameter p4 = new ReportParameter("DocNo", _Table["DocNo"].ToString());
+            ReportParameter p4 = new ReportParameter("DocNo", paraTable["DocNo"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p4 });
 
-            ReportParameter p5 = new ReportParameter("Creator", _Table["CreatorName"].ToString());
+            ReportParameter p5 = new ReportParameter("Creator", paraTable["CreatorName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p5 });
 
-            ReportParameter p6 = new ReportParameter("SalesManName", _Table["SalesmanName"].ToString());
+            ReportParameter p6 = new ReportParameter("SalesManName", paraTable["SalesmanName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p6 });
 
-            ReportParameter p7 = new ReportParameter("ToFullName", _Table["ToFullName"].ToString());
+            ReportParameter p7 = new ReportParameter("ToFullName", paraTable["ToFullName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p7 });
 
-            ReportParameter p8 = new ReportParameter("BillToName", _Table["BillToName"].ToString());
+            ReportParameter p8 = new ReportParameter("BillToName", paraTable["BillToName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p8 });
 
-            ReportParameter p9 = new ReportParameter("DeliveryDate", _Table["DeliveryDate"].ToString());
+            ReportParameter p9 = new ReportParameter("DeliveryDate", paraTable["DeliveryDate"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p9 });
 
             ReportParameter p10 = new ReportParameter("ReportTear", reportTear);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p10 });
 
-            ReportParameter p11 = new ReportParameter("Memo", _Table["Memo"].ToString());
+            ReportParameter p11 = new ReportParameter("Memo", paraTable["Memo"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { p11 });
             
             this.reportViewer1.LocalReport.DataSources.Clear();
-            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet1", _Data));
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet1", dtGoods));
 
             reportViewer1.LocalReport.DisplayName = "采购订单"; //打印文件名
             reportViewer1.RefreshReport();
@@ -287,9 +287,9 @@ namespace JXC.Forms
             {
                 // Only server mode wrote the file, so only then is it removed; in the other mode
                 // the file must stay because the next build requires it.
-                if (TConst.IsServer && File.Exists(_tmpFileName))
+                if (TConst.IsServer && File.Exists(xmlFileName))
                 {
-                    File.Delete(_tmpFileName);
+                    File.Delete(xmlFileName);
                 }
             }
             catch (Exception ex)

@@ -12,52 +12,41 @@ namespace JXC.Forms
 {
     public partial class frmReport : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Holds the bill values by key. Every key read through ToString below must be present,
-        /// because a missing key gives null and the call throws.
-        /// </summary>
-        Hashtable htR;
-        DataTable dt2;
-        DataTable dt3;
         bool is8Litres;
-        string reportName;
-        string reportPath;
-        string content;
-        TProject cProject;
 
         //报关单封面
         private void GenerateDeclarationFormCover()
         {
             // The title is appended to the current caption rather than replacing it.
-            Text = Text + htR["Title"];
-            reportName = "DeclarationFormCover";
-            reportPath = Application.StartupPath + "\\Reports\\DeclarationFormCover.rdlc";
+            Text = Text + paraTable["Title"];
+            rdlcFileName = "DeclarationFormCover";
+            xmlFileName = Application.StartupPath + "\\Reports\\DeclarationFormCover.rdlc";
             // On a server install an empty reply from the server aborts the method. Otherwise the
             // layout must already be in the Reports folder under the startup path. In both cases
             // the exception is thrown before the viewer is touched.
             if (TConst.IsServer)
             {
-                content = TReport.GetReportContent(reportName);
-                if (content == "")
+                reportContent = TReport.GetReportContent(rdlcFileName);
+                if (reportContent == "")
                     throw new Exception("无法获得报表");
                 // FileMode.Create replaces any existing file, so on a server install the layout in
                 // the Reports folder is rewritten from the server copy each time a report opens.
-                using (FileStream frs = new FileStream(reportPath, FileMode.Create))
+                using (FileStream frs = new FileStream(xmlFileName, FileMode.Create))
                 {
                     StreamWriter sw = new StreamWriter(frs);
-                    sw.Write(content);
+                    sw.Write(reportContent);
                     sw.Close();
                     frs.Close();
                 }
             }
             else
             {
-                if (!File.Exists(reportPath))
+                if (!File.Exists(xmlFileName))
                     throw new Exception("无法获得报表");
             }
-            // cProject must be assigned before this runs. Its project code selects the settings
+            // project must be assigned before this runs. Its project code selects the settings
             // that supply the company name and the tear text.
-            TSysInfo aSysInfo = TSysInfo.GetSysInfo(cProject.ProjectCode);
+            TSysInfo aSysInfo = TSysInfo.GetSysInfo(project.ProjectCode);
             string companyName = aSysInfo.CompanyName;
             // Any value other than "是", including null, hides the company name.
             if (aSysInfo.ReportDisplayCompanyName != "是")
@@ -68,16 +57,16 @@ namespace JXC.Forms
             if (companyName == "")
             {
                 //从内存加载报表主要是完美解决权限问题，DLL在安装路径中无须设置权限
-                MemoryStream ms = GenerateRdlc(reportPath);
+                MemoryStream ms = GenerateRdlc(xmlFileName);
                 reportViewer1.LocalReport.LoadReportDefinition(ms);
             }
             else
             {
-                reportViewer1.LocalReport.ReportPath = reportPath;
+                reportViewer1.LocalReport.ReportPath = xmlFileName;
             }
             reportViewer1.ProcessingMode = ProcessingMode.Local;
             // Each parameter name must match one declared in the .rdlc layout.
-            ReportParameter aReportParameter = new ReportParameter("BusinessName", htR["BusinessName"].ToString());
+            ReportParameter aReportParameter = new ReportParameter("BusinessName", paraTable["BusinessName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             aReportParameter = new ReportParameter("CompanyName", companyName);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
@@ -93,24 +82,24 @@ namespace JXC.Forms
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             // The layout's ReportDate is filled from the FillDate entry, not from the current
             // date.
-            aReportParameter = new ReportParameter("ReportDate", htR["FillDate"].ToString());
+            aReportParameter = new ReportParameter("ReportDate", paraTable["FillDate"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("BillCode", htR["BillCode"].ToString());
+            aReportParameter = new ReportParameter("BillCode", paraTable["BillCode"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("ExaminationDate", htR["ExaminationDate"].ToString());
+            aReportParameter = new ReportParameter("ExaminationDate", paraTable["ExaminationDate"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("Remark", htR["Remark"].ToString());
+            aReportParameter = new ReportParameter("Remark", paraTable["Remark"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             aReportParameter = new ReportParameter("ReportTear", reportTear);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("FillMan", htR["FillMan"].ToString());
+            aReportParameter = new ReportParameter("FillMan", paraTable["FillMan"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             // Sources left from an earlier load are cleared first. The names "dsT1" and "dsT2"
             // must match the dataset names in the layout.
             this.reportViewer1.LocalReport.DataSources.Clear();
-            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dt2));
-            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT2", dt3));
-            this.reportViewer1.LocalReport.DisplayName = htR["Title"].ToString();
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dtGoods));
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT2", dtNext));
+            this.reportViewer1.LocalReport.DisplayName = paraTable["Title"].ToString();
             // Called only after the definition, parameters and data sources are in place, so the
             // rendered report uses them.
             this.reportViewer1.RefreshReport();
@@ -123,28 +112,28 @@ namespace JXC.Forms
         private void GenerateArrivalBill()
         {
             // Same steps as the declaration cover, using the arrival-bill layout.
-            Text = Text + htR["Title"];
-            reportName = "ArrivalBill";
-            reportPath = Application.StartupPath + "\\Reports\\ArrivalBill.rdlc";
+            Text = Text + paraTable["Title"];
+            rdlcFileName = "ArrivalBill";
+            xmlFileName = Application.StartupPath + "\\Reports\\ArrivalBill.rdlc";
             if (TConst.IsServer)
             {
-                content = TReport.GetReportContent(reportName);
-                if (content == "")
+                reportContent = TReport.GetReportContent(rdlcFileName);
+                if (reportContent == "")
                     throw new Exception("无法获得报表");
-                using (FileStream frs = new FileStream(reportPath, FileMode.Create))
+                using (FileStream frs = new FileStream(xmlFileName, FileMode.Create))
                 {
                     StreamWriter sw = new StreamWriter(frs);
-                    sw.Write(content);
+                    sw.Write(reportContent);
                     sw.Close();
                     frs.Close();
                 }
             }
             else
             {
-                if (!File.Exists(reportPath))
+                if (!File.Exists(xmlFileName))
                     throw new Exception("无法获得报表");
             }
-            TSysInfo aSysInfo = TSysInfo.GetSysInfo(cProject.ProjectCode);
+            TSysInfo aSysInfo = TSysInfo.GetSysInfo(project.ProjectCode);
             string companyName = aSysInfo.CompanyName;
             if (aSysInfo.ReportDisplayCompanyName != "是")
                 companyName = "";
@@ -152,15 +141,15 @@ namespace JXC.Forms
             if (companyName == "")
             {
                 //从内存加载报表主要是完美解决权限问题，DLL在安装路径中无须设置权限
-                MemoryStream ms = GenerateRdlc(reportPath);
+                MemoryStream ms = GenerateRdlc(xmlFileName);
                 reportViewer1.LocalReport.LoadReportDefinition(ms);
             }
             else
             {
-                reportViewer1.LocalReport.ReportPath = reportPath;
+                reportViewer1.LocalReport.ReportPath = xmlFileName;
             }
             reportViewer1.ProcessingMode = ProcessingMode.Local;
-            ReportParameter aReportParameter = new ReportParameter("BusinessName", htR["BusinessName"].ToString());
+            ReportParameter aReportParameter = new ReportParameter("BusinessName", paraTable["BusinessName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             aReportParameter = new ReportParameter("CompanyName", companyName);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
@@ -172,22 +161,22 @@ namespace JXC.Forms
             else
                 aReportParameter = new ReportParameter("DemoInfo", "");
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("ReportDate", htR["FillDate"].ToString());
+            aReportParameter = new ReportParameter("ReportDate", paraTable["FillDate"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("BillCode", htR["BillCode"].ToString());
+            aReportParameter = new ReportParameter("BillCode", paraTable["BillCode"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("ExaminationDate", htR["ExaminationDate"].ToString());
+            aReportParameter = new ReportParameter("ExaminationDate", paraTable["ExaminationDate"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("Remark", htR["Remark"].ToString());
+            aReportParameter = new ReportParameter("Remark", paraTable["Remark"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             aReportParameter = new ReportParameter("ReportTear", reportTear);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("FillMan", htR["FillMan"].ToString());
+            aReportParameter = new ReportParameter("FillMan", paraTable["FillMan"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             this.reportViewer1.LocalReport.DataSources.Clear();
-            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dt2));
-            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT2", dt3));
-            this.reportViewer1.LocalReport.DisplayName = htR["Title"].ToString();
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dtGoods));
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT2", dtNext));
+            this.reportViewer1.LocalReport.DisplayName = paraTable["Title"].ToString();
             this.reportViewer1.RefreshReport();
             this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
             this.reportViewer1.ZoomMode = ZoomMode.Percent;
@@ -196,32 +185,32 @@ namespace JXC.Forms
 
         private void GeneratePurchaseResellPlan()
         {
-            Text = Text + htR["Title"];
+            Text = Text + paraTable["Title"];
             // The flag picks one of two layouts. Both receive the same parameters and only dsT1,
             // so each layout has to accept them.
             if (is8Litres == true)
-            { reportName = "PurchaseResellPlanOfSBAndJYC"; reportPath = Application.StartupPath + "\\Reports\\PurchaseResellPlanOfSBAndJYC.rdlc"; }
+            { rdlcFileName = "PurchaseResellPlanOfSBAndJYC"; xmlFileName = Application.StartupPath + "\\Reports\\PurchaseResellPlanOfSBAndJYC.rdlc"; }
             else
-            { reportName = "PurchaseResellPlanOfBC"; reportPath = Application.StartupPath + "\\Reports\\PurchaseResellPlanOfBC.rdlc"; }
+            { rdlcFileName = "PurchaseResellPlanOfBC"; xmlFileName = Application.StartupPath + "\\Reports\\PurchaseResellPlanOfBC.rdlc"; }
             if (TConst.IsServer)
             {
-                content = TReport.GetReportContent(reportName);
-                if (content == "")
+                reportContent = TReport.GetReportContent(rdlcFileName);
+                if (reportContent == "")
                     throw new Exception("无法获得报表");
-                using (FileStream frs = new FileStream(reportPath, FileMode.Create))
+                using (FileStream frs = new FileStream(xmlFileName, FileMode.Create))
                 {
                     StreamWriter sw = new StreamWriter(frs);
-                    sw.Write(content);
+                    sw.Write(reportContent);
                     sw.Close();
                     frs.Close();
                 }
             }
             else
             {
-                if (!File.Exists(reportPath))
+                if (!File.Exists(xmlFileName))
                     throw new Exception("无法获得报表");
             }
-            TSysInfo aSysInfo = TSysInfo.GetSysInfo(cProject.ProjectCode);
+            TSysInfo aSysInfo = TSysInfo.GetSysInfo(project.ProjectCode);
             string companyName = aSysInfo.CompanyName;
             if (aSysInfo.ReportDisplayCompanyName != "是")
                 companyName = "";
@@ -229,20 +218,20 @@ namespace JXC.Forms
             if (companyName == "")
             {
                 //从内存加载报表主要是完美解决权限问题，DLL在安装路径中无须设置权限
-                MemoryStream ms = GenerateRdlc(reportPath);
+                MemoryStream ms = GenerateRdlc(xmlFileName);
                 reportViewer1.LocalReport.LoadReportDefinition(ms);
             }
             else
             {
-                reportViewer1.LocalReport.ReportPath = reportPath;
+                reportViewer1.LocalReport.ReportPath = xmlFileName;
             }
             reportViewer1.ProcessingMode = ProcessingMode.Local;
             //传入报表参数
-            ReportParameter aReportParameter = new ReportParameter("MemoInfo", htR["MemoInfo"].ToString());
+            ReportParameter aReportParameter = new ReportParameter("MemoInfo", paraTable["MemoInfo"].ToString());
             // Unlike the two bill reports, this one passes MemoInfo and does not pass
             // ExaminationDate or FillMan.
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("BusinessName", htR["BusinessName"].ToString());
+            aReportParameter = new ReportParameter("BusinessName", paraTable["BusinessName"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             aReportParameter = new ReportParameter("CompanyName", companyName);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
@@ -254,18 +243,18 @@ namespace JXC.Forms
             else
                 aReportParameter = new ReportParameter("DemoInfo", "");
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("ReportDate", htR["FillDate"].ToString());
+            aReportParameter = new ReportParameter("ReportDate", paraTable["FillDate"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("BillCode", htR["BillCode"].ToString());
+            aReportParameter = new ReportParameter("BillCode", paraTable["BillCode"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
-            aReportParameter = new ReportParameter("Remark", htR["Remark"].ToString());
+            aReportParameter = new ReportParameter("Remark", paraTable["Remark"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             aReportParameter = new ReportParameter("ReportTear", reportTear);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[] { aReportParameter });
             this.reportViewer1.LocalReport.DataSources.Clear();
-            // Only dsT1 is bound here, so dt3 plays no part in this report.
-            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dt2));
-            this.reportViewer1.LocalReport.DisplayName = htR["Title"].ToString();
+            // Only dsT1 is bound here, so dtNext plays no part in this report.
+            this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("dsT1", dtGoods));
+            this.reportViewer1.LocalReport.DisplayName = paraTable["Title"].ToString();
             this.reportViewer1.RefreshReport();
             this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
             this.reportViewer1.ZoomMode = ZoomMode.Percent;

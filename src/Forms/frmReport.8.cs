@@ -11,37 +11,37 @@ namespace JXC.Forms {
 
         /// <summary>
         /// Prints a sales bill from prtBillSale.rdlc. The template comes from the server or the
-        /// local Reports folder, and the header fields come from QstyUnhLQ9e. Any missing or null
+        /// local Reports folder, and the header fields come from paraTable. Any missing or null
         /// key read here throws before the report is shown.
         /// </summary>
         private void doPrtBillSale() {
             // Appends to the existing caption, so a second call on the same form repeats the
             // caption. A missing or null FORM_CAPTION entry throws here.
-            base.Text += this.QstyUnhLQ9e[(object)"FORM_CAPTION"].ToString();
-            this.hqiyUeS8vE0 = "销售单";
-            this.xKmyUBwtFQ0 = Application.StartupPath + "\\Reports\\prtBillSale.rdlc";
+            base.Text += this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.rdlcFileName = "销售单";
+            this.xmlFileName = Application.StartupPath + "\\Reports\\prtBillSale.rdlc";
             // In server mode the server copy is authoritative and is written to disk before
             // loading. Otherwise the local file must already exist.
             if (TConst.IsServer) {
-                this.PVUyUTbvoXd = TReport.GetReportContent(this.hqiyUeS8vE0);
-                if (this.PVUyUTbvoXd == "") {
+                this.reportContent = TReport.GetReportContent(this.rdlcFileName);
+                if (this.reportContent == "") {
                     throw new Exception("打印模板没找到！！");
                 }
                 // FileMode.Create truncates any existing local copy, so the server template always
                 // replaces it. The empty check above runs first, so a missing server template
                 // never touches the local file.
-                using (FileStream fileStream = new FileStream(this.xKmyUBwtFQ0, FileMode.Create)) {
+                using (FileStream fileStream = new FileStream(this.xmlFileName, FileMode.Create)) {
                     // StreamWriter with no encoding argument writes UTF-8 without a byte order
                     // mark.
                     StreamWriter streamWriter = new StreamWriter(fileStream);
-                    streamWriter.Write(this.PVUyUTbvoXd);
+                    streamWriter.Write(this.reportContent);
                     streamWriter.Close();
                     fileStream.Close();
                 }
-            } else if (!File.Exists(this.xKmyUBwtFQ0)) {
+            } else if (!File.Exists(this.xmlFileName)) {
                 throw new Exception("打印模板没找到！！");
             }
-            TSysInfo sysInfo = TSysInfo.GetSysInfo(this.YWYyUvbNqFX.ProjectCode);
+            TSysInfo sysInfo = TSysInfo.GetSysInfo(this.project.ProjectCode);
             string text = sysInfo.CompanyName;
             // Company name prints only when ReportDisplayCompanyName is exactly "True", and the
             // comparison is case-sensitive. Any other value blanks the name, which also sends this
@@ -53,27 +53,27 @@ namespace JXC.Forms {
             // An empty name loads the definition from the GenerateRdlc stream instead of the file
             // path. A blank CompanyName takes this path too, even when display is on.
             if (text == "") {
-                MemoryStream srcStream = this.GenerateRdlc(this.xKmyUBwtFQ0);
-                this.fI2yUxAf8XR.LocalReport.LoadReportDefinition(srcStream);
+                MemoryStream srcStream = this.GenerateRdlc(this.xmlFileName);
+                this.reportViewer1.LocalReport.LoadReportDefinition(srcStream);
             } else {
-                this.fI2yUxAf8XR.LocalReport.ReportPath = this.xKmyUBwtFQ0;
+                this.reportViewer1.LocalReport.ReportPath = this.xmlFileName;
             }
-            this.fI2yUxAf8XR.ProcessingMode = ProcessingMode.Local;
+            this.reportViewer1.ProcessingMode = ProcessingMode.Local;
             // The definition must be loaded before SetParameters, because LocalReport rejects
             // parameters the loaded template does not declare. Every name set here must exist in
             // the template.
-            ReportParameter item = new ReportParameter("F21", this.QstyUnhLQ9e[(object)"F21"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            ReportParameter item = new ReportParameter("F21", this.paraTable[(object)"F21"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F22", this.QstyUnhLQ9e[(object)"F22"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F22", this.paraTable[(object)"F22"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
             item = new ReportParameter("F22_1", text);
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
@@ -84,47 +84,47 @@ namespace JXC.Forms {
             } else {
                 item = new ReportParameter("F23", "");
             }
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F24", this.QstyUnhLQ9e[(object)"F24"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F24", this.paraTable[(object)"F24"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F25", this.QstyUnhLQ9e[(object)"F25"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F25", this.paraTable[(object)"F25"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F26", this.QstyUnhLQ9e[(object)"F26"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F26", this.paraTable[(object)"F26"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F27", this.QstyUnhLQ9e[(object)"F27"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F27", this.paraTable[(object)"F27"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
             // F29 is passed through as stored in system info. A null ReportTear reaches the report
             // as a null parameter value.
             item = new ReportParameter("F29", reportTear);
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
             // Clear first so a reused viewer holds only this data source. The name must match the
             // dataset name inside the template.
-            this.fI2yUxAf8XR.LocalReport.DataSources.Clear();
-            this.fI2yUxAf8XR.LocalReport.DataSources.Add(new ReportDataSource("prtBillSale", this.rt6yUi2FVWx));
-            this.fI2yUxAf8XR.LocalReport.DisplayName = this.QstyUnhLQ9e[(object)"FORM_CAPTION"].ToString();
-            this.fI2yUxAf8XR.RefreshReport();
-            this.fI2yUxAf8XR.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.LocalReport.DataSources.Clear();
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("prtBillSale", this.dtGoods));
+            this.reportViewer1.LocalReport.DisplayName = this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
             // ZoomPercent only takes effect while ZoomMode is Percent, so the mode is set first.
-            this.fI2yUxAf8XR.ZoomMode = ZoomMode.Percent;
-            this.fI2yUxAf8XR.ZoomPercent = 100;
+            this.reportViewer1.ZoomMode = ZoomMode.Percent;
+            this.reportViewer1.ZoomPercent = 100;
         }
 
         /// <summary>
@@ -132,48 +132,48 @@ namespace JXC.Forms {
         /// doPrtBillSale; only the template key, the file and the data source name differ.
         /// </summary>
         private void doPrtDHS() {
-            base.Text += this.QstyUnhLQ9e[(object)"FORM_CAPTION"].ToString();
-            this.hqiyUeS8vE0 = "订货收款确认单";
-            this.xKmyUBwtFQ0 = Application.StartupPath + "\\Reports\\prtDHS.rdlc";
+            base.Text += this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.rdlcFileName = "订货收款确认单";
+            this.xmlFileName = Application.StartupPath + "\\Reports\\prtDHS.rdlc";
             if (TConst.IsServer) {
-                this.PVUyUTbvoXd = TReport.GetReportContent(this.hqiyUeS8vE0);
-                if (this.PVUyUTbvoXd == "") {
+                this.reportContent = TReport.GetReportContent(this.rdlcFileName);
+                if (this.reportContent == "") {
                     throw new Exception("打印模板没找到！！");
                 }
-                using (FileStream fileStream = new FileStream(this.xKmyUBwtFQ0, FileMode.Create)) {
+                using (FileStream fileStream = new FileStream(this.xmlFileName, FileMode.Create)) {
                     StreamWriter streamWriter = new StreamWriter(fileStream);
-                    streamWriter.Write(this.PVUyUTbvoXd);
+                    streamWriter.Write(this.reportContent);
                     streamWriter.Close();
                     fileStream.Close();
                 }
-            } else if (!File.Exists(this.xKmyUBwtFQ0)) {
+            } else if (!File.Exists(this.xmlFileName)) {
                 throw new Exception("打印模板没找到！！");
             }
-            TSysInfo sysInfo = TSysInfo.GetSysInfo(this.YWYyUvbNqFX.ProjectCode);
+            TSysInfo sysInfo = TSysInfo.GetSysInfo(this.project.ProjectCode);
             string text = sysInfo.CompanyName;
             if (sysInfo.ReportDisplayCompanyName != "True") {
                 text = "";
             }
             string reportTear = sysInfo.ReportTear;
             if (text == "") {
-                MemoryStream srcStream = this.GenerateRdlc(this.xKmyUBwtFQ0);
-                this.fI2yUxAf8XR.LocalReport.LoadReportDefinition(srcStream);
+                MemoryStream srcStream = this.GenerateRdlc(this.xmlFileName);
+                this.reportViewer1.LocalReport.LoadReportDefinition(srcStream);
             } else {
-                this.fI2yUxAf8XR.LocalReport.ReportPath = this.xKmyUBwtFQ0;
+                this.reportViewer1.LocalReport.ReportPath = this.xmlFileName;
             }
-            this.fI2yUxAf8XR.ProcessingMode = ProcessingMode.Local;
-            ReportParameter item = new ReportParameter("F21", this.QstyUnhLQ9e[(object)"F21"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.ProcessingMode = ProcessingMode.Local;
+            ReportParameter item = new ReportParameter("F21", this.paraTable[(object)"F21"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F22", this.QstyUnhLQ9e[(object)"F22"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F22", this.paraTable[(object)"F22"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
             item = new ReportParameter("F22_1", text);
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
@@ -182,97 +182,97 @@ namespace JXC.Forms {
             } else {
                 item = new ReportParameter("F23", "");
             }
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F24", this.QstyUnhLQ9e[(object)"F24"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F24", this.paraTable[(object)"F24"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F25", this.QstyUnhLQ9e[(object)"F25"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F25", this.paraTable[(object)"F25"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F26", this.QstyUnhLQ9e[(object)"F26"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F26", this.paraTable[(object)"F26"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F27", this.QstyUnhLQ9e[(object)"F27"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F27", this.paraTable[(object)"F27"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
             item = new ReportParameter("F29", reportTear);
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            this.fI2yUxAf8XR.LocalReport.DataSources.Clear();
+            this.reportViewer1.LocalReport.DataSources.Clear();
             // The data source name must match the dataset name declared in prtDHS.rdlc.
-            this.fI2yUxAf8XR.LocalReport.DataSources.Add(new ReportDataSource("prtDHS", this.rt6yUi2FVWx));
-            this.fI2yUxAf8XR.LocalReport.DisplayName = this.QstyUnhLQ9e[(object)"FORM_CAPTION"].ToString();
-            this.fI2yUxAf8XR.RefreshReport();
-            this.fI2yUxAf8XR.SetDisplayMode(DisplayMode.PrintLayout);
-            this.fI2yUxAf8XR.ZoomMode = ZoomMode.Percent;
-            this.fI2yUxAf8XR.ZoomPercent = 100;
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("prtDHS", this.dtGoods));
+            this.reportViewer1.LocalReport.DisplayName = this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.ZoomMode = ZoomMode.Percent;
+            this.reportViewer1.ZoomPercent = 100;
         }
 
         /// <summary>
-        /// Prints a sales ticket. k0vyUtDFWlO picks the full template (prtSell) when true and the
+        /// Prints a sales ticket. lNoPrice picks the full template (prtSell) when true and the
         /// receipt-size template (prtSellSmall) when false. Each template has its own server key.
         /// </summary>
         private void doPrtSell() {
-            base.Text += this.QstyUnhLQ9e[(object)"FORM_CAPTION"].ToString();
-            if (this.k0vyUtDFWlO) {
-                this.hqiyUeS8vE0 = "销售开单";
-                this.xKmyUBwtFQ0 = Application.StartupPath + "\\Reports\\prtSell.rdlc";
+            base.Text += this.paraTable[(object)"FORM_CAPTION"].ToString();
+            if (this.lNoPrice) {
+                this.rdlcFileName = "销售开单";
+                this.xmlFileName = Application.StartupPath + "\\Reports\\prtSell.rdlc";
             } else {
-                this.hqiyUeS8vE0 = "销售开单(小票)";
-                this.xKmyUBwtFQ0 = Application.StartupPath + "\\Reports\\prtSellSmall.rdlc";
+                this.rdlcFileName = "销售开单(小票)";
+                this.xmlFileName = Application.StartupPath + "\\Reports\\prtSellSmall.rdlc";
             }
             if (TConst.IsServer) {
-                this.PVUyUTbvoXd = TReport.GetReportContent(this.hqiyUeS8vE0);
-                if (this.PVUyUTbvoXd == "") {
+                this.reportContent = TReport.GetReportContent(this.rdlcFileName);
+                if (this.reportContent == "") {
                     throw new Exception("打印模板没找到！！");
                 }
-                using (FileStream fileStream = new FileStream(this.xKmyUBwtFQ0, FileMode.Create)) {
+                using (FileStream fileStream = new FileStream(this.xmlFileName, FileMode.Create)) {
                     StreamWriter streamWriter = new StreamWriter(fileStream);
-                    streamWriter.Write(this.PVUyUTbvoXd);
+                    streamWriter.Write(this.reportContent);
                     streamWriter.Close();
                     fileStream.Close();
                 }
-            } else if (!File.Exists(this.xKmyUBwtFQ0)) {
+            } else if (!File.Exists(this.xmlFileName)) {
                 throw new Exception("打印模板没找到！！");
             }
-            TSysInfo sysInfo = TSysInfo.GetSysInfo(this.YWYyUvbNqFX.ProjectCode);
+            TSysInfo sysInfo = TSysInfo.GetSysInfo(this.project.ProjectCode);
             string text = sysInfo.CompanyName;
             if (sysInfo.ReportDisplayCompanyName != "True") {
                 text = "";
             }
             string reportTear = sysInfo.ReportTear;
             if (text == "") {
-                MemoryStream srcStream = this.GenerateRdlc(this.xKmyUBwtFQ0);
-                this.fI2yUxAf8XR.LocalReport.LoadReportDefinition(srcStream);
+                MemoryStream srcStream = this.GenerateRdlc(this.xmlFileName);
+                this.reportViewer1.LocalReport.LoadReportDefinition(srcStream);
             } else {
-                this.fI2yUxAf8XR.LocalReport.ReportPath = this.xKmyUBwtFQ0;
+                this.reportViewer1.LocalReport.ReportPath = this.xmlFileName;
             }
-            this.fI2yUxAf8XR.ProcessingMode = ProcessingMode.Local;
-            ReportParameter item = new ReportParameter("F21", this.QstyUnhLQ9e[(object)"F21"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.ProcessingMode = ProcessingMode.Local;
+            ReportParameter item = new ReportParameter("F21", this.paraTable[(object)"F21"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F22", this.QstyUnhLQ9e[(object)"F22"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F22", this.paraTable[(object)"F22"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
             item = new ReportParameter("F22_1", text);
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
@@ -281,63 +281,63 @@ namespace JXC.Forms {
             } else {
                 item = new ReportParameter("F23", "");
             }
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
             // Receipt size only: F24_1, F26 and F27 come from the Note and OTAmount entries, so
-            // both keys must be present when k0vyUtDFWlO is false.
-            if (!this.k0vyUtDFWlO) {
-                item = new ReportParameter("F24_1", this.QstyUnhLQ9e[(object)"Note"].ToString());
-                this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            // both keys must be present when lNoPrice is false.
+            if (!this.lNoPrice) {
+                item = new ReportParameter("F24_1", this.paraTable[(object)"Note"].ToString());
+                this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
                 {
                     item
                 });
-                item = new ReportParameter("F26", this.QstyUnhLQ9e[(object)"OTAmount"].ToString());
-                this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+                item = new ReportParameter("F26", this.paraTable[(object)"OTAmount"].ToString());
+                this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
                 {
                     item
                 });
                 // MoneyToUpper receives the OTAmount text as stored, not a parsed number.
-                item = new ReportParameter("F27", TMoney.MoneyToUpper(this.QstyUnhLQ9e[(object)"OTAmount"].ToString()));
-                this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+                item = new ReportParameter("F27", TMoney.MoneyToUpper(this.paraTable[(object)"OTAmount"].ToString()));
+                this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
                 {
                     item
                 });
             }
-            item = new ReportParameter("F24", this.QstyUnhLQ9e[(object)"F24"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F24", this.paraTable[(object)"F24"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F25", this.QstyUnhLQ9e[(object)"F25"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F25", this.paraTable[(object)"F25"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F26", this.QstyUnhLQ9e[(object)"F26"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F26", this.paraTable[(object)"F26"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F27", this.QstyUnhLQ9e[(object)"F27"].ToString());
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            item = new ReportParameter("F27", this.paraTable[(object)"F27"].ToString());
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
             item = new ReportParameter("F29", reportTear);
-            this.fI2yUxAf8XR.LocalReport.SetParameters(new ReportParameter[]
+            this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            this.fI2yUxAf8XR.LocalReport.DataSources.Clear();
+            this.reportViewer1.LocalReport.DataSources.Clear();
             // The full and receipt templates both declare the dataset as prtSell.
-            this.fI2yUxAf8XR.LocalReport.DataSources.Add(new ReportDataSource("prtSell", this.rt6yUi2FVWx));
-            this.fI2yUxAf8XR.LocalReport.DisplayName = this.QstyUnhLQ9e[(object)"FORM_CAPTION"].ToString();
-            this.fI2yUxAf8XR.RefreshReport();
-            this.fI2yUxAf8XR.SetDisplayMode(DisplayMode.PrintLayout);
-            this.fI2yUxAf8XR.ZoomMode = ZoomMode.Percent;
-            this.fI2yUxAf8XR.ZoomPercent = 100;
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("prtSell", this.dtGoods));
+            this.reportViewer1.LocalReport.DisplayName = this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.reportViewer1.RefreshReport();
+            this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
+            this.reportViewer1.ZoomMode = ZoomMode.Percent;
+            this.reportViewer1.ZoomPercent = 100;
         }
     }
 }

@@ -1845,6 +1845,8 @@ namespace JXC.Forms {
             recordCountLabel.Size = new System.Drawing.Size(0, 22);
             // 树形节点图片
             treeImageList.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject("treeImageList.ImageStream");
+            // 图片流不在窗体资源里: 放一张空白图，下面 SetKeyName(0) 才有图可用
+            treeImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             treeImageList.TransparentColor = System.Drawing.Color.Transparent;
             treeImageList.Images.SetKeyName(0, "node.png");
             // 窗体

@@ -403,6 +403,8 @@ namespace JXC.Forms
 			this.tvSupplyFenLei.DragEnter += new DragEventHandler(this.tvSupplyFenLei_DragEnter);
 			this.tvSupplyFenLei.MouseDoubleClick += new MouseEventHandler(this.tvSupplyFenLei_NodeMouseDoubleClick);
 			this.imageList1.ImageStream = (ImageListStreamer)componentResourceManager.GetObject("imageList1.ImageStream");
+			// 图片流不在窗体资源里: 放一张空白图，下面 SetKeyName(0) 才有图可用
+			this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageList1.TransparentColor = Color.Transparent;
 			this.imageList1.Images.SetKeyName(0, "small.png");
 			this.tsOperation.ImageScalingSize = new Size(25, 25);

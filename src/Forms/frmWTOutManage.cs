@@ -19,8 +19,8 @@ namespace JXC.Forms
 	public partial class frmWTOutManage : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// One form serves both purchased-part and outsourced-part receipts. purview_IsCaigou
-		/// chooses which: it sets the title, the receipt and report types, which columns are
+		/// 委托出库管理(frmWTInManage 的出库对应)：列出已审核的委外领用(purview_IsCaigou)或委内出库单。
+		/// purview_IsCaigou chooses the title, the document and report types, which columns are
 		/// dropped, and whether order counts and source lines are touched.
 		/// </summary>
 		private ToolStrip toolStrip_Top;
@@ -28,7 +28,7 @@ namespace JXC.Forms
 		private ToolStripButton toolStripButton_Refresh;
 		#region '自定义变量'
 		/// <summary>
-		/// Defaults to purchased parts. setInfo must run before the form loads, because Load reads
+		/// Defaults to 委外. SetInfo must run before the form loads, because Load reads
 		/// both flags once to set the title, HasPrice and button visibility.
 		/// </summary>
 		private bool purview_IsCaigou = true;
@@ -56,7 +56,7 @@ namespace JXC.Forms
         private TUser _tu = new TUser();
 		private TProject _tp  = new TProject();
 		/// <summary>
-		/// Set in Load from purview_IsCaigou and passed on to the receipt viewer.
+		/// Set in Load from purview_IsCaigou and passed on to the document viewer.
 		/// </summary>
 		public bool HasPrice = false;
 		private TConfigFile tc = TConfigFile.Instance;
@@ -244,7 +244,7 @@ namespace JXC.Forms
 		//''' <remarks></remarks>
 		private void showPageData(TSearchDataType searchDataType, bool isCaigou, string _wareHouseCode, string strTiaojian_Danhao, string strTiaojian_Supply, string strTiaojian_Date1, string strTiaojian_Date2, int iPageIndex, int iPageSize)
 		{
-			// Loads one page of receipts into the main grid and shows the first row's detail.
+			// Loads one page of documents into the main grid and shows the first row's detail.
 			// recordCount must already hold the count for the same filters, because the page count
 			// comes from it.
 			try
@@ -313,7 +313,7 @@ namespace JXC.Forms
 				// The query uses CurrPageIndex, so it gets the clamped page and not the raw
 				// argument.
 				DataTable dt = wti.GetPageData(searchDataType, isCaigou, _wareHouseCode, strTiaojian_Danhao, strTiaojian_Supply, strTiaojian_Date1, strTiaojian_Date2, _tp.ProjectCode, CurrPageIndex, iPageSize);
-                // Outsourced receipts drop the fifth column (index 4). The index is positional, so
+                // Outsourced documents drop the fifth column (index 4). The index is positional, so
                 // it depends on the column order GetPageData returns.
                 if (!purview_IsCaigou)
                 {
@@ -324,7 +324,7 @@ namespace JXC.Forms
 				dataGridView_Main.DataSource = null;
 				dataGridView_Main.DataSource = dt;
 				
-				// Cell 0 holds the receipt number, which is the key every handler on this form
+				// Cell 0 holds the document number, which is the key every handler on this form
 				// reads from the main grid.
 				if (dataGridView_Main.Rows.Count > 0)
 				{
@@ -373,7 +373,7 @@ namespace JXC.Forms
 		//''' <remarks></remarks>
 		private void showDetailData(string _code)
 		{
-            // Fills the goods grid and the source-goods grid for one receipt number.
+            // Fills the goods grid and the source-goods grid for one document number.
             try
 			{
                 TWTOutGoodManage wtigm = new TWTOutGoodManage();
@@ -385,7 +385,7 @@ namespace JXC.Forms
                     wtigoodDT.Columns.RemoveAt(8);
                     wtigoodDT.Columns.RemoveAt(8);
                 }
-                // Clearing the columns before rebinding keeps columns from the previous receipt's
+                // Clearing the columns before rebinding keeps columns from the previous document's
                 // table from lingering.
                 dataGridViewGoods.Columns.Clear();
 				dataGridViewGoods.DataSource = wtigoodDT;
@@ -576,7 +576,7 @@ namespace JXC.Forms
 			{
 				try
 				{
-					// The receipt is read again because the row may be stale. null means it no
+					// The document is read again because the row may be stale. null means it no
 					// longer exists.
 					if (dataGridView_Main.CurrentRow != null)
 					{
@@ -594,7 +594,7 @@ namespace JXC.Forms
 						frm.ShowInTaskbar = false;
 						frm.SetProjectInfo(_tp);
 						frm.SetUserInfo(_tu);
-						// Purchased receipts open as WWRuKu and outsourced ones as WNRuKu. The
+						// 委外 documents open as WWRuKu and 委内 ones as WNRuKu. The
 						// third flag follows purview_IsCaigou.
 						if (purview_IsCaigou)
 						{
@@ -838,7 +838,7 @@ namespace JXC.Forms
 		//''' <remarks></remarks>
 		private void toolStripButton_EditPrice_Click(object sender, System.EventArgs e)
 		{
-			// Price editing applies only to purchased receipts.
+			// Price editing applies only to 委外 documents.
 			if (!purview_IsCaigou)
 			{
 				return ;
@@ -907,12 +907,12 @@ namespace JXC.Forms
                         return;
                     }
                     // The two branches differ in title, report type and the flag passed to
-                    // setInfo. Only the purchased one adds rZongJia to the report values.
+                    // setInfo. Only the 委外 one adds xZongJia to the report values.
                     if (purview_IsCaigou)
                     {
                         TWTOutGoodManage manage = new TWTOutGoodManage();
                         DataTable dt = manage.GetWTOutGoodByCodeForDGV(strCode, true);
-                        // A receipt without lines gives a message instead of a report.
+                        // A document without lines gives a message instead of a report.
                         if (dt.Rows.Count > 0)
                         {
                             string title = ((int)814).ToString();
@@ -1160,8 +1160,8 @@ namespace JXC.Forms
 				{
 					TWTOut wtout = new TWTOut();
 					TWTOutManage wtoutm = new TWTOutManage();
-					// The receipt is read again to get its current memo and to catch a deleted
-					// receipt.
+					// The document is read again to get its current memo and to catch a deleted
+					// document.
 					wtout.xCode = dataGridView_Main.Rows[dataGridView_Main.CurrentRow.Index].Cells[0].Value.ToString();
 					wtout = wtoutm.GetWTOutData(wtout.xCode, purview_IsCaigou);
 					if (wtout == null)
@@ -1412,7 +1412,7 @@ namespace JXC.Forms
                     frmDanJuAttachView frm = new frmDanJuAttachView();
                     frm.SetUserInfo(_tu);
                     frm.SetProjectInfo(_tp);
-                    // Attachments are keyed by receipt number with type WT.
+                    // Attachments are keyed by document number with type WT.
                     frm.setInfo(wtout.xCode, TDanJuType.WT);
                     frm.ShowDialog();
                 }
@@ -1441,7 +1441,7 @@ namespace JXC.Forms
                     }
 
                     TWTOutGoodManage wtoutgoodms = new TWTOutGoodManage();
-                    // Stock figures for each line of this receipt, in the receipt's base rBaseNo.
+                    // Stock figures for each line of this document, in the document's base rBaseNo.
                     DataTable wtoutgooddt = wtoutgoodms.GetOneCodeAllGoodKunCunNum(wtout.xCode, wtout.xBaseNo);
                     frmGoodKunCunNumView frmgoodkcnumview = new frmGoodKunCunNumView();
                     frmgoodkcnumview.ShowInTaskbar = false;
@@ -1511,9 +1511,9 @@ namespace JXC.Forms
                             bool allIsOk = true;
                             for (int i = 0; i < GoodCodeTable1.Rows.Count; i++)
                             {
-                                // For non-return receipts, a line warns when column 7 minus column
+                                // For non-return documents, a line warns when column 7 minus column
                                 // 6 is below zero, for example 10 - 12 = -2. The user can still go
-                                // on. Return receipts skip this check.
+                                // on. Return documents skip this check.
                                 decimal usebl1 = decimal.Parse(GoodCodeTable1.Rows[i][6].ToString());
                                 if (decimal.Parse(GoodCodeTable1.Rows[i][7].ToString()) + usebl1 < 0)
                                 {
@@ -1549,15 +1549,15 @@ namespace JXC.Forms
                             wtoutUpdate.xUpdateDate = com.PelraVo.TDate.getNowDateTime();
                             wtoutUpdate.xUpdateUser = _tu.username;
 
-                            // A result of 0 means no receipt row changed. In that case none of the
+                            // A result of 0 means no document row changed. In that case none of the
                             // stock steps run.
                             int updateState = wtoutUpdate.UpdateShenHe();
                             // The log entry is written before the result is checked.
                             TLogHelper.LogDanJu(_tu.username, this.Name, _tp.ProjectCode, wtout.xBaseNo, wtoutUpdate.xCode, TConst.LogActionNameCancelShenHe, _tp.isStartLog);
                             if (updateState > 0)
                             {
-                                // Source-line completion marks are reset only for purchased
-                                // receipts.
+                                // Source-line completion marks are reset only for 委外
+                                // documents.
                                 if (purview_IsCaigou)
                                 {
                                     TWTOutGoodSrc wtoutgoodsrc = new TWTOutGoodSrc();
@@ -1744,8 +1744,10 @@ namespace JXC.Forms
                             TDBTransation.BeginTransation();
                             int rowIndex = dataGridView_Main.CurrentRow.Index;
 
-                            // The header is deleted first. The lines are still read afterwards for
-                            // their quantities, so the line delete has to stay last.
+                            // The lines are read before the header goes, because the detail view
+                            // the quantities come from may need the header row.
+                            TWTOutGoodManage wtoutGoodManage = new TWTOutGoodManage();
+                            DataTable GoodCodeTable = wtoutGoodManage.GetWTOutGoodByCodeForDGV(wtoutDelete.xCode, false);
                             int deleteState = wtoutDelete.Delete();
                             TLogHelper.LogDanJu(_tu.username, this.Name, _tp.ProjectCode, wtout.xBaseNo, wtoutDelete.xCode, TConst.LogActionNameDelete, _tp.isStartLog);
                             if (deleteState > 0)
@@ -1756,11 +1758,7 @@ namespace JXC.Forms
                                     wtoutgoodsrc.xCode = wtoutDelete.xCode;
                                     wtoutgoodsrc.DeleteByCode();
                                 }
-                                //扣减入库零部件累计
-                                TWTOutGoodManage wtoutGoodManage = new TWTOutGoodManage();
-                                // The line quantities are read before wtoutgood.DeleteByCode
-                                // removes the lines they come from.
-                                DataTable GoodCodeTable = wtoutGoodManage.GetWTOutGoodByCodeForDGV(wtoutDelete.xCode, false);
+                                //恢复出库零部件库存
                                 int count = GoodCodeTable.Rows.Count;
                                 decimal goodNum = new decimal();
                                 for (int i = 0; i < count; i++)
@@ -1768,9 +1766,8 @@ namespace JXC.Forms
                                     string strNum = GoodCodeTable.Rows[i][7].ToString();
                                     string goodCode = GoodCodeTable.Rows[i][0].ToString();
                                     goodNum = decimal.Parse(strNum);
-                                    // Each line's quantity comes off both the overall stock and
-                                    // the base stock. For purchases it is added back to the
-                                    // ordered count.
+                                    // Each line's quantity goes back into the overall and the
+                                    // base stock; for 委外 also into the orders' needed count.
                                     TGoodsManage.SetGoodCurrentNum(goodCode, goodNum);
                                     TBaseGoodNum.SetGoodNum(wtout.xBaseNo, goodCode, goodNum, _tp.ProjectCode);
                                     TLogHelper.LogDanJuGood(_tu.username, this.Name, _tp.ProjectCode, wtout.xBaseNo, wtoutDelete.xCode, goodCode, goodNum, TConst.LogActionNameDelete, _tp.isStartLog);
@@ -1946,7 +1943,7 @@ namespace JXC.Forms
                     frm.SetUserInfo(_tu);
                     frm.SetProjectInfo(_tp);
                     TWTOut wtout = new TWTOut();
-                    // A new receipt starts unapproved and as a normal, non-return receipt.
+                    // A new document starts unapproved and as a normal, non-return document.
                     wtout.xShenHeMark = TConst.UnShenHeMark;
                     wtout.xTuihuoMark = TConst.UnTuihuoMark;
                     frm.SetInfo(wtout);
@@ -2045,7 +2042,7 @@ namespace JXC.Forms
                     wtout.xTuihuoMark = TConst.TuihuoMark;
                     frm.SetInfo(wtout);
                     TabControl tabControl = this.Tag as TabControl;
-                    // The return tab uses different text from the receipt tab, so both can be open
+                    // The return tab uses different text from the document tab, so both can be open
                     // together.
                     string tabText = "委外领用退货单";
                     if (!TFormUtil.tabControlCheckHave(tabControl, tabText))

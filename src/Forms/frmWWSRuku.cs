@@ -30,7 +30,7 @@ namespace JXC.Forms
         /// When false, FillGridData drops two columns from the loaded table. The value is also
         /// handed to the add and edit dialogs.
         /// </summary>
-        bool gFirstIn;
+        bool gFirstIn = true; //委外入库带价格，同 frmWWSRukuUpdate
         /// <summary>
         /// Supplies the return mark read on load, add, edit, save and close, so SetInfo must be
         /// called before the form is shown.

@@ -17,7 +17,8 @@ namespace JXC.Models
         public TBumenManage()
         {
             strBianMaqian = "";
-            strBianMaStart = "";
+            // 第一个部门的编码；为空时第一个部门没有编码，下一个 CreateCode 也就取不到流水号
+            strBianMaStart = "1";
         }
 
         #region 基础功能
@@ -38,7 +39,7 @@ namespace JXC.Models
                 if (MaxRow > 0)
                 {
                     strNewNo = dt.Rows[0][0].ToString();
-                    strNewNo = strNewNo.Substring(2, 10);
+                    strNewNo = strNewNo.Substring(strBianMaqian.Length);
                     long lastNo = 0;
                     if (!long.TryParse(strNewNo, out lastNo))
                         lastNo = 0;

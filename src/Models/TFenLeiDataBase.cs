@@ -494,14 +494,15 @@ namespace JXC.Models
                     strID = strID.Substring(2, 10);
                     long max = 0;
                     // long holds every ten-digit number, so unlike int no all-digit value here
-                    // falls back to 0. Example: "FL0000000099" gives "FL100".
+                    // falls back to 0. The number is padded back to ten digits: "FL0000000099" gives
+                    // "FL0000000100", so the next call can cut ten digits again.
                     if (!long.TryParse(strID, out max))
                     {
                         max = 0;
                     }
                     max++;
                     // 组成编码
-                    strID = strBianMaqian + max.ToString();
+                    strID = strBianMaqian + max.ToString().PadLeft(strBianMaStart.Length, '0');
                 }
                 else
                 {

@@ -147,6 +147,24 @@ namespace JXC.Models
         }
 
         /// <summary>
+        /// 更新订单状态
+        /// </summary>
+        /// <returns></returns>
+        public int UpdateStatus()
+        {
+            try
+            {
+                return TDBManager.ExeSQL("update TOrder set OStatus=@OStatus,OUpdateUser=@OUpdateUser,OUpdateDate=@OUpdateDate where OCode=@OCode",
+                    new string[] { "@OStatus", "@OUpdateUser", "@OUpdateDate", "@OCode" },
+                    new object[] { OStatus, OUpdateUser, OUpdateDate, OCode }, null);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
         /// 更新订单状态-审核
         /// </summary>
         /// <returns></returns>

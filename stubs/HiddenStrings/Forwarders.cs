@@ -116,6 +116,15 @@ namespace JXC
         }
     }
 
+    // frmGoodsLoadDetail: Lang.GetString(n)
+    public static partial class Lang
+    {
+        public static string GetString(int n)
+        {
+            return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(n);
+        }
+    }
+
     public static class JXCLocalizedTextHelper
     {
         public static string GetLocalizedString(int n)
@@ -134,11 +143,18 @@ namespace JXC
     }
 
     // keys are the table's numbers written as text, e.g. Strings.GetString("100854")
+    // frmGoodsPanDian names its keys by words (Strings.GetString("YiBanPanDian")): the strings
+    // file they name is not here either, so such a key is answered by itself.
     public static class Strings
     {
         public static string GetString(string n)
         {
-            return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(int.Parse(n));
+            int k;
+            if (!int.TryParse(n, out k))
+            {
+                return n;
+            }
+            return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(k);
         }
     }
 

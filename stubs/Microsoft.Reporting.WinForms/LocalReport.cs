@@ -57,6 +57,14 @@ namespace Microsoft.Reporting.WinForms
         }
 
         /// <summary>
+        /// One parameter, as the real report's SetParameters(ReportParameter).
+        /// </summary>
+        public void SetParameters(ReportParameter parameter)
+        {
+            SetParameters(new ReportParameter[] { parameter });
+        }
+
+        /// <summary>
         /// The parameters set so far, in the order first set.
         /// </summary>
         internal IList<ReportParameter> GetParameters()
