@@ -16,9 +16,6 @@ namespace JXC
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.contextMenuTab = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.mnuCloseCurrentTab = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuCloseAllTabs = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStripMain = new System.Windows.Forms.MenuStrip();
             this.menuGroup5 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuGroup6 = new System.Windows.Forms.ToolStripMenuItem();
@@ -5252,20 +5249,6 @@ namespace JXC
             this.tabControlMain.Name = "tabControlMain";
             this.tabControlMain.SelectedIndex = 0;
             this.tabControlMain.TabIndex = 4;
-            this.tabControlMain.ContextMenuStrip = this.contextMenuTab;
-            // 
-            // contextMenuTab
-            // 
-            this.contextMenuTab.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.mnuCloseCurrentTab,
-                this.mnuCloseAllTabs});
-            this.contextMenuTab.Name = "contextMenuTab";
-            this.mnuCloseCurrentTab.Name = "mnuCloseCurrentTab";
-            this.mnuCloseCurrentTab.Text = "关闭当前页";
-            this.mnuCloseCurrentTab.Click += (sender, e) => this.CloseCurrentTab();
-            this.mnuCloseAllTabs.Name = "mnuCloseAllTabs";
-            this.mnuCloseAllTabs.Text = "关闭全部页";
-            this.mnuCloseAllTabs.Click += (sender, e) => this.CloseAllTabs();
             // 
             // timerMenu, timerFadeIn
             // 
@@ -5504,7 +5487,8 @@ namespace JXC
             this.tabControlMain.MouseMove += this.tabControl_MouseMove;
             this.tabControlMain.MouseUp += this.tabControl_MouseUp;
             this.panelTitle.MouseDoubleClick += this.panelTitle_MouseDoubleClick;
-            this.tabControlMain.MouseDoubleClick += this.tabControl_MouseDoubleClick;
+            // Each page tab says "双击关闭": a double click closes the current page.
+            this.tabControlMain.MouseDoubleClick += (sender, e) => this.CloseCurrentTab();
             this.timerFadeIn.Tick += this.timerFadeIn_Tick;
             this.noAction10.Click += this.noAction10_Click;
             this.menuTask1.Click += this.menuTask1_Click;
@@ -6066,9 +6050,6 @@ namespace JXC
         private System.Windows.Forms.TreeView menuTree;
         private System.Windows.Forms.RichTextBox rtxtMemo;
         private ZenraTor.TabControlColor tabControlMain;
-        private System.Windows.Forms.ContextMenuStrip contextMenuTab;
-        private System.Windows.Forms.ToolStripMenuItem mnuCloseCurrentTab;
-        private System.Windows.Forms.ToolStripMenuItem mnuCloseAllTabs;
         private JXC.Controls.ImgWordDispV navItem01;
         private JXC.Controls.ImgWordDispV navItem02;
         private JXC.Controls.ImgWordDispV navItem03;

@@ -174,7 +174,7 @@ namespace JXC.Forms
 				// a new plan passes the end-date check in btnOk.
 				dateTimePickerColor1.Value=DateTime.Parse(TDBDateTimeUtil.GetDBServerDate());
 				dateTimePickerColor2.Value=dateTimePickerColor1.Value;
-				this.Text=TConst.ProgramName+"[采购需求计划入库]";
+				this.Text=TConst.ProgramName+"["+TConst.frmPlanRukuText+"]";
 				this.AcceptButton=this.btnOk;
 
 				if(TConst.isTabStyle==true)
