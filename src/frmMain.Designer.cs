@@ -5497,6 +5497,17 @@ namespace JXC
             this.menuUpgradeDatabase.Click += this.menuUpgradeDatabase_Click;
             this.picHome.MouseEnter += this.picHome_MouseEnter;
             this.picHome.MouseLeave += this.picHome_MouseLeave;
+            this.tMenu_SelrPaifa.Click += this.tMenu_SelrPaifa_Click;
+            this.tMenu_SelrPaifa.MouseDown += this.tMenu_SelrPaifa_MouseDown;
+            this.toolWuziBaofei.DropDownOpening += this.toolWuziBaofei_DropDownOpening;
+            this.toolWuziBaofei.MouseDown += this.toolWuziBaofei_MouseDown;
+            this.tbtnyiwu_diao.Click += this.tbtnyiwu_diao_Click;
+            this.tMenu_ywsenh_diao.Click += this.tMenu_ywsenh_diao_Click;
+            this.tMenu_Serach_BaoFeiOut.Click += this.tMenu_Serach_BaoFeiOut_Click;
+            this.tMenu_Search_BaoFeiIn.Click += this.tMenu_Search_BaoFeiIn_Click;
+            this.tMenu_SearchWuziBF.Click += this.tMenu_SearchWuziBF_Click;
+            this.tMenu_BaoFeiShenHe.Click += this.tMenu_BaoFeiShenHe_Click;
+            this.tMenu_SelrPaifa.Click += this.tMenu_SelrPaifa_Click_1;
             // 
             // frmMain
             // 

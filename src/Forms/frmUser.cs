@@ -135,6 +135,13 @@ namespace JXC.Forms
                     return;
                 }
                 DataGridViewRow row = this.dgvUser.CurrentRow;
+                // As in frmUserGroup, the administrator (group TConst.AdminCode, which has no
+                // group row for frmUserAdd to select) is not edited here.
+                if (row.Cells[6].Value.ToString() == TConst.AdminCode)
+                {
+                    TMsgBox.showMsg("管理员用户不能修改！");
+                    return;
+                }
                 // frmUserAdd selects its lists by the shown texts: group name, data set name
                 // ("" for none) and member name.
                 TUser user = new TUser();
@@ -190,7 +197,12 @@ namespace JXC.Forms
                     return;
                 }
                 string userCode = this.dgvUser.CurrentRow.Cells[0].Value.ToString();
-                // The user who is logged in cannot delete himself.
+                // Neither the administrator nor the user who is logged in can be deleted.
+                if (this.dgvUser.CurrentRow.Cells[6].Value.ToString() == TConst.AdminCode)
+                {
+                    TMsgBox.showMsg("管理员用户不能删除！");
+                    return;
+                }
                 if (userCode == mUserss.usercode)
                 {
                     TMsgBox.showMsg("不能删除当前登录用户！");
