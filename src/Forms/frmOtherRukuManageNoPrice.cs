@@ -105,7 +105,7 @@ namespace JXC.Forms
                 pageIndex = 1;
             }
             dgvRuku.DataSource = md.GetRkAllDataForDGVNoPrice(m_isCaigou, CKCode(), pageIndex, pageSize);
-            lblPage.Text = "共 " + count.ToString() + " 条  第 " + pageIndex.ToString() + "/" + pageCount.ToString() + " 页";
+            lblPage.Text = "共 " + count.ToString() + " 条  第 " + Math.Min(pageIndex, pageCount).ToString() + "/" + pageCount.ToString() + " 页";
             LoadMingxi();
         }
 

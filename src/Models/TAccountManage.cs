@@ -36,7 +36,7 @@ namespace JXC.Models
                 {
                     strBianMa = dt.Rows[0][0].ToString();
                     // Needs a dNo of at least 12 characters; a shorter one throws here. A tail
-                    // that is not a number falls back to 0, giving YH1.
+                    // that is not a number falls back to 0, giving YH0000000001.
                     strBianMa = strBianMa.Substring(2, 10);
                     long lg = 0;
                     if (!long.TryParse(strBianMa, out lg))
@@ -46,7 +46,7 @@ namespace JXC.Models
 
                     lg = lg + 1;
 
-                    strBianMa = strBianMaqian + lg.ToString();
+                    strBianMa = strBianMaqian + lg.ToString().PadLeft(strBianMaStart.Length, '0');
 
                 }
                 else

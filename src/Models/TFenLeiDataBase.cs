@@ -30,9 +30,8 @@ namespace JXC.Models
         {
             try
             {
-                // The top row of this descending ID list is taken as the latest code, so the ID
-                // column must carry the prefix and number in the layout read below.
-                string sql = "select ID from TSupplyFenLei Order by ID Desc";
+                // The top row of this descending code list is taken as the latest code.
+                string sql = "select FenLeiNO from TSupplyFenLei Order by FenLeiNO Desc";
                 DataTable dt =com.PelraVo.Common.TDBManager.GetDataTable (sql);
                 // 取得最大的编码
                 int count = dt.Rows.Count;
@@ -43,7 +42,7 @@ namespace JXC.Models
                     // Characters 2 to 11 must hold the number, so the stored code needs at least
                     // 12 characters; a shorter one throws ArgumentOutOfRangeException, which is
                     // rethrown. Example: "GY0000000041" gives "0000000041", so the next code is
-                    // "GY42", without the leading zeros.
+                    // "GY0000000042".
                     strID = strID.Substring(2, 10);
                     int max = 0;
                     // Ten digits can exceed int.MaxValue; any value that does not parse, including
@@ -54,7 +53,7 @@ namespace JXC.Models
                     }
                     max++;
                     // 组成编码
-                    strID = strBianMaqian + max.ToString();
+                    strID = strBianMaqian + max.ToString().PadLeft(strBianMaStart.Length, '0');
                 }
                 else
                 {
@@ -135,7 +134,7 @@ namespace JXC.Models
         {
             try
             {
-                string sql = "select FenLeiNO,FenLeiName from TSupplyFenLei "
+                string sql = "select FenLeiNO,FenLeiName,ParentID from TSupplyFenLei "
                 + " where ProjectCode='" + SqlText.Escape(ProjectCode) + "' order by FenLeiNO, UpdateDate";
                 return  com.PelraVo.Common.TDBManager.GetDataTable (sql);
             }

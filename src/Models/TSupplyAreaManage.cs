@@ -119,7 +119,7 @@ namespace JXC.Models
                 // The aliases name the value, text and group columns of the tree rows. AR00000001,
                 // the first code CreateCode issues, is left out of the tree but still appears in
                 // GetAllAreaDataForDGV.
-                string strSql = "select NO as MyValue,Name as DispLayText,ParentID as GroupValue from T_SupplyArea where NO<>'AR00000001' and ProjectCode='" + SqlText(ProjectCode) + "' order by No asc ";
+                string strSql = "select NO as MyValue,Name as DispLayText,ParentID from T_SupplyArea where NO<>'AR00000001' and ProjectCode='" + SqlText(ProjectCode) + "' order by No asc ";
                 return TDBManager.GetDataTable(strSql);
             }
             catch (Exception ex)

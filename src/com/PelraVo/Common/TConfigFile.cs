@@ -105,6 +105,9 @@ namespace com.PelraVo.Common
         public string isLoadData { get; set; } = "0";
         public string isLoadSupplyCustomerData { get; set; } = "0";
 
+        // 文件数据库(MySql)服务器地址，填入 TConst.MySqlDBConectionStringOnlyIP 的 {0}
+        public string FileDBServer { get; set; } = "127.0.0.1";
+
         //加密保存的项
         public string SmallReport { get; set; } = "";
         public string HomePage { get; set; } = "";

@@ -139,7 +139,7 @@ namespace com.PelraVo.Common
         public static readonly string QDBExt = "qdbdat";
         public static readonly Data.TDBType FileDBType = Data.TDBType.MySql;
 
-        public readonly static string MySqlDBConectionStringOnlyIP = "server=203.0.113.10;User Id=root;password=<DB_PASSWORD>;database=sqmdb;Character Set=utf8;";
+        public readonly static string MySqlDBConectionStringOnlyIP = "server={0};User Id=root;password=<DB_PASSWORD>;database=sqmdb;Character Set=utf8;";
 
         public readonly static long JianYanReportFileSize = 4000000;
         public readonly static long AttachFileSize = 500000;

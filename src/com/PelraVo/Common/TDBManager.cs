@@ -29,7 +29,8 @@ namespace com.PelraVo.Common
         private static IDBOperator mFileDB;
 
         /// <summary>
-        /// 按数据库类型取连接串：SQLite 为 TConst.DBPath，MySql 为 TConst.MySqlDBConectionStringOnlyIP
+        /// 按数据库类型取连接串：SQLite 为 TConst.DBPath，MySql 为 TConst.MySqlDBConectionStringOnlyIP，
+        /// 服务器为设置 FileDBServer
         /// </summary>
         public static string GetConnectionString(TDBType dbType)
         {
@@ -37,7 +38,7 @@ namespace com.PelraVo.Common
             {
                 return GetSqliteConnectionString(TConst.DBPath);
             }
-            return TConst.MySqlDBConectionStringOnlyIP;
+            return TConst.MySqlDBConectionStringOnlyIP.Replace("{0}", TConfigFile.Instance.FileDBServer);
         }
 
         public static string GetSqliteConnectionString(string path)
