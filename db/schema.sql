@@ -1074,7 +1074,7 @@ CREATE TABLE IF NOT EXISTS t_UserPage (
     PageID TEXT,
     PageName TEXT,
     ParentID TEXT,
-    Guid TEXT
+    Guid TEXT DEFAULT (lower(hex(randomblob(16))))  -- TUserPage.Add writes none; Update and Delete find the row by it
 );
 
 CREATE TABLE IF NOT EXISTS T_WT_InGoodSrc (
@@ -2811,6 +2811,8 @@ CREATE TABLE IF NOT EXISTS t_VersionInfo (
     Version TEXT,
     IsMustUpdate TEXT
 );
+-- The one row TVersion.UpdateVersionInfo rewrites (it has no where clause).
+INSERT INTO t_VersionInfo (Version, IsMustUpdate) SELECT 'V5.1.2019.1002', '0' WHERE NOT EXISTS (SELECT 1 FROM t_VersionInfo);
 
 -- Only counted by IsDataOver; nothing else uses them.
 CREATE TABLE IF NOT EXISTS t_BaseAssetInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT);

@@ -17,12 +17,12 @@ namespace JXC.Forms
         private bool isNew      = true;
         private string BaseNo;
         private string BaseName;
-        private bool HasPrice;
+        protected bool HasPrice;
 
 
         private bool isChanged = false;
-        private TUser mUser = new TUser();
-        private TProject mProject = new TProject();
+        protected TUser mUser = new TUser();
+        protected TProject mProject = new TProject();
 
         /// <summary>
         /// Category codes are held in the same order as the items in uiFenLeiCB.
@@ -100,8 +100,7 @@ namespace JXC.Forms
         {
             try
             {
-                TOrderGoodManage ttm = new TOrderGoodManage();
-                DataTable OrderGoods = ttm.GetOrderGoodsByCodeForDGV(Code);
+                DataTable OrderGoods = GetOrderGoodsByCodeForDGV(Code);
                 if (!HasPrice)
                 {
                     // Removing index 8 twice drops the columns first found at 8 and 9: after the
@@ -117,6 +116,41 @@ namespace JXC.Forms
                 throw ex;
             }
         }
+
+        #region 订单明细的读写（frmOrderBAdd 换成 B 订单的类）
+        protected virtual DataTable GetOrderGoodsByCodeForDGV(string Code)
+        {
+            return new TOrderGoodManage().GetOrderGoodsByCodeForDGV(Code);
+        }
+
+        protected virtual TOrderGood GetOrderGoodByCodeAndGoodCodeForDGV(string ID)
+        {
+            return new TOrderGoodManage().GetOrderGoodByCodeAndGoodCodeForDGV(ID);
+        }
+
+        protected virtual bool OrderGoodExists(string Code, string goodCode)
+        {
+            return new TOrderGoodManage().Exists(Code, goodCode);
+        }
+
+        protected virtual TOrderGood NewOrderGood()
+        {
+            return new TOrderGood();
+        }
+
+        /// <summary>
+        /// Opens the quantity dialog for one order line and returns its result.
+        /// </summary>
+        protected virtual DialogResult ShowOrderAddNum(TOrder order, TOrderGood tog, bool isNew)
+        {
+            frmOrderAddNum uI = new frmOrderAddNum();
+            uI.ShowInTaskbar = false;
+            uI.SetProjectInfo(mProject);
+            uI.SetInfo(order, tog, isNew, HasPrice);
+            uI.SetUserInfo(mUser);
+            return uI.ShowDialog();
+        }
+        #endregion
 
         private void frmOrderAdd_Load(object sender, EventArgs e)
         {
@@ -487,7 +521,7 @@ namespace JXC.Forms
             {
                 if (uiGoodDG.Rows.Count > 0)
                 {
-                    TOrderGood tog = new TOrderGood();
+                    TOrderGood tog = NewOrderGood();
 
                     //基本信息
                     tog.OCode = mOrder.OCode;
@@ -548,9 +582,8 @@ namespace JXC.Forms
                             return;
                         }
 
-                        TOrderGoodManage tOrderGoodManage = new TOrderGoodManage();
                         //check if exist;if exist then query;
-                        if (tOrderGoodManage.Exists(tog.OCode, tog.OGoodCode))
+                        if (OrderGoodExists(tog.OCode, tog.OGoodCode))
                         {
                             if (TMsgBox.showAskTip(TConst.ExistGoodInfoMsg)
                                 == DialogResult.Yes)
@@ -577,15 +610,7 @@ namespace JXC.Forms
                     }
                     else
                     {
-                        TOrder mOrderTemp = new TOrder();
-                        mOrderTemp = mOrder;
-
-                        frmOrderAddNum uI = new frmOrderAddNum();
-                        uI.SetUserInfo(mUser);
-                        uI.SetProjectInfo(mProject);
-                        uI.SetInfo(mOrderTemp, tog, true, HasPrice);
-                        uI.ShowInTaskbar = false;
-                        if (uI.ShowDialog() == DialogResult.OK)
+                        if (ShowOrderAddNum(mOrder, tog, true) == DialogResult.OK)
                         {
                             //refresh;
                             LoadOrderGoods(mOrder.OCode);
@@ -627,10 +652,9 @@ namespace JXC.Forms
                     order.OCode = uiOCodeTB.Text;
                     order.ODate = uiODateTB.Text;
 
-                    TOrderGoodManage ttm = new TOrderGoodManage();
                     // The lookup key is the last column of the current row, the same column the
                     // delete path reads as OGuid.
-                    TOrderGood tog = ttm.GetOrderGoodByCodeAndGoodCodeForDGV(TFormUtil.GetDGVRowLastColumnValue(uiOrderGoodGD.CurrentRow.Index, uiOrderGoodGD));
+                    TOrderGood tog = GetOrderGoodByCodeAndGoodCodeForDGV(TFormUtil.GetDGVRowLastColumnValue(uiOrderGoodGD.CurrentRow.Index, uiOrderGoodGD));
 
                     if (tog == null)
                     {
@@ -642,12 +666,7 @@ namespace JXC.Forms
                     tog.OGoodCode = uiOrderGoodGD.Rows[uiOrderGoodGD.CurrentRow.Index].Cells[0].Value.ToString();
                     tog.ProjectCode = mProject.ProjectCode;
 
-                    frmOrderAddNum uI = new frmOrderAddNum();
-                    uI.ShowInTaskbar = false;
-                    uI.SetProjectInfo(mProject);
-                    uI.SetInfo(order, tog, false, HasPrice);
-                    uI.SetUserInfo(mUser);
-                    DialogResult dr = uI.ShowDialog();
+                    DialogResult dr = ShowOrderAddNum(order, tog, false);
 
                     //remember
                     int row = uiOrderGoodGD.CurrentRow.Index;

@@ -29,6 +29,14 @@ namespace JXC.Forms
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// Title after the program name; frmOrderDetailViewEditSupply shows its own.
+		/// </summary>
+		protected virtual string FormTitle
+		{
+			get { return "订单物料可替代编辑"; }
+		}
+
 		public void SetUserInfo(TUser user)
 		{
 			this._user = user;
@@ -49,7 +57,7 @@ namespace JXC.Forms
 			try
 			{
 				TFormUtil.SetFormSetting(this, this._config);
-				this.Text = TConst.ProgramName + "订单物料可替代编辑";
+				this.Text = TConst.ProgramName + FormTitle;
                 AcceptButton = this.btoK;
                 CancelButton = this.btCancel;
 				TFormUtil.FillBumenComboBox(this.cb_sCompany, ref this.supplies, this._tp.ProjectCode);

@@ -171,6 +171,43 @@ namespace JXC.Forms
             }
         }
 
+        #region 下拉列表与查询（frmOrderSum 换成客户与客户订单）
+        protected virtual void FillCustomerComboBox(ComboBox cmb, ref ArrayList codes, string projectCode)
+        {
+            TFormUtil.FillBumenComboBox(cmb, ref codes, projectCode);
+        }
+
+        protected virtual DataTable QueryGoods(string customerId, string dateBegin, string dateEnd, string projectCode)
+        {
+            return Models.TOrderGoodManage.GetOrderSGoodsForDGV(customerId, dateBegin, dateEnd, projectCode);
+        }
+
+        protected virtual DataTable QueryGoods(string dateBegin, string dateEnd, string projectCode)
+        {
+            return Models.TOrderGoodManage.GetOrderSGoodsForDGV(dateBegin, dateEnd, projectCode);
+        }
+
+        protected virtual DataTable QueryGoodsOneCustomer(string customerId, string dateBegin, string dateEnd, string goodCode)
+        {
+            return Models.TOrderGoodManage.GetOrderSGoodsOneCustomerForDGV(customerId, dateBegin, dateEnd, goodCode);
+        }
+
+        protected virtual DataTable QueryGoodsOneCustomer(string dateBegin, string dateEnd, string goodCode)
+        {
+            return Models.TOrderGoodManage.GetOrderSGoodsOneCustomerForDGV(dateBegin, dateEnd, goodCode);
+        }
+
+        protected virtual DataTable QueryOrders(string projectCode, string dateFrom, string dateTo, string customerId)
+        {
+            return Models.TOrderManage.GetOrderSDataForTongji(projectCode, dateFrom, dateTo, customerId);
+        }
+
+        protected virtual DataTable QueryOrders(string projectCode, string dateFrom, string dateTo)
+        {
+            return Models.TOrderManage.GetOrderSDataForTongji(projectCode, dateFrom, dateTo);
+        }
+        #endregion
+
         private void frmOrderSSum_Load(object sender, EventArgs e)
         {
             try
@@ -189,7 +226,7 @@ namespace JXC.Forms
                 this.AcceptButton = btnDate;
                 TFormUtil.FormatDataGridView(this.dataGridView1, config, false);
 
-                TFormUtil.FillBumenComboBox(cmbCustomer, ref al, tp.ProjectCode);
+                FillCustomerComboBox(cmbCustomer, ref al, tp.ProjectCode);
                 // The range defaults to the last three months, ending now (set below).
                 this.dateTimePickerColor1.Value = System.DateTime.Now.AddMonths(-3);
 
@@ -455,7 +492,7 @@ namespace JXC.Forms
                 string dateBegin = dateTimePickerColor1.Value.ToString("yyyy-MM-dd");
                 // Dates are sent as yyyy-MM-dd text, so the time of day is dropped.
                 string dateEnd = dateTimePickerColor2.Value.ToString("yyyy-MM-dd");
-                DataTable dtc = Models.TOrderGoodManage.GetOrderSGoodsForDGV(customerId, dateBegin, dateEnd, tp.ProjectCode);
+                DataTable dtc = QueryGoods(customerId, dateBegin, dateEnd, tp.ProjectCode);
                 decimal numberAll = 0m;    //总数量
                 decimal numberReturnAll = 0m;   //退货总数量
                 decimal numberTemp = 0m;
@@ -551,7 +588,7 @@ namespace JXC.Forms
                 string dateEnd = dateTimePickerColor2.Value.ToString("yyyy-MM-dd");
                 // The export runs the query again and writes the whole table with its subtotal,
                 // not just the page shown in the grid.
-                DataTable dtc = Models.TOrderGoodManage.GetOrderSGoodsForDGV(customerId, dateBegin, dateEnd, tp.ProjectCode);
+                DataTable dtc = QueryGoods(customerId, dateBegin, dateEnd, tp.ProjectCode);
                 decimal numberAll = 0m;    //总数量
                 decimal numberReturnAll = 0m;   //退货总数量
                 decimal numberTemp = 0m;
@@ -647,7 +684,7 @@ namespace JXC.Forms
                 TLoadingHelper.ShowLoadingScreen();
                 string customer = this.al[cmbCustomer.SelectedIndex].ToString();
                 // Order list for the selected customer; these rows get no subtotal.
-                DataTable dt1 = Models.TOrderManage.GetOrderSDataForTongji(tp.ProjectCode, time0, time1, customer);
+                DataTable dt1 = QueryOrders(tp.ProjectCode, time0, time1, customer);
 
                 dt = dt1;
                 dt1 = null;
@@ -701,7 +738,7 @@ namespace JXC.Forms
                 if (path != "")
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    DataTable dt1 = Models.TOrderManage.GetOrderSDataForTongji(tp.ProjectCode, time0, time1, customer);
+                    DataTable dt1 = QueryOrders(tp.ProjectCode, time0, time1, customer);
                     fs = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     sw = new StreamWriter(fs, TConst.OutputEncoding);
                     sw.WriteLine("订单查帐表");
@@ -751,7 +788,7 @@ namespace JXC.Forms
                     TLoadingHelper.ShowLoadingScreen();
                     string dateBegin = dateTimePickerColor1.Value.ToString("yyyy-MM-dd");
                     string dateEnd = dateTimePickerColor2.Value.ToString("yyyy-MM-dd");
-                    DataTable dt1 = Models.TOrderGoodManage.GetOrderSGoodsOneCustomerForDGV(dateBegin, dateEnd, orderId);
+                    DataTable dt1 = QueryGoodsOneCustomer(dateBegin, dateEnd, orderId);
                     decimal numberSum = 0m;    //总数量
                     decimal numberSumYSL = 0m;   //已收数量
                     decimal numberSumLiRun = 0m;    //利润
@@ -835,7 +872,7 @@ namespace JXC.Forms
                 string dateBegin = dateTimePickerColor1.Value.ToString("yyyy-MM-dd");
                 string dateEnd = dateTimePickerColor2.Value.ToString("yyyy-MM-dd");
                 string customerId = this.al[cmbCustomer.SelectedIndex].ToString();
-                DataTable dtGoods = Models.TOrderGoodManage.GetOrderSGoodsOneCustomerForDGV(customerId, dateBegin, dateEnd, orderId);
+                DataTable dtGoods = QueryGoodsOneCustomer(customerId, dateBegin, dateEnd, orderId);
                 decimal totalCount = 0m;    //总数量
                 decimal totalReceived = 0m;   //已收数量
                 decimal totalProfit = 0m;    //利润
@@ -900,7 +937,7 @@ namespace JXC.Forms
                 TLoadingHelper.ShowLoadingScreen();
                 // No customer id is passed, so no customer selection is needed; the rows get no
                 // subtotal.
-                DataTable dtSearch = Models.TOrderManage.GetOrderSDataForTongji(tp.ProjectCode, dateBegin, dateEnd);
+                DataTable dtSearch = QueryOrders(tp.ProjectCode, dateBegin, dateEnd);
                 dt = dtSearch;
                 dtSearch = null;
                 if (dt.Rows.Count > 0)
@@ -945,7 +982,7 @@ namespace JXC.Forms
                 string dateBegin = dateTimePickerColor1.Value.ToString("yyyy-MM-dd");
                 string dateEnd = dateTimePickerColor2.Value.ToString("yyyy-MM-dd");
                 // No customer id is passed, so this summary needs no customer selection.
-                DataTable dtGoods = Models.TOrderGoodManage.GetOrderSGoodsForDGV(dateBegin, dateEnd, tp.ProjectCode);
+                DataTable dtGoods = QueryGoods(dateBegin, dateEnd, tp.ProjectCode);
                 decimal numberAll = 0m;    //总数量
                 decimal numberReturnAll = 0m;   //退货总数量
                 foreach (DataRow row in dtGoods.Rows)
