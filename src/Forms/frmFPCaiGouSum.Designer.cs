@@ -425,7 +425,7 @@ namespace JXC.Forms
         private System.Windows.Forms.DataGridView dgMain;
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.Label lblTo;
-        private System.Windows.Forms.Label lblSupply;
+        protected System.Windows.Forms.Label lblSupply;
         private Controls.DLenTextBox tbSpreadCode;
         private System.Windows.Forms.Button btnBrowse;
         private Controls.DLenTextBox tbsupplynamenum;

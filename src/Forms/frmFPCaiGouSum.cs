@@ -10,8 +10,8 @@ using com.PelraVo.Common;
 namespace JXC.Forms {
     public partial class frmFPCaiGouSum: Form {
         //变量声明
-        private JXC.Models.TUser fuser = new JXC.Models.TUser();
-        private JXC.Models.TProject fproject = new JXC.Models.TProject();
+        protected JXC.Models.TUser fuser = new JXC.Models.TUser();
+        protected JXC.Models.TProject fproject = new JXC.Models.TProject();
         TConfigFile fconfigfile = TConfigFile.Instance;////配置文件对象
         /// <summary>
         /// Stays 0 until Load reads it from the configuration.
@@ -52,6 +52,28 @@ namespace JXC.Forms {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(JXC.Models.TProject _tp) {
             fproject = _tp;
+        }
+
+        // 采购/销售发票汇总不同之处（frmFPXiaoGouSum 重写）：往来单位是供应商还是客户
+        protected virtual string TitleText { get { return "采 购 发 票 汇 总 表"; } }
+        protected virtual string PartyColumn { get { return "Supply"; } }
+        protected virtual string PartyLabel { get { return "供 应 商："; } }
+        protected virtual string NoPartyMsg { get { return "供应商代码不能为空"; } }
+        protected virtual string CsvFileName { get { return "供应商发票汇总打印.csv"; } }
+        protected virtual bool IsCaiGou { get { return true; } }
+
+        protected virtual DataTable GetFaPiao(JXC.Models.TFaPiaoManage _data, string code, string datefrom, string dateto) {
+            return _data.GetCaiGouFaPiao(code, datefrom, dateto);
+        }
+
+        protected virtual void ShowPartySelect() {
+            frmSupplySelect frm = new frmSupplySelect();
+            frm.ShowInTaskbar = false;
+            frm.SetUserInfo(fuser);
+            frm.SetProjectInfo(fproject);
+            frm.SetGetStatus(true);
+            frm.TransfEvent += new frmSupplySelect.TransfDelegate(getsupplyTrans);
+            frm.ShowDialog();
         }
 
         /// <summary>
@@ -121,7 +143,7 @@ namespace JXC.Forms {
                 dtpEnd.BgColor = Color.FromArgb(int.Parse(fconfigfile.InputBgColor));
                 dtpEnd.FColor = Color.FromArgb(int.Parse(fconfigfile.HomeForeColor));
 
-                this.Text = TConst.ProgramName + "采 购 发 票 汇 总 表";
+                this.Text = TConst.ProgramName + TitleText;
                 // Pressing Enter on the form clicks btnSearch, which is wired to the search
                 // handler.
                 AcceptButton = btnSearch;
@@ -134,12 +156,12 @@ namespace JXC.Forms {
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add("FaPiaoDate", typeof(string));
-                dt.Columns.Add("SupplyCode", typeof(string));
+                dt.Columns.Add(PartyColumn + "Code", typeof(string));
                 dt.Columns.Add("FaPiaoNo", typeof(string));
                 dt.Columns.Add("Remark", typeof(string));
                 dt.Columns.Add("Amount", typeof(string));
                 dt.Columns.Add("IsPaid", typeof(string));
-                dt.Columns.Add("SupplyName", typeof(string));
+                dt.Columns.Add(PartyColumn + "Name", typeof(string));
                 dt.Columns.Add("Address", typeof(string));
                 // This empty table with the expected columns gives the grid its headers before the
                 // first search.
@@ -156,7 +178,7 @@ namespace JXC.Forms {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void getsupplyTrans(string temp) {
+        protected void getsupplyTrans(string temp) {
             List<string> array = TString.Split(temp, TConst.splitMark);
             // The picked supplier string must split into at least two parts. Part 1 is shown, and
             // part 0 goes into the hidden box that the queries filter on.
@@ -168,13 +190,7 @@ namespace JXC.Forms {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbSearch_Click(object sender, EventArgs e) {
             try {
-                frmSupplySelect frm = new frmSupplySelect();
-                frm.ShowInTaskbar = false;
-                frm.SetUserInfo(fuser);
-                frm.SetProjectInfo(fproject);
-                frm.SetGetStatus(true);
-                frm.TransfEvent += new frmSupplySelect.TransfDelegate(getsupplyTrans);
-                frm.ShowDialog();
+                ShowPartySelect();
 
             } catch (Exception ex) {
                 TMsgBox.showError(ex.Message);
@@ -223,12 +239,12 @@ namespace JXC.Forms {
                 string type = tbsupplynamenum.Text.Trim();
 
                 if (key == "") {
-                    TMsgBox.showMsg("供应商代码不能为空");
+                    TMsgBox.showMsg(NoPartyMsg);
                     return;
                 }
 
                 JXC.Models.TKuanDataSumManage _data = new JXC.Models.TKuanDataSumManage();
-                DataTable dt = _data.GetKuanDataSumFP(true, tbsupplynamenum.Text);
+                DataTable dt = _data.GetKuanDataSumFP(IsCaiGou, tbsupplynamenum.Text);
 
                 // This binds the result straight to the grid, outside paging, so dtDetail and the
                 // page counters stay as they were.
@@ -374,7 +390,7 @@ namespace JXC.Forms {
                 string filternum = this.tbsupplynamenum.Text.Trim();
 
                 if (filterCode == "") {
-                    TMsgBox.showMsg("供应商代码不能为空");
+                    TMsgBox.showMsg(NoPartyMsg);
                     return;
                 }
 
@@ -388,7 +404,7 @@ namespace JXC.Forms {
                 JXC.Models.TFaPiaoManage _data = new JXC.Models.TFaPiaoManage();
                 // The query filters on the hidden box's value, which is part 0 of the picked
                 // supplier. The check above tests the displayed box instead.
-                this.dtDetail = _data.GetCaiGouFaPiao(filternum, datefrom, dateto);
+                this.dtDetail = GetFaPiao(_data, filternum, datefrom, dateto);
 
                 decimal leg = 0;
                 for (int m = 0; m < dtDetail.Rows.Count; m++) {
@@ -445,11 +461,11 @@ namespace JXC.Forms {
             String filterName = this.tbsupplynamenum.Text.Trim();
 
             if (filterCode == "") {
-                TMsgBox.showMsg("供应商代码不能为空");
+                TMsgBox.showMsg(NoPartyMsg);
                 return;
             }
 
-            String fileName = TDialog.ShowSaveFileDialogs("供应商发票汇总打印.csv", TConst.CSVDefaultExt, TConst.CSVFileFilter);
+            String fileName = TDialog.ShowSaveFileDialogs(CsvFileName, TConst.CSVDefaultExt, TConst.CSVFileFilter);
 
             // An empty name means the save dialog was cancelled.
             if (fileName != "") {
@@ -465,7 +481,7 @@ namespace JXC.Forms {
                     JXC.Models.TFaPiaoManage _data = new JXC.Models.TFaPiaoManage();
                     // Export runs the query again instead of reusing dtDetail, so the file follows
                     // the current dates and supplier even when the grid was not refreshed.
-                    DataTable ExpData = _data.GetCaiGouFaPiao(filterName, datefrom, dateto);
+                    DataTable ExpData = GetFaPiao(_data, filterName, datefrom, dateto);
 
                     decimal leg = 0;
                     for (int m = 0; m < ExpData.Rows.Count; m++) {
@@ -486,7 +502,7 @@ namespace JXC.Forms {
                     writer = new System.IO.StreamWriter(stream, TConst.OutputEncoding);
 
                     writer.WriteLine("往 来 单 位 发 票 汇 总");
-                    writer.WriteLine("供 应 商：" + filterCode);
+                    writer.WriteLine(PartyLabel + filterCode);
                     // These three heading lines come before the exported table in the file.
                     writer.WriteLine("开 单 日 期" + datefrom + "  至  " + dateto);
 

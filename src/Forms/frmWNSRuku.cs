@@ -30,14 +30,14 @@ namespace JXC.Forms
         /// When false, FillGridData drops two columns from the loaded table. The value is also
         /// handed to the add and edit dialogs.
         /// </summary>
-        bool gFirstIn;
+        protected bool gFirstIn;
         /// <summary>
         /// Supplies the return mark read on load, add, edit, save and close, so SetInfo must be
         /// called before the form is shown.
         /// </summary>
         TWTIn _TWTRu;
-        TUser _User;
-        private TProject _project;
+        protected TUser _User;
+        protected TProject _project;
   
         /// <summary>
         /// Cursor position inside panel1 at the moment the left button went down.
@@ -127,6 +127,37 @@ namespace JXC.Forms
             _project = _tp;
         }
         /// <summary>
+        /// 委内/委外不同之处（frmWWSRuku 重写）：单号流水、委外标记、BOM 录入类型、录入窗口
+        /// </summary>
+        protected virtual string NewCode(TWTInManage m)
+        {
+            return m.CreateWNCode();
+        }
+        protected virtual string IsCaigouMark
+        {
+            get { return TConst.isWN; }
+        }
+        protected virtual TDataAddType BomAddType
+        {
+            get { return TDataAddType.WNRuKu; }
+        }
+        protected virtual DialogResult ShowAddForm(TWTIn _TWTIn, string rBaseNo)
+        {
+            frmWNSRukuAdd formIn = new frmWNSRukuAdd() { ShowInTaskbar = false }; //初始化进库/退货录入窗口
+            formIn.SetProjectInfo(_project);
+            formIn.setInfo(_TWTIn, rBaseNo, gFirstIn);
+            formIn.SetUserInfo(_User);
+            return formIn.ShowDialog();
+        }
+        protected virtual DialogResult ShowAddNumForm(TWTIn _TWTIn, TWTInGood _rw)
+        {
+            frmWNSRukuAddNum formZJ = new frmWNSRukuAddNum() { ShowInTaskbar = false };  //设置窗体任务条上不显示
+            formZJ.SetProjectInfo(_project);
+            formZJ.SetInfo(_TWTIn, _rw, false, gFirstIn);  //使窗口不允许更新基础货品信息
+            formZJ.SetUserInfo(_User);
+            return formZJ.ShowDialog();
+        }
+        /// <summary>
         /// 加载单据明细到DataGridView
         /// </summary>
         /// <param name="rCode"></param>
@@ -205,7 +236,7 @@ namespace JXC.Forms
                 TFormUtil.FormatDataGridView(rGoodsDataGridView, gConfig,true);
                 TWTInManage _TWTRUManage = new TWTInManage();
                 // A new number is issued here and again after every successful save.
-                rCode.Text = _TWTRUManage.CreateWNCode();  //用流水生成器生成新的入库单或退货单单号
+                rCode.Text = NewCode(_TWTRUManage);  //用流水生成器生成新的入库单或退货单单号
                 rCode.ForeColor = Color.Red;
                 //填入经办人
                 TFormUtil.FillJingBanRenComboBox(zpComboBox,_project.ProjectCode);
@@ -249,7 +280,6 @@ namespace JXC.Forms
                 // supplier.
                 if (cangKuComboBox.Items.Count > 0 && supplyNoText.Text!="")
                 {
-                    frmWNSRukuAdd formIn = new frmWNSRukuAdd() { ShowInTaskbar = false }; //初始化进库/退货录入窗口
                     TWTIn _TWTIn = new TWTIn();
                     _TWTIn.rTuihuoMark = _TWTRu.rTuihuoMark;
                     _TWTIn.rCode = rCode.Text.Trim();
@@ -259,10 +289,7 @@ namespace JXC.Forms
                     _TWTIn.rBaseNo = alGoodsBaseNo[cangKuComboBox.SelectedIndex].ToString();
                     _TWTIn.rDate = rDateText.Value.ToString(TConst.DataTimeFormatString);
                     string rBaseNo = cangKuComboBox.Text;      //调入仓库
-                    formIn.SetProjectInfo(_project);
-                    formIn.setInfo(_TWTIn, rBaseNo, gFirstIn);
-                    formIn.SetUserInfo(_User);
-                    if (formIn.ShowDialog() == DialogResult.OK)
+                    if (ShowAddForm(_TWTIn, rBaseNo) == DialogResult.OK)
                     {
                         FillGridData(_TWTIn.rCode);
                         // Once rows exist, warehouse and supplier are locked so every row of this
@@ -391,7 +418,7 @@ namespace JXC.Forms
                     _TWTR.rSupplyNo = supplyNoText.Text;
                     _TWTR.rBaseNo = alGoodsBaseNo[cangKuComboBox.SelectedIndex].ToString();
                     _TWTR.rTuihuoMark = _TWTRu.rTuihuoMark;
-                    _TWTR.rIsCaigou = TConst.isWN;
+                    _TWTR.rIsCaigou = IsCaigouMark;
                     _TWTR.rUpdateDate = TDate.getNowDateTime();
                     _TWTR.rUpdateUser = _User.username;
                     _TWTR.rZongJia = zTotalTextBox.Value;
@@ -462,7 +489,7 @@ namespace JXC.Forms
                         zTotalTextBox.Value = 0;
 
                         TWTInManage _TWTInManage = new TWTInManage();
-                        rCode.Text = _TWTInManage.CreateWNCode();
+                        rCode.Text = NewCode(_TWTInManage);
                         cangKuComboBox.Enabled = true;
                         supplyTextSelectBtn.Enabled = true;
                         rDanHaoText.Text = "";
@@ -613,7 +640,7 @@ namespace JXC.Forms
                                 _TWTR.rSupplyNo = supplyNoText.Text;
                                 _TWTR.rBaseNo = alGoodsBaseNo[cangKuComboBox.SelectedIndex].ToString();
                                 _TWTR.rTuihuoMark = _TWTRu.rTuihuoMark;
-                                _TWTR.rIsCaigou = TConst.isWN;
+                                _TWTR.rIsCaigou = IsCaigouMark;
                                 _TWTR.rUpdateDate = TDate.getNowDateTime();
                                 _TWTR.rUpdateUser = _User.username;
                                 _TWTR.rZongJia = zTotalTextBox.Value;
@@ -882,11 +909,7 @@ namespace JXC.Forms
                     // still in range.
                     int agoSelIndex = rGoodsDataGridView.CurrentRow.Index;
                     _rw.ProjectCode = _project.ProjectCode;
-                    frmWNSRukuAddNum formZJ = new frmWNSRukuAddNum() { ShowInTaskbar = false };  //设置窗体任务条上不显示
-                    formZJ.SetProjectInfo(_project);
-                    formZJ.SetInfo(_TWTIn, _rw, false, gFirstIn);  //使窗口不允许更新基础货品信息
-                    formZJ.SetUserInfo(_User);
-                    if (formZJ.ShowDialog() == DialogResult.OK)
+                    if (ShowAddNumForm(_TWTIn, _rw) == DialogResult.OK)
                     {
                         FillGridData(rCode.Text);
                         if (agoSelIndex >= 0 && agoSelIndex < rGoodsDataGridView.Rows.Count)
@@ -939,7 +962,7 @@ namespace JXC.Forms
                     formBom.ShowInTaskbar = false;
                     formBom.TransfEvent += FrmFilter_OnTransfEvent;
                     string rDate = rDateText.Value.ToString(TConst.DataTimeFormatString);
-                    formBom.setInfo(TDataAddType.WNRuKu, rCode.Text, rDate, alGoodsBaseNo[cangKuComboBox.SelectedIndex].ToString(), false);
+                    formBom.setInfo(BomAddType, rCode.Text, rDate, alGoodsBaseNo[cangKuComboBox.SelectedIndex].ToString(), false);
                     if (formBom.ShowDialog() == DialogResult.OK)
                     {
                         FillGridData(rCode.Text);

@@ -114,14 +114,21 @@ namespace JXC.Models
         /// 用户登录
         /// A user matches when the name is the same (case is ignored), the user belongs to the
         /// chosen data set or to all of them (TConst.ManageAllProject), and
-        /// TMd5.MD5(password + salt) equals the stored password. isSucc tells whether one matched;
-        /// the user is returned then, null otherwise.
+        /// TMd5.MD5(password + salt) equals the stored password. isSucc tells whether the chosen
+        /// data set exists; the user is returned when one matched, null otherwise.
         /// </summary>
         public TUser UserLogin(string UserName, string Password, string ProjectCode, out bool isSucc)
         {
             isSucc = false;
             try
             {
+                DataTable dtp = TDBManager.GetDataTable("select ProjectCode from t_ProjectManage where ProjectCode=@ProjectCode",
+                    new[] { "@ProjectCode" }, new object[] { ProjectCode }, TUser.StringTypes(1));
+                if (dtp.Rows.Count == 0)
+                {
+                    return null;
+                }
+                isSucc = true;
                 string strSql = "select u.usercode,u.username,u.userpsw,u.userpswsalt,u.GroupID,u.usermemo,u.ProjectCode,u.userRealNameID,m.MemberName,u.userUpdateDate,u.userUpdateUser"
                     + " from User_Internal u left join T_MemberInfo m on m.MemberID=u.userRealNameID"
                     + " where lower(u.username)=lower(@username) and (u.ProjectCode=@ProjectCode or u.ProjectCode=@AllProject)";
@@ -135,7 +142,6 @@ namespace JXC.Models
                     {
                         continue;
                     }
-                    isSucc = true;
                     return new TUser
                     {
                         usercode = row["usercode"].ToString(),

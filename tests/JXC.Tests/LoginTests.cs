@@ -37,13 +37,16 @@ namespace JXC.Tests
         }
 
         [Fact]
-        public void WrongPasswordOrOtherProjectIsRefused()
+        public void WrongPasswordOrMissingProjectIsRefused()
         {
-            bool ok;
-            Assert.Null(new TUserManage().UserLogin("admin", "1", "001", out ok));
-            Assert.False(ok);
-            new TUserManage().UserLogin("ADMIN", "0", "001", out ok);
-            Assert.True(ok);
+            // isSucc tells the form whether the chosen project exists; the user is null when the
+            // name and password don't match.
+            bool projectExists;
+            Assert.Null(new TUserManage().UserLogin("admin", "1", "001", out projectExists));
+            Assert.True(projectExists);
+            Assert.Null(new TUserManage().UserLogin("admin", "0", "999", out projectExists));
+            Assert.False(projectExists);
+            Assert.NotNull(new TUserManage().UserLogin("ADMIN", "0", "001", out projectExists));
         }
     }
 }

@@ -36,10 +36,8 @@ namespace JXC.Tests
             TUser user = AddUser("tester1", "pw1");
             bool ok;
             TUser found = new TUserManage().UserLogin("TESTER1", "pw1", Project, out ok);
-            Assert.True(ok);
             Assert.Equal(user.usercode, found.usercode);
-            new TUserManage().UserLogin("tester1", "wrong", Project, out ok);
-            Assert.False(ok);
+            Assert.Null(new TUserManage().UserLogin("tester1", "wrong", Project, out ok));
         }
 
         [Fact]
@@ -51,10 +49,8 @@ namespace JXC.Tests
             user.Update();
 
             bool ok;
-            new TUserManage().UserLogin("tester2", "old", Project, out ok);
-            Assert.False(ok);
-            new TUserManage().UserLogin("tester2", "new", Project, out ok);
-            Assert.True(ok);
+            Assert.Null(new TUserManage().UserLogin("tester2", "old", Project, out ok));
+            Assert.NotNull(new TUserManage().UserLogin("tester2", "new", Project, out ok));
         }
 
         [Fact]
@@ -68,8 +64,7 @@ namespace JXC.Tests
             Assert.False(manage.ExistsUserName("tester3"));
             Assert.True(manage.ExistsUserName("TESTER3B"));
             bool ok;
-            manage.UserLogin("tester3b", "pw3", Project, out ok);
-            Assert.True(ok);
+            Assert.NotNull(manage.UserLogin("tester3b", "pw3", Project, out ok));
         }
     }
 }

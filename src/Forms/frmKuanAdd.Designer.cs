@@ -1,6 +1,6 @@
 namespace JXC.Forms
 {
-    partial class frmKuanFuAdd
+    partial class frmKuanAdd
     {
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -16,22 +16,22 @@ namespace JXC.Forms
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmKuanFuAdd));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmKuanAdd));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.comboBoxPeople = new ZenraTor.ComboBoxEx();
             this.lblDate = new System.Windows.Forms.Label();
-            this.btnChooceSupply = new System.Windows.Forms.Button();
+            this.btnChooce = new System.Windows.Forms.Button();
             this.numZong = new System.Windows.Forms.NumericUpDown();
             this.lblZong = new System.Windows.Forms.Label();
             this.txtMemo = new JXC.Controls.DLenTextBox();
             this.lblMemo = new System.Windows.Forms.Label();
             this.txtCode = new JXC.Controls.DLenTextBox();
             this.lblCode = new System.Windows.Forms.Label();
-            this.txtSupplyName = new JXC.Controls.DLenTextBox();
-            this.lblSupplyName = new System.Windows.Forms.Label();
+            this.txtName = new JXC.Controls.DLenTextBox();
+            this.lblName = new System.Windows.Forms.Label();
             this.lblPeople = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.txteditSupplyName = new JXC.Controls.DLenTextBox();
+            this.txteditName = new JXC.Controls.DLenTextBox();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -51,15 +51,15 @@ namespace JXC.Forms
             this.groupBox1.Controls.Add(this.lblAccount);
             this.groupBox1.Controls.Add(this.comboBoxPeople);
             this.groupBox1.Controls.Add(this.lblDate);
-            this.groupBox1.Controls.Add(this.btnChooceSupply);
+            this.groupBox1.Controls.Add(this.btnChooce);
             this.groupBox1.Controls.Add(this.numZong);
             this.groupBox1.Controls.Add(this.lblZong);
             this.groupBox1.Controls.Add(this.txtMemo);
             this.groupBox1.Controls.Add(this.lblMemo);
             this.groupBox1.Controls.Add(this.txtCode);
             this.groupBox1.Controls.Add(this.lblCode);
-            this.groupBox1.Controls.Add(this.txtSupplyName);
-            this.groupBox1.Controls.Add(this.lblSupplyName);
+            this.groupBox1.Controls.Add(this.txtName);
+            this.groupBox1.Controls.Add(this.lblName);
             this.groupBox1.Controls.Add(this.lblPeople);
             this.groupBox1.Location = new System.Drawing.Point(12, 70);
             this.groupBox1.Name = "groupBox1";
@@ -88,21 +88,21 @@ namespace JXC.Forms
             this.lblDate.TabIndex = 53;
             this.lblDate.Text = "付款日期：";
             // 
-            // btnChooceSupply
+            // btnChooce
             // 
-            this.btnChooceSupply.BackColor = System.Drawing.SystemColors.Control;
-            this.btnChooceSupply.FlatAppearance.BorderSize = 0;
-            this.btnChooceSupply.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnChooceSupply.Image = Properties.Resources.btn_select;
-            this.btnChooceSupply.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnChooceSupply.Location = new System.Drawing.Point(446, 50);
-            this.btnChooceSupply.Name = "btnChooceSupply";
-            this.btnChooceSupply.Size = new System.Drawing.Size(55, 23);
-            this.btnChooceSupply.TabIndex = 2;
-            this.btnChooceSupply.Text = "选择";
-            this.btnChooceSupply.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnChooceSupply.UseVisualStyleBackColor = false;
-            this.btnChooceSupply.Click += new System.EventHandler(this.btnChooceSupply_Click);
+            this.btnChooce.BackColor = System.Drawing.SystemColors.Control;
+            this.btnChooce.FlatAppearance.BorderSize = 0;
+            this.btnChooce.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnChooce.Image = Properties.Resources.btn_select;
+            this.btnChooce.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnChooce.Location = new System.Drawing.Point(446, 50);
+            this.btnChooce.Name = "btnChooce";
+            this.btnChooce.Size = new System.Drawing.Size(55, 23);
+            this.btnChooce.TabIndex = 2;
+            this.btnChooce.Text = "选择";
+            this.btnChooce.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnChooce.UseVisualStyleBackColor = false;
+            this.btnChooce.Click += new System.EventHandler(this.btnChooce_Click);
             // 
             // numZong
             // 
@@ -163,24 +163,24 @@ namespace JXC.Forms
             this.lblCode.TabIndex = 47;
             this.lblCode.Text = "付款单号：";
             // 
-            // txtSupplyName
+            // txtName
             // 
-            this.txtSupplyName.BackColor = System.Drawing.Color.White;
-            this.txtSupplyName.Location = new System.Drawing.Point(86, 51);
-            this.txtSupplyName.Name = "txtSupplyName";
-            this.txtSupplyName.ReadOnly = true;
-            this.txtSupplyName.Size = new System.Drawing.Size(354, 21);
-            this.txtSupplyName.TabIndex = 1;
-            this.txtSupplyName.TabStop = false;
+            this.txtName.BackColor = System.Drawing.Color.White;
+            this.txtName.Location = new System.Drawing.Point(86, 51);
+            this.txtName.Name = "txtName";
+            this.txtName.ReadOnly = true;
+            this.txtName.Size = new System.Drawing.Size(354, 21);
+            this.txtName.TabIndex = 1;
+            this.txtName.TabStop = false;
             // 
-            // lblSupplyName
+            // lblName
             // 
-            this.lblSupplyName.AutoSize = true;
-            this.lblSupplyName.Location = new System.Drawing.Point(6, 57);
-            this.lblSupplyName.Name = "lblSupplyName";
-            this.lblSupplyName.Size = new System.Drawing.Size(77, 12);
-            this.lblSupplyName.TabIndex = 39;
-            this.lblSupplyName.Text = "供应商名称：";
+            this.lblName.AutoSize = true;
+            this.lblName.Location = new System.Drawing.Point(6, 57);
+            this.lblName.Name = "lblName";
+            this.lblName.Size = new System.Drawing.Size(77, 12);
+            this.lblName.TabIndex = 39;
+            this.lblName.Text = "供应商名称：";
             // 
             // lblPeople
             // 
@@ -193,7 +193,7 @@ namespace JXC.Forms
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.txteditSupplyName);
+            this.groupBox2.Controls.Add(this.txteditName);
             this.groupBox2.Controls.Add(this.btnCancel);
             this.groupBox2.Controls.Add(this.btnOK);
             this.groupBox2.Location = new System.Drawing.Point(12, 251);
@@ -202,14 +202,14 @@ namespace JXC.Forms
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             // 
-            // txteditSupplyName
+            // txteditName
             // 
-            this.txteditSupplyName.Location = new System.Drawing.Point(54, 14);
-            this.txteditSupplyName.Name = "txteditSupplyName";
-            this.txteditSupplyName.Size = new System.Drawing.Size(100, 21);
-            this.txteditSupplyName.TabIndex = 53;
-            this.txteditSupplyName.TabStop = false;
-            this.txteditSupplyName.Visible = false;
+            this.txteditName.Location = new System.Drawing.Point(54, 14);
+            this.txteditName.Name = "txteditName";
+            this.txteditName.Size = new System.Drawing.Size(100, 21);
+            this.txteditName.TabIndex = 53;
+            this.txteditName.TabStop = false;
+            this.txteditName.Visible = false;
             // 
             // btnCancel
             // 
@@ -266,7 +266,7 @@ namespace JXC.Forms
             this.dtpDate.TabIndex = 67;
             this.dtpDate.Value = new System.DateTime(2021, 8, 18, 0, 0, 0, 0);
             // 
-            // frmKuanFuAdd
+            // frmKuanAdd
             // 
             // 
             // cboAccount
@@ -297,10 +297,10 @@ namespace JXC.Forms
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "frmKuanFuAdd";
+            this.Name = "frmKuanAdd";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "付款单";
-            this.Load += new System.EventHandler(this.frmKuanFuAdd_Load);
+            this.Load += new System.EventHandler(this.frmKuanAdd_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numZong)).EndInit();
@@ -311,26 +311,26 @@ namespace JXC.Forms
         }
 
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Button btnOK;
-        private JXC.Controls.DLenTextBox txtMemo;
-        private System.Windows.Forms.Label lblMemo;
-        private JXC.Controls.DLenTextBox txtCode;
-        private System.Windows.Forms.Label lblCode;
-        private JXC.Controls.DLenTextBox txtSupplyName;
-        private System.Windows.Forms.Label lblSupplyName;
-        private System.Windows.Forms.Label lblPeople;
-        private System.Windows.Forms.NumericUpDown numZong;
-        private System.Windows.Forms.Label lblZong;
-        private System.Windows.Forms.Button btnChooceSupply;
-        private JXC.Controls.DLenTextBox txteditSupplyName;
-        private System.Windows.Forms.Label lblDate;
-        private ZenraTor.ComboBoxEx comboBoxPeople;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private ZenraTor.DateTimePickerColor dtpDate;
-        private System.Windows.Forms.ComboBox cboAccount;
-        private System.Windows.Forms.Label lblAccount;
+        protected System.Windows.Forms.GroupBox groupBox1;
+        protected System.Windows.Forms.GroupBox groupBox2;
+        protected System.Windows.Forms.Button btnCancel;
+        protected System.Windows.Forms.Button btnOK;
+        protected JXC.Controls.DLenTextBox txtMemo;
+        protected System.Windows.Forms.Label lblMemo;
+        protected JXC.Controls.DLenTextBox txtCode;
+        protected System.Windows.Forms.Label lblCode;
+        protected JXC.Controls.DLenTextBox txtName;
+        protected System.Windows.Forms.Label lblName;
+        protected System.Windows.Forms.Label lblPeople;
+        protected System.Windows.Forms.NumericUpDown numZong;
+        protected System.Windows.Forms.Label lblZong;
+        protected System.Windows.Forms.Button btnChooce;
+        protected JXC.Controls.DLenTextBox txteditName;
+        protected System.Windows.Forms.Label lblDate;
+        protected ZenraTor.ComboBoxEx comboBoxPeople;
+        protected System.Windows.Forms.PictureBox pictureBox1;
+        protected ZenraTor.DateTimePickerColor dtpDate;
+        protected System.Windows.Forms.ComboBox cboAccount;
+        protected System.Windows.Forms.Label lblAccount;
     }
 }
