@@ -635,7 +635,7 @@ namespace JXC
                     return;
                 }
 
-                JXC.Forms.frmBatchNoZhuiSu frmAdd = new JXC.Forms.frmBatchNoZhuiSu();
+                JXC.Forms.frmBatchNoSearch frmAdd = new JXC.Forms.frmBatchNoSearch();
                 frmAdd.SetUserInfo(currentUser);
                 frmAdd.SetProjectInfo(currentProject);
 
