@@ -1,7 +1,8 @@
-// Stand-in for the hidden-string table under the other names callers use
-// (StringTable, Protection.StringTable, FuStrings, StringDecoder, StringResources,
-// ProtectedStrings, AD, JXC.Controls.TLangSwh). Each only forwards to
-// amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd, which answers a key as its decimal digits.
+// Stand-in for the hidden-string table under the other names callers use (StringTable,
+// Protection.StringTable, FuStrings, StringDecoder, StringResources, ProtectedStrings, AD,
+// JXC.Controls.TLangSwh, TLanguage, Lang, Language, xg, ...). Each only forwards to
+// amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd, which answers a key as its decimal digits; a key that is a
+// word rather than a number is answered as it is. Nothing is decoded.
 
 namespace JXC
 {
