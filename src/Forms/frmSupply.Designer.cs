@@ -182,7 +182,7 @@ namespace JXC.Forms {
                 treeView.Nodes.Clear();
 
 
-                System.Data.DataRow[] dataRowArray = table.Select("上级分类编号='' or 上级分类编号 is null");
+                System.Data.DataRow[] dataRowArray = table.Select("ParentID='' or ParentID is null");
                 foreach (DataRow row in dataRowArray) {
                     TreeNode node = new TreeNode();
                     // 编号加名称
@@ -206,7 +206,7 @@ namespace JXC.Forms {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AddChildNodes(string parentNo, System.Windows.Forms.TreeNode parentNode, System.Data.DataTable table) {
             try {
-                System.Data.DataRow[] nodeRows = table.Select("上级分类编号='" + parentNo + "'");
+                System.Data.DataRow[] nodeRows = table.Select("ParentID='" + parentNo + "'");
                 if (nodeRows.Length == 0) {
                     return;
                 }

@@ -24,7 +24,8 @@ namespace JXC.Models
 				DataTable dt = TDBManager.GetDataTable("select max(Code) from T_BaseManage where Type=0");
 				int count = dt.Rows.Count;
 				string UnitNo = "";
-				if (count > 0)
+				// max() gives one row holding NULL when no code is stored yet; that counts as none.
+				if (count > 0 && dt.Rows[0][0] != DBNull.Value)
 				{
 					UnitNo = dt.Rows[0][0].ToString();
 					// Keeps the ten characters after the two-character prefix, so a stored code
