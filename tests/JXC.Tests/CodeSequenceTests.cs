@@ -42,5 +42,17 @@ namespace JXC.Tests
             Assert.Single(tree.Select("ParentID=''"));
             Assert.Equal(child, tree.Select("ParentID='" + root + "'")[0][0]);
         }
+
+        [Fact]
+        public void GoodsCategoryListShowsTheDateOfItsLastChange()
+        {
+            // The list's given SQL formats the date with convert(varchar(10), UpdateDate, 120).
+            TGoodFenLeiManage manage = new TGoodFenLeiManage();
+            string code = manage.CreateCode();
+            new TGoodFenLei { FenLeiNO = code, FenLeiName = "五金", ParentID = "", ProjectCode = "001", UpdateDate = "2026-12-13 09:30:00", UpdateUser = "admin" }.Add();
+
+            DataRow row = manage.GetAllFenLeiDataForDGV("001").Select("FenLeiNO='" + code + "'")[0];
+            Assert.Equal("2026-12-13", row["UpdateDate"]);
+        }
     }
 }

@@ -4,7 +4,7 @@ using System.Data.SQLite;
 namespace com.PelraVo.Data
 {
     /// <summary>
-    /// 给定 SQL 中用到而 SQLite 没有的函数：len、newid、tolower、uuid_short。
+    /// 给定 SQL 中用到而 SQLite 没有的函数：len、newid、tolower、uuid_short，以及 convert(varchar(n), 值[, 样式])。
     /// （isnull 在 SQLite 中是关键字，isnull(a,b) 无法解析，不能以函数补上。）
     /// Register 在创建第一个 SQLite 操作对象时调用一次，之后打开的连接都可用。
     /// </summary>
@@ -22,6 +22,9 @@ namespace com.PelraVo.Data
             SQLiteFunction.RegisterFunction(typeof(NewId));
             SQLiteFunction.RegisterFunction(typeof(ToLower));
             SQLiteFunction.RegisterFunction(typeof(UuidShort));
+            SQLiteFunction.RegisterFunction(typeof(VarChar));
+            SQLiteFunction.RegisterFunction(typeof(NVarChar));
+            SQLiteFunction.RegisterFunction(typeof(ConvertTo));
             mRegistered = true;
         }
 
@@ -78,6 +81,59 @@ namespace com.PelraVo.Data
             public override object Invoke(object[] args)
             {
                 return com.PelraVo.SnowFlake.IdGeneratorHelper.Instance.GetId();
+            }
+        }
+
+        /// <summary>
+        /// varchar(n) / nvarchar(n)：作 convert 的第一个参数，给出文字的最大长度 n
+        /// </summary>
+        [SQLiteFunction(Name = "varchar", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class VarChar : SQLiteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                return args[0];
+            }
+        }
+
+        [SQLiteFunction(Name = "nvarchar", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class NVarChar : SQLiteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                return args[0];
+            }
+        }
+
+        /// <summary>
+        /// convert(长度, 值[, 样式])：值转成文字后取前“长度”个字符；日期按样式 120/20
+        /// (yyyy-MM-dd HH:mm:ss) 或 102 (yyyy.MM.dd) 写出。NULL 为 NULL
+        /// </summary>
+        [SQLiteFunction(Name = "convert", Arguments = -1, FuncType = FunctionType.Scalar)]
+        private class ConvertTo : SQLiteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args.Length < 2 || args[1] == null || args[1] is DBNull)
+                {
+                    return DBNull.Value;
+                }
+                string text = Convert.ToString(args[1]);
+                DateTime date;
+                if (args.Length > 2 && DateTime.TryParse(text, out date))
+                {
+                    int style = Convert.ToInt32(args[2]);
+                    if (style == 120 || style == 20)
+                    {
+                        text = date.ToString("yyyy-MM-dd HH:mm:ss");
+                    }
+                    else if (style == 102)
+                    {
+                        text = date.ToString("yyyy.MM.dd");
+                    }
+                }
+                int length = Convert.ToInt32(args[0]);
+                return text.Length > length ? text.Substring(0, length) : text;
             }
         }
     }
