@@ -132,17 +132,6 @@ CREATE TABLE IF NOT EXISTS BaseSunYi (
     ShenHeDate TEXT
 );
 
-CREATE TABLE IF NOT EXISTS bduTType (
-    FId INTEGER PRIMARY KEY AUTOINCREMENT,
-    FType TEXT,
-    FNumber TEXT,
-    FEmptyWeight NUMERIC
-);
-
-CREATE TABLE IF NOT EXISTS btuTtype (
-    FType TEXT
-);
-
 CREATE TABLE IF NOT EXISTS caigou (
     rCode TEXT,
     rSupplyNo TEXT,
@@ -252,19 +241,6 @@ CREATE TABLE IF NOT EXISTS IOMainDataMingXiData (
 CREATE TABLE IF NOT EXISTS iteminfo (
     iName TEXT,
     iNo TEXT
-);
-
-CREATE TABLE IF NOT EXISTS JXC_BaseSunYiM (
-    Code TEXT,
-    dDate TEXT,
-    BaseNo TEXT,
-    Danhao TEXT,
-    BaseName TEXT,
-    ZongJia NUMERIC,
-    Memo TEXT,
-    JingBanRen TEXT,
-    ProjectCode TEXT,
-    ShenHeMark TEXT
 );
 
 CREATE TABLE IF NOT EXISTS JXC_TGoodStorageB (
@@ -1191,23 +1167,6 @@ CREATE TABLE IF NOT EXISTS TBaseBFHS (
 
 CREATE TABLE IF NOT EXISTS TBaseDiaoBo (
     ProjectCode TEXT
-);
-
-CREATE TABLE IF NOT EXISTS tBaseDiaoBo_M (
-    Code TEXT,
-    dDate TEXT,
-    BaseNo TEXT,
-    BaseNoTarget TEXT,
-    BaseName TEXT,
-    DesBaseName TEXT,
-    ZongJia NUMERIC,
-    Memo TEXT,
-    Danhao TEXT,
-    JingBanRen TEXT,
-    ProjectCode TEXT,
-    ShenHeMark TEXT,
-    id INTEGER PRIMARY KEY AUTOINCREMENT,
-    AppraisalTotalWeight NUMERIC
 );
 
 CREATE TABLE IF NOT EXISTS TBaseGoodNumInit (
@@ -2588,6 +2547,17 @@ CREATE TABLE IF NOT EXISTS 't_material_stock' ('s_no' TEXT NOT NULL, 's_shelfnum
 -- TFaPiaoManage.GetCustomerFaPiaoData / GetSupplyFaPiaoData read by position:
 -- fNo, fDate, fHaoMa, name, fZong, fType, fJingbanren, fMemo, fCSNo, fIsSupply, project code;
 -- the lists filter on Code (the project code), gysNo (the customer/supplier no), gysName and fDate.
+-- Units, transfer slips and loss slips are written to Base_Danwei, T_BASE_DIAOBO and BaseSunYi and
+-- read under these names.
+CREATE VIEW IF NOT EXISTS btuTtype AS SELECT dName AS FType FROM Base_Danwei;
+CREATE VIEW IF NOT EXISTS bduTType AS SELECT dGuid AS FId, dName AS FType, '' AS FNumber, 0 AS FEmptyWeight FROM Base_Danwei;
+CREATE VIEW IF NOT EXISTS tBaseDiaoBo_M AS
+SELECT d.Code, d.ddate AS dDate, d.BaseNo, d.BaseNoTarget, s.Name AS BaseName, t.Name AS DesBaseName, d.ZongJia, d.Memo, d.Danhao, d.JingBanRen, d.ProjectCode, d.ShenHeMark, d.ID AS id,
+       CASE WHEN d.ShenHeMark='是' THEN 1 ELSE 0 END AS AppraisalTotalWeight
+FROM T_BASE_DIAOBO d LEFT JOIN T_BaseManage s ON s.Code=d.BaseNo LEFT JOIN T_BaseManage t ON t.Code=d.BaseNoTarget;
+CREATE VIEW IF NOT EXISTS JXC_BaseSunYiM AS
+SELECT m.Code, m.dDate, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Memo, m.JingBanRen, m.ProjectCode, m.ShenHeMark FROM BaseSunYi m LEFT JOIN T_BaseManage b ON b.Code=m.BaseNo;
+
 -- Older names the code reads the same documents and goods under (written to tblRuku, TXiaoShou, T_Good).
 CREATE VIEW IF NOT EXISTS supply AS SELECT SupplyNo s_no, ProjectCode s_projectcode, SupplyName s_name FROM T_SupplyManage;
 CREATE VIEW IF NOT EXISTS rukuzonge AS SELECT r.rCode r_code, r.rDate r_date, s.SupplyName s_name, r.rZongJia r_zongjia, r.rMemo r_memo, r.rSupplyNo r_supplyno, r.jingbanren r_jingbanren, 0 r_unused, r.rDanhao r_danhao, r.rTuihuoMark r_tuihuomark, r.rBaseNo r_baseno, '' base_name, r.Rate r_rate, 0 r_isweixiurk, 2 r_biaoji FROM tblRuku r LEFT JOIN T_SupplyManage s ON s.SupplyNo=r.rSupplyNo WHERE r.rIsCaigou='是';
@@ -2858,3 +2828,9 @@ WHERE NOT EXISTS (SELECT 1 FROM _RL_DICTYPE WHERE No = '进销存系统');
 INSERT INTO _RL_DICTYPE (No, Content, Seq, ParentNo, IsAllowDelete, Memo)
 SELECT '仓库库位', '货位', '101', '进销存系统', '1', ''
 WHERE NOT EXISTS (SELECT 1 FROM _RL_DICTYPE WHERE No = '仓库库位');
+
+-- The settings row of the default project (TSysInfo.Add is never called; the settings form updates
+-- this row). The values are the ones GetSysInfo gives when no row exists.
+INSERT INTO tSysInfo (SmallReport,NoPriceReport,ChaZhi,CompanyName,CompanyAddress,CompanyPhone,NoPriceSystem,ProgramName,b1,b2,b3,b4,b5,Order1,Plan,DiaoBo,Ruku,SRuku,XiaoShou,LingYong,ShenHeMark,CompanyFax,ReportDisplayCompanyName,ReportTear,ProjectCode,UpdateDate,UpdateUser)
+SELECT '0','1',10,'','','','1','','','','','','','采购','采购','采购','采购','采购','采购','采购','采购','','采购','','001','2026-01-01 00:00:00','admin'
+WHERE NOT EXISTS (SELECT 1 FROM tSysInfo WHERE ProjectCode='001');

@@ -10,7 +10,7 @@ namespace JXC.Models
 	{
 		public string strBianMaqian = "SF";
 
-		public string strBianMaStart = "000000000";
+		public string strBianMaStart = "0000000000";
 
 		private static string SqlText(string value)
 		{
@@ -37,10 +37,10 @@ namespace JXC.Models
 					{
 						result = 0L;
 					}
-					// The next number is not zero-padded, so 41 becomes "SF42". If the digits do
-					// not parse, numbering restarts and gives prefix plus "1".
+					// The next number keeps the ten-digit width, so 41 becomes "SF0000000042". If the
+					// digits do not parse, numbering restarts and gives "SF0000000001".
 					result++;
-					UnitNo = strBianMaqian + result.ToString();
+					UnitNo = strBianMaqian + result.ToString().PadLeft(strBianMaStart.Length, '0');
 				}
 				else
 				{

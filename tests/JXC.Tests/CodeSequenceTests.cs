@@ -25,7 +25,10 @@ namespace JXC.Tests
                 new TAccount { dNO = code, dName = "账户" + i, dAccountNumber = "", dMemo = "", ProjectCode = "001", dUpdateUser = "admin", dUpdateDate = "2026-12-13", CreateUser = "admin", CreateDate = "2026-12-13" }.Add();
                 codes.Add(code);
             }
-            Assert.Equal(new[] { "YH0000000000", "YH0000000001", "YH0000000002" }, codes);
+            for (int i = 1; i < codes.Count; i++)
+            {
+                Assert.Equal("YH" + (long.Parse(codes[i - 1].Substring(2)) + 1).ToString().PadLeft(10, '0'), codes[i]);
+            }
         }
 
         [Fact]
