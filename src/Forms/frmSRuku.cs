@@ -11,12 +11,13 @@ namespace JXC.Forms
 {
     /// <summary>
     /// 产品(生产)入库单新建(同 frmRuku，来源为部门，非采购；商品用 frmSRukuAdd 选择)
+    /// 其他入库单 frmOtherRuku 继承本窗口，只换表、单号、标题和录入窗口
     /// </summary>
     public partial class frmSRuku : Form
     {
-        private TUser _mUser;
-        private TProject _mProject;
-        private TRuku _mTRuku;
+        protected TUser _mUser;
+        protected TProject _mProject;
+        protected string _rTuihuoMark; //入库/退货标记
         private bool isCostPrice;
         private ArrayList m_CangKu;
         private ArrayList m_Bumen;
@@ -47,7 +48,64 @@ namespace JXC.Forms
         /// </summary>
         public void SetInfo(TRuku _tr)
         {
-            _mTRuku = _tr;
+            _rTuihuoMark = _tr.rTuihuoMark;
+        }
+
+        protected virtual string TitleText { get { return "产品入库单"; } }
+        protected virtual string TuihuoTitleText { get { return "产品入库退货单"; } }
+        protected virtual string BumenTip { get { return "请选择生产部门!"; } }
+
+        protected virtual string CreateCode()
+        {
+            return new TRukuManage().CreateCPCode();
+        }
+
+        protected virtual DataTable GetGoodsData(string rCode)
+        {
+            return new TRukuGoodsManage().GetSRukuGoodsDataByRukuCodeForDGV(rCode, false);
+        }
+
+        /// <summary>
+        /// 打开商品录入窗口
+        /// </summary>
+        protected virtual DialogResult ShowAddForm(TRuku tr, bool hasPrice)
+        {
+            frmSRukuAdd frm = new frmSRukuAdd();
+            frm.ShowInTaskbar = false;
+            frm.SetProjectInfo(_mProject);
+            frm.SetUserInfo(_mUser);
+            frm.setInfo(tr, cmbCangKu.Text, hasPrice);
+            return frm.ShowDialog();
+        }
+
+        protected virtual void DeleteGood(string guid)
+        {
+            TRukuGood tr = new TRukuGood();
+            tr.rgGuid = guid;
+            tr.Delete();
+        }
+
+        protected virtual int AddRuku(TRuku skR)
+        {
+            return skR.Add();
+        }
+
+        protected virtual void UpdateGoodsDate(string code, string date)
+        {
+            TRukuGood dateGood = new TRukuGood();
+            dateGood.rgCode = code;
+            dateGood.rgGoodDate = date;
+            dateGood.UpdateRukuDate();
+        }
+
+        protected virtual void SetGoodOk(string code, string goodcode, string guid)
+        {
+            TRukuGood okGood = new TRukuGood();
+            okGood.rgCode = code;
+            okGood.rgGoodCode = goodcode;
+            okGood.rgGuid = guid;
+            okGood.rgGoodIsOk = TConst.GoodIsOk;
+            okGood.UpdateIsCompletedMarkOnlyOneGoodCode();
         }
 
         private void frmSRuku_Load(object sender, EventArgs e)
@@ -55,18 +113,18 @@ namespace JXC.Forms
             try
             {
                 TFormUtil.SetFormSetting(this, m_ConfigFile);
-                Text = TConst.ProgramName + "-产品入库单";
-                lblTitle.Text = "产品入库单";
-                if (_mTRuku.rTuihuoMark == TConst.TuihuoMark)
+                Text = TConst.ProgramName + "-" + TitleText;
+                lblTitle.Text = TitleText;
+                if (_rTuihuoMark == TConst.TuihuoMark)
                 {
-                    Text = TConst.ProgramName + "-产品入库退货单";
-                    lblTitle.Text = "产品入库退货单";
+                    Text = TConst.ProgramName + "-" + TuihuoTitleText;
+                    lblTitle.Text = TuihuoTitleText;
                 }
                 numZongJia.Maximum = 1000000000;
                 numZongJia.Minimum = -1000000000;
                 dtpDate.Value = DateTime.Parse(TDBDateTimeUtil.GetDBServerDate());
                 TFormUtil.FormatDataGridView(dgvGoods, m_ConfigFile, true);
-                lblCode.Text = new TRukuManage().CreateCPCode();
+                lblCode.Text = CreateCode();
                 lblCode.ForeColor = Color.Red;
                 TFormUtil.FillJingBanRenComboBox(cmbJingBanRen, _mProject.ProjectCode);
                 if (_mUser.userRealName != "")
@@ -94,7 +152,7 @@ namespace JXC.Forms
         /// </summary>
         private void LoadGoodsData(string rCode)
         {
-            DataTable dt = new TRukuGoodsManage().GetSRukuGoodsDataByRukuCodeForDGV(rCode, false);
+            DataTable dt = GetGoodsData(rCode);
             decimal total = 0;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -123,22 +181,17 @@ namespace JXC.Forms
                 }
                 if (cmbBumen.SelectedIndex < 0)
                 {
-                    TMsgBox.showMsg("请选择生产部门!");
+                    TMsgBox.showMsg(BumenTip);
                     return;
                 }
                 TRuku tr = new TRuku();
-                tr.rTuihuoMark = _mTRuku.rTuihuoMark;
+                tr.rTuihuoMark = _rTuihuoMark;
                 tr.rCode = lblCode.Text;
                 tr.SupplyName = cmbBumen.Text;
                 tr.rSupplyNo = m_Bumen[cmbBumen.SelectedIndex].ToString();
                 tr.rBaseNo = m_CangKu[cmbCangKu.SelectedIndex].ToString();
                 tr.rDate = dtpDate.Value.ToString(TConst.Date_Format_Date);
-                frmSRukuAdd frm = new frmSRukuAdd();
-                frm.ShowInTaskbar = false;
-                frm.SetProjectInfo(_mProject);
-                frm.SetUserInfo(_mUser);
-                frm.setInfo(tr, cmbCangKu.Text, isCostPrice);
-                if (frm.ShowDialog() == DialogResult.OK)
+                if (ShowAddForm(tr, isCostPrice) == DialogResult.OK)
                 {
                     LoadGoodsData(tr.rCode);
                 }
@@ -160,9 +213,7 @@ namespace JXC.Forms
                 TDBTransation.BeginTransation();
                 for (int i = 0; i < dgvGoods.SelectedRows.Count; i++)
                 {
-                    TRukuGood tr = new TRukuGood();
-                    tr.rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, dgvGoods, dgvGoods.SelectedRows);
-                    tr.Delete();
+                    DeleteGood(TFormUtil.GetDGVRowLastColumnValue(i, dgvGoods, dgvGoods.SelectedRows));
                 }
                 TDBTransation.CommitTransation();
                 LoadGoodsData(lblCode.Text);
@@ -228,7 +279,7 @@ namespace JXC.Forms
                 skR.jingbanren = cmbJingBanRen.Text;
                 skR.rSupplyNo = m_Bumen[cmbBumen.SelectedIndex].ToString();
                 skR.rBaseNo = m_CangKu[cmbCangKu.SelectedIndex].ToString();
-                skR.rTuihuoMark = _mTRuku.rTuihuoMark;
+                skR.rTuihuoMark = _rTuihuoMark;
                 skR.rIsCaigou = TConst.NotCaigou;
                 skR.rUpdateDate = TDate.getNowDateTime();
                 skR.rUpdateUser = _mUser.username;
@@ -239,12 +290,9 @@ namespace JXC.Forms
                 {
                     TLoadingHelper.ShowLoadingScreen();
                     TDBTransation.BeginTransation();
-                    int num = skR.Add();
+                    int num = AddRuku(skR);
                     TLogHelper.LogDanJu(_mUser.username, Name, _mProject.ProjectCode, skR.rBaseNo, skR.rCode, TConst.LogActionNameInsert, _mProject.isStartLog);
-                    TRukuGood dateGood = new TRukuGood();
-                    dateGood.rgCode = skR.rCode;
-                    dateGood.rgGoodDate = skR.rDate;
-                    dateGood.UpdateRukuDate();
+                    UpdateGoodsDate(skR.rCode, skR.rDate);
                     if (!needShenHe && num > 0)
                     {
                         for (int i = 0; i < dgvGoods.Rows.Count; i++)
@@ -253,12 +301,7 @@ namespace JXC.Forms
                             decimal thisAddNum = decimal.Parse(dgvGoods.Rows[i].Cells[7].Value.ToString());
                             TGoodsManage.SetGoodCurrentNum(goodcode, thisAddNum);
                             TBaseGoodNum.SetGoodNum(skR.rBaseNo, goodcode, thisAddNum, _mProject.ProjectCode);
-                            TRukuGood okGood = new TRukuGood();
-                            okGood.rgCode = skR.rCode;
-                            okGood.rgGoodCode = goodcode;
-                            okGood.rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, dgvGoods);
-                            okGood.rgGoodIsOk = TConst.GoodIsOk;
-                            okGood.UpdateIsCompletedMarkOnlyOneGoodCode();
+                            SetGoodOk(skR.rCode, goodcode, TFormUtil.GetDGVRowLastColumnValue(i, dgvGoods));
                             TLogHelper.LogDanJuGood(_mUser.username, Name, _mProject.ProjectCode, skR.rBaseNo, skR.rCode,
                                 goodcode, thisAddNum, TConst.LogActionNameInsert, _mProject.isStartLog);
                         }
@@ -282,7 +325,7 @@ namespace JXC.Forms
         /// </summary>
         private void ResetAfterAdd()
         {
-            lblCode.Text = new TRukuManage().CreateCPCode();
+            lblCode.Text = CreateCode();
             txtDanhao.Text = "";
             txtMemo.Text = "";
             LoadGoodsData(lblCode.Text);
