@@ -14,7 +14,7 @@ namespace JXC.Forms
         private ToolStripSeparator toolStripSeparator7;
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripButton tsmiExit;
-        private GroupBox gbBase;
+        protected GroupBox gbBase;
         private ToolStripButton tsmiAmend;
         private ToolStripSeparator toolStripSeparator2;
         private TreeView tr;

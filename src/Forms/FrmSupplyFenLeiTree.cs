@@ -19,10 +19,10 @@ namespace JXC.Forms
         /// <summary>
         /// 当前登录用户信息
         /// </summary>
-        private TUser userInfo = new TUser();
+        protected TUser userInfo = new TUser();
 
         //当前工程
-        private TProject mTProject = new TProject();
+        protected TProject mTProject = new TProject();
 
         #endregion "--成员变量--"
 
@@ -62,6 +62,46 @@ namespace JXC.Forms
 
         #endregion "--公共方法--"
 
+        #region "--商品分类(frmGoodFenLeiTree)重写--"
+
+        protected virtual string TitleText { get { return "供应商分类配置"; } }
+
+        protected virtual DataTable GetTreeData(string Prefix)
+        {
+            return new TSupplyFenLeiManage().GetAllFenLeiDataForTree(Prefix);
+        }
+
+        protected virtual frmSupplyFenLeiTreeAdd NewAddForm()
+        {
+            return new frmSupplyFenLeiTreeAdd();
+        }
+
+        protected virtual bool CanDelete(string FenleiNo)
+        {
+            return new TSupplyFenLeiManage().CanDelete(FenleiNo);
+        }
+
+        protected virtual void DeleteFenLei(TSupplyFenLei f)
+        {
+            f.Delete();
+        }
+
+        /// <summary>
+        /// 分类名称，分类不存在时为 null
+        /// </summary>
+        protected virtual string GetFenLeiName(string FenLeiNo)
+        {
+            TSupplyFenLei f = new TSupplyFenLeiManage().GetFenLei(FenLeiNo);
+            return f == null ? null : f.FenLeiName;
+        }
+
+        protected virtual void UpdateFenLei(TSupplyFenLei f)
+        {
+            f.Update();
+        }
+
+        #endregion
+
         #region "--数据操作--"
 
         private void LoadFortree(string Prefix)
@@ -72,8 +112,7 @@ namespace JXC.Forms
                 // Clearing first makes every reload a full rebuild. Expand state and selection are
                 // lost, and ExpandAll then opens everything.
                 tr.Nodes.Clear();
-                TSupplyFenLeiManage mTSupplyFenLeiManage = new TSupplyFenLeiManage();
-                DataTable dtgetFenlTree = mTSupplyFenLeiManage.GetAllFenLeiDataForTree(Prefix);
+                DataTable dtgetFenlTree = GetTreeData(Prefix);
 
                 // Roots are rows whose ParentID is an empty string. A NULL ParentID matches
                 // neither this filter nor any child filter, so that row is not shown.
@@ -136,7 +175,7 @@ namespace JXC.Forms
             {
                 TFormUtil.SetFormSetting(this, tConfigFile);
                 //设置标题
-                this.Text = TConst.ProgramName + "[供应商分类配置]";
+                this.Text = TConst.ProgramName + "[" + TitleText + "]";
                 if (TConst.isTabStyle)
                 {
                     tsmiExit.Visible = false;
@@ -182,7 +221,7 @@ namespace JXC.Forms
                 {
                     NodeIDString = tr.SelectedNode.Text.Trim();
                 }
-                frmSupplyFenLeiTreeAdd f = new frmSupplyFenLeiTreeAdd();
+                frmSupplyFenLeiTreeAdd f = NewAddForm();
                 f.setInfo(null, NodeIDString);
                 f.SetUserInfo(userInfo);
                 f.SetProjectInfo(mTProject);
@@ -243,9 +282,8 @@ namespace JXC.Forms
                         return;
                     }
                     string[] stringlist = tr.SelectedNode.Text.Trim().Split(new char[] { '|' });
-                    TSupplyFenLeiManage mFenLei = new TSupplyFenLeiManage();
                     // A category still in use cannot be deleted, whatever the user confirms.
-                    if (mFenLei.CanDelete(stringlist[0]))
+                    if (CanDelete(stringlist[0]))
                     {
                         if (com.PelraVo.Common.TMsgBox.showAskTip("确定要删除该分类么？请谨慎操作，删除将不能恢复.") == System.Windows.Forms.DialogResult.Yes)
                         {
@@ -254,7 +292,7 @@ namespace JXC.Forms
                             // The delete and its log entry run in one transaction so they commit
                             // together.
                             TDBTransation.BeginTransation();
-                            mTFenLei.Delete();
+                            DeleteFenLei(mTFenLei);
                             TLogHelper.LogInfo(userInfo.username, this.Name, mTProject.ProjectCode, mTFenLei.FenLeiNO, TConst.LogActionNameDelete, mTProject.isStartLog);
                             TDBTransation.CommitTransation();
                             LoadFortree(mTProject.ProjectCode);//分类树载人
@@ -293,11 +331,10 @@ namespace JXC.Forms
                 mTFenLei.ParentID = parentString;
                 if (parentString != "")
                 {
-                    TSupplyFenLeiManage mFenLei = new TSupplyFenLeiManage();
-                    TSupplyFenLei parentFenLei = mFenLei.GetFenLei(parentString);
-                    if (parentFenLei != null)
+                    string parentName = GetFenLeiName(parentString);
+                    if (parentName != null)
                     {
-                        parentString = parentString + "|" + parentFenLei.FenLeiName;
+                        parentString = parentString + "|" + parentName;
                     }
                     else
                     {
@@ -306,7 +343,7 @@ namespace JXC.Forms
                         throw new Exception("上级分类不存在");
                     }
                 }
-                frmSupplyFenLeiTreeAdd f = new frmSupplyFenLeiTreeAdd();
+                frmSupplyFenLeiTreeAdd f = NewAddForm();
                 f.setInfo(mTFenLei, parentString);
                 f.SetUserInfo(userInfo);
                 f.SetProjectInfo(mTProject);
@@ -391,7 +428,7 @@ namespace JXC.Forms
                             // top-level category.
                             tr.Nodes.Add((TreeNode)dragNode.Clone());
                             dragNode.Remove();
-                            new TSupplyFenLei()
+                            UpdateFenLei(new TSupplyFenLei()
                             {
                                 FenLeiNO = dragList[0],
                                 FenLeiName = dragList[1],
@@ -399,7 +436,7 @@ namespace JXC.Forms
                                 ParentID = "",
                                 UpdateDate = com.PelraVo.TDate.getNowDateTime(),
                                 UpdateUser = userInfo.username
-                            }.Update();
+                            });
                         }
                         return;
                     }
@@ -420,7 +457,7 @@ namespace JXC.Forms
                     dragNode.Tag = targetList[0];
                     targetNode.Nodes.Add((TreeNode)dragNode.Clone());
                     dragNode.Remove();
-                    new TSupplyFenLei()
+                    UpdateFenLei(new TSupplyFenLei()
                     {
                         FenLeiNO = dragList[0],
                         FenLeiName = dragList[1],
@@ -428,7 +465,7 @@ namespace JXC.Forms
                         ParentID = targetList[0],
                         UpdateDate = com.PelraVo.TDate.getNowDateTime(),
                         UpdateUser = userInfo.username
-                    }.Update();
+                    });
                 }
             }
             catch (Exception err)

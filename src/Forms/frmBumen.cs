@@ -8,12 +8,13 @@ namespace JXC.Forms
 {
     /// <summary>
     /// 部门单位管理：列表、新增、修改、删除。打开前先调用 SetUserInfo 和 SetProjectInfo。
+    /// 账户管理 frmAccount 继承本窗口，只换表、文字和录入窗口。
     /// </summary>
     public partial class frmBumen : Form
     {
         #region 变量
-        private TUser userInfo = new TUser();
-        private TProject projectInfo = new TProject();
+        protected TUser userInfo = new TUser();
+        protected TProject projectInfo = new TProject();
         private TConfigFile configFile;
         #endregion
 
@@ -34,13 +35,61 @@ namespace JXC.Forms
             projectInfo = _tp;
         }
 
+        protected virtual string TitleText { get { return "部门单位管理"; } }
+        protected virtual string ItemText { get { return "部门单位"; } }
+
         /// <summary>
-        /// 加载部门单位列表
+        /// 部门单位列表
         /// </summary>
-        private void LoadData()
+        protected virtual DataTable GetListData()
         {
             TBumenManage m = new TBumenManage();
-            dgvBumen.DataSource = m.GetBumenDataForDGV(projectInfo.ProjectCode);
+            return m.GetBumenDataForDGV(projectInfo.ProjectCode);
+        }
+
+        protected virtual bool Exists(string no)
+        {
+            return new TBumenManage().Exists(no);
+        }
+
+        protected virtual bool CanDelete(string no)
+        {
+            return new TBumenManage().CanDelete(no);
+        }
+
+        protected virtual void DeleteItem(string no)
+        {
+            TBumen b = new TBumen();
+            b.dNO = no;
+            b.Delete();
+        }
+
+        /// <summary>
+        /// 打开录入窗口：row 为 null 时新增，否则把该行转成部门单位修改
+        /// </summary>
+        protected virtual DialogResult ShowAddForm(DataGridViewRow row)
+        {
+            TBumen b = null;
+            if (row != null)
+            {
+                b = new TBumen();
+                b.dNO = row.Cells[0].Value.ToString();
+                b.dName = row.Cells[1].Value.ToString();
+                b.dContactName = row.Cells[2].Value.ToString();
+                b.dPhone = row.Cells[3].Value.ToString();
+                b.dMemo = row.Cells[4].Value.ToString();
+            }
+            frmBumenAdd frm = new frmBumenAdd();
+            frm.ShowInTaskbar = false;
+            frm.SetProjectInfo(projectInfo);
+            frm.setDWInfo(b);
+            frm.SetUserInfo(userInfo);
+            return frm.ShowDialog();
+        }
+
+        private void LoadData()
+        {
+            dgvBumen.DataSource = GetListData();
         }
 
         private void frmBumen_Load(object sender, EventArgs e)
@@ -48,7 +97,7 @@ namespace JXC.Forms
             try
             {
                 TFormUtil.SetFormSetting(this, configFile);
-                this.Text = TConst.ProgramName + "[部门单位管理]";
+                this.Text = TConst.ProgramName + "[" + TitleText + "]";
                 if (TConst.isTabStyle)
                 {
                     tsbExit.Visible = false;
@@ -63,35 +112,11 @@ namespace JXC.Forms
             }
         }
 
-        /// <summary>
-        /// 当前行转成部门单位；没有选中行时返回 null
-        /// </summary>
-        private TBumen GetCurrentBumen()
-        {
-            if (dgvBumen.CurrentRow == null)
-            {
-                return null;
-            }
-            DataGridViewRow row = dgvBumen.CurrentRow;
-            TBumen b = new TBumen();
-            b.dNO = row.Cells[0].Value.ToString();
-            b.dName = row.Cells[1].Value.ToString();
-            b.dContactName = row.Cells[2].Value.ToString();
-            b.dPhone = row.Cells[3].Value.ToString();
-            b.dMemo = row.Cells[4].Value.ToString();
-            return b;
-        }
-
         private void tsbAdd_Click(object sender, EventArgs e)
         {
             try
             {
-                frmBumenAdd frm = new frmBumenAdd();
-                frm.ShowInTaskbar = false;
-                frm.SetProjectInfo(projectInfo);
-                frm.setDWInfo(null);
-                frm.SetUserInfo(userInfo);
-                if (frm.ShowDialog() == DialogResult.OK)
+                if (ShowAddForm(null) == DialogResult.OK)
                 {
                     LoadData();
                 }
@@ -107,24 +132,18 @@ namespace JXC.Forms
         {
             try
             {
-                TBumen b = GetCurrentBumen();
-                if (b == null)
+                DataGridViewRow row = dgvBumen.CurrentRow;
+                if (row == null)
                 {
-                    TMsgBox.showMsg("请选择要修改的部门单位！");
+                    TMsgBox.showMsg("请选择要修改的" + ItemText + "！");
                     return;
                 }
-                TBumenManage m = new TBumenManage();
-                if (!m.Exists(b.dNO))
+                if (!Exists(row.Cells[0].Value.ToString()))
                 {
-                    TMsgBox.showMsg("该部门单位已被删除，请刷新！");
+                    TMsgBox.showMsg("该" + ItemText + "已被删除，请刷新！");
                     return;
                 }
-                frmBumenAdd frm = new frmBumenAdd();
-                frm.ShowInTaskbar = false;
-                frm.SetProjectInfo(projectInfo);
-                frm.setDWInfo(b);
-                frm.SetUserInfo(userInfo);
-                if (frm.ShowDialog() == DialogResult.OK)
+                if (ShowAddForm(row) == DialogResult.OK)
                 {
                     LoadData();
                 }
@@ -140,23 +159,22 @@ namespace JXC.Forms
         {
             try
             {
-                TBumen b = GetCurrentBumen();
-                if (b == null)
+                if (dgvBumen.CurrentRow == null)
                 {
-                    TMsgBox.showMsg("请选择要删除的部门单位！");
+                    TMsgBox.showMsg("请选择要删除的" + ItemText + "！");
                     return;
                 }
-                TBumenManage m = new TBumenManage();
-                if (!m.CanDelete(b.dNO))
+                string no = dgvBumen.CurrentRow.Cells[0].Value.ToString();
+                if (!CanDelete(no))
                 {
-                    TMsgBox.showMsg("该部门单位已被使用，不能删除！");
+                    TMsgBox.showMsg("该" + ItemText + "已被使用，不能删除！");
                     return;
                 }
-                if (TMsgBox.showAskTip("确定要删除该部门单位吗？") == DialogResult.Yes)
+                if (TMsgBox.showAskTip("确定要删除该" + ItemText + "吗？") == DialogResult.Yes)
                 {
                     TDBTransation.BeginTransation();
-                    b.Delete();
-                    TLogHelper.LogInfo(userInfo.username, this.Name, projectInfo.ProjectCode, b.dNO, TConst.LogActionNameDelete, projectInfo.isStartLog);
+                    DeleteItem(no);
+                    TLogHelper.LogInfo(userInfo.username, this.Name, projectInfo.ProjectCode, no, TConst.LogActionNameDelete, projectInfo.isStartLog);
                     TDBTransation.CommitTransation();
                     LoadData();
                 }

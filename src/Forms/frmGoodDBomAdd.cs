@@ -20,12 +20,12 @@ namespace JXC.Forms
 	/// </summary>
 	public class frmGoodDBomAdd : Form
 	{
-		private TUser userInfo;	// 用户信息
-		string PreGoodCode;
+		protected TUser userInfo;	// 用户信息
+		protected string PreGoodCode;
 		string tmpname;
-		string MainGoodCode;
+		protected string MainGoodCode;
 		ArrayList arRootBomGoodCode;	// 所有原材料(含嵌套)
-		TProject PInfo;
+		protected TProject PInfo;
 		/// <summary>
 		/// This is a shared instance, used on load to apply the stored form settings.
 		/// </summary>
@@ -74,7 +74,7 @@ namespace JXC.Forms
 		/// and is passed by ref, so GetXunHuanLayers decides how far it rises. A final value of 11
 		/// or more rejects the tree.
 		/// </summary>
-		bool ChkBom(string rootpcode)
+		protected bool ChkBom(string rootpcode)
 		{
 			try
 			{
@@ -106,7 +106,7 @@ namespace JXC.Forms
 			Close();
 		}
 
-		private void frmGoodColorBomAdd_Load(object sender, System.EventArgs e)
+		protected virtual void frmGoodColorBomAdd_Load(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -129,7 +129,7 @@ namespace JXC.Forms
 			}
 		}
 
-		private void btnOK_Click(object sender, System.EventArgs e)
+		protected virtual void btnOK_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -308,15 +308,15 @@ namespace JXC.Forms
 		private System.Windows.Forms.Button btnOK;
 		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.GroupBox gbMain;
-		private JXC.Controls.DLenTextBox txtProductCode;
+		protected JXC.Controls.DLenTextBox txtProductCode;
 		private System.Windows.Forms.Label label1;
-		private JXC.Controls.DLenTextBox txtProductName;
+		protected JXC.Controls.DLenTextBox txtProductName;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.GroupBox gbMain1;
 		private System.Windows.Forms.Button btnSelGood;
 		private JXC.Controls.DLenTextBox txtGoodCode;
 		private System.Windows.Forms.Label label4;
-		private System.Windows.Forms.NumericUpDown numGoodQty;
+		protected System.Windows.Forms.NumericUpDown numGoodQty;
 		private System.Windows.Forms.Label label6;
 		private JXC.Controls.DLenTextBox txtCodeSpec;
 		private System.Windows.Forms.Label lblProjName;

@@ -1,39 +1,19 @@
 using System;
-using System.Windows.Forms;
 using JXC.Models;
-using com.PelraVo;
-using com.PelraVo.Common;
 
 namespace JXC.Forms
 {
     /// <summary>
-    /// 商品分类(树)新增/修改。setInfo(null, "上级ID|上级名称") 新增，setInfo(分类, "上级ID|上级名称") 修改。
+    /// 商品分类(树)新增/修改：与供应商分类（frmSupplyFenLeiTreeAdd）同一窗口，只换表和文字。
+    /// setInfo(null, "上级ID|上级名称") 新增，setInfo(分类, "上级ID|上级名称") 修改。
     /// </summary>
-    public partial class frmGoodFenLeiTreeAdd : Form
+    public class frmGoodFenLeiTreeAdd : frmSupplyFenLeiTreeAdd
     {
-        #region 变量定义
-        private TGoodFenLei fenLeiInfo = new TGoodFenLei();
-        private bool isAdd = false;
-        private string oldName = "";
-        private string parentString = "";
-        private TUser userInfo = new TUser();
-        private TProject project = new TProject();
-        private TConfigFile configFile = TConfigFile.Instance;
-        #endregion
-
         public frmGoodFenLeiTreeAdd()
         {
-            InitializeComponent();
-        }
-
-        public void SetUserInfo(TUser user)
-        {
-            userInfo = user;
-        }
-
-        public void SetProjectInfo(TProject _tp)
-        {
-            project = _tp;
+            this.Name = "frmGoodFenLeiTreeAdd";
+            this.Text = "商品分类";
+            this.groupBox1.Text = "商品分类";
         }
 
         /// <summary>
@@ -41,109 +21,38 @@ namespace JXC.Forms
         /// </summary>
         public void setInfo(TGoodFenLei Info, string _ParentString)
         {
-            fenLeiInfo = Info;
-            parentString = _ParentString ?? "";
+            setInfo(Info == null ? null : new TSupplyFenLei() { FenLeiNO = Info.FenLeiNO, FenLeiName = Info.FenLeiName }, _ParentString);
         }
 
-        private void frmGoodFenLeiTreeAdd_Load(object sender, EventArgs e)
+        protected override string TitleText { get { return "商品分类"; } }
+
+        protected override string CreateCode()
         {
-            try
-            {
-                TFormUtil.SetFormSetting(this, configFile);
-                this.Text = TConst.ProgramName + "[商品分类]";
-                this.AcceptButton = btnOk;
-                this.CancelButton = btnCancel;
-                tbParentID.Text = parentString;
-                if (fenLeiInfo != null)
-                {
-                    tbNo.Text = fenLeiInfo.FenLeiNO;
-                    tbName.Text = fenLeiInfo.FenLeiName;
-                    oldName = fenLeiInfo.FenLeiName;
-                    isAdd = false;
-                }
-                else
-                {
-                    TGoodFenLeiManage m = new TGoodFenLeiManage();
-                    tbNo.Text = m.CreateCode();
-                    isAdd = true;
-                }
-            }
-            catch (Exception ex)
-            {
-                TMsgBox.showError(ex.Message);
-                new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
-            }
+            return new TGoodFenLeiManage().CreateCode();
         }
 
-        private void btnOk_Click(object sender, EventArgs e)
+        protected override bool Exists(string name)
         {
-            try
-            {
-                string name = tbName.Text.Trim();
-                if (name == "")
-                {
-                    TMsgBox.showMsg("分类名称不能为空");
-                    return;
-                }
-                // 树节点文本用 '|' 分隔编号和名称
-                if (name.Contains("|"))
-                {
-                    TMsgBox.showMsg("不可以输入特殊字符");
-                    return;
-                }
-                name = TUtil.ReplaceSQLSpecialChar(name);
-                TGoodFenLei info = new TGoodFenLei();
-                info.FenLeiNO = tbNo.Text.Trim();
-                info.FenLeiName = name;
-                info.ProjectCode = project.ProjectCode;
-                info.UpdateDate = TDate.getNowDateTime();
-                info.UpdateUser = userInfo.username;
-                info.ParentID = parentString != "" ? parentString.Split('|')[0] : "";
-
-                TGoodFenLeiManage m = new TGoodFenLeiManage();
-                if (isAdd)
-                {
-                    if (m.Exists(name, project.ProjectCode))
-                    {
-                        TMsgBox.showMsg("存在相同的商品分类");
-                        return;
-                    }
-                    // 保存前重新取编码
-                    string no = m.CreateCode();
-                    if (no != info.FenLeiNO)
-                    {
-                        info.FenLeiNO = no;
-                    }
-                    TDBTransation.BeginTransation();
-                    info.Add();
-                    TLogHelper.LogInfo(userInfo.username, this.Name, project.ProjectCode, info.FenLeiNO, TConst.LogActionNameInsert, project.isStartLog);
-                    TDBTransation.CommitTransation();
-                    this.DialogResult = DialogResult.OK;
-                }
-                else
-                {
-                    if (oldName.ToLower() != name.ToLower() && m.Exists(name, project.ProjectCode))
-                    {
-                        TMsgBox.showMsg("存在相同的商品分类");
-                        return;
-                    }
-                    TDBTransation.BeginTransation();
-                    info.Update();
-                    TLogHelper.LogInfo(userInfo.username, this.Name, project.ProjectCode, info.FenLeiNO, TConst.LogActionNameUpdate, project.isStartLog);
-                    TDBTransation.CommitTransation();
-                    this.DialogResult = DialogResult.OK;
-                }
-            }
-            catch (Exception ex)
-            {
-                TMsgBox.showError(ex.Message);
-                new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
-            }
+            return new TGoodFenLeiManage().Exists(name, project.ProjectCode);
         }
 
-        private void btnCancel_Click(object sender, EventArgs e)
+        protected override void Save(TSupplyFenLei info, bool add)
         {
-            this.Close();
+            TGoodFenLei m = new TGoodFenLei();
+            m.FenLeiNO = info.FenLeiNO;
+            m.FenLeiName = info.FenLeiName;
+            m.ProjectCode = info.ProjectCode;
+            m.UpdateDate = info.UpdateDate;
+            m.UpdateUser = info.UpdateUser;
+            m.ParentID = info.ParentID;
+            if (add)
+            {
+                m.Add();
+            }
+            else
+            {
+                m.Update();
+            }
         }
     }
 }

@@ -1,318 +1,109 @@
 using System;
-using System.Collections;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
-using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Models;
 
 namespace JXC.Forms
 {
     /// <summary>
-    /// 其他入库(出库)单新建(同 frmSRuku，来源为部门；商品用 frmOtherRukuAdd 选择)
+    /// 其他入库(出库)单新建：与产品入库单（frmSRuku）同一窗口，来源为部门；
+    /// 只换表（TOtherRuku）、单号、标题和商品录入窗口（frmOtherRukuAdd）
     /// </summary>
-    public partial class frmOtherRuku : Form
+    public class frmOtherRuku : frmSRuku
     {
-        private TUser _mUser;
-        private TProject _mProject;
-        private TOtherRuku _mTRuku;
-        private bool isCostPrice;
-        private ArrayList m_CangKu;
-        private ArrayList m_Bumen;
-        private readonly TConfigFile m_ConfigFile;
-
         public frmOtherRuku()
         {
-            InitializeComponent();
-            m_ConfigFile = TConfigFile.Instance;
-            m_CangKu = new ArrayList();
-            m_Bumen = new ArrayList();
-            _mUser = new TUser();
-            _mProject = new TProject();
-        }
-
-        public void SetUserInfo(TUser user)
-        {
-            _mUser = user;
-        }
-
-        public void SetProjectInfo(TProject _tp)
-        {
-            _mProject = _tp;
+            this.Name = "frmOtherRuku";
+            this.Text = "其他入库单";
+            this.lblBumen.Text = "部门：";
         }
 
         /// <summary>
-        /// 显示前调用：rTuihuoMark 区分入库/退货
+        /// 显示前调用：rTuihuoMark 区分入库/出库
         /// </summary>
         public void SetInfo(TOtherRuku _tr)
         {
-            _mTRuku = _tr;
+            _rTuihuoMark = _tr.rTuihuoMark;
         }
 
-        private void frmOtherRuku_Load(object sender, EventArgs e)
+        protected override string TitleText { get { return "其他入库单"; } }
+        protected override string TuihuoTitleText { get { return "其他出库单"; } }
+        protected override string BumenTip { get { return "请选择部门!"; } }
+
+        protected override string CreateCode()
         {
-            try
-            {
-                TFormUtil.SetFormSetting(this, m_ConfigFile);
-                Text = TConst.ProgramName + "-其他入库单";
-                lblTitle.Text = "其他入库单";
-                if (_mTRuku.rTuihuoMark == TConst.TuihuoMark)
-                {
-                    Text = TConst.ProgramName + "-其他出库单";
-                    lblTitle.Text = "其他出库单";
-                }
-                numZongJia.Maximum = 1000000000;
-                numZongJia.Minimum = -1000000000;
-                dtpDate.Value = DateTime.Parse(TDBDateTimeUtil.GetDBServerDate());
-                TFormUtil.FormatDataGridView(dgvGoods, m_ConfigFile, true);
-                lblCode.Text = new TOtherRukuManage().CreateCode();
-                lblCode.ForeColor = Color.Red;
-                TFormUtil.FillJingBanRenComboBox(cmbJingBanRen, _mProject.ProjectCode);
-                if (_mUser.userRealName != "")
-                {
-                    cmbJingBanRen.Text = _mUser.userRealName;
-                }
-                TFormUtil.FillCangKuComboBox(cmbCangKu, ref m_CangKu, _mProject.ProjectCode);
-                TFormUtil.FillBumenComboBox(cmbBumen, ref m_Bumen, _mProject.ProjectCode);
-                isCostPrice = TSysInfo.GetSysInfo(_mProject.ProjectCode).SRuku == "是";
-                if (!isCostPrice)
-                {
-                    lblZongJia.Visible = false;
-                    numZongJia.Visible = false;
-                }
-                LoadGoodsData(lblCode.Text);
-            }
-            catch (Exception ex)
-            {
-                ShowError(ex);
-            }
+            return new TOtherRukuManage().CreateCode();
         }
 
-        /// <summary>
-        /// 读取本单已加入的商品(第 9 列为行总价)
-        /// </summary>
-        private void LoadGoodsData(string rCode)
+        protected override DataTable GetGoodsData(string rCode)
         {
-            DataTable dt = new TOtherRukuGoodsManage().GetSRukuGoodsDataByRukuCodeForDGV(rCode, false);
-            decimal total = 0;
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                total += decimal.Parse(dt.Rows[i][9].ToString());
-            }
-            numZongJia.Value = total;
-            if (!isCostPrice)
-            {
-                dt.Columns.RemoveAt(8);
-                dt.Columns.RemoveAt(8);
-            }
-            dgvGoods.DataSource = dt;
-            bool empty = dgvGoods.Rows.Count == 0;
-            cmbCangKu.Enabled = empty;
-            cmbBumen.Enabled = empty;
+            return new TOtherRukuGoodsManage().GetSRukuGoodsDataByRukuCodeForDGV(rCode, false);
         }
 
-        private void btnAddGoods_Click(object sender, EventArgs e)
+        protected override DialogResult ShowAddForm(TRuku r, bool hasPrice)
         {
-            try
-            {
-                if (cmbCangKu.SelectedIndex < 0)
-                {
-                    TMsgBox.showMsg("请选择仓库!");
-                    return;
-                }
-                if (cmbBumen.SelectedIndex < 0)
-                {
-                    TMsgBox.showMsg("请选择部门!");
-                    return;
-                }
-                TOtherRuku tr = new TOtherRuku();
-                tr.rTuihuoMark = _mTRuku.rTuihuoMark;
-                tr.rCode = lblCode.Text;
-                tr.SupplyName = cmbBumen.Text;
-                tr.rSupplyNo = m_Bumen[cmbBumen.SelectedIndex].ToString();
-                tr.rBaseNo = m_CangKu[cmbCangKu.SelectedIndex].ToString();
-                tr.rDate = dtpDate.Value.ToString(TConst.Date_Format_Date);
-                frmOtherRukuAdd frm = new frmOtherRukuAdd();
-                frm.ShowInTaskbar = false;
-                frm.SetProjectInfo(_mProject);
-                frm.SetUserInfo(_mUser);
-                frm.setInfo(tr, cmbCangKu.Text, isCostPrice);
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    LoadGoodsData(tr.rCode);
-                }
-            }
-            catch (Exception ex)
-            {
-                ShowError(ex);
-            }
+            TOtherRuku tr = new TOtherRuku();
+            tr.rTuihuoMark = r.rTuihuoMark;
+            tr.rCode = r.rCode;
+            tr.SupplyName = r.SupplyName;
+            tr.rSupplyNo = r.rSupplyNo;
+            tr.rBaseNo = r.rBaseNo;
+            tr.rDate = r.rDate;
+            frmOtherRukuAdd frm = new frmOtherRukuAdd();
+            frm.ShowInTaskbar = false;
+            frm.SetProjectInfo(_mProject);
+            frm.SetUserInfo(_mUser);
+            frm.setInfo(tr, cmbCangKu.Text, hasPrice);
+            return frm.ShowDialog();
         }
 
-        private void btnDelGoods_Click(object sender, EventArgs e)
+        protected override void DeleteGood(string guid)
         {
-            if (dgvGoods.Rows.Count == 0 || TMsgBox.showAskTip("你确定要删除选中的记录吗？") != DialogResult.Yes)
-            {
-                return;
-            }
-            try
-            {
-                TDBTransation.BeginTransation();
-                for (int i = 0; i < dgvGoods.SelectedRows.Count; i++)
-                {
-                    TOtherRukuGood tr = new TOtherRukuGood();
-                    tr.rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, dgvGoods, dgvGoods.SelectedRows);
-                    tr.Delete();
-                }
-                TDBTransation.CommitTransation();
-                LoadGoodsData(lblCode.Text);
-            }
-            catch (Exception ex)
-            {
-                ShowError(ex);
-            }
+            TOtherRukuGood tr = new TOtherRukuGood();
+            tr.rgGuid = guid;
+            tr.Delete();
         }
 
-        /// <summary>
-        /// 保存单据；无需审核时直接修改库存(第 7 列为数量)
-        /// </summary>
-        private void btnSave_Click(object sender, EventArgs e)
+        protected override int AddRuku(TRuku r)
         {
-            try
-            {
-                if (dgvGoods.Rows.Count <= 0)
-                {
-                    TMsgBox.showMsg("请至少添加一个商品信息!");
-                    return;
-                }
-                bool needShenHe = TSysInfo.NeedShenHe(_mProject.ProjectCode);
-                if (!needShenHe)
-                {
-                    if (!TBaseGoodNumJieCun.HadJieCun(_mProject) && !TFormUtil.UnJieCunInputDateIsOk(dtpDate.Value, _mProject))
-                    {
-                        TMsgBox.showMsg("当前业务日期位于上一次商品结存日期之后,填入商品会同时影响上一次的商品结存信息.本次添加已取消.");
-                        return;
-                    }
-                    if (TMsgBox.showAskTip("添加入库信息会直接修改商品的实际库存.\t确定要添加该信息吗?") != DialogResult.Yes)
-                    {
-                        return;
-                    }
-                }
-                if (!TFormUtil.InputDateIsOk(dtpDate.Value, _mProject))
-                {
-                    TMsgBox.showMsg("录入的业务日期,早于当前系统启用日期. 本次添加已取消.");
-                    return;
-                }
-                if (cmbJingBanRen.Text == "")
-                {
-                    TMsgBox.showMsg("经办人不能为空!");
-                    return;
-                }
-                TOtherRuku skR = new TOtherRuku();
-                skR.rCode = lblCode.Text;
-                skR.rDanhao = TUtil.ReplaceSQLSpecialChar(txtDanhao.Text.Trim());
-                skR.rDate = dtpDate.Value.ToString(TConst.Date_Format_Date);
-                skR.rMemo = TUtil.ReplaceSQLSpecialChar(txtMemo.Text.Trim());
-                if (needShenHe)
-                {
-                    skR.rShenHeDate = "";
-                    skR.rShenHeMark = TConst.UnShenHeMark;
-                    skR.rShenHeUser = "";
-                }
-                else
-                {
-                    skR.rShenHeDate = TDate.getNowDateTime();
-                    skR.rShenHeMark = TConst.ShenHeMARK;
-                    skR.rShenHeUser = _mUser.username;
-                }
-                skR.jingbanren = cmbJingBanRen.Text;
-                skR.rSupplyNo = m_Bumen[cmbBumen.SelectedIndex].ToString();
-                skR.rBaseNo = m_CangKu[cmbCangKu.SelectedIndex].ToString();
-                skR.rTuihuoMark = _mTRuku.rTuihuoMark;
-                skR.rIsCaigou = TConst.NotCaigou;
-                skR.rUpdateDate = TDate.getNowDateTime();
-                skR.rUpdateUser = _mUser.username;
-                skR.rZongJia = numZongJia.Value;
-                skR.ProjectCode = _mProject.ProjectCode;
-                skR.Rate = 1;
-                try
-                {
-                    TLoadingHelper.ShowLoadingScreen();
-                    TDBTransation.BeginTransation();
-                    int num = skR.Add();
-                    TLogHelper.LogDanJu(_mUser.username, Name, _mProject.ProjectCode, skR.rBaseNo, skR.rCode, TConst.LogActionNameInsert, _mProject.isStartLog);
-                    TOtherRukuGood dateGood = new TOtherRukuGood();
-                    dateGood.rgCode = skR.rCode;
-                    dateGood.rgGoodDate = skR.rDate;
-                    dateGood.UpdateRukuDate();
-                    if (!needShenHe && num > 0)
-                    {
-                        for (int i = 0; i < dgvGoods.Rows.Count; i++)
-                        {
-                            string goodcode = dgvGoods.Rows[i].Cells[0].Value.ToString();
-                            decimal thisAddNum = decimal.Parse(dgvGoods.Rows[i].Cells[7].Value.ToString());
-                            TGoodsManage.SetGoodCurrentNum(goodcode, thisAddNum);
-                            TBaseGoodNum.SetGoodNum(skR.rBaseNo, goodcode, thisAddNum, _mProject.ProjectCode);
-                            TOtherRukuGood okGood = new TOtherRukuGood();
-                            okGood.rgCode = skR.rCode;
-                            okGood.rgGoodCode = goodcode;
-                            okGood.rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, dgvGoods);
-                            okGood.rgGoodIsOk = TConst.GoodIsOk;
-                            okGood.UpdateIsCompletedMarkOnlyOneGoodCode();
-                            TLogHelper.LogDanJuGood(_mUser.username, Name, _mProject.ProjectCode, skR.rBaseNo, skR.rCode,
-                                goodcode, thisAddNum, TConst.LogActionNameInsert, _mProject.isStartLog);
-                        }
-                    }
-                    TDBTransation.CommitTransation();
-                    ResetAfterAdd();
-                }
-                finally
-                {
-                    TLoadingHelper.CloseForm();
-                }
-            }
-            catch (Exception ex)
-            {
-                ShowError(ex);
-            }
+            TOtherRuku skR = new TOtherRuku();
+            skR.rCode = r.rCode;
+            skR.rDanhao = r.rDanhao;
+            skR.rDate = r.rDate;
+            skR.rMemo = r.rMemo;
+            skR.rShenHeDate = r.rShenHeDate;
+            skR.rShenHeMark = r.rShenHeMark;
+            skR.rShenHeUser = r.rShenHeUser;
+            skR.jingbanren = r.jingbanren;
+            skR.rSupplyNo = r.rSupplyNo;
+            skR.rBaseNo = r.rBaseNo;
+            skR.rTuihuoMark = r.rTuihuoMark;
+            skR.rIsCaigou = r.rIsCaigou;
+            skR.rUpdateDate = r.rUpdateDate;
+            skR.rUpdateUser = r.rUpdateUser;
+            skR.rZongJia = r.rZongJia;
+            skR.ProjectCode = r.ProjectCode;
+            skR.Rate = r.Rate;
+            return skR.Add();
         }
 
-        /// <summary>
-        /// 保存后换新单号，清空界面
-        /// </summary>
-        private void ResetAfterAdd()
+        protected override void UpdateGoodsDate(string code, string date)
         {
-            lblCode.Text = new TOtherRukuManage().CreateCode();
-            txtDanhao.Text = "";
-            txtMemo.Text = "";
-            LoadGoodsData(lblCode.Text);
+            TOtherRukuGood dateGood = new TOtherRukuGood();
+            dateGood.rgCode = code;
+            dateGood.rgGoodDate = date;
+            dateGood.UpdateRukuDate();
         }
 
-        private void btnAttach_Click(object sender, EventArgs e)
+        protected override void SetGoodOk(string code, string goodcode, string guid)
         {
-            try
-            {
-                frmDanJuAttachView fAV = new frmDanJuAttachView();
-                fAV.ShowInTaskbar = false;
-                fAV.SetProjectInfo(_mProject);
-                fAV.SetUserInfo(_mUser);
-                fAV.setInfo(lblCode.Text, TDanJuType.Ruku);
-                fAV.ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                ShowError(ex);
-            }
-        }
-
-        private void ShowError(Exception ex)
-        {
-            TLoadingHelper.CloseForm();
-            TMsgBox.showError(ex.Message);
-            TLog log = new TLog(TConst.LogFileName);
-            log.PageName = Text;
-            log.Message = lblCode.Text + ex.Message;
-            log.ErrorLog();
+            TOtherRukuGood okGood = new TOtherRukuGood();
+            okGood.rgCode = code;
+            okGood.rgGoodCode = goodcode;
+            okGood.rgGuid = guid;
+            okGood.rgGoodIsOk = TConst.GoodIsOk;
+            okGood.UpdateIsCompletedMarkOnlyOneGoodCode();
         }
     }
 }

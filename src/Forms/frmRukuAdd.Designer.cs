@@ -235,13 +235,13 @@ namespace JXC.Forms
 
         private System.Windows.Forms.Panel panelTop;
         private System.Windows.Forms.Label lblCode;
-        private System.Windows.Forms.TextBox tbCode;
+        protected System.Windows.Forms.TextBox tbCode;
         private System.Windows.Forms.Label lblDate;
-        private System.Windows.Forms.TextBox tbDate;
+        protected System.Windows.Forms.TextBox tbDate;
         private System.Windows.Forms.Label lblSupply;
-        private System.Windows.Forms.TextBox tbSupplyName;
-        private System.Windows.Forms.Label lblBase;
-        private System.Windows.Forms.TextBox tbBaseName;
+        protected System.Windows.Forms.TextBox tbSupplyName;
+        protected System.Windows.Forms.Label lblBase;
+        protected System.Windows.Forms.TextBox tbBaseName;
         private System.Windows.Forms.Label lblGoodName;
         private System.Windows.Forms.TextBox txtGoodName;
         private System.Windows.Forms.SplitContainer splitMain;

@@ -9,11 +9,12 @@ namespace JXC.Forms
 {
     /// <summary>
     /// 采购入库单——选择入库商品(同 frmSRukuAdd，取采购入库的商品和明细)
+    /// 预入库 frmPreRukuAdd 继承本窗口，只换单据、商品来源、明细和数量窗口
     /// </summary>
     public partial class frmRukuAdd : Form
     {
-        private TUser user;
-        private TProject proj;
+        protected TUser user;
+        protected TProject proj;
         private TRuku mr;
         private string BaseName;
         private bool HasPriceForAdd;
@@ -47,39 +48,36 @@ namespace JXC.Forms
             proj = _tp;
         }
 
-        private void frmRukuAdd_Load(object sender, EventArgs e)
+        /// <summary>
+        /// 本单单号
+        /// </summary>
+        protected virtual string DanCode { get { return mr.rCode; } }
+        protected virtual string NotFoundTip { get { return "未找到商品"; } }
+        protected virtual string DeleteTip { get { return "你确定要删除选中的记录吗？"; } }
+
+        /// <summary>
+        /// 标题和表头(单号、日期、供应商、仓库)
+        /// </summary>
+        protected virtual void ShowHeader()
         {
-            try
+            if (mr.rTuihuoMark == TConst.TuihuoMark)
             {
-                TFormUtil.SetFormSetting(this, mcf);
-                if (mr.rTuihuoMark == TConst.TuihuoMark)
-                {
-                    Text = TConst.ProgramName + "  [采购退货]";
-                }
-                else
-                {
-                    Text = TConst.ProgramName + "  [入库商品]";
-                }
-                CancelButton = btnBack;
-                TFormUtil.FormatDataGridView(dgvGoods, mcf, false);
-                TFormUtil.FormatDataGridView(dgvSelected, mcf, true);
-                tbCode.Text = mr.rCode;
-                tbDate.Text = mr.rDate;
-                tbSupplyName.Text = mr.SupplyName;
-                tbBaseName.Text = BaseName;
-                refreshGoodsData("");
-                refreshSelectedData(mr.rCode);
+                Text = TConst.ProgramName + "  [采购退货]";
             }
-            catch (Exception ex)
+            else
             {
-                ShowError(ex);
+                Text = TConst.ProgramName + "  [入库商品]";
             }
+            tbCode.Text = mr.rCode;
+            tbDate.Text = mr.rDate;
+            tbSupplyName.Text = mr.SupplyName;
+            tbBaseName.Text = BaseName;
         }
 
         /// <summary>
         /// 可选商品(按名称过滤，空为全部)
         /// </summary>
-        private void refreshGoodsData(string goodName)
+        protected virtual DataTable GetGoodsData(string goodName)
         {
             TGoodsManage tgm = new TGoodsManage();
             DataTable dt;
@@ -96,13 +94,13 @@ namespace JXC.Forms
                 // 第 8 列为价格
                 dt.Columns.RemoveAt(8);
             }
-            dgvGoods.DataSource = dt;
+            return dt;
         }
 
         /// <summary>
         /// 本单已选商品
         /// </summary>
-        private void refreshSelectedData(string rukuCode)
+        protected virtual DataTable GetSelectedData(string rukuCode)
         {
             TRukuGoodsManage trgm = new TRukuGoodsManage();
             DataTable dataB = trgm.GetRukuGoodsDataByRukuCodeForDGV(rukuCode, false);
@@ -111,7 +109,81 @@ namespace JXC.Forms
                 dataB.Columns.RemoveAt(8);
                 dataB.Columns.RemoveAt(8);
             }
-            dgvSelected.DataSource = dataB;
+            return dataB;
+        }
+
+        /// <summary>
+        /// 在 frmRukuAddNum 中输入数量、价格后加入本单
+        /// </summary>
+        protected virtual DialogResult ShowAddNum(string goodCode, string goodDate)
+        {
+            TGood tg = TGoodsManage.GetGoodData(goodCode, mr.rBaseNo);
+            if (tg == null)
+            {
+                TMsgBox.showMsg(NotFoundTip);
+                return DialogResult.Cancel;
+            }
+            TRukuGood tr = new TRukuGood();
+            tr.rgCode = mr.rCode;
+            tr.rgGoodDate = goodDate;
+            tr.rgGoodCode = goodCode;
+            tr.GoodHuoHao = tg.gTiaoMa;
+            tr.GoodName = tg.gName;
+            tr.GoodType = tg.gType;
+            tr.GoodGuiGe = tg.gLeiBie;
+            tr.GoodDanWei = tg.gDanWei;
+            tr.rgGoodNum = tg.gCurrentNum;
+            tr.rgGoodBuyPrice = tg.gBuyPrice;
+            tr.rgGoodMemo = tg.gMemo;
+            tr.GoodColor = tg.gColor;
+            tr.rgGoodWeight = tg.gWeight;
+            tr.GoodWeightDanWei = tg.gWeightDanWei;
+            tr.rgGoodSize = tg.gSize;
+            tr.GoodSizeDanWei = tg.gSizeDanWei;
+            tr.Rate = 1;
+            tr.ProjectCode = proj.ProjectCode;
+
+            frmRukuAddNum ff = new frmRukuAddNum();
+            ff.ShowInTaskbar = false;
+            ff.SetUserInfo(user);
+            ff.SetProjectInfo(proj);
+            ff.SetInfo(mr, tr, true, HasPriceForAdd);
+            return ff.ShowDialog();
+        }
+
+        protected virtual void DeleteGood(string guid)
+        {
+            TRukuGood tr = new TRukuGood();
+            tr.rgGuid = guid;
+            tr.Delete();
+        }
+
+        private void frmRukuAdd_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                TFormUtil.SetFormSetting(this, mcf);
+                ShowHeader();
+                CancelButton = btnBack;
+                TFormUtil.FormatDataGridView(dgvGoods, mcf, false);
+                TFormUtil.FormatDataGridView(dgvSelected, mcf, true);
+                refreshGoodsData("");
+                refreshSelectedData(DanCode);
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+            }
+        }
+
+        private void refreshGoodsData(string goodName)
+        {
+            dgvGoods.DataSource = GetGoodsData(goodName);
+        }
+
+        private void refreshSelectedData(string rukuCode)
+        {
+            dgvSelected.DataSource = GetSelectedData(rukuCode);
         }
 
         private void txtGoodName_TextChanged(object sender, EventArgs e)
@@ -127,7 +199,7 @@ namespace JXC.Forms
         }
 
         /// <summary>
-        /// 双击商品：在 frmRukuAddNum 中输入数量、价格后加入本单
+        /// 双击商品：输入数量(价格)后加入本单
         /// </summary>
         private void dgvGoods_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -137,41 +209,11 @@ namespace JXC.Forms
                 {
                     return;
                 }
-                TRukuGood tr = new TRukuGood();
-                tr.rgCode = mr.rCode;
-                tr.rgGoodDate = tbDate.Text.Trim();
-                tr.rgGoodCode = dgvGoods.CurrentRow.Cells[0].Value.ToString();
-                TGood tg = TGoodsManage.GetGoodData(tr.rgGoodCode, mr.rBaseNo);
-                if (tg == null)
+                string goodCode = dgvGoods.CurrentRow.Cells[0].Value.ToString();
+                if (ShowAddNum(goodCode, tbDate.Text.Trim()) == DialogResult.OK)
                 {
-                    TMsgBox.showMsg("未找到商品");
-                    return;
-                }
-                tr.GoodHuoHao = tg.gTiaoMa;
-                tr.GoodName = tg.gName;
-                tr.GoodType = tg.gType;
-                tr.GoodGuiGe = tg.gLeiBie;
-                tr.GoodDanWei = tg.gDanWei;
-                tr.rgGoodNum = tg.gCurrentNum;
-                tr.rgGoodBuyPrice = tg.gBuyPrice;
-                tr.rgGoodMemo = tg.gMemo;
-                tr.GoodColor = tg.gColor;
-                tr.rgGoodWeight = tg.gWeight;
-                tr.GoodWeightDanWei = tg.gWeightDanWei;
-                tr.rgGoodSize = tg.gSize;
-                tr.GoodSizeDanWei = tg.gSizeDanWei;
-                tr.Rate = 1;
-                tr.ProjectCode = proj.ProjectCode;
-
-                frmRukuAddNum ff = new frmRukuAddNum();
-                ff.ShowInTaskbar = false;
-                ff.SetUserInfo(user);
-                ff.SetProjectInfo(proj);
-                ff.SetInfo(mr, tr, true, HasPriceForAdd);
-                if (ff.ShowDialog() == DialogResult.OK)
-                {
-                    refreshSelectedData(mr.rCode);
-                    TFormUtil.SetTheLocation(tr.rgGoodCode, dgvSelected, 0);
+                    refreshSelectedData(DanCode);
+                    TFormUtil.SetTheLocation(goodCode, dgvSelected, 0);
                 }
             }
             catch (Exception ex)
@@ -189,7 +231,7 @@ namespace JXC.Forms
             {
                 return;
             }
-            if (TMsgBox.showAskTip("你确定要删除选中的记录吗？") != DialogResult.Yes)
+            if (TMsgBox.showAskTip(DeleteTip) != DialogResult.Yes)
             {
                 return;
             }
@@ -198,12 +240,10 @@ namespace JXC.Forms
                 TDBTransation.BeginTransation();
                 for (int i = 0; i < dgvSelected.SelectedRows.Count; i++)
                 {
-                    TRukuGood tr = new TRukuGood();
-                    tr.rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, dgvSelected, dgvSelected.SelectedRows);
-                    tr.Delete();
+                    DeleteGood(TFormUtil.GetDGVRowLastColumnValue(i, dgvSelected, dgvSelected.SelectedRows));
                 }
                 TDBTransation.CommitTransation();
-                refreshSelectedData(mr.rCode);
+                refreshSelectedData(DanCode);
             }
             catch (Exception ex)
             {

@@ -294,8 +294,8 @@ namespace JXC.Forms
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.DateTimePicker dtpDate;
         private System.Windows.Forms.Label lblCangKu;
-        private System.Windows.Forms.ComboBox cmbCangKu;
-        private System.Windows.Forms.Label lblBumen;
+        protected System.Windows.Forms.ComboBox cmbCangKu;
+        protected System.Windows.Forms.Label lblBumen;
         private System.Windows.Forms.ComboBox cmbBumen;
         private System.Windows.Forms.Label lblJingBanRen;
         private System.Windows.Forms.ComboBox cmbJingBanRen;

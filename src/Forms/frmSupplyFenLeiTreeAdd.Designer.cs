@@ -8,7 +8,7 @@ namespace JXC.Forms
     partial class frmSupplyFenLeiTreeAdd
     {
         private System.ComponentModel.IContainer components = null;
-        private GroupBox groupBox1;
+        protected GroupBox groupBox1;
         private DLenTextBox tbParentID;
         private Label lblParentID;
         private DLenTextBox tbNo;

@@ -8,16 +8,17 @@ namespace JXC.Forms
 {
     /// <summary>
     /// 供应商分类(树)新增/修改。setInfo(null, "上级ID|上级名称") 新增，setInfo(分类, "上级ID|上级名称") 修改。
+    /// 商品分类 frmGoodFenLeiTreeAdd 继承本窗口，只换表和文字。
     /// </summary>
     public partial class frmSupplyFenLeiTreeAdd : Form
     {
         #region 变量定义
-        private TSupplyFenLei fenLeiInfo = new TSupplyFenLei();
+        private TSupplyFenLei fenLeiInfo = new TSupplyFenLei(); //只读编号和名称
         private bool isAdd = false;
         private string oldName = "";
         private string parentString = "";
-        private TUser userInfo = new TUser();
-        private TProject project = new TProject();
+        protected TUser userInfo = new TUser();
+        protected TProject project = new TProject();
         private TConfigFile configFile = TConfigFile.Instance;
         #endregion
 
@@ -45,12 +46,39 @@ namespace JXC.Forms
             parentString = _ParentString ?? "";
         }
 
+        protected virtual string TitleText { get { return "供应商分类"; } }
+
+        protected virtual string CreateCode()
+        {
+            return new TSupplyFenLeiManage().CreateCode();
+        }
+
+        protected virtual bool Exists(string name)
+        {
+            return new TSupplyFenLeiManage().Exists(name, project.ProjectCode);
+        }
+
+        /// <summary>
+        /// 写入分类：add 为新增，否则修改
+        /// </summary>
+        protected virtual void Save(TSupplyFenLei info, bool add)
+        {
+            if (add)
+            {
+                info.Add();
+            }
+            else
+            {
+                info.Update();
+            }
+        }
+
         private void frmSupplyFenLeiTreeAdd_Load(object sender, EventArgs e)
         {
             try
             {
                 TFormUtil.SetFormSetting(this, configFile);
-                this.Text = TConst.ProgramName + "[供应商分类]";
+                this.Text = TConst.ProgramName + "[" + TitleText + "]";
                 this.AcceptButton = btnOk;
                 this.CancelButton = btnCancel;
                 tbParentID.Text = parentString;
@@ -63,8 +91,7 @@ namespace JXC.Forms
                 }
                 else
                 {
-                    TSupplyFenLeiManage m = new TSupplyFenLeiManage();
-                    tbNo.Text = m.CreateCode();
+                    tbNo.Text = CreateCode();
                     isAdd = true;
                 }
             }
@@ -100,35 +127,34 @@ namespace JXC.Forms
                 info.UpdateUser = userInfo.username;
                 info.ParentID = parentString != "" ? parentString.Split('|')[0] : "";
 
-                TSupplyFenLeiManage m = new TSupplyFenLeiManage();
                 if (isAdd)
                 {
-                    if (m.Exists(name, project.ProjectCode))
+                    if (Exists(name))
                     {
-                        TMsgBox.showMsg("存在相同的供应商分类");
+                        TMsgBox.showMsg("存在相同的" + TitleText);
                         return;
                     }
                     // 保存前重新取编码
-                    string no = m.CreateCode();
+                    string no = CreateCode();
                     if (no != info.FenLeiNO)
                     {
                         info.FenLeiNO = no;
                     }
                     TDBTransation.BeginTransation();
-                    info.Add();
+                    Save(info, true);
                     TLogHelper.LogInfo(userInfo.username, this.Name, project.ProjectCode, info.FenLeiNO, TConst.LogActionNameInsert, project.isStartLog);
                     TDBTransation.CommitTransation();
                     this.DialogResult = DialogResult.OK;
                 }
                 else
                 {
-                    if (oldName.ToLower() != name.ToLower() && m.Exists(name, project.ProjectCode))
+                    if (oldName.ToLower() != name.ToLower() && Exists(name))
                     {
-                        TMsgBox.showMsg("存在相同的供应商分类");
+                        TMsgBox.showMsg("存在相同的" + TitleText);
                         return;
                     }
                     TDBTransation.BeginTransation();
-                    info.Update();
+                    Save(info, false);
                     TLogHelper.LogInfo(userInfo.username, this.Name, project.ProjectCode, info.FenLeiNO, TConst.LogActionNameUpdate, project.isStartLog);
                     TDBTransation.CommitTransation();
                     this.DialogResult = DialogResult.OK;
