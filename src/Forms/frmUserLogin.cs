@@ -345,7 +345,7 @@ namespace JXC.Forms
 						{
 							gTP.isNeedJieCun = "\u5426";
 						}
-						TLogHelper.LogInfo(tUser.username, Name, listProCol[cbProjectData.SelectedIndex].ToString(), "\u767b\u5f55", gTP.isStartLog);
+						TLogHelper.LogInfo(text, Name, listProCol[cbProjectData.SelectedIndex].ToString(), "\u767b\u5f55", gTP.isStartLog);
 						if (tUser != null)
 						{
 							// Only the user name is kept, encrypted. uP is always cleared, and
