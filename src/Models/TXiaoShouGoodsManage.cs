@@ -23,7 +23,7 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select * from  [表名入库明细管理]  where 随行条码 = " + goodCode + " and  退库批号 = " + RCode + "";
+                sql = @" select * from  [表名入库明细管理]  where 随行条码 = '" + goodCode + "' and  退库批号 = '" + RCode + "'";
                 if (TDBManager.GetDataTable(sql).Rows.Count > 0)
                 {
                     return true;
@@ -58,7 +58,7 @@ namespace JXC.Models
                     sql = sql + " '显示价格' AS 显示价格,";
                 }
                 sql = sql + @" 销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,单位,销售数量,销售价格,
-                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注  from [表名销售明细管理] where 领用清单号 =" + xCode + " order by 原条码 ";
+                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注  from [表名销售明细管理] where 领用清单号 ='" + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }
             catch (Exception ex)
@@ -87,7 +87,7 @@ namespace JXC.Models
                 }
 
                 sql = sql + @" 销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,单位,销售价格,
-                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注  from [表名销售明细管理] where 领用清单号 =" + xCode + " order by 原条码 ";
+                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注  from [表名销售明细管理] where 领用清单号 ='" + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }
             catch (Exception ex)
@@ -114,8 +114,8 @@ namespace JXC.Models
 
                 sql = sql + @" [销售类型],[工序],[合格类别],[货号], [品名], [材料类别],
                 [规格], [颜色], [单位], [销售数量], [销售价格], [销售总价], [销售日期],
-                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注] from [表名销售明细管理] where 销售清单号 = "
-                               + xCode + " order by 原条码 ";
+                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注] from [表名销售明细管理] where 销售清单号 = '"
+                               + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }
             catch (Exception ex)
@@ -145,8 +145,8 @@ namespace JXC.Models
 
                 sql = sql + @" [销售类型],[工序],[合格类别],[货号], [品名], [材料类别],
                 [规格], [颜色], [单位], [销售价格], [销售总价], [销售日期],
-                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注] from [表名销售明细管理] where 销售清单号 = "
-                               + xCode + " order by 原条码 ";
+                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注] from [表名销售明细管理] where 销售清单号 = '"
+                               + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }
             catch (Exception ex)
@@ -172,8 +172,8 @@ namespace JXC.Models
 
                 sql = sql + @" [销售类型],[工序],[合格类别],[货号], [品名], [材料类别],
                 [规格], [颜色], [单位], [销售数量], [销售价格], [销售总价], [销售日期],
-                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类] from [表名销售明细管理] where 销售清单号 = "
-                               + xCode + " order by 原条码 ";
+                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类] from [表名销售明细管理] where 销售清单号 = '"
+                               + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }
             catch (Exception ex)
@@ -196,7 +196,7 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[仓位号],[项目代码],[汇率],[批次号],[基地代码],[销售清单号],[品类]  from [表名销售明细管理] where 原条码=" + ID + " and 批次号= " + BaseNo + "";
+                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[仓位号],[项目代码],[汇率],[批次号],[基地代码],[销售清单号],[品类]  from [表名销售明细管理] where 原条码=" + ID + " and 批次号= '" + BaseNo + "'";
 
                 DataTable dt = TDBManager.GetDataTable(sql);
                 if (dt.Rows.Count > 0)
@@ -335,7 +335,7 @@ namespace JXC.Models
             try
             {
                 string sql = @"select 原条码,销售类型,销售数量 from [表名销售明细管理] ";
-                sql = sql + "where 原条码=" + Code + " AND 基地代码=" + BaseNo + " order by 销售日期 ";
+                sql = sql + "where 原条码='" + Code + "' AND 基地代码='" + BaseNo + "' order by 销售日期 ";
                 return TDBManager.GetDataTable(sql);
             }
             catch (Exception ex)
@@ -476,7 +476,7 @@ namespace JXC.Models
             {
                 string sql;
                 sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量 , SUM(CASE WHEN 销售类型 = 1 THEN 0 - 销售总价 ELSE 销售总价 END) AS 总价, 单位  from [表名销售明细管理]  where 销售日期 >= '" + DateFrom + "'  and 销售日期 <= '" + DateTo + @"' and 领用登记人卡号='"
-                  + BumenNo + "' and 基地代码 = " + BaseNo + " group by 货号,单位 ";
+                  + BumenNo + "' and 基地代码 = '" + BaseNo + "' group by 货号,单位 ";
 
                 DataTable table_lingyong = TDBManager.GetDataTable(sql);
 
@@ -502,7 +502,7 @@ namespace JXC.Models
             {
                 string sql;
                 sql = @" select 原条码, 领用清单号 ,销售类型,工序,合格类别, 项目代码, 货号,品名,材料类别,规格,颜色, 销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编 from [表名销售明细管理] where 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 领用登记人卡号='"
-                              + BumenNo + "' and 基地代码 = " + BaseNo + "  order by 领用清单号,原条码  ";
+                              + BumenNo + "' and 基地代码 = '" + BaseNo + "'  order by 领用清单号,原条码  ";
 
                 DataTable table_lingyong = TDBManager.GetDataTable(sql);
 
@@ -528,7 +528,7 @@ namespace JXC.Models
             {
                 string sql;
                 sql = @" select 原条码,销售类型,工序,合格类别,项目代码,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编  from [表名销售明细管理] where 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 领用登记人卡号='"
-                              + BumenNo + "' and 基地代码 = " + BaseNo + "  order by 原条码  ";
+                              + BumenNo + "' and 基地代码 = '" + BaseNo + "'  order by 原条码  ";
 
                 DataTable table_lingyong = TDBManager.GetDataTable(sql);
 
@@ -557,7 +557,7 @@ namespace JXC.Models
                 string sql;
                 sql = @" select 原条码, 领用清单号 ,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编 from [表名销售明细管理] where  货号 = '"
                                + GoodCode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 领用登记人卡号='"
-                               + BumenNo + "' and 基地代码 = " + BaseNo + " order by 领用清单号,原条码  ";
+                               + BumenNo + "' and 基地代码 = '" + BaseNo + "' order by 领用清单号,原条码  ";
 
                 DataTable table_lingyong = TDBManager.GetDataTable(sql);
 
@@ -643,7 +643,7 @@ namespace JXC.Models
             {
                 string sql;
                 sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量  from [表名销售明细管理]  where 销售日期 <= '" + EndDate + @"' and 领用登记人卡号='"
-                               + BumenNo + "'   and 基地代码 = " + BaseNo + @"   group by 货号,单位 ";
+                               + BumenNo + "'   and 基地代码 = '" + BaseNo + @"'   group by 货号,单位 ";
 
                 DataTable table_lingyong = TDBManager.GetDataTable(sql);
 
@@ -669,7 +669,7 @@ namespace JXC.Models
                 string sql;
                 sql = @" select 原条码,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编,销售清单号
                   from [表名销售明细管理] where 销售日期 <= '" + EndDate + @"' and 领用登记人卡号='"
-                               + BumenNo + "' and 基地代码 = " + BaseNo + " and 销售类型 = '0'  order by 销售日期  ";
+                               + BumenNo + "' and 基地代码 = '" + BaseNo + "' and 销售类型 = '0'  order by 销售日期  ";
 
                 DataTable table_lingyong = TDBManager.GetDataTable(sql);
 
@@ -692,7 +692,7 @@ namespace JXC.Models
         /// <returns></returns>
         public DataTable GetXiaoshouGoodNum(string xCode)
         {
-            string sql = @"  select 销售数量 from [表名销售明细管理] where 销售清单号 = " + xCode + "";
+            string sql = @"  select 销售数量 from [表名销售明细管理] where 销售清单号 = '" + xCode + "'";
             try
             {
                 return TDBManager.GetDataTable(sql);
@@ -751,7 +751,7 @@ namespace JXC.Models
             decimal numsum = 0;
             try
             {
-                DataTable dt_num = TDBManager.GetDataTable(" select 销售总价 from [表名销售明细管理] where 销售清单号= " + xCode + "");
+                DataTable dt_num = TDBManager.GetDataTable(" select 销售总价 from [表名销售明细管理] where 销售清单号= '" + xCode + "'");
                 int counts = dt_num.Rows.Count;
                 if (counts > 0)
                 {
