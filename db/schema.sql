@@ -2462,40 +2462,19 @@ CREATE TABLE IF NOT EXISTS "表名入库明细管理" (
     "退库批号" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "表名销售明细管理" (
-    "原条码" TEXT,
-    "销售类型" TEXT,
-    "工序" TEXT,
-    "合格类别" TEXT,
-    "货号" TEXT,
-    "品名" TEXT,
-    "材料类别" TEXT,
-    "规格" TEXT,
-    "颜色" TEXT,
-    "单位" TEXT,
-    "销售数量" NUMERIC,
-    "销售价格" NUMERIC,
-    "销售总价" NUMERIC,
-    "销售日期" TEXT,
-    "净重" NUMERIC,
-    "重量单位" TEXT,
-    "体积" NUMERIC,
-    "体积单位" TEXT,
-    "仓位号" TEXT,
-    "项目代码" TEXT,
-    "汇率" NUMERIC,
-    "品类" TEXT,
-    "备注" TEXT,
-    "领用清单号" TEXT,
-    "销售清单号" TEXT,
-    "批次号" TEXT,
-    "基地代码" TEXT,
-    "客户代码" TEXT,
-    "出库类别" TEXT,
-    "领用登记人卡号" TEXT,
-    "领用登记人名" TEXT,
-    "市编" TEXT
-);
+-- Sale and issue lines are written to T_XiaoShouGood (issue lines have xGoodIsXiaoshou '否') and read
+-- under this name; 销售清单号 is every line's document code, 领用清单号 only an issue line's.
+-- 销售类型 1 is a return; 基地代码, 客户代码 and the 领用登记人 columns come from the document head.
+CREATE VIEW IF NOT EXISTS "表名销售明细管理" AS
+SELECT g.xGoodCode AS "原条码", CASE h.xTuihuoMark WHEN '是' THEN '1' ELSE '0' END AS "销售类型", '' AS "工序", '' AS "合格类别",
+       g.xGoodCode AS "货号", t.gName AS "品名", t.gType AS "材料类别", t.gLeiBie AS "规格", t.gColor AS "颜色", t.gDanWei AS "单位",
+       g.xGoodNum AS "销售数量", g.xGoodSellPrice AS "销售价格", g.xGoodZongJia AS "销售总价", g.xGoodDate AS "销售日期",
+       g.xGoodWeight AS "净重", t.gWeightDanWei AS "重量单位", g.xGoodSize AS "体积", t.gSizeDanWei AS "体积单位", t.gPosition AS "仓位号",
+       g.xProjectCode AS "项目代码", g.Rate AS "汇率", g.xGoodLeibie AS "品类", g.xGoodMemo AS "备注",
+       CASE g.xGoodIsXiaoshou WHEN '是' THEN '' ELSE g.xCode END AS "领用清单号", g.xCode AS "销售清单号", g.BatchNo AS "批次号",
+       h.xBaseNo AS "基地代码", h.xCustomerNo AS "客户代码", h.xIsXiaoshou AS "出库类别", h.xCustomerNo AS "领用登记人卡号",
+       h.xCustomerName AS "领用登记人名", '' AS "市编"
+FROM T_XiaoShouGood g LEFT JOIN TXiaoShou h ON h.xCode = g.xCode LEFT JOIN T_Good t ON t.gNo = g.xGoodCode;
 
 CREATE TABLE IF NOT EXISTS "调拨单明细表" (
     "物品编码" TEXT
