@@ -692,7 +692,7 @@ namespace JXC.Models
         /// <returns></returns>
         public DataTable GetXiaoshouGoodNum(string xCode)
         {
-            string sql = @"  select 销售数量 from [表名销售明细管理] where 销售清单号 = '" + xCode + "'";
+            string sql = @"  select 原条码,销售数量 from [表名销售明细管理] where 销售清单号 = '" + xCode + "'";
             try
             {
                 return TDBManager.GetDataTable(sql);
