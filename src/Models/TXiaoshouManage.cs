@@ -785,14 +785,14 @@ namespace JXC.Models
             }
         }
         /// <summary>
-        /// Requires an exact base number and a numeric department number. Unlike the overload
+        /// Requires an exact base number and department number. Unlike the overload
         /// above, it does not filter by project, and it returns ProjectCode as the last column.
         /// </summary>
         public DataTable GetLyAllDataForDGV(string dateFrom, string dateTo, string BaseNo, string BumenNo)
         {
             try
             {
-                string strSQL = "select xBaseNo,xDate,xCode,TName,TXingHao,TChicun,xNumber,TPrice,xZongJia,CName,xmemo,ProjectCode from t_xiaoshou where xBaseNo=\'" + SqlText(BaseNo) + "\' and xDate>=\'" + SqlText(dateFrom) + "\' and xDate<=\'" + SqlText(dateTo) + "\' and BumenNo=" + SqlNumber(BumenNo) + " and DataStatus!=" + TEnumConvert.EnumConvert.ConvertByValue<enumDataStatus>(enumDataStatus.作废).ToString() + " order by xDate,BumenNo,xCode;";
+                string strSQL = "select xBaseNo,xDate,xCode,TName,TXingHao,TChicun,xNumber,TPrice,xZongJia,CName,xmemo,ProjectCode from t_xiaoshou where xBaseNo=\'" + SqlText(BaseNo) + "\' and xDate>=\'" + SqlText(dateFrom) + "\' and xDate<=\'" + SqlText(dateTo) + "\' and BumenNo=\'" + SqlText(BumenNo) + "\' and DataStatus!=" + TEnumConvert.EnumConvert.ConvertByValue<enumDataStatus>(enumDataStatus.作废).ToString() + " order by xDate,BumenNo,xCode;";
                 DataTable aTable = TDBManager.GetDataTable(strSQL);
                 return aTable;
 
