@@ -131,7 +131,7 @@ namespace JXC.Forms
             try
             {
                 TOtherRukuGoodsManage tm = new TOtherRukuGoodsManage();
-                DataTable tbl = tm.GetSRukuGoodsDataByRukuCodeForDGV(rukuCode, false);
+                DataTable tbl = tm.GetRukuGoodsDataByRukuCodeForDGV(rukuCode, false);
                 if (!hasPrice)
                 {
                     tbl.Columns.RemoveAt(8);
