@@ -44,7 +44,7 @@ namespace JXC.Forms
 
         /// <summary>
         /// Set in Load from the project setting. It decides whether GetDetailInfo keeps grid
-        /// columns 8 and 9, whether the total field is shown, and it is passed on to the add and
+        /// columns 11 and 12, whether the total field is shown, and it is passed on to the add and
         /// edit dialogs.
         /// </summary>
         private bool NeedQueryGoodCurrentNum;
@@ -107,19 +107,19 @@ namespace JXC.Forms
 
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    // Column 9 is summed before any column is removed; reordering these steps
-                    // would read the wrong column or fail. Example: rows holding 2.5 and 4 give
-                    // 6.5. An empty or non-numeric cell makes decimal.Parse throw, and the
+                    // Column 12 (销售总价) is summed before any column is removed; reordering these
+                    // steps would read the wrong column or fail. Example: rows holding 2.5 and 4
+                    // give 6.5. An empty or non-numeric cell makes decimal.Parse throw, and the
                     // exception goes back to the caller.
-                    zongshuliang = zongshuliang + decimal.Parse(dt.Rows[i][9].ToString());
+                    zongshuliang = zongshuliang + decimal.Parse(dt.Rows[i][12].ToString());
                 }
                 if (!NeedQueryGoodCurrentNum)
                 {
-                    // Removing index 8 twice drops the original columns 8 and 9, because after the
-                    // first removal the old column 9 moves to index 8. Column 9 is already summed
-                    // by this point, so the total survives its removal.
-                    dt.Columns.RemoveAt(8);
-                    dt.Columns.RemoveAt(8);
+                    // Removing index 11 twice drops the original columns 11 and 12, because after
+                    // the first removal the old column 12 moves to index 11. Column 12 is already
+                    // summed by this point, so the total survives its removal.
+                    dt.Columns.RemoveAt(11);
+                    dt.Columns.RemoveAt(11);
                 }
                 // Value must stay within ±1,000,000,000, the range set in Load; a larger sum
                 // throws here.
@@ -434,14 +434,14 @@ namespace JXC.Forms
                             {
                                 for (int i = 0, l = this.dataGrid1.Rows.Count; i < l; i++)
                                 {
-                                    // Column 0 holds the goods code and column 7 the quantity. The
+                                    // Column 0 holds the goods code and column 10 the quantity. The
                                     // quantity is negated before use, so a line of 5 passes -5 as
                                     // the change to current stock, warehouse stock and the order's
                                     // pending amount.
                                     string goodcode = this.dataGrid1.Rows[i].Cells[0].Value.ToString();
                                     decimal goodnum;
                                     goodnum = (decimal)0.0;
-                                    string a = this.dataGrid1.Rows[i].Cells[7].Value.ToString();
+                                    string a = this.dataGrid1.Rows[i].Cells[10].Value.ToString();
                                     goodnum = goodnum - decimal.Parse(a);
 
                                     TGoodsManage.SetGoodCurrentNum(goodcode, goodnum);
@@ -651,7 +651,7 @@ namespace JXC.Forms
                                             string goodcode = this.dataGrid1.Rows[i].Cells[0].Value.ToString();
                                             decimal goodnum;
                                             goodnum = (decimal)0.0;
-                                            string a = this.dataGrid1.Rows[i].Cells[7].Value.ToString();
+                                            string a = this.dataGrid1.Rows[i].Cells[10].Value.ToString();
                                             goodnum = goodnum - decimal.Parse(a);
                                             TGoodsManage.SetGoodCurrentNum(goodcode, goodnum);
                                             TBaseGoodNum.SetGoodNum(info.xBaseNo, goodcode, goodnum, this.CURRPROJECT.ProjectCode);

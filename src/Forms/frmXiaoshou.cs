@@ -168,11 +168,11 @@ namespace JXC.Forms
 
                 for (int i = 0; i < rowCount; i++)
                 {
-                    // Column 10 of every detail row is added up as the bill total before any rate
-                    // is applied. It must be read before the three columns from index 8 are
-                    // removed below, or the index would no longer exist. With an empty table the
-                    // total stays 0.
-                    zongshu += decimal.Parse(dt.Rows[i][10].ToString());
+                    // Column 12 (销售总价) of every detail row is added up as the bill total before
+                    // any rate is applied. It must be read before the price columns from index 11
+                    // are removed below, or the index would no longer exist. With an empty table
+                    // the total stays 0.
+                    zongshu += decimal.Parse(dt.Rows[i][12].ToString());
                 }
 
                 // Keeps the total before the rate is applied, so a later rate change recomputes
@@ -186,13 +186,13 @@ namespace JXC.Forms
 
                 if (!IsShowPrice)
                 {
-                    // Three removals at the same index take out columns 8, 9 and 10, because each
-                    // removal shifts the later columns left by one. This happens only after column
-                    // 10 has been summed above. Columns 0 and 7, which the save loop reads, keep
-                    // their positions whether or not prices are shown.
-                    dt.Columns.RemoveAt(8);
-                    dt.Columns.RemoveAt(8);
-                    dt.Columns.RemoveAt(8);
+                    // Two removals at the same index take out columns 11 and 12 (price and
+                    // total), because each removal shifts the later columns left by one. This
+                    // happens only after column 12 has been summed above. Columns 0 and 10 (goods
+                    // code and quantity), which the save loop reads, keep their positions whether
+                    // or not prices are shown.
+                    dt.Columns.RemoveAt(11);
+                    dt.Columns.RemoveAt(11);
                 }
                 dgvDetail.DataSource = dt;
             }
@@ -618,7 +618,7 @@ namespace JXC.Forms
 
                                     getCurrentLeftNum = 0;
 
-                                    string num = dgvDetail.Rows[i].Cells[7].Value.ToString();
+                                    string num = dgvDetail.Rows[i].Cells[10].Value.ToString();
                                     // The row quantity is turned into a negative change before it
                                     // is passed to both stock updates. A quantity of 5 becomes -5.
                                     // The same value is written to the per-good log line.
@@ -722,7 +722,7 @@ namespace JXC.Forms
 
                                     getCurrentLeftNum = 0;
 
-                                    string num = dgvDetail.Rows[i].Cells[7].Value.ToString();
+                                    string num = dgvDetail.Rows[i].Cells[10].Value.ToString();
                                     getCurrentLeftNum -= decimal.Parse(num);
 
 
@@ -985,7 +985,7 @@ namespace JXC.Forms
 
                                             getCurrentLeftNum = 0;
 
-                                            string num = dgvDetail.Rows[i].Cells[7].Value.ToString();
+                                            string num = dgvDetail.Rows[i].Cells[10].Value.ToString();
                                             getCurrentLeftNum -= decimal.Parse(num);
 
 
@@ -1073,7 +1073,7 @@ namespace JXC.Forms
 
                                             getCurrentLeftNum = 0;
 
-                                            string num = dgvDetail.Rows[i].Cells[7].Value.ToString();
+                                            string num = dgvDetail.Rows[i].Cells[10].Value.ToString();
                                             getCurrentLeftNum -= decimal.Parse(num);
 
 

@@ -108,12 +108,11 @@ namespace JXC.Forms
                 DataTable dt = GM.GetXiaoshouGoodsByxCodeForDGV(saleCode, false);
                 if (!_HasPrice)
                 {
-                    // Removing index 8 three times drops the columns first at 8, 9 and 10, because
-                    // each removal shifts the next column down into index 8. Columns 0 to 7,
-                    // including the quantity in column 7, keep their positions.
-                    dt.Columns.RemoveAt(8);
-                    dt.Columns.RemoveAt(8);
-                    dt.Columns.RemoveAt(8);
+                    // Removing index 11 twice drops the price and total columns first at 11 and
+                    // 12, because each removal shifts the next column down into index 11. Columns
+                    // 0 to 10, including the quantity in column 10, keep their positions.
+                    dt.Columns.RemoveAt(11);
+                    dt.Columns.RemoveAt(11);
                 }
                 this.dgvGoodsSaled.DataSource = dt;
             }
@@ -771,9 +770,9 @@ namespace JXC.Forms
                 if (dgvGoodsSaled.Rows.Count > 0 && dgvGoodsSaled.CurrentRow != null)
                 {
                     rowGuid.Text = TFormUtil.GetDGVRowLastColumnValue(dgvGoodsSaled.CurrentRow.Index, this.dgvGoodsSaled);
-                    // Column 7 holds the line quantity. A value outside the range set in Load
+                    // Column 10 holds the line quantity. A value outside the range set in Load
                     // makes the Value assignment throw, which the catch reports.
-                    numericUpDown1.Value = decimal.Parse(dgvGoodsSaled.Rows[dgvGoodsSaled.CurrentRow.Index].Cells[7].Value.ToString());
+                    numericUpDown1.Value = decimal.Parse(dgvGoodsSaled.Rows[dgvGoodsSaled.CurrentRow.Index].Cells[10].Value.ToString());
 
                     if (flowLayoutPanel2.Visible)
                     {
@@ -805,7 +804,7 @@ namespace JXC.Forms
                 if (dgvGoodsSaled.Rows.Count > 0)
                 {
                     string strCode = TFormUtil.GetDGVRowLastColumnValue(dgvGoodsSaled.CurrentRow.Index, dgvGoodsSaled);
-                    decimal Num = decimal.Parse(dgvGoodsSaled.Rows[dgvGoodsSaled.CurrentRow.Index].Cells[7].Value.ToString());
+                    decimal Num = decimal.Parse(dgvGoodsSaled.Rows[dgvGoodsSaled.CurrentRow.Index].Cells[10].Value.ToString());
 
                     // Saves only when the quantity box was loaded from this same row and the value
                     // has actually changed.
@@ -856,16 +855,16 @@ namespace JXC.Forms
 
                         if (txsg.UpdateGoodNumAndPriceOnly() > 0)
                         {
-                            // Column 10 holds the line total only while the price columns are
+                            // Column 12 holds the line total only while the price columns are
                             // present. Without prices, the removals in
                             // FillDataToDataGridViewBySaleCode have taken it out, so it must not
                             // be written.
                             if(_HasPrice)
-                                dgvGoodsSaled.Rows[dgvGoodsSaled.CurrentRow.Index].Cells[10].Value = zongjia.ToString("F2");
+                                dgvGoodsSaled.Rows[dgvGoodsSaled.CurrentRow.Index].Cells[12].Value = zongjia.ToString("F2");
                             // The cell gets two decimals while the box allows three, so 1.234 is
                             // shown as "1.23". The row is patched in place without rebinding, so
                             // the current row and the open panel stay where they are.
-                            dgvGoodsSaled.Rows[dgvGoodsSaled.CurrentRow.Index].Cells[7].Value = numericUpDown1.Value.ToString("F2");
+                            dgvGoodsSaled.Rows[dgvGoodsSaled.CurrentRow.Index].Cells[10].Value = numericUpDown1.Value.ToString("F2");
 
                         }
                         // The panel switches between the two configured colours after each save,
