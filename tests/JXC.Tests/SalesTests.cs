@@ -1,5 +1,10 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -35,6 +40,59 @@ namespace JXC.Tests
             TBaseGoodNum.SetGoodNum(Base, goodCode, -num, Project);
             TDBTransation.CommitTransation();
             return code;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static void PutGood(string code, string name, decimal stock)
+        {
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gLeiBie,gDanWei,gBaseNo,ProjectCode,gCurrentNum) values(@no,@no,@name,'规格X','个',@base,@p,@n)",
+                new[] { "@no", "@name", "@base", "@p", "@n" }, new object[] { code, name, Base, Project, stock }, null);
+            TBaseGoodNum.SetGoodNumNew(Base, code, stock, Project);
+        }
+
+        // frmXiaoshouAddNum 新增的一行(销售或领用)
+        private static void AddLine(string code, string goodCode, decimal num, decimal price, bool isSale)
+        {
+            new TXiaoShouGood { xCode = code, xGoodCode = goodCode, xGoodLeibie = "", xGoodSellPrice = price, Rate = 1, xGoodNum = num, xGoodZongJia = num * price, xGoodDate = DateTime.Now.ToString(TConst.DateFormatStr), xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, xGoodIsXiaoshou = isSale ? TConst.GoodIsXiaoshou : TConst.GoodIsNotXiaoshou, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+        }
+
+        // frmXiaoshou: 新单据的明细(销售明细管理视图)在表格里，合计是各行总价，保存时按第 10 列(数量)扣库存
+        [Fact]
+        public void SalesFormShowsItsLinesWithTotalAndTheQuantityItSavesBy()
+        {
+            PutGood("XS-F1", "销售物品甲", 10m);
+            PutGood("XS-F2", "销售物品乙", 10m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmXiaoshou form = new frmXiaoshou())
+            {
+                form.SetInfo(new TXiaoShou { xTuihuoMark = TConst.UnTuihuoMark });
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                string code = Field<Label>(form, "lblCode").Text;
+                AddLine(code, "XS-F1", 2m, 3m, true);
+                AddLine(code, "XS-F2", 4m, 0.5m, true);
+                Call(form, "getOneCodeGoodDetail", code);
+
+                DataGridView grid = Field<DataGridView>(form, "dgvDetail");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("XS-F1", grid.Rows[0].Cells[0].Value.ToString());
+                Assert.Equal("销售物品甲", grid.Rows[0].Cells["品名"].Value.ToString());
+                Assert.Equal(2m, decimal.Parse(grid.Rows[0].Cells[10].Value.ToString()));
+                Assert.Equal(4m, decimal.Parse(grid.Rows[1].Cells[10].Value.ToString()));
+                Assert.Equal(8m, Field<NumericUpDown>(form, "number1").Value);
+            }
         }
 
         [Fact]
