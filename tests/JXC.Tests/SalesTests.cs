@@ -95,6 +95,58 @@ namespace JXC.Tests
             }
         }
 
+        // frmLingyong: 领用单的明细(领用清单号)在表格里，合计是各行总价，保存时按第 10 列(数量)扣库存
+        [Fact]
+        public void IssueFormShowsItsLinesWithTotal()
+        {
+            PutGood("LY-F1", "领用物品甲", 10m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmLingyong form = new frmLingyong())
+            {
+                form.SetInfo(new TXiaoShou { xTuihuoMark = TConst.UnTuihuoMark });
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                string code = Field<Label>(form, "lbxcode").Text;
+                AddLine(code, "LY-F1", 3m, 2m, false);
+                AddLine(code, "LY-F1", 1m, 2m, false);
+                Call(form, "GetDetailInfo", code);
+
+                DataGridView grid = Field<DataGridView>(form, "dataGrid1");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("LY-F1", grid.Rows[0].Cells[0].Value.ToString());
+                Assert.Equal(3m, decimal.Parse(grid.Rows[0].Cells[10].Value.ToString()));
+                Assert.Equal(8m, Field<NumericUpDown>(form, "nudZongJia").Value);
+            }
+        }
+
+        // frmLingyong 保存(部门记在 xCustomerNo)；frmLingyongSum 按部门+仓库列出领用单和领用物品
+        [Fact]
+        public void SavedIssueLowersTheStockAndIsListedByDepartment()
+        {
+            PutGood("LY-S1", "领用物品乙", 10m);
+            string code = new TXiaoshouManage().CreateLYCode();
+            string date = DateTime.Now.ToString(TConst.DateFormatStr);
+            AddLine(code, "LY-S1", 4m, 1.5m, false);
+            TXiaoShou issue = new TXiaoShou { xCode = code, xDanhao = "", xDate = date, xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "BM-LY", xIsXiaoshou = TConst.NotXiaoshou, xTuihuoMark = TConst.UnTuihuoMark, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xZongJia = 6m, xBaseNo = Base, ProjectCode = Project, Rate = 1 };
+            TDBTransation.BeginTransation();
+            Assert.True(issue.Add() > 0);
+            TGoodsManage.SetGoodCurrentNum("LY-S1", -4m);
+            TBaseGoodNum.SetGoodNum(Base, "LY-S1", -4m, Project);
+            TDBTransation.CommitTransation();
+            Assert.Equal(6m, TBaseGoodNum.GetGoodNum(Base, "LY-S1"));
+
+            DataTable slips = new TXiaoshouManage().GetLyAllDataForDGV(date, date, Base, "BM-LY");
+            Assert.Equal(1, slips.Rows.Count);
+            Assert.Equal(code, slips.Rows[0]["xCode"].ToString());
+            DataTable goods = new TXiaoshouGoodsManage().GetOneBumenOneBaseAllLingyongGoodsDataForDGV("BM-LY", Base, date, date);
+            Assert.Equal(1, goods.Rows.Count);
+            Assert.Equal(code, goods.Rows[0]["领用清单号"].ToString());
+            Assert.Equal("领用物品乙", goods.Rows[0]["品名"].ToString());
+        }
+
         [Fact]
         public void SavedSaleIsReadBackAndLowersTheStock()
         {
