@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using com.PelraVo;
@@ -156,6 +157,44 @@ namespace JXC.Tests
             Assert.Equal("C1", read.xCustomerNo);
             Assert.Equal(Base, read.xBaseNo);
             Assert.Equal(7m, TBaseGoodNum.GetGoodNum(Base, "XS-G1"));
+        }
+
+        // frmXiaoshouManage 删除：先删单据头，按 GetXiaoshouGoodNum 的(物品, 数量)把库存加回，再删明细
+        [Fact]
+        public void DeletingASaleInTheManagerGivesItsStockBack()
+        {
+            string code = AddSale("XS-D1", 3m, 2m);
+            Assert.Equal(7m, TBaseGoodNum.GetGoodNum(Base, "XS-D1"));
+            TDBTransation.BeginTransation();
+            Assert.True(new TXiaoShou { xCode = code }.Delete() > 0);
+            DataTable lines = new TXiaoshouGoodsManage().GetXiaoshouGoodNum(code);
+            Assert.Equal(1, lines.Rows.Count);
+            for (int i = 0; i < lines.Rows.Count; i++)
+            {
+                decimal num = decimal.Parse(lines.Rows[i][1].ToString());
+                TGoodsManage.SetGoodCurrentNum(lines.Rows[i][0].ToString(), num);
+                TBaseGoodNum.SetGoodNum(Base, lines.Rows[i][0].ToString(), num, Project);
+            }
+            new TXiaoShouGood { xCode = code }.DeleteOnlyXiaohouCode();
+            TDBTransation.CommitTransation();
+
+            Assert.Equal(10m, TBaseGoodNum.GetGoodNum(Base, "XS-D1"));
+            Assert.Null(new TXiaoshouManage().GetOneXiaoshouData(code, true));
+            Assert.Equal(0, new TXiaoshouGoodsManage().GetXiaoshouGoodsByxCodeForDGV(code, true).Rows.Count);
+        }
+
+        // frmXiaoshouSum：本账套日期段内的销售单，和各单的销售物品
+        [Fact]
+        public void SalesSummaryListsTheSaleAndItsGoods()
+        {
+            string code = AddSale("XS-S1", 2m, 5m);
+            string date = DateTime.Now.ToString(TConst.DateFormatStr);
+            DataTable slips = new TXiaoshouManage().GetDefineProjectCodeXsAllDataForDGV(date, date, Project);
+            Assert.Contains(slips.Rows.Cast<DataRow>(), r => r["xCode"].ToString() == code && r["CustomerName"].ToString() == "客户");
+            DataTable goods = new TXiaoshouGoodsManage().GetDefineProjectCodeAllXiaoshouGoodsDataForDGV(date, date, Project);
+            DataRow line = goods.Rows.Cast<DataRow>().Single(r => r["销售清单号"].ToString() == code);
+            Assert.Equal("XS-S1", line["货号"].ToString());
+            Assert.Equal(10m, decimal.Parse(line["销售总价"].ToString()));
         }
 
         [Fact]
