@@ -38,7 +38,7 @@ namespace JXC.Forms
 
         protected override DataTable GetGoodsData(string rCode)
         {
-            return new TOtherRukuGoodsManage().GetRukuGoodsDataByRukuCodeForDGV(rCode, false);
+            return new TOtherRukuGoodsManage().GetRukuGoodsDataByRukuCodeForDGV(rCode, true);
         }
 
         protected override DialogResult ShowAddForm(TRuku r, bool hasPrice)

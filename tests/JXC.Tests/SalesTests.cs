@@ -53,11 +53,58 @@ namespace JXC.Tests
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        private static void PutGood(string code, string name, decimal stock)
+        // 窗体里的确认框(TMsgBox)由计时器按 answer 关掉；返回出现过的提示文字
+        internal static string Answer(DialogResult answer, Action act)
+        {
+            System.Text.StringBuilder seen = new System.Text.StringBuilder();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.GetType().Name.Contains("MessageBox"))
+                    {
+                        foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                        {
+                            if (fi.FieldType == typeof(string))
+                            {
+                                seen.Append(fi.GetValue(f)).Append('|');
+                            }
+                        }
+                        f.DialogResult = answer;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen.ToString();
+        }
+
+        // frmBaseAdd 新增的仓库
+        internal static string AddStore(string name)
+        {
+            TBase store = new TBase { bBaseName = name, bPhone = "", bAddress = "", bContactName = "", bMemo = "", ProjectCode = Project, bUpdateDate = TDate.getNowDateTime(), bUpdateUser = "admin" };
+            TDBTransation.BeginTransation();
+            store.bNo = new TBaseManage().CreateCode();
+            store.Add();
+            TDBTransation.CommitTransation();
+            return store.bNo;
+        }
+
+        private static void PutGood(string code, string name, decimal stock, string store = Base)
         {
             TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gLeiBie,gDanWei,gBaseNo,ProjectCode,gCurrentNum) values(@no,@no,@name,'规格X','个',@base,@p,@n)",
-                new[] { "@no", "@name", "@base", "@p", "@n" }, new object[] { code, name, Base, Project, stock }, null);
-            TBaseGoodNum.SetGoodNumNew(Base, code, stock, Project);
+                new[] { "@no", "@name", "@base", "@p", "@n" }, new object[] { code, name, store, Project, stock }, null);
+            TBaseGoodNum.SetGoodNumNew(store, code, stock, Project);
         }
 
         // frmXiaoshouAddNum 新增的一行(销售或领用)
@@ -70,8 +117,9 @@ namespace JXC.Tests
         [Fact]
         public void SalesFormShowsItsLinesWithTotalAndTheQuantityItSavesBy()
         {
-            PutGood("XS-F1", "销售物品甲", 10m);
-            PutGood("XS-F2", "销售物品乙", 10m);
+            string store = AddStore("销售仓");
+            PutGood("XS-F1", "销售物品甲", 10m, store);
+            PutGood("XS-F2", "销售物品乙", 10m, store);
             bool ok;
             TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
             using (frmXiaoshou form = new frmXiaoshou())
@@ -93,7 +141,19 @@ namespace JXC.Tests
                 Assert.Equal(2m, decimal.Parse(grid.Rows[0].Cells[10].Value.ToString()));
                 Assert.Equal(4m, decimal.Parse(grid.Rows[1].Cells[10].Value.ToString()));
                 Assert.Equal(8m, Field<NumericUpDown>(form, "number1").Value);
+
+                System.Collections.ArrayList bases = Field<System.Collections.ArrayList>(form, "cangkuNameList");
+                Field<ComboBox>(form, "cbxIndex").SelectedIndex = bases.IndexOf(store);
+                ComboBox jingbanren = Field<ComboBox>(form, "txtjingbanren");
+                jingbanren.SelectedIndex = jingbanren.Items.Add("admin");
+                string said = Answer(DialogResult.Yes, () => Call(form, "btnSave_Click", form, EventArgs.Empty));
+                Assert.True(grid.Rows.Count == 0, said);
+                TXiaoShou saved = new TXiaoshouManage().GetOneXiaoshouData(code, true);
+                Assert.NotNull(saved);
+                Assert.Equal(8m, saved.xZongJia);
             }
+            Assert.Equal(8m, TBaseGoodNum.GetGoodNum(store, "XS-F1"));
+            Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "XS-F2"));
         }
 
         // frmLingyong: 领用单的明细(领用清单号)在表格里，合计是各行总价，保存时按第 10 列(数量)扣库存

@@ -1,5 +1,9 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -45,6 +49,54 @@ namespace JXC.Tests
             TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
             TDBTransation.CommitTransation();
             return code;
+        }
+
+        private static T SRukuField<T>(frmSRuku form, string name)
+        {
+            return (T)typeof(frmSRuku).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // frmOtherRukuAddNum 新增的一行(其他出库的数量存为负数)
+        private static void AddOtherLine(string code, string goodCode, decimal num, decimal price)
+        {
+            new TOtherRukuGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = DateTime.Now.ToString(TConst.Date_Format_Date), rgGoodMemo = "", rgGoodNum = num, rgGoodBuyPrice = price, rgGoodZongJia = num * price, rgGoodIsOk = TConst.GoodIsNotOk, rgGoodIsCaigou = TConst.GoodIsNotCaigou, ProjectCode = Project, Rate = 1, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+        }
+
+        // frmOtherRuku(stRuku)：录入的明细(tOtherRukuGood)出现在表格里，合计是各行总价；
+        // 保存时按第 0 列(物品)和第 7 列(数量)改库存
+        [Fact]
+        public void OtherStockInShowsItsLinesAndSavingRaisesTheStock()
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            TBaseGoodNum.SetGoodNumNew(Base, "QT-G1", 1m, Project);
+            using (frmOtherRuku form = new frmOtherRuku())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetInfo(new TOtherRuku { rShenHeMark = TConst.UnShenHeMark, rTuihuoMark = TConst.UnTuihuoMark });
+                form.Show();
+                Application.DoEvents();
+                string code = SRukuField<Label>(form, "lblCode").Text;
+                AddOtherLine(code, "QT-G1", 5m, 2m);
+                AddOtherLine(code, "QT-G2", 1m, 3m);
+                typeof(frmSRuku).GetMethod("LoadGoodsData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code });
+
+                DataGridView grid = SRukuField<DataGridView>(form, "dgvGoods");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(13m, SRukuField<NumericUpDown>(form, "numZongJia").Value);
+                // 保存循环：第 0 列物品、第 7 列数量
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    string goodCode = grid.Rows[i].Cells[0].Value.ToString();
+                    decimal num = decimal.Parse(grid.Rows[i].Cells[7].Value.ToString());
+                    if (goodCode == "QT-G1")
+                    {
+                        TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
+                    }
+                }
+            }
+            Assert.Equal(6m, TBaseGoodNum.GetGoodNum(Base, "QT-G1"));
         }
 
         [Fact]
