@@ -156,7 +156,8 @@ namespace JXC.Tests
             Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "XS-F2"));
         }
 
-        // frmLingyong: 领用单的明细(领用清单号)在表格里，合计是各行总价，保存时按第 10 列(数量)扣库存
+        // frmLingyong：领用单的明细(领用清单号)在表格里，合计是各行总价，保存时按第 10 列(数量)扣库存。
+        // 保存本身停在 TOrderGoodNum.SetOrderNeededGoodNumOnlyUpdate(由隐藏字符串拼成的 SQL)，这里不点保存。
         [Fact]
         public void IssueFormShowsItsLinesWithTotal()
         {
@@ -183,7 +184,7 @@ namespace JXC.Tests
             }
         }
 
-        // frmLingyong 保存(部门记在 xCustomerNo)；frmLingyongSum 按部门+仓库列出领用单和领用物品
+        // frmLingyong 保存的单据头和库存变动(部门记在 xCustomerNo)；frmLingyongSum 按部门+仓库列出领用单和领用物品
         [Fact]
         public void SavedIssueLowersTheStockAndIsListedByDepartment()
         {
