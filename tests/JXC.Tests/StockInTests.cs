@@ -63,13 +63,20 @@ namespace JXC.Tests
         }
 
         // frmOtherRuku(stRuku)：录入的明细(tOtherRukuGood)出现在表格里，合计是各行总价；
-        // 保存时按第 0 列(物品)和第 7 列(数量)改库存
+        // 保存后库存按第 0 列(物品)和第 7 列(数量)增加
         [Fact]
         public void OtherStockInShowsItsLinesAndSavingRaisesTheStock()
         {
+            string store = SalesTests.AddStore("其他入库仓");
+            TBaseGoodNum.SetGoodNumNew(store, "QT-G1", 1m, Project);
+            TBaseGoodNum.SetGoodNumNew(store, "QT-G2", 0m, Project);
+            TBumen dept = new TBumen { dName = "其他入库部", dContactName = "", dPhone = "", dMemo = "", ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" };
+            TDBTransation.BeginTransation();
+            dept.dNO = new TBumenManage().CreateCode();
+            dept.Add();
+            TDBTransation.CommitTransation();
             bool ok;
             TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
-            TBaseGoodNum.SetGoodNumNew(Base, "QT-G1", 1m, Project);
             using (frmOtherRuku form = new frmOtherRuku())
             {
                 form.SetUserInfo(admin);
@@ -85,18 +92,16 @@ namespace JXC.Tests
                 DataGridView grid = SRukuField<DataGridView>(form, "dgvGoods");
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(13m, SRukuField<NumericUpDown>(form, "numZongJia").Value);
-                // 保存循环：第 0 列物品、第 7 列数量
-                for (int i = 0; i < grid.Rows.Count; i++)
-                {
-                    string goodCode = grid.Rows[i].Cells[0].Value.ToString();
-                    decimal num = decimal.Parse(grid.Rows[i].Cells[7].Value.ToString());
-                    if (goodCode == "QT-G1")
-                    {
-                        TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
-                    }
-                }
+
+                SRukuField<ComboBox>(form, "cmbCangKu").SelectedIndex = SRukuField<System.Collections.ArrayList>(form, "m_CangKu").IndexOf(store);
+                SRukuField<ComboBox>(form, "cmbBumen").SelectedIndex = SRukuField<System.Collections.ArrayList>(form, "m_Bumen").IndexOf(dept.dNO);
+                ComboBox pep = SRukuField<ComboBox>(form, "cmbJingBanRen");
+                pep.SelectedIndex = pep.Items.Add("admin");
+                string said = SalesTests.Answer(DialogResult.Yes, () => typeof(frmSRuku).GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.True(grid.Rows.Count == 0, said);
             }
-            Assert.Equal(6m, TBaseGoodNum.GetGoodNum(Base, "QT-G1"));
+            Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "QT-G1"));
+            Assert.Equal(1m, TBaseGoodNum.GetGoodNum(store, "QT-G2"));
         }
 
         [Fact]
