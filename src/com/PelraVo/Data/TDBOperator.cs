@@ -79,7 +79,8 @@ namespace com.PelraVo.Data
         {
             Open();
             DbCommand cmd = mConn.CreateCommand();
-            cmd.CommandText = SQL;
+            // SQLite 不能解析的 SQL Server / MySQL 写法先改成 SQLite 的写法
+            cmd.CommandText = mFactory is System.Data.SQLite.SQLiteFactory ? TSQLiteDialect.Rewrite(SQL) : SQL;
             cmd.Transaction = mTrans;
             if (Params != null)
             {
