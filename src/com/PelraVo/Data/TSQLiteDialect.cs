@@ -8,7 +8,8 @@ namespace com.PelraVo.Data
     /// 给定 SQL 中 SQL Server / MySQL 写法而 SQLite 无法解析的部分，在发给 SQLite 之前改成 SQLite 的写法。
     /// 只改引号内文字以外的部分，只改给定语句用到的写法：
     /// isnull( → ifnull(，select top n … → … limit n，[dbo]./dbo./JXC. 前缀与 with(nolock) 去掉，
-    /// left(s, n) → substr(s, 1, n)，convert(datetime, x) → datetime(x)，N'…' → '…'；
+    /// left(s, n) → substr(s, 1, n)，convert(datetime, x) → datetime(x)，convert(varchar, x) → convert(varchar(30), x)，
+    /// datediff/datepart 的单位写成文字（datediff('day', a, b)），N'…' → '…'；
     /// 整条的 TRUNCATE TABLE、DBCC CHECKIDENT、ALTER TABLE … AUTO_INCREMENT 改为清空表 / 改 sqlite_sequence。
     /// </summary>
     public static class TSQLiteDialect
@@ -45,6 +46,8 @@ namespace com.PelraVo.Data
             text = Regex.Replace(text, @"(?<![\w\.\]])JXC\.(?=[\w\[])", "");
             text = Regex.Replace(text, @"\s*\bwith\s*\(\s*nolock\s*\)", "", IC);
             text = Regex.Replace(text, @"\bconvert\s*\(\s*datetime\s*,", "datetime(", IC);
+            text = Regex.Replace(text, @"\bconvert\s*\(\s*(n?varchar)\s*,", "convert($1(30),", IC);
+            text = Regex.Replace(text, @"\b(datediff|datepart)\s*\(\s*(\w+)\s*,", "$1('$2',", IC);
             text = Regex.Replace(text, @"(?<![\w\.])N(?=')", "");
             text = RewriteLeft(text);
             text = RewriteTop(text);
