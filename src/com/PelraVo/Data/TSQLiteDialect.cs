@@ -8,7 +8,7 @@ namespace com.PelraVo.Data
     /// 给定 SQL 中 SQL Server / MySQL 写法而 SQLite 无法解析的部分，在发给 SQLite 之前改成 SQLite 的写法。
     /// 只改引号内文字以外的部分，只改给定语句用到的写法：
     /// isnull( → ifnull(，select top n … → … limit n，[dbo]./dbo./JXC. 前缀与 with(nolock) 去掉，
-    /// left(s, n) → substr(s, 1, n)，convert(datetime, x) → datetime(x)，convert(varchar, x) → convert(varchar(30), x)，
+    /// left(s, n) → substr(s, 1, n)，convert(datetime, x) 与 cast(x as datetime) → datetime(x)，cast(x as date) → date(x)，convert(varchar, x) → convert(varchar(30), x)，
     /// datediff/datepart 的单位写成文字（datediff('day', a, b)），N'…' → '…'；
     /// 整条的 TRUNCATE TABLE、DBCC CHECKIDENT、ALTER TABLE … AUTO_INCREMENT 改为清空表 / 改 sqlite_sequence。
     /// </summary>
@@ -24,6 +24,8 @@ namespace com.PelraVo.Data
         private static readonly Regex Top = new Regex(@"\bselect\s+(?<d>distinct\s+)?top\s*(?<n>\(\s*\d+\s*\)|\d+)\s*", IC);
         private static readonly Regex EndsWithLimit = new Regex(@"\blimit\s+\d+\s*$", IC);
         private static readonly Regex Left = new Regex(@"\bleft\s*\(", IC);
+        private static readonly Regex Cast = new Regex(@"\bcast\s*\(", IC);
+        private static readonly Regex CastType = new Regex(@"\s+as\s+(?<t>date|datetime)\s*$", IC);
 
         public static string Rewrite(string sql)
         {
@@ -50,6 +52,7 @@ namespace com.PelraVo.Data
             text = Regex.Replace(text, @"\b(datediff|datepart)\s*\(\s*(\w+)\s*,", "$1('$2',", IC);
             text = Regex.Replace(text, @"(?<![\w\.])N(?=')", "");
             text = RewriteLeft(text);
+            text = RewriteCast(text);
             text = RewriteTop(text);
 
             return Masked.Replace(text, m => literals[int.Parse(m.Groups[1].Value)]);
@@ -90,44 +93,67 @@ namespace com.PelraVo.Data
         }
 
         /// <summary>
-        /// left(s, n) → substr(s, 1, n)：在同一层括号中找到分隔 s 与 n 的逗号
+        /// 从 from 起找同一层括号中第一个 stop 字符的位置；遇到闭合的右括号时返回它的位置，都没有时返回文字长度
+        /// </summary>
+        private static int Scan(string text, int from, char stop)
+        {
+            int depth = 0;
+            for (int i = from; i < text.Length; i++)
+            {
+                char c = text[i];
+                if (c == '(')
+                {
+                    depth++;
+                }
+                else if (c == ')')
+                {
+                    if (depth == 0)
+                    {
+                        return i;
+                    }
+                    depth--;
+                }
+                else if (c == stop && depth == 0)
+                {
+                    return i;
+                }
+            }
+            return text.Length;
+        }
+
+        /// <summary>
+        /// left(s, n) → substr(s, 1, n)
         /// </summary>
         private static string RewriteLeft(string text)
         {
             Match m = Left.Match(text);
             while (m.Success)
             {
-                int open = m.Index + m.Length - 1;
-                int depth = 0;
-                int comma = -1;
-                for (int i = open + 1; i < text.Length; i++)
+                int comma = Scan(text, m.Index + m.Length, ',');
+                if (comma < text.Length && text[comma] == ',')
                 {
-                    char c = text[i];
-                    if (c == '(')
-                    {
-                        depth++;
-                    }
-                    else if (c == ')')
-                    {
-                        if (depth == 0)
-                        {
-                            break;
-                        }
-                        depth--;
-                    }
-                    else if (c == ',' && depth == 0)
-                    {
-                        comma = i;
-                        break;
-                    }
+                    text = text.Substring(0, m.Index) + "substr(" + text.Substring(m.Index + m.Length, comma - m.Index - m.Length) + ", 1," + text.Substring(comma + 1);
                 }
-                if (comma < 0)
+                m = Left.Match(text, m.Index + 1);
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// cast(x as date) → date(x)，cast(x as datetime) → datetime(x)（SQLite 的 date 类型按数值转换，只留下年份）
+        /// </summary>
+        private static string RewriteCast(string text)
+        {
+            Match m = Cast.Match(text);
+            while (m.Success)
+            {
+                int close = Scan(text, m.Index + m.Length, '\0');
+                Match type = CastType.Match(text.Substring(0, Math.Min(close, text.Length)), m.Index + m.Length);
+                if (close < text.Length && type.Success)
                 {
-                    m = Left.Match(text, open + 1);
-                    continue;
+                    text = text.Substring(0, m.Index) + type.Groups["t"].Value.ToLower() + "(" + text.Substring(m.Index + m.Length, type.Index - m.Index - m.Length) + text.Substring(close);
                 }
-                text = text.Substring(0, m.Index) + "substr(" + text.Substring(open + 1, comma - open - 1) + ", 1," + text.Substring(comma + 1);
-                m = Left.Match(text, m.Index + 7);
+                m = Cast.Match(text, m.Index + 1);
             }
             return text;
         }
@@ -144,30 +170,7 @@ namespace com.PelraVo.Data
                 string n = m.Groups["n"].Value.Trim('(', ')', ' ');
                 string head = text.Substring(0, m.Index) + "select " + m.Groups["d"].Value;
                 string rest = text.Substring(m.Index + m.Length);
-                int depth = 0;
-                int end = rest.Length;
-                for (int i = 0; i < rest.Length; i++)
-                {
-                    char c = rest[i];
-                    if (c == '(')
-                    {
-                        depth++;
-                    }
-                    else if (c == ')')
-                    {
-                        if (depth == 0)
-                        {
-                            end = i;
-                            break;
-                        }
-                        depth--;
-                    }
-                    else if (c == ';' && depth == 0)
-                    {
-                        end = i;
-                        break;
-                    }
-                }
+                int end = Scan(rest, 0, ';');
                 string body = rest.Substring(0, end);
                 if (!EndsWithLimit.IsMatch(body))
                 {
