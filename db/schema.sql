@@ -730,17 +730,7 @@ CREATE TABLE IF NOT EXISTS t_GoodAttach_type (
     eBaseNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_GoodBaseInfo (
-    ProjectCode TEXT,
-    GoodTiaoMa TEXT,
-    GoodGUID TEXT,
-    GoodFenLeiNo TEXT,
-    GoodCode TEXT,
-    BaseNo TEXT,
-    GoodName TEXT,
-    GoodHuoHao TEXT,
-    SuoShuBaseNo TEXT
-);
+CREATE VIEW IF NOT EXISTS T_GoodBaseInfo AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, n.GoodNum, n.BaseNo, g.ProjectCode, g.gtiaoxingma GoodTiaoMa, g.gNo GoodGUID, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS t_Goods (
     gCode TEXT,
@@ -1543,80 +1533,7 @@ CREATE TABLE IF NOT EXISTS TGoodFenLei (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS TGoods (
-    gNo TEXT,
-    gName TEXT,
-    gType TEXT,
-    gDanWei TEXT,
-    gSellPrice NUMERIC,
-    gBuyPrice NUMERIC,
-    gMemo TEXT,
-    gCurrentNum NUMERIC,
-    gLowNum NUMERIC,
-    gLeiBie TEXT,
-    gTiaoMa TEXT,
-    gUpdateUser TEXT,
-    gUpdateDate TEXT,
-    gHasAttach TEXT,
-    gshangqijieyu NUMERIC,
-    gBaseNo TEXT,
-    gColor TEXT,
-    gWeight NUMERIC,
-    gWeightDanWei TEXT,
-    gSize NUMERIC,
-    gSizeDanWei TEXT,
-    gPlace TEXT,
-    gPosition TEXT,
-    gFenLeiNo TEXT,
-    gSizeGuiGe TEXT,
-    gRealSupplyNo TEXT,
-    gIsHalfGood TEXT,
-    gtiaoxingma TEXT,
-    ProjectCode TEXT,
-    gWaiPeiBi NUMERIC,
-    gProp TEXT,
-    ginnerNo TEXT,
-    ghighnum NUMERIC,
-    FenLeiNo TEXT,
-    GoodBaseNo TEXT,
-    Del TEXT,
-    GoodHuoWeiNo TEXT,
-    gbegindate TEXT,
-    gStatus TEXT,
-    gWeiXinBind TEXT,
-    gIsOnSale TEXT,
-    haopinNumberGoodisPointed TEXT,
-    gshardui TEXT,
-    description TEXT,
-    gdetailType TEXT,
-    gSpecGuiGe TEXT,
-    restrictDateBegin TEXT,
-    restrictDays TEXT,
-    isShop TEXT,
-    shopCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodCode TEXT,
-    GoodXingHao TEXT,
-    FKProjectCode TEXT,
-    GoodPeopleCount NUMERIC,
-    GoodMinAmt TEXT,
-    d_HuoWeiCode TEXT,
-    GoodMaxAmt TEXT,
-    GoodWarningOpenOrNot TEXT,
-    PiHao TEXT,
-    GoodDescript TEXT,
-    ReserveString1 TEXT,
-    ReserveString2 TEXT,
-    GoodTiaoMa TEXT,
-    GoodFenLeiCode TEXT,
-    GoodSuoShu TEXT,
-    Code TEXT
-);
+CREATE VIEW IF NOT EXISTS TGoods AS SELECT g.gNo, g.gName, g.gType, g.gDanWei, g.gSellPrice, g.gBuyPrice, g.gMemo, n.GoodNum gCurrentNum, g.gLowNum, g.gLeiBie, g.gTiaoMa, g.gUpdateUser, g.gUpdateDate, g.gHasAttach, g.gShangqijieyu gshangqijieyu, n.BaseNo gBaseNo, g.gColor, g.gWeight, g.gWeightDanWei, g.gSize, g.gSizeDanWei, g.gPlace, g.gPosition, g.gFenLeiNo, g.gSizeGuiGe, g.gRealSupplyNo, g.gIsHalfGood, g.gtiaoxingma, g.ProjectCode, g.gWaiPeiBi, g.gProp, g.innerNo ginnerNo, g.ghighnum, g.CreateDate gbegindate, '' gStatus, '' gWeiXinBind, '' gIsOnSale, '' haopinNumberGoodisPointed, '' gshardui, '' description, '' gdetailType, '' gSpecGuiGe, '' restrictDateBegin, '' restrictDays, '' isShop, '' shopCode, g.gFenLeiNo FenLeiNo, n.BaseNo GoodBaseNo, 0 Del, g.gPosition GoodHuoWeiNo, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, g.gNo GoodCode, g.gProp GoodXingHao, g.ProjectCode FKProjectCode, NULL GoodPeopleCount, g.gLowNum GoodMinAmt, g.gPosition d_HuoWeiCode, g.ghighnum GoodMaxAmt, NULL GoodWarningOpenOrNot, NULL PiHao, g.gMemo GoodDescript, NULL ReserveString1, NULL ReserveString2, g.gtiaoxingma GoodTiaoMa, g.gFenLeiNo GoodFenLeiCode, g.gBaseNo GoodSuoShu, g.gNo Code FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS TGoodsKunCun (
     GoodCode TEXT,
@@ -1624,23 +1541,7 @@ CREATE TABLE IF NOT EXISTS TGoodsKunCun (
     KunCunNum NUMERIC
 );
 
-CREATE TABLE IF NOT EXISTS TGoodsManage (
-    BaseNo TEXT,
-    GoodFenLeiNo TEXT,
-    ProjectCode TEXT,
-    SuoShuBaseNo TEXT,
-    GoodTiaoMa TEXT,
-    Count NUMERIC,
-    AddTime TEXT,
-    GoodName TEXT,
-    GoodHuoHao TEXT,
-    supplyNo TEXT,
-    GoodCode TEXT,
-    Code TEXT,
-    GoodOutOrIn TEXT,
-    SuoShuSupply TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
+CREATE VIEW IF NOT EXISTS TGoodsManage AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, sum(n.GoodNum) GoodNum, g.gSellPrice GoodPrice, g.gMemo GoodMemo, n.BaseNo, g.ProjectCode, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo, g.gtiaoxingma GoodTiaoMa, g.gRealSupplyNo supplyNo, g.gRealSupplyNo SuoShuSupply, g.gNo Code, NULL GoodOutOrIn, g.CreateDate AddTime, count(*) Count, g.gLowNum GoodLowNum, g.ghighnum GoodHighNum, g.gSizeGuiGe GoodSizeGuiGe, g.gWeight GoodWeight, g.gWeightDanWei GoodWeightDanWei, g.gSize GoodSize, g.gSizeDanWei GoodSizeDanWei, g.gPlace GoodPlace, g.gPosition GoodPosition, g.gProp GoodProp FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode GROUP BY n.BaseNo, g.gNo, g.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tJXCMerch (
     MerchName TEXT,
@@ -2562,9 +2463,9 @@ SELECT m.Code, m.dDate, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Mem
 CREATE VIEW IF NOT EXISTS supply AS SELECT SupplyNo s_no, ProjectCode s_projectcode, SupplyName s_name FROM T_SupplyManage;
 CREATE VIEW IF NOT EXISTS rukuzonge AS SELECT r.rCode r_code, r.rDate r_date, s.SupplyName s_name, r.rZongJia r_zongjia, r.rMemo r_memo, r.rSupplyNo r_supplyno, r.jingbanren r_jingbanren, 0 r_unused, r.rDanhao r_danhao, r.rTuihuoMark r_tuihuomark, r.rBaseNo r_baseno, '' base_name, r.Rate r_rate, 0 r_isweixiurk, 2 r_biaoji FROM tblRuku r LEFT JOIN T_SupplyManage s ON s.SupplyNo=r.rSupplyNo WHERE r.rIsCaigou='是';
 CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, xCustomerName CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, '' BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode FROM TXiaoShou;
-CREATE VIEW IF NOT EXISTS 物品数据 AS SELECT gNo gno, gBaseNo, gName gname, gTiaoMa gphotoNo, gType gtype, gLeiBie gguige, gColor gcolor, gDanWei gdanwei, ProjectCode projectcode, innerNo ginnerNo, gtiaoxingma, gTiaoMa, gban, gCurrentNum gcurrentnum, gSellPrice gselprice, gBuyPrice gbuyprice, gMemo gmemo, gLowNum glownum, gLeiBie gleibie, gUpdateUser, gUpdateDate, gHasAttach ghasAttach, gShangqijieyu, gWeight, gWeightDanWei, gSize, gSizeDanWei, gPlace, gPosition, gFenLeiNo, gPic, gSizeGuiGe gSizeguige, gSubName gsubname, gSubType gsubtype, gSubColor gsubcolor, gSubWeight gsubweight, gSubWeightDanWei gsubweightdanwei, '' gfenleiname, '' gcaigouleixing, gIsWai, gWaiProdunctTiaoma gWaiProductTiaoMa, gWaiPeiBi, gRealSupplyNo, gIsHalfGood, gModuleNo, gdrawingno, gProp, innerNo, ghighnum, gb1, '' gsuoshubasename, gb2 FROM T_Good;
+CREATE VIEW IF NOT EXISTS 物品数据 AS SELECT gNo gno, gBaseNo, gName gname, gTiaoMa gphotoNo, gType gtype, gLeiBie gguige, gColor gcolor, gDanWei gdanwei, ProjectCode projectcode, innerNo ginnerNo, gtiaoxingma, gTiaoMa, gban, gCurrentNum gcurrentnum, gSellPrice gselprice, gBuyPrice gbuyprice, gMemo gmemo, gLowNum glownum, gLeiBie gleibie, gUpdateUser, gUpdateDate, gHasAttach ghasAttach, gShangqijieyu, gWeight, gWeightDanWei, gSize, gSizeDanWei, gPlace, gPosition, gFenLeiNo, gPic, gSizeGuiGe gSizeguige, gSubName gsubname, gSubType gsubtype, gSubColor gsubcolor, gSubWeight gsubweight, gSubWeightDanWei gsubweightdanwei, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) gfenleiname, gFenLeiNo gcaigouleixing, gIsWai, gWaiProdunctTiaoma gWaiProductTiaoMa, gWaiPeiBi, gRealSupplyNo, gIsHalfGood, gModuleNo, gdrawingno, gProp, innerNo, ghighnum, gb1, (SELECT Name FROM T_BaseManage b WHERE b.Code=T_Good.gb1 AND b.ProjectCode=T_Good.ProjectCode) gsuoshubasename, gb2 FROM T_Good;
 CREATE TRIGGER IF NOT EXISTS 物品数据_upd INSTEAD OF UPDATE ON 物品数据 BEGIN UPDATE T_Good SET gCurrentNum=NEW.gcurrentnum WHERE gNo=OLD.gno; END;
-CREATE VIEW IF NOT EXISTS tbsetgoods AS SELECT rowid tRecordId, '' tFenLeiName, gTiaoMa tHuoHao, gName tName, gTiaoMa tBarCode, gtiaoxingma tBarCode2, gType tguigexinghao, '' tghzt, 0 tinbuycount, gBuyPrice tinbuycost, 0 toutsellcount, gSellPrice toutsellpay, '' twaregrade, '正常' twarestatus, '' tsetter, '' tsetdata, '' tchanger, '' tchangedata, gMemo tremark, gWeight tweight, gSize tvolum, '' tpackinfo, '' twaretype, '' tstorage, '' tfax, 0 tusequantity, '' tBaseName, '' tParameter1, '' tParameter2, '' tSetType, ProjectCode tProjectCode, '' tMpn, '' tManufacturer, '' tGuiGe, gDanWei tUnit, '' tlinkman, '' tlinkphone, '' tshenqingdanwei, 0 tCost, gLowNum tMinWare, ghighnum tMaxWare, gCurrentNum tWareHouseStock FROM T_Good;
+CREATE VIEW IF NOT EXISTS tbsetgoods AS SELECT gNo tRecordId, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) tFenLeiName, gTiaoMa tHuoHao, gName tName, gTiaoMa tBarCode, gtiaoxingma tBarCode2, gType tguigexinghao, '' tghzt, 0 tinbuycount, gBuyPrice tinbuycost, 0 toutsellcount, gSellPrice toutsellpay, '' twaregrade, '正常' twarestatus, '' tsetter, '' tsetdata, '' tchanger, '' tchangedata, gMemo tremark, gWeight tweight, gSize tvolum, '' tpackinfo, '' twaretype, '' tstorage, '' tfax, 0 tusequantity, '' tBaseName, '' tParameter1, '' tParameter2, '' tSetType, ProjectCode tProjectCode, '' tMpn, '' tManufacturer, '' tGuiGe, gDanWei tUnit, '' tlinkman, '' tlinkphone, '' tshenqingdanwei, 0 tCost, gLowNum tMinWare, ghighnum tMaxWare, gCurrentNum tWareHouseStock FROM T_Good;
 
 CREATE VIEW IF NOT EXISTS faPiaoCustomerView AS
 SELECT f.fNo, f.fDate, f.fHaoMa, c.STR_CLIENTNAME AS gysName, f.fZong, f.fType, f.fJingbanren, f.fMemo,

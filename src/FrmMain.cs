@@ -59,11 +59,13 @@ namespace JXC
         }
 
         /// <summary>
-        /// Replaces the TProject created in the constructor; the value is stored as given.
+        /// Replaces the TProject created in the constructor; the value is stored as given, and its
+        /// code becomes the quoted project code the goods pickers filter on.
         /// </summary>
         public void SetProjectInfo(TProject _tp)
         {
             currentProject = _tp;
+            TDBManager.ProjectCodeis = "'" + _tp.ProjectCode + "'";
         }
 
         /// <summary>

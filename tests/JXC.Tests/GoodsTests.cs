@@ -1,5 +1,6 @@
 using com.PelraVo;
 using com.PelraVo.Common;
+using System.Linq;
 using JXC.Models;
 using Xunit;
 
@@ -23,8 +24,19 @@ namespace JXC.Tests
         // the program's own Manage class.
         private static void PutGood(string code, string name)
         {
-            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gBaseNo,ProjectCode,gCurrentNum) values(@no,@no,@name,@base,@p,1)",
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gBaseNo,ProjectCode,gCurrentNum,gLowNum,ghighnum,gBuyPrice,gSellPrice,gShangqijieyu,gWeight,gSize,gSubWeight,gWaiPeiBi,gFenLeiNo) values(@no,@no,@name,@base,@p,1,0,0,1,2,0,0,0,0,0,'')",
                 new[] { "@no", "@name", "@base", "@p" }, new object[] { code, name, Base, Project }, null);
+        }
+
+        // frmGoodsAdd 保存后为每个仓库写一条库存(TBaseGoodNum.SetGoodNumNew)，登录后 frmMain 记下账套
+        private static void PutGoodInBase(string code, string name, decimal num)
+        {
+            PutGood(code, name);
+            TBaseGoodNum.SetGoodNumNew(Base, code, num, Project);
+            using (frmMain main = new frmMain())
+            {
+                main.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+            }
         }
 
         [Fact]
@@ -35,6 +47,45 @@ namespace JXC.Tests
             System.Data.DataTable page = manage.GetGoodPageData(TSearchDataType.SearchName, "寻物品", "", "", "", "", "", "", "", Project, true, 1, 20);
             Assert.Equal(1, page.Rows.Count);
             Assert.Equal(1, manage.GetGoodPageDataRecordCount(TSearchDataType.SearchName, "寻物品", "", "", "", "", "", "", "", Project));
+        }
+
+        [Fact]
+        public void GoodsListRowsStartWithTheGoodsCodeAndTheItemReadsItsCategoryName()
+        {
+            new TGoodFenLei { FenLeiNO = "FL-G1", FenLeiName = "列表分类", ProjectCode = Project, ParentID = "0" }.Add();
+            PutGood("G-LIST-1", "列表物品");
+            TDBManager.ExeSQL("update T_Good set gFenLeiNo='FL-G1' where gNo='G-LIST-1'");
+            TGoodsManage manage = new TGoodsManage();
+            System.Data.DataTable page = manage.GetGoodPageData(TSearchDataType.SearchName, "列表物品", "", "", "", "", "", "", "", Project, true, 1, 20);
+            Assert.Equal("G-LIST-1", page.Rows[0][0].ToString());
+            TGood good = manage.GetGoodDataAllInfo("G-LIST-1");
+            Assert.Equal("列表分类", good.gFenLeiName);
+            Assert.Equal("FL-G1", good.gFenLeiNo);
+        }
+
+        [Fact]
+        public void PickersOfferTheGoodInItsWarehouseAndTheDoubleClickLookupFindsIt()
+        {
+            PutGoodInBase("G-PICK-1", "拣选物品", 0m);
+            TGoodsManage manage = new TGoodsManage();
+            // 入库/其他入库、销售、领用的选择列表：第 0 列是物品编码，新物品无库存也可入库
+            foreach (System.Data.DataTable offered in new[] { manage.GetGoodsDataForRukuForSelectForDGV(Base), manage.GetGoodsDataForSRukuForSelectForDGV(Base), manage.GetGoodsDataForXiaoshouForSelectForDGV(Base), manage.GetGoodsDataForLingyongForSelectForDGV(Base) })
+            {
+                Assert.Contains("G-PICK-1", offered.Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+            }
+            Assert.Empty(manage.GetGoodsDataForSRukuForSelectForDGV("OTHER-BASE").Rows);
+            TGood good = TGoodsManage.GetGoodData("G-PICK-1", Base);
+            Assert.Equal("拣选物品", good.gName);
+            Assert.Null(TGoodsManage.GetGoodData("G-PICK-1", "OTHER-BASE"));
+        }
+
+        [Fact]
+        public void StocktakingPickerShowsTheWarehouseStockInColumnSeven()
+        {
+            PutGoodInBase("G-PD-1", "盘点物品", 6m);
+            System.Data.DataTable offered = new TGoodsManage().GetGoodsDataForSelectWithoutPriceForDGV(Base);
+            System.Data.DataRow row = offered.Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == "G-PD-1");
+            Assert.Equal(6m, decimal.Parse(row[7].ToString()));
         }
     }
 }
