@@ -2276,25 +2276,17 @@ CREATE TABLE IF NOT EXISTS "供应商外采物品货比表" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "入库申请单物品数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "入库申请单物品数据表" AS SELECT rgGoodCode "物品编码" FROM tRukuGood UNION ALL SELECT rgGoodCode FROM T_PreRukuGoods;
 
-CREATE TABLE IF NOT EXISTS "出库明细数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "出库明细数据表" AS SELECT xGoodCode "物品编码" FROM T_XiaoShouGood;
 
 CREATE TABLE IF NOT EXISTS "委外加工指令领用和退货明细表" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "委外加工退货明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "委外加工退货明细表" AS SELECT rgGoodCode "物品编码" FROM TWT_InGood;
 
-CREATE TABLE IF NOT EXISTS "委外加工领用明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "委外加工领用明细表" AS SELECT xGoodCode "物品编码" FROM TWTOutGood;
 
 CREATE TABLE IF NOT EXISTS "小5" (
     GoodCode TEXT,
@@ -2336,22 +2328,16 @@ CREATE TABLE IF NOT EXISTS "征用单物品数据表" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "报废单物品数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "报废单物品数据表" AS SELECT GoodCode "物品编码" FROM TBaseBFGood;
 
-CREATE TABLE IF NOT EXISTS "报损单物品数据" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "报损单物品数据" AS SELECT GoodCode "物品编码" FROM TBaseSunyi;
 
 CREATE TABLE IF NOT EXISTS "拆卸调拨单明细" (
     "物品编码" TEXT,
     "组成物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "盘点数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "盘点数据表" AS SELECT GoodCode "物品编码" FROM TBasePanDian;
 
 CREATE TABLE IF NOT EXISTS "组装调拨单明细" (
     "物品编码" TEXT,
@@ -2398,9 +2384,7 @@ CREATE TABLE IF NOT EXISTS "表名销售明细管理" (
     "市编" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "调拨单明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "调拨单明细表" AS SELECT GoodCode "物品编码" FROM T_BaseDiaoBo;
 
 CREATE TABLE IF NOT EXISTS "货架温度对应物品" (
     "物品编码" TEXT
@@ -2414,21 +2398,15 @@ CREATE TABLE IF NOT EXISTS "进价更改记录" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "退货明细数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "退货明细数据表" AS SELECT rgGoodCode "物品编码" FROM TOtherRukuGood;
 
 CREATE TABLE IF NOT EXISTS "配送任务入库与微信任务入库和退货与微信退货" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "采购订单明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "采购订单明细表" AS SELECT OGoodCode "物品编码" FROM tOrderGood;
 
-CREATE TABLE IF NOT EXISTS "销售订单明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "销售订单明细表" AS SELECT OGoodCode "物品编码" FROM TOrderGoodDetail;
 
 CREATE TABLE IF NOT EXISTS "附件物品数据表" (
     "物品编码" TEXT

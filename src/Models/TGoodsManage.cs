@@ -69,11 +69,6 @@ namespace JXC.Models
 
                 // Any single matching row ends the checks, so the order of the queries only
                 // changes how many run, not the result.
-                if (TDBManager.GetDataTable("select * from 物品数据 where gNo='" + code + "'").Rows.Count > 0)
-                {
-                    return false;
-                }
-
                 // This finds other items that name this code as their gBaseNo.
                 if (TDBManager.GetDataTable("select * from 物品数据 where gBaseNo='" + code + "'").Rows.Count > 0)
                 {

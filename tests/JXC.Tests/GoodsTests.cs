@@ -52,15 +52,16 @@ namespace JXC.Tests
         [Fact]
         public void GoodsListRowsStartWithTheGoodsCodeAndTheItemReadsItsCategoryName()
         {
-            new TGoodFenLei { FenLeiNO = "FL-G1", FenLeiName = "列表分类", ProjectCode = Project, ParentID = "0" }.Add();
+            string fenlei = new TGoodFenLeiManage().CreateCode();
+            new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "列表分类", ProjectCode = Project, ParentID = "" }.Add();
             PutGood("G-LIST-1", "列表物品");
-            TDBManager.ExeSQL("update T_Good set gFenLeiNo='FL-G1' where gNo='G-LIST-1'");
+            TDBManager.ExeSQL("update T_Good set gFenLeiNo=@f where gNo='G-LIST-1'", new[] { "@f" }, new object[] { fenlei }, null);
             TGoodsManage manage = new TGoodsManage();
             System.Data.DataTable page = manage.GetGoodPageData(TSearchDataType.SearchName, "列表物品", "", "", "", "", "", "", "", Project, true, 1, 20);
             Assert.Equal("G-LIST-1", page.Rows[0][0].ToString());
             TGood good = manage.GetGoodDataAllInfo("G-LIST-1");
             Assert.Equal("列表分类", good.gFenLeiName);
-            Assert.Equal("FL-G1", good.gFenLeiNo);
+            Assert.Equal(fenlei, good.gFenLeiNo);
         }
 
         [Fact]
@@ -86,6 +87,32 @@ namespace JXC.Tests
             System.Data.DataTable offered = new TGoodsManage().GetGoodsDataForSelectWithoutPriceForDGV(Base);
             System.Data.DataRow row = offered.Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == "G-PD-1");
             Assert.Equal(6m, decimal.Parse(row[7].ToString()));
+        }
+            [Fact]
+        public void AGoodNoDocumentUsesCanBeDeletedAndOneOnAStockInLineCannot()
+        {
+            PutGood("G-DEL-1", "未用物品");
+            PutGood("G-DEL-2", "已用物品");
+            new TRukuGood { rgCode = "RK-DEL-2", rgGoodCode = "G-DEL-2", rgGoodDate = "2026-01-01", rgGoodMemo = "", rgGoodBuyPrice = 1m, Rate = 1, rgGoodNum = 1m, rgGoodZongJia = 1m, rgGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, BatchNo = "", rgGoodIsCaigou = TConst.GoodIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            TGoodsManage manage = new TGoodsManage();
+            Assert.True(manage.CanDelete("G-DEL-1"));
+            Assert.False(manage.CanDelete("G-DEL-2"));
+        }
+
+        [Fact]
+        public void GoodsListSearchBoxIsWideEnoughToTypeIn()
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (JXC.Forms.frmGoodsDisp page = new JXC.Forms.frmGoodsDisp())
+            {
+                page.SetUserInfo(admin);
+                page.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                page.Show();
+                System.Windows.Forms.Application.DoEvents();
+                System.Windows.Forms.ToolStripTextBox box = (System.Windows.Forms.ToolStripTextBox)typeof(JXC.Forms.frmGoodsDisp).GetField("toolStripTextBox1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+                Assert.True(box.TextBox.Width >= 100);
+            }
         }
     }
 }

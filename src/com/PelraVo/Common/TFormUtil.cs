@@ -214,6 +214,12 @@ namespace com.PelraVo.Common
                         {
                             txt.BorderStyle = BorderStyle.FixedSingle;
                         }
+                        // A tool strip text box's TextBox sits in the ToolStrip's Controls; Mono
+                        // lays it out 0 to 1 px wide, so it is given a minimum width to type in.
+                        if (txt.Parent is ToolStrip)
+                        {
+                            txt.MinimumSize = new Size(100, 0);
+                        }
                         txt.BackColor = c5;
                         txt.ForeColor = c2;
                     }
