@@ -144,6 +144,12 @@ namespace JXC.Tests
 
                 System.Collections.ArrayList bases = Field<System.Collections.ArrayList>(form, "cangkuNameList");
                 Field<ComboBox>(form, "cbxIndex").SelectedIndex = bases.IndexOf(store);
+                TCustomer customer = new TCustomer { sSupplyName = "销售客户甲", sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "" };
+                customer.sNO = new TCustomerManage().CreateCode();
+                TDBTransation.BeginTransation();
+                customer.Add();
+                TDBTransation.CommitTransation();
+                Call(form, "SetCustomerCode", customer.sNO + TConst.splitMark + customer.sSupplyName);
                 ComboBox jingbanren = Field<ComboBox>(form, "txtjingbanren");
                 jingbanren.SelectedIndex = jingbanren.Items.Add("admin");
                 string said = Answer(DialogResult.Yes, () => Call(form, "btnSave_Click", form, EventArgs.Empty));
@@ -151,6 +157,8 @@ namespace JXC.Tests
                 TXiaoShou saved = new TXiaoshouManage().GetOneXiaoshouData(code, true);
                 Assert.NotNull(saved);
                 Assert.Equal(8m, saved.xZongJia);
+                Assert.Equal("销售客户甲", saved.CustomerName);
+                Assert.Equal("销售仓", saved.BaseName);
             }
             Assert.Equal(8m, TBaseGoodNum.GetGoodNum(store, "XS-F1"));
             Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "XS-F2"));
