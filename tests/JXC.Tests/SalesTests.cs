@@ -113,38 +113,33 @@ namespace JXC.Tests
             new TXiaoShouGood { xCode = code, xGoodCode = goodCode, xGoodLeibie = "", xGoodSellPrice = price, Rate = 1, xGoodNum = num, xGoodZongJia = num * price, xGoodDate = DateTime.Now.ToString(TConst.DateFormatStr), xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, xGoodIsXiaoshou = isSale ? TConst.GoodIsXiaoshou : TConst.GoodIsNotXiaoshou, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
         }
 
-        // frmXiaoshou: 新单据的明细(销售明细管理视图)在表格里，合计是各行总价，保存时按第 10 列(数量)扣库存
-        [Fact]
-        public void SalesFormShowsItsLinesWithTotalAndTheQuantityItSavesBy()
+        // frmXiaoshou(销售 barButtonItem7 / 退货 barButtonItem20)：打开窗体，录入两行(frmXiaoshouAdd 写的行)，
+        // 刷新表格，选仓库、客户、经办人，点保存并确认
+        private static string SaveThroughSalesForm(string tuihuoMark, string store, string good, string customerName, decimal num1, decimal num2, out decimal total, out string said)
         {
-            string store = AddStore("销售仓");
-            PutGood("XS-F1", "销售物品甲", 10m, store);
-            PutGood("XS-F2", "销售物品乙", 10m, store);
             bool ok;
             TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
             using (frmXiaoshou form = new frmXiaoshou())
             {
-                form.SetInfo(new TXiaoShou { xTuihuoMark = TConst.UnTuihuoMark });
+                form.SetInfo(new TXiaoShou { xTuihuoMark = tuihuoMark });
                 form.SetUserInfo(admin);
                 form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
                 form.Show();
                 Application.DoEvents();
                 string code = Field<Label>(form, "lblCode").Text;
-                AddLine(code, "XS-F1", 2m, 3m, true);
-                AddLine(code, "XS-F2", 4m, 0.5m, true);
+                AddLine(code, good + "1", num1, 3m, true);
+                AddLine(code, good + "2", num2, 0.5m, true);
                 Call(form, "getOneCodeGoodDetail", code);
 
                 DataGridView grid = Field<DataGridView>(form, "dgvDetail");
                 Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal("XS-F1", grid.Rows[0].Cells[0].Value.ToString());
+                Assert.Equal(good + "1", grid.Rows[0].Cells[0].Value.ToString());
                 Assert.Equal("销售物品甲", grid.Rows[0].Cells["品名"].Value.ToString());
-                Assert.Equal(2m, decimal.Parse(grid.Rows[0].Cells[10].Value.ToString()));
-                Assert.Equal(4m, decimal.Parse(grid.Rows[1].Cells[10].Value.ToString()));
-                Assert.Equal(8m, Field<NumericUpDown>(form, "number1").Value);
+                Assert.Equal(num1, decimal.Parse(grid.Rows[0].Cells[10].Value.ToString()));
+                total = Field<NumericUpDown>(form, "number1").Value;
 
-                System.Collections.ArrayList bases = Field<System.Collections.ArrayList>(form, "cangkuNameList");
-                Field<ComboBox>(form, "cbxIndex").SelectedIndex = bases.IndexOf(store);
-                TCustomer customer = new TCustomer { sSupplyName = "销售客户甲", sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "" };
+                Field<ComboBox>(form, "cbxIndex").SelectedIndex = Field<System.Collections.ArrayList>(form, "cangkuNameList").IndexOf(store);
+                TCustomer customer = new TCustomer { sSupplyName = customerName, sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "" };
                 customer.sNO = new TCustomerManage().CreateCode();
                 TDBTransation.BeginTransation();
                 customer.Add();
@@ -152,16 +147,47 @@ namespace JXC.Tests
                 Call(form, "SetCustomerCode", customer.sNO + TConst.splitMark + customer.sSupplyName);
                 ComboBox jingbanren = Field<ComboBox>(form, "txtjingbanren");
                 jingbanren.SelectedIndex = jingbanren.Items.Add("admin");
-                string said = Answer(DialogResult.Yes, () => Call(form, "btnSave_Click", form, EventArgs.Empty));
+                said = Answer(DialogResult.Yes, () => Call(form, "btnSave_Click", form, EventArgs.Empty));
                 Assert.True(grid.Rows.Count == 0, said);
-                TXiaoShou saved = new TXiaoshouManage().GetOneXiaoshouData(code, true);
-                Assert.NotNull(saved);
-                Assert.Equal(8m, saved.xZongJia);
-                Assert.Equal("销售客户甲", saved.CustomerName);
-                Assert.Equal("销售仓", saved.BaseName);
+                return code;
             }
+        }
+
+        // 销售单：表格合计是各行总价；保存后单据头带客户和仓库名，库存按第 10 列(数量)减少
+        [Fact]
+        public void SalesFormSavesASaleAndLowersTheStock()
+        {
+            string store = AddStore("销售仓");
+            PutGood("XS-F1", "销售物品甲", 10m, store);
+            PutGood("XS-F2", "销售物品乙", 10m, store);
+            decimal total;
+            string said;
+            string code = SaveThroughSalesForm(TConst.UnTuihuoMark, store, "XS-F", "销售客户甲", 2m, 4m, out total, out said);
+
+            Assert.Equal(8m, total);
+            TXiaoShou saved = new TXiaoshouManage().GetOneXiaoshouData(code, true);
+            Assert.Equal(8m, saved.xZongJia);
+            Assert.Equal("销售客户甲", saved.CustomerName);
+            Assert.Equal("销售仓", saved.BaseName);
             Assert.Equal(8m, TBaseGoodNum.GetGoodNum(store, "XS-F1"));
             Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "XS-F2"));
+        }
+
+        // 销售退货单：行数量为负(frmXiaoshouAdd 的固定数量录入)，保存后库存增加，单据记为退货
+        [Fact]
+        public void SalesReturnFormSavesAndRaisesTheStock()
+        {
+            string store = AddStore("退货仓");
+            PutGood("XS-R1", "销售物品甲", 10m, store);
+            PutGood("XS-R2", "销售物品乙", 10m, store);
+            decimal total;
+            string said;
+            string code = SaveThroughSalesForm(TConst.TuihuoMark, store, "XS-R", "退货客户乙", -1m, -2m, out total, out said);
+
+            Assert.Equal(-4m, total);
+            Assert.Equal("1", new TXiaoshouManage().GetOneXiaoshouData(code, true).xTuihuoMark);
+            Assert.Equal(11m, TBaseGoodNum.GetGoodNum(store, "XS-R1"));
+            Assert.Equal(12m, TBaseGoodNum.GetGoodNum(store, "XS-R2"));
         }
 
         // frmLingyong：领用单的明细(领用清单号)在表格里，合计是各行总价，保存时按第 10 列(数量)扣库存。
