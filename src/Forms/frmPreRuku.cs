@@ -284,7 +284,7 @@ namespace JXC.Forms
 					tPreRuku.SupplyName = "";
 					tPreRuku.jingbanren = cbSetPerson.Text;
 					tPreRuku.rSupplyNo = txtSupplyNo.Text;
-					tPreRuku.rIsCaigou = TConst.IsCaigou;
+					tPreRuku.rIsCaigou = TConst.BoolIsYes;
 					tPreRuku.rUpdateDate = TDate.getNowDateTime();
 					tPreRuku.rUpdateUser = tingJian.username;
 					tPreRuku.ProjectCode = tProject.ProjectCode;
@@ -460,7 +460,7 @@ namespace JXC.Forms
 							tPreRuku.SupplyName = "";
 							tPreRuku.jingbanren = cbSetPerson.Text;
 							tPreRuku.rSupplyNo = txtSupplyNo.Text;
-							tPreRuku.rIsCaigou = TConst.IsCaigou;
+							tPreRuku.rIsCaigou = TConst.BoolIsYes;
 							tPreRuku.rUpdateDate = TDate.getNowDateTime();
 							tPreRuku.rUpdateUser = tingJian.username;
 							tPreRuku.ProjectCode = tProject.ProjectCode;

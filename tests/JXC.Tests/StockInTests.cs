@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using com.PelraVo;
@@ -102,6 +103,44 @@ namespace JXC.Tests
             }
             Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "QT-G1"));
             Assert.Equal(1m, TBaseGoodNum.GetGoodNum(store, "QT-G2"));
+        }
+
+        // frmPreRuku(tsmiPreRuku)：录入的行在表格里；保存的预入库单在 frmPreRukuManage(tsmiPreRukuSum)的列表里
+        [Fact]
+        public void PreStockInSavedInTheFormIsListedInItsManager()
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            string code;
+            using (frmPreRuku form = new frmPreRuku())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                code = PreField<Label>(form, "lblCode").Text;
+                foreach (string good in new[] { "YR-G1", "YR-G2" })
+                {
+                    new TPreRukuGood { rgCode = code, rgGoodCode = good, rgGoodDate = DateTime.Now.ToString(TConst.Date_Format_Date), rgGoodMemo = "", rgGoodNum = 2m, rgGoodNumSrc = 2m, rgGoodIsCaigou = TConst.GoodIsCaigou, rgGoodIsOk = TConst.GoodIsNotOk, rgGoodBuyPrice = 0m, rgGoodZongJia = 0m, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+                }
+                typeof(frmPreRuku).GetMethod("fill", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code });
+                Assert.Equal(2, PreField<DataGridView>(form, "dgvPriceSetItemsList").Rows.Count);
+
+                PreField<TextBox>(form, "txtSupplyNo").Text = "GYS-YR";
+                ComboBox person = PreField<ComboBox>(form, "cbSetPerson");
+                person.SelectedIndex = person.Items.Add("admin");
+                string said = SalesTests.Answer(DialogResult.Yes, () => typeof(frmPreRuku).GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.NotEqual(code, PreField<Label>(form, "lblCode").Text);
+            }
+            System.Data.DataTable list = TPreRukuManage.GetPreRukuPageData(true, Project, "", TSearchDataType.Refresh, "", "", "", "", 1, 50);
+            Assert.Contains(list.Rows.Cast<System.Data.DataRow>(), r => r[0].ToString() == code && r[4].ToString() == "GYS-YR");
+            Assert.Equal("GYS-YR", TPreRukuManage.GetPreRukuDataByCode(code, true).rSupplyNo);
+            Assert.Equal(2, TPreRukuGoodsManage.GetPreRukuGoodsDataByCodeForDGV(code).Rows.Count);
+        }
+
+        private static T PreField<T>(frmPreRuku form, string name)
+        {
+            return (T)typeof(frmPreRuku).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]
