@@ -218,7 +218,7 @@ namespace JXC.Tests
             }
         }
 
-        // frmLingyong 保存的单据头和库存变动(部门记在 xCustomerNo)；frmLingyongSum 按部门+仓库列出领用单和领用物品
+        // frmLingyong 保存的单据头和库存变动(部门记在 xCustomerNo)；frmLingyongSum 按部门+仓库列出领用单和领用物品，frmLingyongDetail 按日期段列出
         [Fact]
         public void SavedIssueLowersTheStockAndIsListedByDepartment()
         {
@@ -237,6 +237,8 @@ namespace JXC.Tests
             DataTable slips = new TXiaoshouManage().GetLyAllDataForDGV(date, date, Base, "BM-LY");
             Assert.Equal(1, slips.Rows.Count);
             Assert.Equal(code, slips.Rows[0]["xCode"].ToString());
+            // frmLingyongDetail：本账套日期段内的单据
+            Assert.Contains(new TXiaoshouManage().GetLyAllDataForDGV(date, date, Project).Rows.Cast<DataRow>(), r => r["xCode"].ToString() == code);
             DataTable goods = new TXiaoshouGoodsManage().GetOneBumenOneBaseAllLingyongGoodsDataForDGV("BM-LY", Base, date, date);
             Assert.Equal(1, goods.Rows.Count);
             Assert.Equal(code, goods.Rows[0]["领用清单号"].ToString());

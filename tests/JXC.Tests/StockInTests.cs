@@ -155,6 +155,19 @@ namespace JXC.Tests
             Assert.Equal(4m, TBaseGoodNum.GetGoodNum(Base, "RK-G1"));
         }
 
+        // frmRukuSum(StockInSummaryMenu)：按供应商和日期段列出入库单
+        [Fact]
+        public void StockInSummaryListsTheSuppliersStockIns()
+        {
+            string code = AddStockIn("RK-S1", 2m, 3m, "D-RK-SUM");
+            TRuku ruku = new TRukuManage().GetRukuData(code, true);
+            string date = System.DateTime.Now.ToString("yyyy-MM-dd");
+            System.Data.DataTable list = new TRukuManage().GetRkAllDataForDGV(ruku.rSupplyNo, date, date);
+            Assert.Equal(1, list.Rows.Count);
+            Assert.Equal(code, list.Rows[0][0].ToString());
+            Assert.Equal(6m, decimal.Parse(list.Rows[0][3].ToString()));
+        }
+
         [Fact]
         public void ChangingAStockInRewritesItsHeader()
         {
