@@ -371,32 +371,16 @@ CREATE TABLE IF NOT EXISTS KunCun (
     OperatingUnitNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS Load (
-    Code TEXT,
-    GoodCode TEXT,
-    GoodNum NUMERIC,
-    rDate TEXT,
-    rMemo TEXT,
-    jingbanren TEXT,
-    rDanhao TEXT,
-    rBaseNo TEXT,
-    BaseName TEXT,
-    basenum NUMERIC,
-    ProjectCode TEXT
-);
+-- Goods-load documents are written to T_Load (one product each) and their material lines to rgGood;
+-- the goods-load manager and detail read them as Load and LoadGoods (basenum is the warehouse code).
+CREATE VIEW IF NOT EXISTS Load AS
+SELECT l.rCode AS Code, l.GoodCode, l.GoodNum, l.rDate, l.rMemo, l.jingbanren, l.rDanhao, l.rBaseNo, b.Name AS BaseName, l.rBaseNo AS basenum, l.ProjectCode
+FROM T_Load l LEFT JOIN T_BaseManage b ON b.Code = l.rBaseNo;
 
-CREATE TABLE IF NOT EXISTS LoadGoods (
-    GoodCode TEXT,
-    rDate TEXT,
-    basenum NUMERIC,
-    GoodNum NUMERIC,
-    code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    ProjectCode TEXT,
-    GoodName TEXT,
-    GoodsName TEXT,
-    rDanhao TEXT
-);
+CREATE VIEW IF NOT EXISTS LoadGoods AS
+SELECT g.rgGoodCode AS GoodCode, g.rgGoodDate AS rDate, l.rBaseNo AS basenum, g.rgGoodNum AS GoodNum, g.rgCode AS code, g.rowid AS ID, g.ProjectCode,
+       t.gName AS GoodName, t.gName AS GoodsName, l.rDanhao
+FROM rgGood g LEFT JOIN T_Load l ON l.rCode = g.rgCode LEFT JOIN T_Good t ON t.gNo = g.rgGoodCode AND t.ProjectCode = g.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS productbumen (
     p_no TEXT,

@@ -143,6 +143,33 @@ namespace JXC.Tests
             return (T)typeof(frmPreRuku).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        // frmGoodsLoad 保存的进料单(T_Load 一个主物品 + rgGood 附属物料行)；frmGoodsLoadManage 按仓库列出，
+        // 读回单据并显示物料行
+        [Fact]
+        public void GoodsLoadDocumentIsListedWithItsMaterialLines()
+        {
+            string store = SalesTests.AddStore("进料仓");
+            string code = new TLoadManage().CreateCode();
+            string date = DateTime.Now.ToString(TConst.DateFormat);
+            TLoad load = new TLoad { rCode = code, rDanhao = "JL-1", rDate = date, rMemo = "", rSupplyNo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rBaseNo = store, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", ProjectCode = Project, Rate = 1m, GoodCode = "JL-P", GoodNum = 3m, rIsCaigou = TConst.IsCaigou, rTuihuoMark = TConst.UnTuihuoMark };
+            TDBTransation.BeginTransation();
+            load.Add();
+            foreach (string material in new[] { "JL-M1", "JL-M2" })
+            {
+                new TLoadGood { rgGoodCode = material, rgCode = code, rgGoodDate = date, rgGoodIsOk = TConst.GoodIsOk, rgGoodIsCaigou = load.rIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", ProjectCode = Project, Rate = 1m, rgGoodNum = 6m, rgGoodMemo = "" }.Add();
+            }
+            TDBTransation.CommitTransation();
+
+            TLoadManage manage = new TLoadManage();
+            Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.Refresh, store, "", "", date, date, Project));
+            System.Data.DataTable page = manage.GetPageData(TSearchDataType.Refresh, store, "", "", date, date, Project, 1, 20);
+            Assert.Equal(code, page.Rows[0][0].ToString());
+            Assert.Equal("JL-P", page.Rows[0][1].ToString());
+            Assert.Equal(3m, decimal.Parse(page.Rows[0][2].ToString()));
+            Assert.Equal("进料仓", manage.GetLoadData(code).BaseName);
+            Assert.Equal(2, new TLoadGoodsManage().GetLoadGoodsDataByCodeForDGV(code, true).Rows.Count);
+        }
+
         [Fact]
         public void SavedStockInIsReadBackAndRaisesTheStock()
         {
