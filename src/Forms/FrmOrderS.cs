@@ -437,7 +437,7 @@ namespace JXC.Forms
 						TMsgBox.showMsg("请选择“经办人”");
 						return;
 					}
-					tOrder.PIsCaigou = TConst.NotXiaoshou;
+					tOrder.PIsCaigou = bool.TrueString;
 					tOrder.ODate = this.dateTimePickerDate.Value.ToString("yyyy-MM-dd");
 					tOrder.OEndDate = this.dateTimePickerEndDate.Value.ToString("yyyy-MM-dd");
 					tOrder.OJingbanren = this.comboBoxJingbanren.Text;
@@ -635,7 +635,7 @@ namespace JXC.Forms
 									e.Cancel = true;
 									return;
 								}
-								tOrder.PIsCaigou = TConst.NotXiaoshou;
+								tOrder.PIsCaigou = bool.TrueString;
 								tOrder.ODate = this.dateTimePickerDate.Value.ToString("yyyy-MM-dd");
 								tOrder.OEndDate = this.dateTimePickerEndDate.Value.ToString("yyyy-MM-dd");
 								tOrder.OJingbanren = this.comboBoxJingbanren.Text;

@@ -435,9 +435,10 @@ namespace JXC.Forms
                         com.PelraVo.Common.TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(71812));
                         return;
                     }
-                    c.PIsCaigou = com.PelraVo.Common.TConst.IsXiaoshou;
+                    c.PIsCaigou = bool.FalseString;
                     c.ODate = dtpDate.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
                     c.OEndDate = dtpEndDate.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
+                    c.CustomerName = txtCustomerName.Text.Trim();
                     c.OCustomerNo = txtCustomerNo.Text;
                     c.OJingbanren = cmbJingbanren.Text;
                     c.OMemo = com.PelraVo.TUtil.ReplaceSQLSpecialChar(txtMemo.Text.Trim());
@@ -657,9 +658,10 @@ namespace JXC.Forms
                                 b.Cancel = true;
                                 return;
                             }
-                            e.PIsCaigou = com.PelraVo.Common.TConst.IsXiaoshou;
+                            e.PIsCaigou = bool.FalseString;
                             e.ODate = dtpDate.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
                             e.OEndDate = dtpEndDate.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
+                            e.CustomerName = txtCustomerName.Text.Trim();
                             e.OCustomerNo = txtCustomerNo.Text;
                             e.OJingbanren = cmbJingbanren.Text;
                             e.OMemo = com.PelraVo.TUtil.ReplaceSQLSpecialChar(txtMemo.Text.Trim());
