@@ -19,14 +19,14 @@ namespace JXC.Models
         }
 
 		/// <summary>
-		/// goodCode is matched against OCode and Code against OGoodCode. Returns true when at least
+		/// Code is matched against OCode and goodCode against OGoodCode. Returns true when at least
 		/// one row matches.
 		/// </summary>
 		public bool Exists(string Code, string goodCode)
 		{
 			try
 			{
-                String strSql = " Select * from tOrderGood Where OCode = '" + SqlText(goodCode) + "' and OGoodCode = '" + SqlText(Code) + "'";
+                String strSql = " Select * from tOrderGood Where OCode = '" + SqlText(Code) + "' and OGoodCode = '" + SqlText(goodCode) + "'";
 
 				if( TDBManager.GetDataTable( strSql ).Rows.Count>0 )
 				{
