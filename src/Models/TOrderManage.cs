@@ -196,6 +196,7 @@ namespace JXC.Models
             {
                 TOrderManage OMag = new TOrderManage();
                 System.Data.DataTable dt=null;
+                if (StatusWord != "") StatusWord = "mOStatus='" + QuoteSql(StatusWord) + "'";
                 switch (SearchDataType)
                 {
                     case TSearchDataType.SearchName:
@@ -229,6 +230,7 @@ namespace JXC.Models
             {
                 TOrderManage OMag = new TOrderManage();
                 int cou = 0;
+                if (StatusWord != "") StatusWord = "mOStatus='" + QuoteSql(StatusWord) + "'";
                 switch (SearchDataType)
                 {
                     case TSearchDataType.SearchName:
@@ -304,7 +306,7 @@ namespace JXC.Models
                 }
 
 
-                sql = sql + " limit 50" + strLimitSql;
+                sql = sql + " limit 50";
 
                 System.Data.DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(sql);
                 return dt;
@@ -364,7 +366,7 @@ namespace JXC.Models
                 }
 
 
-                sql = sql + " limit 50" + strLimitSql;
+                sql = sql + " limit 50";
 
 
                 System.Data.DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(sql);
@@ -424,7 +426,7 @@ namespace JXC.Models
                 }
 
 
-                sql = sql + " limit 50" + strLimitSql;
+                sql = sql + " limit 50";
 
                 System.Data.DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(sql);
                 return dt;
@@ -482,7 +484,7 @@ namespace JXC.Models
                    sql = sql + " order by mODate desc) as tmpt order by mODate desc ";  //增加时间倒序排序
                }
 
-               sql = sql + " limit 50" + strLimitSql;
+               sql = sql + " limit 50";
 
                System.Data.DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(sql);
                return dt;
