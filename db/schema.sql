@@ -638,11 +638,9 @@ CREATE TABLE IF NOT EXISTS T_CashOutLogInfo (
     ComeFrom TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_code_bumen (
-    mBumenNo TEXT,
-    mBumenName TEXT,
-    mProjectCode TEXT
-);
+-- TOrderManage: the departments (TBumen) under the names the order lists and summaries read.
+CREATE VIEW IF NOT EXISTS t_code_bumen AS
+SELECT STR_BUMENNO AS mBumenNo, STR_NAME AS mBumenName, STR_ProjectCode AS mProjectCode FROM TBumen;
 
 CREATE TABLE IF NOT EXISTS T_EnterKind (
     ComeFrom TEXT
@@ -876,11 +874,8 @@ CREATE TABLE IF NOT EXISTS t_order (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS t_order_bumen (
-    mBumenName TEXT,
-    mProjectCode TEXT,
-    mBumenNo TEXT
-);
+CREATE VIEW IF NOT EXISTS t_order_bumen AS
+SELECT STR_NAME AS mBumenName, STR_ProjectCode AS mProjectCode, STR_BUMENNO AS mBumenNo FROM TBumen;
 
 CREATE TABLE IF NOT EXISTS T_OtherIn (
     dRecordDate TEXT,
@@ -952,24 +947,18 @@ CREATE TABLE IF NOT EXISTS T_PriceStock (
     BaseNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_product (
-    mPType TEXT,
-    mPNo TEXT
-);
+-- t_order.mOProductNo holds the producing department's code (frmOrder/frmOrderS), which the
+-- order lists look up as a product whose type is a department: each department is its own product.
+CREATE VIEW IF NOT EXISTS t_product AS
+SELECT STR_BUMENNO AS mPType, STR_BUMENNO AS mPNo FROM TBumen;
 
-CREATE TABLE IF NOT EXISTS t_product_order_detail (
-    mOProductNo TEXT,
-    mOCustomerNo TEXT,
-    mPName TEXT,
-    mPGuige TEXT,
-    mPUnits TEXT,
-    mOProductCount NUMERIC,
-    mPPrice NUMERIC,
-    mOZongPrice NUMERIC,
-    mPBumen TEXT,
-    mOCreateDate TEXT,
-    mOXiaDaNo TEXT
-);
+-- TOrderManage.GetOrder(S)DataForTongji: order lines (tOrderGood) with their header (t_order);
+-- mPBumen is the header's producing department.
+CREATE VIEW IF NOT EXISTS t_product_order_detail AS
+SELECT g.OGoodCode AS mOProductNo, o.mOCustomerNo, g.GoodName AS mPName, g.GoodGuiGe AS mPGuige,
+       g.GoodDanWei AS mPUnits, g.OGoodNum AS mOProductCount, g.OGoodPrice AS mPPrice,
+       g.OGoodZongJia AS mOZongPrice, o.mOProductNo AS mPBumen, o.mOCreateDate, o.mOXiaDaNo
+FROM tOrderGood g INNER JOIN t_order o ON o.mOCode = g.OCode;
 
 CREATE TABLE IF NOT EXISTS T_StockInMoney (
     dChoiceAccount NUMERIC,
