@@ -92,7 +92,12 @@ CREATE TABLE IF NOT EXISTS BaseJXCPlan (
     OUsed_职能部门ID TEXT,
     jxcPlanGoodUsed_指定单位 TEXT,
     jxcPlanGoodUsed_指定单价 NUMERIC,
-    jxcPlanGoodUsed_方式 TEXT
+    jxcPlanGoodUsed_方式 TEXT,
+    -- the plan summaries (TPlanGoodManage) keep lines not deleted (SpecialFlag, JXCPlanStatus) and
+    -- selected (OIsSelectedCode); no code sets them, so a line stays in until something does
+    SpecialFlag TEXT DEFAULT '',
+    OIsSelectedCode TEXT DEFAULT 'True',
+    JXCPlanStatus TEXT DEFAULT ''
 );
 
 CREATE TABLE IF NOT EXISTS BasePanDianM (
