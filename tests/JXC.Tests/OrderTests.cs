@@ -1,0 +1,183 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using com.PelraVo;
+using com.PelraVo.Common;
+using JXC.Forms;
+using JXC.Models;
+using Xunit;
+
+namespace JXC.Tests
+{
+    /// <summary>
+    /// 订单与计划：frmOrderAddNum/frmOrderSAddNum 录入明细，frmOrder/frmOrderS 保存，frmOrderManage 查询、提交生产；
+    /// frmPlanRukuAdd 录入计划明细，frmPlanRuku 保存，frmPlanRukuSum 汇总。
+    /// </summary>
+    public class OrderTests
+    {
+        private const string Project = "001";
+
+        public OrderTests()
+        {
+            TestDb.Ensure();
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static TUser Admin()
+        {
+            bool ok;
+            return new TUserManage().UserLogin("admin", "0", Project, out ok);
+        }
+
+        private static TProject CurrentProject()
+        {
+            return new TProject { ProjectCode = Project, ProjectName = "默认账套" };
+        }
+
+        // 部门(frmBumenAdd)与经办人(frmMemberAdd)，订单的两个部门下拉和经办人下拉由它们填充
+        private static void AddBumenAndMember(string bumenNo, string bumenName, string memberName)
+        {
+            new TBumen { dNO = bumenNo, dName = bumenName, ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" }.Add();
+            TMemberManage manage = new TMemberManage();
+            if (!manage.ExistsMemberName(memberName, Project))
+            {
+                TMember member = new TMember { mName = memberName, mBumenNo = bumenNo, mPhone = "", mAddress = "", mMemo = "", ProjectCode = Project, mUpdateDate = TDate.getNowDateTime(), mUpdateUser = "admin" };
+                FinanceTests.InTransaction(() =>
+                {
+                    member.mNo = manage.CreateCode();
+                    member.Add();
+                });
+            }
+        }
+
+        // frmOrderAddNum / frmOrderSAddNum 新增一行：先查重复(Exists)，再 Add
+        private static bool AddLine(string code, string goodCode, decimal num, decimal price)
+        {
+            TOrderGood line = new TOrderGood { OCode = code, OGoodCode = goodCode, GoodName = "货" + goodCode, GoodGuiGe = "规格", GoodDanWei = "个", OGoodNum = num, OGoodPrice = price, OGoodZongJia = num * price, OGoodMemo = "", OGoodDate = "", OSupplyNo = "", OIsCaigou = "", OIsBOM = TConst.No, ProjectCode = Project, OGoodIsOk = TConst.GoodIsNotOk, OUpdateDate = TDate.getNowDateTime(), OUpdateUser = "admin" };
+            if (new TOrderGoodManage().Exists(code, goodCode))
+            {
+                return false;
+            }
+            line.Add();
+            return true;
+        }
+
+        // 销售订单：frmOrder 录入客户和两行，保存；订单管理按状态和客户计数，按编号重新读出
+        [Fact]
+        public void SalesOrderSavedFromItsFormIsCountedAndReadBack()
+        {
+            AddBumenAndMember("ODB1", "订单一车间", "订单职员");
+            TOrderManage manage = new TOrderManage();
+            int before = manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", "");
+            int checkedBefore = manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasShenHe, "", "", "", "");
+            string code;
+            using (frmOrder form = new frmOrder())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(new TOrder(), true, true);
+                form.Show();
+                Application.DoEvents();
+                code = Field<Label>(form, "lblCode").Text;
+                Field<TextBox>(form, "txtCustomerName").Text = "订单客户甲";
+                Field<TextBox>(form, "txtCustomerNo").Text = "OC1";
+                Field<ComboBox>(form, "cmbJingbanren").Text = "订单职员";
+                Field<ComboBox>(form, "cmbProductBumen").Text = "订单一车间";
+                Field<ComboBox>(form, "cmbXiaDaBumen").Text = "订单一车间";
+                Assert.True(AddLine(code, "ODG1", 2m, 3m));
+                Assert.True(AddLine(code, "ODG2", 1m, 5m));
+                Call(form, "LoadOrderGoods", code);
+                Call(form, "btnSave_Click", form, EventArgs.Empty);
+            }
+
+            // the sales lists count it under its status and its customer, not under another status
+            Assert.Equal(before + 1, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", ""));
+            Assert.Equal(checkedBefore, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasShenHe, "", "", "", ""));
+            Assert.Equal(1, manage.GetOrderPageDataRecordCount(true, TSearchDataType.SearchName, Project, "", "订单客户甲", "", "", ""));
+            Assert.Equal(0, manage.GetOrderPageDataRecordCount(false, TSearchDataType.SearchName, Project, "", "订单客户甲", "", "", ""));
+
+            TOrder read = manage.GetOrderDataByCode(true, code);
+            Assert.Equal("订单客户甲", read.CustomerName);
+            Assert.Equal(TConst.HasReg, read.OStatus);
+            Assert.Equal(11m, read.OZongJia);
+            Assert.Equal("订单一车间", read.ProductBumenName);
+            Assert.Equal("订单一车间", read.XiaDaBumenName);
+        }
+
+        // 采购订单：frmOrderS 保存两行，采购订单列表计数而销售列表不计；同一商品再加一行被 Exists 拦下
+        [Fact]
+        public void PurchaseOrderSavedFromItsFormIsCountedAsPurchase()
+        {
+            AddBumenAndMember("ODB2", "订单二车间", "订单职员");
+            TOrderManage manage = new TOrderManage();
+            int purchases = manage.GetOrderPageDataRecordCount(false, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", "");
+            int sales = manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", "");
+            string code;
+            using (frmOrderS form = new frmOrderS())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(new TOrder(), true);
+                form.Show();
+                Application.DoEvents();
+                code = Field<Label>(form, "labelCode").Text;
+                Field<ComboBox>(form, "comboBoxJingbanren").Text = "订单职员";
+                Assert.True(AddLine(code, "ODG3", 4m, 1m));
+                Assert.True(AddLine(code, "ODG4", 2m, 2m));
+                Assert.False(AddLine(code, "ODG3", 1m, 1m));
+                Call(form, "LoadOrderGoods", code);
+                Call(form, "buttonSave_Click", form, EventArgs.Empty);
+            }
+
+            Assert.Equal(purchases + 1, manage.GetOrderPageDataRecordCount(false, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", ""));
+            Assert.Equal(sales, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", ""));
+            TOrder read = manage.GetOrderDataByCode(false, code);
+            Assert.Equal(8m, read.OZongJia);
+            Assert.Equal(2, new TOrderGoodManage().GetOrderGoodsByCodeForDGV(code).Rows.Count);
+        }
+
+        // 计划：frmPlanRukuAdd 的两行 + frmPlanRuku 保存；按编号读回，计划入库汇总(按商品)列出这两行
+        [Fact]
+        public void PlanSavedFromFrmPlanRukuIsReadBackAndSummedByGoods()
+        {
+            AddBumenAndMember("ODB3", "计划车间", "计划职员");
+            string supplyNo = FinanceTests.AddSupplier("计划供应商");
+            string code;
+            using (frmPlanRuku form = new frmPlanRuku())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(new TPlan(), true, true);
+                form.Show();
+                Application.DoEvents();
+                code = Field<Label>(form, "labCode").Text;
+                Field<ComboBox>(form, "cbxJingbanren").Text = "计划职员";
+                Field<ComboBox>(form, "cbxSupplyName").Text = "计划供应商";
+                string date = DateTime.Now.ToString("yyyy-MM-dd");
+                foreach (string good in new[] { "PLG1", "PLG2" })
+                {
+                    new TPlanGood { OCode = code, OGoodCode = good, OGoodDate = date, GoodName = "计划货" + good, GoodDanWei = "个", OGoodMemo = "", OGoodNum = 3m, OGoodPrice = 2m, OGoodZongJia = 6m, OIsCaigou = TConst.IsCaigou, OGoodIsOk = TConst.GoodIsOk, OOrderNo = "", OSupplyNo = "", ProjectCode = Project, OUpdateDate = TDate.getNowDateTime(), OUpdateUser = "admin" }.Add();
+                }
+                Call(form, "FillDGV", code);
+                Call(form, "btnOk_Click", form, EventArgs.Empty);
+            }
+
+            TPlan plan = new TPlanManage().GetPlanDataByCode(code, true);
+            Assert.Equal(12m, plan.OZongJia);
+            Assert.Equal(supplyNo, plan.OSupplyNo);
+            Assert.Equal(TConst.HasReg, plan.OStatus);
+            DataTable sum = new TPlanGoodManage().GetPlanRukuGoodDataAll("", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
+            Assert.Equal(2, sum.Select("商品编码 in ('PLG1','PLG2')").Length);
+        }
+    }
+}
