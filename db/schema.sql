@@ -1363,19 +1363,13 @@ CREATE TABLE IF NOT EXISTS tBomGoodAttachDetail (
     BGoodCode TEXT
 );
 
-CREATE TABLE IF NOT EXISTS tBomGoodOut (
-    ODetailNo TEXT,
-    OGoodCode TEXT,
-    OGoodName TEXT,
-    OGoodSum TEXT,
-    OGoodMemo TEXT,
-    XiadaBumenNo TEXT,
-    OrderBumenNo TEXT,
-    IndexNo TEXT,
-    OrderDate TEXT,
-    ProjectCode TEXT,
-    XiadaTime1 TEXT
-);
+-- TOrderGoodManage.GetOrderSGoods*ForDGV (frmOrderSSum): order lines (tOrderGood) with their
+-- header (t_order), by the department the order was issued to (mOXiaDaNo).
+CREATE VIEW IF NOT EXISTS tBomGoodOut AS
+SELECT g.OCode AS ODetailNo, g.OGoodCode, g.GoodName AS OGoodName, g.OGoodNum AS OGoodSum, g.OGoodMemo,
+       o.mOXiaDaNo AS XiadaBumenNo, o.mOProductNo AS OrderBumenNo, g.OGuid AS IndexNo, o.mODate AS OrderDate,
+       o.mOProjectCode AS ProjectCode, o.mOCreateDate AS XiadaTime1
+FROM tOrderGood g INNER JOIN t_order o ON o.mOCode = g.OCode;
 
 CREATE TABLE IF NOT EXISTS tBomGoodsAttach (
     OCode TEXT,

@@ -114,9 +114,10 @@ namespace JXC.Tests
             Assert.Equal("订单一车间", read.XiaDaBumenName);
         }
 
-        // 采购订单：frmOrderS 保存两行，采购订单列表计数而销售列表不计；同一商品再加一行被 Exists 拦下
+        // 采购订单：frmOrderS 保存两行，采购订单列表计数而销售列表不计；同一商品再加一行被 Exists 拦下；
+        // 供应商订单汇总(frmOrderSSum)按下达部门列出这两行
         [Fact]
-        public void PurchaseOrderSavedFromItsFormIsCountedAsPurchase()
+        public void PurchaseOrderSavedFromItsFormIsCountedAsPurchaseAndSummedByDepartment()
         {
             AddBumenAndMember("ODB2", "订单二车间", "订单职员");
             TOrderManage manage = new TOrderManage();
@@ -132,6 +133,7 @@ namespace JXC.Tests
                 Application.DoEvents();
                 code = Field<Label>(form, "labelCode").Text;
                 Field<ComboBox>(form, "comboBoxJingbanren").Text = "订单职员";
+                Field<ComboBox>(form, "comboBoxXiaDaBumen").Text = "订单二车间";
                 Assert.True(AddLine(code, "ODG3", 4m, 1m));
                 Assert.True(AddLine(code, "ODG4", 2m, 2m));
                 Assert.False(AddLine(code, "ODG3", 1m, 1m));
@@ -143,7 +145,9 @@ namespace JXC.Tests
             Assert.Equal(sales, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", ""));
             TOrder read = manage.GetOrderDataByCode(false, code);
             Assert.Equal(8m, read.OZongJia);
-            Assert.Equal(2, new TOrderGoodManage().GetOrderGoodsByCodeForDGV(code).Rows.Count);
+            DataTable sum = TOrderGoodManage.GetOrderSGoodsForDGV("ODB2", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
+            Assert.Equal(2, sum.Select("OCode='" + code + "'").Length);
+            Assert.Equal(6m, Convert.ToDecimal(sum.Compute("sum(OGoodNum)", "OCode='" + code + "'")));
         }
 
         // 计划：frmPlanRukuAdd 的两行 + frmPlanRuku 保存；按编号读回，计划入库汇总(按商品)列出这两行
