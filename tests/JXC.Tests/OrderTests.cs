@@ -105,6 +105,9 @@ namespace JXC.Tests
             Assert.Equal(checkedBefore, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasShenHe, "", "", "", ""));
             Assert.Equal(1, manage.GetOrderPageDataRecordCount(true, TSearchDataType.SearchName, Project, "", "订单客户甲", "", "", ""));
             Assert.Equal(0, manage.GetOrderPageDataRecordCount(false, TSearchDataType.SearchName, Project, "", "订单客户甲", "", "", ""));
+            DataTable page = manage.GetOrderPageData(true, TSearchDataType.SearchName, Project, TConst.HasReg, "订单客户甲", "", "", "", 1, 20);
+            Assert.Equal(code, page.Rows[0]["mOCode"]);
+            Assert.Equal(1, page.Rows.Count);
 
             TOrder read = manage.GetOrderDataByCode(true, code);
             Assert.Equal("订单客户甲", read.CustomerName);
@@ -182,6 +185,103 @@ namespace JXC.Tests
             Assert.Equal(TConst.HasReg, plan.OStatus);
             DataTable sum = new TPlanGoodManage().GetPlanRukuGoodDataAll("", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
             Assert.Equal(2, sum.Select("商品编码 in ('PLG1','PLG2')").Length);
+        }
+
+        // 消息框(TMsgBox → MessageBox)出现时按 answer 作答并记下其文字，免得测试停在模态框上
+        private static Timer AnswerMessageBoxes(DialogResult answer, System.Collections.Generic.List<string> seen)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name.Contains("MessageBox") && f.Visible)
+                    {
+                        seen.Add(f.Text + ":" + string.Join("|", AllTexts(f)));
+                        f.DialogResult = answer;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static System.Collections.Generic.IEnumerable<string> AllTexts(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child.Text;
+            }
+        }
+
+        // 订单(已审核)，与 frmOrder 保存的字段相同
+        private static string AddCheckedSalesOrder(string customerNo, string bumenNo, params string[] goods)
+        {
+            string code = new TOrderManage().CreateCode() + customerNo;
+            foreach (string good in goods)
+            {
+                Assert.True(AddLine(code, good, 2m, 4m));
+            }
+            TOrder order = new TOrder { OCode = code, ODanhao = "", ODate = DateTime.Now.ToString("yyyy-MM-dd"), OEndDate = DateTime.Now.ToString("yyyy-MM-dd"), CustomerName = "客户" + customerNo, OCustomerNo = customerNo, OJingbanren = "订单职员", OZongJia = 8m * goods.Length, OMemo = "", OStatus = TConst.HasReg, OProductNo = bumenNo, PIsCaigou = bool.FalseString, ProjectCode = Project, OXiaDaNo = bumenNo, OBaseNo = "订单职员", OUpdateUser = "admin", OUpdateDate = TDate.getNowDateTime() };
+            Assert.True(order.Add() > 0);
+            order.OStatus = TConst.HasShenHe;
+            order.OShenHeUser = "admin";
+            order.OShenHeDate = TDate.getNowDateTime();
+            Assert.True(order.UpdateStatusShenHe() > 0);
+            return code;
+        }
+
+        // 订单管理(mnuOrderSale)：列出已审核订单，"提交生产"(Action_submit)把它变成计划；订单改为已下达，
+        // 计划明细出现在计划入库汇总里
+        [Fact]
+        public void OrderManagerTurnsACheckedOrderIntoAPlan()
+        {
+            AddBumenAndMember("ODB4", "订单四车间", "订单职员");
+            string code = AddCheckedSalesOrder("OC4", "ODB4", "ODG41", "ODG42");
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (frmOrderManage form = new frmOrderManage())
+            {
+                form.SetProjectInfo(CurrentProject());
+                form.SetUserInfo(Admin());
+                form.SetInfo(false, true, false);
+                form.setOnlyModel(true, true);
+                form.Show();
+                Application.DoEvents();
+                DataGridView grid = Field<DataGridView>(form, "dgv1");
+                int row = -1;
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    if (grid.Rows[i].Cells[0].Value.ToString() == code)
+                    {
+                        row = i;
+                    }
+                }
+                Assert.True(row >= 0);
+                grid.CurrentCell = grid.Rows[row].Cells[0];
+                using (Timer timer = AnswerMessageBoxes(DialogResult.Yes, boxes))
+                {
+                    Call(form, "Action_submit", form, EventArgs.Empty);
+                }
+            }
+
+            Assert.Single(boxes);
+            Assert.Equal(TConst.HasCreate, new TOrderManage().GetOrderDataByCode(true, code).OStatus);
+            DataTable sum = new TPlanGoodManage().GetPlanRukuGoodDataAll("", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
+            Assert.Equal(2, sum.Select("商品编码 in ('ODG41','ODG42')").Length);
+        }
+
+        // 订单汇总(frmOrderSum)按订单：某客户的订单行，带生产部门名称、数量、金额
+        [Fact]
+        public void OrderSummaryListsACustomersOrderLines()
+        {
+            AddBumenAndMember("ODB5", "订单五车间", "订单职员");
+            AddCheckedSalesOrder("OC5", "ODB5", "ODG51", "ODG52");
+            DataTable dt = TOrderManage.GetOrderDataForTongji(Project, DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), "OC5");
+            Assert.Equal(new[] { "ODG51", "ODG52" }, new[] { dt.Rows[0]["No"].ToString(), dt.Rows[1]["No"].ToString() });
+            Assert.Equal("订单五车间", dt.Rows[0]["BumenName"]);
+            Assert.Equal(2m, Convert.ToDecimal(dt.Rows[1]["mNum"]));
+            Assert.Equal(8m, Convert.ToDecimal(dt.Rows[1]["mZongJia"]));
         }
     }
 }
