@@ -117,7 +117,7 @@ namespace JXC.Tests
             Assert.Equal("订单一车间", read.XiaDaBumenName);
         }
 
-        // 采购订单：frmOrderS 保存两行，采购订单列表计数而销售列表不计；同一商品再加一行被 Exists 拦下；
+        // 采购订单：frmOrderS 保存两行，采购订单列表计数而销售列表不计，重新打开显示部门与两行；同一商品再加一行被 Exists 拦下；
         // 供应商订单汇总(frmOrderSSum)按下达部门列出这两行
         [Fact]
         public void PurchaseOrderSavedFromItsFormIsCountedAsPurchaseAndSummedByDepartment()
@@ -148,6 +148,20 @@ namespace JXC.Tests
             Assert.Equal(sales, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", ""));
             TOrder read = manage.GetOrderDataByCode(false, code);
             Assert.Equal(8m, read.OZongJia);
+            // reopened from the order manager, the form shows its department and its two lines
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (Timer timer = AnswerMessageBoxes(DialogResult.No, boxes))
+            using (frmOrderS form = new frmOrderS())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(read, false);
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("订单二车间", Field<ComboBox>(form, "comboBoxXiaDaBumen").Text);
+                Assert.Equal(2, Field<DataGridView>(form, "dataGridView1").Rows.Count);
+            }
+            Assert.Empty(boxes);
             DataTable sum = TOrderGoodManage.GetOrderSGoodsForDGV("ODB2", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
             Assert.Equal(2, sum.Select("OCode='" + code + "'").Length);
             Assert.Equal(6m, Convert.ToDecimal(sum.Compute("sum(OGoodNum)", "OCode='" + code + "'")));
