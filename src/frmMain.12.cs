@@ -575,6 +575,7 @@ namespace JXC
                 frmInfo.SetUserInfo(currentUser);
                 frmInfo.SetInfo(false, true, false);
                 frmInfo.setOnlyModel(true, true);
+                frmInfo.Tag = tabControlMain;
 
                 String tabName = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(4492);
                 if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))

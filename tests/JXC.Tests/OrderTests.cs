@@ -297,5 +297,28 @@ namespace JXC.Tests
             Assert.Equal(2m, Convert.ToDecimal(dt.Rows[1]["mNum"]));
             Assert.Equal(8m, Convert.ToDecimal(dt.Rows[1]["mZongJia"]));
         }
+
+        // 主窗口的销售订单管理(mnuOrderSale)：其"新增出入库单"按钮(AddStockInButton_Click)在主窗口的标签里打开新订单
+        [Fact]
+        public void OrderManagerFromTheMainMenuOpensANewOrderInATab()
+        {
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (Timer timer = AnswerMessageBoxes(DialogResult.OK, boxes))
+            using (frmMain main = new frmMain())
+            {
+                main.SetUserInfo(Admin());
+                main.SetProjectInfo(CurrentProject());
+                main.Show();
+                Application.DoEvents();
+                TabControl tabs = Field<TabControl>(main, "tabControlMain");
+                Call(main, "mnuOrderSale_Click", main, EventArgs.Empty);
+                frmOrderManage manager = (frmOrderManage)tabs.SelectedTab.Tag;
+                int pages = tabs.TabPages.Count;
+                Call(manager, "AddStockInButton_Click", manager, EventArgs.Empty);
+                Assert.Equal(pages + 1, tabs.TabPages.Count);
+                Assert.IsType<frmOrder>(tabs.SelectedTab.Tag);
+            }
+            Assert.Empty(boxes);
+        }
     }
 }
