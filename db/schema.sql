@@ -2337,40 +2337,19 @@ CREATE TABLE IF NOT EXISTS "表名入库明细管理" (
     "退库批号" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "表名销售明细管理" (
-    "原条码" TEXT,
-    "销售类型" TEXT,
-    "工序" TEXT,
-    "合格类别" TEXT,
-    "货号" TEXT,
-    "品名" TEXT,
-    "材料类别" TEXT,
-    "规格" TEXT,
-    "颜色" TEXT,
-    "单位" TEXT,
-    "销售数量" NUMERIC,
-    "销售价格" NUMERIC,
-    "销售总价" NUMERIC,
-    "销售日期" TEXT,
-    "净重" NUMERIC,
-    "重量单位" TEXT,
-    "体积" NUMERIC,
-    "体积单位" TEXT,
-    "仓位号" TEXT,
-    "项目代码" TEXT,
-    "汇率" NUMERIC,
-    "品类" TEXT,
-    "备注" TEXT,
-    "领用清单号" TEXT,
-    "销售清单号" TEXT,
-    "批次号" TEXT,
-    "基地代码" TEXT,
-    "客户代码" TEXT,
-    "出库类别" TEXT,
-    "领用登记人卡号" TEXT,
-    "领用登记人名" TEXT,
-    "市编" TEXT
-);
+-- Sale and issue lines are written to T_XiaoShouGood (issue lines have xGoodIsXiaoshou '否') and read
+-- under this name; 销售清单号 is every line's document code, 领用清单号 only an issue line's.
+-- 销售类型 1 is a return; 基地代码, 客户代码 and the 领用登记人 columns come from the document head.
+CREATE VIEW IF NOT EXISTS "表名销售明细管理" AS
+SELECT g.xGoodCode AS "原条码", CASE h.xTuihuoMark WHEN '是' THEN '1' ELSE '0' END AS "销售类型", '' AS "工序", '' AS "合格类别",
+       g.xGoodCode AS "货号", t.gName AS "品名", t.gType AS "材料类别", t.gLeiBie AS "规格", t.gColor AS "颜色", t.gDanWei AS "单位",
+       g.xGoodNum AS "销售数量", g.xGoodSellPrice AS "销售价格", g.xGoodZongJia AS "销售总价", g.xGoodDate AS "销售日期",
+       g.xGoodWeight AS "净重", t.gWeightDanWei AS "重量单位", g.xGoodSize AS "体积", t.gSizeDanWei AS "体积单位", t.gPosition AS "仓位号",
+       g.xProjectCode AS "项目代码", g.Rate AS "汇率", g.xGoodLeibie AS "品类", g.xGoodMemo AS "备注",
+       CASE g.xGoodIsXiaoshou WHEN '是' THEN '' ELSE g.xCode END AS "领用清单号", g.xCode AS "销售清单号", g.BatchNo AS "批次号",
+       h.xBaseNo AS "基地代码", h.xCustomerNo AS "客户代码", h.xIsXiaoshou AS "出库类别", h.xCustomerNo AS "领用登记人卡号",
+       h.xCustomerName AS "领用登记人名", '' AS "市编"
+FROM T_XiaoShouGood g LEFT JOIN TXiaoShou h ON h.xCode = g.xCode LEFT JOIN T_Good t ON t.gNo = g.xGoodCode;
 
 CREATE VIEW IF NOT EXISTS "调拨单明细表" AS SELECT GoodCode "物品编码" FROM T_BaseDiaoBo;
 
@@ -2426,9 +2405,13 @@ CREATE VIEW IF NOT EXISTS JXC_BaseSunYiM AS
 SELECT m.Code, m.dDate, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Memo, m.JingBanRen, m.ProjectCode, m.ShenHeMark FROM BaseSunYi m LEFT JOIN T_BaseManage b ON b.Code=m.BaseNo;
 
 -- Older names the code reads the same documents and goods under (written to tblRuku, TXiaoShou, T_Good).
+-- The sales and issue summaries (TXiaoshouManage) also read t_xiaoshou's customer/department columns
+-- and columns that TXiaoShou has no counterpart for; those are given empty.
 CREATE VIEW IF NOT EXISTS supply AS SELECT SupplyNo s_no, ProjectCode s_projectcode, SupplyName s_name FROM T_SupplyManage;
 CREATE VIEW IF NOT EXISTS rukuzonge AS SELECT r.rCode r_code, r.rDate r_date, s.SupplyName s_name, r.rZongJia r_zongjia, r.rMemo r_memo, r.rSupplyNo r_supplyno, r.jingbanren r_jingbanren, 0 r_unused, r.rDanhao r_danhao, r.rTuihuoMark r_tuihuomark, r.rBaseNo r_baseno, '' base_name, r.Rate r_rate, 0 r_isweixiurk, 2 r_biaoji FROM tblRuku r LEFT JOIN T_SupplyManage s ON s.SupplyNo=r.rSupplyNo WHERE r.rIsCaigou='是';
-CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, xCustomerName CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, '' BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode FROM TXiaoShou;
+CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, xCustomerName CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, '' BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode,
+  xCustomerNo CustomerNo, xCustomerNo BumenNo, xCustomerName CName, '' ComIdentity, '' youyou, '' ZhuShoubiLi, '' Xiaoshoubili, '' JingBannianDu, '' BaoZhuangMethod, '' BZchicun, '' MemberJifen,
+  '' TName, '' TXingHao, '' TWeight, '' TChicun, '' xNumber, '' TPrice, '' TbzName FROM TXiaoShou;
 CREATE VIEW IF NOT EXISTS 物品数据 AS SELECT gNo gno, gBaseNo, gName gname, gTiaoMa gphotoNo, gType gtype, gLeiBie gguige, gColor gcolor, gDanWei gdanwei, ProjectCode projectcode, innerNo ginnerNo, gtiaoxingma, gTiaoMa, gban, gCurrentNum gcurrentnum, gSellPrice gselprice, gBuyPrice gbuyprice, gMemo gmemo, gLowNum glownum, gLeiBie gleibie, gUpdateUser, gUpdateDate, gHasAttach ghasAttach, gShangqijieyu, gWeight, gWeightDanWei, gSize, gSizeDanWei, gPlace, gPosition, gFenLeiNo, gPic, gSizeGuiGe gSizeguige, gSubName gsubname, gSubType gsubtype, gSubColor gsubcolor, gSubWeight gsubweight, gSubWeightDanWei gsubweightdanwei, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) gfenleiname, gFenLeiNo gcaigouleixing, gIsWai, gWaiProdunctTiaoma gWaiProductTiaoMa, gWaiPeiBi, gRealSupplyNo, gIsHalfGood, gModuleNo, gdrawingno, gProp, innerNo, ghighnum, gb1, (SELECT Name FROM T_BaseManage b WHERE b.Code=T_Good.gb1 AND b.ProjectCode=T_Good.ProjectCode) gsuoshubasename, gb2 FROM T_Good;
 CREATE TRIGGER IF NOT EXISTS 物品数据_upd INSTEAD OF UPDATE ON 物品数据 BEGIN UPDATE T_Good SET gCurrentNum=NEW.gcurrentnum WHERE gNo=OLD.gno; END;
 CREATE VIEW IF NOT EXISTS tbsetgoods AS SELECT gNo tRecordId, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) tFenLeiName, gTiaoMa tHuoHao, gName tName, gTiaoMa tBarCode, gtiaoxingma tBarCode2, gType tguigexinghao, '' tghzt, 0 tinbuycount, gBuyPrice tinbuycost, 0 toutsellcount, gSellPrice toutsellpay, '' twaregrade, '正常' twarestatus, '' tsetter, '' tsetdata, '' tchanger, '' tchangedata, gMemo tremark, gWeight tweight, gSize tvolum, '' tpackinfo, '' twaretype, '' tstorage, '' tfax, 0 tusequantity, '' tBaseName, '' tParameter1, '' tParameter2, '' tSetType, ProjectCode tProjectCode, '' tMpn, '' tManufacturer, '' tGuiGe, gDanWei tUnit, '' tlinkman, '' tlinkphone, '' tshenqingdanwei, 0 tCost, gLowNum tMinWare, ghighnum tMaxWare, gCurrentNum tWareHouseStock FROM T_Good;
