@@ -575,34 +575,24 @@ CREATE TABLE IF NOT EXISTS t_base_HSGoodDetail (
     GoodCode TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_BaseDiaoBo (
-    dDate TEXT,
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    Price NUMERIC,
-    ZongJinE NUMERIC,
-    BaseNo TEXT,
-    BaseName TEXT,
-    BaseNoTarget TEXT,
-    BaseNameTarget TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Code TEXT,
-    isOK TEXT,
-    isAudit TEXT
-);
+-- Transfer lines are written to TBaseDiaoBo (TBaseDiaoBo.Add) and read under these two names:
+-- TBaseDiaoBoManage.GetDiaoBoData reads T_BaseDiaoBo by position (8 the moved quantity), the
+-- transfer pages list T_BaseDiaoBoHD by position (0 goods code, 7 quantity, 8 price, 9 amount).
+CREATE VIEW IF NOT EXISTS T_BaseDiaoBo AS
+SELECT d.dDate, d.GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType, g.gLeiBie AS GoodGuiGe,
+       g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, d.GoodNumTarget AS GoodNum, d.Price, d.ZongJinE,
+       d.BaseNo, s.Name AS BaseName, d.BaseNoTarget, t.Name AS BaseNameTarget,
+       (SELECT n.GoodNum FROM TBASE_GOODNUM n WHERE n.BaseNo=d.BaseNo AND n.GoodCode=d.GoodCode) AS GoodStorageNum,
+       d.ProjectCode, d.Code, CASE WHEN d.IsOk='是' THEN 1 ELSE 0 END AS isOK,
+       CASE WHEN m.ShenHeMark='是' THEN 1 ELSE 0 END AS isAudit
+FROM TBaseDiaoBo d LEFT JOIN T_Good g ON g.gNo=d.GoodCode AND g.ProjectCode=d.ProjectCode
+LEFT JOIN T_BaseManage s ON s.Code=d.BaseNo LEFT JOIN T_BaseManage t ON t.Code=d.BaseNoTarget
+LEFT JOIN T_BASE_DIAOBO m ON m.Code=d.Code;
 
-CREATE TABLE IF NOT EXISTS T_BaseDiaoBoHD (
-    isOK TEXT,
-    isAudit TEXT,
-    Code TEXT
-);
+CREATE VIEW IF NOT EXISTS T_BaseDiaoBoHD AS
+SELECT GoodCode, GoodHuoHao, GoodName, GoodType, GoodGuiGe, GoodColor, GoodDanWei, GoodNum, Price, ZongJinE,
+       GoodStorageNum, BaseName, isOK, isAudit, Code
+FROM T_BaseDiaoBo;
 
 CREATE TABLE IF NOT EXISTS T_BaseManage (
     Code TEXT,
@@ -1166,7 +1156,21 @@ CREATE TABLE IF NOT EXISTS TBaseBFHS (
 );
 
 CREATE TABLE IF NOT EXISTS TBaseDiaoBo (
-    ProjectCode TEXT
+    dDate TEXT,
+    BaseNo TEXT,
+    BaseNoTarget TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    GoodNumTarget NUMERIC,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    Code TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    IsOk TEXT
 );
 
 CREATE TABLE IF NOT EXISTS TBaseGoodNumInit (
