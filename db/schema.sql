@@ -1233,28 +1233,6 @@ CREATE TABLE IF NOT EXISTS TBasePanDian (
     Lot TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TBasePanDianD (
-    Code TEXT,
-    Date TEXT,
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    BaseName TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Price NUMERIC,
-    ZongJinE NUMERIC,
-    IsSun TEXT,
-    BaseNo TEXT,
-    PDCode TEXT,
-    BillState TEXT
-);
-
 CREATE TABLE IF NOT EXISTS TBasePanDianM (
     Code TEXT,
     Date TEXT,
@@ -1286,20 +1264,23 @@ CREATE TABLE IF NOT EXISTS TBaseSunyi (
     IsSun TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TBaseSunYiD (
-    PDCode TEXT,
-    PDMasterCode TEXT,
-    BillState TEXT,
-    Code TEXT,
-    BaseNo TEXT,
-    Date TEXT,
-    GoodType TEXT,
-    GoodCode TEXT,
-    GoodName TEXT,
-    ProjectCode TEXT,
-    GoodHuoHao TEXT,
-    GoodNum NUMERIC
-);
+-- Loss and gain lines are written to TBaseSunyi (TBaseSunYi.Add) and read by TBaseSunYiManage
+-- under TBaseSunYiD (frmGoodsSunYi's grid: 0 goods code, 7 quantity; PDCode and PDMasterCode are
+-- the slip code) and TBasePanDianD (GetSunYiData(code): 1 goods code, 2 warehouse, 3 quantity).
+-- BillState '00' is a line whose stock has moved, '03' one that has not.
+CREATE VIEW IF NOT EXISTS TBaseSunYiD AS
+SELECT y.GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType, g.gLeiBie AS GoodGuiGe,
+       g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, y.GoodNum, y.Price, y.ZongJinE, y.BaseNo, b.Name AS BaseName,
+       y.dDate AS Date, y.ProjectCode, y.Code, y.Code AS PDCode, y.Code AS PDMasterCode,
+       CASE WHEN y.IsOk='是' THEN '00' ELSE '03' END AS BillState, y.IsSun,
+       (SELECT n.GoodNum FROM TBASE_GOODNUM n WHERE n.BaseNo=y.BaseNo AND n.GoodCode=y.GoodCode) AS GoodStorageNum
+FROM TBaseSunyi y LEFT JOIN T_Good g ON g.gNo=y.GoodCode AND g.ProjectCode=y.ProjectCode
+LEFT JOIN T_BaseManage b ON b.Code=y.BaseNo;
+
+CREATE VIEW IF NOT EXISTS TBasePanDianD AS
+SELECT Code, GoodCode, BaseNo, GoodNum, Date, GoodHuoHao, GoodName, GoodType, GoodGuiGe, GoodColor, GoodDanWei,
+       BaseName, GoodStorageNum, ProjectCode, Price, ZongJinE, IsSun, PDCode, BillState
+FROM TBaseSunYiD;
 
 CREATE TABLE IF NOT EXISTS tblOutStorageGoodsSource (
     xGoodCode TEXT,

@@ -46,7 +46,7 @@ namespace JXC.Models
             try
             {
                 string sqlstr = "";
-                sqlstr = "Select PDCode as 损益编码, PDMasterCode as 盘点编码  From TBaseSunYiD where PDMasterCode='" + SqlText(Code) + "' ";
+                sqlstr = "Select *,PDCode as 损益编码, PDMasterCode as 盘点编码  From TBaseSunYiD where PDMasterCode='" + SqlText(Code) + "' ";
                 if (isOK)
                 {
                     sqlstr += " and BillState='00' ";
