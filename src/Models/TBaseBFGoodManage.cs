@@ -25,9 +25,9 @@ namespace JXC.Models
             try
             { 
                 // Issued quantities are negated so each row reads as a change to stock, e.g.
-                // GoodNum 5 becomes num -5. Only records that have goods rows appear, because of
-                // the inner join on Code.
-                string strSQL = "select * from (select a.Code,a.dDate,a.ProjectCode,a.BaseNo,a.BaseName,b.GoodCode,b.GoodName,(-1*b.GoodNum) as num from TBaseBFHS a,TBaseBFGood b where a.Code=b.Code) A ";
+                // GoodNum 5 becomes num -5 (column 6), beside the warehouse's stock (column 7).
+                // Only goods that have a stock row in the warehouse appear.
+                string strSQL = "select * from (select b.Code,b.dDate,b.ProjectCode,b.BaseNo,b.BaseName,b.GoodCode,(-1*b.GoodNum) as num,a.GoodNum from TBASE_GOODNUM a,TBaseBFGood b where a.BaseNo=b.BaseNo and a.GoodCode=b.GoodCode) A ";
                 // Both code and base number must match exactly.
                 strSQL = strSQL + "where A.Code='" + EscapeSql(Code) + "' and A.BaseNo='" + EscapeSql(BaseNo) + "' ";
                 return TDBManager.GetDataTable(strSQL);
@@ -64,15 +64,9 @@ namespace JXC.Models
             try
             {
                 string sql = "";
-                // When isOK is false there is no group by. The sum then collapses all rows of the
-                // record into one row, and GoodCode is taken from one of them. With no matching
-                // rows, SQLite still returns one row holding nulls.
                 sql = "select a.GoodCode,sum(a.GoodNum) as GoodNum from TBaseBFGood a where a.Code = '" + EscapeSql(Code) + "' ";
-                if (isOK)
-                {
-                    sql += "group by a.GoodCode ";
-                }
-                // order by has to follow the optional group by.
+                sql += "group by a.GoodCode ";
+                // order by has to follow the group by.
                 sql += "order by GoodCode DESC";
 
                 return TDBManager.GetDataTable(sql);
