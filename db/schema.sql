@@ -614,11 +614,15 @@ CREATE TABLE IF NOT EXISTS T_BaseManage_Composite (
     CompositeNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_BaseStockInfo (
-    GoodCode TEXT,
-    BaseNo TEXT,
-    Num NUMERIC
-);
+-- TBaseDiaoBoManage.GetOneCodeAllGoodKunCunNum(Target): each transfer line with the stock of the
+-- warehouse it leaves (BaseNo, Num the negative quantity) and of the one it enters (BaseNoTarget,
+-- Num the positive quantity); the callers read 0 goods code, 6 Num and 7 that warehouse's stock.
+CREATE VIEW IF NOT EXISTS T_BaseStockInfo AS
+SELECT d.GoodCode, d.BaseNo, d.Code, d.ProjectCode, d.dDate, d.GoodNumTarget AS GoodNumTarget, d.GoodNum AS Num, n.GoodNum AS StockNum
+FROM TBaseDiaoBo d JOIN TBASE_GOODNUM n ON n.BaseNo=d.BaseNo AND n.GoodCode=d.GoodCode
+UNION ALL
+SELECT d.GoodCode, d.BaseNoTarget, d.Code, d.ProjectCode, d.dDate, d.GoodNumTarget, d.GoodNumTarget, n.GoodNum
+FROM TBaseDiaoBo d JOIN TBASE_GOODNUM n ON n.BaseNo=d.BaseNoTarget AND n.GoodCode=d.GoodCode;
 
 CREATE TABLE IF NOT EXISTS T_CashInLogInfo (
     ComeFrom TEXT

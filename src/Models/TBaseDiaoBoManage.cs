@@ -25,7 +25,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				string sqlstr = "Select GoodCode,BaseNo,Num From T_BaseStockInfo Where BaseNo='";
+				string sqlstr = "Select * From T_BaseStockInfo Where Code='";
 				sqlstr = sqlstr + SqlText(Code) + "' And BaseNo='" + SqlText(BaseNo) + "'";
 				return TDBManager.GetDataTable(sqlstr);
 			}
@@ -39,7 +39,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				string sqlstr = "Select GoodCode,BaseNo,Num From T_BaseStockInfo Where BaseNo='";
+				string sqlstr = "Select * From T_BaseStockInfo Where Code='";
 				sqlstr = sqlstr + SqlText(Code) + "' And BaseNo='" + SqlText(BaseNoTarget) + "'";
 				return TDBManager.GetDataTable(sqlstr);
 			}

@@ -1,6 +1,7 @@
 using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Models;
+using System.Data;
 using Xunit;
 
 namespace JXC.Tests
@@ -17,17 +18,69 @@ namespace JXC.Tests
             TestDb.Ensure();
         }
 
-        // frmGoodsDiaoBo 保存：调拨单主表 Add，frmGoodsDiaoBoAdd 再按编码取回
-        [Fact]
-        public void TransferSlipIsWrittenAndReadBackByCode()
+        // 两个仓库、一个物品，各有库存行（frmGoodsDiaoBo 等按 TBASE_GOODNUM 增减）
+        private static void PutGoodInStock(string good, params object[] baseAndNum)
         {
-            TBaseDiaoBoM slip = new TBaseDiaoBoM { Code = new TBaseDiaoBoMManage().CreateCode(), Danhao = "D-DB1", BaseNo = "SF-A", BaseNoTarget = "SF-B", dDate = "2026-12-13", ZongJia = 0m, Memo = "", JingBanRen = "admin", ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" };
-            FinanceTests.InTransaction(() => Assert.Equal(1, slip.Add()));
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gDanWei,gBuyPrice,ProjectCode,gCurrentNum) values(@no,@no,@no,'个',2,@p,0)",
+                new[] { "@no", "@p" }, new object[] { good, Project }, null);
+            for (int i = 0; i < baseAndNum.Length; i += 2)
+            {
+                TBaseGoodNum.SetGoodNumNew((string)baseAndNum[i], good, (decimal)baseAndNum[i + 1], Project);
+            }
+        }
 
-            TBaseDiaoBoM read = TBaseDiaoBoMManage.GetDiaoBoData(slip.Code);
-            Assert.NotNull(read);
-            Assert.Equal("SF-B", read.BaseNoTarget);
-            Assert.Equal("D-DB1", read.Danhao);
+        private static decimal Stock(string baseNo, string good)
+        {
+            bool has;
+            return TBaseGoodNum.GetGoodNum(baseNo, good, out has, Project);
+        }
+
+        // 调拨：frmGoodsDiaoBoAddNum 记两行（出 -n、入 +n），frmGoodsDiaoBo 列出并查库存后保存（不需审核），
+        // 库存从 SF-A 移到 SF-B，明细在管理页（已审核）列出，不再算作未保存行
+        [Fact]
+        public void TransferMovesStockBetweenWarehousesAndIsListed()
+        {
+            PutGoodInStock("DB-G1", "SF-A", 10m, "SF-B", 1m);
+            PutGoodInStock("DB-G2", "SF-A", 4m, "SF-B", 0m);
+            string code = new TBaseDiaoBoMManage().CreateCode();
+            foreach (string good in new[] { "DB-G1", "DB-G2" })
+            {
+                Assert.Null(TBaseDiaoBoManage.GetDiaoBoData(code, good, "SF-A"));
+                new TBaseDiaoBo { Code = code, dDate = "2026-12-13", BaseNo = "SF-A", BaseNoTarget = "SF-B", GoodCode = good, GoodNum = -3m, GoodNumTarget = 3m, Price = 2m, ZongJinE = 6m, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", IsOk = TConst.GoodIsNotOk }.Add();
+            }
+            Assert.Equal(-3m, TBaseDiaoBoManage.GetDiaoBoData(code, "DB-G1", "SF-A").GoodNum);
+
+            TBaseDiaoBoManage manage = new TBaseDiaoBoManage();
+            DataTable lines = manage.GetDiaoBoSelectedDataForDGV(code, false);
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal("3", lines.Rows[0][7].ToString());
+            Assert.Equal("6", lines.Rows[1][9].ToString());
+            DataTable check = manage.GetOneCodeAllGoodKunCunNum(code, "SF-A");
+            Assert.Equal(2, check.Rows.Count);
+            Assert.Equal(7m, decimal.Parse(check.Rows[0][7].ToString()) + decimal.Parse(check.Rows[0][6].ToString()));
+
+            TBaseDiaoBoM slip = new TBaseDiaoBoM { Code = code, Danhao = "D-DB1", BaseNo = "SF-A", BaseNoTarget = "SF-B", dDate = "2026-12-13", ZongJia = 12m, Memo = "", JingBanRen = "admin", ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
+            FinanceTests.InTransaction(() =>
+            {
+                Assert.Equal(1, slip.Add());
+                new TBaseDiaoBo { Code = code, dDate = slip.dDate }.UpdateDiaoBoGoodDate();
+                for (int i = 0; i < lines.Rows.Count; i++)
+                {
+                    string good = lines.Rows[i][0].ToString();
+                    decimal num = decimal.Parse(lines.Rows[i][7].ToString());
+                    TBaseGoodNum.SetGoodNum(slip.BaseNo, good, -num, Project);
+                    TBaseGoodNum.SetGoodNum(slip.BaseNoTarget, good, num, Project);
+                    new TBaseDiaoBo { Code = code, GoodCode = good, IsOk = TConst.GoodIsOk }.UpdateIsOkByCodeAndGoodCode();
+                }
+            });
+
+            Assert.Equal(7m, Stock("SF-A", "DB-G1"));
+            Assert.Equal(4m, Stock("SF-B", "DB-G1"));
+            Assert.Equal(1m, Stock("SF-A", "DB-G2"));
+            Assert.Equal(3m, Stock("SF-B", "DB-G2"));
+            Assert.Equal(0, manage.GetDiaoBoSelectedDataForDGV(code, false).Rows.Count);
+            Assert.Equal(2, manage.GetDiaoBoDetailDataForDGV(code, true).Rows.Count);
+            Assert.Equal("SF-B", TBaseDiaoBoMManage.GetDiaoBoData(code).BaseNoTarget);
         }
 
         // frmGoodsPanDianAddNum 保存：账面 10、实盘 8，差异 -2；frmGoodsPanDianAdd 以 GetPanDianGoodData 查重
