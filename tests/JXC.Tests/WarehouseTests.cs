@@ -2,6 +2,7 @@ using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Models;
 using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace JXC.Tests
@@ -99,19 +100,45 @@ namespace JXC.Tests
             Assert.Equal(12m, read.ZongJinE);
         }
 
-        // frmGoodsSunYi 保存：损益单主表 Add（事务内），再按编码取回
+        // 损益：frmGoodsSunYiAddNum 记一行盘盈 +2、一行盘亏 -1，frmGoodsSunYi 列出（0 物品、7 数量）后保存（不需审核），
+        // 库存按数量增减，明细在管理页（BillState 00）和删除/审核所读的 GetSunYiData 里
         [Fact]
-        public void LossSlipIsWrittenAndReadBackByCode()
+        public void LossAndGainSlipChangesStockAndIsListed()
         {
-            TBaseSunYiMManage manage = new TBaseSunYiMManage();
-            TBaseSunYiM slip = new TBaseSunYiM { Code = manage.CreateCode(), Danhao = "D-SY1", BaseNo = "SF-A", dDate = "2026-12-13 09:00:00", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "破损", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" };
-            FinanceTests.InTransaction(() => Assert.Equal(1, slip.Add()));
+            PutGoodInStock("SY-G1", "SF-C", 5m);
+            PutGoodInStock("SY-G2", "SF-C", 5m);
+            TBaseSunYiMManage slips = new TBaseSunYiMManage();
+            string code = slips.CreateCode();
+            new TBaseSunYi { Code = code, dDate = "2026-12-13 09:00:00", BaseNo = "SF-C", GoodCode = "SY-G1", GoodNum = 2m, IsSun = "", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            new TBaseSunYi { Code = code, dDate = "2026-12-13 09:00:00", BaseNo = "SF-C", GoodCode = "SY-G2", GoodNum = -1m, IsSun = "", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
 
-            Assert.True(manage.Exists(slip.Code));
-            TBaseSunYiM read = TBaseSunYiMManage.GetSunYiData(slip.Code);
-            Assert.Equal("D-SY1", read.Danhao);
-            Assert.Equal("破损", read.Memo);
+            TBaseSunYiManage manage = new TBaseSunYiManage();
+            DataTable lines = manage.GetSunYiSelectedDataForDGV(code, false);
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(2, manage.GetSunYiDetailDataForDGV(code, false).Rows.Count);
+            Assert.Equal(-1m, TBaseSunYiManage.GetSunYiData(code, "SY-G2", "SF-C").GoodNum);
+
+            TBaseSunYiM slip = new TBaseSunYiM { Code = code, Danhao = "D-SY1", BaseNo = "SF-C", dDate = "2026-12-13 09:00:00", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "破损", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
+            FinanceTests.InTransaction(() =>
+            {
+                Assert.Equal(1, slip.Add());
+                new TBaseSunYi { Code = code, dDate = slip.dDate }.UpdateSunYiGoodDate();
+                for (int i = 0; i < lines.Rows.Count; i++)
+                {
+                    string good = lines.Rows[i][0].ToString();
+                    decimal num = decimal.Parse(lines.Rows[i][7].ToString());
+                    TBaseGoodNum.SetGoodNum(slip.BaseNo, good, num, Project);
+                    new TBaseSunYi { Code = code, GoodCode = good, IsOk = TConst.GoodIsOk }.UpdateIsOkByCodeAndGoodCode();
+                }
+            });
+
+            Assert.Equal(7m, Stock("SF-C", "SY-G1"));
+            Assert.Equal(4m, Stock("SF-C", "SY-G2"));
+            Assert.True(slips.Exists(code));
+            Assert.Equal("破损", TBaseSunYiMManage.GetSunYiData(code).Memo);
+            Assert.Equal(2, manage.GetSunYiDetailDataForDGV(code, true).Rows.Count);
+            DataTable saved = manage.GetSunYiData(code);
+            Assert.Equal(new[] { "SY-G1|SF-C|2", "SY-G2|SF-C|-1" }, new[] { 0, 1 }.Select(r => saved.Rows[r][1] + "|" + saved.Rows[r][2] + "|" + saved.Rows[r][3]).OrderBy(x => x).ToArray());
         }
-
     }
 }
