@@ -64,7 +64,7 @@ namespace JXC.Models
             try
             {
                 string sql = "";
-                sql = "select a.GoodCode,sum(a.GoodNum) as GoodNum from TBaseBFGood a where a.Code = '" + EscapeSql(Code) + "' ";
+                sql = "select a.GoodCode,a.GoodHuoHao,a.GoodName,a.GoodType,a.GoodGuiGe,a.GoodColor,a.GoodDanWei,sum(a.GoodNum) as GoodNum from TBaseBFGood a where a.Code = '" + EscapeSql(Code) + "' ";
                 sql += "group by a.GoodCode ";
                 // order by has to follow the group by.
                 sql += "order by GoodCode DESC";

@@ -146,9 +146,7 @@ namespace JXC.Models
                     // BaseNo.
                     strSQL += " and BaseNo like '%" + EscapeSql(BaseNo) + "'";
                 }
-                // The ProjectCode argument is matched against the ShenHeMark column, not the
-                // ProjectCode column.
-                strSQL += " and ShenHeMark = '" + EscapeSql(ProjectCode) + "'";
+                strSQL += " and ProjectCode = '" + EscapeSql(ProjectCode) + "'";
                 // limit and offset must follow order by. The descending date order puts the newest
                 // records on page 1.
                 strSQL += " order by dDate desc" + condition;
@@ -180,13 +178,13 @@ namespace JXC.Models
                     strSQL = "select count(1) from TBaseBFHS "
                             + " where dDate>='" + EscapeSql(dtFrom) + "' and dDate<='" + EscapeSql(dtTo) + "' "
                             + " and BaseNo = '" + EscapeSql(BaseNo) + "'"
-                            + " and ShenHeMark = '" + EscapeSql(ProjectCode) + "' ";
+                            + " and ProjectCode = '" + EscapeSql(ProjectCode) + "' ";
                 }
                 else
                 {
                     strSQL = "select count(1) from TBaseBFHS "
                             + " where dDate>='" + EscapeSql(dtFrom) + "' and dDate<='" + EscapeSql(dtTo) + "' "
-                            + " and ShenHeMark = '" + EscapeSql(ProjectCode) + "' ";
+                            + " and ProjectCode = '" + EscapeSql(ProjectCode) + "' ";
                 }
 
                 // count(1) always returns one row, so Rows[0] exists even when nothing matches.
@@ -217,7 +215,7 @@ namespace JXC.Models
                 {
                     strSQL += " and BaseNo like '%" + EscapeSql(BaseNo) + "'";
                 }
-                strSQL += " and ShenHeMark = '" + EscapeSql(ProjectCode) + "' Order by dDate desc" + condition;
+                strSQL += " and ProjectCode = '" + EscapeSql(ProjectCode) + "' Order by dDate desc" + condition;
                 return TDBManager.GetDataTable(strSQL);
             }
             catch (Exception err)
@@ -234,11 +232,11 @@ namespace JXC.Models
                 if (BaseNo != "")
                 {
                     // Here % is on both sides, so BaseNo may appear anywhere in the base number.
-                    strSQL = "select count(1) from TBaseBFHS where BaseNo like '%" + EscapeSql(BaseNo) + "%' and ShenHeMark = '" + EscapeSql(ProjectCode) + "' ";
+                    strSQL = "select count(1) from TBaseBFHS where BaseNo like '%" + EscapeSql(BaseNo) + "%' and ProjectCode = '" + EscapeSql(ProjectCode) + "' ";
                 }
                 else
                 {
-                    strSQL = "select count(1) from TBaseBFHS where ShenHeMark = '" + EscapeSql(ProjectCode) + "' ";
+                    strSQL = "select count(1) from TBaseBFHS where ProjectCode = '" + EscapeSql(ProjectCode) + "' ";
                 }
 
                 return int.Parse(TDBManager.GetDataTable(strSQL).Rows[0][0].ToString());
@@ -260,7 +258,7 @@ namespace JXC.Models
                 string strSQL = "";
                 strSQL = "select Code,dDate,BaseNo,Danhao,BaseName,ZongJia from TBaseBFHS "
                             + "where dDate>='" + EscapeSql(dtFrom) + "' and dDate<='" + EscapeSql(dtTo) + "' "
-                            + "and ShenHeMark = '" + EscapeSql(ProjectCode) + "' ";
+                            + "and ProjectCode = '" + EscapeSql(ProjectCode) + "' ";
                 return TDBManager.GetDataTable(strSQL);
             }
             catch (Exception err)

@@ -140,5 +140,45 @@ namespace JXC.Tests
             DataTable saved = manage.GetSunYiData(code);
             Assert.Equal(new[] { "SY-G1|SF-C|2", "SY-G2|SF-C|-1" }, new[] { 0, 1 }.Select(r => saved.Rows[r][1] + "|" + saved.Rows[r][2] + "|" + saved.Rows[r][3]).OrderBy(x => x).ToArray());
         }
+
+        // 报废：frmGoodsBaoFeiAddNum 记两行（存负数），frmGoodsBaoFei 列出（每物品一行，0 物品、7 数量）、按仓库库存检查后
+        // 保存（不需审核），库存减少，单据在 frmGoodsBaoFeiManage 的刷新列表里；空单不出空行
+        [Fact]
+        public void ScrapSlipLowersStockAndIsListed()
+        {
+            PutGoodInStock("BF-G1", "SF-D", 6m);
+            PutGoodInStock("BF-G2", "SF-D", 3m);
+            TBaseBFGoodManage lines = new TBaseBFGoodManage();
+            Assert.Equal(0, lines.GetBFGoodSelectedDataForDGV("BF-T1", false).Rows.Count);
+            new TBaseBFGood { Code = "BF-T1", dDate = "2026-12-13", BaseNo = "SF-D", GoodCode = "BF-G1", GoodNum = -2m, IsSun = "冲减", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            new TBaseBFGood { Code = "BF-T1", dDate = "2026-12-13", BaseNo = "SF-D", GoodCode = "BF-G2", GoodNum = -1m, IsSun = "冲减", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+
+            DataTable grid = lines.GetBFGoodSelectedDataForDGV("BF-T1", false);
+            Assert.Equal(2, grid.Rows.Count);
+            DataTable check = lines.GetOneCodeAllGoodKunCunNum("BF-T1", "SF-D");
+            Assert.Equal(2, check.Rows.Count);
+            Assert.Equal(new[] { "BF-G1|2|6", "BF-G2|1|3" }, new[] { 0, 1 }.Select(r => check.Rows[r][5] + "|" + check.Rows[r][6] + "|" + check.Rows[r][7]).OrderBy(x => x).ToArray());
+
+            TBaseBFHS slip = new TBaseBFHS { Code = "BF-T1", Danhao = "D-BF1", BaseNo = "SF-D", dDate = "2026-12-13", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
+            FinanceTests.InTransaction(() =>
+            {
+                Assert.Equal(1, slip.Add());
+                new TBaseBFGood { Code = "BF-T1", dDate = slip.dDate }.UpdateGoodDate();
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    string good = grid.Rows[i][0].ToString();
+                    decimal num = decimal.Parse(grid.Rows[i][7].ToString());
+                    TBaseGoodNum.SetGoodNum(slip.BaseNo, good, num, Project);
+                    new TBaseBFGood { Code = "BF-T1", GoodCode = good, IsOk = TConst.GoodIsOk }.UpdateIsOkByCodeAndGoodCode();
+                }
+            });
+
+            Assert.Equal(4m, Stock("SF-D", "BF-G1"));
+            Assert.Equal(2m, Stock("SF-D", "BF-G2"));
+            TBaseBFHSManage slips = new TBaseBFHSManage();
+            DataTable list = slips.GetPageData(TSearchDataType.Refresh, "SF-D", "", "", Project, 1, 20);
+            Assert.Equal("BF-T1", Assert.Single(list.Rows.Cast<DataRow>()).ItemArray[0]);
+            Assert.Equal(1, slips.GetPageDataRecordCount(TSearchDataType.Refresh, "SF-D", "", "", Project));
+        }
     }
 }
