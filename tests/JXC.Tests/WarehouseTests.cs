@@ -180,5 +180,27 @@ namespace JXC.Tests
             Assert.Equal("BF-T1", Assert.Single(list.Rows.Cast<DataRow>()).ItemArray[0]);
             Assert.Equal(1, slips.GetPageDataRecordCount(TSearchDataType.Refresh, "SF-D", "", "", Project));
         }
+
+        // 保养完成：frmMaintainAdd 新增一张，frmMaintainOver 按维修员列出，frmMaintainOverAdd 填处理内容后 UpdateComplete，
+        // 状态成"已完成"并带完成日期，按状态"已完成"能查到
+        [Fact]
+        public void MaintenanceIsCompletedAndListedAsCompleted()
+        {
+            TMaintainManage manage = new TMaintainManage();
+            TMaintain order = new TMaintain { mID = manage.CreateCode(), mDate = "2026-12-13", mCustomerNo = "C-MO1", mContactMan = "", mPhone = "", mAddress = "", mProductNo = "P-MO1", mProdectName = "叉车", mErrorContent = "漏油", mMaintainContent = "", mOrderDate = "2026-12-14", mMaintainMan = "M-MO1", mStatus = "维修中", mMemo = "", mJingbanren = "admin", mUpdateDate = TDate.getNowDateTime(), mUpdateUser = "admin", ProjectCode = Project };
+            FinanceTests.InTransaction(() => order.Add());
+            Assert.Equal(1, manage.GetPageDataRecordCount("M-MO1", TSearchDataType.Refresh, Project, "", "", ""));
+            Assert.Equal(order.mID, manage.GetPageData("M-MO1", TSearchDataType.Refresh, Project, "", "", "", 1, 20).Rows[0][0].ToString());
+
+            TMaintain done = new TMaintain { mID = order.mID, mCustomerNo = "C-MO1", mMaintainContent = "换密封圈", mMemo = "", mStatus = TConst.CommitStatus, mEndDate = "2026-12-15", mUpdateDate = TDate.getNowDateTime(), mUpdateUser = "admin" };
+            FinanceTests.InTransaction(() => Assert.Equal(1, done.UpdateComplete()));
+
+            TMaintain read = manage.GetMaintainData(order.mID);
+            Assert.Equal(TConst.CommitStatus, read.mStatus);
+            Assert.Equal("换密封圈", read.mMaintainContent);
+            Assert.Equal("2026-12-15", read.mEndDate);
+            Assert.Equal("漏油", read.mErrorContent);
+            Assert.Equal(1, manage.GetPageData("M-MO1", TSearchDataType.SearchStatus, Project, TConst.CommitStatus, "", "", 1, 20).Rows.Count);
+        }
     }
 }
