@@ -1237,19 +1237,12 @@ CREATE TABLE IF NOT EXISTS TBasePanDian (
     Lot TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TBasePanDianM (
-    Code TEXT,
-    Date TEXT,
-    BaseNo TEXT,
-    Danhao TEXT,
-    BaseName TEXT,
-    ZongJia NUMERIC,
-    Memo TEXT,
-    JingBanRen TEXT,
-    ProjectCode TEXT,
-    ShenHeMark TEXT,
-    IsZaiGuo TEXT
-);
+-- Stocktaking slips are written to BasePanDianM (TBasePanDianM.Add) and read under this name;
+-- TBasePanDianMManage.GetPanDianData reads by position, IsZaiGuo=0 marks the unreviewed ones.
+CREATE VIEW IF NOT EXISTS TBasePanDianM AS
+SELECT m.Code, m.dDate AS Date, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Memo, m.JingBanRen, m.ProjectCode,
+       m.ShenHeMark, CASE WHEN m.ShenHeMark='是' THEN 1 ELSE 0 END AS IsZaiGuo
+FROM BasePanDianM m LEFT JOIN T_BaseManage b ON b.Code=m.BaseNo;
 
 CREATE TABLE IF NOT EXISTS TBaseSunyi (
     dDate TEXT,

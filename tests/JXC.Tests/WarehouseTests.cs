@@ -98,6 +98,15 @@ namespace JXC.Tests
             Assert.Equal(8m, read.GoodNumS);
             Assert.Equal(-2m, read.GoodNumD);
             Assert.Equal(12m, read.ZongJinE);
+
+            // frmGoodsPanDian 保存：盘点单主表写入 BasePanDianM，按编码在 TBasePanDianM 取回（未审核的 IsZaiGuo=0）
+            TBasePanDianMManage slips = new TBasePanDianMManage();
+            TBasePanDianM slip = new TBasePanDianM { Code = "PD-T1", dDate = "2026-12-13", BaseNo = "SF-A", Danhao = "D-PD1", ZongJia = 0m, Memo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", ProjectCode = Project, ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" };
+            Assert.False(slips.Exists("PD-T1"));
+            FinanceTests.InTransaction(() => Assert.Equal(1, slip.Add()));
+            Assert.True(slips.Exists("PD-T1"));
+            Assert.Equal("D-PD1", TBasePanDianMManage.GetPanDianData("PD-T1").Danhao);
+            Assert.Equal(1, slips.GetUnShenHePanDianDataForDGV("SF-A", Project).Rows.Count);
         }
 
         // 损益：frmGoodsSunYiAddNum 记一行盘盈 +2、一行盘亏 -1，frmGoodsSunYi 列出（0 物品、7 数量）后保存（不需审核），
