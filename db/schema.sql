@@ -580,34 +580,24 @@ CREATE TABLE IF NOT EXISTS t_base_HSGoodDetail (
     GoodCode TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_BaseDiaoBo (
-    dDate TEXT,
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    Price NUMERIC,
-    ZongJinE NUMERIC,
-    BaseNo TEXT,
-    BaseName TEXT,
-    BaseNoTarget TEXT,
-    BaseNameTarget TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Code TEXT,
-    isOK TEXT,
-    isAudit TEXT
-);
+-- Transfer lines are written to TBaseDiaoBo (TBaseDiaoBo.Add) and read under these two names:
+-- TBaseDiaoBoManage.GetDiaoBoData reads T_BaseDiaoBo by position (8 the moved quantity), the
+-- transfer pages list T_BaseDiaoBoHD by position (0 goods code, 7 quantity, 8 price, 9 amount).
+CREATE VIEW IF NOT EXISTS T_BaseDiaoBo AS
+SELECT d.dDate, d.GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType, g.gLeiBie AS GoodGuiGe,
+       g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, d.GoodNumTarget AS GoodNum, d.Price, d.ZongJinE,
+       d.BaseNo, s.Name AS BaseName, d.BaseNoTarget, t.Name AS BaseNameTarget,
+       (SELECT n.GoodNum FROM TBASE_GOODNUM n WHERE n.BaseNo=d.BaseNo AND n.GoodCode=d.GoodCode) AS GoodStorageNum,
+       d.ProjectCode, d.Code, CASE WHEN d.IsOk='是' THEN 1 ELSE 0 END AS isOK,
+       CASE WHEN m.ShenHeMark='是' THEN 1 ELSE 0 END AS isAudit
+FROM TBaseDiaoBo d LEFT JOIN T_Good g ON g.gNo=d.GoodCode AND g.ProjectCode=d.ProjectCode
+LEFT JOIN T_BaseManage s ON s.Code=d.BaseNo LEFT JOIN T_BaseManage t ON t.Code=d.BaseNoTarget
+LEFT JOIN T_BASE_DIAOBO m ON m.Code=d.Code;
 
-CREATE TABLE IF NOT EXISTS T_BaseDiaoBoHD (
-    isOK TEXT,
-    isAudit TEXT,
-    Code TEXT
-);
+CREATE VIEW IF NOT EXISTS T_BaseDiaoBoHD AS
+SELECT GoodCode, GoodHuoHao, GoodName, GoodType, GoodGuiGe, GoodColor, GoodDanWei, GoodNum, Price, ZongJinE,
+       GoodStorageNum, BaseName, isOK, isAudit, Code
+FROM T_BaseDiaoBo;
 
 CREATE TABLE IF NOT EXISTS T_BaseManage (
     Code TEXT,
@@ -629,11 +619,15 @@ CREATE TABLE IF NOT EXISTS T_BaseManage_Composite (
     CompositeNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_BaseStockInfo (
-    GoodCode TEXT,
-    BaseNo TEXT,
-    Num NUMERIC
-);
+-- TBaseDiaoBoManage.GetOneCodeAllGoodKunCunNum(Target): each transfer line with the stock of the
+-- warehouse it leaves (BaseNo, Num the negative quantity) and of the one it enters (BaseNoTarget,
+-- Num the positive quantity); the callers read 0 goods code, 6 Num and 7 that warehouse's stock.
+CREATE VIEW IF NOT EXISTS T_BaseStockInfo AS
+SELECT d.GoodCode, d.BaseNo, d.Code, d.ProjectCode, d.dDate, d.GoodNumTarget AS GoodNumTarget, d.GoodNum AS Num, n.GoodNum AS StockNum
+FROM TBaseDiaoBo d JOIN TBASE_GOODNUM n ON n.BaseNo=d.BaseNo AND n.GoodCode=d.GoodCode
+UNION ALL
+SELECT d.GoodCode, d.BaseNoTarget, d.Code, d.ProjectCode, d.dDate, d.GoodNumTarget, d.GoodNumTarget, n.GoodNum
+FROM TBaseDiaoBo d JOIN TBASE_GOODNUM n ON n.BaseNo=d.BaseNoTarget AND n.GoodCode=d.GoodCode;
 
 CREATE TABLE IF NOT EXISTS T_CashInLogInfo (
     ComeFrom TEXT
@@ -1150,7 +1144,21 @@ CREATE TABLE IF NOT EXISTS TBaseBFHS (
 );
 
 CREATE TABLE IF NOT EXISTS TBaseDiaoBo (
-    ProjectCode TEXT
+    dDate TEXT,
+    BaseNo TEXT,
+    BaseNoTarget TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    GoodNumTarget NUMERIC,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    Code TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    IsOk TEXT
 );
 
 CREATE TABLE IF NOT EXISTS TBaseGoodNumInit (
@@ -1213,41 +1221,12 @@ CREATE TABLE IF NOT EXISTS TBasePanDian (
     Lot TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TBasePanDianD (
-    Code TEXT,
-    Date TEXT,
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    BaseName TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Price NUMERIC,
-    ZongJinE NUMERIC,
-    IsSun TEXT,
-    BaseNo TEXT,
-    PDCode TEXT,
-    BillState TEXT
-);
-
-CREATE TABLE IF NOT EXISTS TBasePanDianM (
-    Code TEXT,
-    Date TEXT,
-    BaseNo TEXT,
-    Danhao TEXT,
-    BaseName TEXT,
-    ZongJia NUMERIC,
-    Memo TEXT,
-    JingBanRen TEXT,
-    ProjectCode TEXT,
-    ShenHeMark TEXT,
-    IsZaiGuo TEXT
-);
+-- Stocktaking slips are written to BasePanDianM (TBasePanDianM.Add) and read under this name;
+-- TBasePanDianMManage.GetPanDianData reads by position, IsZaiGuo=0 marks the unreviewed ones.
+CREATE VIEW IF NOT EXISTS TBasePanDianM AS
+SELECT m.Code, m.dDate AS Date, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Memo, m.JingBanRen, m.ProjectCode,
+       m.ShenHeMark, CASE WHEN m.ShenHeMark='是' THEN 1 ELSE 0 END AS IsZaiGuo
+FROM BasePanDianM m LEFT JOIN T_BaseManage b ON b.Code=m.BaseNo;
 
 CREATE TABLE IF NOT EXISTS TBaseSunyi (
     dDate TEXT,
@@ -1266,20 +1245,23 @@ CREATE TABLE IF NOT EXISTS TBaseSunyi (
     IsSun TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TBaseSunYiD (
-    PDCode TEXT,
-    PDMasterCode TEXT,
-    BillState TEXT,
-    Code TEXT,
-    BaseNo TEXT,
-    Date TEXT,
-    GoodType TEXT,
-    GoodCode TEXT,
-    GoodName TEXT,
-    ProjectCode TEXT,
-    GoodHuoHao TEXT,
-    GoodNum NUMERIC
-);
+-- Loss and gain lines are written to TBaseSunyi (TBaseSunYi.Add) and read by TBaseSunYiManage
+-- under TBaseSunYiD (frmGoodsSunYi's grid: 0 goods code, 7 quantity; PDCode and PDMasterCode are
+-- the slip code) and TBasePanDianD (GetSunYiData(code): 1 goods code, 2 warehouse, 3 quantity).
+-- BillState '00' is a line whose stock has moved, '03' one that has not.
+CREATE VIEW IF NOT EXISTS TBaseSunYiD AS
+SELECT y.GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType, g.gLeiBie AS GoodGuiGe,
+       g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, y.GoodNum, y.Price, y.ZongJinE, y.BaseNo, b.Name AS BaseName,
+       y.dDate AS Date, y.ProjectCode, y.Code, y.Code AS PDCode, y.Code AS PDMasterCode,
+       CASE WHEN y.IsOk='是' THEN '00' ELSE '03' END AS BillState, y.IsSun,
+       (SELECT n.GoodNum FROM TBASE_GOODNUM n WHERE n.BaseNo=y.BaseNo AND n.GoodCode=y.GoodCode) AS GoodStorageNum
+FROM TBaseSunyi y LEFT JOIN T_Good g ON g.gNo=y.GoodCode AND g.ProjectCode=y.ProjectCode
+LEFT JOIN T_BaseManage b ON b.Code=y.BaseNo;
+
+CREATE VIEW IF NOT EXISTS TBasePanDianD AS
+SELECT Code, GoodCode, BaseNo, GoodNum, Date, GoodHuoHao, GoodName, GoodType, GoodGuiGe, GoodColor, GoodDanWei,
+       BaseName, GoodStorageNum, ProjectCode, Price, ZongJinE, IsSun, PDCode, BillState
+FROM TBaseSunYiD;
 
 CREATE TABLE IF NOT EXISTS tblOutStorageGoodsSource (
     xGoodCode TEXT,
