@@ -2307,34 +2307,17 @@ CREATE TABLE IF NOT EXISTS would (
     CreateUser TEXT
 );
 
-CREATE TABLE IF NOT EXISTS WTOutGood (
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    GoodSellPrice NUMERIC,
-    GoodZongJia NUMERIC,
-    GoodMemo TEXT,
-    GoodDate TEXT,
-    GoodWeight NUMERIC,
-    GoodWeightDanWei TEXT,
-    GoodSize NUMERIC,
-    GoodSizeDanWei TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    BatchNo TEXT,
-    xGuid TEXT,
-    Code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    OperatingUnitNo TEXT,
-    Orders TEXT,
-    xCode TEXT
-);
+-- WTOutGood: the outsourced-issue lines TWTOutGood.Add writes (TWTOutGood), with the goods'
+-- names from T_Good; GetWTOutGoodByID finds a line by ID = xGuid in its goods' warehouse.
+CREATE VIEW IF NOT EXISTS WTOutGood AS
+SELECT w.xGoodCode AS GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType,
+       g.gLeiBie AS GoodGuiGe, g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, w.xGoodNum AS GoodNum,
+       w.xGoodSellPrice AS GoodSellPrice, w.xGoodZongJia AS GoodZongJia, w.xGoodMemo AS GoodMemo,
+       w.xGoodDate AS GoodDate, w.xGoodWeight AS GoodWeight, g.gWeightDanWei AS GoodWeightDanWei,
+       w.xGoodSize AS GoodSize, g.gSizeDanWei AS GoodSizeDanWei, g.gCurrentNum AS GoodStorageNum,
+       w.ProjectCode, w.Rate, w.BatchNo, w.xGuid, w.xCode AS Code, w.xGuid AS ID,
+       g.gBaseNo AS OperatingUnitNo, w.xGuid AS Orders, w.xCode, w.xGoodIsOk
+FROM TWTOutGood w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS xiaoshou (
     rCode TEXT,
@@ -2665,14 +2648,16 @@ SELECT NULL AS Id, NULL AS RukuBaseNo, NULL AS ChukuBaseNo, NULL AS Number, NULL
        NULL AS ChukuBumen, NULL AS RukuBumen, NULL AS CreateDate
 WHERE 0;
 
--- TWTOutGoodManage: outsourced-issue lines (WTOutGood) with their bill header (input).
+-- TWTOutGoodManage: outsourced-issue lines (WTOutGood) for the slip's grid: goods code at 0,
+-- quantity at 7, price and total at 8 and 9, xGuid last. isOK is '1' once the line is completed
+-- (xGoodIsOk, set on save or approval); IsState is '0' as no replenishment slip is made from them.
 CREATE VIEW IF NOT EXISTS vw_WTOutData AS
-SELECT w.ID, w.xGuid, w.xCode, w.Code, w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe,
-       w.GoodColor, w.GoodDanWei, w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate,
-       w.GoodWeight, w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum,
-       w.OperatingUnitNo, w.ProjectCode, w.Rate, w.BatchNo, w.Orders,
-       h.xDate AS xGoodDate, NULL AS isOK, NULL AS IsState  -- no base column holds these two flags
-FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+SELECT w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe, w.GoodColor, w.GoodDanWei,
+       w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate, w.GoodWeight,
+       w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum, w.ProjectCode, w.Rate,
+       w.BatchNo, w.xCode, w.Code, w.ID, w.OperatingUnitNo, w.GoodDate AS xGoodDate,
+       CASE w.xGoodIsOk WHEN '是' THEN '1' ELSE '0' END AS isOK, '0' AS IsState, w.xGuid
+FROM WTOutGood w;
 
 CREATE VIEW IF NOT EXISTS vw_WTOutData_XiaoLiang AS
 SELECT w.xGuid, h.xCustomerNo AS CustomerNo, w.Code, NULL AS ManageUnitNo, w.OperatingUnitNo, w.GoodCode,

@@ -109,9 +109,9 @@ namespace JXC.Models
 
 
             
-            // MySQL accepts VALUE as a synonym for VALUES. The twenty values below must stay in
-            // the same order and count as the column list above.
-            str.Append("  ) value(");
+            // The twenty values below must stay in the same order and count as the column list
+            // above.
+            str.Append("  ) values(");
 
             str.Append("  '" + SqlText(xCode) + "' ,  ");
             str.Append("  '" + SqlText(xDanhao) + "' ,  ");

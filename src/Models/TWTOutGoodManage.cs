@@ -65,7 +65,7 @@ namespace JXC.Models
                 string StrSQL = "SELECT [GoodCode],[GoodHuoHao],[GoodName],[GoodType],[GoodGuiGe],[GoodColor],[GoodDanWei]," +
                                 "[GoodNum],[GoodSellPrice],[GoodZongJia],[GoodMemo],[GoodDate],[GoodWeight],[GoodWeightDanWei]," +
                                 "[GoodSize],[GoodSizeDanWei],[GoodStorageNum],[ProjectCode],[Rate],[BatchNo],[xGuid],[Code] " +
-                                "FROM [dbo].[WTOutGood] WHERE [ID] = " + ID + " AND [OperatingUnitNo] = " + BaseNo + " ORDER BY [Orders]";
+                                "FROM [dbo].[WTOutGood] WHERE [ID] = " + ID + " AND [OperatingUnitNo] = '" + BaseNo + "' ORDER BY [Orders]";
 
                 DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(StrSQL);
                 if (dt.Rows.Count > 0)

@@ -1,0 +1,87 @@
+using System.Data;
+using com.PelraVo;
+using com.PelraVo.Common;
+using JXC.Models;
+using Xunit;
+
+namespace JXC.Tests
+{
+    /// <summary>
+    /// 委外：frmWWLingyong 领用/退货(frmWWLingyongAdd 录入明细)、frmWNChuku 出库、frmWNSRuku / frmWWSRuku 入库、
+    /// frmWTInManage 回收，以及各汇总。
+    /// </summary>
+    public class OutsourcedTests
+    {
+        private const string Project = "001";
+        private const string Base = "WW01";
+
+        public OutsourcedTests()
+        {
+            TestDb.Ensure();
+        }
+
+        // TGood.Add writes "JXC.T_Good" (the SQL dialect issue), so the goods are put in place directly.
+        private static void PutGood(string code, string name, decimal price)
+        {
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gDanWei,gBaseNo,ProjectCode,gCurrentNum,gSellPrice,gBuyPrice) values(@no,@no,@name,'个',@base,@p,10,@price,@price)",
+                new[] { "@no", "@name", "@base", "@p", "@price" }, new object[] { code, name, Base, Project, price }, null);
+            TBaseGoodNum.SetGoodNumNew(Base, code, 10m, Project);
+        }
+
+        // 一行明细，与 frmWWLingyongAdd 双击商品后的取值相同(退货时数量、总价取负)
+        private static void AddOutLine(string code, string goodCode, decimal num, decimal price, bool tuihuo)
+        {
+            decimal sign = tuihuo ? -1m : 1m;
+            new TWTOutGood { xCode = code, xGoodCode = goodCode, xGoodDate = "2026-12-01", xGoodNum = sign * num, xGoodSellPrice = price, xGoodZongJia = sign * num * price, xGoodMemo = tuihuo ? "退料" : "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWW, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+        }
+
+        // 与 frmWWLingyong.btnSave_Click 不需审核时的顺序相同：单据头、明细日期、库存、完成标志
+        private static void SaveOut(string code, string tuihuoMark, DataTable grid)
+        {
+            TWTOut slip = new TWTOut { xCode = code, xDanhao = "", xDate = "2026-12-02", xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "WWC1", xTuihuoMark = tuihuoMark, xIsXiaoshou = TConst.isWW, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xBaseNo = Base, xZongJia = 0m, Rate = 1m, ProjectCode = Project };
+            TDBTransation.BeginTransation();
+            Assert.True(slip.Add() > 0);
+            new TWTOutGood { xCode = code, xGoodDate = slip.xDate }.UpdateInputDate();
+            for (int j = 0; j < grid.Rows.Count; j++)
+            {
+                string goodCode = grid.Rows[j][0].ToString();
+                decimal num = decimal.Zero - decimal.Parse(grid.Rows[j][7].ToString());
+                TGoodsManage.SetGoodCurrentNum(goodCode, num);
+                TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
+                new TWTOutGood { xCode = code, xGoodCode = goodCode, xGuid = TFormUtil.GetDGVRowLastColumnValue(j, grid), xGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
+            }
+            TDBTransation.CommitTransation();
+        }
+
+        [Fact]
+        public void OutsourcedIssueShowsItsLinesAndLowersTheStockOnSave()
+        {
+            PutGood("WWL-G1", "委外件甲", 2m);
+            PutGood("WWL-G2", "委外件乙", 5m);
+            string code = new TWTOutManage().CreateWWCode();
+            AddOutLine(code, "WWL-G1", 3m, 2m, false);
+            AddOutLine(code, "WWL-G2", 1m, 5m, false);
+            TWTOutGoodManage manage = new TWTOutGoodManage();
+            // 再选同一商品时 frmWWLingyongAdd 先问是否累加
+            Assert.True(manage.Exists(code, "WWL-G1"));
+            Assert.False(manage.Exists(code, "WWL-G3"));
+
+            DataTable grid = manage.GetWTOutGoodByCodeForDGV(code, false);
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("WWL-G2", grid.Rows[0][0].ToString());
+            Assert.Equal("委外件乙", grid.Rows[0][2].ToString());
+            Assert.Equal(5m, decimal.Parse(grid.Rows[0][9].ToString()));
+            // 修改明细：按行末列(xGuid)和仓库取回
+            TWTOutGood line = TWTOutGoodManage.GetWTOutGoodByID(TFormUtil.GetDGVRowLastColumnValue(1, grid), Base);
+            Assert.Equal("WWL-G1", line.xGoodCode);
+            Assert.Equal(3m, line.xGoodNum);
+            // 未保存的明细不算完成
+            Assert.Equal(0, manage.GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
+
+            SaveOut(code, TConst.UnTuihuoMark, grid);
+            Assert.Equal(2, manage.GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
+            Assert.Equal(7m, TBaseGoodNum.GetGoodNum(Base, "WWL-G1"));
+            Assert.Equal(9m, TBaseGoodNum.GetGoodNum(Base, "WWL-G2"));
+        }
+    }
+}
