@@ -2105,58 +2105,27 @@ CREATE TABLE IF NOT EXISTS TWT_InGood (
     rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS tWTGood (
-    HuoHao TEXT,
-    Name TEXT,
-    Type TEXT,
-    GuiGe TEXT,
-    Color TEXT,
-    Weight NUMERIC,
-    WeightUnit TEXT,
-    Size NUMERIC,
-    SizeUnit TEXT,
-    Code TEXT
-);
+-- tWTGood: the goods (T_Good) as the stock-in grid joins them on Code.
+CREATE VIEW IF NOT EXISTS tWTGood AS
+SELECT gTiaoMa AS HuoHao, gName AS Name, gType AS Type, gLeiBie AS GuiGe, gColor AS Color,
+       gWeight AS Weight, gWeightDanWei AS WeightUnit, gSize AS Size, gSizeDanWei AS SizeUnit, gNo AS Code
+FROM T_Good;
 
-CREATE TABLE IF NOT EXISTS tWTInGood (
-    rgCode TEXT,
-    SubCode TEXT,
-    Code TEXT,
-    Unit TEXT,
-    Num NUMERIC,
-    price NUMERIC,
-    ZongE TEXT,
-    Memo TEXT,
-    Date TEXT,
-    BuyStorage TEXT,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    rgGoodCode TEXT,
-    rgGoodHuoHao TEXT,
-    rgGoodName TEXT,
-    rgGoodType TEXT,
-    rgGoodGuiGe TEXT,
-    rgGoodColor TEXT,
-    rgGoodDanWei TEXT,
-    rgGoodNum NUMERIC,
-    rgGoodPrice NUMERIC,
-    rgGoodZongJia NUMERIC,
-    rgGoodMemo TEXT,
-    rgGoodDate TEXT,
-    rgGoodWeight NUMERIC,
-    rgGoodWeightDanWei TEXT,
-    rgGoodSize NUMERIC,
-    rgGoodSizeDanWei TEXT,
-    rgGoodStorageNum NUMERIC,
-    rgGoodProjectCode TEXT,
-    rgGoodRate NUMERIC,
-    rgGoodBatchNo TEXT,
-    rgGuid TEXT,
-    SubGuid TEXT,
-    BaseNo TEXT,
-    rgGoodBuyPrice NUMERIC,
-    IsOK TEXT
-);
+-- tWTInGood: the stock-in lines TWTInGood.Add writes (TWT_InGood) under the names TWTInGoodManage
+-- reads: rgCode is the goods code (Exists, the grid's join to tWTGood), SubCode the slip code,
+-- SubGuid the line's rgGuid, BaseNo its goods' warehouse; IsOK is '2' once the line is completed.
+CREATE VIEW IF NOT EXISTS tWTInGood AS
+SELECT w.rgGoodCode AS rgCode, w.rgCode AS SubCode, g.gDanWei AS Unit,
+       w.rgGoodNum AS Num, w.rgGoodBuyPrice AS price, w.rgGoodZongJia AS ZongE, w.rgGoodMemo AS Memo,
+       w.rgGoodDate AS Date, g.gCurrentNum AS BuyStorage, w.ProjectCode, w.Rate, w.rgGoodCode,
+       g.gTiaoMa AS rgGoodHuoHao, g.gName AS rgGoodName, g.gType AS rgGoodType, g.gLeiBie AS rgGoodGuiGe,
+       g.gColor AS rgGoodColor, g.gDanWei AS rgGoodDanWei, w.rgGoodNum, w.rgGoodBuyPrice AS rgGoodPrice,
+       w.rgGoodZongJia, w.rgGoodMemo, w.rgGoodDate, w.rgGoodWeight, g.gWeightDanWei AS rgGoodWeightDanWei,
+       w.rgGoodSize, g.gSizeDanWei AS rgGoodSizeDanWei, g.gCurrentNum AS rgGoodStorageNum,
+       w.ProjectCode AS rgGoodProjectCode, w.Rate AS rgGoodRate, w.BatchNo AS rgGoodBatchNo, w.rgGuid,
+       w.rgGuid AS SubGuid, g.gBaseNo AS BaseNo, w.rgGoodBuyPrice,
+       CASE w.rgGoodIsOk WHEN '是' THEN '2' ELSE '0' END AS IsOK
+FROM TWT_InGood w LEFT JOIN T_Good g ON g.gNo = w.rgGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tWTInMerch (
     SupplyNo TEXT,

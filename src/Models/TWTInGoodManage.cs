@@ -47,7 +47,7 @@ namespace JXC.Models
             {
                 // The base text ends in "where ", so every path must append at least one
                 // condition.
-                string strSql = "select a.Code,a.rgCode,b.HuoHao,b.Name,b.Type,b.GuiGe,b.Color,a.Unit,a.Num,a.price,a.ZongE,a.Memo,a.Date,b.Weight,b.WeightUnit,b.Size,b.SizeUnit,a.BuyStorage,a.ProjectCode,a.Rate from tWTInGood a left join tWTGood b on a.rgCode=b.Code where ";
+                string strSql = "select a.rgCode,b.HuoHao,b.Name,b.Type,b.GuiGe,b.Color,a.Unit,a.Num,a.price,a.ZongE,a.Memo,a.Date,b.Weight,b.WeightUnit,b.Size,b.SizeUnit,a.BuyStorage,a.ProjectCode,a.Rate,a.rgGuid from tWTInGood a left join tWTGood b on a.rgCode=b.Code where ";
                 if(isOK)
                 {
 
@@ -67,7 +67,7 @@ namespace JXC.Models
         {
             try
             {
-                string strSql = @"select rgCode,rgGoodCode,rgGoodHuoHao,rgGoodName,rgGoodType,rgGoodGuiGe,rgGoodColor,rgGoodDanWei,rgGoodNum,rgGoodPrice,rgGoodZongJia,rgGoodMemo,rgGoodDate,rgGoodWeight, rgGoodWeightDanWei, rgGoodSize, rgGoodSizeDanWei, rgGoodStorageNum, rgGoodProjectCode, rgGoodRate, rgGoodBatchNo, rgGuid from tWTInGood where SubGuid='"+EscapeSql(ID)+"' and BaseNo='"+EscapeSql(BaseNo)+"'";
+                string strSql = @"select rgGoodCode,rgGoodHuoHao,rgGoodName,rgGoodType,rgGoodGuiGe,rgGoodColor,rgGoodDanWei,rgGoodNum,rgGoodPrice,rgGoodZongJia,rgGoodMemo,rgGoodDate,rgGoodWeight, rgGoodWeightDanWei, rgGoodSize, rgGoodSizeDanWei, rgGoodStorageNum, rgGoodProjectCode, rgGoodRate, rgGoodBatchNo, rgGuid, SubCode from tWTInGood where SubGuid='"+EscapeSql(ID)+"' and BaseNo='"+EscapeSql(BaseNo)+"'";
                 DataTable dt = TDBManager.GetDataTable(strSql);
                 // Only the first row is used when several lines match. Null means no match.
                 if(dt.Rows.Count>0)
@@ -114,7 +114,7 @@ namespace JXC.Models
         {
             try
             {
-                DataTable dt = TDBManager.GetDataTable("select rgCode,rgGoodCode,rgGoodHuoHao,rgGoodName,rgGoodType,rgGoodGuiGe,rgGoodColor,rgGoodDanWei,rgGoodNum,rgGoodPrice,rgGoodZongJia,rgGoodMemo,rgGoodDate,rgGoodWeight, rgGoodWeightDanWei, rgGoodSize, rgGoodSizeDanWei, rgGoodStorageNum, rgGoodProjectCode, rgGoodRate, rgGoodBatchNo, rgGuid from tWTInGood where SubGuid='" + EscapeSql(ID) + "'");
+                DataTable dt = TDBManager.GetDataTable("select rgGoodCode,rgGoodHuoHao,rgGoodName,rgGoodType,rgGoodGuiGe,rgGoodColor,rgGoodDanWei,rgGoodNum,rgGoodPrice,rgGoodZongJia,rgGoodMemo,rgGoodDate,rgGoodWeight, rgGoodWeightDanWei, rgGoodSize, rgGoodSizeDanWei, rgGoodStorageNum, rgGoodProjectCode, rgGoodRate, rgGoodBatchNo, rgGuid, SubCode from tWTInGood where SubGuid='" + EscapeSql(ID) + "'");
                 if(dt.Rows.Count>0)
                 {
                     // Properties are read by column position, so this select list must stay in the

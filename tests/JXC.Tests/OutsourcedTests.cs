@@ -83,5 +83,57 @@ namespace JXC.Tests
             Assert.Equal(7m, TBaseGoodNum.GetGoodNum(Base, "WWL-G1"));
             Assert.Equal(9m, TBaseGoodNum.GetGoodNum(Base, "WWL-G2"));
         }
+
+        // 一行入库明细，与 frmWNSRukuAdd 双击商品后的取值相同
+        private static void AddInLine(string code, string goodCode, decimal num, decimal price)
+        {
+            new TWTInGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = "2026-12-01", rgGoodNum = num, rgGoodBuyPrice = price, rgGoodZongJia = num * price, rgGoodMemo = "", rgGoodIsOk = TConst.GoodIsNotOk, rgGoodIsCaigou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+        }
+
+        [Fact]
+        public void StockInShowsItsLinesAndRaisesTheStockOnSave()
+        {
+            PutGood("WNR-G1", "入库件甲", 2m);
+            PutGood("WNR-G2", "入库件乙", 3m);
+            string code = new TWTInManage().CreateWNCode();
+            AddInLine(code, "WNR-G1", 4m, 2m);
+            AddInLine(code, "WNR-G2", 1m, 3m);
+            TWTInGoodManage manage = new TWTInGoodManage();
+            // 再选同一商品时 frmWNSRukuAdd 先问是否继续
+            Assert.True(manage.Exists(code, "WNR-G1"));
+            Assert.False(manage.Exists(code, "WNR-G3"));
+
+            // frmWNSRuku.FillGridData：0 商品代码，7 数量，9 金额，末列 rgGuid
+            DataTable grid = manage.GetWTInGoodDataByCodeForDGV(code, false);
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("WNR-G1", grid.Rows[0][0].ToString());
+            Assert.Equal("入库件甲", grid.Rows[0][2].ToString());
+            Assert.Equal(4m, decimal.Parse(grid.Rows[0][7].ToString()));
+            Assert.Equal(3m, decimal.Parse(grid.Rows[1][9].ToString()));
+            // 修改明细：按末列取回该行
+            TWTInGood line = TWTInGoodManage.GetWTInGoodByID(TFormUtil.GetDGVRowLastColumnValue(1, grid), Base);
+            Assert.Equal("WNR-G2", line.rgGoodCode);
+            Assert.Equal(code, line.rgCode);
+            Assert.Equal(1m, line.rgGoodNum);
+            Assert.Equal(0, manage.GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
+
+            // frmWNSRuku.saveBtn_Click 不需审核时：单据头、明细日期、库存、完成标志
+            TWTIn slip = new TWTIn { rCode = code, rDanhao = "", rDate = "2026-12-02", rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = "WNS1", rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = TConst.isWN, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = 11m, ProjectCode = Project, Rate = 1 };
+            TDBTransation.BeginTransation();
+            Assert.True(slip.Add() > 0);
+            new TWTInGood { rgCode = code, rgGoodDate = slip.rDate }.UpdateInputDate();
+            for (int i = 0; i < grid.Rows.Count; i++)
+            {
+                string goodCode = grid.Rows[i][0].ToString();
+                decimal num = decimal.Parse(grid.Rows[i][7].ToString());
+                TGoodsManage.SetGoodCurrentNum(goodCode, num);
+                TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
+                new TWTInGood { rgCode = code, rgGoodCode = goodCode, rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, grid), rgGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
+            }
+            TDBTransation.CommitTransation();
+            Assert.Equal(2, manage.GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
+            Assert.Equal(14m, TBaseGoodNum.GetGoodNum(Base, "WNR-G1"));
+            Assert.Equal(11m, TBaseGoodNum.GetGoodNum(Base, "WNR-G2"));
+        }
     }
 }
