@@ -1297,33 +1297,16 @@ CREATE TABLE IF NOT EXISTS TBaseSunYiD (
     GoodNum NUMERIC
 );
 
-CREATE TABLE IF NOT EXISTS tblOutStorageGoodsSource (
-    xGoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    xGoodNum NUMERIC,
-    xGoodSellPrice NUMERIC,
-    xGoodZongJia NUMERIC,
-    xGoodMemo TEXT,
-    xGoodDate TEXT,
-    xGoodWeight NUMERIC,
-    GoodWeightDanWei TEXT,
-    xGoodSize NUMERIC,
-    GoodSizeDanWei TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    BatchNo TEXT,
-    xGuid TEXT,
-    xCode TEXT,
-    BaseNo TEXT,
-    Code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
+-- tblOutStorageGoodsSource: the stock-out source lines TWTOutGoodSrc.Add writes (TWTOutGoodSrc),
+-- with the goods' names from T_Good; Code is the slip code, BaseNo the goods' warehouse, ID the xGuid.
+CREATE VIEW IF NOT EXISTS tblOutStorageGoodsSource AS
+SELECT w.xGoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType,
+       g.gLeiBie AS GoodGuiGe, g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, w.xGoodNum,
+       w.xGoodSellPrice, w.xGoodZongJia, w.xGoodMemo, w.xGoodDate, w.xGoodWeight,
+       g.gWeightDanWei AS GoodWeightDanWei, w.xGoodSize, g.gSizeDanWei AS GoodSizeDanWei,
+       g.gCurrentNum AS GoodStorageNum, w.ProjectCode, w.Rate, w.BatchNo, w.xGuid, w.xCode,
+       g.gBaseNo AS BaseNo, w.xCode AS Code, w.xGuid AS ID
+FROM TWTOutGoodSrc w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tblRuku (
     rCode TEXT,
@@ -1348,11 +1331,8 @@ CREATE TABLE IF NOT EXISTS tblRuku (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS tblStorage (
-    xRQ TEXT,
-    xCode TEXT,
-    xSPXX TEXT
-);
+-- tblStorage: the stock-out slip headers TWTOut.Add writes (input) as the source-line summary reads them.
+CREATE VIEW IF NOT EXISTS tblStorage AS SELECT xDate AS xRQ, xCode, xCustomerNo AS xSPXX FROM input;
 
 CREATE TABLE IF NOT EXISTS tBomGood (
     BPGoodCode TEXT,

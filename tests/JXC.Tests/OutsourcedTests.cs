@@ -135,5 +135,52 @@ namespace JXC.Tests
             Assert.Equal(14m, TBaseGoodNum.GetGoodNum(Base, "WNR-G1"));
             Assert.Equal(11m, TBaseGoodNum.GetGoodNum(Base, "WNR-G2"));
         }
+
+        [Fact]
+        public void InternalStockOutNeedsItsSourceLinesAndLowersTheStockOnSave()
+        {
+            PutGood("WNC-G1", "出库件甲", 2m);
+            PutGood("WNC-G2", "出库件乙", 1m);
+            PutGood("WNC-S1", "来源件", 1m);
+            string code = new TWTOutManage().CreateWNCode();
+            // frmWNChukuAdd 录入出库明细，frmWNSrcChukuAdd 录入来源明细
+            foreach (string g in new[] { "WNC-G1", "WNC-G2" })
+            {
+                new TWTOutGood { xCode = code, xGoodCode = g, xGoodDate = "2026-12-01", xGoodNum = 2m, xGoodSellPrice = 1m, xGoodZongJia = 2m, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            }
+            new TWTOutGoodSrc { xCode = code, xGoodCode = "WNC-S1", xGoodDate = "2026-12-01", xGoodNum = 5m, xGoodSellPrice = 1m, xGoodZongJia = 5m, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+
+            // frmWNChuku 保存前要求来源明细不为空；来源行按末列(ID)和仓库取回
+            DataTable src = new TWTOutGoodSrcManage().GetWTOutGoodSrcByCodeForDGV(code, false);
+            Assert.Equal(1, src.Rows.Count);
+            Assert.Equal("WNC-S1", src.Rows[0][0].ToString());
+            Assert.Equal("来源件", src.Rows[0][2].ToString());
+            TWTOutGoodSrc srcLine = TWTOutGoodSrcManage.GetWTOutGoodSrcByID(TFormUtil.GetDGVRowLastColumnValue(0, src), Base);
+            Assert.Equal(code, srcLine.xCode);
+            Assert.Equal(5m, srcLine.xGoodNum);
+
+            // frmWNChuku.btnAdd_Click 不需审核时
+            DataTable grid = new TWTOutGoodManage().GetWTOutGoodByCodeForDGV(code, false);
+            Assert.Equal(2, grid.Rows.Count);
+            TWTOut slip = new TWTOut { xCode = code, xDanhao = "", xDate = "2026-12-03", xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "WNC1", xTuihuoMark = TConst.UnTuihuoMark, xIsXiaoshou = TConst.isWN, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xBaseNo = Base, xZongJia = 4m, Rate = 1m, ProjectCode = Project };
+            TDBTransation.BeginTransation();
+            Assert.True(slip.Add() > 0);
+            new TWTOutGood { xCode = code, xGoodDate = slip.xDate }.UpdateInputDate();
+            new TWTOutGoodSrc { xCode = code, xGoodDate = slip.xDate }.UpdateInputDate();
+            new TWTOutGoodSrc { xCode = code, xGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkByCode();
+            for (int k = 0; k < grid.Rows.Count; k++)
+            {
+                string goodCode = grid.Rows[k][0].ToString();
+                decimal total = decimal.Zero - decimal.Parse(grid.Rows[k][7].ToString());
+                TGoodsManage.SetGoodCurrentNum(goodCode, total);
+                TBaseGoodNum.SetGoodNum(Base, goodCode, total, Project);
+                new TWTOutGood { xCode = code, xGoodCode = goodCode, xGuid = TFormUtil.GetDGVRowLastColumnValue(k, grid), xGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
+            }
+            TDBTransation.CommitTransation();
+            Assert.Equal(2, new TWTOutGoodManage().GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
+            Assert.Equal("2026-12-03", new TWTOutGoodSrcManage().GetWTOutGoodSrcByCodeForDGV(code, true).Rows[0][11].ToString());
+            Assert.Equal(8m, TBaseGoodNum.GetGoodNum(Base, "WNC-G1"));
+            Assert.Equal(8m, TBaseGoodNum.GetGoodNum(Base, "WNC-G2"));
+        }
     }
 }
