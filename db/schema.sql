@@ -132,34 +132,22 @@ CREATE TABLE IF NOT EXISTS BaseSunYi (
     ShenHeDate TEXT
 );
 
-CREATE TABLE IF NOT EXISTS caigou (
-    rCode TEXT,
-    rSupplyNo TEXT,
-    rBaseNo TEXT,
-    rDate TEXT,
-    rTuihuoMark TEXT,
-    rWarehousing TEXT,
-    ProjectCode TEXT,
-    rDanhao TEXT,
-    rZongJia NUMERIC,
-    rMemo TEXT,
-    rShenHeMark TEXT,
-    Rate NUMERIC,
-    rCustomerNo TEXT,
-    jingbanren TEXT
-);
+-- caigou / xiaoshou: the outsourced (rIsCaigou 是) and internal (否) stock-in slips TWTIn.Add writes
+-- (TWT_In) as TWTInManage lists them; TWT_In holds no warehousing state, so rWarehousing is ''.
+CREATE VIEW IF NOT EXISTS caigou AS
+SELECT rCode, rSupplyNo, rBaseNo, rDate,
+       CASE rTuihuoMark WHEN '是' THEN '退货' ELSE '非退货' END AS rTuihuoMark, '' AS rWarehousing,
+       ProjectCode, rDanhao, rZongJia, rMemo, rShenHeMark, Rate, rSupplyNo AS rCustomerNo, jingbanren
+FROM TWT_In WHERE rIsCaigou = '是';
 
 CREATE TABLE IF NOT EXISTS caigouyuangong (
     base_Name TEXT,
     base_No TEXT
 );
 
-CREATE TABLE IF NOT EXISTS customer (
-    sNo TEXT,
-    sName TEXT,
-    sCategory TEXT,
-    sIsWW TEXT
-);
+-- customer: the partners frmWNSRuku picks (frmCustomerSelect, written to TClient).
+CREATE VIEW IF NOT EXISTS customer AS
+SELECT STR_CLIENTNO AS sNo, STR_CLIENTNAME AS sName, STR_FENLEINO AS sCategory, '' AS sIsWW FROM TClient;
 
 CREATE TABLE IF NOT EXISTS dictionarydata (
     no TEXT,
@@ -238,10 +226,8 @@ CREATE TABLE IF NOT EXISTS IOMainDataMingXiData (
     gNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS iteminfo (
-    iName TEXT,
-    iNo TEXT
-);
+-- iteminfo: the warehouses (T_BaseManage) by code, for a stock-in slip's warehouse name.
+CREATE VIEW IF NOT EXISTS iteminfo AS SELECT Name AS iName, Code AS iNo FROM T_BaseManage;
 
 CREATE TABLE IF NOT EXISTS JXC_TGoodStorageB (
     rgGoodCode TEXT,
@@ -2268,22 +2254,11 @@ SELECT w.xGoodCode AS GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.
        g.gBaseNo AS OperatingUnitNo, w.xGuid AS Orders, w.xCode, w.xGoodIsOk
 FROM TWTOutGood w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
-CREATE TABLE IF NOT EXISTS xiaoshou (
-    rCode TEXT,
-    rSupplyNo TEXT,
-    rBaseNo TEXT,
-    rDate TEXT,
-    rTuihuoMark TEXT,
-    rWarehousing TEXT,
-    ProjectCode TEXT,
-    rDanhao TEXT,
-    rZongJia NUMERIC,
-    rMemo TEXT,
-    rShenHeMark TEXT,
-    Rate NUMERIC,
-    rCustomerNo TEXT,
-    jingbanren TEXT
-);
+CREATE VIEW IF NOT EXISTS xiaoshou AS
+SELECT rCode, rSupplyNo, rBaseNo, rDate,
+       CASE rTuihuoMark WHEN '是' THEN '退货' ELSE '非退货' END AS rTuihuoMark, '' AS rWarehousing,
+       ProjectCode, rDanhao, rZongJia, rMemo, rShenHeMark, Rate, rSupplyNo AS rCustomerNo, jingbanren
+FROM TWT_In WHERE rIsCaigou = '否';
 
 CREATE TABLE IF NOT EXISTS yDaily (
     yCode TEXT,

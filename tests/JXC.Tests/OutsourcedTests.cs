@@ -90,6 +90,24 @@ namespace JXC.Tests
             new TWTInGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = "2026-12-01", rgGoodNum = num, rgGoodBuyPrice = price, rgGoodZongJia = num * price, rgGoodMemo = "", rgGoodIsOk = TConst.GoodIsNotOk, rgGoodIsCaigou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
         }
 
+        // frmWNSRuku.saveBtn_Click 不需审核时(frmWWSRuku 同一代码，委外标记为 isWW)：单据头、明细日期、库存、完成标志
+        private static void SaveIn(string code, string isCaigouMark, string partnerNo, DataTable grid)
+        {
+            TWTIn slip = new TWTIn { rCode = code, rDanhao = "D-" + code, rDate = "2026-12-02", rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = partnerNo, rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = isCaigouMark, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = 11m, ProjectCode = Project, Rate = 1 };
+            TDBTransation.BeginTransation();
+            Assert.True(slip.Add() > 0);
+            new TWTInGood { rgCode = code, rgGoodDate = slip.rDate }.UpdateInputDate();
+            for (int i = 0; i < grid.Rows.Count; i++)
+            {
+                string goodCode = grid.Rows[i][0].ToString();
+                decimal num = decimal.Parse(grid.Rows[i][7].ToString());
+                TGoodsManage.SetGoodCurrentNum(goodCode, num);
+                TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
+                new TWTInGood { rgCode = code, rgGoodCode = goodCode, rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, grid), rgGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
+            }
+            TDBTransation.CommitTransation();
+        }
+
         [Fact]
         public void StockInShowsItsLinesAndRaisesTheStockOnSave()
         {
@@ -117,20 +135,7 @@ namespace JXC.Tests
             Assert.Equal(1m, line.rgGoodNum);
             Assert.Equal(0, manage.GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
 
-            // frmWNSRuku.saveBtn_Click 不需审核时：单据头、明细日期、库存、完成标志
-            TWTIn slip = new TWTIn { rCode = code, rDanhao = "", rDate = "2026-12-02", rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = "WNS1", rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = TConst.isWN, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = 11m, ProjectCode = Project, Rate = 1 };
-            TDBTransation.BeginTransation();
-            Assert.True(slip.Add() > 0);
-            new TWTInGood { rgCode = code, rgGoodDate = slip.rDate }.UpdateInputDate();
-            for (int i = 0; i < grid.Rows.Count; i++)
-            {
-                string goodCode = grid.Rows[i][0].ToString();
-                decimal num = decimal.Parse(grid.Rows[i][7].ToString());
-                TGoodsManage.SetGoodCurrentNum(goodCode, num);
-                TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
-                new TWTInGood { rgCode = code, rgGoodCode = goodCode, rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, grid), rgGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
-            }
-            TDBTransation.CommitTransation();
+            SaveIn(code, TConst.isWN, "WNS1", grid);
             Assert.Equal(2, manage.GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
             Assert.Equal(14m, TBaseGoodNum.GetGoodNum(Base, "WNR-G1"));
             Assert.Equal(11m, TBaseGoodNum.GetGoodNum(Base, "WNR-G2"));
@@ -181,6 +186,33 @@ namespace JXC.Tests
             Assert.Equal("2026-12-03", new TWTOutGoodSrcManage().GetWTOutGoodSrcByCodeForDGV(code, true).Rows[0][11].ToString());
             Assert.Equal(8m, TBaseGoodNum.GetGoodNum(Base, "WNC-G1"));
             Assert.Equal(8m, TBaseGoodNum.GetGoodNum(Base, "WNC-G2"));
+        }
+
+        [Fact]
+        public void ReceivedMaterialsListShowsSavedOutsourcedStockInsWithTheirLines()
+        {
+            // frmCustomerAdd 新增往来单位，frmWWSRuku 选它
+            TCustomerManage customers = new TCustomerManage();
+            TCustomer partner = new TCustomer { sSupplyName = "委托方甲", sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "", sNO = customers.CreateCode() };
+            partner.Add();
+            PutGood("WTI-G1", "回收件甲", 1m);
+            PutGood("WTI-G2", "回收件乙", 1m);
+            string code = new TWTInManage().CreateWWCode();
+            AddInLine(code, "WTI-G1", 1m, 1m);
+            AddInLine(code, "WTI-G2", 2m, 1m);
+            SaveIn(code, TConst.isWW, partner.sNO, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+
+            // frmWTInManage(setInfo(true, …))：刷新列表、双击读单据、下方明细
+            TWTInManage manage = new TWTInManage();
+            Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.SearchDanhao, true, Base, "", "D-" + code, "", "", Project));
+            DataTable list = manage.GetPageData(TSearchDataType.Refresh, true, Base, "", "", "", "", Project, 1, 50);
+            DataRow row = list.Select("rCode='" + code + "'")[0];
+            Assert.Equal("委托方甲", row["rSupplyNo"].ToString());
+            Assert.Equal(0, manage.GetPageData(TSearchDataType.Refresh, false, Base, "", "", "", "", Project, 1, 50).Select("rCode='" + code + "'").Length);
+            TWTIn read = manage.GetWTInData(code, true);
+            Assert.Equal(partner.sNO, read.rSupplyNo);
+            Assert.Equal("委托方甲", read.SupplyName);
+            Assert.Equal(2, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
         }
     }
 }
