@@ -145,9 +145,10 @@ CREATE TABLE IF NOT EXISTS caigouyuangong (
     base_No TEXT
 );
 
--- customer: the partners frmWNSRuku picks (frmCustomerSelect, written to TClient).
+-- customer: the partners frmWNSRuku picks (frmCustomerSelect, written to TClient); the stock-in
+-- summaries keep partners with sIsWW=1, and every partner can be picked for these slips.
 CREATE VIEW IF NOT EXISTS customer AS
-SELECT STR_CLIENTNO AS sNo, STR_CLIENTNAME AS sName, STR_FENLEINO AS sCategory, '' AS sIsWW FROM TClient;
+SELECT STR_CLIENTNO AS sNo, STR_CLIENTNAME AS sName, STR_FENLEINO AS sCategory, 1 AS sIsWW FROM TClient;
 
 CREATE TABLE IF NOT EXISTS dictionarydata (
     no TEXT,

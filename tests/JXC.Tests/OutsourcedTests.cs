@@ -90,6 +90,14 @@ namespace JXC.Tests
             new TWTInGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = "2026-12-01", rgGoodNum = num, rgGoodBuyPrice = price, rgGoodZongJia = num * price, rgGoodMemo = "", rgGoodIsOk = TConst.GoodIsNotOk, rgGoodIsCaigou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
         }
 
+        // frmCustomerAdd 新增往来单位，frmWNSRuku / frmWWSRuku 用 frmCustomerSelect 选它
+        private static string AddPartner(string name)
+        {
+            TCustomer partner = new TCustomer { sSupplyName = name, sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "", sNO = new TCustomerManage().CreateCode() };
+            partner.Add();
+            return partner.sNO;
+        }
+
         // frmWNSRuku.saveBtn_Click 不需审核时(frmWWSRuku 同一代码，委外标记为 isWW)：单据头、明细日期、库存、完成标志
         private static void SaveIn(string code, string isCaigouMark, string partnerNo, DataTable grid)
         {
@@ -191,16 +199,13 @@ namespace JXC.Tests
         [Fact]
         public void ReceivedMaterialsListShowsSavedOutsourcedStockInsWithTheirLines()
         {
-            // frmCustomerAdd 新增往来单位，frmWWSRuku 选它
-            TCustomerManage customers = new TCustomerManage();
-            TCustomer partner = new TCustomer { sSupplyName = "委托方甲", sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "", sNO = customers.CreateCode() };
-            partner.Add();
+            string partner = AddPartner("委托方甲");
             PutGood("WTI-G1", "回收件甲", 1m);
             PutGood("WTI-G2", "回收件乙", 1m);
             string code = new TWTInManage().CreateWWCode();
             AddInLine(code, "WTI-G1", 1m, 1m);
             AddInLine(code, "WTI-G2", 2m, 1m);
-            SaveIn(code, TConst.isWW, partner.sNO, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+            SaveIn(code, TConst.isWW, partner, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
 
             // frmWTInManage(setInfo(true, …))：刷新列表、双击读单据、下方明细
             TWTInManage manage = new TWTInManage();
@@ -210,9 +215,28 @@ namespace JXC.Tests
             Assert.Equal("委托方甲", row["rSupplyNo"].ToString());
             Assert.Equal(0, manage.GetPageData(TSearchDataType.Refresh, false, Base, "", "", "", "", Project, 1, 50).Select("rCode='" + code + "'").Length);
             TWTIn read = manage.GetWTInData(code, true);
-            Assert.Equal(partner.sNO, read.rSupplyNo);
+            Assert.Equal(partner, read.rSupplyNo);
             Assert.Equal("委托方甲", read.SupplyName);
             Assert.Equal(2, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
+        }
+
+        [Fact]
+        public void InternalStockInSummaryListsThePartnersSavedSlips()
+        {
+            string partner = AddPartner("委内单位乙");
+            PutGood("WNS-G1", "汇总件甲", 1m);
+            PutGood("WNS-G2", "汇总件乙", 1m);
+            string code = new TWTInManage().CreateWNCode();
+            AddInLine(code, "WNS-G1", 1m, 1m);
+            AddInLine(code, "WNS-G2", 1m, 1m);
+            SaveIn(code, TConst.isWN, partner, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+
+            // frmWNRukuSum.btnSearch_Click
+            DataTable list = new TWTInManage().GetWNRukuDataForDGV(partner, "2026-12-01", "2026-12-31", Project);
+            Assert.Equal(1, list.Rows.Count);
+            Assert.Equal(code, list.Rows[0]["rCode"].ToString());
+            Assert.Equal("委内单位乙", list.Rows[0]["rSupplyNo"].ToString());
+            Assert.Equal(0, new TWTInManage().GetWNRukuDataForDGV(partner, "2026-11-01", "2026-11-30", Project).Rows.Count);
         }
     }
 }
