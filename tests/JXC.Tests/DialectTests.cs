@@ -90,9 +90,11 @@ namespace JXC.Tests
         {
             Exe("insert into input(xCode,xDate) values('DLX-1','2026-11-05 08:00:00')");
             Exe("insert into input(xCode,xDate) values('DLX-2','2026-12-05 08:00:00')");
-            Exe("insert into WTOutGood(xCode,GoodCode,GoodNum,OperatingUnitNo) values('DLX-1','DLG',3,'901')");
-            Exe("insert into WTOutGood(xCode,GoodCode,GoodNum,OperatingUnitNo) values('DLX-1','DLG',4,'901')");
-            Exe("insert into WTOutGood(xCode,GoodCode,GoodNum,OperatingUnitNo) values('DLX-2','DLG',5,'901')");
+            // WTOutGood reads the lines TWTOutGood.Add writes, in their goods' warehouse
+            Exe("insert into T_Good(gNo,gBaseNo,ProjectCode) values('DLG','901','DLP')");
+            Exe("insert into TWTOutGood(xCode,xGoodCode,xGoodNum,xGoodDate,ProjectCode) values('DLX-1','DLG',3,'2026-11-05 08:00:00','DLP')");
+            Exe("insert into TWTOutGood(xCode,xGoodCode,xGoodNum,xGoodDate,ProjectCode) values('DLX-1','DLG',4,'2026-11-05 08:00:00','DLP')");
+            Exe("insert into TWTOutGood(xCode,xGoodCode,xGoodNum,xGoodDate,ProjectCode) values('DLX-2','DLG',5,'2026-12-05 08:00:00','DLP')");
             TWTOutGoodManage manage = new TWTOutGoodManage();
 
             Assert.Equal(7m, manage.GetOneChukuGoodAllGoodNum("DLG", "901", "2026/11/01", "2026/11/30"));
@@ -176,10 +178,11 @@ namespace JXC.Tests
             Exe("insert into tWTInMerch(SupplyNo,Date,Code,OperateMan,PiNo) values('DLM','2026-11-10 09:00:00','DLW-1','DLOP','P-1')");
             Exe("insert into tWTInMerch(SupplyNo,Date,Code,OperateMan,PiNo) values('DLM','2026-11-12 15:30:00','DLW-2','DLOP','P-2')");
             Exe("insert into tWTInMerch(SupplyNo,Date,Code,OperateMan,PiNo) values('DLN','2026-11-20 10:00:00','DLW-3','DLOP','P-3')");
-            Exe("insert into tWTInGood(SubCode,ZongE,rgGoodNum,rgGoodCode) values('DLW-1','10','1','DLIG')");
-            Exe("insert into tWTInGood(SubCode,ZongE,rgGoodNum,rgGoodCode) values('DLW-2','7','3','DLIG')");
-            Exe("insert into tWTInGood(SubCode,ZongE,rgGoodNum,rgGoodCode) values('DLW-3','10','1','DLIG')");
-            Exe("insert into tWTInGood(SubCode,ZongE,rgGoodNum,rgGoodCode) values('DLW-3','5','2','DLIG')");
+            // tWTInGood reads the lines TWTInGood.Add writes (TWT_InGood)
+            Exe("insert into TWT_InGood(rgCode,rgGoodZongJia,rgGoodNum,rgGoodCode) values('DLW-1','10','1','DLIG')");
+            Exe("insert into TWT_InGood(rgCode,rgGoodZongJia,rgGoodNum,rgGoodCode) values('DLW-2','7','3','DLIG')");
+            Exe("insert into TWT_InGood(rgCode,rgGoodZongJia,rgGoodNum,rgGoodCode) values('DLW-3','10','1','DLIG')");
+            Exe("insert into TWT_InGood(rgCode,rgGoodZongJia,rgGoodNum,rgGoodCode) values('DLW-3','5','2','DLIG')");
             TWTInGoodManage manage = new TWTInGoodManage();
 
             DataTable lines = manage.GetWWRukuGoodDataForDGV("DLM", "2026-11-01", "2026-11-30", "DLIG");
