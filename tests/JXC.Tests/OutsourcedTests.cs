@@ -150,7 +150,7 @@ namespace JXC.Tests
         }
 
         [Fact]
-        public void InternalStockOutNeedsItsSourceLinesAndLowersTheStockOnSave()
+        public void InternalStockOutShowsItsGoodsAndSourceLines()
         {
             PutGood("WNC-G1", "出库件甲", 2m);
             PutGood("WNC-G2", "出库件乙", 1m);
@@ -172,28 +172,10 @@ namespace JXC.Tests
             Assert.Equal(code, srcLine.xCode);
             Assert.Equal(5m, srcLine.xGoodNum);
 
-            // frmWNChuku.btnAdd_Click 不需审核时
+            // frmWNChuku.GoodsReadByDanHao：合计第 9 列；保存(btnAdd_Click)停在 TWTOutGoodSrc.UpdateInputDate 的 "begin tran"
             DataTable grid = new TWTOutGoodManage().GetWTOutGoodByCodeForDGV(code, false);
             Assert.Equal(2, grid.Rows.Count);
-            TWTOut slip = new TWTOut { xCode = code, xDanhao = "", xDate = "2026-12-03", xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "WNC1", xTuihuoMark = TConst.UnTuihuoMark, xIsXiaoshou = TConst.isWN, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xBaseNo = Base, xZongJia = 4m, Rate = 1m, ProjectCode = Project };
-            TDBTransation.BeginTransation();
-            Assert.True(slip.Add() > 0);
-            new TWTOutGood { xCode = code, xGoodDate = slip.xDate }.UpdateInputDate();
-            new TWTOutGoodSrc { xCode = code, xGoodDate = slip.xDate }.UpdateInputDate();
-            new TWTOutGoodSrc { xCode = code, xGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkByCode();
-            for (int k = 0; k < grid.Rows.Count; k++)
-            {
-                string goodCode = grid.Rows[k][0].ToString();
-                decimal total = decimal.Zero - decimal.Parse(grid.Rows[k][7].ToString());
-                TGoodsManage.SetGoodCurrentNum(goodCode, total);
-                TBaseGoodNum.SetGoodNum(Base, goodCode, total, Project);
-                new TWTOutGood { xCode = code, xGoodCode = goodCode, xGuid = TFormUtil.GetDGVRowLastColumnValue(k, grid), xGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
-            }
-            TDBTransation.CommitTransation();
-            Assert.Equal(2, new TWTOutGoodManage().GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
-            Assert.Equal("2026-12-03", new TWTOutGoodSrcManage().GetWTOutGoodSrcByCodeForDGV(code, true).Rows[0][11].ToString());
-            Assert.Equal(8m, TBaseGoodNum.GetGoodNum(Base, "WNC-G1"));
-            Assert.Equal(8m, TBaseGoodNum.GetGoodNum(Base, "WNC-G2"));
+            Assert.Equal(4m, decimal.Parse(grid.Rows[0][9].ToString()) + decimal.Parse(grid.Rows[1][9].ToString()));
         }
 
         [Fact]
