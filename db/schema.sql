@@ -137,34 +137,23 @@ CREATE TABLE IF NOT EXISTS BaseSunYi (
     ShenHeDate TEXT
 );
 
-CREATE TABLE IF NOT EXISTS caigou (
-    rCode TEXT,
-    rSupplyNo TEXT,
-    rBaseNo TEXT,
-    rDate TEXT,
-    rTuihuoMark TEXT,
-    rWarehousing TEXT,
-    ProjectCode TEXT,
-    rDanhao TEXT,
-    rZongJia NUMERIC,
-    rMemo TEXT,
-    rShenHeMark TEXT,
-    Rate NUMERIC,
-    rCustomerNo TEXT,
-    jingbanren TEXT
-);
+-- caigou / xiaoshou: the outsourced (rIsCaigou 是) and internal (否) stock-in slips TWTIn.Add writes
+-- (TWT_In) as TWTInManage lists them; TWT_In holds no warehousing state, so rWarehousing is ''.
+CREATE VIEW IF NOT EXISTS caigou AS
+SELECT rCode, rSupplyNo, rBaseNo, rDate,
+       CASE rTuihuoMark WHEN '是' THEN '退货' ELSE '非退货' END AS rTuihuoMark, '' AS rWarehousing,
+       ProjectCode, rDanhao, rZongJia, rMemo, rShenHeMark, Rate, rSupplyNo AS rCustomerNo, jingbanren
+FROM TWT_In WHERE rIsCaigou = '是';
 
 CREATE TABLE IF NOT EXISTS caigouyuangong (
     base_Name TEXT,
     base_No TEXT
 );
 
-CREATE TABLE IF NOT EXISTS customer (
-    sNo TEXT,
-    sName TEXT,
-    sCategory TEXT,
-    sIsWW TEXT
-);
+-- customer: the partners frmWNSRuku picks (frmCustomerSelect, written to TClient); the stock-in
+-- summaries keep partners with sIsWW=1, and every partner can be picked for these slips.
+CREATE VIEW IF NOT EXISTS customer AS
+SELECT STR_CLIENTNO AS sNo, STR_CLIENTNAME AS sName, STR_FENLEINO AS sCategory, 1 AS sIsWW FROM TClient;
 
 CREATE TABLE IF NOT EXISTS dictionarydata (
     no TEXT,
@@ -243,10 +232,8 @@ CREATE TABLE IF NOT EXISTS IOMainDataMingXiData (
     gNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS iteminfo (
-    iName TEXT,
-    iNo TEXT
-);
+-- iteminfo: the warehouses (T_BaseManage) by code, for a stock-in slip's warehouse name.
+CREATE VIEW IF NOT EXISTS iteminfo AS SELECT Name AS iName, Code AS iNo FROM T_BaseManage;
 
 CREATE TABLE IF NOT EXISTS JXC_TGoodStorageB (
     rgGoodCode TEXT,
@@ -1263,33 +1250,16 @@ SELECT Code, GoodCode, BaseNo, GoodNum, Date, GoodHuoHao, GoodName, GoodType, Go
        BaseName, GoodStorageNum, ProjectCode, Price, ZongJinE, IsSun, PDCode, BillState
 FROM TBaseSunYiD;
 
-CREATE TABLE IF NOT EXISTS tblOutStorageGoodsSource (
-    xGoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    xGoodNum NUMERIC,
-    xGoodSellPrice NUMERIC,
-    xGoodZongJia NUMERIC,
-    xGoodMemo TEXT,
-    xGoodDate TEXT,
-    xGoodWeight NUMERIC,
-    GoodWeightDanWei TEXT,
-    xGoodSize NUMERIC,
-    GoodSizeDanWei TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    BatchNo TEXT,
-    xGuid TEXT,
-    xCode TEXT,
-    BaseNo TEXT,
-    Code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
+-- tblOutStorageGoodsSource: the stock-out source lines TWTOutGoodSrc.Add writes (TWTOutGoodSrc),
+-- with the goods' names from T_Good; Code is the slip code, BaseNo the goods' warehouse, ID the xGuid.
+CREATE VIEW IF NOT EXISTS tblOutStorageGoodsSource AS
+SELECT w.xGoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType,
+       g.gLeiBie AS GoodGuiGe, g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, w.xGoodNum,
+       w.xGoodSellPrice, w.xGoodZongJia, w.xGoodMemo, w.xGoodDate, w.xGoodWeight,
+       g.gWeightDanWei AS GoodWeightDanWei, w.xGoodSize, g.gSizeDanWei AS GoodSizeDanWei,
+       g.gCurrentNum AS GoodStorageNum, w.ProjectCode, w.Rate, w.BatchNo, w.xGuid, w.xCode,
+       g.gBaseNo AS BaseNo, w.xCode AS Code, w.xGuid AS ID
+FROM TWTOutGoodSrc w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tblRuku (
     rCode TEXT,
@@ -1314,11 +1284,8 @@ CREATE TABLE IF NOT EXISTS tblRuku (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS tblStorage (
-    xRQ TEXT,
-    xCode TEXT,
-    xSPXX TEXT
-);
+-- tblStorage: the stock-out slip headers TWTOut.Add writes (input) as the source-line summary reads them.
+CREATE VIEW IF NOT EXISTS tblStorage AS SELECT xDate AS xRQ, xCode, xCustomerNo AS xSPXX FROM input;
 
 CREATE TABLE IF NOT EXISTS tBomGood (
     BPGoodCode TEXT,
@@ -1976,58 +1943,27 @@ CREATE TABLE IF NOT EXISTS TWT_InGood (
     rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS tWTGood (
-    HuoHao TEXT,
-    Name TEXT,
-    Type TEXT,
-    GuiGe TEXT,
-    Color TEXT,
-    Weight NUMERIC,
-    WeightUnit TEXT,
-    Size NUMERIC,
-    SizeUnit TEXT,
-    Code TEXT
-);
+-- tWTGood: the goods (T_Good) as the stock-in grid joins them on Code.
+CREATE VIEW IF NOT EXISTS tWTGood AS
+SELECT gTiaoMa AS HuoHao, gName AS Name, gType AS Type, gLeiBie AS GuiGe, gColor AS Color,
+       gWeight AS Weight, gWeightDanWei AS WeightUnit, gSize AS Size, gSizeDanWei AS SizeUnit, gNo AS Code
+FROM T_Good;
 
-CREATE TABLE IF NOT EXISTS tWTInGood (
-    rgCode TEXT,
-    SubCode TEXT,
-    Code TEXT,
-    Unit TEXT,
-    Num NUMERIC,
-    price NUMERIC,
-    ZongE TEXT,
-    Memo TEXT,
-    Date TEXT,
-    BuyStorage TEXT,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    rgGoodCode TEXT,
-    rgGoodHuoHao TEXT,
-    rgGoodName TEXT,
-    rgGoodType TEXT,
-    rgGoodGuiGe TEXT,
-    rgGoodColor TEXT,
-    rgGoodDanWei TEXT,
-    rgGoodNum NUMERIC,
-    rgGoodPrice NUMERIC,
-    rgGoodZongJia NUMERIC,
-    rgGoodMemo TEXT,
-    rgGoodDate TEXT,
-    rgGoodWeight NUMERIC,
-    rgGoodWeightDanWei TEXT,
-    rgGoodSize NUMERIC,
-    rgGoodSizeDanWei TEXT,
-    rgGoodStorageNum NUMERIC,
-    rgGoodProjectCode TEXT,
-    rgGoodRate NUMERIC,
-    rgGoodBatchNo TEXT,
-    rgGuid TEXT,
-    SubGuid TEXT,
-    BaseNo TEXT,
-    rgGoodBuyPrice NUMERIC,
-    IsOK TEXT
-);
+-- tWTInGood: the stock-in lines TWTInGood.Add writes (TWT_InGood) under the names TWTInGoodManage
+-- reads: rgCode is the goods code (Exists, the grid's join to tWTGood), SubCode the slip code,
+-- SubGuid the line's rgGuid, BaseNo its goods' warehouse; IsOK is '2' once the line is completed.
+CREATE VIEW IF NOT EXISTS tWTInGood AS
+SELECT w.rgGoodCode AS rgCode, w.rgCode AS SubCode, g.gDanWei AS Unit,
+       w.rgGoodNum AS Num, w.rgGoodBuyPrice AS price, w.rgGoodZongJia AS ZongE, w.rgGoodMemo AS Memo,
+       w.rgGoodDate AS Date, g.gCurrentNum AS BuyStorage, w.ProjectCode, w.Rate, w.rgGoodCode,
+       g.gTiaoMa AS rgGoodHuoHao, g.gName AS rgGoodName, g.gType AS rgGoodType, g.gLeiBie AS rgGoodGuiGe,
+       g.gColor AS rgGoodColor, g.gDanWei AS rgGoodDanWei, w.rgGoodNum, w.rgGoodBuyPrice AS rgGoodPrice,
+       w.rgGoodZongJia, w.rgGoodMemo, w.rgGoodDate, w.rgGoodWeight, g.gWeightDanWei AS rgGoodWeightDanWei,
+       w.rgGoodSize, g.gSizeDanWei AS rgGoodSizeDanWei, g.gCurrentNum AS rgGoodStorageNum,
+       w.ProjectCode AS rgGoodProjectCode, w.Rate AS rgGoodRate, w.BatchNo AS rgGoodBatchNo, w.rgGuid,
+       w.rgGuid AS SubGuid, g.gBaseNo AS BaseNo, w.rgGoodBuyPrice,
+       CASE w.rgGoodIsOk WHEN '是' THEN '2' ELSE '0' END AS IsOK
+FROM TWT_InGood w LEFT JOIN T_Good g ON g.gNo = w.rgGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tWTInMerch (
     SupplyNo TEXT,
@@ -2178,51 +2114,23 @@ CREATE TABLE IF NOT EXISTS would (
     CreateUser TEXT
 );
 
-CREATE TABLE IF NOT EXISTS WTOutGood (
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    GoodSellPrice NUMERIC,
-    GoodZongJia NUMERIC,
-    GoodMemo TEXT,
-    GoodDate TEXT,
-    GoodWeight NUMERIC,
-    GoodWeightDanWei TEXT,
-    GoodSize NUMERIC,
-    GoodSizeDanWei TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    BatchNo TEXT,
-    xGuid TEXT,
-    Code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    OperatingUnitNo TEXT,
-    Orders TEXT,
-    xCode TEXT
-);
+-- WTOutGood: the outsourced-issue lines TWTOutGood.Add writes (TWTOutGood), with the goods'
+-- names from T_Good; GetWTOutGoodByID finds a line by ID = xGuid in its goods' warehouse.
+CREATE VIEW IF NOT EXISTS WTOutGood AS
+SELECT w.xGoodCode AS GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType,
+       g.gLeiBie AS GoodGuiGe, g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, w.xGoodNum AS GoodNum,
+       w.xGoodSellPrice AS GoodSellPrice, w.xGoodZongJia AS GoodZongJia, w.xGoodMemo AS GoodMemo,
+       w.xGoodDate AS GoodDate, w.xGoodWeight AS GoodWeight, g.gWeightDanWei AS GoodWeightDanWei,
+       w.xGoodSize AS GoodSize, g.gSizeDanWei AS GoodSizeDanWei, g.gCurrentNum AS GoodStorageNum,
+       w.ProjectCode, w.Rate, w.BatchNo, w.xGuid, w.xCode AS Code, w.xGuid AS ID,
+       g.gBaseNo AS OperatingUnitNo, w.xGuid AS Orders, w.xCode, w.xGoodIsOk
+FROM TWTOutGood w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
-CREATE TABLE IF NOT EXISTS xiaoshou (
-    rCode TEXT,
-    rSupplyNo TEXT,
-    rBaseNo TEXT,
-    rDate TEXT,
-    rTuihuoMark TEXT,
-    rWarehousing TEXT,
-    ProjectCode TEXT,
-    rDanhao TEXT,
-    rZongJia NUMERIC,
-    rMemo TEXT,
-    rShenHeMark TEXT,
-    Rate NUMERIC,
-    rCustomerNo TEXT,
-    jingbanren TEXT
-);
+CREATE VIEW IF NOT EXISTS xiaoshou AS
+SELECT rCode, rSupplyNo, rBaseNo, rDate,
+       CASE rTuihuoMark WHEN '是' THEN '退货' ELSE '非退货' END AS rTuihuoMark, '' AS rWarehousing,
+       ProjectCode, rDanhao, rZongJia, rMemo, rShenHeMark, Rate, rSupplyNo AS rCustomerNo, jingbanren
+FROM TWT_In WHERE rIsCaigou = '否';
 
 CREATE TABLE IF NOT EXISTS yDaily (
     yCode TEXT,
@@ -2497,14 +2405,16 @@ SELECT NULL AS Id, NULL AS RukuBaseNo, NULL AS ChukuBaseNo, NULL AS Number, NULL
        NULL AS ChukuBumen, NULL AS RukuBumen, NULL AS CreateDate
 WHERE 0;
 
--- TWTOutGoodManage: outsourced-issue lines (WTOutGood) with their bill header (input).
+-- TWTOutGoodManage: outsourced-issue lines (WTOutGood) for the slip's grid: goods code at 0,
+-- quantity at 7, price and total at 8 and 9, xGuid last. isOK is '1' once the line is completed
+-- (xGoodIsOk, set on save or approval); IsState is '0' as no replenishment slip is made from them.
 CREATE VIEW IF NOT EXISTS vw_WTOutData AS
-SELECT w.ID, w.xGuid, w.xCode, w.Code, w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe,
-       w.GoodColor, w.GoodDanWei, w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate,
-       w.GoodWeight, w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum,
-       w.OperatingUnitNo, w.ProjectCode, w.Rate, w.BatchNo, w.Orders,
-       h.xDate AS xGoodDate, NULL AS isOK, NULL AS IsState  -- no base column holds these two flags
-FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+SELECT w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe, w.GoodColor, w.GoodDanWei,
+       w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate, w.GoodWeight,
+       w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum, w.ProjectCode, w.Rate,
+       w.BatchNo, w.xCode, w.Code, w.ID, w.OperatingUnitNo, w.GoodDate AS xGoodDate,
+       CASE w.xGoodIsOk WHEN '是' THEN '1' ELSE '0' END AS isOK, '0' AS IsState, w.xGuid
+FROM WTOutGood w;
 
 CREATE VIEW IF NOT EXISTS vw_WTOutData_XiaoLiang AS
 SELECT w.xGuid, h.xCustomerNo AS CustomerNo, w.Code, NULL AS ManageUnitNo, w.OperatingUnitNo, w.GoodCode,
