@@ -305,8 +305,8 @@ namespace JXC.Forms
                     txtPhone.Text = com.PelraVo.TUtil.reSpecialFlagConvert(customer.sPhone);
                     txtInnerNo.Text = customer.innerNo; 
                     nudShangQiJieYu.Value = customer.sShangQiJieYu;
-                    cboFeiLei.Text = customer.sFenLeiNo;
-                    cboArea.Text = customer.AreaNo;
+                    cboFeiLei.SelectedIndex = fenleiArray.IndexOf(customer.sFenLeiNo);
+                    cboArea.SelectedIndex = areaArray.IndexOf(customer.AreaNo);
                     nudSFpShangQi.Value = customer.sFpShangQi;
                     isAdd = false;
                 }

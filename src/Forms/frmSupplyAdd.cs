@@ -320,8 +320,8 @@ namespace JXC.Forms
                     edtSupplyMemo.Text = TUtil.reSpecialFlagConvert(mInfo.sMemo);
                     edtSupplyPhone.Text = TUtil.reSpecialFlagConvert(mInfo.sPhone);
                     numShangQiJieYu.Value = mInfo.sShangQiJieYu;
-                    cobSupplyFenLei.Text = mInfo.sFenLeiNo;
-                    cobSupplyArea.Text = mInfo.AreaNo;
+                    cobSupplyFenLei.SelectedIndex = arrNo_FenLei.IndexOf(mInfo.sFenLeiNo);
+                    cobSupplyArea.SelectedIndex = arrNo_Area.IndexOf(mInfo.AreaNo);
                     edtInnerNo.Text = mInfo.innerNo;
                     numFpShangQi.Value = mInfo.sFpShangQi;
 
