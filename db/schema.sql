@@ -8,6 +8,8 @@
 -- the base tables. Then the login tables and rows (helper E1) and the default dictionary types.
 -- SQL Server-only statements in the code (select top n, getdate(), dbo./JXC. prefixes, ...) are not
 -- changed here; see the note that came with this file.
+-- SQL Server compares text ignoring case and trailing spaces: names the code checks for duplicates
+-- (it lowers the typed name) are COLLATE NOCASE, codes split from tree texts ("code | name") RTRIM.
 
 CREATE TABLE IF NOT EXISTS _RL_DICTYPE (
     No TEXT,
@@ -989,9 +991,9 @@ CREATE TABLE IF NOT EXISTS T_StockOutMoney (
 );
 
 CREATE TABLE IF NOT EXISTS T_SupplyArea (
-    No TEXT,
+    No TEXT COLLATE RTRIM,
     Name TEXT,
-    ParentID TEXT,
+    ParentID TEXT COLLATE RTRIM,
     ProjectCode TEXT,
     UpdateDate TEXT,
     UpdateUser TEXT,
@@ -1035,8 +1037,8 @@ CREATE TABLE IF NOT EXISTS T_SupplyManage (
     SimpleName TEXT,
     Memo TEXT,
     fpShangQi TEXT,
-    FenLeiNo TEXT,
-    AreaNo TEXT,
+    FenLeiNo TEXT COLLATE RTRIM,
+    AreaNo TEXT COLLATE RTRIM,
     ComeFrom TEXT,
     EditDate TEXT,
     EditUser TEXT,
@@ -1404,7 +1406,7 @@ CREATE TABLE IF NOT EXISTS TBook (
 
 CREATE TABLE IF NOT EXISTS TBumen (
     STR_BUMENNO TEXT,
-    STR_NAME TEXT,
+    STR_NAME TEXT COLLATE NOCASE,
     STR_CONTACTNAME TEXT,
     STR_PHONE TEXT,
     STR_MEMO TEXT,
@@ -1429,7 +1431,7 @@ CREATE TABLE IF NOT EXISTS TCableGuideTubeStandards (
 
 CREATE TABLE IF NOT EXISTS TClient (
     STR_CLIENTNO TEXT,
-    STR_CLIENTNAME TEXT,
+    STR_CLIENTNAME TEXT COLLATE NOCASE,
     STR_CONTACTNAME TEXT,
     NUM_QICHU TEXT,
     STR_PHONE TEXT,
@@ -1439,7 +1441,7 @@ CREATE TABLE IF NOT EXISTS TClient (
     NUM_KAIPIAOQICHU TEXT,
     STR_FENLEINO TEXT,
     STR_AREANO TEXT,
-    STR_INNERNO TEXT,
+    STR_INNERNO TEXT COLLATE NOCASE,
     STR_LastUpdateDate TEXT,
     STR_LastUpdateUser TEXT,
     STR_ProjectCode TEXT,
@@ -2004,12 +2006,12 @@ CREATE TABLE IF NOT EXISTS TSupply (
 
 CREATE TABLE IF NOT EXISTS TSupplyFenLei (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    FenLeiNO TEXT,
+    FenLeiNO TEXT COLLATE RTRIM,
     FenLeiName TEXT,
     UpdateUser TEXT,
     ProjectCode TEXT,
     UpdateDate TEXT,
-    ParentID TEXT,
+    ParentID TEXT COLLATE RTRIM,
     CreateDate TEXT,
     CreateUser TEXT
 );
