@@ -999,6 +999,11 @@ CREATE TABLE IF NOT EXISTS T_SupplyArea (
     UpdateUser TEXT,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
+-- AR00000001 is held back from the area trees (GetAllAreaDataForTree) and CreateCode counts on from the
+-- highest code, so a fresh database holds it: the areas a user makes start at AR00000002.
+INSERT INTO T_SupplyArea (No, Name, ParentID, ProjectCode, UpdateDate, UpdateUser)
+SELECT 'AR00000001', '默认区域', '', '001', '2026-01-01 00:00:00', 'admin'
+WHERE NOT EXISTS (SELECT 1 FROM T_SupplyArea WHERE No = 'AR00000001');
 
 CREATE TABLE IF NOT EXISTS T_SupplyCheckRecord (
     ComeFrom TEXT

@@ -51,7 +51,7 @@ namespace JXC.Forms
             m_Project = _tp;
         }
         /// <summary>
-        /// Rebuilds the whole tree for one project code. Rows whose ParentID is 'NoParent' become
+        /// Rebuilds the whole tree for one project code. Rows whose ParentID is empty become
         /// roots, and each one pulls in its subtree. Any error is rethrown for the calling handler
         /// to show and log.
         /// </summary>
@@ -64,7 +64,7 @@ namespace JXC.Forms
                 tvwSupplyArea.Nodes.Clear();
                 TSupplyAreaManage manage = new TSupplyAreaManage();
                 DataTable dt = manage.GetAllAreaDataForTree(pscode);
-                DataRow[] dr = dt.Select("ParentID='NoParent'");
+                DataRow[] dr = dt.Select("ParentID=''");
                 foreach (DataRow d in dr)
                 {
                     TreeNode node = new TreeNode();
