@@ -142,9 +142,8 @@ namespace JXC.Forms
                 {
                     //判断所选的数据行是否存在，已被删除掉的提示用户表单被刷新
                     TBaseManage manage = new TBaseManage();
-                    // Cells[0] holds the unit number. Columns 0 to 5 are read as number, name,
-                    // contact, phone, address and memo, so GetBaseDataForDGV must return them in
-                    // that order.
+                    // Cells[0] holds the unit number. The grid shows code, name and short name only,
+                    // so contact, phone, address and memo come from the unit's own row.
                     string no = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[0].Value.ToString();
                     if (!manage.Exists(no))
                     {
@@ -157,10 +156,11 @@ namespace JXC.Forms
                     TBase tb = new TBase();
                     tb.bNo = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[0].Value.ToString();
                     tb.bBaseName = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[1].Value.ToString();
-                    tb.bContactName = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[2].Value.ToString();
-                    tb.bPhone = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[3].Value.ToString();
-                    tb.bAddress = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[4].Value.ToString();
-                    tb.bMemo = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[5].Value.ToString();
+                    DataRow row = new TBaseManage().GetOneBaseData(tb.bNo).Rows[0];
+                    tb.bContactName = row[2].ToString();
+                    tb.bPhone = row[3].ToString();
+                    tb.bAddress = row[4].ToString();
+                    tb.bMemo = row[5].ToString();
 
                     frm.SetProjectInfo(project);
                     frm.SetInfo(tb);
@@ -211,10 +211,11 @@ namespace JXC.Forms
                         TBase tb = new TBase();
                         tb.bNo = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[0].Value.ToString();
                         tb.bBaseName = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[1].Value.ToString();
-                        tb.bContactName = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[2].Value.ToString();
-                        tb.bPhone = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[3].Value.ToString();
-                        tb.bAddress = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[4].Value.ToString();
-                        tb.bMemo = dgvDataTable.Rows[dgvDataTable.CurrentRow.Index].Cells[5].Value.ToString();
+                        DataRow row = new TBaseManage().GetOneBaseData(tb.bNo).Rows[0];
+                        tb.bContactName = row[2].ToString();
+                        tb.bPhone = row[3].ToString();
+                        tb.bAddress = row[4].ToString();
+                        tb.bMemo = row[5].ToString();
                         frm.SetProjectInfo(project);
                         frm.SetUserInfo(user);
                         frm.SetInfo(tb);

@@ -179,6 +179,15 @@ namespace JXC.Models
 			}
 		}
 
+		/// <summary>
+		/// One unit's row for frmBase's edit: 0 code, 1 name, 2 contact, 3 phone, 4 address, 5 memo.
+		/// </summary>
+		public DataTable GetOneBaseData(string BaseNo)
+		{
+			return TDBManager.GetDataTable("select Code,Name,ContactName,Phone,Address,Memo from T_BaseManage where Code=@no",
+				new string[] { "@no" }, new object[] { BaseNo }, new DbType[] { DbType.String });
+		}
+
 		public DataTable GetBaseDataForDGV(string ProjectCode)
 		{
 			try
