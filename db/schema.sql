@@ -172,10 +172,8 @@ CREATE TABLE IF NOT EXISTS dictionarydata (
     id INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS dictionarydatatype (
-    content TEXT,
-    dictypeno TEXT
-);
+-- The type names GetDicDataInfo joins to a value: the types written to _RL_DICTYPE.
+CREATE VIEW IF NOT EXISTS dictionarydatatype AS SELECT Content AS content, No AS dictypeno FROM _RL_DICTYPE;
 
 CREATE TABLE IF NOT EXISTS faPiao (
     fNo TEXT,
@@ -1468,10 +1466,10 @@ CREATE TABLE IF NOT EXISTS TCustomer (
     CustomerName TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TDIC_DICTYPE (
-    ISALLOWDELETE TEXT,
-    No TEXT
-);
+-- The dictionary types written to _RL_DICTYPE, as CanDelete and RebuildID read them. CanDelete
+-- allows '1' (AddDicTypeData's flag); frmDictionaryTypeAdd writes '是'/'否' for its check box.
+CREATE VIEW IF NOT EXISTS TDIC_DICTYPE AS
+SELECT CASE IsAllowDelete WHEN '是' THEN '1' ELSE IsAllowDelete END AS ISALLOWDELETE, No FROM _RL_DICTYPE;
 
 CREATE TABLE IF NOT EXISTS TDictionary (
     OValue TEXT,

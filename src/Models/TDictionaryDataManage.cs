@@ -41,7 +41,7 @@ namespace JXC.Models
             {
                 // Rows of one type are ordered by seq; entries added through AddDicData take seq
                 // from TUtil.CreateThreeByteLenthRandomNum, so their order follows those values.
-                return TDBManager.GetDataTable("select no,content,dictypeno from dictionarydata where dictypeno='" + TDictionaryData.EscapeSql(dictypno) + "' order by seq");
+                return TDBManager.GetDataTable("select no,content,dictypeno,id from dictionarydata where dictypeno='" + TDictionaryData.EscapeSql(dictypno) + "' order by seq");
             }
             catch(Exception ee)
             {

@@ -202,7 +202,7 @@ namespace JXC.Models
                 //首先检查数据库有没有('%{7ef5493e-b9b8-45d7-834d-5d439545da21}%','%{46d96be0-e7e9-4e38-9d65-10301101950a}%')这个数据，如果没有，则重新生成制单
                 StringBuilder sSQL = new StringBuilder();
                 sSQL.Append("select count(*) from TDIC_DICTYPE where No in ('7ef5493e-b9b8-45d7-834d-5d439545da21','46d96be0-e7e9-4e38-9d65-10301101950a')");
-                // This reads TDIC_DICTYPE, not _RL_DICTYPE. The sequence row is removed only when
+                // TDIC_DICTYPE is a view over _RL_DICTYPE. The sequence row is removed only when
                 // neither of the two No values is found. Rows[0][0] must parse as an int.
                 if (int.Parse(com.PelraVo.Common.TDBManager.GetDataTable(sSQL.ToString()).Rows[0][0].ToString()) <= 0)
                 {

@@ -38,8 +38,8 @@ namespace JXC.Models
         {
             try
             {
-                // The flag is read from TDIC_DICTYPE, but children are looked up in _RL_DICTYPE
-                // below. Any value other than "1" blocks deletion, including an empty or DBNull
+                // The flag is read from TDIC_DICTYPE (a view over _RL_DICTYPE), children from
+                // _RL_DICTYPE below. Any value other than "1" blocks deletion, including an empty or DBNull
                 // field, which ToString turns into "".
                 DataTable dtTemp = com.PelraVo.Common.TDBManager.GetDataTable("SELECT ISALLOWDELETE FROM TDIC_DICTYPE TDT WHERE No='" + TDictionaryType.EscapeSQL(no) + "'");
                 // When TDIC_DICTYPE has no row for this No, true is returned without checking
