@@ -26,6 +26,7 @@ namespace JXC.Forms
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
+            this.Dock = DockStyle.Fill;
             this.Name = "PBase";
             this.ResumeLayout(false);
         }
