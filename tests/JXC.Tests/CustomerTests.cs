@@ -1,5 +1,7 @@
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -93,5 +95,66 @@ namespace JXC.Tests
             Assert.Equal(no, page.Rows[0][0].ToString());
             Assert.Equal(1, manage.GetCustomerPageDataRecordCount(TSearchDataType.SearchName, "寻客户", "", Project));
         }
-    }
+    
+        private static frmCustomer OpenCustomerPage()
+        {
+            return PartnerUi.Open(new frmCustomer(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); });
+        }
+
+        // frmCustomer 新增：名称只差大小写的第二个客户被查重拦下
+        [Fact]
+        public void CustomerPageAddsACustomerAndRefusesItsNameInOtherCase()
+        {
+            SupplierTests.AddCategory("查重客户分类");
+            TCustomerManage manage = new TCustomerManage();
+            using (frmCustomer page = OpenCustomerPage())
+            {
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "Add"), d => PartnerUi.TypeAndClick(d, "OKButton", "txtSupplyName", "Case Client")));
+                Assert.True(manage.Exists("Case Client", Project));
+
+                int count = manage.GetCustomerPageDataRecordCount(TSearchDataType.Refresh, "", "", Project);
+                Assert.Equal(new[] { "供应商名称已存在！" }, PartnerUi.Run(() => PartnerUi.Call(page, "Add"), d => PartnerUi.TypeAndClick(d, "OKButton", "txtSupplyName", "case client")));
+                Assert.Equal(count, manage.GetCustomerPageDataRecordCount(TSearchDataType.Refresh, "", "", Project));
+            }
+        }
+
+        // frmCustomerAdd 修改：下拉框显示存着的分类和地区，保存后不变；frmCustomer 选中该分类列出它
+        [Fact]
+        public void ChangingACustomerKeepsItsCategoryAndAreaAndTheCategoryTreeListsIt()
+        {
+            SupplierTests.AddCategory("改客分类一");
+            string category = SupplierTests.AddCategory("改客分类二");
+            SupplierTests.AddArea("改客地区一");
+            string area = SupplierTests.AddArea("改客地区二");
+            TCustomer customer = new TCustomer { sNO = new TCustomerManage().CreateCode(), sSupplyName = "改分类客户", sPhone = "1", innerNo = "", sFenLeiNo = category, AreaNo = area, ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            FinanceTests.InTransaction(() => customer.Add());
+
+            customer.sPhone = "2";
+            using (frmCustomerAdd dialog = PartnerUi.Open(new frmCustomerAdd(), f => { f.SetInfo(customer); f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                Assert.Equal("改客分类二", PartnerUi.Field<ComboBox>(dialog, "cboFeiLei").Text);
+                Assert.Equal("改客地区二", PartnerUi.Field<ComboBox>(dialog, "cboArea").Text);
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(dialog, "Click")));
+            }
+            System.Data.DataRow row = new TCustomerManage().GetOneCustomerData(customer.sNO).Rows[0];
+            Assert.Equal("2", row["STR_PHONE"].ToString());
+            Assert.Equal(category, row["STR_FENLEINO"].ToString());
+            Assert.Equal(area, row["STR_AREANO"].ToString());
+
+            using (frmCustomer page = OpenCustomerPage())
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "fleiTreeView");
+                foreach (TreeNode node in tree.Nodes)
+                {
+                    if (node.Text == category + "|改客分类二")
+                    {
+                        tree.SelectedNode = node;
+                    }
+                }
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "dataGridView1");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(customer.sNO, grid.Rows[0].Cells[0].Value.ToString());
+            }
+        }
+}
 }

@@ -1,5 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -81,6 +87,256 @@ namespace JXC.Tests
             Assert.Equal(1, page.Rows.Count);
             Assert.Equal(no, page.Rows[0][0].ToString());
             Assert.Equal(1, manage.GetSuppliyPageDataRecordCount(TSearchDataType.SearchName, "寻供应", "", Project));
+        }
+    
+        // 分类和地区先经 Model 写好（frmSupplyAdd 的下拉框从这两张表取名称）
+        internal static string AddCategory(string name, string parent = "")
+        {
+            TSupplyFenLei fenLei = new TSupplyFenLei { FenLeiNO = new TSupplyFenLeiManage().CreateCode(), FenLeiName = name, ParentID = parent, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
+            FinanceTests.InTransaction(() => fenLei.Add());
+            return fenLei.FenLeiNO;
+        }
+
+        internal static string AddArea(string name)
+        {
+            TSupplyArea area = new TSupplyArea { No = new TSupplyAreaManage().CreateCode(), Name = name, ParentID = "", ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
+            FinanceTests.InTransaction(() => area.Add());
+            return area.No;
+        }
+
+        private static TreeNode FindNode(TreeNodeCollection nodes, string name)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Text.Split('|')[1].Trim() == name)
+                {
+                    return node;
+                }
+                TreeNode found = FindNode(node.Nodes, name);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        // frmSupply 的分类树：新增上级分类、选中后新增下级分类，再选中下级分类列出其供应商
+        [Fact]
+        public void CategoryTreeAddsAChildCategoryAndListsItsSuppliers()
+        {
+            using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "fenLeiTreeView");
+                tree.SelectedNode = null;
+                PartnerUi.Run(() => PartnerUi.Call(page, "FenLeiAddButton_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "树分类甲"));
+                tree.SelectedNode = FindNode(tree.Nodes, "树分类甲");
+                List<string> shown = PartnerUi.Run(() => PartnerUi.Call(page, "FenLeiAddButton_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "树分类甲一"));
+                Assert.Empty(shown);
+
+                TreeNode child = FindNode(tree.Nodes, "树分类甲一");
+                Assert.NotNull(child);
+                Assert.Equal("树分类甲", child.Parent.Text.Split('|')[1].Trim());
+                string childNo = child.Text.Split('|')[0].Trim();
+                TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "分类树供应商", sFenLeiNo = childNo, AreaNo = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+                FinanceTests.InTransaction(() => supply.Add());
+
+                tree.SelectedNode = child;
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "supplyGrid");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(supply.sNO, grid.Rows[0].Cells[0].Value.ToString());
+            }
+        }
+
+        // frmSupplyAreaTreeSelect 新增地区后显示在树上；frmSupply 选中该地区列出其供应商
+        [Fact]
+        public void AreaPickerShowsANewAreaAndTheSupplierPageListsBySelectedArea()
+        {
+            string areaNo;
+            using (frmSupplyAreaTreeSelect picker = PartnerUi.Open(new frmSupplyAreaTreeSelect(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                PartnerUi.Run(() => PartnerUi.Call(picker, "btnAddSupplyArea_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区试甲"));
+                TreeNode node = FindNode(PartnerUi.Field<TreeView>(picker, "tvwSupplyArea").Nodes, "地区试甲");
+                Assert.NotNull(node);
+                areaNo = node.Text.Split('|')[0];
+                Assert.NotEqual("AR00000001", areaNo);
+            }
+            TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "地区树供应商", sFenLeiNo = "", AreaNo = areaNo, ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            FinanceTests.InTransaction(() => supply.Add());
+
+            using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "areaTreeView");
+                tree.SelectedNode = FindNode(tree.Nodes, "地区试甲");
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "supplyGrid");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(supply.sNO, grid.Rows[0].Cells[0].Value.ToString());
+            }
+        }
+
+        // frmSupplyAdd 修改：下拉框显示存着的分类和地区，保存后不变
+        [Fact]
+        public void ChangingASupplierInItsDialogKeepsItsCategoryAndArea()
+        {
+            AddCategory("改供分类一");
+            string category = AddCategory("改供分类二");
+            AddArea("改供地区一");
+            string area = AddArea("改供地区二");
+            TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "改供应商", sPhone = "1", sFenLeiNo = category, AreaNo = area, ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            FinanceTests.InTransaction(() => supply.Add());
+
+            supply.sPhone = "2";
+            using (frmSupplyAdd dialog = PartnerUi.Open(new frmSupplyAdd(), f => { f.SetInfo(supply); f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                Assert.Equal("改供分类二", PartnerUi.Field<ComboBox>(dialog, "cobSupplyFenLei").Text);
+                Assert.Equal("改供地区二", PartnerUi.Field<ComboBox>(dialog, "cobSupplyArea").Text);
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(dialog, "buttonOK_Click")));
+            }
+            System.Data.DataRow row = new TSupplyManage().GetOneSupplierData(supply.sNO).Rows[0];
+            Assert.Equal(category, row["FenLeiNo"].ToString());
+            Assert.Equal(area, row["AreaNo"].ToString());
+        }
+}
+}
+
+namespace JXC.Tests
+{
+    /// <summary>
+    /// Drives the partner forms as a user would: shows a form, calls its handlers, and answers the
+    /// dialogs and message boxes they open while they run.
+    /// </summary>
+    internal static class PartnerUi
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        internal static TUser Admin()
+        {
+            bool ok;
+            return new TUserManage().UserLogin("admin", "0", "001", out ok);
+        }
+
+        internal static TProject Project()
+        {
+            return new TProject { ProjectCode = "001", ProjectName = "默认账套" };
+        }
+
+        internal static T Open<T>(T form, Action<T> setUp) where T : Form
+        {
+            setUp(form);
+            List<string> shown = Run(() => form.Show());
+            Assert.Empty(shown);
+            return form;
+        }
+
+        internal static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+                if (fi != null)
+                {
+                    return (T)fi.GetValue(o);
+                }
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        internal static void Call(object o, string name)
+        {
+            MethodInfo m = null;
+            for (Type t = o.GetType(); t != null && m == null; t = t.BaseType)
+            {
+                m = t.GetMethod(name, Any | BindingFlags.DeclaredOnly, null, new[] { typeof(object), typeof(EventArgs) }, null);
+            }
+            m.Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+
+        /// <summary>Types text into the dialog's text box, then clicks its button.</summary>
+        internal static bool TypeAndClick(Form dialog, string button, string box, string text)
+        {
+            Field<Control>(dialog, box).Text = text;
+            Field<Button>(dialog, button).PerformClick();
+            // a refused entry leaves the dialog open: cancel it
+            if (dialog.DialogResult == DialogResult.None)
+            {
+                dialog.Close();
+            }
+            return true;
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs act. Every message box it opens is answered Yes (or OK) and its text returned; any
+        /// other form it opens is given to onDialog, which answers it (returns true when done).
+        /// </summary>
+        internal static List<string> Run(Action act, Func<Form, bool> onDialog = null)
+        {
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            List<string> messages = new List<string>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    // the loading splash runs on its own thread and closes itself
+                    if (seen.Contains(f) || !f.Visible || f is frmSplash)
+                    {
+                        continue;
+                    }
+                    FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+                    if (text != null)
+                    {
+                        seen.Add(f);
+                        messages.Add((string)text.GetValue(f));
+                        List<Button> buttons = All(f).OfType<Button>().ToList();
+                        Button answer = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                        if (answer != null)
+                        {
+                            answer.PerformClick();
+                        }
+                        else
+                        {
+                            f.Close();
+                        }
+                    }
+                    else if (f.Modal)
+                    {
+                        seen.Add(f);
+                        // answered after this tick, so the timer ticks again for what the answer opens
+                        Form dialog = f;
+                        dialog.BeginInvoke((Action)(() =>
+                        {
+                            if (onDialog == null || !onDialog(dialog))
+                            {
+                                dialog.Close();
+                            }
+                        }));
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return messages;
         }
     }
 }
