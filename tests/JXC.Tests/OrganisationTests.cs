@@ -1,5 +1,10 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -92,5 +97,171 @@ namespace JXC.Tests
             Assert.True(manage.Exists("卷"));
             Assert.Contains(manage.GetAllDanWeiDataForDGV().Select(), r => r[1].ToString() == "卷");
         }
-    }
+    
+        private static T Open<T>(T form) where T : Form
+        {
+            return PartnerUi.Open(form, f =>
+            {
+                f.GetType().GetMethod("SetUserInfo").Invoke(f, new object[] { PartnerUi.Admin() });
+                f.GetType().GetMethod("SetProjectInfo").Invoke(f, new object[] { PartnerUi.Project() });
+            });
+        }
+
+        private static void SelectRow(DataGridView grid, int column, string value)
+        {
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == value);
+            grid.CurrentCell = row.Cells[0];
+            grid.ClearSelection();
+            row.Selected = true;
+        }
+
+        // frmBumenAdd/PBumen 查重：名称只差大小写也算重复
+        [Fact]
+        public void DepartmentNameCheckIgnoresCase()
+        {
+            TBumen dept = new TBumen { dName = "Stores Dept", dContactName = "", dPhone = "", dMemo = "", ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" };
+            FinanceTests.InTransaction(() =>
+            {
+                dept.dNO = new TBumenManage().CreateCode();
+                dept.Add();
+            });
+            Assert.True(new TBumenManage().HasBumenName("stores dept", Project));
+        }
+
+        // frmBase 修改：对话框带出联系人和电话，改电话后联系人不变；再删除它
+        [Fact]
+        public void WarehousePageChangesAWarehouseKeepingItsContactThenDeletesIt()
+        {
+            TBase store = new TBase { bNo = new TBaseManage().CreateCode(), bBaseName = "改仓库", bPhone = "5551", bAddress = "东路", bContactName = "老王", bMemo = "", ProjectCode = Project, bUpdateDate = TDate.getNowDateTime(), bUpdateUser = "admin" };
+            FinanceTests.InTransaction(() => store.Add());
+
+            using (frmBase page = Open(new frmBase()))
+            {
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "dgvDataTable");
+                SelectRow(grid, 0, store.bNo);
+                string contactShown = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsEdit_Click"), d =>
+                {
+                    contactShown = PartnerUi.Field<Control>(d, "ContactName").Text;
+                    return PartnerUi.TypeAndClick(d, "buttonOK", "Phone", "5552");
+                }));
+                Assert.Equal("老王", contactShown);
+                System.Data.DataRow row = new TBaseManage().GetOneBaseData(store.bNo).Rows[0];
+                Assert.Equal("5552", row["Phone"].ToString());
+                Assert.Equal("老王", row["ContactName"].ToString());
+                Assert.Equal("东路", row["Address"].ToString());
+
+                SelectRow(grid, 0, store.bNo);
+                PartnerUi.Run(() => PartnerUi.Call(page, "tsDelete_Click"));
+                Assert.False(new TBaseManage().Exists(store.bNo));
+            }
+        }
+
+        // frmDanwei：新增两个单位，重名的被拦下，删除其一
+        [Fact]
+        public void UnitPageAddsUnitsRefusesATakenNameAndDeletesOne()
+        {
+            using (frmDanwei page = Open(new frmDanwei()))
+            {
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsXin_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "单位页甲")));
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsXin_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "单位页乙")));
+                Assert.Equal(new[] { "存在相同的计量单位" }, PartnerUi.Run(() => PartnerUi.Call(page, "tsXin_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "单位页甲")));
+
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "dgrDanwei");
+                SelectRow(grid, 1, "单位页甲");
+                Assert.Equal(new[] { "是否确认删除该单位信息？" }, PartnerUi.Run(() => PartnerUi.Call(page, "tsMenuShanc_Click")));
+                Assert.False(new TDanweiManage().Exists("单位页甲"));
+                Assert.True(new TDanweiManage().Exists("单位页乙"));
+            }
+        }
+
+        // frmDictionary：选中类型列出其值，改一个值、删一个值
+        [Fact]
+        public void DictionaryPageChangesAndDeletesValuesOfTheSelectedType()
+        {
+            new TDictionaryType { no = "字典页类型", content = "字典页类型名", seq = "501", parentno = "", isallowdelete = "是", memo = "" }.Add();
+            new TDictionaryData { no = "V1", content = "值一", seq = "1", dictypeno = "字典页类型", memo = "" }.Add();
+            new TDictionaryData { no = "V2", content = "值二", seq = "2", dictypeno = "字典页类型", memo = "" }.Add();
+
+            using (frmDictionary page = Open(new frmDictionary()))
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "tvDicType");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "字典页类型名");
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "dgDictionaryList");
+                Assert.Equal(2, grid.Rows.Count);
+
+                SelectRow(grid, 1, "值一");
+                string typeShown = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btDicDataEdit_Click"), d =>
+                {
+                    typeShown = PartnerUi.Field<Control>(d, "txt_Type").Text;
+                    return PartnerUi.TypeAndClick(d, "btn_ok", "txt_Content", "值一改");
+                }));
+                Assert.Equal("字典页类型名", typeShown);
+
+                SelectRow(grid, 1, "值二");
+                PartnerUi.Run(() => PartnerUi.Call(page, "btDicDataDel_Click"));
+                System.Data.DataTable values = TDictionaryDataManage.GetDicData("字典页类型");
+                Assert.Equal(1, values.Rows.Count);
+                Assert.Equal("值一改", values.Rows[0]["content"].ToString());
+            }
+        }
+
+        // frmDictionary 删除类型前的检查：不许删除的类型、有下级的类型留下
+        [Fact]
+        public void DictionaryTypeKeptFromDeletionByItsFlagOrItsChildren()
+        {
+            new TDictionaryType { no = "留类型", content = "留类型", seq = "502", parentno = "", isallowdelete = "否", memo = "" }.Add();
+            new TDictionaryType { no = "删类型", content = "删类型", seq = "503", parentno = "", isallowdelete = "是", memo = "" }.Add();
+            new TDictionaryType { no = "删类型下级", content = "删类型下级", seq = "504", parentno = "删类型", isallowdelete = "是", memo = "" }.Add();
+
+            Assert.False(TDictionaryTypeManage.CanDelete("留类型"));
+            Assert.False(TDictionaryTypeManage.CanDelete("删类型"));
+            Assert.True(TDictionaryTypeManage.CanDelete("删类型下级"));
+        }
+
+        // frmKuanType / frmKuanProject：新增一个名称，同名第二次被拦下
+        [Theory]
+        [InlineData(typeof(frmKuanType))]
+        [InlineData(typeof(frmKuanProject))]
+        public void StylePageAddsANameOnceAndRefusesItAgain(Type pageType)
+        {
+            using (Form page = Open((Form)Activator.CreateInstance(pageType)))
+            {
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "dgvList");
+                int before = grid.Rows.Count;
+                PartnerUi.Field<Control>(page, "txtName").Text = "款式甲";
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btnAdd_Click")));
+                Assert.Equal(before + 1, grid.Rows.Count);
+                Assert.Equal("款式甲", grid.Rows[before].Cells[1].Value.ToString());
+
+                PartnerUi.Field<Control>(page, "txtName").Text = "款式甲";
+                Assert.Equal(new[] { "该名称已存在！" }, PartnerUi.Run(() => PartnerUi.Call(page, "btnAdd_Click")));
+                Assert.Equal(before + 1, grid.Rows.Count);
+            }
+        }
+
+        // frmWizard：每一页铺满向导，第一页新增部门，下一页换成职员页
+        [Fact]
+        public void WizardPagesFillTheWizardAndTheFirstAddsADepartment()
+        {
+            using (frmWizard wizard = Open(new frmWizard()))
+            {
+                Panel panel = PartnerUi.Field<Panel>(wizard, "panelMain");
+                Control page = panel.Controls[0];
+                Assert.Equal(panel.ClientSize, page.Size);
+                Button add = PartnerUi.Field<Button>(page, "btn_add");
+                Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(add.RectangleToScreen(add.ClientRectangle))));
+
+                PartnerUi.Field<Control>(page, "tb_name").Text = "向导部门";
+                PartnerUi.Run(() => add.PerformClick());
+                Assert.True(new TBumenManage().HasBumenName("向导部门", Project));
+
+                PartnerUi.Run(() => PartnerUi.Field<Button>(page, "btn_close").PerformClick());
+                Control next = panel.Controls[0];
+                Assert.IsType<PMember>(next);
+                Assert.Equal(panel.ClientSize, next.Size);
+            }
+        }
+}
 }
