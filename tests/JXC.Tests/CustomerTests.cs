@@ -106,15 +106,16 @@ namespace JXC.Tests
         public void CustomerPageAddsACustomerAndRefusesItsNameInOtherCase()
         {
             SupplierTests.AddCategory("查重客户分类");
+            SupplierTests.AddArea("查重客户地区");
             TCustomerManage manage = new TCustomerManage();
             using (frmCustomer page = OpenCustomerPage())
             {
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "Add"), d => PartnerUi.TypeAndClick(d, "OKButton", "txtSupplyName", "Case Client")));
-                Assert.True(manage.Exists("Case Client", Project));
+                Assert.True(manage.Exists("Case Client", PartnerUi.Code));
 
-                int count = manage.GetCustomerPageDataRecordCount(TSearchDataType.Refresh, "", "", Project);
+                int count = manage.GetCustomerPageDataRecordCount(TSearchDataType.Refresh, "", "", PartnerUi.Code);
                 Assert.Equal(new[] { "供应商名称已存在！" }, PartnerUi.Run(() => PartnerUi.Call(page, "Add"), d => PartnerUi.TypeAndClick(d, "OKButton", "txtSupplyName", "case client")));
-                Assert.Equal(count, manage.GetCustomerPageDataRecordCount(TSearchDataType.Refresh, "", "", Project));
+                Assert.Equal(count, manage.GetCustomerPageDataRecordCount(TSearchDataType.Refresh, "", "", PartnerUi.Code));
             }
         }
 
@@ -126,7 +127,7 @@ namespace JXC.Tests
             string category = SupplierTests.AddCategory("改客分类二");
             SupplierTests.AddArea("改客地区一");
             string area = SupplierTests.AddArea("改客地区二");
-            TCustomer customer = new TCustomer { sNO = new TCustomerManage().CreateCode(), sSupplyName = "改分类客户", sPhone = "1", innerNo = "", sFenLeiNo = category, AreaNo = area, ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            TCustomer customer = new TCustomer { sNO = new TCustomerManage().CreateCode(), sSupplyName = "改分类客户", sPhone = "1", innerNo = "", sFenLeiNo = category, AreaNo = area, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
             FinanceTests.InTransaction(() => customer.Add());
 
             customer.sPhone = "2";

@@ -119,20 +119,20 @@ namespace JXC.Tests
         [Fact]
         public void DepartmentNameCheckIgnoresCase()
         {
-            TBumen dept = new TBumen { dName = "Stores Dept", dContactName = "", dPhone = "", dMemo = "", ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" };
+            TBumen dept = new TBumen { dName = "Stores Dept", dContactName = "", dPhone = "", dMemo = "", ProjectCode = PartnerUi.Code, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" };
             FinanceTests.InTransaction(() =>
             {
                 dept.dNO = new TBumenManage().CreateCode();
                 dept.Add();
             });
-            Assert.True(new TBumenManage().HasBumenName("stores dept", Project));
+            Assert.True(new TBumenManage().HasBumenName("stores dept", PartnerUi.Code));
         }
 
         // frmBase 修改：对话框带出联系人和电话，改电话后联系人不变；再删除它
         [Fact]
         public void WarehousePageChangesAWarehouseKeepingItsContactThenDeletesIt()
         {
-            TBase store = new TBase { bNo = new TBaseManage().CreateCode(), bBaseName = "改仓库", bPhone = "5551", bAddress = "东路", bContactName = "老王", bMemo = "", ProjectCode = Project, bUpdateDate = TDate.getNowDateTime(), bUpdateUser = "admin" };
+            TBase store = new TBase { bNo = new TBaseManage().CreateCode(), bBaseName = "改仓库", bPhone = "5551", bAddress = "东路", bContactName = "老王", bMemo = "", ProjectCode = PartnerUi.Code, bUpdateDate = TDate.getNowDateTime(), bUpdateUser = "admin" };
             FinanceTests.InTransaction(() => store.Add());
 
             using (frmBase page = Open(new frmBase()))
@@ -255,7 +255,7 @@ namespace JXC.Tests
 
                 PartnerUi.Field<Control>(page, "tb_name").Text = "向导部门";
                 PartnerUi.Run(() => add.PerformClick());
-                Assert.True(new TBumenManage().HasBumenName("向导部门", Project));
+                Assert.True(new TBumenManage().HasBumenName("向导部门", PartnerUi.Code));
 
                 PartnerUi.Run(() => PartnerUi.Field<Button>(page, "btn_close").PerformClick());
                 Control next = panel.Controls[0];

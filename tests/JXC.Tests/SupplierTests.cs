@@ -92,14 +92,14 @@ namespace JXC.Tests
         // 分类和地区先经 Model 写好（frmSupplyAdd 的下拉框从这两张表取名称）
         internal static string AddCategory(string name, string parent = "")
         {
-            TSupplyFenLei fenLei = new TSupplyFenLei { FenLeiNO = new TSupplyFenLeiManage().CreateCode(), FenLeiName = name, ParentID = parent, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
+            TSupplyFenLei fenLei = new TSupplyFenLei { FenLeiNO = new TSupplyFenLeiManage().CreateCode(), FenLeiName = name, ParentID = parent, ProjectCode = PartnerUi.Code, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
             FinanceTests.InTransaction(() => fenLei.Add());
             return fenLei.FenLeiNO;
         }
 
         internal static string AddArea(string name)
         {
-            TSupplyArea area = new TSupplyArea { No = new TSupplyAreaManage().CreateCode(), Name = name, ParentID = "", ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
+            TSupplyArea area = new TSupplyArea { No = new TSupplyAreaManage().CreateCode(), Name = name, ParentID = "", ProjectCode = PartnerUi.Code, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
             FinanceTests.InTransaction(() => area.Add());
             return area.No;
         }
@@ -138,7 +138,7 @@ namespace JXC.Tests
                 Assert.NotNull(child);
                 Assert.Equal("树分类甲", child.Parent.Text.Split('|')[1].Trim());
                 string childNo = child.Text.Split('|')[0].Trim();
-                TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "分类树供应商", sFenLeiNo = childNo, AreaNo = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+                TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "分类树供应商", sFenLeiNo = childNo, AreaNo = "", ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
                 FinanceTests.InTransaction(() => supply.Add());
 
                 tree.SelectedNode = child;
@@ -161,7 +161,7 @@ namespace JXC.Tests
                 areaNo = node.Text.Split('|')[0];
                 Assert.NotEqual("AR00000001", areaNo);
             }
-            TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "地区树供应商", sFenLeiNo = "", AreaNo = areaNo, ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "地区树供应商", sFenLeiNo = "", AreaNo = areaNo, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
             FinanceTests.InTransaction(() => supply.Add());
 
             using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
@@ -182,7 +182,7 @@ namespace JXC.Tests
             string category = AddCategory("改供分类二");
             AddArea("改供地区一");
             string area = AddArea("改供地区二");
-            TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "改供应商", sPhone = "1", sFenLeiNo = category, AreaNo = area, ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "改供应商", sPhone = "1", sFenLeiNo = category, AreaNo = area, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
             FinanceTests.InTransaction(() => supply.Add());
 
             supply.sPhone = "2";
@@ -215,9 +215,12 @@ namespace JXC.Tests
             return new TUserManage().UserLogin("admin", "0", "001", out ok);
         }
 
+        /// <summary>The account book these tests work in, apart from the other areas' tests in 001.</summary>
+        internal const string Code = "015";
+
         internal static TProject Project()
         {
-            return new TProject { ProjectCode = "001", ProjectName = "默认账套" };
+            return new TProject { ProjectCode = Code, ProjectName = "伙伴测试账套" };
         }
 
         internal static T Open<T>(T form, Action<T> setUp) where T : Form
