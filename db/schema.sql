@@ -8,6 +8,8 @@
 -- the base tables. Then the login tables and rows (helper E1) and the default dictionary types.
 -- SQL Server-only statements in the code (select top n, getdate(), dbo./JXC. prefixes, ...) are not
 -- changed here; see the note that came with this file.
+-- SQL Server compares text ignoring case and trailing spaces: names the code checks for duplicates
+-- (it lowers the typed name) are COLLATE NOCASE, codes split from tree texts ("code | name") RTRIM.
 
 CREATE TABLE IF NOT EXISTS _RL_DICTYPE (
     No TEXT,
@@ -164,10 +166,8 @@ CREATE TABLE IF NOT EXISTS dictionarydata (
     id INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS dictionarydatatype (
-    content TEXT,
-    dictypeno TEXT
-);
+-- The type names GetDicDataInfo joins to a value: the types written to _RL_DICTYPE.
+CREATE VIEW IF NOT EXISTS dictionarydatatype AS SELECT Content AS content, No AS dictypeno FROM _RL_DICTYPE;
 
 CREATE TABLE IF NOT EXISTS faPiao (
     fNo TEXT,
@@ -954,14 +954,19 @@ CREATE TABLE IF NOT EXISTS T_StockOutMoney (
 );
 
 CREATE TABLE IF NOT EXISTS T_SupplyArea (
-    No TEXT,
+    No TEXT COLLATE RTRIM,
     Name TEXT,
-    ParentID TEXT,
+    ParentID TEXT COLLATE RTRIM,
     ProjectCode TEXT,
     UpdateDate TEXT,
     UpdateUser TEXT,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
+-- AR00000001 is held back from the area trees (GetAllAreaDataForTree) and CreateCode counts on from the
+-- highest code, so a fresh database holds it: the areas a user makes start at AR00000002.
+INSERT INTO T_SupplyArea (No, Name, ParentID, ProjectCode, UpdateDate, UpdateUser)
+SELECT 'AR00000001', '默认区域', '', '001', '2026-01-01 00:00:00', 'admin'
+WHERE NOT EXISTS (SELECT 1 FROM T_SupplyArea WHERE No = 'AR00000001');
 
 CREATE TABLE IF NOT EXISTS T_SupplyCheckRecord (
     ComeFrom TEXT
@@ -1000,8 +1005,8 @@ CREATE TABLE IF NOT EXISTS T_SupplyManage (
     SimpleName TEXT,
     Memo TEXT,
     fpShangQi TEXT,
-    FenLeiNo TEXT,
-    AreaNo TEXT,
+    FenLeiNo TEXT COLLATE RTRIM,
+    AreaNo TEXT COLLATE RTRIM,
     ComeFrom TEXT,
     EditDate TEXT,
     EditUser TEXT,
@@ -1331,7 +1336,7 @@ CREATE TABLE IF NOT EXISTS TBook (
 
 CREATE TABLE IF NOT EXISTS TBumen (
     STR_BUMENNO TEXT,
-    STR_NAME TEXT,
+    STR_NAME TEXT COLLATE NOCASE,
     STR_CONTACTNAME TEXT,
     STR_PHONE TEXT,
     STR_MEMO TEXT,
@@ -1356,7 +1361,7 @@ CREATE TABLE IF NOT EXISTS TCableGuideTubeStandards (
 
 CREATE TABLE IF NOT EXISTS TClient (
     STR_CLIENTNO TEXT,
-    STR_CLIENTNAME TEXT,
+    STR_CLIENTNAME TEXT COLLATE NOCASE,
     STR_CONTACTNAME TEXT,
     NUM_QICHU TEXT,
     STR_PHONE TEXT,
@@ -1366,7 +1371,7 @@ CREATE TABLE IF NOT EXISTS TClient (
     NUM_KAIPIAOQICHU TEXT,
     STR_FENLEINO TEXT,
     STR_AREANO TEXT,
-    STR_INNERNO TEXT,
+    STR_INNERNO TEXT COLLATE NOCASE,
     STR_LastUpdateDate TEXT,
     STR_LastUpdateUser TEXT,
     STR_ProjectCode TEXT,
@@ -1388,10 +1393,10 @@ CREATE TABLE IF NOT EXISTS TCustomer (
     CustomerName TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TDIC_DICTYPE (
-    ISALLOWDELETE TEXT,
-    No TEXT
-);
+-- The dictionary types written to _RL_DICTYPE, as CanDelete and RebuildID read them. CanDelete
+-- allows '1' (AddDicTypeData's flag); frmDictionaryTypeAdd writes '是'/'否' for its check box.
+CREATE VIEW IF NOT EXISTS TDIC_DICTYPE AS
+SELECT CASE IsAllowDelete WHEN '是' THEN '1' ELSE IsAllowDelete END AS ISALLOWDELETE, No FROM _RL_DICTYPE;
 
 CREATE TABLE IF NOT EXISTS TDictionary (
     OValue TEXT,
@@ -1842,12 +1847,12 @@ CREATE TABLE IF NOT EXISTS TSupply (
 
 CREATE TABLE IF NOT EXISTS TSupplyFenLei (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    FenLeiNO TEXT,
+    FenLeiNO TEXT COLLATE RTRIM,
     FenLeiName TEXT,
     UpdateUser TEXT,
     ProjectCode TEXT,
     UpdateDate TEXT,
-    ParentID TEXT,
+    ParentID TEXT COLLATE RTRIM,
     CreateDate TEXT,
     CreateUser TEXT
 );
