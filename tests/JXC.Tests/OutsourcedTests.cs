@@ -1,0 +1,224 @@
+using System.Data;
+using com.PelraVo;
+using com.PelraVo.Common;
+using JXC.Models;
+using Xunit;
+
+namespace JXC.Tests
+{
+    /// <summary>
+    /// 委外：frmWWLingyong 领用/退货(frmWWLingyongAdd 录入明细)、frmWNChuku 出库、frmWNSRuku / frmWWSRuku 入库、
+    /// frmWTInManage 回收，以及各汇总。
+    /// </summary>
+    public class OutsourcedTests
+    {
+        private const string Project = "001";
+        private const string Base = "WW01";
+
+        public OutsourcedTests()
+        {
+            TestDb.Ensure();
+        }
+
+        // TGood.Add writes "JXC.T_Good" (the SQL dialect issue), so the goods are put in place directly.
+        private static void PutGood(string code, string name, decimal price)
+        {
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gDanWei,gBaseNo,ProjectCode,gCurrentNum,gSellPrice,gBuyPrice) values(@no,@no,@name,'个',@base,@p,10,@price,@price)",
+                new[] { "@no", "@name", "@base", "@p", "@price" }, new object[] { code, name, Base, Project, price }, null);
+            TBaseGoodNum.SetGoodNumNew(Base, code, 10m, Project);
+        }
+
+        // 一行明细，与 frmWWLingyongAdd 双击商品后的取值相同(退货时数量、总价取负)
+        private static void AddOutLine(string code, string goodCode, decimal num, decimal price, bool tuihuo)
+        {
+            decimal sign = tuihuo ? -1m : 1m;
+            new TWTOutGood { xCode = code, xGoodCode = goodCode, xGoodDate = "2026-12-01", xGoodNum = sign * num, xGoodSellPrice = price, xGoodZongJia = sign * num * price, xGoodMemo = tuihuo ? "退料" : "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWW, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+        }
+
+        // 与 frmWWLingyong.btnSave_Click 不需审核时的顺序相同：单据头、明细日期、库存、完成标志
+        private static void SaveOut(string code, string tuihuoMark, DataTable grid)
+        {
+            TWTOut slip = new TWTOut { xCode = code, xDanhao = "", xDate = "2026-12-02", xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "WWC1", xTuihuoMark = tuihuoMark, xIsXiaoshou = TConst.isWW, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xBaseNo = Base, xZongJia = 0m, Rate = 1m, ProjectCode = Project };
+            TDBTransation.BeginTransation();
+            Assert.True(slip.Add() > 0);
+            new TWTOutGood { xCode = code, xGoodDate = slip.xDate }.UpdateInputDate();
+            for (int j = 0; j < grid.Rows.Count; j++)
+            {
+                string goodCode = grid.Rows[j][0].ToString();
+                decimal num = decimal.Zero - decimal.Parse(grid.Rows[j][7].ToString());
+                TGoodsManage.SetGoodCurrentNum(goodCode, num);
+                TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
+                new TWTOutGood { xCode = code, xGoodCode = goodCode, xGuid = TFormUtil.GetDGVRowLastColumnValue(j, grid), xGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
+            }
+            TDBTransation.CommitTransation();
+        }
+
+        [Fact]
+        public void OutsourcedIssueShowsItsLinesAndLowersTheStockOnSave()
+        {
+            PutGood("WWL-G1", "委外件甲", 2m);
+            PutGood("WWL-G2", "委外件乙", 5m);
+            string code = new TWTOutManage().CreateWWCode();
+            AddOutLine(code, "WWL-G1", 3m, 2m, false);
+            AddOutLine(code, "WWL-G2", 1m, 5m, false);
+            TWTOutGoodManage manage = new TWTOutGoodManage();
+            // 再选同一商品时 frmWWLingyongAdd 先问是否累加
+            Assert.True(manage.Exists(code, "WWL-G1"));
+            Assert.False(manage.Exists(code, "WWL-G3"));
+
+            DataTable grid = manage.GetWTOutGoodByCodeForDGV(code, false);
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("WWL-G2", grid.Rows[0][0].ToString());
+            Assert.Equal("委外件乙", grid.Rows[0][2].ToString());
+            Assert.Equal(5m, decimal.Parse(grid.Rows[0][9].ToString()));
+            // 修改明细：按行末列(xGuid)和仓库取回
+            TWTOutGood line = TWTOutGoodManage.GetWTOutGoodByID(TFormUtil.GetDGVRowLastColumnValue(1, grid), Base);
+            Assert.Equal("WWL-G1", line.xGoodCode);
+            Assert.Equal(3m, line.xGoodNum);
+            // 未保存的明细不算完成
+            Assert.Equal(0, manage.GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
+
+            SaveOut(code, TConst.UnTuihuoMark, grid);
+            Assert.Equal(2, manage.GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
+            Assert.Equal(7m, TBaseGoodNum.GetGoodNum(Base, "WWL-G1"));
+            Assert.Equal(9m, TBaseGoodNum.GetGoodNum(Base, "WWL-G2"));
+        }
+
+        // 一行入库明细，与 frmWNSRukuAdd 双击商品后的取值相同
+        private static void AddInLine(string code, string goodCode, decimal num, decimal price)
+        {
+            new TWTInGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = "2026-12-01", rgGoodNum = num, rgGoodBuyPrice = price, rgGoodZongJia = num * price, rgGoodMemo = "", rgGoodIsOk = TConst.GoodIsNotOk, rgGoodIsCaigou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+        }
+
+        // frmCustomerAdd 新增往来单位，frmWNSRuku / frmWWSRuku 用 frmCustomerSelect 选它
+        private static string AddPartner(string name)
+        {
+            TCustomer partner = new TCustomer { sSupplyName = name, sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "", sNO = new TCustomerManage().CreateCode() };
+            partner.Add();
+            return partner.sNO;
+        }
+
+        // frmWNSRuku.saveBtn_Click 不需审核时(frmWWSRuku 同一代码，委外标记为 isWW)：单据头、明细日期、库存、完成标志
+        private static void SaveIn(string code, string isCaigouMark, string partnerNo, DataTable grid)
+        {
+            TWTIn slip = new TWTIn { rCode = code, rDanhao = "D-" + code, rDate = "2026-12-02", rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = partnerNo, rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = isCaigouMark, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = 11m, ProjectCode = Project, Rate = 1 };
+            TDBTransation.BeginTransation();
+            Assert.True(slip.Add() > 0);
+            new TWTInGood { rgCode = code, rgGoodDate = slip.rDate }.UpdateInputDate();
+            for (int i = 0; i < grid.Rows.Count; i++)
+            {
+                string goodCode = grid.Rows[i][0].ToString();
+                decimal num = decimal.Parse(grid.Rows[i][7].ToString());
+                TGoodsManage.SetGoodCurrentNum(goodCode, num);
+                TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
+                new TWTInGood { rgCode = code, rgGoodCode = goodCode, rgGuid = TFormUtil.GetDGVRowLastColumnValue(i, grid), rgGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
+            }
+            TDBTransation.CommitTransation();
+        }
+
+        [Fact]
+        public void StockInShowsItsLinesAndRaisesTheStockOnSave()
+        {
+            PutGood("WNR-G1", "入库件甲", 2m);
+            PutGood("WNR-G2", "入库件乙", 3m);
+            string code = new TWTInManage().CreateWNCode();
+            AddInLine(code, "WNR-G1", 4m, 2m);
+            AddInLine(code, "WNR-G2", 1m, 3m);
+            TWTInGoodManage manage = new TWTInGoodManage();
+            // 再选同一商品时 frmWNSRukuAdd 先问是否继续
+            Assert.True(manage.Exists(code, "WNR-G1"));
+            Assert.False(manage.Exists(code, "WNR-G3"));
+
+            // frmWNSRuku.FillGridData：0 商品代码，7 数量，9 金额，末列 rgGuid
+            DataTable grid = manage.GetWTInGoodDataByCodeForDGV(code, false);
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("WNR-G1", grid.Rows[0][0].ToString());
+            Assert.Equal("入库件甲", grid.Rows[0][2].ToString());
+            Assert.Equal(4m, decimal.Parse(grid.Rows[0][7].ToString()));
+            Assert.Equal(3m, decimal.Parse(grid.Rows[1][9].ToString()));
+            // 修改明细：按末列取回该行
+            TWTInGood line = TWTInGoodManage.GetWTInGoodByID(TFormUtil.GetDGVRowLastColumnValue(1, grid), Base);
+            Assert.Equal("WNR-G2", line.rgGoodCode);
+            Assert.Equal(code, line.rgCode);
+            Assert.Equal(1m, line.rgGoodNum);
+            Assert.Equal(0, manage.GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
+
+            SaveIn(code, TConst.isWN, "WNS1", grid);
+            Assert.Equal(2, manage.GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
+            Assert.Equal(14m, TBaseGoodNum.GetGoodNum(Base, "WNR-G1"));
+            Assert.Equal(11m, TBaseGoodNum.GetGoodNum(Base, "WNR-G2"));
+        }
+
+        [Fact]
+        public void InternalStockOutShowsItsGoodsAndSourceLines()
+        {
+            PutGood("WNC-G1", "出库件甲", 2m);
+            PutGood("WNC-G2", "出库件乙", 1m);
+            PutGood("WNC-S1", "来源件", 1m);
+            string code = new TWTOutManage().CreateWNCode();
+            // frmWNChukuAdd 录入出库明细，frmWNSrcChukuAdd 录入来源明细
+            foreach (string g in new[] { "WNC-G1", "WNC-G2" })
+            {
+                new TWTOutGood { xCode = code, xGoodCode = g, xGoodDate = "2026-12-01", xGoodNum = 2m, xGoodSellPrice = 1m, xGoodZongJia = 2m, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            }
+            new TWTOutGoodSrc { xCode = code, xGoodCode = "WNC-S1", xGoodDate = "2026-12-01", xGoodNum = 5m, xGoodSellPrice = 1m, xGoodZongJia = 5m, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+
+            // frmWNChuku 保存前要求来源明细不为空；来源行按末列(ID)和仓库取回
+            DataTable src = new TWTOutGoodSrcManage().GetWTOutGoodSrcByCodeForDGV(code, false);
+            Assert.Equal(1, src.Rows.Count);
+            Assert.Equal("WNC-S1", src.Rows[0][0].ToString());
+            Assert.Equal("来源件", src.Rows[0][2].ToString());
+            TWTOutGoodSrc srcLine = TWTOutGoodSrcManage.GetWTOutGoodSrcByID(TFormUtil.GetDGVRowLastColumnValue(0, src), Base);
+            Assert.Equal(code, srcLine.xCode);
+            Assert.Equal(5m, srcLine.xGoodNum);
+
+            // frmWNChuku.GoodsReadByDanHao：合计第 9 列；保存(btnAdd_Click)停在 TWTOutGoodSrc.UpdateInputDate 的 "begin tran"
+            DataTable grid = new TWTOutGoodManage().GetWTOutGoodByCodeForDGV(code, false);
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(4m, decimal.Parse(grid.Rows[0][9].ToString()) + decimal.Parse(grid.Rows[1][9].ToString()));
+        }
+
+        [Fact]
+        public void ReceivedMaterialsListShowsSavedOutsourcedStockInsWithTheirLines()
+        {
+            string partner = AddPartner("委托方甲");
+            PutGood("WTI-G1", "回收件甲", 1m);
+            PutGood("WTI-G2", "回收件乙", 1m);
+            string code = new TWTInManage().CreateWWCode();
+            AddInLine(code, "WTI-G1", 1m, 1m);
+            AddInLine(code, "WTI-G2", 2m, 1m);
+            SaveIn(code, TConst.isWW, partner, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+
+            // frmWTInManage(setInfo(true, …))：刷新列表、双击读单据、下方明细
+            TWTInManage manage = new TWTInManage();
+            Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.SearchDanhao, true, Base, "", "D-" + code, "", "", Project));
+            DataTable list = manage.GetPageData(TSearchDataType.Refresh, true, Base, "", "", "", "", Project, 1, 50);
+            DataRow row = list.Select("rCode='" + code + "'")[0];
+            Assert.Equal("委托方甲", row["rSupplyNo"].ToString());
+            Assert.Equal(0, manage.GetPageData(TSearchDataType.Refresh, false, Base, "", "", "", "", Project, 1, 50).Select("rCode='" + code + "'").Length);
+            TWTIn read = manage.GetWTInData(code, true);
+            Assert.Equal(partner, read.rSupplyNo);
+            Assert.Equal("委托方甲", read.SupplyName);
+            Assert.Equal(2, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
+        }
+
+        [Fact]
+        public void InternalStockInSummaryListsThePartnersSavedSlips()
+        {
+            string partner = AddPartner("委内单位乙");
+            PutGood("WNS-G1", "汇总件甲", 1m);
+            PutGood("WNS-G2", "汇总件乙", 1m);
+            string code = new TWTInManage().CreateWNCode();
+            AddInLine(code, "WNS-G1", 1m, 1m);
+            AddInLine(code, "WNS-G2", 1m, 1m);
+            SaveIn(code, TConst.isWN, partner, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+
+            // frmWNRukuSum.btnSearch_Click
+            DataTable list = new TWTInManage().GetWNRukuDataForDGV(partner, "2026-12-01", "2026-12-31", Project);
+            Assert.Equal(1, list.Rows.Count);
+            Assert.Equal(code, list.Rows[0]["rCode"].ToString());
+            Assert.Equal("委内单位乙", list.Rows[0]["rSupplyNo"].ToString());
+            Assert.Equal(0, new TWTInManage().GetWNRukuDataForDGV(partner, "2026-11-01", "2026-11-30", Project).Rows.Count);
+        }
+    }
+}
