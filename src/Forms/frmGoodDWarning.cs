@@ -268,29 +268,22 @@ namespace JXC.Forms
             dgvGoods.DataSource = table;
         }
         /// <summary>
-        /// Colours the quantity cell (column 7) of each row against the limits in columns 8 and 9.
-        /// All three cells must hold text that decimal.Parse accepts in the current culture. An
-        /// empty or DBNull cell throws.
+        /// Colours the quantity cell of each row against its lower limit. The rows come from
+        /// TGoodsManage.GetGoodPageDataForWaring, which has the current stock in column 10 and the
+        /// lower limit in column 15 and no upper limit column.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MarkStockColors()
         {
             for (int i = 0; i < dgvGoods.Rows.Count; i++)
             {
-                decimal qty = decimal.Parse(dgvGoods.Rows[i].Cells[7].Value.ToString());
-                decimal minQty = decimal.Parse(dgvGoods.Rows[i].Cells[8].Value.ToString());
-                decimal maxQty = decimal.Parse(dgvGoods.Rows[i].Cells[9].Value.ToString());
-                if (qty > maxQty)
-                {
-                    dgvGoods.Rows[i].Cells[7].Style.BackColor = System.Drawing.Color.Orange;
-                }
-                // Red is applied after orange, so red wins when both tests hold. For example, qty
-                // 5, min 10, max 3 gives red. A quantity equal to the minimum already counts: qty
-                // 10 with min 10 is red. Cells matching neither test keep the row's default
-                // colour.
+                decimal qty = decimal.Parse(dgvGoods.Rows[i].Cells[10].Value.ToString());
+                decimal minQty = decimal.Parse(dgvGoods.Rows[i].Cells[15].Value.ToString());
+                // A quantity equal to the minimum already counts: qty 10 with min 10 is red.
+                // Other cells keep the row's default colour.
                 if (qty - minQty <= 0)
                 {
-                    dgvGoods.Rows[i].Cells[7].Style.BackColor = System.Drawing.Color.Red;
+                    dgvGoods.Rows[i].Cells[10].Style.BackColor = System.Drawing.Color.Red;
                 }
             }
         }

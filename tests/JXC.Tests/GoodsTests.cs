@@ -1,6 +1,9 @@
 using com.PelraVo;
 using com.PelraVo.Common;
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -37,6 +40,31 @@ namespace JXC.Tests
             {
                 main.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
             }
+        }
+
+        private static TUser Admin()
+        {
+            bool ok;
+            return new TUserManage().UserLogin("admin", "0", Project, out ok);
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            if (args.Length == 0)
+            {
+                args = new object[] { o, EventArgs.Empty };
+            }
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
         [Fact]
@@ -88,7 +116,8 @@ namespace JXC.Tests
             System.Data.DataRow row = offered.Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == "G-PD-1");
             Assert.Equal(6m, decimal.Parse(row[7].ToString()));
         }
-            [Fact]
+
+        [Fact]
         public void AGoodNoDocumentUsesCanBeDeletedAndOneOnAStockInLineCannot()
         {
             PutGood("G-DEL-1", "未用物品");
@@ -100,18 +129,71 @@ namespace JXC.Tests
         }
 
         [Fact]
-        public void GoodsListSearchBoxIsWideEnoughToTypeIn()
+        public void GoodsListSearchesByTheSearchBoxAndPages()
         {
-            bool ok;
-            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            PutGood("G-PAGE-1", "翻页物品甲");
+            PutGood("G-PAGE-2", "翻页物品乙");
+            PutGood("G-PAGE-3", "翻页物品丙");
             using (JXC.Forms.frmGoodsDisp page = new JXC.Forms.frmGoodsDisp())
             {
-                page.SetUserInfo(admin);
+                page.SetUserInfo(Admin());
                 page.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
                 page.Show();
-                System.Windows.Forms.Application.DoEvents();
-                System.Windows.Forms.ToolStripTextBox box = (System.Windows.Forms.ToolStripTextBox)typeof(JXC.Forms.frmGoodsDisp).GetField("toolStripTextBox1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+                Application.DoEvents();
+                ToolStripTextBox box = Field<ToolStripTextBox>(page, "toolStripTextBox1");
                 Assert.True(box.TextBox.Width >= 100);
+                Set(page, "pageSize", 2);
+                box.Text = "翻页物品";
+                Call(page, "toolFind_Click");
+                DataGridView grid = Field<DataGridView>(page, "dgv");
+                Assert.Equal(new[] { "G-PAGE-1", "G-PAGE-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                Assert.Equal("2", Field<ToolStripTextBox>(page, "txbTotalPageIndex").Text);
+                Call(page, "toolnextpage_Click");
+                Assert.Equal("G-PAGE-3", grid.Rows[0].Cells[0].Value.ToString());
+                Assert.Equal("2", Field<ToolStripTextBox>(page, "txbGotoPageIndex").Text);
+            }
+        }
+
+        [Fact]
+        public void LowStockWarningListsAGoodBelowItsMinimum()
+        {
+            PutGoodInBase("G-LOW-1", "缺货物品", 2m);
+            PutGoodInBase("G-LOW-2", "够货物品", 9m);
+            TDBManager.ExeSQL("update T_Good set gLowNum=5 where gNo in ('G-LOW-1','G-LOW-2')");
+            using (JXC.Forms.frmGoodDWarning page = new JXC.Forms.frmGoodDWarning())
+            {
+                page.SetUserInfo(Admin());
+                page.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                page.Show();
+                Application.DoEvents();
+                Call(page, "menuReadData_Click");
+                DataGridView grid = Field<DataGridView>(page, "dgvGoods");
+                string[] codes = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
+                Assert.Contains("G-LOW-1", codes);
+                Assert.DoesNotContain("G-LOW-2", codes);
+            }
+        }
+
+        [Fact]
+        public void OtherStockInPickerAddsTheChosenGoodToTheSlip()
+        {
+            PutGoodInBase("G-QT-1", "其他入库物品", 0m);
+            TOtherRuku slip = new TOtherRuku { rCode = "QTRK-G1", rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rDate = "2026-01-01" };
+            using (JXC.Forms.frmOtherRukuAdd form = new JXC.Forms.frmOtherRukuAdd())
+            {
+                form.setInfo(slip, "仓库", true);
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                // 配置 isLoadData 为“是”时首次激活就载入的商品列表
+                Call(form, "refreshOldData", Base);
+                Application.DoEvents();
+                DataGridView goods = Field<DataGridView>(form, "dgvGoods");
+                goods.CurrentCell = goods.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "G-QT-1").Cells[0];
+                Field<NumericUpDown>(form, "nudCount").Value = 3;
+                Call(form, "btnAdd_Click", form, null);
+                Assert.True(new TOtherRukuGoodsManage().Exists("QTRK-G1", "G-QT-1"));
             }
         }
     }
