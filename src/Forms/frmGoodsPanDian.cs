@@ -331,13 +331,13 @@ namespace JXC.Forms
                     {
                         for (int mI = 0; mI < dGVData.Rows.Count; mI++)
                         {
-                            string mGoodCode = dGVData.Rows[mI].Cells[0].Value.ToString();
-                            // Cell 0 holds the good code and cell 9 the quantity that is written
-                            // to stock. Both positions follow the column order returned by
-                            // GetPanDianSelectedDataForDGV.
-                            decimal mCPNum = decimal.Parse(dGVData.Rows[mI].Cells[9].Value.ToString());
-                            // The quantity replaces stock outright, both for the good and for its
-                            // warehouse record; it is not added as a difference.
+                            string mGoodCode = dGVData.Rows[mI].Cells[1].Value.ToString();
+                            // Cell 1 holds the good code and cell 10 the counted difference
+                            // (GoodNumD), in the column order of tBasePanDian that
+                            // GetPanDianSelectedDataForDGV returns (cell 0 is the count date).
+                            decimal mCPNum = decimal.Parse(dGVData.Rows[mI].Cells[10].Value.ToString());
+                            // The difference is added to the stock, both for the good and for its
+                            // warehouse record, so the stock becomes the counted quantity.
                             TGoodsManage.SetGoodCurrentNum(mGoodCode, mCPNum);
                             TBaseGoodNum.SetGoodNum(mTM.BaseNo, mGoodCode, mCPNum,m_TProject.ProjectCode);
                             TLogHelper.LogDanJuGood(m_User.username, this.Name, m_TProject.ProjectCode, mTM.BaseNo, mTM.Code, mGoodCode, mCPNum, TConst.LogActionNameInsert, m_TProject.isStartLog);
@@ -498,8 +498,8 @@ namespace JXC.Forms
                             {
                                 for (int mI = 0; mI < dGVData.Rows.Count; mI++)
                                 {
-                                    string mGoodCode = dGVData.Rows[mI].Cells[0].Value.ToString();
-                                    decimal mCPNum = decimal.Parse(dGVData.Rows[mI].Cells[9].Value.ToString());
+                                    string mGoodCode = dGVData.Rows[mI].Cells[1].Value.ToString();
+                                    decimal mCPNum = decimal.Parse(dGVData.Rows[mI].Cells[10].Value.ToString());
                                     TGoodsManage.SetGoodCurrentNum(mGoodCode, mCPNum);
                                     TBaseGoodNum.SetGoodNum(mTM.BaseNo, mGoodCode, mCPNum,m_TProject.ProjectCode);
                                     TLogHelper.LogDanJuGood(m_User.username, this.Name, m_TProject.ProjectCode, mTM.BaseNo, mTM.Code, mGoodCode, mCPNum, TConst.LogActionNameInsert, m_TProject.isStartLog);
@@ -662,7 +662,7 @@ namespace JXC.Forms
                     {
                         JXC.Models.TBasePanDian mTSD = new TBasePanDian();
                         mTSD.Code = lblCode.Text;
-                        mTSD.GoodCode = dGVData.SelectedRows[mJ].Cells[0].Value.ToString();
+                        mTSD.GoodCode = dGVData.SelectedRows[mJ].Cells[1].Value.ToString();
                         mTSD.Delete();
                     }
                     JXC.Models.TDBTransation.CommitTransation();
@@ -884,8 +884,8 @@ namespace JXC.Forms
                     JXC.Models.TBasePanDian ba = new TBasePanDian();
                     ba.Code = lblCode.Text;
                     ba.BaseNo = m_CKCodeList[cmbBaseNo.SelectedIndex].ToString();
-                    // The good code comes from cell 0 of the current row.
-                    ba.GoodCode = dGVData.Rows[dGVData.CurrentRow.Index].Cells[0].Value.ToString();
+                    // The good code comes from cell 1 of the current row.
+                    ba.GoodCode = dGVData.Rows[dGVData.CurrentRow.Index].Cells[1].Value.ToString();
 
                     // The lookup replaces ba. Null means nothing is stored for this good yet.
                     ba = JXC.Models.TBasePanDianManage.GetPanDianGoodData(ba.Code, ba.GoodCode, ba.BaseNo);

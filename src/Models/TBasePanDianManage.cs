@@ -34,8 +34,9 @@ namespace JXC.Models
             {
                 // Rows are grouped by GoodCode, GoodHuoHao and DDate, so one good counted on two
                 // dates gives two rows. MAX picks one value for each descriptive column that is
-                // not grouped.
-                string strSQL = "select GoodCode 货号,GoodHuoHao,MAX(GoodName) 物品名称,MAX(GoodType) 物品类型,MAX(GoodGuiGe) 规格, MAX(Price) 单价,MAX(GoodColor) 颜色,MAX(GoodDanWei) 单位, DDate ";
+                // not grouped. Column 6 is the counted difference and column 7 the book quantity,
+                // which the callers add up as the stock after the count.
+                string strSQL = "select GoodCode 货号,GoodHuoHao,MAX(GoodName) 物品名称,MAX(GoodType) 物品类型,MAX(GoodGuiGe) 规格, MAX(Price) 单价,sum(GoodNumD) 盘点差异,MAX(GoodNum) 账面数量, DDate ";
                 strSQL = strSQL + " from tBasePanDian where Code='" + SqlText(Code) + "'  and BaseNo='"+SqlText(BaseNo)+"' Group By GoodCode,GoodHuoHao,DDate";
                 return TDBManager.GetDataTable(strSQL);
             }

@@ -8,7 +8,7 @@ using Xunit;
 namespace JXC.Tests
 {
     /// <summary>
-    /// 调拨、盘点、损益、委外加工：各一次写入、一次经 Manage 类读回，按表单保存时的调用顺序。
+    /// 调拨、盘点、损益、报废、保养完成：各一张单据从明细到保存后的库存和列表，按表单保存时的调用顺序。
     /// </summary>
     public class WarehouseTests
     {
@@ -19,7 +19,7 @@ namespace JXC.Tests
             TestDb.Ensure();
         }
 
-        // 两个仓库、一个物品，各有库存行（frmGoodsDiaoBo 等按 TBASE_GOODNUM 增减）
+        // 一个物品及其在各仓库的库存行（单据保存时按 TBASE_GOODNUM 增减）
         private static void PutGoodInStock(string good, params object[] baseAndNum)
         {
             TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gDanWei,gBuyPrice,ProjectCode,gCurrentNum) values(@no,@no,@no,'个',2,@p,0)",
@@ -84,29 +84,48 @@ namespace JXC.Tests
             Assert.Equal("SF-B", TBaseDiaoBoMManage.GetDiaoBoData(code).BaseNoTarget);
         }
 
-        // frmGoodsPanDianAddNum 保存：账面 10、实盘 8，差异 -2；frmGoodsPanDianAdd 以 GetPanDianGoodData 查重
+        // 盘点：frmGoodsPanDianAddNum 记两行（账面 10 实盘 8、账面 4 实盘 5），frmGoodsPanDianAdd 以 GetPanDianGoodData 查重；
+        // frmGoodsPanDian 列出（1 物品、10 差异），库存检查（6 差异 + 7 账面）后保存（不需审核），库存成实盘数，
+        // 主表写入 BasePanDianM，按编码在 TBasePanDianM 取回
         [Fact]
-        public void StocktakingLineIsWrittenAndReadBackWithItsDifference()
+        public void StocktakingSetsStockToTheCountedQuantity()
         {
-            TBasePanDian line = new TBasePanDian { Code = "PD-T1", PDate = "2026-12-13", BaseNo = "SF-A", GoodCode = "PD-G1", GoodNum = 10m, GoodNumS = 8m, GoodNumD = -2m, Price = 1.5m, ZongJinE = 12m, IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
-            Assert.Null(TBasePanDianManage.GetPanDianGoodData("PD-T1", "PD-G1", "SF-A"));
-            line.Add();
-
-            TBasePanDian read = TBasePanDianManage.GetPanDianGoodData("PD-T1", "PD-G1", "SF-A");
-            Assert.NotNull(read);
-            Assert.Equal(10m, read.GoodNum);
+            PutGoodInStock("PD-G1", "SF-E", 10m);
+            PutGoodInStock("PD-G2", "SF-E", 4m);
+            Assert.Null(TBasePanDianManage.GetPanDianGoodData("PD-T1", "PD-G1", "SF-E"));
+            new TBasePanDian { Code = "PD-T1", PDate = "2026-12-13", BaseNo = "SF-E", GoodCode = "PD-G1", GoodNum = 10m, GoodNumS = 8m, GoodNumD = -2m, Price = 1.5m, ZongJinE = 12m, IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            new TBasePanDian { Code = "PD-T1", PDate = "2026-12-13", BaseNo = "SF-E", GoodCode = "PD-G2", GoodNum = 4m, GoodNumS = 5m, GoodNumD = 1m, Price = 1m, ZongJinE = 5m, IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            TBasePanDian read = TBasePanDianManage.GetPanDianGoodData("PD-T1", "PD-G1", "SF-E");
             Assert.Equal(8m, read.GoodNumS);
             Assert.Equal(-2m, read.GoodNumD);
-            Assert.Equal(12m, read.ZongJinE);
 
-            // frmGoodsPanDian 保存：盘点单主表写入 BasePanDianM，按编码在 TBasePanDianM 取回（未审核的 IsZaiGuo=0）
+            TBasePanDianManage lines = new TBasePanDianManage();
+            DataTable grid = lines.GetPanDianSelectedDataForDGV("PD-T1", false);
+            Assert.Equal(2, grid.Rows.Count);
+            DataTable check = lines.GetOneCodeAllGoodKunCunNum("PD-T1", "SF-E");
+            Assert.Equal(new[] { "PD-G1|8", "PD-G2|5" }, new[] { 0, 1 }.Select(r => check.Rows[r][0] + "|" + (decimal.Parse(check.Rows[r][6].ToString()) + decimal.Parse(check.Rows[r][7].ToString()))).OrderBy(x => x).ToArray());
+
+            TBasePanDianM slip = new TBasePanDianM { Code = "PD-T1", dDate = "2026-12-13", BaseNo = "SF-E", Danhao = "D-PD1", ZongJia = 0m, Memo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", ProjectCode = Project, ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
             TBasePanDianMManage slips = new TBasePanDianMManage();
-            TBasePanDianM slip = new TBasePanDianM { Code = "PD-T1", dDate = "2026-12-13", BaseNo = "SF-A", Danhao = "D-PD1", ZongJia = 0m, Memo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", ProjectCode = Project, ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" };
             Assert.False(slips.Exists("PD-T1"));
-            FinanceTests.InTransaction(() => Assert.Equal(1, slip.Add()));
+            FinanceTests.InTransaction(() =>
+            {
+                Assert.Equal(1, slip.Add());
+                new TBasePanDian { Code = "PD-T1", PDate = slip.dDate }.UpdatePanDianGoodDate();
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    string good = grid.Rows[i][1].ToString();
+                    decimal num = decimal.Parse(grid.Rows[i][10].ToString());
+                    TBaseGoodNum.SetGoodNum(slip.BaseNo, good, num, Project);
+                    new TBasePanDian { Code = "PD-T1", GoodCode = good, IsOk = TConst.GoodIsOk }.UpdateIsOkByCodeAndGoodCode();
+                }
+            });
+
+            Assert.Equal(8m, Stock("SF-E", "PD-G1"));
+            Assert.Equal(5m, Stock("SF-E", "PD-G2"));
             Assert.True(slips.Exists("PD-T1"));
             Assert.Equal("D-PD1", TBasePanDianMManage.GetPanDianData("PD-T1").Danhao);
-            Assert.Equal(1, slips.GetUnShenHePanDianDataForDGV("SF-A", Project).Rows.Count);
+            Assert.Equal(0, slips.GetUnShenHePanDianDataForDGV("SF-E", Project).Rows.Count);
         }
 
         // 损益：frmGoodsSunYiAddNum 记一行盘盈 +2、一行盘亏 -1，frmGoodsSunYi 列出（0 物品、7 数量）后保存（不需审核），
