@@ -8,6 +8,8 @@
 -- the base tables. Then the login tables and rows (helper E1) and the default dictionary types.
 -- SQL Server-only statements in the code (select top n, getdate(), dbo./JXC. prefixes, ...) are not
 -- changed here; see the note that came with this file.
+-- SQL Server compares text ignoring case and trailing spaces: names the code checks for duplicates
+-- (it lowers the typed name) are COLLATE NOCASE, codes split from tree texts ("code | name") RTRIM.
 
 CREATE TABLE IF NOT EXISTS _RL_DICTYPE (
     No TEXT,
@@ -92,7 +94,12 @@ CREATE TABLE IF NOT EXISTS BaseJXCPlan (
     OUsed_职能部门ID TEXT,
     jxcPlanGoodUsed_指定单位 TEXT,
     jxcPlanGoodUsed_指定单价 NUMERIC,
-    jxcPlanGoodUsed_方式 TEXT
+    jxcPlanGoodUsed_方式 TEXT,
+    -- the plan summaries (TPlanGoodManage) keep lines not deleted (SpecialFlag, JXCPlanStatus) and
+    -- selected (OIsSelectedCode); no code sets them, so a line stays in until something does
+    SpecialFlag TEXT DEFAULT '',
+    OIsSelectedCode TEXT DEFAULT 'True',
+    JXCPlanStatus TEXT DEFAULT ''
 );
 
 CREATE TABLE IF NOT EXISTS BasePanDianM (
@@ -132,34 +139,23 @@ CREATE TABLE IF NOT EXISTS BaseSunYi (
     ShenHeDate TEXT
 );
 
-CREATE TABLE IF NOT EXISTS caigou (
-    rCode TEXT,
-    rSupplyNo TEXT,
-    rBaseNo TEXT,
-    rDate TEXT,
-    rTuihuoMark TEXT,
-    rWarehousing TEXT,
-    ProjectCode TEXT,
-    rDanhao TEXT,
-    rZongJia NUMERIC,
-    rMemo TEXT,
-    rShenHeMark TEXT,
-    Rate NUMERIC,
-    rCustomerNo TEXT,
-    jingbanren TEXT
-);
+-- caigou / xiaoshou: the outsourced (rIsCaigou 是) and internal (否) stock-in slips TWTIn.Add writes
+-- (TWT_In) as TWTInManage lists them; TWT_In holds no warehousing state, so rWarehousing is ''.
+CREATE VIEW IF NOT EXISTS caigou AS
+SELECT rCode, rSupplyNo, rBaseNo, rDate,
+       CASE rTuihuoMark WHEN '是' THEN '退货' ELSE '非退货' END AS rTuihuoMark, '' AS rWarehousing,
+       ProjectCode, rDanhao, rZongJia, rMemo, rShenHeMark, Rate, rSupplyNo AS rCustomerNo, jingbanren
+FROM TWT_In WHERE rIsCaigou = '是';
 
 CREATE TABLE IF NOT EXISTS caigouyuangong (
     base_Name TEXT,
     base_No TEXT
 );
 
-CREATE TABLE IF NOT EXISTS customer (
-    sNo TEXT,
-    sName TEXT,
-    sCategory TEXT,
-    sIsWW TEXT
-);
+-- customer: the partners frmWNSRuku picks (frmCustomerSelect, written to TClient); the stock-in
+-- summaries keep partners with sIsWW=1, and every partner can be picked for these slips.
+CREATE VIEW IF NOT EXISTS customer AS
+SELECT STR_CLIENTNO AS sNo, STR_CLIENTNAME AS sName, STR_FENLEINO AS sCategory, 1 AS sIsWW FROM TClient;
 
 CREATE TABLE IF NOT EXISTS dictionarydata (
     no TEXT,
@@ -170,10 +166,8 @@ CREATE TABLE IF NOT EXISTS dictionarydata (
     id INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS dictionarydatatype (
-    content TEXT,
-    dictypeno TEXT
-);
+-- The type names GetDicDataInfo joins to a value: the types written to _RL_DICTYPE.
+CREATE VIEW IF NOT EXISTS dictionarydatatype AS SELECT Content AS content, No AS dictypeno FROM _RL_DICTYPE;
 
 CREATE TABLE IF NOT EXISTS faPiao (
     fNo TEXT,
@@ -238,10 +232,8 @@ CREATE TABLE IF NOT EXISTS IOMainDataMingXiData (
     gNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS iteminfo (
-    iName TEXT,
-    iNo TEXT
-);
+-- iteminfo: the warehouses (T_BaseManage) by code, for a stock-in slip's warehouse name.
+CREATE VIEW IF NOT EXISTS iteminfo AS SELECT Name AS iName, Code AS iNo FROM T_BaseManage;
 
 CREATE TABLE IF NOT EXISTS JXC_TGoodStorageB (
     rgGoodCode TEXT,
@@ -632,11 +624,9 @@ CREATE TABLE IF NOT EXISTS T_CashOutLogInfo (
     ComeFrom TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_code_bumen (
-    mBumenNo TEXT,
-    mBumenName TEXT,
-    mProjectCode TEXT
-);
+-- TOrderManage: the departments (TBumen) under the names the order lists and summaries read.
+CREATE VIEW IF NOT EXISTS t_code_bumen AS
+SELECT STR_BUMENNO AS mBumenNo, STR_NAME AS mBumenName, STR_ProjectCode AS mProjectCode FROM TBumen;
 
 CREATE TABLE IF NOT EXISTS T_EnterKind (
     ComeFrom TEXT
@@ -860,11 +850,8 @@ CREATE TABLE IF NOT EXISTS t_order (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS t_order_bumen (
-    mBumenName TEXT,
-    mProjectCode TEXT,
-    mBumenNo TEXT
-);
+CREATE VIEW IF NOT EXISTS t_order_bumen AS
+SELECT STR_NAME AS mBumenName, STR_ProjectCode AS mProjectCode, STR_BUMENNO AS mBumenNo FROM TBumen;
 
 CREATE TABLE IF NOT EXISTS T_OtherIn (
     dRecordDate TEXT,
@@ -936,24 +923,18 @@ CREATE TABLE IF NOT EXISTS T_PriceStock (
     BaseNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_product (
-    mPType TEXT,
-    mPNo TEXT
-);
+-- t_order.mOProductNo holds the producing department's code (frmOrder/frmOrderS), which the
+-- order lists look up as a product whose type is a department: each department is its own product.
+CREATE VIEW IF NOT EXISTS t_product AS
+SELECT STR_BUMENNO AS mPType, STR_BUMENNO AS mPNo FROM TBumen;
 
-CREATE TABLE IF NOT EXISTS t_product_order_detail (
-    mOProductNo TEXT,
-    mOCustomerNo TEXT,
-    mPName TEXT,
-    mPGuige TEXT,
-    mPUnits TEXT,
-    mOProductCount NUMERIC,
-    mPPrice NUMERIC,
-    mOZongPrice NUMERIC,
-    mPBumen TEXT,
-    mOCreateDate TEXT,
-    mOXiaDaNo TEXT
-);
+-- TOrderManage.GetOrder(S)DataForTongji: order lines (tOrderGood) with their header (t_order);
+-- mPBumen is the header's producing department.
+CREATE VIEW IF NOT EXISTS t_product_order_detail AS
+SELECT g.OGoodCode AS mOProductNo, o.mOCustomerNo, g.GoodName AS mPName, g.GoodGuiGe AS mPGuige,
+       g.GoodDanWei AS mPUnits, g.OGoodNum AS mOProductCount, g.OGoodPrice AS mPPrice,
+       g.OGoodZongJia AS mOZongPrice, o.mOProductNo AS mPBumen, o.mOCreateDate, o.mOXiaDaNo
+FROM tOrderGood g INNER JOIN t_order o ON o.mOCode = g.OCode;
 
 CREATE TABLE IF NOT EXISTS T_StockInMoney (
     dChoiceAccount NUMERIC,
@@ -973,14 +954,19 @@ CREATE TABLE IF NOT EXISTS T_StockOutMoney (
 );
 
 CREATE TABLE IF NOT EXISTS T_SupplyArea (
-    No TEXT,
+    No TEXT COLLATE RTRIM,
     Name TEXT,
-    ParentID TEXT,
+    ParentID TEXT COLLATE RTRIM,
     ProjectCode TEXT,
     UpdateDate TEXT,
     UpdateUser TEXT,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
+-- AR00000001 is held back from the area trees (GetAllAreaDataForTree) and CreateCode counts on from the
+-- highest code, so a fresh database holds it: the areas a user makes start at AR00000002.
+INSERT INTO T_SupplyArea (No, Name, ParentID, ProjectCode, UpdateDate, UpdateUser)
+SELECT 'AR00000001', '默认区域', '', '001', '2026-01-01 00:00:00', 'admin'
+WHERE NOT EXISTS (SELECT 1 FROM T_SupplyArea WHERE No = 'AR00000001');
 
 CREATE TABLE IF NOT EXISTS T_SupplyCheckRecord (
     ComeFrom TEXT
@@ -1019,8 +1005,8 @@ CREATE TABLE IF NOT EXISTS T_SupplyManage (
     SimpleName TEXT,
     Memo TEXT,
     fpShangQi TEXT,
-    FenLeiNo TEXT,
-    AreaNo TEXT,
+    FenLeiNo TEXT COLLATE RTRIM,
+    AreaNo TEXT COLLATE RTRIM,
     ComeFrom TEXT,
     EditDate TEXT,
     EditUser TEXT,
@@ -1269,33 +1255,16 @@ SELECT Code, GoodCode, BaseNo, GoodNum, Date, GoodHuoHao, GoodName, GoodType, Go
        BaseName, GoodStorageNum, ProjectCode, Price, ZongJinE, IsSun, PDCode, BillState
 FROM TBaseSunYiD;
 
-CREATE TABLE IF NOT EXISTS tblOutStorageGoodsSource (
-    xGoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    xGoodNum NUMERIC,
-    xGoodSellPrice NUMERIC,
-    xGoodZongJia NUMERIC,
-    xGoodMemo TEXT,
-    xGoodDate TEXT,
-    xGoodWeight NUMERIC,
-    GoodWeightDanWei TEXT,
-    xGoodSize NUMERIC,
-    GoodSizeDanWei TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    BatchNo TEXT,
-    xGuid TEXT,
-    xCode TEXT,
-    BaseNo TEXT,
-    Code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
+-- tblOutStorageGoodsSource: the stock-out source lines TWTOutGoodSrc.Add writes (TWTOutGoodSrc),
+-- with the goods' names from T_Good; Code is the slip code, BaseNo the goods' warehouse, ID the xGuid.
+CREATE VIEW IF NOT EXISTS tblOutStorageGoodsSource AS
+SELECT w.xGoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType,
+       g.gLeiBie AS GoodGuiGe, g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, w.xGoodNum,
+       w.xGoodSellPrice, w.xGoodZongJia, w.xGoodMemo, w.xGoodDate, w.xGoodWeight,
+       g.gWeightDanWei AS GoodWeightDanWei, w.xGoodSize, g.gSizeDanWei AS GoodSizeDanWei,
+       g.gCurrentNum AS GoodStorageNum, w.ProjectCode, w.Rate, w.BatchNo, w.xGuid, w.xCode,
+       g.gBaseNo AS BaseNo, w.xCode AS Code, w.xGuid AS ID
+FROM TWTOutGoodSrc w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tblRuku (
     rCode TEXT,
@@ -1320,11 +1289,8 @@ CREATE TABLE IF NOT EXISTS tblRuku (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS tblStorage (
-    xRQ TEXT,
-    xCode TEXT,
-    xSPXX TEXT
-);
+-- tblStorage: the stock-out slip headers TWTOut.Add writes (input) as the source-line summary reads them.
+CREATE VIEW IF NOT EXISTS tblStorage AS SELECT xDate AS xRQ, xCode, xCustomerNo AS xSPXX FROM input;
 
 CREATE TABLE IF NOT EXISTS tBomGood (
     BPGoodCode TEXT,
@@ -1341,19 +1307,13 @@ CREATE TABLE IF NOT EXISTS tBomGoodAttachDetail (
     BGoodCode TEXT
 );
 
-CREATE TABLE IF NOT EXISTS tBomGoodOut (
-    ODetailNo TEXT,
-    OGoodCode TEXT,
-    OGoodName TEXT,
-    OGoodSum TEXT,
-    OGoodMemo TEXT,
-    XiadaBumenNo TEXT,
-    OrderBumenNo TEXT,
-    IndexNo TEXT,
-    OrderDate TEXT,
-    ProjectCode TEXT,
-    XiadaTime1 TEXT
-);
+-- TOrderGoodManage.GetOrderSGoods*ForDGV (frmOrderSSum): order lines (tOrderGood) with their
+-- header (t_order), by the department the order was issued to (mOXiaDaNo).
+CREATE VIEW IF NOT EXISTS tBomGoodOut AS
+SELECT g.OCode AS ODetailNo, g.OGoodCode, g.GoodName AS OGoodName, g.OGoodNum AS OGoodSum, g.OGoodMemo,
+       o.mOXiaDaNo AS XiadaBumenNo, o.mOProductNo AS OrderBumenNo, g.OGuid AS IndexNo, o.mODate AS OrderDate,
+       o.mOProjectCode AS ProjectCode, o.mOCreateDate AS XiadaTime1
+FROM tOrderGood g INNER JOIN t_order o ON o.mOCode = g.OCode;
 
 CREATE TABLE IF NOT EXISTS tBomGoodsAttach (
     OCode TEXT,
@@ -1376,7 +1336,7 @@ CREATE TABLE IF NOT EXISTS TBook (
 
 CREATE TABLE IF NOT EXISTS TBumen (
     STR_BUMENNO TEXT,
-    STR_NAME TEXT,
+    STR_NAME TEXT COLLATE NOCASE,
     STR_CONTACTNAME TEXT,
     STR_PHONE TEXT,
     STR_MEMO TEXT,
@@ -1401,7 +1361,7 @@ CREATE TABLE IF NOT EXISTS TCableGuideTubeStandards (
 
 CREATE TABLE IF NOT EXISTS TClient (
     STR_CLIENTNO TEXT,
-    STR_CLIENTNAME TEXT,
+    STR_CLIENTNAME TEXT COLLATE NOCASE,
     STR_CONTACTNAME TEXT,
     NUM_QICHU TEXT,
     STR_PHONE TEXT,
@@ -1411,7 +1371,7 @@ CREATE TABLE IF NOT EXISTS TClient (
     NUM_KAIPIAOQICHU TEXT,
     STR_FENLEINO TEXT,
     STR_AREANO TEXT,
-    STR_INNERNO TEXT,
+    STR_INNERNO TEXT COLLATE NOCASE,
     STR_LastUpdateDate TEXT,
     STR_LastUpdateUser TEXT,
     STR_ProjectCode TEXT,
@@ -1433,10 +1393,10 @@ CREATE TABLE IF NOT EXISTS TCustomer (
     CustomerName TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TDIC_DICTYPE (
-    ISALLOWDELETE TEXT,
-    No TEXT
-);
+-- The dictionary types written to _RL_DICTYPE, as CanDelete and RebuildID read them. CanDelete
+-- allows '1' (AddDicTypeData's flag); frmDictionaryTypeAdd writes '是'/'否' for its check box.
+CREATE VIEW IF NOT EXISTS TDIC_DICTYPE AS
+SELECT CASE IsAllowDelete WHEN '是' THEN '1' ELSE IsAllowDelete END AS ISALLOWDELETE, No FROM _RL_DICTYPE;
 
 CREATE TABLE IF NOT EXISTS TDictionary (
     OValue TEXT,
@@ -1887,12 +1847,12 @@ CREATE TABLE IF NOT EXISTS TSupply (
 
 CREATE TABLE IF NOT EXISTS TSupplyFenLei (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    FenLeiNO TEXT,
+    FenLeiNO TEXT COLLATE RTRIM,
     FenLeiName TEXT,
     UpdateUser TEXT,
     ProjectCode TEXT,
     UpdateDate TEXT,
-    ParentID TEXT,
+    ParentID TEXT COLLATE RTRIM,
     CreateDate TEXT,
     CreateUser TEXT
 );
@@ -1988,58 +1948,27 @@ CREATE TABLE IF NOT EXISTS TWT_InGood (
     rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS tWTGood (
-    HuoHao TEXT,
-    Name TEXT,
-    Type TEXT,
-    GuiGe TEXT,
-    Color TEXT,
-    Weight NUMERIC,
-    WeightUnit TEXT,
-    Size NUMERIC,
-    SizeUnit TEXT,
-    Code TEXT
-);
+-- tWTGood: the goods (T_Good) as the stock-in grid joins them on Code.
+CREATE VIEW IF NOT EXISTS tWTGood AS
+SELECT gTiaoMa AS HuoHao, gName AS Name, gType AS Type, gLeiBie AS GuiGe, gColor AS Color,
+       gWeight AS Weight, gWeightDanWei AS WeightUnit, gSize AS Size, gSizeDanWei AS SizeUnit, gNo AS Code
+FROM T_Good;
 
-CREATE TABLE IF NOT EXISTS tWTInGood (
-    rgCode TEXT,
-    SubCode TEXT,
-    Code TEXT,
-    Unit TEXT,
-    Num NUMERIC,
-    price NUMERIC,
-    ZongE TEXT,
-    Memo TEXT,
-    Date TEXT,
-    BuyStorage TEXT,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    rgGoodCode TEXT,
-    rgGoodHuoHao TEXT,
-    rgGoodName TEXT,
-    rgGoodType TEXT,
-    rgGoodGuiGe TEXT,
-    rgGoodColor TEXT,
-    rgGoodDanWei TEXT,
-    rgGoodNum NUMERIC,
-    rgGoodPrice NUMERIC,
-    rgGoodZongJia NUMERIC,
-    rgGoodMemo TEXT,
-    rgGoodDate TEXT,
-    rgGoodWeight NUMERIC,
-    rgGoodWeightDanWei TEXT,
-    rgGoodSize NUMERIC,
-    rgGoodSizeDanWei TEXT,
-    rgGoodStorageNum NUMERIC,
-    rgGoodProjectCode TEXT,
-    rgGoodRate NUMERIC,
-    rgGoodBatchNo TEXT,
-    rgGuid TEXT,
-    SubGuid TEXT,
-    BaseNo TEXT,
-    rgGoodBuyPrice NUMERIC,
-    IsOK TEXT
-);
+-- tWTInGood: the stock-in lines TWTInGood.Add writes (TWT_InGood) under the names TWTInGoodManage
+-- reads: rgCode is the goods code (Exists, the grid's join to tWTGood), SubCode the slip code,
+-- SubGuid the line's rgGuid, BaseNo its goods' warehouse; IsOK is '2' once the line is completed.
+CREATE VIEW IF NOT EXISTS tWTInGood AS
+SELECT w.rgGoodCode AS rgCode, w.rgCode AS SubCode, g.gDanWei AS Unit,
+       w.rgGoodNum AS Num, w.rgGoodBuyPrice AS price, w.rgGoodZongJia AS ZongE, w.rgGoodMemo AS Memo,
+       w.rgGoodDate AS Date, g.gCurrentNum AS BuyStorage, w.ProjectCode, w.Rate, w.rgGoodCode,
+       g.gTiaoMa AS rgGoodHuoHao, g.gName AS rgGoodName, g.gType AS rgGoodType, g.gLeiBie AS rgGoodGuiGe,
+       g.gColor AS rgGoodColor, g.gDanWei AS rgGoodDanWei, w.rgGoodNum, w.rgGoodBuyPrice AS rgGoodPrice,
+       w.rgGoodZongJia, w.rgGoodMemo, w.rgGoodDate, w.rgGoodWeight, g.gWeightDanWei AS rgGoodWeightDanWei,
+       w.rgGoodSize, g.gSizeDanWei AS rgGoodSizeDanWei, g.gCurrentNum AS rgGoodStorageNum,
+       w.ProjectCode AS rgGoodProjectCode, w.Rate AS rgGoodRate, w.BatchNo AS rgGoodBatchNo, w.rgGuid,
+       w.rgGuid AS SubGuid, g.gBaseNo AS BaseNo, w.rgGoodBuyPrice,
+       CASE w.rgGoodIsOk WHEN '是' THEN '2' ELSE '0' END AS IsOK
+FROM TWT_InGood w LEFT JOIN T_Good g ON g.gNo = w.rgGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tWTInMerch (
     SupplyNo TEXT,
@@ -2190,51 +2119,23 @@ CREATE TABLE IF NOT EXISTS would (
     CreateUser TEXT
 );
 
-CREATE TABLE IF NOT EXISTS WTOutGood (
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    GoodSellPrice NUMERIC,
-    GoodZongJia NUMERIC,
-    GoodMemo TEXT,
-    GoodDate TEXT,
-    GoodWeight NUMERIC,
-    GoodWeightDanWei TEXT,
-    GoodSize NUMERIC,
-    GoodSizeDanWei TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    BatchNo TEXT,
-    xGuid TEXT,
-    Code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    OperatingUnitNo TEXT,
-    Orders TEXT,
-    xCode TEXT
-);
+-- WTOutGood: the outsourced-issue lines TWTOutGood.Add writes (TWTOutGood), with the goods'
+-- names from T_Good; GetWTOutGoodByID finds a line by ID = xGuid in its goods' warehouse.
+CREATE VIEW IF NOT EXISTS WTOutGood AS
+SELECT w.xGoodCode AS GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType,
+       g.gLeiBie AS GoodGuiGe, g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, w.xGoodNum AS GoodNum,
+       w.xGoodSellPrice AS GoodSellPrice, w.xGoodZongJia AS GoodZongJia, w.xGoodMemo AS GoodMemo,
+       w.xGoodDate AS GoodDate, w.xGoodWeight AS GoodWeight, g.gWeightDanWei AS GoodWeightDanWei,
+       w.xGoodSize AS GoodSize, g.gSizeDanWei AS GoodSizeDanWei, g.gCurrentNum AS GoodStorageNum,
+       w.ProjectCode, w.Rate, w.BatchNo, w.xGuid, w.xCode AS Code, w.xGuid AS ID,
+       g.gBaseNo AS OperatingUnitNo, w.xGuid AS Orders, w.xCode, w.xGoodIsOk
+FROM TWTOutGood w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
-CREATE TABLE IF NOT EXISTS xiaoshou (
-    rCode TEXT,
-    rSupplyNo TEXT,
-    rBaseNo TEXT,
-    rDate TEXT,
-    rTuihuoMark TEXT,
-    rWarehousing TEXT,
-    ProjectCode TEXT,
-    rDanhao TEXT,
-    rZongJia NUMERIC,
-    rMemo TEXT,
-    rShenHeMark TEXT,
-    Rate NUMERIC,
-    rCustomerNo TEXT,
-    jingbanren TEXT
-);
+CREATE VIEW IF NOT EXISTS xiaoshou AS
+SELECT rCode, rSupplyNo, rBaseNo, rDate,
+       CASE rTuihuoMark WHEN '是' THEN '退货' ELSE '非退货' END AS rTuihuoMark, '' AS rWarehousing,
+       ProjectCode, rDanhao, rZongJia, rMemo, rShenHeMark, Rate, rSupplyNo AS rCustomerNo, jingbanren
+FROM TWT_In WHERE rIsCaigou = '否';
 
 CREATE TABLE IF NOT EXISTS yDaily (
     yCode TEXT,
@@ -2331,40 +2232,19 @@ CREATE TABLE IF NOT EXISTS "表名入库明细管理" (
     "退库批号" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "表名销售明细管理" (
-    "原条码" TEXT,
-    "销售类型" TEXT,
-    "工序" TEXT,
-    "合格类别" TEXT,
-    "货号" TEXT,
-    "品名" TEXT,
-    "材料类别" TEXT,
-    "规格" TEXT,
-    "颜色" TEXT,
-    "单位" TEXT,
-    "销售数量" NUMERIC,
-    "销售价格" NUMERIC,
-    "销售总价" NUMERIC,
-    "销售日期" TEXT,
-    "净重" NUMERIC,
-    "重量单位" TEXT,
-    "体积" NUMERIC,
-    "体积单位" TEXT,
-    "仓位号" TEXT,
-    "项目代码" TEXT,
-    "汇率" NUMERIC,
-    "品类" TEXT,
-    "备注" TEXT,
-    "领用清单号" TEXT,
-    "销售清单号" TEXT,
-    "批次号" TEXT,
-    "基地代码" TEXT,
-    "客户代码" TEXT,
-    "出库类别" TEXT,
-    "领用登记人卡号" TEXT,
-    "领用登记人名" TEXT,
-    "市编" TEXT
-);
+-- Sale and issue lines are written to T_XiaoShouGood (issue lines have xGoodIsXiaoshou '否') and read
+-- under this name; 销售清单号 is every line's document code, 领用清单号 only an issue line's.
+-- 销售类型 1 is a return; 基地代码, 客户代码 and the 领用登记人 columns come from the document head.
+CREATE VIEW IF NOT EXISTS "表名销售明细管理" AS
+SELECT g.xGoodCode AS "原条码", CASE h.xTuihuoMark WHEN '是' THEN '1' ELSE '0' END AS "销售类型", '' AS "工序", '' AS "合格类别",
+       g.xGoodCode AS "货号", t.gName AS "品名", t.gType AS "材料类别", t.gLeiBie AS "规格", t.gColor AS "颜色", t.gDanWei AS "单位",
+       g.xGoodNum AS "销售数量", g.xGoodSellPrice AS "销售价格", g.xGoodZongJia AS "销售总价", g.xGoodDate AS "销售日期",
+       g.xGoodWeight AS "净重", t.gWeightDanWei AS "重量单位", g.xGoodSize AS "体积", t.gSizeDanWei AS "体积单位", t.gPosition AS "仓位号",
+       g.xProjectCode AS "项目代码", g.Rate AS "汇率", g.xGoodLeibie AS "品类", g.xGoodMemo AS "备注",
+       CASE g.xGoodIsXiaoshou WHEN '是' THEN '' ELSE g.xCode END AS "领用清单号", g.xCode AS "销售清单号", g.BatchNo AS "批次号",
+       h.xBaseNo AS "基地代码", h.xCustomerNo AS "客户代码", h.xIsXiaoshou AS "出库类别", h.xCustomerNo AS "领用登记人卡号",
+       h.xCustomerName AS "领用登记人名", '' AS "市编"
+FROM T_XiaoShouGood g LEFT JOIN TXiaoShou h ON h.xCode = g.xCode LEFT JOIN T_Good t ON t.gNo = g.xGoodCode;
 
 CREATE VIEW IF NOT EXISTS "调拨单明细表" AS SELECT GoodCode "物品编码" FROM T_BaseDiaoBo;
 
@@ -2420,9 +2300,13 @@ CREATE VIEW IF NOT EXISTS JXC_BaseSunYiM AS
 SELECT m.Code, m.dDate, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Memo, m.JingBanRen, m.ProjectCode, m.ShenHeMark FROM BaseSunYi m LEFT JOIN T_BaseManage b ON b.Code=m.BaseNo;
 
 -- Older names the code reads the same documents and goods under (written to tblRuku, TXiaoShou, T_Good).
+-- The sales and issue summaries (TXiaoshouManage) also read t_xiaoshou's customer/department columns
+-- and columns that TXiaoShou has no counterpart for; those are given empty.
 CREATE VIEW IF NOT EXISTS supply AS SELECT SupplyNo s_no, ProjectCode s_projectcode, SupplyName s_name FROM T_SupplyManage;
 CREATE VIEW IF NOT EXISTS rukuzonge AS SELECT r.rCode r_code, r.rDate r_date, s.SupplyName s_name, r.rZongJia r_zongjia, r.rMemo r_memo, r.rSupplyNo r_supplyno, r.jingbanren r_jingbanren, 0 r_unused, r.rDanhao r_danhao, r.rTuihuoMark r_tuihuomark, r.rBaseNo r_baseno, '' base_name, r.Rate r_rate, 0 r_isweixiurk, 2 r_biaoji FROM tblRuku r LEFT JOIN T_SupplyManage s ON s.SupplyNo=r.rSupplyNo WHERE r.rIsCaigou='是';
-CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, xCustomerName CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, '' BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode FROM TXiaoShou;
+CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, xCustomerName CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, '' BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode,
+  xCustomerNo CustomerNo, xCustomerNo BumenNo, xCustomerName CName, '' ComIdentity, '' youyou, '' ZhuShoubiLi, '' Xiaoshoubili, '' JingBannianDu, '' BaoZhuangMethod, '' BZchicun, '' MemberJifen,
+  '' TName, '' TXingHao, '' TWeight, '' TChicun, '' xNumber, '' TPrice, '' TbzName FROM TXiaoShou;
 CREATE VIEW IF NOT EXISTS 物品数据 AS SELECT gNo gno, gBaseNo, gName gname, gTiaoMa gphotoNo, gType gtype, gLeiBie gguige, gColor gcolor, gDanWei gdanwei, ProjectCode projectcode, innerNo ginnerNo, gtiaoxingma, gTiaoMa, gban, gCurrentNum gcurrentnum, gSellPrice gselprice, gBuyPrice gbuyprice, gMemo gmemo, gLowNum glownum, gLeiBie gleibie, gUpdateUser, gUpdateDate, gHasAttach ghasAttach, gShangqijieyu, gWeight, gWeightDanWei, gSize, gSizeDanWei, gPlace, gPosition, gFenLeiNo, gPic, gSizeGuiGe gSizeguige, gSubName gsubname, gSubType gsubtype, gSubColor gsubcolor, gSubWeight gsubweight, gSubWeightDanWei gsubweightdanwei, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) gfenleiname, gFenLeiNo gcaigouleixing, gIsWai, gWaiProdunctTiaoma gWaiProductTiaoMa, gWaiPeiBi, gRealSupplyNo, gIsHalfGood, gModuleNo, gdrawingno, gProp, innerNo, ghighnum, gb1, (SELECT Name FROM T_BaseManage b WHERE b.Code=T_Good.gb1 AND b.ProjectCode=T_Good.ProjectCode) gsuoshubasename, gb2 FROM T_Good;
 CREATE TRIGGER IF NOT EXISTS 物品数据_upd INSTEAD OF UPDATE ON 物品数据 BEGIN UPDATE T_Good SET gCurrentNum=NEW.gcurrentnum WHERE gNo=OLD.gno; END;
 CREATE VIEW IF NOT EXISTS tbsetgoods AS SELECT gNo tRecordId, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) tFenLeiName, gTiaoMa tHuoHao, gName tName, gTiaoMa tBarCode, gtiaoxingma tBarCode2, gType tguigexinghao, '' tghzt, 0 tinbuycount, gBuyPrice tinbuycost, 0 toutsellcount, gSellPrice toutsellpay, '' twaregrade, '正常' twarestatus, '' tsetter, '' tsetdata, '' tchanger, '' tchangedata, gMemo tremark, gWeight tweight, gSize tvolum, '' tpackinfo, '' twaretype, '' tstorage, '' tfax, 0 tusequantity, '' tBaseName, '' tParameter1, '' tParameter2, '' tSetType, ProjectCode tProjectCode, '' tMpn, '' tManufacturer, '' tGuiGe, gDanWei tUnit, '' tlinkman, '' tlinkphone, '' tshenqingdanwei, 0 tCost, gLowNum tMinWare, ghighnum tMaxWare, gCurrentNum tWareHouseStock FROM T_Good;
@@ -2526,14 +2410,16 @@ SELECT NULL AS Id, NULL AS RukuBaseNo, NULL AS ChukuBaseNo, NULL AS Number, NULL
        NULL AS ChukuBumen, NULL AS RukuBumen, NULL AS CreateDate
 WHERE 0;
 
--- TWTOutGoodManage: outsourced-issue lines (WTOutGood) with their bill header (input).
+-- TWTOutGoodManage: outsourced-issue lines (WTOutGood) for the slip's grid: goods code at 0,
+-- quantity at 7, price and total at 8 and 9, xGuid last. isOK is '1' once the line is completed
+-- (xGoodIsOk, set on save or approval); IsState is '0' as no replenishment slip is made from them.
 CREATE VIEW IF NOT EXISTS vw_WTOutData AS
-SELECT w.ID, w.xGuid, w.xCode, w.Code, w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe,
-       w.GoodColor, w.GoodDanWei, w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate,
-       w.GoodWeight, w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum,
-       w.OperatingUnitNo, w.ProjectCode, w.Rate, w.BatchNo, w.Orders,
-       h.xDate AS xGoodDate, NULL AS isOK, NULL AS IsState  -- no base column holds these two flags
-FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+SELECT w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe, w.GoodColor, w.GoodDanWei,
+       w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate, w.GoodWeight,
+       w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum, w.ProjectCode, w.Rate,
+       w.BatchNo, w.xCode, w.Code, w.ID, w.OperatingUnitNo, w.GoodDate AS xGoodDate,
+       CASE w.xGoodIsOk WHEN '是' THEN '1' ELSE '0' END AS isOK, '0' AS IsState, w.xGuid
+FROM WTOutGood w;
 
 CREATE VIEW IF NOT EXISTS vw_WTOutData_XiaoLiang AS
 SELECT w.xGuid, h.xCustomerNo AS CustomerNo, w.Code, NULL AS ManageUnitNo, w.OperatingUnitNo, w.GoodCode,

@@ -1,5 +1,9 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -45,6 +49,59 @@ namespace JXC.Tests
             TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
             TDBTransation.CommitTransation();
             return code;
+        }
+
+        private static T SRukuField<T>(frmSRuku form, string name)
+        {
+            return (T)typeof(frmSRuku).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // frmOtherRukuAddNum 新增的一行(其他出库的数量存为负数)
+        private static void AddOtherLine(string code, string goodCode, decimal num, decimal price)
+        {
+            new TOtherRukuGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = DateTime.Now.ToString(TConst.Date_Format_Date), rgGoodMemo = "", rgGoodNum = num, rgGoodBuyPrice = price, rgGoodZongJia = num * price, rgGoodIsOk = TConst.GoodIsNotOk, rgGoodIsCaigou = TConst.GoodIsNotCaigou, ProjectCode = Project, Rate = 1, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+        }
+
+        // frmOtherRuku(stRuku)：录入的明细(tOtherRukuGood)出现在表格里，合计是各行总价；
+        // 保存后库存按第 0 列(物品)和第 7 列(数量)增加
+        [Fact]
+        public void OtherStockInShowsItsLinesAndSavingRaisesTheStock()
+        {
+            string store = SalesTests.AddStore("其他入库仓");
+            TBaseGoodNum.SetGoodNumNew(store, "QT-G1", 1m, Project);
+            TBaseGoodNum.SetGoodNumNew(store, "QT-G2", 0m, Project);
+            TBumen dept = new TBumen { dName = "其他入库部", dContactName = "", dPhone = "", dMemo = "", ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" };
+            TDBTransation.BeginTransation();
+            dept.dNO = new TBumenManage().CreateCode();
+            dept.Add();
+            TDBTransation.CommitTransation();
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmOtherRuku form = new frmOtherRuku())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetInfo(new TOtherRuku { rShenHeMark = TConst.UnShenHeMark, rTuihuoMark = TConst.UnTuihuoMark });
+                form.Show();
+                Application.DoEvents();
+                string code = SRukuField<Label>(form, "lblCode").Text;
+                AddOtherLine(code, "QT-G1", 5m, 2m);
+                AddOtherLine(code, "QT-G2", 1m, 3m);
+                typeof(frmSRuku).GetMethod("LoadGoodsData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code });
+
+                DataGridView grid = SRukuField<DataGridView>(form, "dgvGoods");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(13m, SRukuField<NumericUpDown>(form, "numZongJia").Value);
+
+                SRukuField<ComboBox>(form, "cmbCangKu").SelectedIndex = SRukuField<System.Collections.ArrayList>(form, "m_CangKu").IndexOf(store);
+                SRukuField<ComboBox>(form, "cmbBumen").SelectedIndex = SRukuField<System.Collections.ArrayList>(form, "m_Bumen").IndexOf(dept.dNO);
+                ComboBox pep = SRukuField<ComboBox>(form, "cmbJingBanRen");
+                pep.SelectedIndex = pep.Items.Add("admin");
+                string said = SalesTests.Answer(DialogResult.Yes, () => typeof(frmSRuku).GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.True(grid.Rows.Count == 0, said);
+            }
+            Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "QT-G1"));
+            Assert.Equal(1m, TBaseGoodNum.GetGoodNum(store, "QT-G2"));
         }
 
         [Fact]
