@@ -187,7 +187,7 @@ namespace JXC.Models
             {
                 //统计各个库位库存数量
                 string StrSQL = "SELECT [GoodStorageNum],sum([GoodNum] * 1.0) AS [Nums] FROM [dbo].[KunCun] ";
-                StrSQL += "WHERE [GoodCode] = '" + Code + "' AND [OperatingUnitNo] = " + BaseNo + " ";
+                StrSQL += "WHERE [GoodCode] = '" + Code + "' AND [OperatingUnitNo] = '" + BaseNo + "' ";
                 StrSQL += "GROUP BY [GoodStorageNum] ORDER BY [GoodStorageNum] ASC ";
                 
                 return com.PelraVo.Common.TDBManager.GetDataTable(StrSQL);

@@ -38,6 +38,8 @@ namespace JXC.Tests
         // 与 frmWWLingyong.btnSave_Click 不需审核时的顺序相同：单据头、明细日期、库存、完成标志
         private static void SaveOut(string code, string tuihuoMark, DataTable grid)
         {
+            // 领用(非退货)先比较库存：仓库编码是文字
+            Assert.Equal(0, new TWTOutGoodManage().GetOneCodeAllGoodKunCunNum(code, Base).Rows.Count);
             TWTOut slip = new TWTOut { xCode = code, xDanhao = "", xDate = "2026-12-02", xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "WWC1", xTuihuoMark = tuihuoMark, xIsXiaoshou = TConst.isWW, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xBaseNo = Base, xZongJia = 0m, Rate = 1m, ProjectCode = Project };
             TDBTransation.BeginTransation();
             Assert.True(slip.Add() > 0);
