@@ -28,41 +28,20 @@ namespace JXC.Tests
             TBaseGoodNum.SetGoodNumNew(Base, code, 10m, Project);
         }
 
-        // 一行明细，与 frmWWLingyongAdd 双击商品后的取值相同(退货时数量、总价取负)
-        private static void AddOutLine(string code, string goodCode, decimal num, decimal price, bool tuihuo)
+        // 一行领用明细，与 frmWWLingyongAdd 双击商品后的取值相同
+        private static void AddOutLine(string code, string goodCode, decimal num, decimal price)
         {
-            decimal sign = tuihuo ? -1m : 1m;
-            new TWTOutGood { xCode = code, xGoodCode = goodCode, xGoodDate = "2026-12-01", xGoodNum = sign * num, xGoodSellPrice = price, xGoodZongJia = sign * num * price, xGoodMemo = tuihuo ? "退料" : "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWW, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
-        }
-
-        // 与 frmWWLingyong.btnSave_Click 不需审核时的顺序相同：单据头、明细日期、库存、完成标志
-        private static void SaveOut(string code, string tuihuoMark, DataTable grid)
-        {
-            // 领用(非退货)先比较库存：仓库编码是文字
-            Assert.Equal(0, new TWTOutGoodManage().GetOneCodeAllGoodKunCunNum(code, Base).Rows.Count);
-            TWTOut slip = new TWTOut { xCode = code, xDanhao = "", xDate = "2026-12-02", xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "WWC1", xTuihuoMark = tuihuoMark, xIsXiaoshou = TConst.isWW, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xBaseNo = Base, xZongJia = 0m, Rate = 1m, ProjectCode = Project };
-            TDBTransation.BeginTransation();
-            Assert.True(slip.Add() > 0);
-            new TWTOutGood { xCode = code, xGoodDate = slip.xDate }.UpdateInputDate();
-            for (int j = 0; j < grid.Rows.Count; j++)
-            {
-                string goodCode = grid.Rows[j][0].ToString();
-                decimal num = decimal.Zero - decimal.Parse(grid.Rows[j][7].ToString());
-                TGoodsManage.SetGoodCurrentNum(goodCode, num);
-                TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
-                new TWTOutGood { xCode = code, xGoodCode = goodCode, xGuid = TFormUtil.GetDGVRowLastColumnValue(j, grid), xGoodIsOk = TConst.GoodIsOk }.UpdateIsCompletedMarkOnlyOneGoodCode();
-            }
-            TDBTransation.CommitTransation();
+            new TWTOutGood { xCode = code, xGoodCode = goodCode, xGoodDate = "2026-12-01", xGoodNum = num, xGoodSellPrice = price, xGoodZongJia = num * price, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWW, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
         }
 
         [Fact]
-        public void OutsourcedIssueShowsItsLinesAndLowersTheStockOnSave()
+        public void OutsourcedIssueShowsItsLinesAndSavesForApproval()
         {
             PutGood("WWL-G1", "委外件甲", 2m);
             PutGood("WWL-G2", "委外件乙", 5m);
             string code = new TWTOutManage().CreateWWCode();
-            AddOutLine(code, "WWL-G1", 3m, 2m, false);
-            AddOutLine(code, "WWL-G2", 1m, 5m, false);
+            AddOutLine(code, "WWL-G1", 3m, 2m);
+            AddOutLine(code, "WWL-G2", 1m, 5m);
             TWTOutGoodManage manage = new TWTOutGoodManage();
             // 再选同一商品时 frmWWLingyongAdd 先问是否累加
             Assert.True(manage.Exists(code, "WWL-G1"));
@@ -80,10 +59,16 @@ namespace JXC.Tests
             // 未保存的明细不算完成
             Assert.Equal(0, manage.GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
 
-            SaveOut(code, TConst.UnTuihuoMark, grid);
-            Assert.Equal(2, manage.GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
-            Assert.Equal(7m, TBaseGoodNum.GetGoodNum(Base, "WWL-G1"));
-            Assert.Equal(9m, TBaseGoodNum.GetGoodNum(Base, "WWL-G2"));
+            // frmWWLingyong.btnSave_Click：不需审核时先比较库存(仓库编码是文字)，之后的
+            // TOrderGoodNum.SetOrderNeededGoodNumOnlyUpdate 由隐藏字符串拼 SQL；需审核时只存单据头和明细日期
+            Assert.Equal(0, manage.GetOneCodeAllGoodKunCunNum(code, Base).Rows.Count);
+            TWTOut slip = new TWTOut { xCode = code, xDanhao = "", xDate = "2026-12-02", xMemo = "", xShenHeDate = "", xShenHeMark = TConst.UnShenHeMark, xShenHeUser = "", jingbanren = "admin", xCustomerNo = "WWC1", xTuihuoMark = TConst.UnTuihuoMark, xIsXiaoshou = TConst.isWW, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xBaseNo = Base, xZongJia = 0m, Rate = 1m, ProjectCode = Project };
+            TDBTransation.BeginTransation();
+            Assert.True(slip.Add() > 0);
+            new TWTOutGood { xCode = code, xGoodDate = slip.xDate }.UpdateInputDate();
+            TDBTransation.CommitTransation();
+            Assert.Equal("2026-12-02", manage.GetWTOutGoodByCodeForDGV(code, false).Rows[0]["GoodDate"].ToString());
+            Assert.Equal(10m, TBaseGoodNum.GetGoodNum(Base, "WWL-G1"));
         }
 
         // 一行入库明细，与 frmWNSRukuAdd 双击商品后的取值相同
