@@ -119,6 +119,22 @@ namespace JXC.Tests
             }
         }
 
+        // frmCustomer 导入 CSV 文件：新名称加入，已有的名称跳过
+        [Fact]
+        public void CustomerPageImportsACsvFile()
+        {
+            SupplierTests.AddCategory("导入客户分类");
+            SupplierTests.AddArea("导入客户地区");
+            string imported = PartnerUi.CsvFile("导入客户甲,张三,10,555,,,,", "导入客户甲,,,,,,,", "导入客户乙,李四,,666,,,,");
+            using (frmCustomer page = OpenCustomerPage())
+            {
+                Assert.Equal("Import successful!", PartnerUi.Run(() => PartnerUi.Call(page, "btnOpenFile_Click"), d => PartnerUi.PickFile(d, imported))[1]);
+            }
+            TCustomerManage manage = new TCustomerManage();
+            Assert.Equal(1, manage.GetCustomerPageDataRecordCount(TSearchDataType.SearchName, "导入客户甲", "", PartnerUi.Code));
+            Assert.True(manage.Exists("导入客户乙", PartnerUi.Code));
+        }
+
         // frmCustomerAdd 修改：下拉框显示存着的分类和地区，保存后不变；frmCustomer 选中该分类列出它
         [Fact]
         public void ChangingACustomerKeepsItsCategoryAndAreaAndTheCategoryTreeListsIt()

@@ -174,6 +174,30 @@ namespace JXC.Tests
             }
         }
 
+        // frmSupply 导出 CSV 文件，再导入一个 CSV 文件（已有的名称跳过）
+        [Fact]
+        public void SupplierPageExportsItsListAndImportsACsvFile()
+        {
+            AddCategory("导入供应商分类");
+            AddArea("导入供应商地区");
+            TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "导出供应商", sFenLeiNo = "", AreaNo = "", ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            FinanceTests.InTransaction(() => supply.Add());
+            string exported = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jxc-export-" + Guid.NewGuid().ToString("N") + ".csv");
+            string imported = PartnerUi.CsvFile("导入供应商甲,张三,10,555,,,,", "导出供应商,,,,,,,", "导入供应商乙,李四,,666,,,,");
+
+            using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "ExportButton_Click"), d => PartnerUi.PickFile(d, exported)));
+                Assert.Contains("导出供应商", System.IO.File.ReadAllText(exported, TConst.OutputEncoding));
+
+                Assert.Equal(new[] { "导入的CSV只支持普通CSV格式，确定要继续吗？", "导入成功！" }, PartnerUi.Run(() => PartnerUi.Call(page, "ImportButton_Click"), d => PartnerUi.PickFile(d, imported)));
+            }
+            TSupplyManage manage = new TSupplyManage();
+            Assert.True(manage.ExistsSupplyName("导入供应商甲", PartnerUi.Code));
+            Assert.True(manage.ExistsSupplyName("导入供应商乙", PartnerUi.Code));
+            Assert.Equal(1, manage.GetSuppliyPageDataRecordCount(TSearchDataType.SearchName, "导出供应商", "", PartnerUi.Code));
+        }
+
         // frmSupplyAdd 修改：下拉框显示存着的分类和地区，保存后不变
         [Fact]
         public void ChangingASupplierInItsDialogKeepsItsCategoryAndArea()
@@ -265,6 +289,22 @@ namespace JXC.Tests
                 dialog.Close();
             }
             return true;
+        }
+
+        /// <summary>Answers an open or save file dialog with the given path.</summary>
+        internal static bool PickFile(Form dialog, string path)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            return true;
+        }
+
+        /// <summary>A CSV file in the program's encoding: a header line and the given rows.</summary>
+        internal static string CsvFile(params string[] rows)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jxc-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            System.IO.File.WriteAllText(path, "名称,联系人,上期结余,电话,地址,简称,备注,发票结余\r\n" + string.Join("\r\n", rows) + "\r\n", TConst.OutputEncoding);
+            return path;
         }
 
         private static IEnumerable<Control> All(Control c)
