@@ -2478,10 +2478,10 @@ FROM TMaintain m LEFT JOIN TClient c ON c.STR_CLIENTNO = m.mCustomerNo AND c.STR
 CREATE VIEW IF NOT EXISTS V_Material_Base_Area AS
 SELECT SupplyNo, SupplyName, AreaNo, ProjectCode FROM T_SupplyManage;
 
--- TSupplyAreaManage.CanDelete, second check. No base table the code names records an area for
--- outgoing (customer) records, so this view has the column and no rows.
+-- TSupplyAreaManage.CanDelete, second check ("供电区域有客户记录"): an area is in use while a
+-- customer names it.
 CREATE VIEW IF NOT EXISTS V_CirculateOut_Base_Area AS
-SELECT NULL AS AreaNo WHERE 0;
+SELECT STR_AREANO AS AreaNo FROM TClient;
 
 -- TGoodsAttachManage: goods and their attached goods (BOM). The goods views carry only gCode,
 -- because the joins filter on gGoodCode/ProjectCode/eBaseNo/gFlag/gIsCaiGou unqualified.
