@@ -174,6 +174,55 @@ namespace JXC.Tests
             }
         }
 
+        // frmSupplyFenLeiTree（供应商分类菜单）：新增上级和下级分类；有下级的先不删，删下级
+        [Fact]
+        public void CategoryPageAddsARootAndAChildAndDeletesTheChildFirst()
+        {
+            using (frmSupplyFenLeiTree page = PartnerUi.Open(new frmSupplyFenLeiTree(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "tr");
+                tree.SelectedNode = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsmiAddRoot_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "分类页上级")));
+                tree.SelectedNode = FindNode(tree.Nodes, "分类页上级");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsmiAddRoot_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "分类页下级")));
+                TreeNode child = FindNode(tree.Nodes, "分类页下级");
+                Assert.Equal("分类页上级", child.Parent.Text.Split('|')[1]);
+
+                tree.SelectedNode = child.Parent;
+                Assert.Equal(new[] { "请先删除该分类下的子分类" }, PartnerUi.Run(() => PartnerUi.Call(page, "tsmiDelChild_Click")));
+                tree.SelectedNode = child;
+                PartnerUi.Run(() => PartnerUi.Call(page, "tsmiDelChild_Click"));
+                Assert.Null(FindNode(tree.Nodes, "分类页下级"));
+                Assert.NotNull(FindNode(tree.Nodes, "分类页上级"));
+            }
+        }
+
+        // frmSupplyAreaTree（供应商地区菜单）：新增、改名；客户用着的地区不删，没人用的删掉
+        [Fact]
+        public void AreaPageAddsRenamesAndDeletesAnAreaNoCustomerUses()
+        {
+            using (frmSupplyAreaTree page = PartnerUi.Open(new frmSupplyAreaTree(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "tvArea");
+                tree.SelectedNode = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btAppend_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页甲")));
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btAppend_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页乙")));
+                tree.SelectedNode = FindNode(tree.Nodes, "地区页甲");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btUpdate_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页甲改")));
+                TreeNode renamed = FindNode(tree.Nodes, "地区页甲改");
+                string usedNo = renamed.Text.Split('|')[0];
+                TCustomer customer = new TCustomer { sNO = new TCustomerManage().CreateCode(), sSupplyName = "地区页客户", innerNo = "", sFenLeiNo = "", AreaNo = usedNo, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+                FinanceTests.InTransaction(() => customer.Add());
+
+                tree.SelectedNode = renamed;
+                Assert.Equal(new[] { "供电区域有客户记录，不能删除" }, PartnerUi.Run(() => PartnerUi.Call(page, "btDelete_Click")));
+                tree.SelectedNode = FindNode(tree.Nodes, "地区页乙");
+                PartnerUi.Run(() => PartnerUi.Call(page, "btDelete_Click"));
+                Assert.Null(FindNode(tree.Nodes, "地区页乙"));
+                Assert.NotNull(new TSupplyAreaManage().GetArea(usedNo));
+            }
+        }
+
         // frmSupply 导出 CSV 文件，再导入一个 CSV 文件（已有的名称跳过）
         [Fact]
         public void SupplierPageExportsItsListAndImportsACsvFile()
