@@ -1,6 +1,8 @@
 using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Models;
+using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace JXC.Tests
@@ -17,17 +19,69 @@ namespace JXC.Tests
             TestDb.Ensure();
         }
 
-        // frmGoodsDiaoBo 保存：调拨单主表 Add，frmGoodsDiaoBoAdd 再按编码取回
-        [Fact]
-        public void TransferSlipIsWrittenAndReadBackByCode()
+        // 两个仓库、一个物品，各有库存行（frmGoodsDiaoBo 等按 TBASE_GOODNUM 增减）
+        private static void PutGoodInStock(string good, params object[] baseAndNum)
         {
-            TBaseDiaoBoM slip = new TBaseDiaoBoM { Code = new TBaseDiaoBoMManage().CreateCode(), Danhao = "D-DB1", BaseNo = "SF-A", BaseNoTarget = "SF-B", dDate = "2026-12-13", ZongJia = 0m, Memo = "", JingBanRen = "admin", ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" };
-            FinanceTests.InTransaction(() => Assert.Equal(1, slip.Add()));
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gDanWei,gBuyPrice,ProjectCode,gCurrentNum) values(@no,@no,@no,'个',2,@p,0)",
+                new[] { "@no", "@p" }, new object[] { good, Project }, null);
+            for (int i = 0; i < baseAndNum.Length; i += 2)
+            {
+                TBaseGoodNum.SetGoodNumNew((string)baseAndNum[i], good, (decimal)baseAndNum[i + 1], Project);
+            }
+        }
 
-            TBaseDiaoBoM read = TBaseDiaoBoMManage.GetDiaoBoData(slip.Code);
-            Assert.NotNull(read);
-            Assert.Equal("SF-B", read.BaseNoTarget);
-            Assert.Equal("D-DB1", read.Danhao);
+        private static decimal Stock(string baseNo, string good)
+        {
+            bool has;
+            return TBaseGoodNum.GetGoodNum(baseNo, good, out has, Project);
+        }
+
+        // 调拨：frmGoodsDiaoBoAddNum 记两行（出 -n、入 +n），frmGoodsDiaoBo 列出并查库存后保存（不需审核），
+        // 库存从 SF-A 移到 SF-B，明细在管理页（已审核）列出，不再算作未保存行
+        [Fact]
+        public void TransferMovesStockBetweenWarehousesAndIsListed()
+        {
+            PutGoodInStock("DB-G1", "SF-A", 10m, "SF-B", 1m);
+            PutGoodInStock("DB-G2", "SF-A", 4m, "SF-B", 0m);
+            string code = new TBaseDiaoBoMManage().CreateCode();
+            foreach (string good in new[] { "DB-G1", "DB-G2" })
+            {
+                Assert.Null(TBaseDiaoBoManage.GetDiaoBoData(code, good, "SF-A"));
+                new TBaseDiaoBo { Code = code, dDate = "2026-12-13", BaseNo = "SF-A", BaseNoTarget = "SF-B", GoodCode = good, GoodNum = -3m, GoodNumTarget = 3m, Price = 2m, ZongJinE = 6m, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", IsOk = TConst.GoodIsNotOk }.Add();
+            }
+            Assert.Equal(-3m, TBaseDiaoBoManage.GetDiaoBoData(code, "DB-G1", "SF-A").GoodNum);
+
+            TBaseDiaoBoManage manage = new TBaseDiaoBoManage();
+            DataTable lines = manage.GetDiaoBoSelectedDataForDGV(code, false);
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal("3", lines.Rows[0][7].ToString());
+            Assert.Equal("6", lines.Rows[1][9].ToString());
+            DataTable check = manage.GetOneCodeAllGoodKunCunNum(code, "SF-A");
+            Assert.Equal(2, check.Rows.Count);
+            Assert.Equal(7m, decimal.Parse(check.Rows[0][7].ToString()) + decimal.Parse(check.Rows[0][6].ToString()));
+
+            TBaseDiaoBoM slip = new TBaseDiaoBoM { Code = code, Danhao = "D-DB1", BaseNo = "SF-A", BaseNoTarget = "SF-B", dDate = "2026-12-13", ZongJia = 12m, Memo = "", JingBanRen = "admin", ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
+            FinanceTests.InTransaction(() =>
+            {
+                Assert.Equal(1, slip.Add());
+                new TBaseDiaoBo { Code = code, dDate = slip.dDate }.UpdateDiaoBoGoodDate();
+                for (int i = 0; i < lines.Rows.Count; i++)
+                {
+                    string good = lines.Rows[i][0].ToString();
+                    decimal num = decimal.Parse(lines.Rows[i][7].ToString());
+                    TBaseGoodNum.SetGoodNum(slip.BaseNo, good, -num, Project);
+                    TBaseGoodNum.SetGoodNum(slip.BaseNoTarget, good, num, Project);
+                    new TBaseDiaoBo { Code = code, GoodCode = good, IsOk = TConst.GoodIsOk }.UpdateIsOkByCodeAndGoodCode();
+                }
+            });
+
+            Assert.Equal(7m, Stock("SF-A", "DB-G1"));
+            Assert.Equal(4m, Stock("SF-B", "DB-G1"));
+            Assert.Equal(1m, Stock("SF-A", "DB-G2"));
+            Assert.Equal(3m, Stock("SF-B", "DB-G2"));
+            Assert.Equal(0, manage.GetDiaoBoSelectedDataForDGV(code, false).Rows.Count);
+            Assert.Equal(2, manage.GetDiaoBoDetailDataForDGV(code, true).Rows.Count);
+            Assert.Equal("SF-B", TBaseDiaoBoMManage.GetDiaoBoData(code).BaseNoTarget);
         }
 
         // frmGoodsPanDianAddNum 保存：账面 10、实盘 8，差异 -2；frmGoodsPanDianAdd 以 GetPanDianGoodData 查重
@@ -44,21 +98,118 @@ namespace JXC.Tests
             Assert.Equal(8m, read.GoodNumS);
             Assert.Equal(-2m, read.GoodNumD);
             Assert.Equal(12m, read.ZongJinE);
-        }
 
-        // frmGoodsSunYi 保存：损益单主表 Add（事务内），再按编码取回
-        [Fact]
-        public void LossSlipIsWrittenAndReadBackByCode()
-        {
-            TBaseSunYiMManage manage = new TBaseSunYiMManage();
-            TBaseSunYiM slip = new TBaseSunYiM { Code = manage.CreateCode(), Danhao = "D-SY1", BaseNo = "SF-A", dDate = "2026-12-13 09:00:00", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "破损", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" };
+            // frmGoodsPanDian 保存：盘点单主表写入 BasePanDianM，按编码在 TBasePanDianM 取回（未审核的 IsZaiGuo=0）
+            TBasePanDianMManage slips = new TBasePanDianMManage();
+            TBasePanDianM slip = new TBasePanDianM { Code = "PD-T1", dDate = "2026-12-13", BaseNo = "SF-A", Danhao = "D-PD1", ZongJia = 0m, Memo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", ProjectCode = Project, ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" };
+            Assert.False(slips.Exists("PD-T1"));
             FinanceTests.InTransaction(() => Assert.Equal(1, slip.Add()));
-
-            Assert.True(manage.Exists(slip.Code));
-            TBaseSunYiM read = TBaseSunYiMManage.GetSunYiData(slip.Code);
-            Assert.Equal("D-SY1", read.Danhao);
-            Assert.Equal("破损", read.Memo);
+            Assert.True(slips.Exists("PD-T1"));
+            Assert.Equal("D-PD1", TBasePanDianMManage.GetPanDianData("PD-T1").Danhao);
+            Assert.Equal(1, slips.GetUnShenHePanDianDataForDGV("SF-A", Project).Rows.Count);
         }
 
+        // 损益：frmGoodsSunYiAddNum 记一行盘盈 +2、一行盘亏 -1，frmGoodsSunYi 列出（0 物品、7 数量）后保存（不需审核），
+        // 库存按数量增减，明细在管理页（BillState 00）和删除/审核所读的 GetSunYiData 里
+        [Fact]
+        public void LossAndGainSlipChangesStockAndIsListed()
+        {
+            PutGoodInStock("SY-G1", "SF-C", 5m);
+            PutGoodInStock("SY-G2", "SF-C", 5m);
+            TBaseSunYiMManage slips = new TBaseSunYiMManage();
+            string code = slips.CreateCode();
+            new TBaseSunYi { Code = code, dDate = "2026-12-13 09:00:00", BaseNo = "SF-C", GoodCode = "SY-G1", GoodNum = 2m, IsSun = "", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            new TBaseSunYi { Code = code, dDate = "2026-12-13 09:00:00", BaseNo = "SF-C", GoodCode = "SY-G2", GoodNum = -1m, IsSun = "", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+
+            TBaseSunYiManage manage = new TBaseSunYiManage();
+            DataTable lines = manage.GetSunYiSelectedDataForDGV(code, false);
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(2, manage.GetSunYiDetailDataForDGV(code, false).Rows.Count);
+            Assert.Equal(-1m, TBaseSunYiManage.GetSunYiData(code, "SY-G2", "SF-C").GoodNum);
+
+            TBaseSunYiM slip = new TBaseSunYiM { Code = code, Danhao = "D-SY1", BaseNo = "SF-C", dDate = "2026-12-13 09:00:00", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "破损", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
+            FinanceTests.InTransaction(() =>
+            {
+                Assert.Equal(1, slip.Add());
+                new TBaseSunYi { Code = code, dDate = slip.dDate }.UpdateSunYiGoodDate();
+                for (int i = 0; i < lines.Rows.Count; i++)
+                {
+                    string good = lines.Rows[i][0].ToString();
+                    decimal num = decimal.Parse(lines.Rows[i][7].ToString());
+                    TBaseGoodNum.SetGoodNum(slip.BaseNo, good, num, Project);
+                    new TBaseSunYi { Code = code, GoodCode = good, IsOk = TConst.GoodIsOk }.UpdateIsOkByCodeAndGoodCode();
+                }
+            });
+
+            Assert.Equal(7m, Stock("SF-C", "SY-G1"));
+            Assert.Equal(4m, Stock("SF-C", "SY-G2"));
+            Assert.True(slips.Exists(code));
+            Assert.Equal("破损", TBaseSunYiMManage.GetSunYiData(code).Memo);
+            Assert.Equal(2, manage.GetSunYiDetailDataForDGV(code, true).Rows.Count);
+            DataTable saved = manage.GetSunYiData(code);
+            Assert.Equal(new[] { "SY-G1|SF-C|2", "SY-G2|SF-C|-1" }, new[] { 0, 1 }.Select(r => saved.Rows[r][1] + "|" + saved.Rows[r][2] + "|" + saved.Rows[r][3]).OrderBy(x => x).ToArray());
+        }
+
+        // 报废：frmGoodsBaoFeiAddNum 记两行（存负数），frmGoodsBaoFei 列出（每物品一行，0 物品、7 数量）、按仓库库存检查后
+        // 保存（不需审核），库存减少，单据在 frmGoodsBaoFeiManage 的刷新列表里；空单不出空行
+        [Fact]
+        public void ScrapSlipLowersStockAndIsListed()
+        {
+            PutGoodInStock("BF-G1", "SF-D", 6m);
+            PutGoodInStock("BF-G2", "SF-D", 3m);
+            TBaseBFGoodManage lines = new TBaseBFGoodManage();
+            Assert.Equal(0, lines.GetBFGoodSelectedDataForDGV("BF-T1", false).Rows.Count);
+            new TBaseBFGood { Code = "BF-T1", dDate = "2026-12-13", BaseNo = "SF-D", GoodCode = "BF-G1", GoodNum = -2m, IsSun = "冲减", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            new TBaseBFGood { Code = "BF-T1", dDate = "2026-12-13", BaseNo = "SF-D", GoodCode = "BF-G2", GoodNum = -1m, IsSun = "冲减", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+
+            DataTable grid = lines.GetBFGoodSelectedDataForDGV("BF-T1", false);
+            Assert.Equal(2, grid.Rows.Count);
+            DataTable check = lines.GetOneCodeAllGoodKunCunNum("BF-T1", "SF-D");
+            Assert.Equal(2, check.Rows.Count);
+            Assert.Equal(new[] { "BF-G1|2|6", "BF-G2|1|3" }, new[] { 0, 1 }.Select(r => check.Rows[r][5] + "|" + check.Rows[r][6] + "|" + check.Rows[r][7]).OrderBy(x => x).ToArray());
+
+            TBaseBFHS slip = new TBaseBFHS { Code = "BF-T1", Danhao = "D-BF1", BaseNo = "SF-D", dDate = "2026-12-13", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
+            FinanceTests.InTransaction(() =>
+            {
+                Assert.Equal(1, slip.Add());
+                new TBaseBFGood { Code = "BF-T1", dDate = slip.dDate }.UpdateGoodDate();
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    string good = grid.Rows[i][0].ToString();
+                    decimal num = decimal.Parse(grid.Rows[i][7].ToString());
+                    TBaseGoodNum.SetGoodNum(slip.BaseNo, good, num, Project);
+                    new TBaseBFGood { Code = "BF-T1", GoodCode = good, IsOk = TConst.GoodIsOk }.UpdateIsOkByCodeAndGoodCode();
+                }
+            });
+
+            Assert.Equal(4m, Stock("SF-D", "BF-G1"));
+            Assert.Equal(2m, Stock("SF-D", "BF-G2"));
+            TBaseBFHSManage slips = new TBaseBFHSManage();
+            DataTable list = slips.GetPageData(TSearchDataType.Refresh, "SF-D", "", "", Project, 1, 20);
+            Assert.Equal("BF-T1", Assert.Single(list.Rows.Cast<DataRow>()).ItemArray[0]);
+            Assert.Equal(1, slips.GetPageDataRecordCount(TSearchDataType.Refresh, "SF-D", "", "", Project));
+        }
+
+        // 保养完成：frmMaintainAdd 新增一张，frmMaintainOver 按维修员列出，frmMaintainOverAdd 填处理内容后 UpdateComplete，
+        // 状态成"已完成"并带完成日期，按状态"已完成"能查到
+        [Fact]
+        public void MaintenanceIsCompletedAndListedAsCompleted()
+        {
+            TMaintainManage manage = new TMaintainManage();
+            TMaintain order = new TMaintain { mID = manage.CreateCode(), mDate = "2026-12-13", mCustomerNo = "C-MO1", mContactMan = "", mPhone = "", mAddress = "", mProductNo = "P-MO1", mProdectName = "叉车", mErrorContent = "漏油", mMaintainContent = "", mOrderDate = "2026-12-14", mMaintainMan = "M-MO1", mStatus = "维修中", mMemo = "", mJingbanren = "admin", mUpdateDate = TDate.getNowDateTime(), mUpdateUser = "admin", ProjectCode = Project };
+            FinanceTests.InTransaction(() => order.Add());
+            Assert.Equal(1, manage.GetPageDataRecordCount("M-MO1", TSearchDataType.Refresh, Project, "", "", ""));
+            Assert.Equal(order.mID, manage.GetPageData("M-MO1", TSearchDataType.Refresh, Project, "", "", "", 1, 20).Rows[0][0].ToString());
+
+            TMaintain done = new TMaintain { mID = order.mID, mCustomerNo = "C-MO1", mMaintainContent = "换密封圈", mMemo = "", mStatus = TConst.CommitStatus, mEndDate = "2026-12-15", mUpdateDate = TDate.getNowDateTime(), mUpdateUser = "admin" };
+            FinanceTests.InTransaction(() => Assert.Equal(1, done.UpdateComplete()));
+
+            TMaintain read = manage.GetMaintainData(order.mID);
+            Assert.Equal(TConst.CommitStatus, read.mStatus);
+            Assert.Equal("换密封圈", read.mMaintainContent);
+            Assert.Equal("2026-12-15", read.mEndDate);
+            Assert.Equal("漏油", read.mErrorContent);
+            Assert.Equal(1, manage.GetPageData("M-MO1", TSearchDataType.SearchStatus, Project, TConst.CommitStatus, "", "", 1, 20).Rows.Count);
+        }
     }
 }
