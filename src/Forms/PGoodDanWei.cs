@@ -222,7 +222,7 @@ namespace JXC.Forms
             this.Btn_Next.Name = "Btn_Next";
             this.Btn_Next.Size = new System.Drawing.Size(75, 23);
             this.Btn_Next.TabIndex = 3;
-            this.Btn_Next.Text = "下一步(&N)";
+            this.Btn_Next.Text = "上一步(&P)";
             this.Btn_Next.UseVisualStyleBackColor = false;
             this.Btn_Next.Click += new System.EventHandler(this.Btn_BackCK_Click);
             // 
@@ -235,7 +235,7 @@ namespace JXC.Forms
             this.Btn_Add.Name = "Btn_Add";
             this.Btn_Add.Size = new System.Drawing.Size(75, 23);
             this.Btn_Add.TabIndex = 5;
-            this.Btn_Add.Text = "取消(&C)";
+            this.Btn_Add.Text = "下一步(&N)";
             this.Btn_Add.UseVisualStyleBackColor = false;
             this.Btn_Add.Click += new System.EventHandler(this.btnNext_Click);
             // 
@@ -250,7 +250,7 @@ namespace JXC.Forms
             this.Btn_BackCK.Name = "Btn_BackCK";
             this.Btn_BackCK.Size = new System.Drawing.Size(79, 23);
             this.Btn_BackCK.TabIndex = 4;
-            this.Btn_BackCK.Text = "上一步(&P)";
+            this.Btn_BackCK.Text = "添加(&A)";
             this.Btn_BackCK.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Btn_BackCK.UseVisualStyleBackColor = false;
             this.Btn_BackCK.Click += new System.EventHandler(this.Btn_AddCKDW_Click);

@@ -280,7 +280,7 @@ namespace JXC.Forms
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(0x4b, 0x17);
             this.btnOK.TabIndex = 3;
-            this.btnOK.Text = "保存(F2)";
+            this.btnOK.Text = "上一步(F1)";
             this.btnOK.UseVisualStyleBackColor = false;
             this.btnOK.Click += new EventHandler(this.b_Click);
             this.btn_Next.BackColor = SystemColors.Control;
@@ -302,7 +302,7 @@ namespace JXC.Forms
             this.bt_fanhui.Name = "bt_fanhui";
             this.bt_fanhui.Size = new Size(0x4f, 0x17);
             this.bt_fanhui.TabIndex = 4;
-            this.bt_fanhui.Text = "上一步(F1)";
+            this.bt_fanhui.Text = "保存(F2)";
             this.bt_fanhui.TextAlign = ContentAlignment.MiddleRight;
             this.bt_fanhui.UseVisualStyleBackColor = false;
             this.bt_fanhui.Click += new EventHandler(this.btnOK_Click);
