@@ -128,6 +128,54 @@ namespace JXC.Tests
             Assert.True(new TBumenManage().HasBumenName("stores dept", PartnerUi.Code));
         }
 
+        // frmBumen：新增、改名、删除部门；重名的新增被拦下
+        [Fact]
+        public void DepartmentPageAddsRenamesAndDeletesADepartment()
+        {
+            using (frmBumen page = Open(new frmBumen()))
+            {
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "dgvBumen");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsbAdd_Click"), d => PartnerUi.TypeAndClick(d, "btnSave", "tb_name", "部门页甲")));
+                Assert.NotEmpty(PartnerUi.Run(() => PartnerUi.Call(page, "tsbAdd_Click"), d => PartnerUi.TypeAndClick(d, "btnSave", "tb_name", "部门页甲")));
+                SelectRow(grid, 1, "部门页甲");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsbEdit_Click"), d => PartnerUi.TypeAndClick(d, "btnSave", "tb_name", "部门页乙")));
+                TBumenManage manage = new TBumenManage();
+                Assert.False(manage.HasBumenName("部门页甲", PartnerUi.Code));
+                Assert.True(manage.HasBumenName("部门页乙", PartnerUi.Code));
+
+                SelectRow(grid, 1, "部门页乙");
+                PartnerUi.Run(() => PartnerUi.Call(page, "tsbDelete_Click"));
+                Assert.False(manage.HasBumenName("部门页乙", PartnerUi.Code));
+            }
+        }
+
+        // frmMember：新增、改名、删除职员
+        [Fact]
+        public void MemberPageAddsRenamesAndDeletesAMember()
+        {
+            TBumen dept = new TBumen { dName = "职员页部门", dContactName = "", dPhone = "", dMemo = "", ProjectCode = PartnerUi.Code, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" };
+            FinanceTests.InTransaction(() =>
+            {
+                dept.dNO = new TBumenManage().CreateCode();
+                dept.Add();
+            });
+            using (frmMember page = Open(new frmMember()))
+            {
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "dgvMember");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsbAdd_Click"), d => PartnerUi.TypeAndClick(d, "btnSave", "txtName", "职员页甲")));
+                int name = grid.Columns["MemberName"].Index;
+                SelectRow(grid, name, "职员页甲");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsbEdit_Click"), d => PartnerUi.TypeAndClick(d, "btnSave", "txtName", "职员页乙")));
+                TMemberManage manage = new TMemberManage();
+                Assert.False(manage.ExistsMemberName("职员页甲", PartnerUi.Code));
+                Assert.True(manage.ExistsMemberName("职员页乙", PartnerUi.Code));
+
+                SelectRow(grid, name, "职员页乙");
+                PartnerUi.Run(() => PartnerUi.Call(page, "tsbDelete_Click"));
+                Assert.False(manage.ExistsMemberName("职员页乙", PartnerUi.Code));
+            }
+        }
+
         // frmBase 修改：对话框带出联系人和电话，改电话后联系人不变；再删除它
         [Fact]
         public void WarehousePageChangesAWarehouseKeepingItsContactThenDeletesIt()
