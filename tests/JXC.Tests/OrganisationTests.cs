@@ -255,6 +255,31 @@ namespace JXC.Tests
             }
         }
 
+        // frmDictionary：新增类型（可删除）、改名、删除
+        [Fact]
+        public void DictionaryPageAddsRenamesAndDeletesAType()
+        {
+            using (frmDictionary page = Open(new frmDictionary()))
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "tvDicType");
+                tree.SelectedNode = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btAdd_Click"), d =>
+                {
+                    PartnerUi.Field<Control>(d, "txtTypeNO").Text = "601";
+                    PartnerUi.Field<CheckBox>(d, "chkAllowDelte").Checked = true;
+                    return PartnerUi.TypeAndClick(d, "btnConfirm", "txtTypeName", "类型页甲");
+                }));
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "类型页甲");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btEditDicType_Click"), d => PartnerUi.TypeAndClick(d, "btnConfirm", "txtTypeName", "类型页乙")));
+                Assert.True(TDictionaryTypeManage.Exists("类型页乙"));
+
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "类型页乙");
+                Assert.Equal(new[] { "确实要删除该字典类型吗？" }, PartnerUi.Run(() => PartnerUi.Call(page, "btDel_Click")));
+                Assert.DoesNotContain(tree.Nodes.Cast<TreeNode>(), n => n.Text == "类型页乙");
+                Assert.False(TDictionaryTypeManage.Exists("类型页乙"));
+            }
+        }
+
         // frmDictionary 删除类型前的检查：不许删除的类型、有下级的类型留下
         [Fact]
         public void DictionaryTypeKeptFromDeletionByItsFlagOrItsChildren()
