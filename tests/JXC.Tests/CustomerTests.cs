@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
@@ -135,7 +136,7 @@ namespace JXC.Tests
             Assert.True(manage.Exists("导入客户乙", PartnerUi.Code));
         }
 
-        // frmCustomerAdd 修改：下拉框显示存着的分类和地区，保存后不变；frmCustomer 选中该分类列出它
+        // frmCustomer 修改（frmCustomerAdd）：下拉框显示存着的分类和地区，保存后不变；选中该分类列出它
         [Fact]
         public void ChangingACustomerKeepsItsCategoryAndAreaAndTheCategoryTreeListsIt()
         {
@@ -146,29 +147,24 @@ namespace JXC.Tests
             TCustomer customer = new TCustomer { sNO = new TCustomerManage().CreateCode(), sSupplyName = "改分类客户", sPhone = "1", innerNo = "", sFenLeiNo = category, AreaNo = area, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
             FinanceTests.InTransaction(() => customer.Add());
 
-            customer.sPhone = "2";
-            using (frmCustomerAdd dialog = PartnerUi.Open(new frmCustomerAdd(), f => { f.SetInfo(customer); f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
-            {
-                Assert.Equal("改客分类二", PartnerUi.Field<ComboBox>(dialog, "cboFeiLei").Text);
-                Assert.Equal("改客地区二", PartnerUi.Field<ComboBox>(dialog, "cboArea").Text);
-                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(dialog, "Click")));
-            }
-            System.Data.DataRow row = new TCustomerManage().GetOneCustomerData(customer.sNO).Rows[0];
-            Assert.Equal("2", row["STR_PHONE"].ToString());
-            Assert.Equal(category, row["STR_FENLEINO"].ToString());
-            Assert.Equal(area, row["STR_AREANO"].ToString());
-
             using (frmCustomer page = OpenCustomerPage())
             {
-                TreeView tree = PartnerUi.Field<TreeView>(page, "fleiTreeView");
-                foreach (TreeNode node in tree.Nodes)
-                {
-                    if (node.Text == category + "|改客分类二")
-                    {
-                        tree.SelectedNode = node;
-                    }
-                }
                 DataGridView grid = PartnerUi.Field<DataGridView>(page, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == customer.sNO).Cells[0];
+                string shown = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "Edit"), d =>
+                {
+                    shown = PartnerUi.Field<ComboBox>(d, "cboFeiLei").Text + "/" + PartnerUi.Field<ComboBox>(d, "cboArea").Text;
+                    return PartnerUi.TypeAndClick(d, "OKButton", "txtPhone", "2");
+                }));
+                Assert.Equal("改客分类二/改客地区二", shown);
+                System.Data.DataRow row = new TCustomerManage().GetOneCustomerData(customer.sNO).Rows[0];
+                Assert.Equal("2", row["STR_PHONE"].ToString());
+                Assert.Equal(category, row["STR_FENLEINO"].ToString());
+                Assert.Equal(area, row["STR_AREANO"].ToString());
+
+                TreeView tree = PartnerUi.Field<TreeView>(page, "fleiTreeView");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == category + "|改客分类二");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(customer.sNO, grid.Rows[0].Cells[0].Value.ToString());
             }

@@ -247,9 +247,9 @@ namespace JXC.Tests
             Assert.Equal(1, manage.GetSuppliyPageDataRecordCount(TSearchDataType.SearchName, "导出供应商", "", PartnerUi.Code));
         }
 
-        // frmSupplyAdd 修改：下拉框显示存着的分类和地区，保存后不变
+        // frmSupply 修改（frmSupplyAdd）：下拉框显示存着的分类和地区，保存后不变
         [Fact]
-        public void ChangingASupplierInItsDialogKeepsItsCategoryAndArea()
+        public void ChangingASupplierFromItsPageKeepsItsCategoryAndArea()
         {
             AddCategory("改供分类一");
             string category = AddCategory("改供分类二");
@@ -258,14 +258,20 @@ namespace JXC.Tests
             TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "改供应商", sPhone = "1", sFenLeiNo = category, AreaNo = area, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
             FinanceTests.InTransaction(() => supply.Add());
 
-            supply.sPhone = "2";
-            using (frmSupplyAdd dialog = PartnerUi.Open(new frmSupplyAdd(), f => { f.SetInfo(supply); f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
             {
-                Assert.Equal("改供分类二", PartnerUi.Field<ComboBox>(dialog, "cobSupplyFenLei").Text);
-                Assert.Equal("改供地区二", PartnerUi.Field<ComboBox>(dialog, "cobSupplyArea").Text);
-                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(dialog, "buttonOK_Click")));
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "supplyGrid");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == supply.sNO).Cells[0];
+                string shown = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "EditButton_Click"), d =>
+                {
+                    shown = PartnerUi.Field<ComboBox>(d, "cobSupplyFenLei").Text + "/" + PartnerUi.Field<ComboBox>(d, "cobSupplyArea").Text;
+                    return PartnerUi.TypeAndClick(d, "buttonOK", "edtSupplyPhone", "2");
+                }));
+                Assert.Equal("改供分类二/改供地区二", shown);
             }
             System.Data.DataRow row = new TSupplyManage().GetOneSupplierData(supply.sNO).Rows[0];
+            Assert.Equal("2", row["Phone"].ToString());
             Assert.Equal(category, row["FenLeiNo"].ToString());
             Assert.Equal(area, row["AreaNo"].ToString());
         }
