@@ -1963,7 +1963,7 @@ CREATE TABLE IF NOT EXISTS tShoukuan (
     yShenHeUser TEXT,
     yUpdateDate TEXT,
     yUpdateUser TEXT,
-    yGuid TEXT,
+    yGuid TEXT DEFAULT (lower(hex(randomblob(16)))),  -- the list's 流水号 (column 0); TShouKuan.Add writes none
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
@@ -2028,10 +2028,8 @@ CREATE TABLE IF NOT EXISTS TUserGroup (
     UpdateDate TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TUserPages (
-    PageID TEXT,
-    PageName TEXT
-);
+-- The pages of the rights tree: the menu pages frmUserPageManage writes to t_UserPage.
+CREATE VIEW IF NOT EXISTS TUserPages AS SELECT PageID, PageName, ParentID FROM t_UserPage;
 
 CREATE TABLE IF NOT EXISTS TUserRights (
     Guid TEXT,
@@ -2764,18 +2762,11 @@ CREATE TABLE IF NOT EXISTS T_MemberInfo (
     UpdateUser TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_UserGroupManage (
-    GroupID TEXT,
-    GroupName TEXT,
-    ProjectCode TEXT,
-    GroupCode TEXT,
-    Remark TEXT
-);
+-- User groups and their rights are written by TUserGroup and TUserRights (frmUserGroupAdd).
+CREATE VIEW IF NOT EXISTS t_UserGroupManage AS
+SELECT GroupID, GroupName, ProjectCode, NULL AS GroupCode, NULL AS Remark FROM TUserGroup;
 
-CREATE TABLE IF NOT EXISTS t_UserRightsManage (
-    PageID TEXT,
-    GroupID TEXT
-);
+CREATE VIEW IF NOT EXISTS t_UserRightsManage AS SELECT PageID, GroupID FROM TUserRights;
 
 CREATE TABLE IF NOT EXISTS t_VersionInfo (
     Version TEXT,
@@ -2813,6 +2804,12 @@ INSERT INTO User_Internal (usercode, username, userpsw, userpswsalt, GroupID, us
 SELECT '0001', 'admin', 'd0c96755c8df4a2f8730f8686d5fa292', 'Jx8kQm', 'nothing', '系统管理员', '〖全 部〗',
        '', '2026-01-01 00:00:00', 'admin'
 WHERE NOT EXISTS (SELECT 1 FROM User_Internal WHERE usercode = '0001');
+
+-- The administrator's group (TConst.AdminCode), the one group frmUserAdd offers in a fresh install;
+-- frmUserGroup lists it and refuses to change or delete it.
+INSERT INTO TUserGroup (GroupID, GroupName, ProjectCode, CreateUser, CreateDate, UpdateUser, UpdateDate)
+SELECT 'nothing', '管理员', '001', 'admin', '2026-01-01 00:00:00', 'admin', '2026-01-01 00:00:00'
+WHERE NOT EXISTS (SELECT 1 FROM TUserGroup WHERE GroupID = 'nothing');
 
 
 -- ---------------------------------------------------------------------------------------------

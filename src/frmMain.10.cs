@@ -111,7 +111,16 @@ namespace JXC
                 var l = new frmUserLogin();
                 l.setStatus(true);
                 l.TransfEvent += new frmUserLogin.TransfDelegate(frmMain_TransfEvent);
-                l.ShowDialog();
+                if (l.ShowDialog() == DialogResult.OK)
+                {
+                    // The event string carries no password, salt, memo or the user's own project code.
+                    currentUser.userpsw = l.guser.userpsw;
+                    currentUser.userpswsalt = l.guser.userpswsalt;
+                    currentUser.usermemo = l.guser.usermemo;
+                    currentUser.ProjectCode = l.guser.ProjectCode;
+                    currentUser.userUpdateDate = l.guser.userUpdateDate;
+                    currentUser.userUpdateUser = l.guser.userUpdateUser;
+                }
             }
             catch (Exception s)
             {

@@ -349,8 +349,7 @@ namespace JXC.Forms
         private void ShowEmptyTable()
         {
             DataTable table = new DataTable();
-            // The columns here are in the order btnPrint_Click reads by cell index, 0 to 7: code,
-            // date, name, amount, account, handler, type, memo.
+            // Eight headers: code, date, name, amount, account, handler, type, memo.
             table.Columns.Add("单号", typeof(string));
             table.Columns.Add("日期", typeof(string));
             table.Columns.Add("名称", typeof(string));
@@ -464,9 +463,9 @@ namespace JXC.Forms
                 try
                 {
                     frmKuanShouAdd frm = new frmKuanShouAdd();
-                    // Cells[0] holds the code (单号) that identifies the entry. The entry is fetched
+                    // Cells[1] holds the code (yCode; Cells[0] is yGuid) that identifies the entry. The entry is fetched
                     // again so that one no longer found is reported instead of edited.
-                    TShouKuan shouKuan = TShoukuanManage.GetShoukuanData(dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString());
+                    TShouKuan shouKuan = TShoukuanManage.GetShoukuanData(dgvList.Rows[dgvList.CurrentRow.Index].Cells[1].Value.ToString());
                     if (shouKuan == null)
                     {
                         TMsgBox.showMsg("该单据不存在！");
@@ -556,7 +555,7 @@ namespace JXC.Forms
                     TShoukuanManage manage = new TShoukuanManage();
                     // The code is checked before asking, so an entry already gone is reported
                     // without a confirmation prompt.
-                    if (!manage.Exists(dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString()))
+                    if (!manage.Exists(dgvList.Rows[dgvList.CurrentRow.Index].Cells[1].Value.ToString()))
                     {
                         TMsgBox.showMsg("该单据不存在！");
                         return;
@@ -566,13 +565,13 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
                         // The index is taken before the delete and reload, which rebind the grid.
                         int rowIndex = dgvList.CurrentRow.Index;
-                        manage.GetShoukuanAccountNo(dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString());
+                        manage.GetShoukuanAccountNo(dgvList.Rows[dgvList.CurrentRow.Index].Cells[1].Value.ToString());
                         // The delete and its log entry go through one transaction. It is committed
                         // before the list is recounted, so the new count leaves out the deleted
                         // entry.
                         TDBTransation.BeginTransation();
                         TShouKuan shouKuan = new TShouKuan();
-                        shouKuan.yCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
+                        shouKuan.yCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[1].Value.ToString();
                         shouKuan.Delete();
                         TLogHelper.LogInfo(currentUser.username, this.Name, currentProject.ProjectCode, shouKuan.yCode, TConst.LogActionNameDelete, currentProject.isStartLog);
                         TDBTransation.CommitTransation();
@@ -900,21 +899,21 @@ namespace JXC.Forms
                 if (dgvList.Rows.Count > 0)
                 {
                     TShoukuanManage manage = new TShoukuanManage();
-                    if (!manage.Exists(dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString()))
+                    if (!manage.Exists(dgvList.Rows[dgvList.CurrentRow.Index].Cells[1].Value.ToString()))
                     {
                         TMsgBox.showMsg("该单据不存在！");
                         return;
                     }
                     TShouKuan shouKuan = new TShouKuan();
-                    shouKuan.yCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
-                    shouKuan.yDate = dgvList.Rows[dgvList.CurrentRow.Index].Cells[1].Value.ToString();
-                    shouKuan.yName = dgvList.Rows[dgvList.CurrentRow.Index].Cells[2].Value.ToString();
+                    shouKuan.yCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[1].Value.ToString();
+                    shouKuan.yDate = dgvList.Rows[dgvList.CurrentRow.Index].Cells[2].Value.ToString();
+                    shouKuan.yName = dgvList.Rows[dgvList.CurrentRow.Index].Cells[4].Value.ToString();
                     // The amount is parsed from the cell's text. An empty or non-numeric cell
                     // throws, and the error is shown in the error box.
-                    shouKuan.yZong = decimal.Parse(dgvList.Rows[dgvList.CurrentRow.Index].Cells[3].Value.ToString());
-                    shouKuan.AccountNo = dgvList.Rows[dgvList.CurrentRow.Index].Cells[4].Value.ToString();
-                    shouKuan.yJingBanUser = dgvList.Rows[dgvList.CurrentRow.Index].Cells[5].Value.ToString();
-                    shouKuan.yType = dgvList.Rows[dgvList.CurrentRow.Index].Cells[6].Value.ToString();
+                    shouKuan.yZong = decimal.Parse(dgvList.Rows[dgvList.CurrentRow.Index].Cells[5].Value.ToString());
+                    shouKuan.AccountNo = dgvList.Rows[dgvList.CurrentRow.Index].Cells[13].Value.ToString();
+                    shouKuan.yJingBanUser = dgvList.Rows[dgvList.CurrentRow.Index].Cells[8].Value.ToString();
+                    shouKuan.yType = dgvList.Rows[dgvList.CurrentRow.Index].Cells[12].Value.ToString();
                     shouKuan.yMemo = dgvList.Rows[dgvList.CurrentRow.Index].Cells[7].Value.ToString();
                     // The title and the eight fields are handed to the KuanShou report under these
                     // key names.

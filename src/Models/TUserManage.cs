@@ -491,11 +491,11 @@ namespace JXC.Models
         /// <summary>
         /// 用来生成用户组CODE前缀
         /// </summary>
-        public string strBianMaqian = "";
+        public string strBianMaqian = "UG";
         /// <summary>
-        /// 第一个编码记录号
+        /// 第一个编码记录号 (six digits without a leading zero, as CreateCode counts on without padding)
         /// </summary>
-        public string strBianMaStart = "";
+        public string strBianMaStart = "100001";
 
         /// <summary>
         /// 自动生成编码

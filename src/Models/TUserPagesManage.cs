@@ -98,7 +98,7 @@ namespace JXC.Models
 
       public DataTable getUserPages()
       {
-          string sql = "select PageID,PageName from TUserPages order by PageID";
+          string sql = "select PageID,PageName,ParentID from TUserPages order by PageID";
 
           try
           {
