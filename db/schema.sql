@@ -971,22 +971,13 @@ CREATE TABLE IF NOT EXISTS t_product_order_detail (
     mOXiaDaNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_StockInMoney (
-    dChoiceAccount NUMERIC,
-    dRecordDate TEXT,
-    dMakeNo TEXT,
-    dBillNo TEXT,
-    dUnitPrice NUMERIC,
-    dMemo TEXT
-);
+-- Money into and out of an account (TAccountManage: cash journal, CanDelete): the receipts
+-- (TShouKuan, tShoukuan) and payments (TFuKuan, tfukuan) made on it.
+CREATE VIEW IF NOT EXISTS T_StockInMoney AS
+SELECT AccountNo AS dChoiceAccount, yDate AS dRecordDate, yCode AS dMakeNo, XiaoshouCode AS dBillNo, yZong AS dUnitPrice, yMemo AS dMemo FROM tShoukuan;
 
-CREATE TABLE IF NOT EXISTS T_StockOutMoney (
-    dChoiceAccount NUMERIC,
-    dRecordDate TEXT,
-    dMakeNo TEXT,
-    dUnitPrice NUMERIC,
-    dMemo TEXT
-);
+CREATE VIEW IF NOT EXISTS T_StockOutMoney AS
+SELECT AccountNo AS dChoiceAccount, yDate AS dRecordDate, yCode AS dMakeNo, yZong AS dUnitPrice, yMemo AS dMemo FROM tfukuan;
 
 CREATE TABLE IF NOT EXISTS T_SupplyArea (
     No TEXT,
@@ -1508,7 +1499,7 @@ CREATE TABLE IF NOT EXISTS tfukuan (
     yUpdateDate TEXT,
     yUpdateUser TEXT,
     yGuid TEXT,
-    ymoney NUMERIC,
+    ymoney NUMERIC GENERATED ALWAYS AS (yZong) VIRTUAL,  -- TFukuanManage sums paid amounts over it; TFuKuan writes yZong
     Outid TEXT,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );

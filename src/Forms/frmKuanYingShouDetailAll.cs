@@ -231,6 +231,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
                     TLog mlog = new TLog(TConst.LogFileName);
                     mlog.PageName = this.Text;

@@ -309,7 +309,7 @@ namespace JXC.Models
         {
             try
             {
-                DataTable dt = TDBManager.GetDataTable("SELECT STR_CLIENTNO AS '客户单位编码',STR_CLIENTNAME AS '客户名称' from  TClient where STR_ProjectCode='" + EscapeSql(ProjectCode) + "'");
+                DataTable dt = TDBManager.GetDataTable("SELECT STR_CLIENTNO AS '客户单位编码',STR_CLIENTNAME AS '客户名称',STR_CONTACTNAME,NUM_QICHU,STR_PHONE,STR_ADDRESS,STR_NearName,STR_MEMO,NUM_KAIPIAOQICHU from  TClient where STR_ProjectCode='" + EscapeSql(ProjectCode) + "'");
                 return dt;
             }
             catch (Exception ex)

@@ -441,8 +441,7 @@ namespace JXC.Models
         {
             try
             {
-                // The total is taken over ymoney, not over yZong, which the listings show. SUM
-                // always returns one row, and that row holds NULL when no payment matches. The
+                // SUM always returns one row, and that row holds NULL when no payment matches. The
                 // DBNull check therefore turns "no payments" into 0.
                 string strSQL = "select sum(ymoney) from tFukuan where yDate>='" + SqlText(DateFrom) + "' and yDate<='" + SqlText(DateTo) + "' and SupplyNo='" + SqlText(SupplyNo) + "'";
 
