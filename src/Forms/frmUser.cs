@@ -135,8 +135,7 @@ namespace JXC.Forms
                     return;
                 }
                 DataGridViewRow row = this.dgvUser.CurrentRow;
-                // As in frmUserGroup, the administrator (group TConst.AdminCode, which has no
-                // group row for frmUserAdd to select) is not edited here.
+                // As in frmUserGroup, the administrator (group TConst.AdminCode) is not edited here.
                 if (row.Cells[6].Value.ToString() == TConst.AdminCode)
                 {
                     TMsgBox.showMsg("管理员用户不能修改！");

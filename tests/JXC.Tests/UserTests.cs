@@ -1,12 +1,73 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo;
+using com.PelraVo.Common;
 using com.PelraVo.Security;
+using JXC;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
 namespace JXC.Tests
 {
     /// <summary>
-    /// 用户(User_Internal)：frmUserAdd 的新增/修改，登录时的查找。
+    /// Answers the message boxes a form shows while an action runs (Yes, so confirmations go on)
+    /// and hands every other modal dialog to a callback; returns the message texts in order.
+    /// </summary>
+    internal static class Dialogs
+    {
+        internal static List<string> Answer(Action action, Action<Form> onDialog = null)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().FullName.Contains("MessageBox"))
+                    {
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text == null ? f.Text : (string)text.GetValue(f));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                    else if (onDialog != null && f.Modal && f.Visible && seen.Add(f))
+                    {
+                        onDialog(f);
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        internal static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        internal static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+    }
+
+    /// <summary>
+    /// 用户(User_Internal)：frmUserAdd 的新增/修改，登录时的查找；用户组和权限；切换用户后改密码。
     /// </summary>
     public class UserTests
     {
@@ -65,6 +126,105 @@ namespace JXC.Tests
             Assert.True(manage.ExistsUserName("TESTER3B"));
             bool ok;
             Assert.NotNull(manage.UserLogin("tester3b", "pw3", Project, out ok));
+        }
+
+        // frmUserAdd in a fresh database: the administrators' group is the one group offered
+        [Fact]
+        public void UserFormAddsAUserIntoTheOfferedGroup()
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmUserAdd form = new frmUserAdd())
+            {
+                form.SetInfo(null);
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project });
+                form.Show();
+                Application.DoEvents();
+                Assert.Contains("管理员", Dialogs.Field<ComboBox>(form, "typebox").Items.Cast<object>().Select(o => o.ToString()));
+                Dialogs.Field<TextBox>(form, "Nametextbox").Text = "tester5";
+                Dialogs.Field<TextBox>(form, "PSWtextbox").Text = "pw5";
+                Dialogs.Field<TextBox>(form, "PSWChrtextbox").Text = "pw5";
+                List<string> shown = Dialogs.Answer(() => Dialogs.Call(form, "Add_user", form, EventArgs.Empty));
+
+                Assert.Empty(shown);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(TConst.AdminCode, new TUserManage().UserLogin("tester5", "pw5", Project, out ok).usertype);
+        }
+
+        // frmUserGroupAdd 保存：组编码、组行和权限行；列表、权限检查、改名、删除都读同一组
+        [Fact]
+        public void UserGroupIsAddedRenamedAndDeletedWithItsRights()
+        {
+            TUserGroupManage manage = new TUserGroupManage();
+            TUserGroup group = new TUserGroup { GroupName = "仓管组", ProjectCode = Project, CreateUser = "admin", CreateDate = TDate.getNowDateTime() };
+            group.GroupID = manage.CreateCode();
+            group.Add();
+            TUserRights.Add(group.GroupID, new ArrayList { "frmKuanShou" });
+            string second = manage.CreateCode();
+            Assert.NotEqual(group.GroupID, second);
+
+            Assert.True(manage.ExistsGroupName("仓管组", Project));
+            Assert.Contains(group.GroupID, manage.getGroupForDGV(Project).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.True(TUserRightsManage.UserRights(group.GroupID).ContainsKey("frmKuanShou"));
+
+            group.GroupName = "仓管二组";
+            group.UpdateUser = "admin";
+            group.UpdateDate = TDate.getNowDateTime();
+            group.Update();
+            Assert.False(manage.ExistsGroupName("仓管组", Project));
+            Assert.Equal(1, manage.getGroupForDGV("二组", Project).Rows.Count);
+
+            group.Delete();
+            new TUserRights { GroupID = group.GroupID }.Delete();
+            Assert.False(manage.ExistsGroupName("仓管二组", Project));
+            Assert.Equal(0, TUserRightsManage.UserRights(group.GroupID).Count);
+        }
+
+        // 切换用户(tsmiUserLog)后修改密码(frmUserPswChange)：核对并改写的是新登录用户
+        [Fact]
+        public void PasswordChangeAfterSwitchingUserChangesThatUser()
+        {
+            AddUser("tester6", "pw6");
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmMain main = new frmMain())
+            {
+                main.SetUserInfo(admin);
+                main.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                main.Show();
+                Application.DoEvents();
+                Dialogs.Answer(() => Dialogs.Call(main, "tsmiUserLog_Click", main, EventArgs.Empty), dialog =>
+                {
+                    if (dialog is frmUserLogin)
+                    {
+                        Dialogs.Field<TextBox>(dialog, "txtUser").Text = "tester6";
+                        Dialogs.Field<TextBox>(dialog, "txtPwd").Text = "pw6";
+                        Dialogs.Call(dialog, "btnLogin_Click", dialog, EventArgs.Empty);
+                    }
+                });
+                Assert.Equal("tester6", admin.username);
+
+                using (frmUserPswChange change = new frmUserPswChange())
+                {
+                    change.SetInfo(admin);
+                    change.SetUserInfo(admin);
+                    change.SetProjectInfo(new TProject { ProjectCode = Project });
+                    change.Show();
+                    Application.DoEvents();
+                    Dialogs.Field<TextBox>(change, "txtOldPsw").Text = "pw6";
+                    Dialogs.Field<TextBox>(change, "txtNewPsw").Text = "pw7";
+                    Dialogs.Field<TextBox>(change, "txtNewPswChr").Text = "pw7";
+                    List<string> shown = Dialogs.Answer(() => Dialogs.Call(change, "btnOK_Click", change, EventArgs.Empty));
+                    Assert.Equal(new[] { "密码修改成功！" }, shown);
+                }
+            }
+            TUser changed = new TUserManage().UserLogin("tester6", "pw7", Project, out ok);
+            Assert.Equal(Project, changed.ProjectCode);
+            TUser stillAdmin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            Assert.Equal(TConst.ManageAllProject, stillAdmin.ProjectCode);
+            Assert.Equal("系统管理员", stillAdmin.usermemo);
         }
     }
 }
