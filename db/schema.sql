@@ -920,22 +920,13 @@ SELECT g.OGoodCode AS mOProductNo, o.mOCustomerNo, g.GoodName AS mPName, g.GoodG
        g.OGoodZongJia AS mOZongPrice, o.mOProductNo AS mPBumen, o.mOCreateDate, o.mOXiaDaNo
 FROM tOrderGood g INNER JOIN t_order o ON o.mOCode = g.OCode;
 
-CREATE TABLE IF NOT EXISTS T_StockInMoney (
-    dChoiceAccount NUMERIC,
-    dRecordDate TEXT,
-    dMakeNo TEXT,
-    dBillNo TEXT,
-    dUnitPrice NUMERIC,
-    dMemo TEXT
-);
+-- Money into and out of an account (TAccountManage: cash journal, CanDelete): the receipts
+-- (TShouKuan, tShoukuan) and payments (TFuKuan, tfukuan) made on it.
+CREATE VIEW IF NOT EXISTS T_StockInMoney AS
+SELECT AccountNo AS dChoiceAccount, yDate AS dRecordDate, yCode AS dMakeNo, XiaoshouCode AS dBillNo, yZong AS dUnitPrice, yMemo AS dMemo FROM tShoukuan;
 
-CREATE TABLE IF NOT EXISTS T_StockOutMoney (
-    dChoiceAccount NUMERIC,
-    dRecordDate TEXT,
-    dMakeNo TEXT,
-    dUnitPrice NUMERIC,
-    dMemo TEXT
-);
+CREATE VIEW IF NOT EXISTS T_StockOutMoney AS
+SELECT AccountNo AS dChoiceAccount, yDate AS dRecordDate, yCode AS dMakeNo, yZong AS dUnitPrice, yMemo AS dMemo FROM tfukuan;
 
 CREATE TABLE IF NOT EXISTS T_SupplyArea (
     No TEXT COLLATE RTRIM,
@@ -1424,7 +1415,7 @@ CREATE TABLE IF NOT EXISTS tfukuan (
     yUpdateDate TEXT,
     yUpdateUser TEXT,
     yGuid TEXT,
-    ymoney NUMERIC,
+    ymoney NUMERIC GENERATED ALWAYS AS (yZong) VIRTUAL,  -- TFukuanManage sums paid amounts over it; TFuKuan writes yZong
     Outid TEXT,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
@@ -1790,7 +1781,7 @@ CREATE TABLE IF NOT EXISTS tShoukuan (
     yShenHeUser TEXT,
     yUpdateDate TEXT,
     yUpdateUser TEXT,
-    yGuid TEXT,
+    yGuid TEXT DEFAULT (lower(hex(randomblob(16)))),  -- the list's 流水号 (column 0); TShouKuan.Add writes none
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
@@ -1855,10 +1846,8 @@ CREATE TABLE IF NOT EXISTS TUserGroup (
     UpdateDate TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TUserPages (
-    PageID TEXT,
-    PageName TEXT
-);
+-- The pages of the rights tree: the menu pages frmUserPageManage writes to t_UserPage.
+CREATE VIEW IF NOT EXISTS TUserPages AS SELECT PageID, PageName, ParentID FROM t_UserPage;
 
 CREATE TABLE IF NOT EXISTS TUserRights (
     Guid TEXT,
@@ -2496,18 +2485,11 @@ CREATE TABLE IF NOT EXISTS T_MemberInfo (
     UpdateUser TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_UserGroupManage (
-    GroupID TEXT,
-    GroupName TEXT,
-    ProjectCode TEXT,
-    GroupCode TEXT,
-    Remark TEXT
-);
+-- User groups and their rights are written by TUserGroup and TUserRights (frmUserGroupAdd).
+CREATE VIEW IF NOT EXISTS t_UserGroupManage AS
+SELECT GroupID, GroupName, ProjectCode, NULL AS GroupCode, NULL AS Remark FROM TUserGroup;
 
-CREATE TABLE IF NOT EXISTS t_UserRightsManage (
-    PageID TEXT,
-    GroupID TEXT
-);
+CREATE VIEW IF NOT EXISTS t_UserRightsManage AS SELECT PageID, GroupID FROM TUserRights;
 
 CREATE TABLE IF NOT EXISTS t_VersionInfo (
     Version TEXT,
@@ -2545,6 +2527,12 @@ INSERT INTO User_Internal (usercode, username, userpsw, userpswsalt, GroupID, us
 SELECT '0001', 'admin', 'd0c96755c8df4a2f8730f8686d5fa292', 'Jx8kQm', 'nothing', '系统管理员', '〖全 部〗',
        '', '2026-01-01 00:00:00', 'admin'
 WHERE NOT EXISTS (SELECT 1 FROM User_Internal WHERE usercode = '0001');
+
+-- The administrator's group (TConst.AdminCode), the one group frmUserAdd offers in a fresh install;
+-- frmUserGroup lists it and refuses to change or delete it.
+INSERT INTO TUserGroup (GroupID, GroupName, ProjectCode, CreateUser, CreateDate, UpdateUser, UpdateDate)
+SELECT 'nothing', '管理员', '001', 'admin', '2026-01-01 00:00:00', 'admin', '2026-01-01 00:00:00'
+WHERE NOT EXISTS (SELECT 1 FROM TUserGroup WHERE GroupID = 'nothing');
 
 
 -- ---------------------------------------------------------------------------------------------
