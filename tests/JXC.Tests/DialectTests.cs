@@ -57,7 +57,7 @@ namespace JXC.Tests
         {
             foreach (string id in new[] { "QZ000003", "QZ000007", "QY000009", "QZ0000099" })
             {
-                Exe("insert into t_UserGroupManage(GroupID,GroupName,ProjectCode) values(@p0,@p0,'DLP')", id);
+                Exe("insert into TUserGroup(GroupID,GroupName,ProjectCode) values(@p0,@p0,'DLP')", id);
             }
             TUserGroupManage manage = new TUserGroupManage { strBianMaqian = "QZ" };
 
