@@ -22,23 +22,20 @@ namespace JXC.Tests
             TestDb.Ensure();
         }
 
-        // TGood.Add, Update and Delete write "JXC.T_Good" (given SQL for another database), which
-        // SQLite cannot reach, so the good is put in place directly and the search runs through
-        // the program's own Manage class.
-        private static void PutGood(string code, string name)
+        // 物品经 TGood.Add 写入，库存行经 TBaseGoodNum.SetGoodNumNew (frmGoodsAdd 保存时同样如此)
+        private static void PutGood(string code, string name, string project = Project)
         {
-            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gBaseNo,ProjectCode,gCurrentNum,gLowNum,ghighnum,gBuyPrice,gSellPrice,gShangqijieyu,gWeight,gSize,gSubWeight,gWaiPeiBi,gFenLeiNo) values(@no,@no,@name,@base,@p,1,0,0,1,2,0,0,0,0,0,'')",
-                new[] { "@no", "@name", "@base", "@p" }, new object[] { code, name, Base, Project }, null);
+            new TGood { gNo = code, gTiaoMa = code, gName = name, gBaseNo = Base, ProjectCode = project, gCurrentNum = 1, gBuyPrice = 1, gSellPrice = 2, gFenLeiNo = "", gUpdateUser = "admin", gUpdateDate = TDate.getNowDateTime() }.Add();
         }
 
-        // frmGoodsAdd 保存后为每个仓库写一条库存(TBaseGoodNum.SetGoodNumNew)，登录后 frmMain 记下账套
-        private static void PutGoodInBase(string code, string name, decimal num)
+        // 登录后 frmMain 记下账套，选择列表按它过滤
+        private static void PutGoodInBase(string code, string name, decimal num, string project = Project)
         {
-            PutGood(code, name);
-            TBaseGoodNum.SetGoodNumNew(Base, code, num, Project);
+            PutGood(code, name, project);
+            TBaseGoodNum.SetGoodNumNew(Base, code, num, project);
             using (frmMain main = new frmMain())
             {
-                main.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                main.SetProjectInfo(new TProject { ProjectCode = project, ProjectName = "默认账套" });
             }
         }
 
@@ -83,7 +80,9 @@ namespace JXC.Tests
             string fenlei = new TGoodFenLeiManage().CreateCode();
             new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "列表分类", ProjectCode = Project, ParentID = "" }.Add();
             PutGood("G-LIST-1", "列表物品");
-            TDBManager.ExeSQL("update T_Good set gFenLeiNo=@f where gNo='G-LIST-1'", new[] { "@f" }, new object[] { fenlei }, null);
+            TGood listed = new TGoodsManage().GetGoodDataAllInfo("G-LIST-1");
+            listed.gFenLeiNo = fenlei;
+            listed.Update();
             TGoodsManage manage = new TGoodsManage();
             System.Data.DataTable page = manage.GetGoodPageData(TSearchDataType.SearchName, "列表物品", "", "", "", "", "", "", "", Project, true, 1, 20);
             Assert.Equal("G-LIST-1", page.Rows[0][0].ToString());
@@ -157,13 +156,13 @@ namespace JXC.Tests
         [Fact]
         public void LowStockWarningListsAGoodBelowItsMinimum()
         {
-            PutGoodInBase("G-LOW-1", "缺货物品", 2m);
-            PutGoodInBase("G-LOW-2", "够货物品", 9m);
+            PutGoodInBase("G-LOW-1", "缺货物品", 2m, "G10W");
+            PutGoodInBase("G-LOW-2", "够货物品", 9m, "G10W");
             TDBManager.ExeSQL("update T_Good set gLowNum=5 where gNo in ('G-LOW-1','G-LOW-2')");
             using (JXC.Forms.frmGoodDWarning page = new JXC.Forms.frmGoodDWarning())
             {
                 page.SetUserInfo(Admin());
-                page.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                page.SetProjectInfo(new TProject { ProjectCode = "G10W", ProjectName = "预警账套" });
                 page.Show();
                 Application.DoEvents();
                 Call(page, "menuReadData_Click");
@@ -195,6 +194,76 @@ namespace JXC.Tests
                 Call(form, "btnAdd_Click", form, null);
                 Assert.True(new TOtherRukuGoodsManage().Exists("QTRK-G1", "G-QT-1"));
             }
+        }
+            [Fact]
+        public void AddingAGoodThroughItsFormWritesItWithUnitCategoryColourAndStock()
+        {
+            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values('G10-CK','物品新增仓',@p,'0')", new[] { "@p" }, new object[] { Project }, null);
+            string fenlei = new TGoodFenLeiManage().CreateCode();
+            new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "新增分类", ProjectCode = Project, ParentID = "" }.Add();
+            using (JXC.Forms.frmGoodsAdd form = new JXC.Forms.frmGoodsAdd())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                string code = Field<TextBox>(form, "tbNo").Text;
+                Field<TextBox>(form, "tbName").Text = "新增物品";
+                Field<ComboBox>(form, "cbDanwei").Text = "箱";
+                Field<ComboBox>(form, "cbColor").Text = "新增红";
+                Field<NumericUpDown>(form, "TQty_High").Value = 10;
+                Field<NumericUpDown>(form, "TQty").Value = 4;
+                ComboBox bases = Field<ComboBox>(form, "CM_Base");
+                bases.SelectedIndex = bases.Items.IndexOf("物品新增仓");
+                ComboBox fenleis = Field<ComboBox>(form, "cbFenLei");
+                fenleis.SelectedIndex = fenleis.Items.IndexOf("新增分类");
+                Call(form, "btnOk_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+
+                TGood good = new TGoodsManage().GetGoodDataAllInfo(code);
+                Assert.Equal("新增物品", good.gName);
+                Assert.Equal("箱", good.gDanWei);
+                Assert.Equal("新增红", good.gColor);
+                Assert.Equal("新增分类", good.gFenLeiName);
+                Assert.Equal(4m, TBaseGoodNum.GetGoodNum("G10-CK", code));
+            }
+        }
+
+        [Fact]
+        public void ChangingAGoodThroughItsEditFormKeepsItsCategory()
+        {
+            string fenlei = new TGoodFenLeiManage().CreateCode();
+            new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "修改分类", ProjectCode = Project, ParentID = "" }.Add();
+            PutGood("G-EDIT-1", "修改前");
+            TGood before = new TGoodsManage().GetGoodDataAllInfo("G-EDIT-1");
+            before.gFenLeiNo = fenlei;
+            before.gDanWei = "个";
+            before.ghighnum = 10;
+            before.Update();
+            using (JXC.Forms.frmGoodsAddEdit form = new JXC.Forms.frmGoodsAddEdit())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetInfo(new TGood { gNo = "G-EDIT-1" }, true);
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "txtgName").Text = "修改后";
+                Call(form, "btnSelEditor_Click");
+            }
+            TGood after = new TGoodsManage().GetGoodDataAllInfo("G-EDIT-1");
+            Assert.Equal("修改后", after.gName);
+            Assert.Equal("修改分类", after.gFenLeiName);
+        }
+
+        [Fact]
+        public void DeletingAnUnusedGoodRemovesIt()
+        {
+            PutGood("G-DEL-3", "删除物品");
+            TGoodsManage manage = new TGoodsManage();
+            Assert.True(manage.CanDelete("G-DEL-3"));
+            // frmGoodsDisp 删除：物品、库存行
+            new TGood { gNo = "G-DEL-3" }.Delete();
+            Assert.Null(manage.GetGoodDataAllInfo("G-DEL-3"));
         }
     }
 }
