@@ -422,13 +422,13 @@ namespace JXC.Models
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
                         StringBuilder sb = new StringBuilder();
-                        sb.Append(table.Rows[i][1].ToString());
                         sb.Append(table.Rows[i][2].ToString());
+                        sb.Append(table.Rows[i][1].ToString());
                         sb.Append(table.Rows[i][3].ToString());
                         sb.Append(table.Rows[i][4].ToString());
                         sb.Append(table.Rows[i][5].ToString());
                         sb.Append(table.Rows[i][6].ToString());
-                        // The key joins name, gphotoNo, type, guige, color and unit with no
+                        // The key joins gphotoNo, name, type, guige, color and unit with no
                         // separator, so "ab"+"c" and "a"+"bc" both give "abc". Any two rows that
                         // produce the same joined text make Add throw and abort the load.
                         dic.Add(sb.ToString(), table.Rows[i][0].ToString());

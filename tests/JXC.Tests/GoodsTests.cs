@@ -64,6 +64,26 @@ namespace JXC.Tests
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
+        // 窗体的“确定要…吗？”询问框由计时器答“是”
+        private static void AnsweringYes(Action act)
+        {
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (f.Modal && f.GetType().Name.Contains("MessageBox"))
+                        {
+                            f.DialogResult = DialogResult.Yes;
+                        }
+                    }
+                };
+                timer.Start();
+                act();
+            }
+        }
+
         [Fact]
         public void SearchingByNameFindsTheGoodAndCountsIt()
         {
@@ -264,6 +284,51 @@ namespace JXC.Tests
             // frmGoodsDisp 删除：物品、库存行
             new TGood { gNo = "G-DEL-3" }.Delete();
             Assert.Null(manage.GetGoodDataAllInfo("G-DEL-3"));
+        }
+            [Fact]
+        public void BatchChangeSetsTheTypeOfEveryChosenGood()
+        {
+            PutGood("G-BAT-1", "批量物品一");
+            PutGood("G-BAT-2", "批量物品二");
+            using (JXC.Forms.frmGoodsBatchEdit form = new JXC.Forms.frmGoodsBatchEdit())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetGoodCodes(new System.Collections.ArrayList { "G-BAT-1", "G-BAT-2" });
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "tBtxtG_Text").Text = "批量型号";
+                AnsweringYes(() => Call(form, "tConfirm_Click"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            TGoodsManage manage = new TGoodsManage();
+            Assert.Equal("批量型号", manage.GetGoodDataAllInfo("G-BAT-1").gType);
+            Assert.Equal("批量型号", manage.GetGoodDataAllInfo("G-BAT-2").gType);
+        }
+
+        [Fact]
+        public void ImportingAFileAddsItsGoodsWithStockRows()
+        {
+            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values('G10-IM','导入仓','G10I','0')");
+            new TGoodFenLei { FenLeiNO = new TGoodFenLeiManage().CreateCode(), FenLeiName = "导入分类", ProjectCode = "G10I", ParentID = "" }.Add();
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "备注,条码,名称,数量,单位,附件名,附件型号,附件重量,附件颜色\n导入甲,IM-001,导入物品甲,1,个,,,,\n导入乙,IM-002,导入物品乙,1,件,,,,\n", TConst.OutputEncoding);
+            using (JXC.Forms.frmGoodImport form = new JXC.Forms.frmGoodImport())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = "G10I", ProjectName = "导入账套" });
+                form.Show();
+                Application.DoEvents();
+                // “选择文件”对话框选中的文件
+                Field<DataGridView>(form, "dgv").DataSource = TCUtil.ReadCsvFileToDataTable(file);
+                Application.DoEvents();
+                AnsweringYes(() => Call(form, "cmdSave_Click"));
+            }
+            TGoodsManage manage = new TGoodsManage();
+            Assert.True(manage.ExistsGoodTiaoMa("IM-001", "G10I"));
+            Assert.True(manage.ExistsGoodTiaoMa("IM-002", "G10I"));
+            System.Data.DataTable offered = manage.GetGoodsDataForSelectWithoutPriceForDGV("G10-IM");
+            Assert.Equal(2, offered.Rows.Count);
         }
     }
 }
