@@ -10,7 +10,7 @@ using Xunit;
 namespace JXC.Tests
 {
     /// <summary>
-    /// 物品：frmGoodsDisp 的查询。
+    /// 物品：frmGoodsDisp 的查询、翻页、新增、修改、删除、批量修改、导入，库存预警，单据的物品选择列表。
     /// </summary>
     public class GoodsTests
     {
@@ -134,17 +134,6 @@ namespace JXC.Tests
             System.Data.DataTable offered = new TGoodsManage().GetGoodsDataForSelectWithoutPriceForDGV(Base);
             System.Data.DataRow row = offered.Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == "G-PD-1");
             Assert.Equal(6m, decimal.Parse(row[7].ToString()));
-        }
-
-        [Fact]
-        public void AGoodNoDocumentUsesCanBeDeletedAndOneOnAStockInLineCannot()
-        {
-            PutGood("G-DEL-1", "未用物品");
-            PutGood("G-DEL-2", "已用物品");
-            new TRukuGood { rgCode = "RK-DEL-2", rgGoodCode = "G-DEL-2", rgGoodDate = "2026-01-01", rgGoodMemo = "", rgGoodBuyPrice = 1m, Rate = 1, rgGoodNum = 1m, rgGoodZongJia = 1m, rgGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, BatchNo = "", rgGoodIsCaigou = TConst.GoodIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
-            TGoodsManage manage = new TGoodsManage();
-            Assert.True(manage.CanDelete("G-DEL-1"));
-            Assert.False(manage.CanDelete("G-DEL-2"));
         }
 
         [Fact]
@@ -276,14 +265,30 @@ namespace JXC.Tests
         }
 
         [Fact]
-        public void DeletingAnUnusedGoodRemovesIt()
+        public void GoodsListDeletesAnUnusedGoodAndKeepsOneInUse()
         {
-            PutGood("G-DEL-3", "删除物品");
+            PutGoodInBase("G-DEL-3", "删除物品丁", 0m);
+            PutGood("G-DEL-4", "删除物品戊");
+            new TRukuGood { rgCode = "RK-DEL-4", rgGoodCode = "G-DEL-4", rgGoodDate = "2026-01-01", rgGoodMemo = "", rgGoodBuyPrice = 1m, Rate = 1, rgGoodNum = 1m, rgGoodZongJia = 1m, rgGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, BatchNo = "", rgGoodIsCaigou = TConst.GoodIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            using (JXC.Forms.frmGoodsDisp page = new JXC.Forms.frmGoodsDisp())
+            {
+                page.SetUserInfo(Admin());
+                page.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                page.Show();
+                Application.DoEvents();
+                Field<ToolStripTextBox>(page, "toolStripTextBox1").Text = "删除物品";
+                Call(page, "toolFind_Click");
+                DataGridView grid = Field<DataGridView>(page, "dgv");
+                foreach (string code in new[] { "G-DEL-3", "G-DEL-4" })
+                {
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == code).Cells[0];
+                    AnsweringYes(() => Call(page, "toolDelG_Click"));
+                }
+            }
             TGoodsManage manage = new TGoodsManage();
-            Assert.True(manage.CanDelete("G-DEL-3"));
-            // frmGoodsDisp 删除：物品、库存行
-            new TGood { gNo = "G-DEL-3" }.Delete();
             Assert.Null(manage.GetGoodDataAllInfo("G-DEL-3"));
+            Assert.DoesNotContain("G-DEL-3", TBaseGoodNum.GetAllBaseGoodNumData(Project).Rows.Cast<System.Data.DataRow>().Select(r => r["GoodCode"].ToString()));
+            Assert.NotNull(manage.GetGoodDataAllInfo("G-DEL-4"));
         }
             [Fact]
         public void BatchChangeSetsTheTypeOfEveryChosenGood()
