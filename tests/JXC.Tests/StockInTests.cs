@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using com.PelraVo;
@@ -104,6 +105,71 @@ namespace JXC.Tests
             Assert.Equal(1m, TBaseGoodNum.GetGoodNum(store, "QT-G2"));
         }
 
+        // frmPreRuku(tsmiPreRuku)：录入的行在表格里；保存的预入库单在 frmPreRukuManage(tsmiPreRukuSum)的列表里
+        [Fact]
+        public void PreStockInSavedInTheFormIsListedInItsManager()
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            string code;
+            using (frmPreRuku form = new frmPreRuku())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                code = PreField<Label>(form, "lblCode").Text;
+                foreach (string good in new[] { "YR-G1", "YR-G2" })
+                {
+                    new TPreRukuGood { rgCode = code, rgGoodCode = good, rgGoodDate = DateTime.Now.ToString(TConst.Date_Format_Date), rgGoodMemo = "", rgGoodNum = 2m, rgGoodNumSrc = 2m, rgGoodIsCaigou = TConst.GoodIsCaigou, rgGoodIsOk = TConst.GoodIsNotOk, rgGoodBuyPrice = 0m, rgGoodZongJia = 0m, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+                }
+                typeof(frmPreRuku).GetMethod("fill", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code });
+                Assert.Equal(2, PreField<DataGridView>(form, "dgvPriceSetItemsList").Rows.Count);
+
+                PreField<TextBox>(form, "txtSupplyNo").Text = "GYS-YR";
+                ComboBox person = PreField<ComboBox>(form, "cbSetPerson");
+                person.SelectedIndex = person.Items.Add("admin");
+                string said = SalesTests.Answer(DialogResult.Yes, () => typeof(frmPreRuku).GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.NotEqual(code, PreField<Label>(form, "lblCode").Text);
+            }
+            System.Data.DataTable list = TPreRukuManage.GetPreRukuPageData(true, Project, "", TSearchDataType.Refresh, "", "", "", "", 1, 50);
+            Assert.Contains(list.Rows.Cast<System.Data.DataRow>(), r => r[0].ToString() == code && r[4].ToString() == "GYS-YR");
+            Assert.Equal("GYS-YR", TPreRukuManage.GetPreRukuDataByCode(code, true).rSupplyNo);
+            Assert.Equal(2, TPreRukuGoodsManage.GetPreRukuGoodsDataByCodeForDGV(code).Rows.Count);
+        }
+
+        private static T PreField<T>(frmPreRuku form, string name)
+        {
+            return (T)typeof(frmPreRuku).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // frmGoodsLoad 保存的进料单(T_Load 一个主物品 + rgGood 附属物料行)；frmGoodsLoadManage 按仓库列出，
+        // 读回单据并显示物料行
+        [Fact]
+        public void GoodsLoadDocumentIsListedWithItsMaterialLines()
+        {
+            string store = SalesTests.AddStore("进料仓");
+            string code = new TLoadManage().CreateCode();
+            string date = DateTime.Now.ToString(TConst.DateFormat);
+            TLoad load = new TLoad { rCode = code, rDanhao = "JL-1", rDate = date, rMemo = "", rSupplyNo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rBaseNo = store, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", ProjectCode = Project, Rate = 1m, GoodCode = "JL-P", GoodNum = 3m, rIsCaigou = TConst.IsCaigou, rTuihuoMark = TConst.UnTuihuoMark };
+            TDBTransation.BeginTransation();
+            load.Add();
+            foreach (string material in new[] { "JL-M1", "JL-M2" })
+            {
+                new TLoadGood { rgGoodCode = material, rgCode = code, rgGoodDate = date, rgGoodIsOk = TConst.GoodIsOk, rgGoodIsCaigou = load.rIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", ProjectCode = Project, Rate = 1m, rgGoodNum = 6m, rgGoodMemo = "" }.Add();
+            }
+            TDBTransation.CommitTransation();
+
+            TLoadManage manage = new TLoadManage();
+            Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.Refresh, store, "", "", date, date, Project));
+            System.Data.DataTable page = manage.GetPageData(TSearchDataType.Refresh, store, "", "", date, date, Project, 1, 20);
+            Assert.Equal(code, page.Rows[0][0].ToString());
+            Assert.Equal("JL-P", page.Rows[0][1].ToString());
+            Assert.Equal(3m, decimal.Parse(page.Rows[0][2].ToString()));
+            Assert.Equal("进料仓", manage.GetLoadData(code).BaseName);
+            Assert.Equal(2, new TLoadGoodsManage().GetLoadGoodsDataByCodeForDGV(code, true).Rows.Count);
+        }
+
         [Fact]
         public void SavedStockInIsReadBackAndRaisesTheStock()
         {
@@ -114,6 +180,19 @@ namespace JXC.Tests
             Assert.Equal("入库供应商RK-G1", read.SupplyName);
             Assert.Equal(Base, read.rBaseNo);
             Assert.Equal(4m, TBaseGoodNum.GetGoodNum(Base, "RK-G1"));
+        }
+
+        // frmRukuSum(StockInSummaryMenu)：按供应商和日期段列出入库单
+        [Fact]
+        public void StockInSummaryListsTheSuppliersStockIns()
+        {
+            string code = AddStockIn("RK-S1", 2m, 3m, "D-RK-SUM");
+            TRuku ruku = new TRukuManage().GetRukuData(code, true);
+            string date = System.DateTime.Now.ToString("yyyy-MM-dd");
+            System.Data.DataTable list = new TRukuManage().GetRkAllDataForDGV(ruku.rSupplyNo, date, date);
+            Assert.Equal(1, list.Rows.Count);
+            Assert.Equal(code, list.Rows[0][0].ToString());
+            Assert.Equal(6m, decimal.Parse(list.Rows[0][3].ToString()));
         }
 
         [Fact]

@@ -174,9 +174,82 @@ namespace JXC.Tests
             }
         }
 
-        // frmSupplyAdd 修改：下拉框显示存着的分类和地区，保存后不变
+        // frmSupplyFenLeiTree（供应商分类菜单）：新增上级和下级分类；有下级的先不删，删下级
         [Fact]
-        public void ChangingASupplierInItsDialogKeepsItsCategoryAndArea()
+        public void CategoryPageAddsARootAndAChildAndDeletesTheChildFirst()
+        {
+            using (frmSupplyFenLeiTree page = PartnerUi.Open(new frmSupplyFenLeiTree(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "tr");
+                tree.SelectedNode = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsmiAddRoot_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "分类页上级")));
+                tree.SelectedNode = FindNode(tree.Nodes, "分类页上级");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsmiAddRoot_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "分类页下级")));
+                TreeNode child = FindNode(tree.Nodes, "分类页下级");
+                Assert.Equal("分类页上级", child.Parent.Text.Split('|')[1]);
+
+                tree.SelectedNode = child.Parent;
+                Assert.Equal(new[] { "请先删除该分类下的子分类" }, PartnerUi.Run(() => PartnerUi.Call(page, "tsmiDelChild_Click")));
+                tree.SelectedNode = child;
+                PartnerUi.Run(() => PartnerUi.Call(page, "tsmiDelChild_Click"));
+                Assert.Null(FindNode(tree.Nodes, "分类页下级"));
+                Assert.NotNull(FindNode(tree.Nodes, "分类页上级"));
+            }
+        }
+
+        // frmSupplyAreaTree（供应商地区菜单）：新增、改名；客户用着的地区不删，没人用的删掉
+        [Fact]
+        public void AreaPageAddsRenamesAndDeletesAnAreaNoCustomerUses()
+        {
+            using (frmSupplyAreaTree page = PartnerUi.Open(new frmSupplyAreaTree(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                TreeView tree = PartnerUi.Field<TreeView>(page, "tvArea");
+                tree.SelectedNode = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btAppend_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页甲")));
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btAppend_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页乙")));
+                tree.SelectedNode = FindNode(tree.Nodes, "地区页甲");
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btUpdate_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页甲改")));
+                TreeNode renamed = FindNode(tree.Nodes, "地区页甲改");
+                string usedNo = renamed.Text.Split('|')[0];
+                TCustomer customer = new TCustomer { sNO = new TCustomerManage().CreateCode(), sSupplyName = "地区页客户", innerNo = "", sFenLeiNo = "", AreaNo = usedNo, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+                FinanceTests.InTransaction(() => customer.Add());
+
+                tree.SelectedNode = renamed;
+                Assert.Equal(new[] { "供电区域有客户记录，不能删除" }, PartnerUi.Run(() => PartnerUi.Call(page, "btDelete_Click")));
+                tree.SelectedNode = FindNode(tree.Nodes, "地区页乙");
+                PartnerUi.Run(() => PartnerUi.Call(page, "btDelete_Click"));
+                Assert.Null(FindNode(tree.Nodes, "地区页乙"));
+                Assert.NotNull(new TSupplyAreaManage().GetArea(usedNo));
+            }
+        }
+
+        // frmSupply 导出 CSV 文件，再导入一个 CSV 文件（已有的名称跳过）
+        [Fact]
+        public void SupplierPageExportsItsListAndImportsACsvFile()
+        {
+            AddCategory("导入供应商分类");
+            AddArea("导入供应商地区");
+            TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "导出供应商", sFenLeiNo = "", AreaNo = "", ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
+            FinanceTests.InTransaction(() => supply.Add());
+            string exported = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jxc-export-" + Guid.NewGuid().ToString("N") + ".csv");
+            string imported = PartnerUi.CsvFile("导入供应商甲,张三,10,555,,,,", "导出供应商,,,,,,,", "导入供应商乙,李四,,666,,,,");
+
+            using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            {
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "ExportButton_Click"), d => PartnerUi.PickFile(d, exported)));
+                Assert.Contains("导出供应商", System.IO.File.ReadAllText(exported, TConst.OutputEncoding));
+
+                Assert.Equal(new[] { "导入的CSV只支持普通CSV格式，确定要继续吗？", "导入成功！" }, PartnerUi.Run(() => PartnerUi.Call(page, "ImportButton_Click"), d => PartnerUi.PickFile(d, imported)));
+            }
+            TSupplyManage manage = new TSupplyManage();
+            Assert.True(manage.ExistsSupplyName("导入供应商甲", PartnerUi.Code));
+            Assert.True(manage.ExistsSupplyName("导入供应商乙", PartnerUi.Code));
+            Assert.Equal(1, manage.GetSuppliyPageDataRecordCount(TSearchDataType.SearchName, "导出供应商", "", PartnerUi.Code));
+        }
+
+        // frmSupply 修改（frmSupplyAdd）：下拉框显示存着的分类和地区，保存后不变
+        [Fact]
+        public void ChangingASupplierFromItsPageKeepsItsCategoryAndArea()
         {
             AddCategory("改供分类一");
             string category = AddCategory("改供分类二");
@@ -185,14 +258,20 @@ namespace JXC.Tests
             TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "改供应商", sPhone = "1", sFenLeiNo = category, AreaNo = area, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
             FinanceTests.InTransaction(() => supply.Add());
 
-            supply.sPhone = "2";
-            using (frmSupplyAdd dialog = PartnerUi.Open(new frmSupplyAdd(), f => { f.SetInfo(supply); f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
+            using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
             {
-                Assert.Equal("改供分类二", PartnerUi.Field<ComboBox>(dialog, "cobSupplyFenLei").Text);
-                Assert.Equal("改供地区二", PartnerUi.Field<ComboBox>(dialog, "cobSupplyArea").Text);
-                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(dialog, "buttonOK_Click")));
+                DataGridView grid = PartnerUi.Field<DataGridView>(page, "supplyGrid");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == supply.sNO).Cells[0];
+                string shown = null;
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "EditButton_Click"), d =>
+                {
+                    shown = PartnerUi.Field<ComboBox>(d, "cobSupplyFenLei").Text + "/" + PartnerUi.Field<ComboBox>(d, "cobSupplyArea").Text;
+                    return PartnerUi.TypeAndClick(d, "buttonOK", "edtSupplyPhone", "2");
+                }));
+                Assert.Equal("改供分类二/改供地区二", shown);
             }
             System.Data.DataRow row = new TSupplyManage().GetOneSupplierData(supply.sNO).Rows[0];
+            Assert.Equal("2", row["Phone"].ToString());
             Assert.Equal(category, row["FenLeiNo"].ToString());
             Assert.Equal(area, row["AreaNo"].ToString());
         }
@@ -265,6 +344,22 @@ namespace JXC.Tests
                 dialog.Close();
             }
             return true;
+        }
+
+        /// <summary>Answers an open or save file dialog with the given path.</summary>
+        internal static bool PickFile(Form dialog, string path)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            return true;
+        }
+
+        /// <summary>A CSV file in the program's encoding: a header line and the given rows.</summary>
+        internal static string CsvFile(params string[] rows)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jxc-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            System.IO.File.WriteAllText(path, "名称,联系人,上期结余,电话,地址,简称,备注,发票结余\r\n" + string.Join("\r\n", rows) + "\r\n", TConst.OutputEncoding);
+            return path;
         }
 
         private static IEnumerable<Control> All(Control c)
