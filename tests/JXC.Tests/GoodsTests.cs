@@ -207,7 +207,8 @@ namespace JXC.Tests
             [Fact]
         public void AddingAGoodThroughItsFormWritesItWithUnitCategoryColourAndStock()
         {
-            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values('G10-CK','物品新增仓',@p,'0')", new[] { "@p" }, new object[] { Project }, null);
+            string ck = new TBaseManage().CreateCode();
+            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values(@c,'物品新增仓',@p,'0')", new[] { "@c", "@p" }, new object[] { ck, Project }, null);
             string fenlei = new TGoodFenLeiManage().CreateCode();
             new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "新增分类", ProjectCode = Project, ParentID = "" }.Add();
             using (JXC.Forms.frmGoodsAdd form = new JXC.Forms.frmGoodsAdd())
@@ -234,7 +235,7 @@ namespace JXC.Tests
                 Assert.Equal("箱", good.gDanWei);
                 Assert.Equal("新增红", good.gColor);
                 Assert.Equal("新增分类", good.gFenLeiName);
-                Assert.Equal(4m, TBaseGoodNum.GetGoodNum("G10-CK", code));
+                Assert.Equal(4m, TBaseGoodNum.GetGoodNum(ck, code));
             }
         }
 
@@ -314,7 +315,8 @@ namespace JXC.Tests
         [Fact]
         public void ImportingAFileAddsItsGoodsWithStockRows()
         {
-            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values('G10-IM','导入仓','G10I','0')");
+            string ck = new TBaseManage().CreateCode();
+            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values(@c,'导入仓','G10I','0')", new[] { "@c" }, new object[] { ck }, null);
             new TGoodFenLei { FenLeiNO = new TGoodFenLeiManage().CreateCode(), FenLeiName = "导入分类", ProjectCode = "G10I", ParentID = "" }.Add();
             string file = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(file, "备注,条码,名称,数量,单位,附件名,附件型号,附件重量,附件颜色\n导入甲,IM-001,导入物品甲,1,个,,,,\n导入乙,IM-002,导入物品乙,1,件,,,,\n", TConst.OutputEncoding);
@@ -332,7 +334,7 @@ namespace JXC.Tests
             TGoodsManage manage = new TGoodsManage();
             Assert.True(manage.ExistsGoodTiaoMa("IM-001", "G10I"));
             Assert.True(manage.ExistsGoodTiaoMa("IM-002", "G10I"));
-            System.Data.DataTable offered = manage.GetGoodsDataForSelectWithoutPriceForDGV("G10-IM");
+            System.Data.DataTable offered = manage.GetGoodsDataForSelectWithoutPriceForDGV(ck);
             Assert.Equal(2, offered.Rows.Count);
         }
     }
