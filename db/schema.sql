@@ -698,7 +698,7 @@ CREATE TABLE IF NOT EXISTS t_GoodAttach_type (
     eBaseNo TEXT
 );
 
-CREATE VIEW IF NOT EXISTS T_GoodBaseInfo AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, n.GoodNum, n.BaseNo, g.ProjectCode, g.gtiaoxingma GoodTiaoMa, g.gNo GoodGUID, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode;
+CREATE VIEW IF NOT EXISTS T_GoodBaseInfo AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, n.GoodNum, n.BaseNo, g.ProjectCode, g.gtiaoxingma GoodTiaoMa, g.gNo GoodGUID, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo, g.gNo, g.gName, g.gType, g.gTiaoMa FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS t_Goods (
     gCode TEXT,

@@ -128,12 +128,14 @@ namespace JXC.Tests
         }
 
         [Fact]
-        public void StocktakingPickerShowsTheWarehouseStockInColumnSeven()
+        public void StocktakingPickerShowsTheWarehouseStockInColumnSevenAndFiltersByItsSearchColumns()
         {
             PutGoodInBase("G-PD-1", "盘点物品", 6m);
             System.Data.DataTable offered = new TGoodsManage().GetGoodsDataForSelectWithoutPriceForDGV(Base);
             System.Data.DataRow row = offered.Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == "G-PD-1");
             Assert.Equal(6m, decimal.Parse(row[7].ToString()));
+            // 盘点、报损、报废的搜索框在已载入的列表里按 gName / gNo / gTiaoMa 过滤
+            Assert.Single(offered.Select("gName like '%盘点物品%' and gNo like 'G-PD-1%' and gTiaoMa like 'G-PD-1%'"));
         }
 
         [Fact]
