@@ -221,7 +221,7 @@ namespace JXC.Tests
                 Application.DoEvents();
                 string code = Field<TextBox>(form, "tbNo").Text;
                 Field<TextBox>(form, "tbName").Text = "新增物品";
-                Field<ComboBox>(form, "cbDanwei").Text = "箱";
+                Field<ComboBox>(form, "cbDanwei").Text = "新增箱";
                 Field<ComboBox>(form, "cbColor").Text = "新增红";
                 Field<NumericUpDown>(form, "TQty_High").Value = 10;
                 Field<NumericUpDown>(form, "TQty").Value = 4;
@@ -234,7 +234,7 @@ namespace JXC.Tests
 
                 TGood good = new TGoodsManage().GetGoodDataAllInfo(code);
                 Assert.Equal("新增物品", good.gName);
-                Assert.Equal("箱", good.gDanWei);
+                Assert.Equal("新增箱", good.gDanWei);
                 Assert.Equal("新增红", good.gColor);
                 Assert.Equal("新增分类", good.gFenLeiName);
                 Assert.Equal(4m, TBaseGoodNum.GetGoodNum(ck, code));
