@@ -2208,6 +2208,7 @@ CREATE TABLE IF NOT EXISTS "表名入库明细管理" (
 -- Sale and issue lines are written to T_XiaoShouGood (issue lines have xGoodIsXiaoshou '否') and read
 -- under this name; 销售清单号 is every line's document code, 领用清单号 only an issue line's.
 -- 销售类型 1 is a return; 基地代码, 客户代码 and the 领用登记人 columns come from the document head.
+-- xGuid is the line id the line grids carry last (delete and "complete" read it from there).
 CREATE VIEW IF NOT EXISTS "表名销售明细管理" AS
 SELECT g.xGoodCode AS "原条码", CASE h.xTuihuoMark WHEN '是' THEN '1' ELSE '0' END AS "销售类型", '' AS "工序", '' AS "合格类别",
        g.xGoodCode AS "货号", t.gName AS "品名", t.gType AS "材料类别", t.gLeiBie AS "规格", t.gColor AS "颜色", t.gDanWei AS "单位",
@@ -2216,7 +2217,7 @@ SELECT g.xGoodCode AS "原条码", CASE h.xTuihuoMark WHEN '是' THEN '1' ELSE '
        g.xProjectCode AS "项目代码", g.Rate AS "汇率", g.xGoodLeibie AS "品类", g.xGoodMemo AS "备注",
        CASE g.xGoodIsXiaoshou WHEN '是' THEN '' ELSE g.xCode END AS "领用清单号", g.xCode AS "销售清单号", g.BatchNo AS "批次号",
        h.xBaseNo AS "基地代码", h.xCustomerNo AS "客户代码", h.xIsXiaoshou AS "出库类别", h.xCustomerNo AS "领用登记人卡号",
-       h.xCustomerName AS "领用登记人名", '' AS "市编"
+       h.xCustomerName AS "领用登记人名", '' AS "市编", g.xGuid
 FROM T_XiaoShouGood g LEFT JOIN TXiaoShou h ON h.xCode = g.xCode LEFT JOIN T_Good t ON t.gNo = g.xGoodCode;
 
 CREATE VIEW IF NOT EXISTS "调拨单明细表" AS SELECT GoodCode "物品编码" FROM T_BaseDiaoBo;

@@ -58,7 +58,7 @@ namespace JXC.Models
                     sql = sql + " '显示价格' AS 显示价格,";
                 }
                 sql = sql + @" 销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,单位,销售数量,销售价格,
-                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注  from [表名销售明细管理] where 领用清单号 ='" + xCode + "' order by 原条码 ";
+                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注,xGuid  from [表名销售明细管理] where 领用清单号 ='" + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }
             catch (Exception ex)
@@ -87,7 +87,7 @@ namespace JXC.Models
                 }
 
                 sql = sql + @" 销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,单位,销售价格,
-                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注  from [表名销售明细管理] where 领用清单号 ='" + xCode + "' order by 原条码 ";
+                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注,xGuid  from [表名销售明细管理] where 领用清单号 ='" + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }
             catch (Exception ex)
@@ -114,7 +114,7 @@ namespace JXC.Models
 
                 sql = sql + @" [销售类型],[工序],[合格类别],[货号], [品名], [材料类别],
                 [规格], [颜色], [单位], [销售数量], [销售价格], [销售总价], [销售日期],
-                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注] from [表名销售明细管理] where 销售清单号 = '"
+                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注],xGuid from [表名销售明细管理] where 销售清单号 = '"
                                + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }
@@ -145,7 +145,7 @@ namespace JXC.Models
 
                 sql = sql + @" [销售类型],[工序],[合格类别],[货号], [品名], [材料类别],
                 [规格], [颜色], [单位], [销售价格], [销售总价], [销售日期],
-                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注] from [表名销售明细管理] where 销售清单号 = '"
+                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注],xGuid from [表名销售明细管理] where 销售清单号 = '"
                                + xCode + "' order by 原条码 ";
                 return TDBManager.GetDataTable(sql);
             }

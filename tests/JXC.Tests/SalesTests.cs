@@ -171,6 +171,37 @@ namespace JXC.Tests
             Assert.Equal("销售仓", saved.BaseName);
             Assert.Equal(8m, TBaseGoodNum.GetGoodNum(store, "XS-F1"));
             Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "XS-F2"));
+            // 保存按表格最后一列(行号)把每行标为完成
+            Assert.Equal(0L, TDBManager.GetDataTable("select count(*) from T_XiaoShouGood where xCode=@c and xGoodIsOk<>@ok", new[] { "@c", "@ok" }, new object[] { code, TConst.GoodIsOk }, null).Rows[0][0]);
+        }
+
+        // frmXiaoshou 删除选中行：按表格最后一列(行号)删除，只删选中的那一行
+        [Fact]
+        public void SalesFormDeletesTheSelectedLine()
+        {
+            PutGood("XS-L1", "销售物品甲", 10m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmXiaoshou form = new frmXiaoshou())
+            {
+                form.SetInfo(new TXiaoShou { xTuihuoMark = TConst.UnTuihuoMark });
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                string code = Field<Label>(form, "lblCode").Text;
+                AddLine(code, "XS-L1", 1m, 1m, true);
+                AddLine(code, "XS-L1", 2m, 1m, true);
+                Call(form, "getOneCodeGoodDetail", code);
+                DataGridView grid = Field<DataGridView>(form, "dgvDetail");
+                grid.ClearSelection();
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                grid.Rows[1].Selected = true;
+                string kept = grid.Rows[0].Cells[grid.Columns.Count - 1].Value.ToString();
+                string said = Answer(DialogResult.Yes, () => Call(form, "M_ClearAll_Event", form, EventArgs.Empty));
+                Assert.True(grid.Rows.Count == 1, said);
+                Assert.Equal(kept, grid.Rows[0].Cells[grid.Columns.Count - 1].Value.ToString());
+            }
         }
 
         // 销售退货单：行数量为负(frmXiaoshouAdd 的固定数量录入)，保存后库存增加，单据记为退货
