@@ -2321,7 +2321,8 @@ SELECT STR_AREANO AS AreaNo FROM TClient;
 
 -- TGoodsAttachManage: goods and their attached goods (BOM). The goods views carry only gCode,
 -- because the joins filter on gGoodCode/ProjectCode/eBaseNo/gFlag/gIsCaiGou unqualified.
-CREATE VIEW IF NOT EXISTS v_JXC_Goods AS SELECT gCode FROM t_Goods;
+-- v_JXC_Goods is the goods list (T_Good), gCode the good's code.
+CREATE VIEW IF NOT EXISTS v_JXC_Goods AS SELECT DISTINCT gNo gCode FROM T_Good;
 CREATE VIEW IF NOT EXISTS v_JXC_NoRevisionGoods AS SELECT gCode FROM t_Goods;
 CREATE VIEW IF NOT EXISTS V_JXC_Goods_Bom AS
 SELECT gGoodCode, gGoodAttachCode, gAttachAmount, gCheckStatus, gGoodModel, gGoodName, gaName, gIsCaiGou,

@@ -170,6 +170,22 @@ namespace JXC.Tests
             Assert.Equal(2, new TLoadGoodsManage().GetLoadGoodsDataByCodeForDGV(code, true).Rows.Count);
         }
 
+        // frmGoodsLoad 的物料查询：主物品的附属物料(BOM)只列出物品表里有的物品
+        [Fact]
+        public void GoodsLoadMaterialsAreTheGoodsInTheBom()
+        {
+            foreach (string good in new[] { "JL-B1", "JL-B2" })
+            {
+                TDBManager.ExeSQL("insert into T_Good(gNo,gName,ProjectCode) values(@no,@no,@p)", new[] { "@no", "@p" }, new object[] { good, Project }, null);
+            }
+            foreach (string material in new[] { "JL-B1", "JL-B2", "JL-B9" })
+            {
+                TDBManager.ExeSQL("insert into t_GoodAttach_type(ProjectCode,gGoodCode,gGoodAttachCode,gaName,gIsCaiGou,gFlag,eBaseNo,gAttachAmount) values(@p,'JL-BP',@m,@m,'是',1,@b,2)", new[] { "@p", "@m", "@b" }, new object[] { Project, material, Base }, null);
+            }
+            System.Data.DataTable materials = new TGoodsAttachManage().GetGoodsAttachDataByGoodCodeForDGV("JL-BP", Project, Base);
+            Assert.Equal(new[] { "JL-B1", "JL-B2" }, materials.Rows.Cast<System.Data.DataRow>().Select(r => r["物品编码"].ToString()).OrderBy(c => c).ToArray());
+        }
+
         [Fact]
         public void SavedStockInIsReadBackAndRaisesTheStock()
         {
