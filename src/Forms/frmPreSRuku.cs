@@ -291,7 +291,7 @@ namespace JXC.Forms
                     // combo items must stay in the same order; the supplier is stored by this
                     // value while SupplyName is left empty.
                     tR.rSupplyNo = arrSupply[this.comboBoxEx_bumen.SelectedIndex].ToString();
-                    tR.rIsCaigou = TConst.NotCaigou;
+                    tR.rIsCaigou = TConst.PublicZero;
                     tR.rUpdateDate = TDate.getNowDateTime();
                     tR.rUpdateUser = user.username;
                     tR.ProjectCode = project.ProjectCode;
@@ -494,7 +494,7 @@ namespace JXC.Forms
                             tR.SupplyName = "";
                             tR.jingbanren = this.comboBoxEx_jbr.Text;
                             tR.rSupplyNo = arrSupply[this.comboBoxEx_bumen.SelectedIndex].ToString();
-                            tR.rIsCaigou = TConst.NotCaigou;
+                            tR.rIsCaigou = TConst.PublicZero;
                             tR.rUpdateDate = TDate.getNowDateTime();
                             tR.rUpdateUser = user.username;
                             tR.ProjectCode = project.ProjectCode;

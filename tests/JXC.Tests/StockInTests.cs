@@ -138,6 +138,34 @@ namespace JXC.Tests
             Assert.Equal(2, TPreRukuGoodsManage.GetPreRukuGoodsDataByCodeForDGV(code).Rows.Count);
         }
 
+        // frmPreSRuku(产品预入库)：保存的单据在 frmPreRukuManage 的产品预入库列表(非采购)里
+        [Fact]
+        public void ProductPreStockInSavedInTheFormIsListedInItsManager()
+        {
+            new TBumen { dNO = "BM-YS", dName = "预入库部门", ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" }.Add();
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            string code;
+            using (frmPreSRuku form = new frmPreSRuku())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                Func<string, object> field = n => typeof(frmPreSRuku).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                code = ((Label)field("label_bianhao")).Text;
+                new TPreRukuGood { rgCode = code, rgGoodCode = "YS-G1", rgGoodDate = DateTime.Now.ToString(TConst.Date_Format_Date), rgGoodMemo = "", rgGoodNum = 2m, rgGoodNumSrc = 2m, rgGoodIsCaigou = TConst.GoodIsNotCaigou, rgGoodIsOk = TConst.GoodIsNotOk, rgGoodBuyPrice = 0m, rgGoodZongJia = 0m, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+                typeof(frmPreSRuku).GetMethod("getRukuInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code });
+                ComboBox bumen = (ComboBox)field("comboBoxEx_bumen");
+                bumen.SelectedIndex = ((System.Collections.ArrayList)field("arrSupply")).IndexOf("BM-YS");
+                ComboBox person = (ComboBox)field("comboBoxEx_jbr");
+                person.SelectedIndex = person.Items.Add("admin");
+                SalesTests.Answer(DialogResult.Yes, () => typeof(frmPreSRuku).GetMethod("button_add_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+            }
+            System.Data.DataTable list = TPreRukuManage.GetPreRukuPageData(false, Project, "", TSearchDataType.Refresh, "", "", "", "", 1, 50);
+            Assert.Contains(list.Rows.Cast<System.Data.DataRow>(), r => r[0].ToString() == code && r[4].ToString() == "BM-YS");
+        }
+
         private static T PreField<T>(frmPreRuku form, string name)
         {
             return (T)typeof(frmPreRuku).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
