@@ -249,6 +249,40 @@ namespace JXC.Tests
             }
         }
 
+        // frmLingyong 保存停在 TOrderGoodNum.SetOrderNeededGoodNumOnlyUpdate(隐藏字符串拼成的 SQL)：
+        // 出错的语句回滚整个保存，单据头和库存都不留下，也没有未结束的事务
+        [Fact]
+        public void FailedIssueSaveLeavesNothingBehind()
+        {
+            string store = AddStore("领用仓");
+            PutGood("LY-X1", "领用物品丙", 10m, store);
+            new TBumen { dNO = "BM-LX", dName = "领用部门", ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" }.Add();
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmLingyong form = new frmLingyong())
+            {
+                form.SetInfo(new TXiaoShou { xTuihuoMark = TConst.UnTuihuoMark });
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                string code = Field<Label>(form, "lbxcode").Text;
+                AddLine(code, "LY-X1", 3m, 2m, false);
+                Call(form, "GetDetailInfo", code);
+                Field<ComboBox>(form, "cboCangKu").SelectedIndex = Field<System.Collections.ArrayList>(form, "mCangkuArrayList").IndexOf(store);
+                Field<ComboBox>(form, "cboBeizhu").SelectedIndex = Field<System.Collections.ArrayList>(form, "mBumenArrayList").IndexOf("BM-LX");
+                ComboBox pep = Field<ComboBox>(form, "cboPep");
+                pep.SelectedIndex = pep.Items.Add("admin");
+                string said = Answer(DialogResult.Yes, () => Call(form, "SaveDanJu_Click", form, EventArgs.Empty));
+
+                Assert.Equal(1, Field<DataGridView>(form, "dataGrid1").Rows.Count);
+                Assert.Null(new TXiaoshouManage().GetOneXiaoshouData(code, false));
+                Assert.Equal(10m, TBaseGoodNum.GetGoodNum(store, "LY-X1"));
+                Assert.False(TDBTransation.CommitTransation(), said);
+                Assert.Contains("448068", said);
+            }
+        }
+
         // frmLingyong 保存的单据头和库存变动(部门记在 xCustomerNo)；frmLingyongSum 按部门+仓库列出领用单和领用物品，frmLingyongDetail 按日期段列出
         [Fact]
         public void SavedIssueLowersTheStockAndIsListedByDepartment()
