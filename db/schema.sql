@@ -420,26 +420,6 @@ CREATE TABLE IF NOT EXISTS ST_Base (
     BaseNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS ST_Ruku (
-    Rate NUMERIC,
-    rCode TEXT,
-    rFlag TEXT,
-    rBaseNo TEXT,
-    rZongjia NUMERIC,
-    rMemo TEXT,
-    rJingbanren TEXT,
-    rDanhao TEXT,
-    rTuihuoMark TEXT,
-    rSupplyNo TEXT,
-    rDate TEXT,
-    SupplyName TEXT,
-    rShenhe TEXT,
-    BaseName TEXT,
-    rSpecial TEXT,
-    rShenheren TEXT,
-    Lirun NUMERIC
-);
-
 CREATE TABLE IF NOT EXISTS ST_SRuku (
     rZongjia NUMERIC,
     rMemo TEXT,
@@ -1652,6 +1632,15 @@ CREATE TABLE IF NOT EXISTS TOtherRuku (
     rType TEXT,
     rProject_Code TEXT
 );
+
+-- Other stock-in/out headers are written to TOtherRuku and read by TOtherRukuManage as ST_Ruku:
+-- every stored document is listed (rFlag '1', rShenhe '0'); rSupplyNo is the department, SupplyName its name.
+CREATE VIEW IF NOT EXISTS ST_Ruku AS
+SELECT r.Rate, r.rCode, '1' AS rFlag, r.rBaseNo, r.rZongJia AS rZongjia, r.rMemo, r.jingbanren AS rJingbanren, r.rDanhao,
+       r.rTuihuoMark, r.rSupplyNo, r.rDate, (SELECT STR_NAME FROM TBumen d WHERE d.STR_BUMENNO = r.rSupplyNo) AS SupplyName,
+       '0' AS rShenhe, (SELECT Name FROM T_BaseManage b WHERE b.Code = r.rBaseNo) AS BaseName, NULL AS rSpecial,
+       r.rShenHeUser AS rShenheren, 0 AS Lirun
+FROM TOtherRuku r;
 
 CREATE TABLE IF NOT EXISTS TOtherRukuGood (
     rgCode TEXT,

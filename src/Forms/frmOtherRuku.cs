@@ -58,10 +58,12 @@ namespace JXC.Forms
             return frm.ShowDialog();
         }
 
-        protected override void DeleteGood(string guid)
+        protected override void DeleteGood(string code, string goodcode, string guid)
         {
+            // TOtherRukuGood deletes a line by its document code and goods code
             TOtherRukuGood tr = new TOtherRukuGood();
-            tr.rgGuid = guid;
+            tr.rgCode = code;
+            tr.rgGoodCode = goodcode;
             tr.Delete();
         }
 

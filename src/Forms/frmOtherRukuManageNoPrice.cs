@@ -125,7 +125,7 @@ namespace JXC.Forms
             }
             else
             {
-                dgvMingxi.DataSource = ys.GetSRukuGoodsDataByRukuCodeForDGVNoPrice(code, false);
+                dgvMingxi.DataSource = ys.GetRukuGoodsDataByRukuCodeForDGVNoPrice(code, false);
             }
         }
 

@@ -78,7 +78,7 @@ namespace JXC.Forms
             return frm.ShowDialog();
         }
 
-        protected virtual void DeleteGood(string guid)
+        protected virtual void DeleteGood(string code, string goodcode, string guid)
         {
             TRukuGood tr = new TRukuGood();
             tr.rgGuid = guid;
@@ -213,7 +213,7 @@ namespace JXC.Forms
                 TDBTransation.BeginTransation();
                 for (int i = 0; i < dgvGoods.SelectedRows.Count; i++)
                 {
-                    DeleteGood(TFormUtil.GetDGVRowLastColumnValue(i, dgvGoods, dgvGoods.SelectedRows));
+                    DeleteGood(lblCode.Text, dgvGoods.SelectedRows[i].Cells[0].Value.ToString(), TFormUtil.GetDGVRowLastColumnValue(i, dgvGoods, dgvGoods.SelectedRows));
                 }
                 TDBTransation.CommitTransation();
                 LoadGoodsData(lblCode.Text);

@@ -105,6 +105,63 @@ namespace JXC.Tests
             Assert.Equal(1m, TBaseGoodNum.GetGoodNum(store, "QT-G2"));
         }
 
+        // frmOtherRuku 删除选中行(按单号+物品删 tOtherRukuGood)，保存后 frmOtherRukuManageNoPrice(Dosomething1Item)
+        // 按仓库列出单据(ST_Ruku)和它剩下的明细
+        [Fact]
+        public void OtherStockInLineDeletedThenListedInItsManager()
+        {
+            string store = SalesTests.AddStore("其他入库删行仓");
+            new TBumen { dNO = "BM-QD", dName = "其他入库删行部", ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" }.Add();
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            TProject project = new TProject { ProjectCode = Project, ProjectName = "默认账套" };
+            string code;
+            using (frmOtherRuku form = new frmOtherRuku())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(project);
+                form.SetInfo(new TOtherRuku { rTuihuoMark = TConst.UnTuihuoMark });
+                form.Show();
+                Application.DoEvents();
+                code = SRukuField<Label>(form, "lblCode").Text;
+                AddOtherLine(code, "QD-G1", 1m, 1m);
+                AddOtherLine(code, "QD-G2", 2m, 1m);
+                typeof(frmSRuku).GetMethod("LoadGoodsData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code });
+                DataGridView grid = SRukuField<DataGridView>(form, "dgvGoods");
+                int gone = grid.Rows[0].Cells[0].Value.ToString() == "QD-G1" ? 0 : 1;
+                grid.ClearSelection();
+                grid.CurrentCell = grid.Rows[gone].Cells[0];
+                grid.Rows[gone].Selected = true;
+                string said = SalesTests.Answer(DialogResult.Yes, () => typeof(frmSRuku).GetMethod("btnDelGoods_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.True(grid.Rows.Count == 1, said);
+                Assert.Equal("QD-G2", grid.Rows[0].Cells[0].Value.ToString());
+
+                SRukuField<ComboBox>(form, "cmbCangKu").SelectedIndex = SRukuField<System.Collections.ArrayList>(form, "m_CangKu").IndexOf(store);
+                SRukuField<ComboBox>(form, "cmbBumen").SelectedIndex = SRukuField<System.Collections.ArrayList>(form, "m_Bumen").IndexOf("BM-QD");
+                ComboBox pep = SRukuField<ComboBox>(form, "cmbJingBanRen");
+                pep.SelectedIndex = pep.Items.Add("admin");
+                said = SalesTests.Answer(DialogResult.Yes, () => typeof(frmSRuku).GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.True(grid.Rows.Count == 0, said);
+            }
+            using (frmOtherRukuManageNoPrice manager = new frmOtherRukuManageNoPrice())
+            {
+                manager.setInfo(false);
+                manager.SetUserInfo(admin);
+                manager.SetProjectInfo(project);
+                manager.Show();
+                Application.DoEvents();
+                Func<string, object> field = n => typeof(frmOtherRukuManageNoPrice).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager);
+                ((ComboBox)field("ckCombo")).SelectedIndex = ((System.Collections.ArrayList)field("m_CangKu")).IndexOf(store);
+                DataGridView list = (DataGridView)field("dgvRuku");
+                Assert.Equal(1, list.Rows.Count);
+                Assert.Equal(code, list.Rows[0].Cells[0].Value.ToString());
+                Assert.Equal("其他入库删行仓", list.Rows[0].Cells[2].Value.ToString());
+                DataGridView lines = (DataGridView)field("dgvMingxi");
+                Assert.Equal(1, lines.Rows.Count);
+                Assert.Equal("QD-G2", lines.Rows[0].Cells[0].Value.ToString());
+            }
+        }
+
         // frmPreRuku(tsmiPreRuku)：录入的行在表格里；保存的预入库单在 frmPreRukuManage(tsmiPreRukuSum)的列表里
         [Fact]
         public void PreStockInSavedInTheFormIsListedInItsManager()
