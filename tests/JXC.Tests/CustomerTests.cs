@@ -150,7 +150,7 @@ namespace JXC.Tests
             using (frmCustomer page = OpenCustomerPage())
             {
                 DataGridView grid = PartnerUi.Field<DataGridView>(page, "dataGridView1");
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == customer.sNO).Cells[0];
+                PartnerUi.Quiet(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == customer.sNO).Cells[0]);
                 string shown = null;
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "Edit"), d =>
                 {
@@ -164,7 +164,7 @@ namespace JXC.Tests
                 Assert.Equal(area, row["STR_AREANO"].ToString());
 
                 TreeView tree = PartnerUi.Field<TreeView>(page, "fleiTreeView");
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == category + "|改客分类二");
+                PartnerUi.Quiet(() => tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == category + "|改客分类二"));
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(customer.sNO, grid.Rows[0].Cells[0].Value.ToString());
             }

@@ -110,7 +110,7 @@ namespace JXC.Tests
         private static void SelectRow(DataGridView grid, int column, string value)
         {
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == value);
-            grid.CurrentCell = row.Cells[0];
+            PartnerUi.Quiet(() => grid.CurrentCell = row.Cells[0]);
             grid.ClearSelection();
             row.Selected = true;
         }
@@ -234,7 +234,7 @@ namespace JXC.Tests
             using (frmDictionary page = Open(new frmDictionary()))
             {
                 TreeView tree = PartnerUi.Field<TreeView>(page, "tvDicType");
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "字典页类型名");
+                PartnerUi.Quiet(() => tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "字典页类型名"));
                 DataGridView grid = PartnerUi.Field<DataGridView>(page, "dgDictionaryList");
                 Assert.Equal(2, grid.Rows.Count);
 
@@ -262,18 +262,18 @@ namespace JXC.Tests
             using (frmDictionary page = Open(new frmDictionary()))
             {
                 TreeView tree = PartnerUi.Field<TreeView>(page, "tvDicType");
-                tree.SelectedNode = null;
+                PartnerUi.Quiet(() => tree.SelectedNode = null);
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btAdd_Click"), d =>
                 {
                     PartnerUi.Field<Control>(d, "txtTypeNO").Text = "601";
                     PartnerUi.Field<CheckBox>(d, "chkAllowDelte").Checked = true;
                     return PartnerUi.TypeAndClick(d, "btnConfirm", "txtTypeName", "类型页甲");
                 }));
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "类型页甲");
+                PartnerUi.Quiet(() => tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "类型页甲"));
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btEditDicType_Click"), d => PartnerUi.TypeAndClick(d, "btnConfirm", "txtTypeName", "类型页乙")));
                 Assert.True(TDictionaryTypeManage.Exists("类型页乙"));
 
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "类型页乙");
+                PartnerUi.Quiet(() => tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "类型页乙"));
                 Assert.Equal(new[] { "确实要删除该字典类型吗？" }, PartnerUi.Run(() => PartnerUi.Call(page, "btDel_Click")));
                 Assert.DoesNotContain(tree.Nodes.Cast<TreeNode>(), n => n.Text == "类型页乙");
                 Assert.False(TDictionaryTypeManage.Exists("类型页乙"));

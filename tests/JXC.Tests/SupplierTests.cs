@@ -128,9 +128,9 @@ namespace JXC.Tests
             using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
             {
                 TreeView tree = PartnerUi.Field<TreeView>(page, "fenLeiTreeView");
-                tree.SelectedNode = null;
+                PartnerUi.Quiet(() => tree.SelectedNode = null);
                 PartnerUi.Run(() => PartnerUi.Call(page, "FenLeiAddButton_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "树分类甲"));
-                tree.SelectedNode = FindNode(tree.Nodes, "树分类甲");
+                PartnerUi.Quiet(() => tree.SelectedNode = FindNode(tree.Nodes, "树分类甲"));
                 List<string> shown = PartnerUi.Run(() => PartnerUi.Call(page, "FenLeiAddButton_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "树分类甲一"));
                 Assert.Empty(shown);
 
@@ -141,7 +141,7 @@ namespace JXC.Tests
                 TSupply supply = new TSupply { sNO = new TSupplyManage().CreateCode(), sSupplyName = "分类树供应商", sFenLeiNo = childNo, AreaNo = "", ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
                 FinanceTests.InTransaction(() => supply.Add());
 
-                tree.SelectedNode = child;
+                PartnerUi.Quiet(() => tree.SelectedNode = child);
                 DataGridView grid = PartnerUi.Field<DataGridView>(page, "supplyGrid");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(supply.sNO, grid.Rows[0].Cells[0].Value.ToString());
@@ -167,7 +167,7 @@ namespace JXC.Tests
             using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
             {
                 TreeView tree = PartnerUi.Field<TreeView>(page, "areaTreeView");
-                tree.SelectedNode = FindNode(tree.Nodes, "地区试甲");
+                PartnerUi.Quiet(() => tree.SelectedNode = FindNode(tree.Nodes, "地区试甲"));
                 DataGridView grid = PartnerUi.Field<DataGridView>(page, "supplyGrid");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(supply.sNO, grid.Rows[0].Cells[0].Value.ToString());
@@ -181,16 +181,16 @@ namespace JXC.Tests
             using (frmSupplyFenLeiTree page = PartnerUi.Open(new frmSupplyFenLeiTree(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
             {
                 TreeView tree = PartnerUi.Field<TreeView>(page, "tr");
-                tree.SelectedNode = null;
+                PartnerUi.Quiet(() => tree.SelectedNode = null);
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsmiAddRoot_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "分类页上级")));
-                tree.SelectedNode = FindNode(tree.Nodes, "分类页上级");
+                PartnerUi.Quiet(() => tree.SelectedNode = FindNode(tree.Nodes, "分类页上级"));
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "tsmiAddRoot_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "分类页下级")));
                 TreeNode child = FindNode(tree.Nodes, "分类页下级");
                 Assert.Equal("分类页上级", child.Parent.Text.Split('|')[1]);
 
-                tree.SelectedNode = child.Parent;
+                PartnerUi.Quiet(() => tree.SelectedNode = child.Parent);
                 Assert.Equal(new[] { "请先删除该分类下的子分类" }, PartnerUi.Run(() => PartnerUi.Call(page, "tsmiDelChild_Click")));
-                tree.SelectedNode = child;
+                PartnerUi.Quiet(() => tree.SelectedNode = child);
                 PartnerUi.Run(() => PartnerUi.Call(page, "tsmiDelChild_Click"));
                 Assert.Null(FindNode(tree.Nodes, "分类页下级"));
                 Assert.NotNull(FindNode(tree.Nodes, "分类页上级"));
@@ -204,19 +204,19 @@ namespace JXC.Tests
             using (frmSupplyAreaTree page = PartnerUi.Open(new frmSupplyAreaTree(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
             {
                 TreeView tree = PartnerUi.Field<TreeView>(page, "tvArea");
-                tree.SelectedNode = null;
+                PartnerUi.Quiet(() => tree.SelectedNode = null);
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btAppend_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页甲")));
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btAppend_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页乙")));
-                tree.SelectedNode = FindNode(tree.Nodes, "地区页甲");
+                PartnerUi.Quiet(() => tree.SelectedNode = FindNode(tree.Nodes, "地区页甲"));
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "btUpdate_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "地区页甲改")));
                 TreeNode renamed = FindNode(tree.Nodes, "地区页甲改");
                 string usedNo = renamed.Text.Split('|')[0];
                 TCustomer customer = new TCustomer { sNO = new TCustomerManage().CreateCode(), sSupplyName = "地区页客户", innerNo = "", sFenLeiNo = "", AreaNo = usedNo, ProjectCode = PartnerUi.Code, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin" };
                 FinanceTests.InTransaction(() => customer.Add());
 
-                tree.SelectedNode = renamed;
+                PartnerUi.Quiet(() => tree.SelectedNode = renamed);
                 Assert.Equal(new[] { "供电区域有客户记录，不能删除" }, PartnerUi.Run(() => PartnerUi.Call(page, "btDelete_Click")));
-                tree.SelectedNode = FindNode(tree.Nodes, "地区页乙");
+                PartnerUi.Quiet(() => tree.SelectedNode = FindNode(tree.Nodes, "地区页乙"));
                 PartnerUi.Run(() => PartnerUi.Call(page, "btDelete_Click"));
                 Assert.Null(FindNode(tree.Nodes, "地区页乙"));
                 Assert.NotNull(new TSupplyAreaManage().GetArea(usedNo));
@@ -261,7 +261,7 @@ namespace JXC.Tests
             using (frmSupply page = PartnerUi.Open(new frmSupply(), f => { f.SetUserInfo(PartnerUi.Admin()); f.SetProjectInfo(PartnerUi.Project()); }))
             {
                 DataGridView grid = PartnerUi.Field<DataGridView>(page, "supplyGrid");
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == supply.sNO).Cells[0];
+                PartnerUi.Quiet(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == supply.sNO).Cells[0]);
                 string shown = null;
                 Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "EditButton_Click"), d =>
                 {
@@ -331,6 +331,12 @@ namespace JXC.Tests
                 m = t.GetMethod(name, Any | BindingFlags.DeclaredOnly, null, new[] { typeof(object), typeof(EventArgs) }, null);
             }
             m.Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+
+        /// <summary>Runs act (a selection whose handler may load data) and asserts it showed no message.</summary>
+        internal static void Quiet(Action act)
+        {
+            Assert.Empty(Run(act));
         }
 
         /// <summary>Types text into the dialog's text box, then clicks its button.</summary>
