@@ -14,11 +14,13 @@ namespace com.PelraVo.Common
 
         /// <summary>
         /// The splash runs on its own STA thread, and ShowDialog gives that thread its message
-        /// loop. As a background thread it never keeps the process alive.
+        /// loop. As a background thread it never keeps the process alive. Under Mono no splash is
+        /// shown: its WinForms and libgdiplus are not thread-safe, and a second UI thread painting
+        /// beside the page crashes the process (SIGSEGV, GDI+ InvalidParameter).
         /// </summary>
         public static void ShowLoadingScreen()
         {
-            if (fm != null)
+            if (fm != null || System.Type.GetType("Mono.Runtime") != null)
             {
                 return;
             }
