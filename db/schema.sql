@@ -363,32 +363,16 @@ CREATE TABLE IF NOT EXISTS KunCun (
     OperatingUnitNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS Load (
-    Code TEXT,
-    GoodCode TEXT,
-    GoodNum NUMERIC,
-    rDate TEXT,
-    rMemo TEXT,
-    jingbanren TEXT,
-    rDanhao TEXT,
-    rBaseNo TEXT,
-    BaseName TEXT,
-    basenum NUMERIC,
-    ProjectCode TEXT
-);
+-- Goods-load documents are written to T_Load (one product each) and their material lines to rgGood;
+-- the goods-load manager and detail read them as Load and LoadGoods (basenum is the warehouse code).
+CREATE VIEW IF NOT EXISTS Load AS
+SELECT l.rCode AS Code, l.GoodCode, l.GoodNum, l.rDate, l.rMemo, l.jingbanren, l.rDanhao, l.rBaseNo, b.Name AS BaseName, l.rBaseNo AS basenum, l.ProjectCode
+FROM T_Load l LEFT JOIN T_BaseManage b ON b.Code = l.rBaseNo;
 
-CREATE TABLE IF NOT EXISTS LoadGoods (
-    GoodCode TEXT,
-    rDate TEXT,
-    basenum NUMERIC,
-    GoodNum NUMERIC,
-    code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    ProjectCode TEXT,
-    GoodName TEXT,
-    GoodsName TEXT,
-    rDanhao TEXT
-);
+CREATE VIEW IF NOT EXISTS LoadGoods AS
+SELECT g.rgGoodCode AS GoodCode, g.rgGoodDate AS rDate, l.rBaseNo AS basenum, g.rgGoodNum AS GoodNum, g.rgCode AS code, g.rowid AS ID, g.ProjectCode,
+       t.gName AS GoodName, t.gName AS GoodsName, l.rDanhao
+FROM rgGood g LEFT JOIN T_Load l ON l.rCode = g.rgCode LEFT JOIN T_Good t ON t.gNo = g.rgGoodCode AND t.ProjectCode = g.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS productbumen (
     p_no TEXT,
@@ -936,22 +920,13 @@ SELECT g.OGoodCode AS mOProductNo, o.mOCustomerNo, g.GoodName AS mPName, g.GoodG
        g.OGoodZongJia AS mOZongPrice, o.mOProductNo AS mPBumen, o.mOCreateDate, o.mOXiaDaNo
 FROM tOrderGood g INNER JOIN t_order o ON o.mOCode = g.OCode;
 
-CREATE TABLE IF NOT EXISTS T_StockInMoney (
-    dChoiceAccount NUMERIC,
-    dRecordDate TEXT,
-    dMakeNo TEXT,
-    dBillNo TEXT,
-    dUnitPrice NUMERIC,
-    dMemo TEXT
-);
+-- Money into and out of an account (TAccountManage: cash journal, CanDelete): the receipts
+-- (TShouKuan, tShoukuan) and payments (TFuKuan, tfukuan) made on it.
+CREATE VIEW IF NOT EXISTS T_StockInMoney AS
+SELECT AccountNo AS dChoiceAccount, yDate AS dRecordDate, yCode AS dMakeNo, XiaoshouCode AS dBillNo, yZong AS dUnitPrice, yMemo AS dMemo FROM tShoukuan;
 
-CREATE TABLE IF NOT EXISTS T_StockOutMoney (
-    dChoiceAccount NUMERIC,
-    dRecordDate TEXT,
-    dMakeNo TEXT,
-    dUnitPrice NUMERIC,
-    dMemo TEXT
-);
+CREATE VIEW IF NOT EXISTS T_StockOutMoney AS
+SELECT AccountNo AS dChoiceAccount, yDate AS dRecordDate, yCode AS dMakeNo, yZong AS dUnitPrice, yMemo AS dMemo FROM tfukuan;
 
 CREATE TABLE IF NOT EXISTS T_SupplyArea (
     No TEXT COLLATE RTRIM,
@@ -1440,7 +1415,7 @@ CREATE TABLE IF NOT EXISTS tfukuan (
     yUpdateDate TEXT,
     yUpdateUser TEXT,
     yGuid TEXT,
-    ymoney NUMERIC,
+    ymoney NUMERIC GENERATED ALWAYS AS (yZong) VIRTUAL,  -- TFukuanManage sums paid amounts over it; TFuKuan writes yZong
     Outid TEXT,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
@@ -1806,7 +1781,7 @@ CREATE TABLE IF NOT EXISTS tShoukuan (
     yShenHeUser TEXT,
     yUpdateDate TEXT,
     yUpdateUser TEXT,
-    yGuid TEXT,
+    yGuid TEXT DEFAULT (lower(hex(randomblob(16)))),  -- the list's 流水号 (column 0); TShouKuan.Add writes none
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
@@ -1871,10 +1846,8 @@ CREATE TABLE IF NOT EXISTS TUserGroup (
     UpdateDate TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TUserPages (
-    PageID TEXT,
-    PageName TEXT
-);
+-- The pages of the rights tree: the menu pages frmUserPageManage writes to t_UserPage.
+CREATE VIEW IF NOT EXISTS TUserPages AS SELECT PageID, PageName, ParentID FROM t_UserPage;
 
 CREATE TABLE IF NOT EXISTS TUserRights (
     Guid TEXT,
@@ -2300,11 +2273,12 @@ CREATE VIEW IF NOT EXISTS JXC_BaseSunYiM AS
 SELECT m.Code, m.dDate, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Memo, m.JingBanRen, m.ProjectCode, m.ShenHeMark FROM BaseSunYi m LEFT JOIN T_BaseManage b ON b.Code=m.BaseNo;
 
 -- Older names the code reads the same documents and goods under (written to tblRuku, TXiaoShou, T_Good).
+-- t_xiaoshou's CustomerName is the customer's (sales) or department's (issues) name, BaseName the warehouse's.
 -- The sales and issue summaries (TXiaoshouManage) also read t_xiaoshou's customer/department columns
 -- and columns that TXiaoShou has no counterpart for; those are given empty.
 CREATE VIEW IF NOT EXISTS supply AS SELECT SupplyNo s_no, ProjectCode s_projectcode, SupplyName s_name FROM T_SupplyManage;
 CREATE VIEW IF NOT EXISTS rukuzonge AS SELECT r.rCode r_code, r.rDate r_date, s.SupplyName s_name, r.rZongJia r_zongjia, r.rMemo r_memo, r.rSupplyNo r_supplyno, r.jingbanren r_jingbanren, 0 r_unused, r.rDanhao r_danhao, r.rTuihuoMark r_tuihuomark, r.rBaseNo r_baseno, '' base_name, r.Rate r_rate, 0 r_isweixiurk, 2 r_biaoji FROM tblRuku r LEFT JOIN T_SupplyManage s ON s.SupplyNo=r.rSupplyNo WHERE r.rIsCaigou='是';
-CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, xCustomerName CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, '' BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode,
+CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, COALESCE((SELECT STR_CLIENTNAME FROM TClient c WHERE c.STR_CLIENTNO=xCustomerNo), (SELECT STR_NAME FROM TBumen d WHERE d.STR_BUMENNO=xCustomerNo), xCustomerName) CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, (SELECT Name FROM T_BaseManage b WHERE b.Code=xBaseNo) BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode,
   xCustomerNo CustomerNo, xCustomerNo BumenNo, xCustomerName CName, '' ComIdentity, '' youyou, '' ZhuShoubiLi, '' Xiaoshoubili, '' JingBannianDu, '' BaoZhuangMethod, '' BZchicun, '' MemberJifen,
   '' TName, '' TXingHao, '' TWeight, '' TChicun, '' xNumber, '' TPrice, '' TbzName FROM TXiaoShou;
 CREATE VIEW IF NOT EXISTS 物品数据 AS SELECT gNo gno, gBaseNo, gName gname, gTiaoMa gphotoNo, gType gtype, gLeiBie gguige, gColor gcolor, gDanWei gdanwei, ProjectCode projectcode, innerNo ginnerNo, gtiaoxingma, gTiaoMa, gban, gCurrentNum gcurrentnum, gSellPrice gselprice, gBuyPrice gbuyprice, gMemo gmemo, gLowNum glownum, gLeiBie gleibie, gUpdateUser, gUpdateDate, gHasAttach ghasAttach, gShangqijieyu, gWeight, gWeightDanWei, gSize, gSizeDanWei, gPlace, gPosition, gFenLeiNo, gPic, gSizeGuiGe gSizeguige, gSubName gsubname, gSubType gsubtype, gSubColor gsubcolor, gSubWeight gsubweight, gSubWeightDanWei gsubweightdanwei, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) gfenleiname, gFenLeiNo gcaigouleixing, gIsWai, gWaiProdunctTiaoma gWaiProductTiaoMa, gWaiPeiBi, gRealSupplyNo, gIsHalfGood, gModuleNo, gdrawingno, gProp, innerNo, ghighnum, gb1, (SELECT Name FROM T_BaseManage b WHERE b.Code=T_Good.gb1 AND b.ProjectCode=T_Good.ProjectCode) gsuoshubasename, gb2 FROM T_Good;
@@ -2511,18 +2485,11 @@ CREATE TABLE IF NOT EXISTS T_MemberInfo (
     UpdateUser TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_UserGroupManage (
-    GroupID TEXT,
-    GroupName TEXT,
-    ProjectCode TEXT,
-    GroupCode TEXT,
-    Remark TEXT
-);
+-- User groups and their rights are written by TUserGroup and TUserRights (frmUserGroupAdd).
+CREATE VIEW IF NOT EXISTS t_UserGroupManage AS
+SELECT GroupID, GroupName, ProjectCode, NULL AS GroupCode, NULL AS Remark FROM TUserGroup;
 
-CREATE TABLE IF NOT EXISTS t_UserRightsManage (
-    PageID TEXT,
-    GroupID TEXT
-);
+CREATE VIEW IF NOT EXISTS t_UserRightsManage AS SELECT PageID, GroupID FROM TUserRights;
 
 CREATE TABLE IF NOT EXISTS t_VersionInfo (
     Version TEXT,
@@ -2560,6 +2527,12 @@ INSERT INTO User_Internal (usercode, username, userpsw, userpswsalt, GroupID, us
 SELECT '0001', 'admin', 'd0c96755c8df4a2f8730f8686d5fa292', 'Jx8kQm', 'nothing', '系统管理员', '〖全 部〗',
        '', '2026-01-01 00:00:00', 'admin'
 WHERE NOT EXISTS (SELECT 1 FROM User_Internal WHERE usercode = '0001');
+
+-- The administrator's group (TConst.AdminCode), the one group frmUserAdd offers in a fresh install;
+-- frmUserGroup lists it and refuses to change or delete it.
+INSERT INTO TUserGroup (GroupID, GroupName, ProjectCode, CreateUser, CreateDate, UpdateUser, UpdateDate)
+SELECT 'nothing', '管理员', '001', 'admin', '2026-01-01 00:00:00', 'admin', '2026-01-01 00:00:00'
+WHERE NOT EXISTS (SELECT 1 FROM TUserGroup WHERE GroupID = 'nothing');
 
 
 -- ---------------------------------------------------------------------------------------------
