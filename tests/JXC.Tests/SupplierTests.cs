@@ -88,11 +88,11 @@ namespace JXC.Tests
             Assert.Equal(no, page.Rows[0][0].ToString());
             Assert.Equal(1, manage.GetSuppliyPageDataRecordCount(TSearchDataType.SearchName, "寻供应", "", Project));
         }
-    
+
         // 分类和地区先经 Model 写好（frmSupplyAdd 的下拉框从这两张表取名称）
-        internal static string AddCategory(string name, string parent = "")
+        internal static string AddCategory(string name)
         {
-            TSupplyFenLei fenLei = new TSupplyFenLei { FenLeiNO = new TSupplyFenLeiManage().CreateCode(), FenLeiName = name, ParentID = parent, ProjectCode = PartnerUi.Code, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
+            TSupplyFenLei fenLei = new TSupplyFenLei { FenLeiNO = new TSupplyFenLeiManage().CreateCode(), FenLeiName = name, ParentID = "", ProjectCode = PartnerUi.Code, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
             FinanceTests.InTransaction(() => fenLei.Add());
             return fenLei.FenLeiNO;
         }
@@ -129,10 +129,9 @@ namespace JXC.Tests
             {
                 TreeView tree = PartnerUi.Field<TreeView>(page, "fenLeiTreeView");
                 PartnerUi.Quiet(() => tree.SelectedNode = null);
-                PartnerUi.Run(() => PartnerUi.Call(page, "FenLeiAddButton_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "树分类甲"));
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "FenLeiAddButton_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "树分类甲")));
                 PartnerUi.Quiet(() => tree.SelectedNode = FindNode(tree.Nodes, "树分类甲"));
-                List<string> shown = PartnerUi.Run(() => PartnerUi.Call(page, "FenLeiAddButton_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "树分类甲一"));
-                Assert.Empty(shown);
+                Assert.Empty(PartnerUi.Run(() => PartnerUi.Call(page, "FenLeiAddButton_Click"), d => PartnerUi.TypeAndClick(d, "btnOk", "tbName", "树分类甲一")));
 
                 TreeNode child = FindNode(tree.Nodes, "树分类甲一");
                 Assert.NotNull(child);
