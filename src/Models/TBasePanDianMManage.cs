@@ -106,7 +106,7 @@ namespace JXC.Models
             try
             {
                 int iMaxNumber = (Page - 1) * PageSize;
-                string strFilter = " Top " + PageSize.ToString() + " * from  TBasePanDianM where Code  not in (select Top " + iMaxNumber.ToString();
+                string strFilter = " Top " + PageSize.ToString() + " Code from  TBasePanDianM where Code  not in (select Top " + iMaxNumber.ToString() + " Code from TBasePanDianM))";
                 string sqlstr = "Select * From TBasePanDianM where 1=1";
                 // Only an empty string drops the site filter. A null BaseNo is not equal to "", so
                 // it adds BaseNo=''.
@@ -153,8 +153,8 @@ namespace JXC.Models
             try
             {
                 int iMaxNumber = (Page - 1) * PageSize;
-                string strFilter = " Top " + PageSize.ToString() + " * from  TBasePanDianM where Code  not in (select Top " + iMaxNumber.ToString();
-                string sqlstr = "Select * From TBasePanDianM where Date >='" + SqlText(dtFrom) + "' and Date <= ' " + SqlText(dtTo) + "'  ";
+                string strFilter = " Top " + PageSize.ToString() + " Code from  TBasePanDianM where Code  not in (select Top " + iMaxNumber.ToString() + " Code from TBasePanDianM))";
+                string sqlstr = "Select * From TBasePanDianM where Date >='" + SqlText(dtFrom) + "' and Date <= '" + SqlText(dtTo) + "'  ";
                 if (BaseNo != "")
                 {
                     sqlstr = sqlstr + " and  BaseNo ='" + SqlText(BaseNo) + "' ";

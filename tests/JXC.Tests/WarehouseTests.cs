@@ -126,6 +126,9 @@ namespace JXC.Tests
             Assert.True(slips.Exists("PD-T1"));
             Assert.Equal("D-PD1", TBasePanDianMManage.GetPanDianData("PD-T1").Danhao);
             Assert.Equal(0, slips.GetUnShenHePanDianDataForDGV("SF-E", Project).Rows.Count);
+            // frmGoodsPanDianManage 刷新：按仓库分页列出
+            Assert.Equal("PD-T1", Assert.Single(slips.GetPageData(TSearchDataType.Refresh, "SF-E", "", "", Project, 1, 15).Rows.Cast<DataRow>()).ItemArray[0]);
+            Assert.Equal(1, slips.GetPageDataRecordCount(TSearchDataType.Refresh, "SF-E", "", "", Project));
         }
 
         // 损益：frmGoodsSunYiAddNum 记一行盘盈 +2、一行盘亏 -1，frmGoodsSunYi 列出（0 物品、7 数量）后保存（不需审核），
