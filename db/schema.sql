@@ -73,7 +73,7 @@ CREATE TABLE IF NOT EXISTS BaseJXCPlan (
     OUpdateUser TEXT,
     OUpdateDate TEXT,
     OGuid INTEGER PRIMARY KEY AUTOINCREMENT,
-    OCode TEXT,
+    OCode GENERATED ALWAYS AS (OGoodCode) VIRTUAL,  -- TPlanGoodManage.Exists reads the goods code as OCode
     JXCPlanNo TEXT,
     JXCPlanGoodCode_计划项目编码 TEXT,
     OGoodOldDanWei_老单位 TEXT,
@@ -1011,8 +1011,8 @@ CREATE TABLE IF NOT EXISTS T_SupplyManage (
     EditDate TEXT,
     EditUser TEXT,
     ProjectCode TEXT,
-    OSupplyNo TEXT,
-    OSupplyName TEXT,
+    OSupplyNo GENERATED ALWAYS AS (SupplyNo) VIRTUAL,  -- the supplier under the names TPlanManage joins and reads
+    OSupplyName GENERATED ALWAYS AS (SupplyName) VIRTUAL,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
@@ -1345,8 +1345,8 @@ CREATE TABLE IF NOT EXISTS TBumen (
     STR_LastUpdateUser TEXT,
     INT_FLAG TEXT,
     int_Id INTEGER PRIMARY KEY AUTOINCREMENT,
-    OBumenNo TEXT,
-    OBumenName TEXT
+    OBumenNo GENERATED ALWAYS AS (STR_BUMENNO) VIRTUAL,  -- the department under the names TPlanManage joins and reads
+    OBumenName GENERATED ALWAYS AS (STR_NAME) VIRTUAL
 );
 
 CREATE TABLE IF NOT EXISTS tBumenManageBommable (
@@ -1731,8 +1731,8 @@ CREATE TABLE IF NOT EXISTS TPlan (
     OUpdateDate TEXT,
     CreateUser TEXT,
     CreateDate TEXT,
-    OBillMan TEXT,
-    OBumenNo TEXT,
+    OBillMan GENERATED ALWAYS AS (CreateUser) VIRTUAL,  -- the plan's maker (TPlan.Add writes CreateUser)
+    OBumenNo GENERATED ALWAYS AS (OSupplyNo) VIRTUAL,  -- a requisition plan keeps its department in OSupplyNo (frmPlanSRuku)
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
@@ -2476,7 +2476,7 @@ CREATE TABLE IF NOT EXISTS t_ProjectManage (
     ProjectMemo TEXT,
     ProjectStartDate TEXT,
     isNeedJieCun TEXT,
-    OCode TEXT  -- named by the joins in TPlanManage (DBTableNameLIB)
+    OCode GENERATED ALWAYS AS (ProjectCode) VIRTUAL  -- named by the joins in TPlanManage (DBTableNameLIB)
 );
 
 CREATE TABLE IF NOT EXISTS User_Internal (
@@ -2490,7 +2490,7 @@ CREATE TABLE IF NOT EXISTS User_Internal (
     userRealNameID TEXT,
     userUpdateDate TEXT,
     userUpdateUser TEXT,
-    ID INTEGER  -- named by the joins in TPlanManage (DBTableNameLIB)
+    ID GENERATED ALWAYS AS (username) VIRTUAL  -- named by the joins in TPlanManage (DBTableNameLIB): TPlan.OBillMan holds the user name
 );
 
 -- frmUserAdd and TFormUtil.FillJingBanRenComboBox read "select *" of this table with column 0 as

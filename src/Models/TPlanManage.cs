@@ -6,8 +6,8 @@ using System.Data;
 namespace JXC.Models
 {
     /// <summary>
-    /// Builds SQL text for purchase plans (isCaigou true, PIsCaigou=True, joined to suppliers) and
-    /// requisition plans (isCaigou false, PIsCaigou=False, joined to departments). Every lookup is
+    /// Builds SQL text for purchase plans (isCaigou true, PIsCaigou='是', joined to suppliers) and
+    /// requisition plans (isCaigou false, PIsCaigou='否', joined to departments). Every lookup is
     /// limited to one project through the project table's OCode. Queries are run through
     /// TDBManager.
     /// </summary>
@@ -47,7 +47,7 @@ namespace JXC.Models
                     // filters on the order's SupplyName. A purchase plan with no matching order
                     // row, supplier row, user row or project row is left out. Both date bounds are
                     // inclusive.
-                    str += " inner join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strOrderManage + ".SupplyName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strOrderManage + ".SupplyName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     // Newest plans come first. The ORDER BY must stay after the WHERE text built
                     // above.
                     str +=" order by " + DBTableNameLIB.strPlanManage + ".ODate desc";
@@ -59,7 +59,7 @@ namespace JXC.Models
                     // matched against OBumenName.
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strBumen + ".OBumenName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strBumen + ".OBumenName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     str +=" order by " + DBTableNameLIB.strPlanManage + ".ODate desc";
                 }
                 // Dates are passed in as strings and placed in the query as quoted literals. They
@@ -93,14 +93,14 @@ namespace JXC.Models
                 {
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     str += " order by " + DBTableNameLIB.strPlanManage + ".ODate desc";
                 }
                 else
                 {
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     str +=" order by " + DBTableNameLIB.strPlanManage + ".ODate desc";
                 }
                 return TDBManager.GetDataTable(str);
@@ -131,14 +131,14 @@ namespace JXC.Models
                     str += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
                     // OCode is matched as a substring with % on both sides. An empty Code keeps
                     // every plan with a non-null OCode in the date range.
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where ((" + DBTableNameLIB.strPlanManage + ".OCode like '%" + EscapeSql(Code) + "%') and (" + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "')) and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where ((" + DBTableNameLIB.strPlanManage + ".OCode like '%" + EscapeSql(Code) + "%') and (" + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "')) and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     str +=" order by " + DBTableNameLIB.strPlanManage + ".ODate desc";
                 }
                 else
                 {
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where ((" + DBTableNameLIB.strPlanManage + ".OCode like '%" + EscapeSql(Code) + "%') and (" + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "')) and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where ((" + DBTableNameLIB.strPlanManage + ".OCode like '%" + EscapeSql(Code) + "%') and (" + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "')) and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     str +=" order by " + DBTableNameLIB.strPlanManage + ".ODate desc";
                 }
                 return TDBManager.GetDataTable(str);
@@ -169,14 +169,14 @@ namespace JXC.Models
                     str += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
                     // Here ODanhao is matched as a substring. GetPlanPageByDanhao and
                     // GetPlanRecordCountByDanhao compare ODanhao with =.
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where ((" + DBTableNameLIB.strPlanManage + ".ODanhao like '%" + EscapeSql(Danhao) + "%') and (" + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "')) and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True" +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where ((" + DBTableNameLIB.strPlanManage + ".ODanhao like '%" + EscapeSql(Danhao) + "%') and (" + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "')) and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是'" +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     str +=" order by " + DBTableNameLIB.strPlanManage + ".ODate desc";
                 }
                 else
                 {
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where ((" + DBTableNameLIB.strPlanManage + ".ODanhao like '%" + EscapeSql(Danhao) + "%') and (" + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "')) and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False" +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where ((" + DBTableNameLIB.strPlanManage + ".ODanhao like '%" + EscapeSql(Danhao) + "%') and (" + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "')) and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否'" +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     str +=" order by " + DBTableNameLIB.strPlanManage + ".ODate desc";
                 }
                 return TDBManager.GetDataTable(str);
@@ -397,7 +397,7 @@ namespace JXC.Models
                 {
                     str = " select Count(*) from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     // Only the empty string skips the status filter. A null StatusWord is not
                     // equal to "", so it still adds the filter. EscapeSql then returns null, and
                     // the pattern becomes like '%', which keeps every plan whose OStatus is not
@@ -413,7 +413,7 @@ namespace JXC.Models
                 {
                     str = " select Count(*) from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -446,19 +446,19 @@ namespace JXC.Models
                 // Page 1 gives 0, and Page 3 with PageSize 20 gives 40. Page 0 gives a negative
                 // number, which goes into the query text as it is.
                 int cout = (Page - 1) * PageSize;
-                // This fragment is appended after the ORDER BY clause. It carries PageSize and
+                // This limit is appended after the ORDER BY clause. It carries PageSize and
                 // cout into the text as plain numbers, so both come only from ints and never from
                 // user text.
-                string TopStr = " top " + PageSize.ToString() + " ID from " + DBTableNameLIB.strPlanManage + " where OCode not in (select top " + cout.ToString();
+                string TopStr = " limit " + PageSize.ToString() + " offset " + cout.ToString();
                 string strRes = "";
                 if (isCaigou)
                 {
-                    // The purchase branch joins the order table, so a plan without a matching
-                    // order row is not in the pages.
+                    // The purchase branch left-joins the order table, so a plan made without an
+                    // order (OOrderNo empty) is still in the pages.
                     strRes = " select * from ((((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
                     strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode)";
-                    strRes += " inner join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " left join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -472,7 +472,7 @@ namespace JXC.Models
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -501,7 +501,7 @@ namespace JXC.Models
             try
             {
                 int cout = (Page - 1) * PageSize;
-                string TopStr = " top " + PageSize.ToString() + " ID from " + DBTableNameLIB.strPlanManage + " where OCode not in (select top " + cout.ToString();
+                string TopStr = " limit " + PageSize.ToString() + " offset " + cout.ToString();
                 string strRes = "";
                 if (isCaigou)
                 {
@@ -509,7 +509,7 @@ namespace JXC.Models
                     // matching order still appear.
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -520,7 +520,7 @@ namespace JXC.Models
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -552,7 +552,7 @@ namespace JXC.Models
             try
             {
                 int cout = (Page - 1) * PageSize;
-                string TopStr = " top " + PageSize.ToString() + " ID from " + DBTableNameLIB.strPlanManage + " where OCode not in (select top " + cout.ToString();
+                string TopStr = " limit " + PageSize.ToString() + " offset " + cout.ToString();
                 string strRes = "";
                 if (isCaigou)
                 {
@@ -562,7 +562,7 @@ namespace JXC.Models
                     // The supplier filter here is on the order table's SupplyName, so this query
                     // needs the join to the order table. Plans without a matching order are not
                     // returned.
-                    strRes += " inner join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strOrderManage + ".SupplyName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strOrderManage + ".SupplyName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -573,7 +573,7 @@ namespace JXC.Models
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strBumen + ".OBumenName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strBumen + ".OBumenName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -593,7 +593,7 @@ namespace JXC.Models
             try
             {
                 int cout = (Page - 1) * PageSize;
-                string TopStr = " top " + PageSize.ToString() + " ID from " + DBTableNameLIB.strPlanManage + " where OCode not in (select top " + cout.ToString();
+                string TopStr = " limit " + PageSize.ToString() + " offset " + cout.ToString();
                 string strRes = "";
                 if (isCaigou)
                 {
@@ -601,7 +601,7 @@ namespace JXC.Models
                     strRes += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
                     // This no-price variant filters on the supplier table's OSupplyName and does
                     // not join the order table.
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strSupplyManage + ".OSupplyName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strSupplyManage + ".OSupplyName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -612,7 +612,7 @@ namespace JXC.Models
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strBumen + ".OBumenName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strBumen + ".OBumenName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -647,7 +647,7 @@ namespace JXC.Models
                     str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode)";
                     // This count joins the order table and filters on its SupplyName. A purchase
                     // plan without a matching order row is not counted.
-                    str += " inner join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strOrderManage + ".SupplyName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strOrderManage + ".SupplyName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -657,7 +657,7 @@ namespace JXC.Models
                 {              
                     str = " select Count(*) from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strBumen + ".OBumenName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strBumen + ".OBumenName='" + EscapeSql(SupplyName) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -689,14 +689,14 @@ namespace JXC.Models
             try
             {
                 int cout = (Page - 1) * PageSize;
-                string TopStr = " top " + PageSize.ToString() + " ID from " + DBTableNameLIB.strPlanManage + " where OCode not in (select top " + cout.ToString();
+                string TopStr = " limit " + PageSize.ToString() + " offset " + cout.ToString();
                 string strRes = "";
                 if (isCaigou)
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
                     // Both date bounds are inclusive and compared as quoted literals.
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -707,7 +707,7 @@ namespace JXC.Models
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -727,13 +727,13 @@ namespace JXC.Models
             try
             {
                 int cout = (Page - 1) * PageSize;
-                string TopStr = " top " + PageSize.ToString() + " ID from " + DBTableNameLIB.strPlanManage + " where OCode not in (select top " + cout.ToString();
+                string TopStr = " limit " + PageSize.ToString() + " offset " + cout.ToString();
                 string strRes = "";
                 if (isCaigou)
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -744,7 +744,7 @@ namespace JXC.Models
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -769,9 +769,9 @@ namespace JXC.Models
                     str = " select Count(*) from ((((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
                     str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode)";
-                    // This count joins the order table, so a purchase plan without a matching
-                    // order row is not counted.
-                    str += " inner join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    // This count left-joins the order table, so a purchase plan without a
+                    // matching order row is still counted.
+                    str += " left join " + DBTableNameLIB.strOrderManage + " on " + DBTableNameLIB.strOrderManage + ".OCode=" + DBTableNameLIB.strPlanManage + ".OOrderNo) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -781,7 +781,7 @@ namespace JXC.Models
                 {
                     str = " select Count(*) from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(DateFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(DateTo) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -812,7 +812,7 @@ namespace JXC.Models
             try
             {
                 int cout = (Page - 1) * PageSize;
-                string TopStr = " top " + PageSize.ToString() + " ID from " + DBTableNameLIB.strPlanManage + " where OCode not in (select top " + cout.ToString();
+                string TopStr = " limit " + PageSize.ToString() + " offset " + cout.ToString();
                 string strRes = "";
                 if (isCaigou)
                 {
@@ -820,7 +820,7 @@ namespace JXC.Models
                     strRes += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
                     // ODanhao must equal Danhao exactly here. An empty Danhao finds only plans
                     // whose ODanhao is empty.
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -831,7 +831,7 @@ namespace JXC.Models
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -851,13 +851,13 @@ namespace JXC.Models
             try
             {
                 int cout = (Page - 1) * PageSize;
-                string TopStr = " top " + PageSize.ToString() + " ID from " + DBTableNameLIB.strPlanManage + " where OCode not in (select top " + cout.ToString();
+                string TopStr = " limit " + PageSize.ToString() + " offset " + cout.ToString();
                 string strRes = "";
                 if (isCaigou)
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -868,7 +868,7 @@ namespace JXC.Models
                 {
                     strRes = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     strRes += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    strRes += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         strRes += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -900,7 +900,7 @@ namespace JXC.Models
                 {
                     str = " select Count(*) from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -911,7 +911,7 @@ namespace JXC.Models
                     str = " select Count(*) from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
                     // Requisition plans are matched by exact ODanhao, like the purchase branch.
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " + " and " + DBTableNameLIB.strPlanManage + ".ODanhao='" + EscapeSql(Danhao) + "' and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -944,7 +944,7 @@ namespace JXC.Models
                 {
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     // This overload has no supplier or department filter. It returns every plan of
                     // the type in the project within the dates.
                     if (StatusWord != "")
@@ -957,7 +957,7 @@ namespace JXC.Models
                 {
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -994,7 +994,7 @@ namespace JXC.Models
                 {
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strSupplyManage + " on " + DBTableNameLIB.strSupplyManage + ".OSupplyNo=" + DBTableNameLIB.strPlanManage + ".OSupplyNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=True " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='是' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";
@@ -1008,7 +1008,7 @@ namespace JXC.Models
                 {
                     str = " select * from (((" + DBTableNameLIB.strPlanManage + " inner join " + DBTableNameLIB.strLoginID + " on " + DBTableNameLIB.strLoginID + ".ID=" + DBTableNameLIB.strPlanManage + ".OBillMan)";
                     str += " inner join " + DBTableNameLIB.strBumen + " on " + DBTableNameLIB.strBumen + ".OBumenNo=" + DBTableNameLIB.strPlanManage + ".OBumenNo)";
-                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou=False " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
+                    str += " inner join " + DBTableNameLIB.strProject + " on " + DBTableNameLIB.strProject + ".OCode=" + DBTableNameLIB.strPlanManage + ".ProjectCode) where " + DBTableNameLIB.strPlanManage + ".ODate>='" + EscapeSql(dtFrom) + "' and " + DBTableNameLIB.strPlanManage + ".ODate<='" + EscapeSql(dtTo) + "' and " + DBTableNameLIB.strPlanManage + ".PIsCaigou='否' " +" and " + DBTableNameLIB.strProject + ".OCode='" + EscapeSql(ProjectCode) + "'";
                     if (StatusWord != "")
                     {
                         str += " and " + DBTableNameLIB.strPlanManage + ".OStatus like '%" + EscapeSql(StatusWord) + "'";

@@ -167,12 +167,9 @@ namespace JXC.Tests
             Assert.Equal(6m, Convert.ToDecimal(sum.Compute("sum(OGoodNum)", "OCode='" + code + "'")));
         }
 
-        // 计划：frmPlanRukuAdd 的两行 + frmPlanRuku 保存；按编号读回，计划入库汇总(按商品)列出这两行
-        [Fact]
-        public void PlanSavedFromFrmPlanRukuIsReadBackAndSummedByGoods()
+        // 计划：frmPlanRukuAdd 的两行 + frmPlanRuku 保存，返回计划编号
+        private static string SavePlanFromFrmPlanRuku(string supplyName, params string[] goods)
         {
-            AddBumenAndMember("ODB3", "计划车间", "计划职员");
-            string supplyNo = FinanceTests.AddSupplier("计划供应商");
             string code;
             using (frmPlanRuku form = new frmPlanRuku())
             {
@@ -183,15 +180,25 @@ namespace JXC.Tests
                 Application.DoEvents();
                 code = Field<Label>(form, "labCode").Text;
                 Field<ComboBox>(form, "cbxJingbanren").Text = "计划职员";
-                Field<ComboBox>(form, "cbxSupplyName").Text = "计划供应商";
+                Field<ComboBox>(form, "cbxSupplyName").Text = supplyName;
                 string date = DateTime.Now.ToString("yyyy-MM-dd");
-                foreach (string good in new[] { "PLG1", "PLG2" })
+                foreach (string good in goods)
                 {
                     new TPlanGood { OCode = code, OGoodCode = good, OGoodDate = date, GoodName = "计划货" + good, GoodDanWei = "个", OGoodMemo = "", OGoodNum = 3m, OGoodPrice = 2m, OGoodZongJia = 6m, OIsCaigou = TConst.IsCaigou, OGoodIsOk = TConst.GoodIsOk, OOrderNo = "", OSupplyNo = "", ProjectCode = Project, OUpdateDate = TDate.getNowDateTime(), OUpdateUser = "admin" }.Add();
                 }
                 Call(form, "FillDGV", code);
                 Call(form, "btnOk_Click", form, EventArgs.Empty);
             }
+            return code;
+        }
+
+        // 计划：frmPlanRuku 保存；按编号读回，计划入库汇总(按商品)列出这两行
+        [Fact]
+        public void PlanSavedFromFrmPlanRukuIsReadBackAndSummedByGoods()
+        {
+            AddBumenAndMember("ODB3", "计划车间", "计划职员");
+            string supplyNo = FinanceTests.AddSupplier("计划供应商");
+            string code = SavePlanFromFrmPlanRuku("计划供应商", "PLG1", "PLG2");
 
             TPlan plan = new TPlanManage().GetPlanDataByCode(code, true);
             Assert.Equal(12m, plan.OZongJia);
@@ -199,6 +206,96 @@ namespace JXC.Tests
             Assert.Equal(TConst.HasReg, plan.OStatus);
             DataTable sum = new TPlanGoodManage().GetPlanRukuGoodDataAll("", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
             Assert.Equal(2, sum.Select("商品编码 in ('PLG1','PLG2')").Length);
+        }
+
+        private static int PlanRow(DataGridView grid, string code)
+        {
+            for (int i = 0; i < grid.Rows.Count; i++)
+            {
+                if (grid.Rows[i].Cells[0].Value.ToString() == code)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        // 计划管理(mnuPlanManage)：frmPlanRuku 存的采购计划(无订单号)列在采购计划列表里，明细随行显示；
+        // "入库"(tsbtn_addin_Click)打开该计划的 frmPlanRuku 带两行；frmPlanSRuku 存的领用计划只计入领用列表，
+        // 部门计划汇总(frmPlanSRukuSum 的 GetPlanData)按部门找到它；同一计划已有的商品由 Exists 认出
+        [Fact]
+        public void PlanManagerListsPlansFromTheirFormsAndOpensOneForStockIn()
+        {
+            AddBumenAndMember("ODB6", "计划六车间", "计划职员");
+            FinanceTests.AddSupplier("计划供应商六");
+            TPlanManage manage = new TPlanManage();
+            int purchases = manage.GetPlanPageDataRecordCount(TSearchDataType.Refresh, true, Project, "", "", "", "", "");
+            int requisitions = manage.GetPlanPageDataRecordCount(TSearchDataType.Refresh, false, Project, "", "", "", "", "");
+            string code = SavePlanFromFrmPlanRuku("计划供应商六", "PLG61", "PLG62");
+            Assert.True(new TPlanGoodManage().Exists(code, "PLG61"));
+            Assert.False(new TPlanGoodManage().Exists(code, "PLG63"));
+
+            string sCode;
+            using (frmPlanSRuku form = new frmPlanSRuku())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(new TPlan(), true);
+                form.Show();
+                Application.DoEvents();
+                sCode = Field<Label>(form, "labCode").Text;
+                Field<ComboBox>(form, "cbxJingbanren").Text = "计划职员";
+                Field<ComboBox>(form, "cbxSupplyName").Text = "计划六车间";
+                new TPlanGood { OCode = sCode, OGoodCode = "PLG64", OGoodDate = DateTime.Now.ToString("yyyy-MM-dd"), GoodName = "计划货", GoodDanWei = "个", OGoodMemo = "", OGoodNum = 1m, OGoodPrice = 2m, OGoodZongJia = 2m, OIsCaigou = TConst.NotCaigou, OGoodIsOk = TConst.GoodIsOk, OOrderNo = "", OSupplyNo = "", ProjectCode = Project, OUpdateDate = TDate.getNowDateTime(), OUpdateUser = "admin" }.Add();
+                Call(form, "FillDGV", sCode);
+                Call(form, "btnOk_Click", form, EventArgs.Empty);
+            }
+            Assert.Equal(purchases + 1, manage.GetPlanPageDataRecordCount(TSearchDataType.Refresh, true, Project, "", "", "", "", ""));
+            Assert.Equal(requisitions + 1, manage.GetPlanPageDataRecordCount(TSearchDataType.Refresh, false, Project, "", "", "", "", ""));
+            DataTable byBumen = manage.GetPlanData(false, "ODB6", Project, "", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"));
+            Assert.Single(byBumen.Rows);
+            Assert.Equal(sCode, byBumen.Rows[0][0]);
+
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            int stockInLines = -1;
+            using (frmPlanManage form = new frmPlanManage())
+            {
+                form.SetProjectInfo(CurrentProject());
+                form.SetUserInfo(Admin());
+                form.SetPriceDisplay(true);
+                form.Show();
+                Application.DoEvents();
+                DataGridView grid = Field<DataGridView>(form, "dgvPlan");
+                Assert.Equal(purchases + 1, grid.Rows.Count);
+                int row = PlanRow(grid, code);
+                Assert.True(row >= 0);
+                Assert.Equal(-1, PlanRow(grid, sCode));
+                grid.CurrentCell = grid.Rows[row].Cells[0];
+                Call(form, "LoadPlanGoods", code);
+                Assert.Equal(2, Field<DataGridView>(form, "dgvPlanGoods").Rows.Count);
+
+                // the stock-in dialog opens on the chosen plan; read its lines and cancel it
+                using (Timer timer = AnswerMessageBoxes(DialogResult.OK, boxes))
+                using (Timer closer = new Timer { Interval = 100 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                        {
+                            if (f is frmPlanRuku && f.Visible && Field<Label>(f, "labCode").Text == code)
+                            {
+                                stockInLines = Field<DataGridView>(f, "dgvGoods").Rows.Count;
+                                f.DialogResult = DialogResult.Cancel;
+                                break;
+                            }
+                        }
+                    };
+                    closer.Start();
+                    Call(form, "tsbtn_addin_Click", form, EventArgs.Empty);
+                }
+            }
+            Assert.Empty(boxes);
+            Assert.Equal(2, stockInLines);
         }
 
         // 消息框(TMsgBox → MessageBox)出现时按 answer 作答并记下其文字，免得测试停在模态框上
