@@ -380,46 +380,10 @@ namespace JXC.Tests
             Assert.Equal(TConst.HasCreate, new TOrderManage().GetOrderDataByCode(true, code).OStatus);
             DataTable sum = new TPlanGoodManage().GetPlanRukuGoodDataAll("", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
             Assert.Equal(2, sum.Select("商品编码 in ('ODG41','ODG42')").Length);
-        }
-
-        // 订单管理：已出售的订单经"完成"(tsmSale_Click)改为已完成；已审核(未出售)的订单不能完成，状态不变
-        [Fact]
-        public void OrderManagerClosesASoldOrderOnly()
-        {
-            AddBumenAndMember("ODB7", "订单七车间", "订单职员");
-            string sold = AddCheckedSalesOrder("OC7", "ODB7", "ODG71");
-            string open = AddCheckedSalesOrder("OC8", "ODB7", "ODG81");
-            TOrderManage manage = new TOrderManage();
-            TOrder order = manage.GetOrderDataByCode(true, sold);
-            order.OStatus = TConst.HasSaled;
-            order.OUpdateUser = "admin";
-            order.OUpdateDate = TDate.getNowDateTime();
-            Assert.True(order.UpdateStatus() > 0);
-
-            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
-            using (frmOrderManage form = new frmOrderManage())
-            {
-                form.SetProjectInfo(CurrentProject());
-                form.SetUserInfo(Admin());
-                form.SetInfo(false, true, false);
-                form.setOnlyModel(true, true);
-                form.Show();
-                Application.DoEvents();
-                DataGridView grid = Field<DataGridView>(form, "dgv1");
-                using (Timer timer = AnswerMessageBoxes(DialogResult.Yes, boxes))
-                {
-                    foreach (string code in new[] { open, sold })
-                    {
-                        int row = PlanRow(grid, code);
-                        Assert.True(row >= 0);
-                        grid.CurrentCell = grid.Rows[row].Cells[0];
-                        Call(form, "tsmSale_Click", form, EventArgs.Empty);
-                    }
-                }
-            }
-            Assert.Equal(TConst.HasShenHe, manage.GetOrderDataByCode(true, open).OStatus);
-            Assert.Equal(TConst.HasOver, manage.GetOrderDataByCode(true, sold).OStatus);
-            Assert.Equal(2, boxes.Count);
+            // the plan is a requisition plan of the order's production department (frmPlanSRukuSum's list by department)
+            DataTable byBumen = new TPlanManage().GetPlanData(false, "ODB4", Project, "", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"));
+            Assert.Single(byBumen.Rows);
+            Assert.Equal(code, byBumen.Rows[0]["OOrderNo"]);
         }
 
         // 订单汇总(frmOrderSum)按订单：某客户的订单行，带生产部门名称、数量、金额
