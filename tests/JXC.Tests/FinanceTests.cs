@@ -1,13 +1,20 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
 namespace JXC.Tests
 {
     /// <summary>
-    /// 日常收支(yDaily)、发票(faPiao)、应付(JXC_YingFu)、应收(JXC_YingShou)：各一次写入、一次经 Manage 类读回。
+    /// 日常收支(yDaily)、发票(faPiao)、应付(JXC_YingFu)、应收(JXC_YingShou)：各一次写入、一次经 Manage 类读回；
+    /// 收款单的列表、打印和删除，客户往来汇总，供应商付款合计，资金流水账。
     /// </summary>
     public class FinanceTests
     {
@@ -113,6 +120,144 @@ namespace JXC.Tests
             TYingShou read = TYingshouManage.GetYingShouData(receivable.yCode);
             Assert.Equal("应收客户", read.CustomerName);
             Assert.Equal(66m, read.yZong);
+        }
+
+        private static readonly string Today = DateTime.Now.ToString("yyyy-MM-dd");
+
+        internal static string AddCustomer(string name, decimal opening)
+        {
+            TCustomerManage customers = new TCustomerManage();
+            TCustomer customer = new TCustomer { sSupplyName = name, sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "", sShangQiJieYu = opening };
+            customer.sNO = customers.CreateCode();
+            InTransaction(() => customer.Add());
+            return customer.sNO;
+        }
+
+        internal static string AddAccount(string name)
+        {
+            string account = new TAccountManage().CreateCode();
+            new TAccount { dNO = account, dName = name, dAccountNumber = "", dMemo = "", ProjectCode = Project, dUpdateUser = "admin", dUpdateDate = Today, CreateUser = "admin", CreateDate = Today }.Add();
+            return account;
+        }
+
+        internal static TShouKuan AddReceipt(string customer, string account, decimal amount)
+        {
+            TShouKuan receipt = new TShouKuan { yCode = new TShoukuanManage().CreateCode(), yDate = Today, yName = customer, yZong = amount, AccountNo = account, yJingBanUser = "admin", yType = "", yMemo = "收款备注", ProjectCode = Project, yShenHeUser = "", yUpdateDate = TDate.getNowDateTime(), yUpdateUser = "admin" };
+            InTransaction(() => receipt.Add());
+            return receipt;
+        }
+
+        internal static TFuKuan AddPayment(string supplier, string account, decimal amount)
+        {
+            TFuKuan payment = new TFuKuan { yCode = new TFukuanManage().CreateCode(), yDate = Today, yName = supplier, yZong = amount, AccountNo = account, yJingBanUser = "admin", yType = "", yMemo = "付款备注", ProjectCode = Project, yShenHeUser = "", yUpdateDate = TDate.getNowDateTime(), yUpdateUser = "admin" };
+            InTransaction(() => payment.Add());
+            return payment;
+        }
+
+        // frmKuanShou：列表里选中的收款单可打印（凭证参数取自该行），再删除
+        [Fact]
+        public void ReceiptInTheListIsPrintedAndDeleted()
+        {
+            TShouKuan receipt = AddReceipt(AddCustomer("收款客户", 0m), AddAccount("收款账户"), 120m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmKuanShou form = new frmKuanShou())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project });
+                form.Show();
+                Application.DoEvents();
+                DataGridView list = Dialogs.Field<DataGridView>(form, "dgvList");
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == receipt.yCode);
+                list.CurrentCell = row.Cells[1];
+
+                Dialogs.Answer(() => Dialogs.Call(form, "btnPrint_Click", form, EventArgs.Empty));
+                frmReport report = Application.OpenForms.OfType<frmReport>().Last();
+                Hashtable printed = Dialogs.Field<Hashtable>(report, "paraTable");
+                report.Close();
+                Assert.Equal(receipt.yCode, printed["yCode"]);
+                Assert.Equal(120m, printed["yZong"]);
+                Assert.Equal("收款客户", printed["yName"]);
+                Assert.Equal("收款账户", printed["AccountNo"]);
+
+                List<string> shown = Dialogs.Answer(() => Dialogs.Call(form, "btnDelete_Click", form, EventArgs.Empty));
+                Assert.Equal(new[] { "确定要删除该单据吗？" }, shown);
+            }
+            Assert.False(new TShoukuanManage().Exists(receipt.yCode));
+        }
+
+        // frmKuanYingShouDetailAll 查询：期初欠款是客户列表的第 3 列；查询出错时先关闭等待画面再报错
+        [Fact]
+        public void CustomerTotalsReadTheOpeningBalanceAndReportErrorsAboveTheLoadingScreen()
+        {
+            string customer = AddCustomer("汇总客户", 500m);
+            DataRow listed = new TCustomerManage().GetCustomerDataForDGV(Project).Rows.Cast<DataRow>().First(r => r[0].ToString() == customer);
+            Assert.Equal(500m, decimal.Parse(listed[3].ToString()));
+
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmKuanYingShouDetailAll form = new frmKuanYingShouDetailAll())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project });
+                form.Show();
+                Application.DoEvents();
+                // 往来款合计(TWTOutManage.getOneCustomerDefineDateZong)的 SQL 在隐藏字符串里，这里总是出错
+                List<bool> splashShown = new List<bool>();
+                List<string> shown = Dialogs.Answer(() => Dialogs.Call(form, "btnS_Click", form, EventArgs.Empty), null, text => splashShown.Add(Dialogs.SplashOpen));
+                Assert.Equal(2, shown.Count);
+                Assert.False(splashShown[1]);
+            }
+        }
+
+        // 供应商往来汇总(frmKuanYingFuDetailAll)的付款合计：付款单的金额
+        [Fact]
+        public void SupplierPaymentTotalIsThePaidAmount()
+        {
+            string supplier = AddSupplier("付款供应商");
+            AddPayment(supplier, AddAccount("付款账户"), 75m);
+            AddPayment(supplier, "", 25m);
+
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmKuanYingFuDetailAll form = new frmKuanYingFuDetailAll())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project });
+                form.Show();
+                Application.DoEvents();
+                List<string> shown = Dialogs.Answer(() => Dialogs.Call(form, "btnRefreshDGV_Click", form, EventArgs.Empty));
+                Assert.Single(shown);
+
+                DataGridViewRow row = Dialogs.Field<DataGridView>(form, "dataGridViewDetailAll").Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == supplier);
+                Assert.Equal(100m, decimal.Parse(row.Cells[7].Value.ToString()));
+            }
+        }
+
+        // frmKuanLiuShui 查询：账户上的收款和付款都列出；有收付款的账户不能删除
+        [Fact]
+        public void CashJournalListsReceiptsAndPaymentsOfTheAccount()
+        {
+            string account = AddAccount("流水账户");
+            TShouKuan receipt = AddReceipt(AddCustomer("流水客户", 0m), account, 90m);
+            TFuKuan payment = AddPayment(AddSupplier("流水供应商"), account, 40m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmKuanLiuShui form = new frmKuanLiuShui())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project });
+                form.Show();
+                Application.DoEvents();
+                ArrayList accounts = Dialogs.Field<ArrayList>(form, "_ListAccountNo");
+                Dialogs.Field<ComboBox>(form, "cboAccount").SelectedIndex = accounts.IndexOf(account);
+                Assert.Empty(Dialogs.Answer(() => Dialogs.Call(form, "btnSearch_Click", form, EventArgs.Empty)));
+
+                DataTable rows = (DataTable)Dialogs.Field<DataGridView>(form, "dgvList").DataSource;
+                Assert.Equal(new[] { receipt.yCode, payment.yCode }, rows.Rows.Cast<DataRow>().Select(r => r["dMakeNo"].ToString()));
+                Assert.Equal(90m, decimal.Parse(rows.Rows[0]["收入"].ToString()));
+            }
+            Assert.False(new TAccountManage().CanDelete(account));
         }
     }
 }

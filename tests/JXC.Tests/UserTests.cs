@@ -18,11 +18,24 @@ namespace JXC.Tests
     /// <summary>
     /// Answers the message boxes a form shows while an action runs (Yes, so confirmations go on)
     /// and hands every other modal dialog to a callback; returns the message texts in order.
+    /// The loading screen (TLoadingHelper) is held by a splash made on this thread, so
+    /// ShowLoadingScreen shows none and CloseForm closes this one: a splash on its own UI thread
+    /// can deadlock with this thread in Mono's X11 driver.
     /// </summary>
     internal static class Dialogs
     {
-        internal static List<string> Answer(Action action, Action<Form> onDialog = null)
+        private static readonly FieldInfo splash = typeof(TLoadingHelper).GetField("fm", BindingFlags.NonPublic | BindingFlags.Static);
+
+        internal static bool SplashOpen
         {
+            get { return splash.GetValue(null) != null; }
+        }
+
+        internal static List<string> Answer(Action action, Action<Form> onDialog = null, Action<string> onMessage = null)
+        {
+            frmSplash held = new frmSplash();
+            IntPtr handle = held.Handle;
+            splash.SetValue(null, held);
             List<string> texts = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
@@ -30,10 +43,15 @@ namespace JXC.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
+                    if (f is frmSplash)
+                    {
+                        continue;
+                    }
                     if (f.GetType().FullName.Contains("MessageBox"))
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(text == null ? f.Text : (string)text.GetValue(f));
+                        onMessage?.Invoke(texts.Last());
                         f.DialogResult = DialogResult.Yes;
                     }
                     else if (onDialog != null && f.Modal && f.Visible && seen.Add(f))
@@ -51,6 +69,11 @@ namespace JXC.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+                if (splash.GetValue(null) == held)
+                {
+                    splash.SetValue(null, null);
+                }
+                held.Dispose();
             }
             return texts;
         }
