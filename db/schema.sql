@@ -8,6 +8,8 @@
 -- the base tables. Then the login tables and rows (helper E1) and the default dictionary types.
 -- SQL Server-only statements in the code (select top n, getdate(), dbo./JXC. prefixes, ...) are not
 -- changed here; see the note that came with this file.
+-- SQL Server compares text ignoring case and trailing spaces: names the code checks for duplicates
+-- (it lowers the typed name) are COLLATE NOCASE, codes split from tree texts ("code | name") RTRIM.
 
 CREATE TABLE IF NOT EXISTS _RL_DICTYPE (
     No TEXT,
@@ -92,7 +94,12 @@ CREATE TABLE IF NOT EXISTS BaseJXCPlan (
     OUsed_职能部门ID TEXT,
     jxcPlanGoodUsed_指定单位 TEXT,
     jxcPlanGoodUsed_指定单价 NUMERIC,
-    jxcPlanGoodUsed_方式 TEXT
+    jxcPlanGoodUsed_方式 TEXT,
+    -- the plan summaries (TPlanGoodManage) keep lines not deleted (SpecialFlag, JXCPlanStatus) and
+    -- selected (OIsSelectedCode); no code sets them, so a line stays in until something does
+    SpecialFlag TEXT DEFAULT '',
+    OIsSelectedCode TEXT DEFAULT 'True',
+    JXCPlanStatus TEXT DEFAULT ''
 );
 
 CREATE TABLE IF NOT EXISTS BasePanDianM (
@@ -132,34 +139,23 @@ CREATE TABLE IF NOT EXISTS BaseSunYi (
     ShenHeDate TEXT
 );
 
-CREATE TABLE IF NOT EXISTS caigou (
-    rCode TEXT,
-    rSupplyNo TEXT,
-    rBaseNo TEXT,
-    rDate TEXT,
-    rTuihuoMark TEXT,
-    rWarehousing TEXT,
-    ProjectCode TEXT,
-    rDanhao TEXT,
-    rZongJia NUMERIC,
-    rMemo TEXT,
-    rShenHeMark TEXT,
-    Rate NUMERIC,
-    rCustomerNo TEXT,
-    jingbanren TEXT
-);
+-- caigou / xiaoshou: the outsourced (rIsCaigou 是) and internal (否) stock-in slips TWTIn.Add writes
+-- (TWT_In) as TWTInManage lists them; TWT_In holds no warehousing state, so rWarehousing is ''.
+CREATE VIEW IF NOT EXISTS caigou AS
+SELECT rCode, rSupplyNo, rBaseNo, rDate,
+       CASE rTuihuoMark WHEN '是' THEN '退货' ELSE '非退货' END AS rTuihuoMark, '' AS rWarehousing,
+       ProjectCode, rDanhao, rZongJia, rMemo, rShenHeMark, Rate, rSupplyNo AS rCustomerNo, jingbanren
+FROM TWT_In WHERE rIsCaigou = '是';
 
 CREATE TABLE IF NOT EXISTS caigouyuangong (
     base_Name TEXT,
     base_No TEXT
 );
 
-CREATE TABLE IF NOT EXISTS customer (
-    sNo TEXT,
-    sName TEXT,
-    sCategory TEXT,
-    sIsWW TEXT
-);
+-- customer: the partners frmWNSRuku picks (frmCustomerSelect, written to TClient); the stock-in
+-- summaries keep partners with sIsWW=1, and every partner can be picked for these slips.
+CREATE VIEW IF NOT EXISTS customer AS
+SELECT STR_CLIENTNO AS sNo, STR_CLIENTNAME AS sName, STR_FENLEINO AS sCategory, 1 AS sIsWW FROM TClient;
 
 CREATE TABLE IF NOT EXISTS dictionarydata (
     no TEXT,
@@ -170,10 +166,8 @@ CREATE TABLE IF NOT EXISTS dictionarydata (
     id INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS dictionarydatatype (
-    content TEXT,
-    dictypeno TEXT
-);
+-- The type names GetDicDataInfo joins to a value: the types written to _RL_DICTYPE.
+CREATE VIEW IF NOT EXISTS dictionarydatatype AS SELECT Content AS content, No AS dictypeno FROM _RL_DICTYPE;
 
 CREATE TABLE IF NOT EXISTS faPiao (
     fNo TEXT,
@@ -238,10 +232,8 @@ CREATE TABLE IF NOT EXISTS IOMainDataMingXiData (
     gNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS iteminfo (
-    iName TEXT,
-    iNo TEXT
-);
+-- iteminfo: the warehouses (T_BaseManage) by code, for a stock-in slip's warehouse name.
+CREATE VIEW IF NOT EXISTS iteminfo AS SELECT Name AS iName, Code AS iNo FROM T_BaseManage;
 
 CREATE TABLE IF NOT EXISTS JXC_TGoodStorageB (
     rgGoodCode TEXT,
@@ -371,32 +363,16 @@ CREATE TABLE IF NOT EXISTS KunCun (
     OperatingUnitNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS Load (
-    Code TEXT,
-    GoodCode TEXT,
-    GoodNum NUMERIC,
-    rDate TEXT,
-    rMemo TEXT,
-    jingbanren TEXT,
-    rDanhao TEXT,
-    rBaseNo TEXT,
-    BaseName TEXT,
-    basenum NUMERIC,
-    ProjectCode TEXT
-);
+-- Goods-load documents are written to T_Load (one product each) and their material lines to rgGood;
+-- the goods-load manager and detail read them as Load and LoadGoods (basenum is the warehouse code).
+CREATE VIEW IF NOT EXISTS Load AS
+SELECT l.rCode AS Code, l.GoodCode, l.GoodNum, l.rDate, l.rMemo, l.jingbanren, l.rDanhao, l.rBaseNo, b.Name AS BaseName, l.rBaseNo AS basenum, l.ProjectCode
+FROM T_Load l LEFT JOIN T_BaseManage b ON b.Code = l.rBaseNo;
 
-CREATE TABLE IF NOT EXISTS LoadGoods (
-    GoodCode TEXT,
-    rDate TEXT,
-    basenum NUMERIC,
-    GoodNum NUMERIC,
-    code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    ProjectCode TEXT,
-    GoodName TEXT,
-    GoodsName TEXT,
-    rDanhao TEXT
-);
+CREATE VIEW IF NOT EXISTS LoadGoods AS
+SELECT g.rgGoodCode AS GoodCode, g.rgGoodDate AS rDate, l.rBaseNo AS basenum, g.rgGoodNum AS GoodNum, g.rgCode AS code, g.rowid AS ID, g.ProjectCode,
+       t.gName AS GoodName, t.gName AS GoodsName, l.rDanhao
+FROM rgGood g LEFT JOIN T_Load l ON l.rCode = g.rgCode LEFT JOIN T_Good t ON t.gNo = g.rgGoodCode AND t.ProjectCode = g.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS productbumen (
     p_no TEXT,
@@ -575,34 +551,24 @@ CREATE TABLE IF NOT EXISTS t_base_HSGoodDetail (
     GoodCode TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_BaseDiaoBo (
-    dDate TEXT,
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    Price NUMERIC,
-    ZongJinE NUMERIC,
-    BaseNo TEXT,
-    BaseName TEXT,
-    BaseNoTarget TEXT,
-    BaseNameTarget TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Code TEXT,
-    isOK TEXT,
-    isAudit TEXT
-);
+-- Transfer lines are written to TBaseDiaoBo (TBaseDiaoBo.Add) and read under these two names:
+-- TBaseDiaoBoManage.GetDiaoBoData reads T_BaseDiaoBo by position (8 the moved quantity), the
+-- transfer pages list T_BaseDiaoBoHD by position (0 goods code, 7 quantity, 8 price, 9 amount).
+CREATE VIEW IF NOT EXISTS T_BaseDiaoBo AS
+SELECT d.dDate, d.GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType, g.gLeiBie AS GoodGuiGe,
+       g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, d.GoodNumTarget AS GoodNum, d.Price, d.ZongJinE,
+       d.BaseNo, s.Name AS BaseName, d.BaseNoTarget, t.Name AS BaseNameTarget,
+       (SELECT n.GoodNum FROM TBASE_GOODNUM n WHERE n.BaseNo=d.BaseNo AND n.GoodCode=d.GoodCode) AS GoodStorageNum,
+       d.ProjectCode, d.Code, CASE WHEN d.IsOk='是' THEN 1 ELSE 0 END AS isOK,
+       CASE WHEN m.ShenHeMark='是' THEN 1 ELSE 0 END AS isAudit
+FROM TBaseDiaoBo d LEFT JOIN T_Good g ON g.gNo=d.GoodCode AND g.ProjectCode=d.ProjectCode
+LEFT JOIN T_BaseManage s ON s.Code=d.BaseNo LEFT JOIN T_BaseManage t ON t.Code=d.BaseNoTarget
+LEFT JOIN T_BASE_DIAOBO m ON m.Code=d.Code;
 
-CREATE TABLE IF NOT EXISTS T_BaseDiaoBoHD (
-    isOK TEXT,
-    isAudit TEXT,
-    Code TEXT
-);
+CREATE VIEW IF NOT EXISTS T_BaseDiaoBoHD AS
+SELECT GoodCode, GoodHuoHao, GoodName, GoodType, GoodGuiGe, GoodColor, GoodDanWei, GoodNum, Price, ZongJinE,
+       GoodStorageNum, BaseName, isOK, isAudit, Code
+FROM T_BaseDiaoBo;
 
 CREATE TABLE IF NOT EXISTS T_BaseManage (
     Code TEXT,
@@ -624,11 +590,15 @@ CREATE TABLE IF NOT EXISTS T_BaseManage_Composite (
     CompositeNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_BaseStockInfo (
-    GoodCode TEXT,
-    BaseNo TEXT,
-    Num NUMERIC
-);
+-- TBaseDiaoBoManage.GetOneCodeAllGoodKunCunNum(Target): each transfer line with the stock of the
+-- warehouse it leaves (BaseNo, Num the negative quantity) and of the one it enters (BaseNoTarget,
+-- Num the positive quantity); the callers read 0 goods code, 6 Num and 7 that warehouse's stock.
+CREATE VIEW IF NOT EXISTS T_BaseStockInfo AS
+SELECT d.GoodCode, d.BaseNo, d.Code, d.ProjectCode, d.dDate, d.GoodNumTarget AS GoodNumTarget, d.GoodNum AS Num, n.GoodNum AS StockNum
+FROM TBaseDiaoBo d JOIN TBASE_GOODNUM n ON n.BaseNo=d.BaseNo AND n.GoodCode=d.GoodCode
+UNION ALL
+SELECT d.GoodCode, d.BaseNoTarget, d.Code, d.ProjectCode, d.dDate, d.GoodNumTarget, d.GoodNumTarget, n.GoodNum
+FROM TBaseDiaoBo d JOIN TBASE_GOODNUM n ON n.BaseNo=d.BaseNoTarget AND n.GoodCode=d.GoodCode;
 
 CREATE TABLE IF NOT EXISTS T_CashInLogInfo (
     ComeFrom TEXT
@@ -638,11 +608,9 @@ CREATE TABLE IF NOT EXISTS T_CashOutLogInfo (
     ComeFrom TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_code_bumen (
-    mBumenNo TEXT,
-    mBumenName TEXT,
-    mProjectCode TEXT
-);
+-- TOrderManage: the departments (TBumen) under the names the order lists and summaries read.
+CREATE VIEW IF NOT EXISTS t_code_bumen AS
+SELECT STR_BUMENNO AS mBumenNo, STR_NAME AS mBumenName, STR_ProjectCode AS mProjectCode FROM TBumen;
 
 CREATE TABLE IF NOT EXISTS T_EnterKind (
     ComeFrom TEXT
@@ -730,17 +698,7 @@ CREATE TABLE IF NOT EXISTS t_GoodAttach_type (
     eBaseNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_GoodBaseInfo (
-    ProjectCode TEXT,
-    GoodTiaoMa TEXT,
-    GoodGUID TEXT,
-    GoodFenLeiNo TEXT,
-    GoodCode TEXT,
-    BaseNo TEXT,
-    GoodName TEXT,
-    GoodHuoHao TEXT,
-    SuoShuBaseNo TEXT
-);
+CREATE VIEW IF NOT EXISTS T_GoodBaseInfo AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, n.GoodNum, n.BaseNo, g.ProjectCode, g.gtiaoxingma GoodTiaoMa, g.gNo GoodGUID, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS t_Goods (
     gCode TEXT,
@@ -876,11 +834,8 @@ CREATE TABLE IF NOT EXISTS t_order (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS t_order_bumen (
-    mBumenName TEXT,
-    mProjectCode TEXT,
-    mBumenNo TEXT
-);
+CREATE VIEW IF NOT EXISTS t_order_bumen AS
+SELECT STR_NAME AS mBumenName, STR_ProjectCode AS mProjectCode, STR_BUMENNO AS mBumenNo FROM TBumen;
 
 CREATE TABLE IF NOT EXISTS T_OtherIn (
     dRecordDate TEXT,
@@ -952,24 +907,18 @@ CREATE TABLE IF NOT EXISTS T_PriceStock (
     BaseNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_product (
-    mPType TEXT,
-    mPNo TEXT
-);
+-- t_order.mOProductNo holds the producing department's code (frmOrder/frmOrderS), which the
+-- order lists look up as a product whose type is a department: each department is its own product.
+CREATE VIEW IF NOT EXISTS t_product AS
+SELECT STR_BUMENNO AS mPType, STR_BUMENNO AS mPNo FROM TBumen;
 
-CREATE TABLE IF NOT EXISTS t_product_order_detail (
-    mOProductNo TEXT,
-    mOCustomerNo TEXT,
-    mPName TEXT,
-    mPGuige TEXT,
-    mPUnits TEXT,
-    mOProductCount NUMERIC,
-    mPPrice NUMERIC,
-    mOZongPrice NUMERIC,
-    mPBumen TEXT,
-    mOCreateDate TEXT,
-    mOXiaDaNo TEXT
-);
+-- TOrderManage.GetOrder(S)DataForTongji: order lines (tOrderGood) with their header (t_order);
+-- mPBumen is the header's producing department.
+CREATE VIEW IF NOT EXISTS t_product_order_detail AS
+SELECT g.OGoodCode AS mOProductNo, o.mOCustomerNo, g.GoodName AS mPName, g.GoodGuiGe AS mPGuige,
+       g.GoodDanWei AS mPUnits, g.OGoodNum AS mOProductCount, g.OGoodPrice AS mPPrice,
+       g.OGoodZongJia AS mOZongPrice, o.mOProductNo AS mPBumen, o.mOCreateDate, o.mOXiaDaNo
+FROM tOrderGood g INNER JOIN t_order o ON o.mOCode = g.OCode;
 
 -- Money into and out of an account (TAccountManage: cash journal, CanDelete): the receipts
 -- (TShouKuan, tShoukuan) and payments (TFuKuan, tfukuan) made on it.
@@ -980,14 +929,19 @@ CREATE VIEW IF NOT EXISTS T_StockOutMoney AS
 SELECT AccountNo AS dChoiceAccount, yDate AS dRecordDate, yCode AS dMakeNo, yZong AS dUnitPrice, yMemo AS dMemo FROM tfukuan;
 
 CREATE TABLE IF NOT EXISTS T_SupplyArea (
-    No TEXT,
+    No TEXT COLLATE RTRIM,
     Name TEXT,
-    ParentID TEXT,
+    ParentID TEXT COLLATE RTRIM,
     ProjectCode TEXT,
     UpdateDate TEXT,
     UpdateUser TEXT,
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
+-- AR00000001 is held back from the area trees (GetAllAreaDataForTree) and CreateCode counts on from the
+-- highest code, so a fresh database holds it: the areas a user makes start at AR00000002.
+INSERT INTO T_SupplyArea (No, Name, ParentID, ProjectCode, UpdateDate, UpdateUser)
+SELECT 'AR00000001', '默认区域', '', '001', '2026-01-01 00:00:00', 'admin'
+WHERE NOT EXISTS (SELECT 1 FROM T_SupplyArea WHERE No = 'AR00000001');
 
 CREATE TABLE IF NOT EXISTS T_SupplyCheckRecord (
     ComeFrom TEXT
@@ -1026,8 +980,8 @@ CREATE TABLE IF NOT EXISTS T_SupplyManage (
     SimpleName TEXT,
     Memo TEXT,
     fpShangQi TEXT,
-    FenLeiNo TEXT,
-    AreaNo TEXT,
+    FenLeiNo TEXT COLLATE RTRIM,
+    AreaNo TEXT COLLATE RTRIM,
     ComeFrom TEXT,
     EditDate TEXT,
     EditUser TEXT,
@@ -1157,7 +1111,21 @@ CREATE TABLE IF NOT EXISTS TBaseBFHS (
 );
 
 CREATE TABLE IF NOT EXISTS TBaseDiaoBo (
-    ProjectCode TEXT
+    dDate TEXT,
+    BaseNo TEXT,
+    BaseNoTarget TEXT,
+    GoodCode TEXT,
+    GoodNum NUMERIC,
+    GoodNumTarget NUMERIC,
+    Price NUMERIC,
+    ZongJinE NUMERIC,
+    Code TEXT,
+    ProjectCode TEXT,
+    UpdateDate TEXT,
+    UpdateUser TEXT,
+    CreateDate TEXT,
+    CreateUser TEXT,
+    IsOk TEXT
 );
 
 CREATE TABLE IF NOT EXISTS TBaseGoodNumInit (
@@ -1220,41 +1188,12 @@ CREATE TABLE IF NOT EXISTS TBasePanDian (
     Lot TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TBasePanDianD (
-    Code TEXT,
-    Date TEXT,
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    BaseName TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Price NUMERIC,
-    ZongJinE NUMERIC,
-    IsSun TEXT,
-    BaseNo TEXT,
-    PDCode TEXT,
-    BillState TEXT
-);
-
-CREATE TABLE IF NOT EXISTS TBasePanDianM (
-    Code TEXT,
-    Date TEXT,
-    BaseNo TEXT,
-    Danhao TEXT,
-    BaseName TEXT,
-    ZongJia NUMERIC,
-    Memo TEXT,
-    JingBanRen TEXT,
-    ProjectCode TEXT,
-    ShenHeMark TEXT,
-    IsZaiGuo TEXT
-);
+-- Stocktaking slips are written to BasePanDianM (TBasePanDianM.Add) and read under this name;
+-- TBasePanDianMManage.GetPanDianData reads by position, IsZaiGuo=0 marks the unreviewed ones.
+CREATE VIEW IF NOT EXISTS TBasePanDianM AS
+SELECT m.Code, m.dDate AS Date, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Memo, m.JingBanRen, m.ProjectCode,
+       m.ShenHeMark, CASE WHEN m.ShenHeMark='是' THEN 1 ELSE 0 END AS IsZaiGuo
+FROM BasePanDianM m LEFT JOIN T_BaseManage b ON b.Code=m.BaseNo;
 
 CREATE TABLE IF NOT EXISTS TBaseSunyi (
     dDate TEXT,
@@ -1273,48 +1212,34 @@ CREATE TABLE IF NOT EXISTS TBaseSunyi (
     IsSun TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TBaseSunYiD (
-    PDCode TEXT,
-    PDMasterCode TEXT,
-    BillState TEXT,
-    Code TEXT,
-    BaseNo TEXT,
-    Date TEXT,
-    GoodType TEXT,
-    GoodCode TEXT,
-    GoodName TEXT,
-    ProjectCode TEXT,
-    GoodHuoHao TEXT,
-    GoodNum NUMERIC
-);
+-- Loss and gain lines are written to TBaseSunyi (TBaseSunYi.Add) and read by TBaseSunYiManage
+-- under TBaseSunYiD (frmGoodsSunYi's grid: 0 goods code, 7 quantity; PDCode and PDMasterCode are
+-- the slip code) and TBasePanDianD (GetSunYiData(code): 1 goods code, 2 warehouse, 3 quantity).
+-- BillState '00' is a line whose stock has moved, '03' one that has not.
+CREATE VIEW IF NOT EXISTS TBaseSunYiD AS
+SELECT y.GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType, g.gLeiBie AS GoodGuiGe,
+       g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, y.GoodNum, y.Price, y.ZongJinE, y.BaseNo, b.Name AS BaseName,
+       y.dDate AS Date, y.ProjectCode, y.Code, y.Code AS PDCode, y.Code AS PDMasterCode,
+       CASE WHEN y.IsOk='是' THEN '00' ELSE '03' END AS BillState, y.IsSun,
+       (SELECT n.GoodNum FROM TBASE_GOODNUM n WHERE n.BaseNo=y.BaseNo AND n.GoodCode=y.GoodCode) AS GoodStorageNum
+FROM TBaseSunyi y LEFT JOIN T_Good g ON g.gNo=y.GoodCode AND g.ProjectCode=y.ProjectCode
+LEFT JOIN T_BaseManage b ON b.Code=y.BaseNo;
 
-CREATE TABLE IF NOT EXISTS tblOutStorageGoodsSource (
-    xGoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    xGoodNum NUMERIC,
-    xGoodSellPrice NUMERIC,
-    xGoodZongJia NUMERIC,
-    xGoodMemo TEXT,
-    xGoodDate TEXT,
-    xGoodWeight NUMERIC,
-    GoodWeightDanWei TEXT,
-    xGoodSize NUMERIC,
-    GoodSizeDanWei TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    BatchNo TEXT,
-    xGuid TEXT,
-    xCode TEXT,
-    BaseNo TEXT,
-    Code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
+CREATE VIEW IF NOT EXISTS TBasePanDianD AS
+SELECT Code, GoodCode, BaseNo, GoodNum, Date, GoodHuoHao, GoodName, GoodType, GoodGuiGe, GoodColor, GoodDanWei,
+       BaseName, GoodStorageNum, ProjectCode, Price, ZongJinE, IsSun, PDCode, BillState
+FROM TBaseSunYiD;
+
+-- tblOutStorageGoodsSource: the stock-out source lines TWTOutGoodSrc.Add writes (TWTOutGoodSrc),
+-- with the goods' names from T_Good; Code is the slip code, BaseNo the goods' warehouse, ID the xGuid.
+CREATE VIEW IF NOT EXISTS tblOutStorageGoodsSource AS
+SELECT w.xGoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType,
+       g.gLeiBie AS GoodGuiGe, g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, w.xGoodNum,
+       w.xGoodSellPrice, w.xGoodZongJia, w.xGoodMemo, w.xGoodDate, w.xGoodWeight,
+       g.gWeightDanWei AS GoodWeightDanWei, w.xGoodSize, g.gSizeDanWei AS GoodSizeDanWei,
+       g.gCurrentNum AS GoodStorageNum, w.ProjectCode, w.Rate, w.BatchNo, w.xGuid, w.xCode,
+       g.gBaseNo AS BaseNo, w.xCode AS Code, w.xGuid AS ID
+FROM TWTOutGoodSrc w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tblRuku (
     rCode TEXT,
@@ -1339,11 +1264,8 @@ CREATE TABLE IF NOT EXISTS tblRuku (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS tblStorage (
-    xRQ TEXT,
-    xCode TEXT,
-    xSPXX TEXT
-);
+-- tblStorage: the stock-out slip headers TWTOut.Add writes (input) as the source-line summary reads them.
+CREATE VIEW IF NOT EXISTS tblStorage AS SELECT xDate AS xRQ, xCode, xCustomerNo AS xSPXX FROM input;
 
 CREATE TABLE IF NOT EXISTS tBomGood (
     BPGoodCode TEXT,
@@ -1360,19 +1282,13 @@ CREATE TABLE IF NOT EXISTS tBomGoodAttachDetail (
     BGoodCode TEXT
 );
 
-CREATE TABLE IF NOT EXISTS tBomGoodOut (
-    ODetailNo TEXT,
-    OGoodCode TEXT,
-    OGoodName TEXT,
-    OGoodSum TEXT,
-    OGoodMemo TEXT,
-    XiadaBumenNo TEXT,
-    OrderBumenNo TEXT,
-    IndexNo TEXT,
-    OrderDate TEXT,
-    ProjectCode TEXT,
-    XiadaTime1 TEXT
-);
+-- TOrderGoodManage.GetOrderSGoods*ForDGV (frmOrderSSum): order lines (tOrderGood) with their
+-- header (t_order), by the department the order was issued to (mOXiaDaNo).
+CREATE VIEW IF NOT EXISTS tBomGoodOut AS
+SELECT g.OCode AS ODetailNo, g.OGoodCode, g.GoodName AS OGoodName, g.OGoodNum AS OGoodSum, g.OGoodMemo,
+       o.mOXiaDaNo AS XiadaBumenNo, o.mOProductNo AS OrderBumenNo, g.OGuid AS IndexNo, o.mODate AS OrderDate,
+       o.mOProjectCode AS ProjectCode, o.mOCreateDate AS XiadaTime1
+FROM tOrderGood g INNER JOIN t_order o ON o.mOCode = g.OCode;
 
 CREATE TABLE IF NOT EXISTS tBomGoodsAttach (
     OCode TEXT,
@@ -1395,7 +1311,7 @@ CREATE TABLE IF NOT EXISTS TBook (
 
 CREATE TABLE IF NOT EXISTS TBumen (
     STR_BUMENNO TEXT,
-    STR_NAME TEXT,
+    STR_NAME TEXT COLLATE NOCASE,
     STR_CONTACTNAME TEXT,
     STR_PHONE TEXT,
     STR_MEMO TEXT,
@@ -1420,7 +1336,7 @@ CREATE TABLE IF NOT EXISTS TCableGuideTubeStandards (
 
 CREATE TABLE IF NOT EXISTS TClient (
     STR_CLIENTNO TEXT,
-    STR_CLIENTNAME TEXT,
+    STR_CLIENTNAME TEXT COLLATE NOCASE,
     STR_CONTACTNAME TEXT,
     NUM_QICHU TEXT,
     STR_PHONE TEXT,
@@ -1430,7 +1346,7 @@ CREATE TABLE IF NOT EXISTS TClient (
     NUM_KAIPIAOQICHU TEXT,
     STR_FENLEINO TEXT,
     STR_AREANO TEXT,
-    STR_INNERNO TEXT,
+    STR_INNERNO TEXT COLLATE NOCASE,
     STR_LastUpdateDate TEXT,
     STR_LastUpdateUser TEXT,
     STR_ProjectCode TEXT,
@@ -1452,10 +1368,10 @@ CREATE TABLE IF NOT EXISTS TCustomer (
     CustomerName TEXT
 );
 
-CREATE TABLE IF NOT EXISTS TDIC_DICTYPE (
-    ISALLOWDELETE TEXT,
-    No TEXT
-);
+-- The dictionary types written to _RL_DICTYPE, as CanDelete and RebuildID read them. CanDelete
+-- allows '1' (AddDicTypeData's flag); frmDictionaryTypeAdd writes '是'/'否' for its check box.
+CREATE VIEW IF NOT EXISTS TDIC_DICTYPE AS
+SELECT CASE IsAllowDelete WHEN '是' THEN '1' ELSE IsAllowDelete END AS ISALLOWDELETE, No FROM _RL_DICTYPE;
 
 CREATE TABLE IF NOT EXISTS TDictionary (
     OValue TEXT,
@@ -1534,80 +1450,7 @@ CREATE TABLE IF NOT EXISTS TGoodFenLei (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS TGoods (
-    gNo TEXT,
-    gName TEXT,
-    gType TEXT,
-    gDanWei TEXT,
-    gSellPrice NUMERIC,
-    gBuyPrice NUMERIC,
-    gMemo TEXT,
-    gCurrentNum NUMERIC,
-    gLowNum NUMERIC,
-    gLeiBie TEXT,
-    gTiaoMa TEXT,
-    gUpdateUser TEXT,
-    gUpdateDate TEXT,
-    gHasAttach TEXT,
-    gshangqijieyu NUMERIC,
-    gBaseNo TEXT,
-    gColor TEXT,
-    gWeight NUMERIC,
-    gWeightDanWei TEXT,
-    gSize NUMERIC,
-    gSizeDanWei TEXT,
-    gPlace TEXT,
-    gPosition TEXT,
-    gFenLeiNo TEXT,
-    gSizeGuiGe TEXT,
-    gRealSupplyNo TEXT,
-    gIsHalfGood TEXT,
-    gtiaoxingma TEXT,
-    ProjectCode TEXT,
-    gWaiPeiBi NUMERIC,
-    gProp TEXT,
-    ginnerNo TEXT,
-    ghighnum NUMERIC,
-    FenLeiNo TEXT,
-    GoodBaseNo TEXT,
-    Del TEXT,
-    GoodHuoWeiNo TEXT,
-    gbegindate TEXT,
-    gStatus TEXT,
-    gWeiXinBind TEXT,
-    gIsOnSale TEXT,
-    haopinNumberGoodisPointed TEXT,
-    gshardui TEXT,
-    description TEXT,
-    gdetailType TEXT,
-    gSpecGuiGe TEXT,
-    restrictDateBegin TEXT,
-    restrictDays TEXT,
-    isShop TEXT,
-    shopCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodCode TEXT,
-    GoodXingHao TEXT,
-    FKProjectCode TEXT,
-    GoodPeopleCount NUMERIC,
-    GoodMinAmt TEXT,
-    d_HuoWeiCode TEXT,
-    GoodMaxAmt TEXT,
-    GoodWarningOpenOrNot TEXT,
-    PiHao TEXT,
-    GoodDescript TEXT,
-    ReserveString1 TEXT,
-    ReserveString2 TEXT,
-    GoodTiaoMa TEXT,
-    GoodFenLeiCode TEXT,
-    GoodSuoShu TEXT,
-    Code TEXT
-);
+CREATE VIEW IF NOT EXISTS TGoods AS SELECT g.gNo, g.gName, g.gType, g.gDanWei, g.gSellPrice, g.gBuyPrice, g.gMemo, n.GoodNum gCurrentNum, g.gLowNum, g.gLeiBie, g.gTiaoMa, g.gUpdateUser, g.gUpdateDate, g.gHasAttach, g.gShangqijieyu gshangqijieyu, n.BaseNo gBaseNo, g.gColor, g.gWeight, g.gWeightDanWei, g.gSize, g.gSizeDanWei, g.gPlace, g.gPosition, g.gFenLeiNo, g.gSizeGuiGe, g.gRealSupplyNo, g.gIsHalfGood, g.gtiaoxingma, g.ProjectCode, g.gWaiPeiBi, g.gProp, g.innerNo ginnerNo, g.ghighnum, g.CreateDate gbegindate, '' gStatus, '' gWeiXinBind, '' gIsOnSale, '' haopinNumberGoodisPointed, '' gshardui, '' description, '' gdetailType, '' gSpecGuiGe, '' restrictDateBegin, '' restrictDays, '' isShop, '' shopCode, g.gFenLeiNo FenLeiNo, n.BaseNo GoodBaseNo, 0 Del, g.gPosition GoodHuoWeiNo, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, g.gNo GoodCode, g.gProp GoodXingHao, g.ProjectCode FKProjectCode, NULL GoodPeopleCount, g.gLowNum GoodMinAmt, g.gPosition d_HuoWeiCode, g.ghighnum GoodMaxAmt, NULL GoodWarningOpenOrNot, NULL PiHao, g.gMemo GoodDescript, NULL ReserveString1, NULL ReserveString2, g.gtiaoxingma GoodTiaoMa, g.gFenLeiNo GoodFenLeiCode, g.gBaseNo GoodSuoShu, g.gNo Code FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS TGoodsKunCun (
     GoodCode TEXT,
@@ -1615,23 +1458,7 @@ CREATE TABLE IF NOT EXISTS TGoodsKunCun (
     KunCunNum NUMERIC
 );
 
-CREATE TABLE IF NOT EXISTS TGoodsManage (
-    BaseNo TEXT,
-    GoodFenLeiNo TEXT,
-    ProjectCode TEXT,
-    SuoShuBaseNo TEXT,
-    GoodTiaoMa TEXT,
-    Count NUMERIC,
-    AddTime TEXT,
-    GoodName TEXT,
-    GoodHuoHao TEXT,
-    supplyNo TEXT,
-    GoodCode TEXT,
-    Code TEXT,
-    GoodOutOrIn TEXT,
-    SuoShuSupply TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
+CREATE VIEW IF NOT EXISTS TGoodsManage AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, sum(n.GoodNum) GoodNum, g.gSellPrice GoodPrice, g.gMemo GoodMemo, n.BaseNo, g.ProjectCode, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo, g.gtiaoxingma GoodTiaoMa, g.gRealSupplyNo supplyNo, g.gRealSupplyNo SuoShuSupply, g.gNo Code, NULL GoodOutOrIn, g.CreateDate AddTime, count(*) Count, g.gLowNum GoodLowNum, g.ghighnum GoodHighNum, g.gSizeGuiGe GoodSizeGuiGe, g.gWeight GoodWeight, g.gWeightDanWei GoodWeightDanWei, g.gSize GoodSize, g.gSizeDanWei GoodSizeDanWei, g.gPlace GoodPlace, g.gPosition GoodPosition, g.gProp GoodProp FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode GROUP BY n.BaseNo, g.gNo, g.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tJXCMerch (
     MerchName TEXT,
@@ -1995,12 +1822,12 @@ CREATE TABLE IF NOT EXISTS TSupply (
 
 CREATE TABLE IF NOT EXISTS TSupplyFenLei (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    FenLeiNO TEXT,
+    FenLeiNO TEXT COLLATE RTRIM,
     FenLeiName TEXT,
     UpdateUser TEXT,
     ProjectCode TEXT,
     UpdateDate TEXT,
-    ParentID TEXT,
+    ParentID TEXT COLLATE RTRIM,
     CreateDate TEXT,
     CreateUser TEXT
 );
@@ -2094,58 +1921,27 @@ CREATE TABLE IF NOT EXISTS TWT_InGood (
     rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
-CREATE TABLE IF NOT EXISTS tWTGood (
-    HuoHao TEXT,
-    Name TEXT,
-    Type TEXT,
-    GuiGe TEXT,
-    Color TEXT,
-    Weight NUMERIC,
-    WeightUnit TEXT,
-    Size NUMERIC,
-    SizeUnit TEXT,
-    Code TEXT
-);
+-- tWTGood: the goods (T_Good) as the stock-in grid joins them on Code.
+CREATE VIEW IF NOT EXISTS tWTGood AS
+SELECT gTiaoMa AS HuoHao, gName AS Name, gType AS Type, gLeiBie AS GuiGe, gColor AS Color,
+       gWeight AS Weight, gWeightDanWei AS WeightUnit, gSize AS Size, gSizeDanWei AS SizeUnit, gNo AS Code
+FROM T_Good;
 
-CREATE TABLE IF NOT EXISTS tWTInGood (
-    rgCode TEXT,
-    SubCode TEXT,
-    Code TEXT,
-    Unit TEXT,
-    Num NUMERIC,
-    price NUMERIC,
-    ZongE TEXT,
-    Memo TEXT,
-    Date TEXT,
-    BuyStorage TEXT,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    rgGoodCode TEXT,
-    rgGoodHuoHao TEXT,
-    rgGoodName TEXT,
-    rgGoodType TEXT,
-    rgGoodGuiGe TEXT,
-    rgGoodColor TEXT,
-    rgGoodDanWei TEXT,
-    rgGoodNum NUMERIC,
-    rgGoodPrice NUMERIC,
-    rgGoodZongJia NUMERIC,
-    rgGoodMemo TEXT,
-    rgGoodDate TEXT,
-    rgGoodWeight NUMERIC,
-    rgGoodWeightDanWei TEXT,
-    rgGoodSize NUMERIC,
-    rgGoodSizeDanWei TEXT,
-    rgGoodStorageNum NUMERIC,
-    rgGoodProjectCode TEXT,
-    rgGoodRate NUMERIC,
-    rgGoodBatchNo TEXT,
-    rgGuid TEXT,
-    SubGuid TEXT,
-    BaseNo TEXT,
-    rgGoodBuyPrice NUMERIC,
-    IsOK TEXT
-);
+-- tWTInGood: the stock-in lines TWTInGood.Add writes (TWT_InGood) under the names TWTInGoodManage
+-- reads: rgCode is the goods code (Exists, the grid's join to tWTGood), SubCode the slip code,
+-- SubGuid the line's rgGuid, BaseNo its goods' warehouse; IsOK is '2' once the line is completed.
+CREATE VIEW IF NOT EXISTS tWTInGood AS
+SELECT w.rgGoodCode AS rgCode, w.rgCode AS SubCode, g.gDanWei AS Unit,
+       w.rgGoodNum AS Num, w.rgGoodBuyPrice AS price, w.rgGoodZongJia AS ZongE, w.rgGoodMemo AS Memo,
+       w.rgGoodDate AS Date, g.gCurrentNum AS BuyStorage, w.ProjectCode, w.Rate, w.rgGoodCode,
+       g.gTiaoMa AS rgGoodHuoHao, g.gName AS rgGoodName, g.gType AS rgGoodType, g.gLeiBie AS rgGoodGuiGe,
+       g.gColor AS rgGoodColor, g.gDanWei AS rgGoodDanWei, w.rgGoodNum, w.rgGoodBuyPrice AS rgGoodPrice,
+       w.rgGoodZongJia, w.rgGoodMemo, w.rgGoodDate, w.rgGoodWeight, g.gWeightDanWei AS rgGoodWeightDanWei,
+       w.rgGoodSize, g.gSizeDanWei AS rgGoodSizeDanWei, g.gCurrentNum AS rgGoodStorageNum,
+       w.ProjectCode AS rgGoodProjectCode, w.Rate AS rgGoodRate, w.BatchNo AS rgGoodBatchNo, w.rgGuid,
+       w.rgGuid AS SubGuid, g.gBaseNo AS BaseNo, w.rgGoodBuyPrice,
+       CASE w.rgGoodIsOk WHEN '是' THEN '2' ELSE '0' END AS IsOK
+FROM TWT_InGood w LEFT JOIN T_Good g ON g.gNo = w.rgGoodCode AND g.ProjectCode = w.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tWTInMerch (
     SupplyNo TEXT,
@@ -2296,51 +2092,23 @@ CREATE TABLE IF NOT EXISTS would (
     CreateUser TEXT
 );
 
-CREATE TABLE IF NOT EXISTS WTOutGood (
-    GoodCode TEXT,
-    GoodHuoHao TEXT,
-    GoodName TEXT,
-    GoodType TEXT,
-    GoodGuiGe TEXT,
-    GoodColor TEXT,
-    GoodDanWei TEXT,
-    GoodNum NUMERIC,
-    GoodSellPrice NUMERIC,
-    GoodZongJia NUMERIC,
-    GoodMemo TEXT,
-    GoodDate TEXT,
-    GoodWeight NUMERIC,
-    GoodWeightDanWei TEXT,
-    GoodSize NUMERIC,
-    GoodSizeDanWei TEXT,
-    GoodStorageNum NUMERIC,
-    ProjectCode TEXT,
-    Rate NUMERIC,
-    BatchNo TEXT,
-    xGuid TEXT,
-    Code TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    OperatingUnitNo TEXT,
-    Orders TEXT,
-    xCode TEXT
-);
+-- WTOutGood: the outsourced-issue lines TWTOutGood.Add writes (TWTOutGood), with the goods'
+-- names from T_Good; GetWTOutGoodByID finds a line by ID = xGuid in its goods' warehouse.
+CREATE VIEW IF NOT EXISTS WTOutGood AS
+SELECT w.xGoodCode AS GoodCode, g.gTiaoMa AS GoodHuoHao, g.gName AS GoodName, g.gType AS GoodType,
+       g.gLeiBie AS GoodGuiGe, g.gColor AS GoodColor, g.gDanWei AS GoodDanWei, w.xGoodNum AS GoodNum,
+       w.xGoodSellPrice AS GoodSellPrice, w.xGoodZongJia AS GoodZongJia, w.xGoodMemo AS GoodMemo,
+       w.xGoodDate AS GoodDate, w.xGoodWeight AS GoodWeight, g.gWeightDanWei AS GoodWeightDanWei,
+       w.xGoodSize AS GoodSize, g.gSizeDanWei AS GoodSizeDanWei, g.gCurrentNum AS GoodStorageNum,
+       w.ProjectCode, w.Rate, w.BatchNo, w.xGuid, w.xCode AS Code, w.xGuid AS ID,
+       g.gBaseNo AS OperatingUnitNo, w.xGuid AS Orders, w.xCode, w.xGoodIsOk
+FROM TWTOutGood w LEFT JOIN T_Good g ON g.gNo = w.xGoodCode AND g.ProjectCode = w.ProjectCode;
 
-CREATE TABLE IF NOT EXISTS xiaoshou (
-    rCode TEXT,
-    rSupplyNo TEXT,
-    rBaseNo TEXT,
-    rDate TEXT,
-    rTuihuoMark TEXT,
-    rWarehousing TEXT,
-    ProjectCode TEXT,
-    rDanhao TEXT,
-    rZongJia NUMERIC,
-    rMemo TEXT,
-    rShenHeMark TEXT,
-    Rate NUMERIC,
-    rCustomerNo TEXT,
-    jingbanren TEXT
-);
+CREATE VIEW IF NOT EXISTS xiaoshou AS
+SELECT rCode, rSupplyNo, rBaseNo, rDate,
+       CASE rTuihuoMark WHEN '是' THEN '退货' ELSE '非退货' END AS rTuihuoMark, '' AS rWarehousing,
+       ProjectCode, rDanhao, rZongJia, rMemo, rShenHeMark, Rate, rSupplyNo AS rCustomerNo, jingbanren
+FROM TWT_In WHERE rIsCaigou = '否';
 
 CREATE TABLE IF NOT EXISTS yDaily (
     yCode TEXT,
@@ -2364,25 +2132,17 @@ CREATE TABLE IF NOT EXISTS "供应商外采物品货比表" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "入库申请单物品数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "入库申请单物品数据表" AS SELECT rgGoodCode "物品编码" FROM tRukuGood UNION ALL SELECT rgGoodCode FROM T_PreRukuGoods;
 
-CREATE TABLE IF NOT EXISTS "出库明细数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "出库明细数据表" AS SELECT xGoodCode "物品编码" FROM T_XiaoShouGood;
 
 CREATE TABLE IF NOT EXISTS "委外加工指令领用和退货明细表" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "委外加工退货明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "委外加工退货明细表" AS SELECT rgGoodCode "物品编码" FROM TWT_InGood;
 
-CREATE TABLE IF NOT EXISTS "委外加工领用明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "委外加工领用明细表" AS SELECT xGoodCode "物品编码" FROM TWTOutGood;
 
 CREATE TABLE IF NOT EXISTS "小5" (
     GoodCode TEXT,
@@ -2424,22 +2184,16 @@ CREATE TABLE IF NOT EXISTS "征用单物品数据表" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "报废单物品数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "报废单物品数据表" AS SELECT GoodCode "物品编码" FROM TBaseBFGood;
 
-CREATE TABLE IF NOT EXISTS "报损单物品数据" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "报损单物品数据" AS SELECT GoodCode "物品编码" FROM TBaseSunyi;
 
 CREATE TABLE IF NOT EXISTS "拆卸调拨单明细" (
     "物品编码" TEXT,
     "组成物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "盘点数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "盘点数据表" AS SELECT GoodCode "物品编码" FROM TBasePanDian;
 
 CREATE TABLE IF NOT EXISTS "组装调拨单明细" (
     "物品编码" TEXT,
@@ -2451,44 +2205,21 @@ CREATE TABLE IF NOT EXISTS "表名入库明细管理" (
     "退库批号" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "表名销售明细管理" (
-    "原条码" TEXT,
-    "销售类型" TEXT,
-    "工序" TEXT,
-    "合格类别" TEXT,
-    "货号" TEXT,
-    "品名" TEXT,
-    "材料类别" TEXT,
-    "规格" TEXT,
-    "颜色" TEXT,
-    "单位" TEXT,
-    "销售数量" NUMERIC,
-    "销售价格" NUMERIC,
-    "销售总价" NUMERIC,
-    "销售日期" TEXT,
-    "净重" NUMERIC,
-    "重量单位" TEXT,
-    "体积" NUMERIC,
-    "体积单位" TEXT,
-    "仓位号" TEXT,
-    "项目代码" TEXT,
-    "汇率" NUMERIC,
-    "品类" TEXT,
-    "备注" TEXT,
-    "领用清单号" TEXT,
-    "销售清单号" TEXT,
-    "批次号" TEXT,
-    "基地代码" TEXT,
-    "客户代码" TEXT,
-    "出库类别" TEXT,
-    "领用登记人卡号" TEXT,
-    "领用登记人名" TEXT,
-    "市编" TEXT
-);
+-- Sale and issue lines are written to T_XiaoShouGood (issue lines have xGoodIsXiaoshou '否') and read
+-- under this name; 销售清单号 is every line's document code, 领用清单号 only an issue line's.
+-- 销售类型 1 is a return; 基地代码, 客户代码 and the 领用登记人 columns come from the document head.
+CREATE VIEW IF NOT EXISTS "表名销售明细管理" AS
+SELECT g.xGoodCode AS "原条码", CASE h.xTuihuoMark WHEN '是' THEN '1' ELSE '0' END AS "销售类型", '' AS "工序", '' AS "合格类别",
+       g.xGoodCode AS "货号", t.gName AS "品名", t.gType AS "材料类别", t.gLeiBie AS "规格", t.gColor AS "颜色", t.gDanWei AS "单位",
+       g.xGoodNum AS "销售数量", g.xGoodSellPrice AS "销售价格", g.xGoodZongJia AS "销售总价", g.xGoodDate AS "销售日期",
+       g.xGoodWeight AS "净重", t.gWeightDanWei AS "重量单位", g.xGoodSize AS "体积", t.gSizeDanWei AS "体积单位", t.gPosition AS "仓位号",
+       g.xProjectCode AS "项目代码", g.Rate AS "汇率", g.xGoodLeibie AS "品类", g.xGoodMemo AS "备注",
+       CASE g.xGoodIsXiaoshou WHEN '是' THEN '' ELSE g.xCode END AS "领用清单号", g.xCode AS "销售清单号", g.BatchNo AS "批次号",
+       h.xBaseNo AS "基地代码", h.xCustomerNo AS "客户代码", h.xIsXiaoshou AS "出库类别", h.xCustomerNo AS "领用登记人卡号",
+       h.xCustomerName AS "领用登记人名", '' AS "市编"
+FROM T_XiaoShouGood g LEFT JOIN TXiaoShou h ON h.xCode = g.xCode LEFT JOIN T_Good t ON t.gNo = g.xGoodCode;
 
-CREATE TABLE IF NOT EXISTS "调拨单明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "调拨单明细表" AS SELECT GoodCode "物品编码" FROM T_BaseDiaoBo;
 
 CREATE TABLE IF NOT EXISTS "货架温度对应物品" (
     "物品编码" TEXT
@@ -2502,21 +2233,15 @@ CREATE TABLE IF NOT EXISTS "进价更改记录" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "退货明细数据表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "退货明细数据表" AS SELECT rgGoodCode "物品编码" FROM TOtherRukuGood;
 
 CREATE TABLE IF NOT EXISTS "配送任务入库与微信任务入库和退货与微信退货" (
     "物品编码" TEXT
 );
 
-CREATE TABLE IF NOT EXISTS "采购订单明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "采购订单明细表" AS SELECT OGoodCode "物品编码" FROM tOrderGood;
 
-CREATE TABLE IF NOT EXISTS "销售订单明细表" (
-    "物品编码" TEXT
-);
+CREATE VIEW IF NOT EXISTS "销售订单明细表" AS SELECT OGoodCode "物品编码" FROM TOrderGoodDetail;
 
 CREATE TABLE IF NOT EXISTS "附件物品数据表" (
     "物品编码" TEXT
@@ -2548,12 +2273,17 @@ CREATE VIEW IF NOT EXISTS JXC_BaseSunYiM AS
 SELECT m.Code, m.dDate, m.BaseNo, m.Danhao, b.Name AS BaseName, m.ZongJia, m.Memo, m.JingBanRen, m.ProjectCode, m.ShenHeMark FROM BaseSunYi m LEFT JOIN T_BaseManage b ON b.Code=m.BaseNo;
 
 -- Older names the code reads the same documents and goods under (written to tblRuku, TXiaoShou, T_Good).
+-- t_xiaoshou's CustomerName is the customer's (sales) or department's (issues) name, BaseName the warehouse's.
+-- The sales and issue summaries (TXiaoshouManage) also read t_xiaoshou's customer/department columns
+-- and columns that TXiaoShou has no counterpart for; those are given empty.
 CREATE VIEW IF NOT EXISTS supply AS SELECT SupplyNo s_no, ProjectCode s_projectcode, SupplyName s_name FROM T_SupplyManage;
 CREATE VIEW IF NOT EXISTS rukuzonge AS SELECT r.rCode r_code, r.rDate r_date, s.SupplyName s_name, r.rZongJia r_zongjia, r.rMemo r_memo, r.rSupplyNo r_supplyno, r.jingbanren r_jingbanren, 0 r_unused, r.rDanhao r_danhao, r.rTuihuoMark r_tuihuomark, r.rBaseNo r_baseno, '' base_name, r.Rate r_rate, 0 r_isweixiurk, 2 r_biaoji FROM tblRuku r LEFT JOIN T_SupplyManage s ON s.SupplyNo=r.rSupplyNo WHERE r.rIsCaigou='是';
-CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, xCustomerName CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, '' BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode, xCustomerNo CustomerNo FROM TXiaoShou;
-CREATE VIEW IF NOT EXISTS 物品数据 AS SELECT gNo gno, gBaseNo, gName gname, gTiaoMa gphotoNo, gType gtype, gLeiBie gguige, gColor gcolor, gDanWei gdanwei, ProjectCode projectcode, innerNo ginnerNo, gtiaoxingma, gTiaoMa, gban, gCurrentNum gcurrentnum, gSellPrice gselprice, gBuyPrice gbuyprice, gMemo gmemo, gLowNum glownum, gLeiBie gleibie, gUpdateUser, gUpdateDate, gHasAttach ghasAttach, gShangqijieyu, gWeight, gWeightDanWei, gSize, gSizeDanWei, gPlace, gPosition, gFenLeiNo, gPic, gSizeGuiGe gSizeguige, gSubName gsubname, gSubType gsubtype, gSubColor gsubcolor, gSubWeight gsubweight, gSubWeightDanWei gsubweightdanwei, '' gfenleiname, '' gcaigouleixing, gIsWai, gWaiProdunctTiaoma gWaiProductTiaoMa, gWaiPeiBi, gRealSupplyNo, gIsHalfGood, gModuleNo, gdrawingno, gProp, innerNo, ghighnum, gb1, '' gsuoshubasename, gb2 FROM T_Good;
+CREATE VIEW IF NOT EXISTS t_xiaoshou AS SELECT xCode, xDate, COALESCE((SELECT STR_CLIENTNAME FROM TClient c WHERE c.STR_CLIENTNO=xCustomerNo), (SELECT STR_NAME FROM TBumen d WHERE d.STR_BUMENNO=xCustomerNo), xCustomerName) CustomerName, xZongJia, xMemo, xCustomerNo, 0 DataStatus, jingbanren, Rate, xDanhao, CASE xTuihuoMark WHEN '是' THEN '1' ELSE '0' END xTuihuoMark, xBaseNo, (SELECT Name FROM T_BaseManage b WHERE b.Code=xBaseNo) BaseName, xCustomerName, CAST(ProjectCode AS NUMERIC) ProjectCode,
+  xCustomerNo CustomerNo, xCustomerNo BumenNo, xCustomerName CName, '' ComIdentity, '' youyou, '' ZhuShoubiLi, '' Xiaoshoubili, '' JingBannianDu, '' BaoZhuangMethod, '' BZchicun, '' MemberJifen,
+  '' TName, '' TXingHao, '' TWeight, '' TChicun, '' xNumber, '' TPrice, '' TbzName FROM TXiaoShou;
+CREATE VIEW IF NOT EXISTS 物品数据 AS SELECT gNo gno, gBaseNo, gName gname, gTiaoMa gphotoNo, gType gtype, gLeiBie gguige, gColor gcolor, gDanWei gdanwei, ProjectCode projectcode, innerNo ginnerNo, gtiaoxingma, gTiaoMa, gban, gCurrentNum gcurrentnum, gSellPrice gselprice, gBuyPrice gbuyprice, gMemo gmemo, gLowNum glownum, gLeiBie gleibie, gUpdateUser, gUpdateDate, gHasAttach ghasAttach, gShangqijieyu, gWeight, gWeightDanWei, gSize, gSizeDanWei, gPlace, gPosition, gFenLeiNo, gPic, gSizeGuiGe gSizeguige, gSubName gsubname, gSubType gsubtype, gSubColor gsubcolor, gSubWeight gsubweight, gSubWeightDanWei gsubweightdanwei, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) gfenleiname, gFenLeiNo gcaigouleixing, gIsWai, gWaiProdunctTiaoma gWaiProductTiaoMa, gWaiPeiBi, gRealSupplyNo, gIsHalfGood, gModuleNo, gdrawingno, gProp, innerNo, ghighnum, gb1, (SELECT Name FROM T_BaseManage b WHERE b.Code=T_Good.gb1 AND b.ProjectCode=T_Good.ProjectCode) gsuoshubasename, gb2 FROM T_Good;
 CREATE TRIGGER IF NOT EXISTS 物品数据_upd INSTEAD OF UPDATE ON 物品数据 BEGIN UPDATE T_Good SET gCurrentNum=NEW.gcurrentnum WHERE gNo=OLD.gno; END;
-CREATE VIEW IF NOT EXISTS tbsetgoods AS SELECT rowid tRecordId, '' tFenLeiName, gTiaoMa tHuoHao, gName tName, gTiaoMa tBarCode, gtiaoxingma tBarCode2, gType tguigexinghao, '' tghzt, 0 tinbuycount, gBuyPrice tinbuycost, 0 toutsellcount, gSellPrice toutsellpay, '' twaregrade, '正常' twarestatus, '' tsetter, '' tsetdata, '' tchanger, '' tchangedata, gMemo tremark, gWeight tweight, gSize tvolum, '' tpackinfo, '' twaretype, '' tstorage, '' tfax, 0 tusequantity, '' tBaseName, '' tParameter1, '' tParameter2, '' tSetType, ProjectCode tProjectCode, '' tMpn, '' tManufacturer, '' tGuiGe, gDanWei tUnit, '' tlinkman, '' tlinkphone, '' tshenqingdanwei, 0 tCost, gLowNum tMinWare, ghighnum tMaxWare, gCurrentNum tWareHouseStock FROM T_Good;
+CREATE VIEW IF NOT EXISTS tbsetgoods AS SELECT gNo tRecordId, (SELECT FenLeiName FROM TGoodFenLei f WHERE f.FenLeiNO=T_Good.gFenLeiNo AND f.ProjectCode=T_Good.ProjectCode) tFenLeiName, gTiaoMa tHuoHao, gName tName, gTiaoMa tBarCode, gtiaoxingma tBarCode2, gType tguigexinghao, '' tghzt, 0 tinbuycount, gBuyPrice tinbuycost, 0 toutsellcount, gSellPrice toutsellpay, '' twaregrade, '正常' twarestatus, '' tsetter, '' tsetdata, '' tchanger, '' tchangedata, gMemo tremark, gWeight tweight, gSize tvolum, '' tpackinfo, '' twaretype, '' tstorage, '' tfax, 0 tusequantity, '' tBaseName, '' tParameter1, '' tParameter2, '' tSetType, ProjectCode tProjectCode, '' tMpn, '' tManufacturer, '' tGuiGe, gDanWei tUnit, '' tlinkman, '' tlinkphone, '' tshenqingdanwei, 0 tCost, gLowNum tMinWare, ghighnum tMaxWare, gCurrentNum tWareHouseStock FROM T_Good;
 
 CREATE VIEW IF NOT EXISTS faPiaoCustomerView AS
 SELECT f.fNo, f.fDate, f.fHaoMa, c.STR_CLIENTNAME AS gysName, f.fZong, f.fType, f.fJingbanren, f.fMemo,
@@ -2583,10 +2313,10 @@ FROM TMaintain m LEFT JOIN TClient c ON c.STR_CLIENTNO = m.mCustomerNo AND c.STR
 CREATE VIEW IF NOT EXISTS V_Material_Base_Area AS
 SELECT SupplyNo, SupplyName, AreaNo, ProjectCode FROM T_SupplyManage;
 
--- TSupplyAreaManage.CanDelete, second check. No base table the code names records an area for
--- outgoing (customer) records, so this view has the column and no rows.
+-- TSupplyAreaManage.CanDelete, second check ("供电区域有客户记录"): an area is in use while a
+-- customer names it.
 CREATE VIEW IF NOT EXISTS V_CirculateOut_Base_Area AS
-SELECT NULL AS AreaNo WHERE 0;
+SELECT STR_AREANO AS AreaNo FROM TClient;
 
 -- TGoodsAttachManage: goods and their attached goods (BOM). The goods views carry only gCode,
 -- because the joins filter on gGoodCode/ProjectCode/eBaseNo/gFlag/gIsCaiGou unqualified.
@@ -2654,14 +2384,16 @@ SELECT NULL AS Id, NULL AS RukuBaseNo, NULL AS ChukuBaseNo, NULL AS Number, NULL
        NULL AS ChukuBumen, NULL AS RukuBumen, NULL AS CreateDate
 WHERE 0;
 
--- TWTOutGoodManage: outsourced-issue lines (WTOutGood) with their bill header (input).
+-- TWTOutGoodManage: outsourced-issue lines (WTOutGood) for the slip's grid: goods code at 0,
+-- quantity at 7, price and total at 8 and 9, xGuid last. isOK is '1' once the line is completed
+-- (xGoodIsOk, set on save or approval); IsState is '0' as no replenishment slip is made from them.
 CREATE VIEW IF NOT EXISTS vw_WTOutData AS
-SELECT w.ID, w.xGuid, w.xCode, w.Code, w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe,
-       w.GoodColor, w.GoodDanWei, w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate,
-       w.GoodWeight, w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum,
-       w.OperatingUnitNo, w.ProjectCode, w.Rate, w.BatchNo, w.Orders,
-       h.xDate AS xGoodDate, NULL AS isOK, NULL AS IsState  -- no base column holds these two flags
-FROM WTOutGood w LEFT JOIN input h ON h.xCode = w.xCode;
+SELECT w.GoodCode, w.GoodHuoHao, w.GoodName, w.GoodType, w.GoodGuiGe, w.GoodColor, w.GoodDanWei,
+       w.GoodNum, w.GoodSellPrice, w.GoodZongJia, w.GoodMemo, w.GoodDate, w.GoodWeight,
+       w.GoodWeightDanWei, w.GoodSize, w.GoodSizeDanWei, w.GoodStorageNum, w.ProjectCode, w.Rate,
+       w.BatchNo, w.xCode, w.Code, w.ID, w.OperatingUnitNo, w.GoodDate AS xGoodDate,
+       CASE w.xGoodIsOk WHEN '是' THEN '1' ELSE '0' END AS isOK, '0' AS IsState, w.xGuid
+FROM WTOutGood w;
 
 CREATE VIEW IF NOT EXISTS vw_WTOutData_XiaoLiang AS
 SELECT w.xGuid, h.xCustomerNo AS CustomerNo, w.Code, NULL AS ManageUnitNo, w.OperatingUnitNo, w.GoodCode,

@@ -65,7 +65,7 @@ namespace JXC.Models
                 string StrSQL = "SELECT [GoodCode],[GoodHuoHao],[GoodName],[GoodType],[GoodGuiGe],[GoodColor],[GoodDanWei]," +
                                 "[GoodNum],[GoodSellPrice],[GoodZongJia],[GoodMemo],[GoodDate],[GoodWeight],[GoodWeightDanWei]," +
                                 "[GoodSize],[GoodSizeDanWei],[GoodStorageNum],[ProjectCode],[Rate],[BatchNo],[xGuid],[Code] " +
-                                "FROM [dbo].[WTOutGood] WHERE [ID] = " + ID + " AND [OperatingUnitNo] = " + BaseNo + " ORDER BY [Orders]";
+                                "FROM [dbo].[WTOutGood] WHERE [ID] = " + ID + " AND [OperatingUnitNo] = '" + BaseNo + "' ORDER BY [Orders]";
 
                 DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(StrSQL);
                 if (dt.Rows.Count > 0)
@@ -187,7 +187,7 @@ namespace JXC.Models
             {
                 //统计各个库位库存数量
                 string StrSQL = "SELECT [GoodStorageNum],sum([GoodNum] * 1.0) AS [Nums] FROM [dbo].[KunCun] ";
-                StrSQL += "WHERE [GoodCode] = '" + Code + "' AND [OperatingUnitNo] = " + BaseNo + " ";
+                StrSQL += "WHERE [GoodCode] = '" + Code + "' AND [OperatingUnitNo] = '" + BaseNo + "' ";
                 StrSQL += "GROUP BY [GoodStorageNum] ORDER BY [GoodStorageNum] ASC ";
                 
                 return com.PelraVo.Common.TDBManager.GetDataTable(StrSQL);

@@ -1,5 +1,11 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -37,6 +43,208 @@ namespace JXC.Tests
             return code;
         }
 
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        // 窗体里的确认框(TMsgBox)由计时器按 answer 关掉；返回出现过的提示文字
+        internal static string Answer(DialogResult answer, Action act)
+        {
+            System.Text.StringBuilder seen = new System.Text.StringBuilder();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.GetType().Name.Contains("MessageBox"))
+                    {
+                        foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                        {
+                            if (fi.FieldType == typeof(string))
+                            {
+                                seen.Append(fi.GetValue(f)).Append('|');
+                            }
+                        }
+                        f.DialogResult = answer;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen.ToString();
+        }
+
+        // frmBaseAdd 新增的仓库
+        internal static string AddStore(string name)
+        {
+            TBase store = new TBase { bBaseName = name, bPhone = "", bAddress = "", bContactName = "", bMemo = "", ProjectCode = Project, bUpdateDate = TDate.getNowDateTime(), bUpdateUser = "admin" };
+            TDBTransation.BeginTransation();
+            store.bNo = new TBaseManage().CreateCode();
+            store.Add();
+            TDBTransation.CommitTransation();
+            return store.bNo;
+        }
+
+        private static void PutGood(string code, string name, decimal stock, string store = Base)
+        {
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gLeiBie,gDanWei,gBaseNo,ProjectCode,gCurrentNum) values(@no,@no,@name,'规格X','个',@base,@p,@n)",
+                new[] { "@no", "@name", "@base", "@p", "@n" }, new object[] { code, name, store, Project, stock }, null);
+            TBaseGoodNum.SetGoodNumNew(store, code, stock, Project);
+        }
+
+        // frmXiaoshouAddNum 新增的一行(销售或领用)
+        private static void AddLine(string code, string goodCode, decimal num, decimal price, bool isSale)
+        {
+            new TXiaoShouGood { xCode = code, xGoodCode = goodCode, xGoodLeibie = "", xGoodSellPrice = price, Rate = 1, xGoodNum = num, xGoodZongJia = num * price, xGoodDate = DateTime.Now.ToString(TConst.DateFormatStr), xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, xGoodIsXiaoshou = isSale ? TConst.GoodIsXiaoshou : TConst.GoodIsNotXiaoshou, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+        }
+
+        // frmXiaoshou(销售 barButtonItem7 / 退货 barButtonItem20)：打开窗体，录入两行(frmXiaoshouAdd 写的行)，
+        // 刷新表格，选仓库、客户、经办人，点保存并确认
+        private static string SaveThroughSalesForm(string tuihuoMark, string store, string good, string customerName, decimal num1, decimal num2, out decimal total, out string said)
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmXiaoshou form = new frmXiaoshou())
+            {
+                form.SetInfo(new TXiaoShou { xTuihuoMark = tuihuoMark });
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                string code = Field<Label>(form, "lblCode").Text;
+                AddLine(code, good + "1", num1, 3m, true);
+                AddLine(code, good + "2", num2, 0.5m, true);
+                Call(form, "getOneCodeGoodDetail", code);
+
+                DataGridView grid = Field<DataGridView>(form, "dgvDetail");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(good + "1", grid.Rows[0].Cells[0].Value.ToString());
+                Assert.Equal("销售物品甲", grid.Rows[0].Cells["品名"].Value.ToString());
+                Assert.Equal(num1, decimal.Parse(grid.Rows[0].Cells[10].Value.ToString()));
+                total = Field<NumericUpDown>(form, "number1").Value;
+
+                Field<ComboBox>(form, "cbxIndex").SelectedIndex = Field<System.Collections.ArrayList>(form, "cangkuNameList").IndexOf(store);
+                TCustomer customer = new TCustomer { sSupplyName = customerName, sPhone = "", ProjectCode = Project, sUpdateDate = TDate.getNowDateTime(), sUpdateUser = "admin", sFenLeiNo = "", AreaNo = "", innerNo = "" };
+                customer.sNO = new TCustomerManage().CreateCode();
+                TDBTransation.BeginTransation();
+                customer.Add();
+                TDBTransation.CommitTransation();
+                Call(form, "SetCustomerCode", customer.sNO + TConst.splitMark + customer.sSupplyName);
+                ComboBox jingbanren = Field<ComboBox>(form, "txtjingbanren");
+                jingbanren.SelectedIndex = jingbanren.Items.Add("admin");
+                said = Answer(DialogResult.Yes, () => Call(form, "btnSave_Click", form, EventArgs.Empty));
+                Assert.True(grid.Rows.Count == 0, said);
+                return code;
+            }
+        }
+
+        // 销售单：表格合计是各行总价；保存后单据头带客户和仓库名，库存按第 10 列(数量)减少
+        [Fact]
+        public void SalesFormSavesASaleAndLowersTheStock()
+        {
+            string store = AddStore("销售仓");
+            PutGood("XS-F1", "销售物品甲", 10m, store);
+            PutGood("XS-F2", "销售物品乙", 10m, store);
+            decimal total;
+            string said;
+            string code = SaveThroughSalesForm(TConst.UnTuihuoMark, store, "XS-F", "销售客户甲", 2m, 4m, out total, out said);
+
+            Assert.Equal(8m, total);
+            TXiaoShou saved = new TXiaoshouManage().GetOneXiaoshouData(code, true);
+            Assert.Equal(8m, saved.xZongJia);
+            Assert.Equal("销售客户甲", saved.CustomerName);
+            Assert.Equal("销售仓", saved.BaseName);
+            Assert.Equal(8m, TBaseGoodNum.GetGoodNum(store, "XS-F1"));
+            Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "XS-F2"));
+        }
+
+        // 销售退货单：行数量为负(frmXiaoshouAdd 的固定数量录入)，保存后库存增加，单据记为退货
+        [Fact]
+        public void SalesReturnFormSavesAndRaisesTheStock()
+        {
+            string store = AddStore("退货仓");
+            PutGood("XS-R1", "销售物品甲", 10m, store);
+            PutGood("XS-R2", "销售物品乙", 10m, store);
+            decimal total;
+            string said;
+            string code = SaveThroughSalesForm(TConst.TuihuoMark, store, "XS-R", "退货客户乙", -1m, -2m, out total, out said);
+
+            Assert.Equal(-4m, total);
+            Assert.Equal("1", new TXiaoshouManage().GetOneXiaoshouData(code, true).xTuihuoMark);
+            Assert.Equal(11m, TBaseGoodNum.GetGoodNum(store, "XS-R1"));
+            Assert.Equal(12m, TBaseGoodNum.GetGoodNum(store, "XS-R2"));
+        }
+
+        // frmLingyong：领用单的明细(领用清单号)在表格里，合计是各行总价，保存时按第 10 列(数量)扣库存。
+        // 保存本身停在 TOrderGoodNum.SetOrderNeededGoodNumOnlyUpdate(由隐藏字符串拼成的 SQL)，这里不点保存。
+        [Fact]
+        public void IssueFormShowsItsLinesWithTotal()
+        {
+            PutGood("LY-F1", "领用物品甲", 10m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmLingyong form = new frmLingyong())
+            {
+                form.SetInfo(new TXiaoShou { xTuihuoMark = TConst.UnTuihuoMark });
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                string code = Field<Label>(form, "lbxcode").Text;
+                AddLine(code, "LY-F1", 3m, 2m, false);
+                AddLine(code, "LY-F1", 1m, 2m, false);
+                Call(form, "GetDetailInfo", code);
+
+                DataGridView grid = Field<DataGridView>(form, "dataGrid1");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("LY-F1", grid.Rows[0].Cells[0].Value.ToString());
+                Assert.Equal(3m, decimal.Parse(grid.Rows[0].Cells[10].Value.ToString()));
+                Assert.Equal(8m, Field<NumericUpDown>(form, "nudZongJia").Value);
+            }
+        }
+
+        // frmLingyong 保存的单据头和库存变动(部门记在 xCustomerNo)；frmLingyongSum 按部门+仓库列出领用单和领用物品，frmLingyongDetail 按日期段列出
+        [Fact]
+        public void SavedIssueLowersTheStockAndIsListedByDepartment()
+        {
+            PutGood("LY-S1", "领用物品乙", 10m);
+            string code = new TXiaoshouManage().CreateLYCode();
+            string date = DateTime.Now.ToString(TConst.DateFormatStr);
+            AddLine(code, "LY-S1", 4m, 1.5m, false);
+            TXiaoShou issue = new TXiaoShou { xCode = code, xDanhao = "", xDate = date, xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "BM-LY", xIsXiaoshou = TConst.NotXiaoshou, xTuihuoMark = TConst.UnTuihuoMark, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xZongJia = 6m, xBaseNo = Base, ProjectCode = Project, Rate = 1 };
+            TDBTransation.BeginTransation();
+            Assert.True(issue.Add() > 0);
+            TGoodsManage.SetGoodCurrentNum("LY-S1", -4m);
+            TBaseGoodNum.SetGoodNum(Base, "LY-S1", -4m, Project);
+            TDBTransation.CommitTransation();
+            Assert.Equal(6m, TBaseGoodNum.GetGoodNum(Base, "LY-S1"));
+
+            DataTable slips = new TXiaoshouManage().GetLyAllDataForDGV(date, date, Base, "BM-LY");
+            Assert.Equal(1, slips.Rows.Count);
+            Assert.Equal(code, slips.Rows[0]["xCode"].ToString());
+            // frmLingyongDetail：本账套日期段内的单据
+            Assert.Contains(new TXiaoshouManage().GetLyAllDataForDGV(date, date, Project).Rows.Cast<DataRow>(), r => r["xCode"].ToString() == code);
+            DataTable goods = new TXiaoshouGoodsManage().GetOneBumenOneBaseAllLingyongGoodsDataForDGV("BM-LY", Base, date, date);
+            Assert.Equal(1, goods.Rows.Count);
+            Assert.Equal(code, goods.Rows[0]["领用清单号"].ToString());
+            Assert.Equal("领用物品乙", goods.Rows[0]["品名"].ToString());
+        }
+
         [Fact]
         public void SavedSaleIsReadBackAndLowersTheStock()
         {
@@ -46,6 +254,44 @@ namespace JXC.Tests
             Assert.Equal("C1", read.xCustomerNo);
             Assert.Equal(Base, read.xBaseNo);
             Assert.Equal(7m, TBaseGoodNum.GetGoodNum(Base, "XS-G1"));
+        }
+
+        // frmXiaoshouManage 删除：先删单据头，按 GetXiaoshouGoodNum 的(物品, 数量)把库存加回，再删明细
+        [Fact]
+        public void DeletingASaleInTheManagerGivesItsStockBack()
+        {
+            string code = AddSale("XS-D1", 3m, 2m);
+            Assert.Equal(7m, TBaseGoodNum.GetGoodNum(Base, "XS-D1"));
+            TDBTransation.BeginTransation();
+            Assert.True(new TXiaoShou { xCode = code }.Delete() > 0);
+            DataTable lines = new TXiaoshouGoodsManage().GetXiaoshouGoodNum(code);
+            Assert.Equal(1, lines.Rows.Count);
+            for (int i = 0; i < lines.Rows.Count; i++)
+            {
+                decimal num = decimal.Parse(lines.Rows[i][1].ToString());
+                TGoodsManage.SetGoodCurrentNum(lines.Rows[i][0].ToString(), num);
+                TBaseGoodNum.SetGoodNum(Base, lines.Rows[i][0].ToString(), num, Project);
+            }
+            new TXiaoShouGood { xCode = code }.DeleteOnlyXiaohouCode();
+            TDBTransation.CommitTransation();
+
+            Assert.Equal(10m, TBaseGoodNum.GetGoodNum(Base, "XS-D1"));
+            Assert.Null(new TXiaoshouManage().GetOneXiaoshouData(code, true));
+            Assert.Equal(0, new TXiaoshouGoodsManage().GetXiaoshouGoodsByxCodeForDGV(code, true).Rows.Count);
+        }
+
+        // frmXiaoshouSum：本账套日期段内的销售单，和各单的销售物品
+        [Fact]
+        public void SalesSummaryListsTheSaleAndItsGoods()
+        {
+            string code = AddSale("XS-S1", 2m, 5m);
+            string date = DateTime.Now.ToString(TConst.DateFormatStr);
+            DataTable slips = new TXiaoshouManage().GetDefineProjectCodeXsAllDataForDGV(date, date, Project);
+            Assert.Contains(slips.Rows.Cast<DataRow>(), r => r["xCode"].ToString() == code && r["CustomerName"].ToString() == "客户");
+            DataTable goods = new TXiaoshouGoodsManage().GetDefineProjectCodeAllXiaoshouGoodsDataForDGV(date, date, Project);
+            DataRow line = goods.Rows.Cast<DataRow>().Single(r => r["销售清单号"].ToString() == code);
+            Assert.Equal("XS-S1", line["货号"].ToString());
+            Assert.Equal(10m, decimal.Parse(line["销售总价"].ToString()));
         }
 
         [Fact]

@@ -1,0 +1,324 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using com.PelraVo;
+using com.PelraVo.Common;
+using JXC.Forms;
+using JXC.Models;
+using Xunit;
+
+namespace JXC.Tests
+{
+    /// <summary>
+    /// 订单与计划：frmOrderAddNum/frmOrderSAddNum 录入明细，frmOrder/frmOrderS 保存，frmOrderManage 查询、提交生产；
+    /// frmPlanRukuAdd 录入计划明细，frmPlanRuku 保存，frmPlanRukuSum 汇总。
+    /// </summary>
+    public class OrderTests
+    {
+        private const string Project = "001";
+
+        public OrderTests()
+        {
+            TestDb.Ensure();
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static TUser Admin()
+        {
+            bool ok;
+            return new TUserManage().UserLogin("admin", "0", Project, out ok);
+        }
+
+        private static TProject CurrentProject()
+        {
+            return new TProject { ProjectCode = Project, ProjectName = "默认账套" };
+        }
+
+        // 部门(frmBumenAdd)与经办人(frmMemberAdd)，订单的两个部门下拉和经办人下拉由它们填充
+        private static void AddBumenAndMember(string bumenNo, string bumenName, string memberName)
+        {
+            new TBumen { dNO = bumenNo, dName = bumenName, ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" }.Add();
+            TMemberManage manage = new TMemberManage();
+            if (!manage.ExistsMemberName(memberName, Project))
+            {
+                TMember member = new TMember { mName = memberName, mBumenNo = bumenNo, mPhone = "", mAddress = "", mMemo = "", ProjectCode = Project, mUpdateDate = TDate.getNowDateTime(), mUpdateUser = "admin" };
+                FinanceTests.InTransaction(() =>
+                {
+                    member.mNo = manage.CreateCode();
+                    member.Add();
+                });
+            }
+        }
+
+        // frmOrderAddNum / frmOrderSAddNum 新增一行：先查重复(Exists)，再 Add
+        private static bool AddLine(string code, string goodCode, decimal num, decimal price)
+        {
+            TOrderGood line = new TOrderGood { OCode = code, OGoodCode = goodCode, GoodName = "货" + goodCode, GoodGuiGe = "规格", GoodDanWei = "个", OGoodNum = num, OGoodPrice = price, OGoodZongJia = num * price, OGoodMemo = "", OGoodDate = "", OSupplyNo = "", OIsCaigou = "", OIsBOM = TConst.No, ProjectCode = Project, OGoodIsOk = TConst.GoodIsNotOk, OUpdateDate = TDate.getNowDateTime(), OUpdateUser = "admin" };
+            if (new TOrderGoodManage().Exists(code, goodCode))
+            {
+                return false;
+            }
+            line.Add();
+            return true;
+        }
+
+        // 销售订单：frmOrder 录入客户和两行，保存；订单管理按状态和客户计数，按编号重新读出
+        [Fact]
+        public void SalesOrderSavedFromItsFormIsCountedAndReadBack()
+        {
+            AddBumenAndMember("ODB1", "订单一车间", "订单职员");
+            TOrderManage manage = new TOrderManage();
+            int before = manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", "");
+            int checkedBefore = manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasShenHe, "", "", "", "");
+            string code;
+            using (frmOrder form = new frmOrder())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(new TOrder(), true, true);
+                form.Show();
+                Application.DoEvents();
+                code = Field<Label>(form, "lblCode").Text;
+                Field<TextBox>(form, "txtCustomerName").Text = "订单客户甲";
+                Field<TextBox>(form, "txtCustomerNo").Text = "OC1";
+                Field<ComboBox>(form, "cmbJingbanren").Text = "订单职员";
+                Field<ComboBox>(form, "cmbProductBumen").Text = "订单一车间";
+                Field<ComboBox>(form, "cmbXiaDaBumen").Text = "订单一车间";
+                Assert.True(AddLine(code, "ODG1", 2m, 3m));
+                Assert.True(AddLine(code, "ODG2", 1m, 5m));
+                Call(form, "LoadOrderGoods", code);
+                Call(form, "btnSave_Click", form, EventArgs.Empty);
+            }
+
+            // the sales lists count it under its status and its customer, not under another status
+            Assert.Equal(before + 1, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", ""));
+            Assert.Equal(checkedBefore, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasShenHe, "", "", "", ""));
+            Assert.Equal(1, manage.GetOrderPageDataRecordCount(true, TSearchDataType.SearchName, Project, "", "订单客户甲", "", "", ""));
+            Assert.Equal(0, manage.GetOrderPageDataRecordCount(false, TSearchDataType.SearchName, Project, "", "订单客户甲", "", "", ""));
+            DataTable page = manage.GetOrderPageData(true, TSearchDataType.SearchName, Project, TConst.HasReg, "订单客户甲", "", "", "", 1, 20);
+            Assert.Equal(code, page.Rows[0]["mOCode"]);
+            Assert.Equal(1, page.Rows.Count);
+
+            TOrder read = manage.GetOrderDataByCode(true, code);
+            Assert.Equal("订单客户甲", read.CustomerName);
+            Assert.Equal(TConst.HasReg, read.OStatus);
+            Assert.Equal(11m, read.OZongJia);
+            Assert.Equal("订单一车间", read.ProductBumenName);
+            Assert.Equal("订单一车间", read.XiaDaBumenName);
+        }
+
+        // 采购订单：frmOrderS 保存两行，采购订单列表计数而销售列表不计，重新打开显示部门与两行；同一商品再加一行被 Exists 拦下；
+        // 供应商订单汇总(frmOrderSSum)按下达部门列出这两行
+        [Fact]
+        public void PurchaseOrderSavedFromItsFormIsCountedAsPurchaseAndSummedByDepartment()
+        {
+            AddBumenAndMember("ODB2", "订单二车间", "订单职员");
+            TOrderManage manage = new TOrderManage();
+            int purchases = manage.GetOrderPageDataRecordCount(false, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", "");
+            int sales = manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", "");
+            string code;
+            using (frmOrderS form = new frmOrderS())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(new TOrder(), true);
+                form.Show();
+                Application.DoEvents();
+                code = Field<Label>(form, "labelCode").Text;
+                Field<ComboBox>(form, "comboBoxJingbanren").Text = "订单职员";
+                Field<ComboBox>(form, "comboBoxXiaDaBumen").Text = "订单二车间";
+                Assert.True(AddLine(code, "ODG3", 4m, 1m));
+                Assert.True(AddLine(code, "ODG4", 2m, 2m));
+                Assert.False(AddLine(code, "ODG3", 1m, 1m));
+                Call(form, "LoadOrderGoods", code);
+                Call(form, "buttonSave_Click", form, EventArgs.Empty);
+            }
+
+            Assert.Equal(purchases + 1, manage.GetOrderPageDataRecordCount(false, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", ""));
+            Assert.Equal(sales, manage.GetOrderPageDataRecordCount(true, TSearchDataType.Refresh, Project, TConst.HasReg, "", "", "", ""));
+            TOrder read = manage.GetOrderDataByCode(false, code);
+            Assert.Equal(8m, read.OZongJia);
+            // reopened from the order manager, the form shows its department and its two lines
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (Timer timer = AnswerMessageBoxes(DialogResult.No, boxes))
+            using (frmOrderS form = new frmOrderS())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(read, false);
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("订单二车间", Field<ComboBox>(form, "comboBoxXiaDaBumen").Text);
+                Assert.Equal(2, Field<DataGridView>(form, "dataGridView1").Rows.Count);
+            }
+            Assert.Empty(boxes);
+            DataTable sum = TOrderGoodManage.GetOrderSGoodsForDGV("ODB2", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
+            Assert.Equal(2, sum.Select("OCode='" + code + "'").Length);
+            Assert.Equal(6m, Convert.ToDecimal(sum.Compute("sum(OGoodNum)", "OCode='" + code + "'")));
+        }
+
+        // 计划：frmPlanRukuAdd 的两行 + frmPlanRuku 保存；按编号读回，计划入库汇总(按商品)列出这两行
+        [Fact]
+        public void PlanSavedFromFrmPlanRukuIsReadBackAndSummedByGoods()
+        {
+            AddBumenAndMember("ODB3", "计划车间", "计划职员");
+            string supplyNo = FinanceTests.AddSupplier("计划供应商");
+            string code;
+            using (frmPlanRuku form = new frmPlanRuku())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(new TPlan(), true, true);
+                form.Show();
+                Application.DoEvents();
+                code = Field<Label>(form, "labCode").Text;
+                Field<ComboBox>(form, "cbxJingbanren").Text = "计划职员";
+                Field<ComboBox>(form, "cbxSupplyName").Text = "计划供应商";
+                string date = DateTime.Now.ToString("yyyy-MM-dd");
+                foreach (string good in new[] { "PLG1", "PLG2" })
+                {
+                    new TPlanGood { OCode = code, OGoodCode = good, OGoodDate = date, GoodName = "计划货" + good, GoodDanWei = "个", OGoodMemo = "", OGoodNum = 3m, OGoodPrice = 2m, OGoodZongJia = 6m, OIsCaigou = TConst.IsCaigou, OGoodIsOk = TConst.GoodIsOk, OOrderNo = "", OSupplyNo = "", ProjectCode = Project, OUpdateDate = TDate.getNowDateTime(), OUpdateUser = "admin" }.Add();
+                }
+                Call(form, "FillDGV", code);
+                Call(form, "btnOk_Click", form, EventArgs.Empty);
+            }
+
+            TPlan plan = new TPlanManage().GetPlanDataByCode(code, true);
+            Assert.Equal(12m, plan.OZongJia);
+            Assert.Equal(supplyNo, plan.OSupplyNo);
+            Assert.Equal(TConst.HasReg, plan.OStatus);
+            DataTable sum = new TPlanGoodManage().GetPlanRukuGoodDataAll("", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
+            Assert.Equal(2, sum.Select("商品编码 in ('PLG1','PLG2')").Length);
+        }
+
+        // 消息框(TMsgBox → MessageBox)出现时按 answer 作答并记下其文字，免得测试停在模态框上
+        private static Timer AnswerMessageBoxes(DialogResult answer, System.Collections.Generic.List<string> seen)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name.Contains("MessageBox") && f.Visible)
+                    {
+                        seen.Add(f.Text + ":" + string.Join("|", AllTexts(f)));
+                        f.DialogResult = answer;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static System.Collections.Generic.IEnumerable<string> AllTexts(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child.Text;
+            }
+        }
+
+        // 订单(已审核)，与 frmOrder 保存的字段相同
+        private static string AddCheckedSalesOrder(string customerNo, string bumenNo, params string[] goods)
+        {
+            string code = new TOrderManage().CreateCode() + customerNo;
+            foreach (string good in goods)
+            {
+                Assert.True(AddLine(code, good, 2m, 4m));
+            }
+            TOrder order = new TOrder { OCode = code, ODanhao = "", ODate = DateTime.Now.ToString("yyyy-MM-dd"), OEndDate = DateTime.Now.ToString("yyyy-MM-dd"), CustomerName = "客户" + customerNo, OCustomerNo = customerNo, OJingbanren = "订单职员", OZongJia = 8m * goods.Length, OMemo = "", OStatus = TConst.HasReg, OProductNo = bumenNo, PIsCaigou = bool.FalseString, ProjectCode = Project, OXiaDaNo = bumenNo, OBaseNo = "订单职员", OUpdateUser = "admin", OUpdateDate = TDate.getNowDateTime() };
+            Assert.True(order.Add() > 0);
+            order.OStatus = TConst.HasShenHe;
+            order.OShenHeUser = "admin";
+            order.OShenHeDate = TDate.getNowDateTime();
+            Assert.True(order.UpdateStatusShenHe() > 0);
+            return code;
+        }
+
+        // 订单管理(mnuOrderSale)：列出已审核订单，"提交生产"(Action_submit)把它变成计划；订单改为已下达，
+        // 计划明细出现在计划入库汇总里
+        [Fact]
+        public void OrderManagerTurnsACheckedOrderIntoAPlan()
+        {
+            AddBumenAndMember("ODB4", "订单四车间", "订单职员");
+            string code = AddCheckedSalesOrder("OC4", "ODB4", "ODG41", "ODG42");
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (frmOrderManage form = new frmOrderManage())
+            {
+                form.SetProjectInfo(CurrentProject());
+                form.SetUserInfo(Admin());
+                form.SetInfo(false, true, false);
+                form.setOnlyModel(true, true);
+                form.Show();
+                Application.DoEvents();
+                DataGridView grid = Field<DataGridView>(form, "dgv1");
+                int row = -1;
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    if (grid.Rows[i].Cells[0].Value.ToString() == code)
+                    {
+                        row = i;
+                    }
+                }
+                Assert.True(row >= 0);
+                grid.CurrentCell = grid.Rows[row].Cells[0];
+                using (Timer timer = AnswerMessageBoxes(DialogResult.Yes, boxes))
+                {
+                    Call(form, "Action_submit", form, EventArgs.Empty);
+                }
+            }
+
+            Assert.Single(boxes);
+            Assert.Equal(TConst.HasCreate, new TOrderManage().GetOrderDataByCode(true, code).OStatus);
+            DataTable sum = new TPlanGoodManage().GetPlanRukuGoodDataAll("", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), Project);
+            Assert.Equal(2, sum.Select("商品编码 in ('ODG41','ODG42')").Length);
+        }
+
+        // 订单汇总(frmOrderSum)按订单：某客户的订单行，带生产部门名称、数量、金额
+        [Fact]
+        public void OrderSummaryListsACustomersOrderLines()
+        {
+            AddBumenAndMember("ODB5", "订单五车间", "订单职员");
+            AddCheckedSalesOrder("OC5", "ODB5", "ODG51", "ODG52");
+            DataTable dt = TOrderManage.GetOrderDataForTongji(Project, DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), "OC5");
+            Assert.Equal(new[] { "ODG51", "ODG52" }, new[] { dt.Rows[0]["No"].ToString(), dt.Rows[1]["No"].ToString() });
+            Assert.Equal("订单五车间", dt.Rows[0]["BumenName"]);
+            Assert.Equal(2m, Convert.ToDecimal(dt.Rows[1]["mNum"]));
+            Assert.Equal(8m, Convert.ToDecimal(dt.Rows[1]["mZongJia"]));
+        }
+
+        // 主窗口的销售订单管理(mnuOrderSale)：其"新增出入库单"按钮(AddStockInButton_Click)在主窗口的标签里打开新订单
+        [Fact]
+        public void OrderManagerFromTheMainMenuOpensANewOrderInATab()
+        {
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (Timer timer = AnswerMessageBoxes(DialogResult.OK, boxes))
+            using (frmMain main = new frmMain())
+            {
+                main.SetUserInfo(Admin());
+                main.SetProjectInfo(CurrentProject());
+                main.Show();
+                Application.DoEvents();
+                TabControl tabs = Field<TabControl>(main, "tabControlMain");
+                Call(main, "mnuOrderSale_Click", main, EventArgs.Empty);
+                frmOrderManage manager = (frmOrderManage)tabs.SelectedTab.Tag;
+                int pages = tabs.TabPages.Count;
+                Call(manager, "AddStockInButton_Click", manager, EventArgs.Empty);
+                Assert.Equal(pages + 1, tabs.TabPages.Count);
+                Assert.IsType<frmOrder>(tabs.SelectedTab.Tag);
+            }
+            Assert.Empty(boxes);
+        }
+    }
+}
