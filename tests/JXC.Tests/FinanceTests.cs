@@ -87,6 +87,36 @@ namespace JXC.Tests
             Assert.Equal(300m, read.fZong);
         }
 
+        // frmFPCaiGouSum 查询：所选供应商期内的发票，末行是金额合计；未选供应商时先提示
+        [Fact]
+        public void PurchaseInvoiceSummaryListsTheSuppliersInvoicesWithATotal()
+        {
+            string supplier = AddSupplier("汇总开票供应商");
+            TFaPiaoManage manage = new TFaPiaoManage();
+            foreach (decimal amount in new[] { 30m, 12.5m })
+            {
+                TFaPiao invoice = new TFaPiao { fNo = manage.CreateCode(), fDate = Today, fHaoMa = "FPS-" + amount, fZong = amount, fType = "普通", fJingbanren = "admin", fMemo = "", ProjectCode = Project, fCSNo = supplier, fIsSupply = "是" };
+                InTransaction(() => invoice.Add());
+            }
+            bool ok;
+            using (frmFPCaiGouSum form = new frmFPCaiGouSum())
+            {
+                form.SetUserInfo(new TUserManage().UserLogin("admin", "0", Project, out ok));
+                form.SetProjectInfo(new TProject { ProjectCode = Project });
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "供应商代码不能为空" }, Dialogs.Answer(() => Dialogs.Call(form, "tsbfyprint_Click", form, EventArgs.Empty)));
+
+                Dialogs.Field<TextBox>(form, "tbSpreadCode").Text = "汇总开票供应商";
+                Dialogs.Field<TextBox>(form, "tbsupplynamenum").Text = supplier;
+                Assert.Empty(Dialogs.Answer(() => Dialogs.Call(form, "tsbfyprint_Click", form, EventArgs.Empty)));
+                DataGridViewRow[] rows = Dialogs.Field<DataGridView>(form, "dgMain").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+                Assert.Equal(3, rows.Length);
+                Assert.Equal("合计", rows[2].Cells[0].Value.ToString());
+                Assert.Equal(42.5m, decimal.Parse(rows[2].Cells[4].Value.ToString()));
+            }
+        }
+
         // frmKuanYingfuAdd 新增：yName 是供应商编号
         [Fact]
         public void PayableIsWrittenAndReadBackWithTheSupplierName()
