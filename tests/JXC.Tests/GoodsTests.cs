@@ -10,7 +10,7 @@ using Xunit;
 namespace JXC.Tests
 {
     /// <summary>
-    /// 物品：frmGoodsDisp 的查询。
+    /// 物品：frmGoodsDisp 的查询、翻页、新增、修改、删除、批量修改、导入，库存预警，单据的物品选择列表。
     /// </summary>
     public class GoodsTests
     {
@@ -22,23 +22,20 @@ namespace JXC.Tests
             TestDb.Ensure();
         }
 
-        // TGood.Add, Update and Delete write "JXC.T_Good" (given SQL for another database), which
-        // SQLite cannot reach, so the good is put in place directly and the search runs through
-        // the program's own Manage class.
-        private static void PutGood(string code, string name)
+        // 物品经 TGood.Add 写入，库存行经 TBaseGoodNum.SetGoodNumNew (frmGoodsAdd 保存时同样如此)
+        private static void PutGood(string code, string name, string project = Project)
         {
-            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gBaseNo,ProjectCode,gCurrentNum,gLowNum,ghighnum,gBuyPrice,gSellPrice,gShangqijieyu,gWeight,gSize,gSubWeight,gWaiPeiBi,gFenLeiNo) values(@no,@no,@name,@base,@p,1,0,0,1,2,0,0,0,0,0,'')",
-                new[] { "@no", "@name", "@base", "@p" }, new object[] { code, name, Base, Project }, null);
+            new TGood { gNo = code, gTiaoMa = code, gName = name, gBaseNo = Base, ProjectCode = project, gCurrentNum = 1, gBuyPrice = 1, gSellPrice = 2, gFenLeiNo = "", gUpdateUser = "admin", gUpdateDate = TDate.getNowDateTime() }.Add();
         }
 
-        // frmGoodsAdd 保存后为每个仓库写一条库存(TBaseGoodNum.SetGoodNumNew)，登录后 frmMain 记下账套
-        private static void PutGoodInBase(string code, string name, decimal num)
+        // 登录后 frmMain 记下账套，选择列表按它过滤
+        private static void PutGoodInBase(string code, string name, decimal num, string project = Project)
         {
-            PutGood(code, name);
-            TBaseGoodNum.SetGoodNumNew(Base, code, num, Project);
+            PutGood(code, name, project);
+            TBaseGoodNum.SetGoodNumNew(Base, code, num, project);
             using (frmMain main = new frmMain())
             {
-                main.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                main.SetProjectInfo(new TProject { ProjectCode = project, ProjectName = "默认账套" });
             }
         }
 
@@ -67,6 +64,26 @@ namespace JXC.Tests
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
+        // 窗体的“确定要…吗？”询问框由计时器答“是”
+        private static void AnsweringYes(Action act)
+        {
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (f.Modal && f.GetType().Name.Contains("MessageBox"))
+                        {
+                            f.DialogResult = DialogResult.Yes;
+                        }
+                    }
+                };
+                timer.Start();
+                act();
+            }
+        }
+
         [Fact]
         public void SearchingByNameFindsTheGoodAndCountsIt()
         {
@@ -83,7 +100,9 @@ namespace JXC.Tests
             string fenlei = new TGoodFenLeiManage().CreateCode();
             new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "列表分类", ProjectCode = Project, ParentID = "" }.Add();
             PutGood("G-LIST-1", "列表物品");
-            TDBManager.ExeSQL("update T_Good set gFenLeiNo=@f where gNo='G-LIST-1'", new[] { "@f" }, new object[] { fenlei }, null);
+            TGood listed = new TGoodsManage().GetGoodDataAllInfo("G-LIST-1");
+            listed.gFenLeiNo = fenlei;
+            listed.Update();
             TGoodsManage manage = new TGoodsManage();
             System.Data.DataTable page = manage.GetGoodPageData(TSearchDataType.SearchName, "列表物品", "", "", "", "", "", "", "", Project, true, 1, 20);
             Assert.Equal("G-LIST-1", page.Rows[0][0].ToString());
@@ -109,23 +128,14 @@ namespace JXC.Tests
         }
 
         [Fact]
-        public void StocktakingPickerShowsTheWarehouseStockInColumnSeven()
+        public void StocktakingPickerShowsTheWarehouseStockInColumnSevenAndFiltersByItsSearchColumns()
         {
             PutGoodInBase("G-PD-1", "盘点物品", 6m);
             System.Data.DataTable offered = new TGoodsManage().GetGoodsDataForSelectWithoutPriceForDGV(Base);
             System.Data.DataRow row = offered.Rows.Cast<System.Data.DataRow>().Single(r => r[0].ToString() == "G-PD-1");
             Assert.Equal(6m, decimal.Parse(row[7].ToString()));
-        }
-
-        [Fact]
-        public void AGoodNoDocumentUsesCanBeDeletedAndOneOnAStockInLineCannot()
-        {
-            PutGood("G-DEL-1", "未用物品");
-            PutGood("G-DEL-2", "已用物品");
-            new TRukuGood { rgCode = "RK-DEL-2", rgGoodCode = "G-DEL-2", rgGoodDate = "2026-01-01", rgGoodMemo = "", rgGoodBuyPrice = 1m, Rate = 1, rgGoodNum = 1m, rgGoodZongJia = 1m, rgGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, BatchNo = "", rgGoodIsCaigou = TConst.GoodIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
-            TGoodsManage manage = new TGoodsManage();
-            Assert.True(manage.CanDelete("G-DEL-1"));
-            Assert.False(manage.CanDelete("G-DEL-2"));
+            // 盘点、报损、报废的搜索框在已载入的列表里按 gName / gNo / gTiaoMa 过滤
+            Assert.Single(offered.Select("gName like '%盘点物品%' and gNo like 'G-PD-1%' and gTiaoMa like 'G-PD-1%'"));
         }
 
         [Fact]
@@ -157,13 +167,13 @@ namespace JXC.Tests
         [Fact]
         public void LowStockWarningListsAGoodBelowItsMinimum()
         {
-            PutGoodInBase("G-LOW-1", "缺货物品", 2m);
-            PutGoodInBase("G-LOW-2", "够货物品", 9m);
+            PutGoodInBase("G-LOW-1", "缺货物品", 2m, "G10W");
+            PutGoodInBase("G-LOW-2", "够货物品", 9m, "G10W");
             TDBManager.ExeSQL("update T_Good set gLowNum=5 where gNo in ('G-LOW-1','G-LOW-2')");
             using (JXC.Forms.frmGoodDWarning page = new JXC.Forms.frmGoodDWarning())
             {
                 page.SetUserInfo(Admin());
-                page.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                page.SetProjectInfo(new TProject { ProjectCode = "G10W", ProjectName = "预警账套" });
                 page.Show();
                 Application.DoEvents();
                 Call(page, "menuReadData_Click");
@@ -195,6 +205,139 @@ namespace JXC.Tests
                 Call(form, "btnAdd_Click", form, null);
                 Assert.True(new TOtherRukuGoodsManage().Exists("QTRK-G1", "G-QT-1"));
             }
+        }
+            [Fact]
+        public void AddingAGoodThroughItsFormWritesItWithUnitCategoryColourAndStock()
+        {
+            string ck = new TBaseManage().CreateCode();
+            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values(@c,'物品新增仓',@p,'0')", new[] { "@c", "@p" }, new object[] { ck, Project }, null);
+            string fenlei = new TGoodFenLeiManage().CreateCode();
+            new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "新增分类", ProjectCode = Project, ParentID = "" }.Add();
+            using (JXC.Forms.frmGoodsAdd form = new JXC.Forms.frmGoodsAdd())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                string code = Field<TextBox>(form, "tbNo").Text;
+                Field<TextBox>(form, "tbName").Text = "新增物品";
+                Field<ComboBox>(form, "cbDanwei").Text = "新增箱";
+                Field<ComboBox>(form, "cbColor").Text = "新增红";
+                Field<NumericUpDown>(form, "TQty_High").Value = 10;
+                Field<NumericUpDown>(form, "TQty").Value = 4;
+                ComboBox bases = Field<ComboBox>(form, "CM_Base");
+                bases.SelectedIndex = bases.Items.IndexOf("物品新增仓");
+                ComboBox fenleis = Field<ComboBox>(form, "cbFenLei");
+                fenleis.SelectedIndex = fenleis.Items.IndexOf("新增分类");
+                Call(form, "btnOk_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+
+                TGood good = new TGoodsManage().GetGoodDataAllInfo(code);
+                Assert.Equal("新增物品", good.gName);
+                Assert.Equal("新增箱", good.gDanWei);
+                Assert.Equal("新增红", good.gColor);
+                Assert.Equal("新增分类", good.gFenLeiName);
+                Assert.Equal(4m, TBaseGoodNum.GetGoodNum(ck, code));
+            }
+        }
+
+        [Fact]
+        public void ChangingAGoodThroughItsEditFormKeepsItsCategory()
+        {
+            string fenlei = new TGoodFenLeiManage().CreateCode();
+            new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "修改分类", ProjectCode = Project, ParentID = "" }.Add();
+            PutGood("G-EDIT-1", "修改前");
+            TGood before = new TGoodsManage().GetGoodDataAllInfo("G-EDIT-1");
+            before.gFenLeiNo = fenlei;
+            before.gDanWei = "个";
+            before.ghighnum = 10;
+            before.Update();
+            using (JXC.Forms.frmGoodsAddEdit form = new JXC.Forms.frmGoodsAddEdit())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetInfo(new TGood { gNo = "G-EDIT-1" }, true);
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "txtgName").Text = "修改后";
+                Call(form, "btnSelEditor_Click");
+            }
+            TGood after = new TGoodsManage().GetGoodDataAllInfo("G-EDIT-1");
+            Assert.Equal("修改后", after.gName);
+            Assert.Equal("修改分类", after.gFenLeiName);
+        }
+
+        [Fact]
+        public void GoodsListDeletesAnUnusedGoodAndKeepsOneInUse()
+        {
+            PutGoodInBase("G-DEL-3", "删除物品丁", 0m);
+            PutGood("G-DEL-4", "删除物品戊");
+            new TRukuGood { rgCode = "RK-DEL-4", rgGoodCode = "G-DEL-4", rgGoodDate = "2026-01-01", rgGoodMemo = "", rgGoodBuyPrice = 1m, Rate = 1, rgGoodNum = 1m, rgGoodZongJia = 1m, rgGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, BatchNo = "", rgGoodIsCaigou = TConst.GoodIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            using (JXC.Forms.frmGoodsDisp page = new JXC.Forms.frmGoodsDisp())
+            {
+                page.SetUserInfo(Admin());
+                page.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                page.Show();
+                Application.DoEvents();
+                Field<ToolStripTextBox>(page, "toolStripTextBox1").Text = "删除物品";
+                Call(page, "toolFind_Click");
+                DataGridView grid = Field<DataGridView>(page, "dgv");
+                foreach (string code in new[] { "G-DEL-3", "G-DEL-4" })
+                {
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == code).Cells[0];
+                    AnsweringYes(() => Call(page, "toolDelG_Click"));
+                }
+            }
+            TGoodsManage manage = new TGoodsManage();
+            Assert.Null(manage.GetGoodDataAllInfo("G-DEL-3"));
+            Assert.DoesNotContain("G-DEL-3", TBaseGoodNum.GetAllBaseGoodNumData(Project).Rows.Cast<System.Data.DataRow>().Select(r => r["GoodCode"].ToString()));
+            Assert.NotNull(manage.GetGoodDataAllInfo("G-DEL-4"));
+        }
+            [Fact]
+        public void BatchChangeSetsTheTypeOfEveryChosenGood()
+        {
+            PutGood("G-BAT-1", "批量物品一");
+            PutGood("G-BAT-2", "批量物品二");
+            using (JXC.Forms.frmGoodsBatchEdit form = new JXC.Forms.frmGoodsBatchEdit())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetGoodCodes(new System.Collections.ArrayList { "G-BAT-1", "G-BAT-2" });
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "tBtxtG_Text").Text = "批量型号";
+                AnsweringYes(() => Call(form, "tConfirm_Click"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            TGoodsManage manage = new TGoodsManage();
+            Assert.Equal("批量型号", manage.GetGoodDataAllInfo("G-BAT-1").gType);
+            Assert.Equal("批量型号", manage.GetGoodDataAllInfo("G-BAT-2").gType);
+        }
+
+        [Fact]
+        public void ImportingAFileAddsItsGoodsWithStockRows()
+        {
+            string ck = new TBaseManage().CreateCode();
+            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values(@c,'导入仓','G10I','0')", new[] { "@c" }, new object[] { ck }, null);
+            new TGoodFenLei { FenLeiNO = new TGoodFenLeiManage().CreateCode(), FenLeiName = "导入分类", ProjectCode = "G10I", ParentID = "" }.Add();
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "备注,条码,名称,数量,单位,附件名,附件型号,附件重量,附件颜色\n导入甲,IM-001,导入物品甲,1,个,,,,\n导入乙,IM-002,导入物品乙,1,件,,,,\n", TConst.OutputEncoding);
+            using (JXC.Forms.frmGoodImport form = new JXC.Forms.frmGoodImport())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = "G10I", ProjectName = "导入账套" });
+                form.Show();
+                Application.DoEvents();
+                // “选择文件”对话框选中的文件
+                Field<DataGridView>(form, "dgv").DataSource = TCUtil.ReadCsvFileToDataTable(file);
+                Application.DoEvents();
+                AnsweringYes(() => Call(form, "cmdSave_Click"));
+            }
+            TGoodsManage manage = new TGoodsManage();
+            Assert.True(manage.ExistsGoodTiaoMa("IM-001", "G10I"));
+            Assert.True(manage.ExistsGoodTiaoMa("IM-002", "G10I"));
+            System.Data.DataTable offered = manage.GetGoodsDataForSelectWithoutPriceForDGV(ck);
+            Assert.Equal(2, offered.Rows.Count);
         }
     }
 }
