@@ -168,6 +168,16 @@ namespace JXC.Tests
             Assert.Equal(1L, Scalar("select max(id) from t_base_HSGood"));
         }
 
+        // begin tran … commit tran around one statement
+        [Fact]
+        public void OutsourcedSourceLineIsUpdatedInsideItsOwnTranBlock()
+        {
+            Exe("insert into TWTOutGoodSrc(xCode,xGoodCode,xGuid,xGoodIsOk) values('DLT','DLG',9001,'0')");
+            TWTOutGoodSrc line = new TWTOutGoodSrc { xGuid = "9001", xGoodIsOk = "1" };
+            Assert.Equal(1, line.UpdateIsCompletedMarkOnlyOneGoodCode());
+            Assert.Equal("1", System.Convert.ToString(TDBManager.GetDataTable("select xGoodIsOk from TWTOutGoodSrc where xGuid=9001").Rows[0][0]));
+        }
+
         // month(), year(), datepart(quarter, …), datediff(day, …) and cast(… as date / datetime)
         [Fact]
         public void OutsourcedStockInSummaryGroupsByMonthQuarterAndDay()

@@ -7,7 +7,7 @@ namespace com.PelraVo.Data
     /// <summary>
     /// 给定 SQL 中 SQL Server / MySQL 写法而 SQLite 无法解析的部分，在发给 SQLite 之前改成 SQLite 的写法。
     /// 只改引号内文字以外的部分，只改给定语句用到的写法：
-    /// isnull( → ifnull(，select top n … → … limit n，[dbo]./dbo./JXC. 前缀与 with(nolock) 去掉，
+    /// begin tran … commit tran 去掉，isnull( → ifnull(，select top n … → … limit n，[dbo]./dbo./JXC. 前缀与 with(nolock) 去掉，
     /// left(s, n) → substr(s, 1, n)，convert(datetime, x) 与 cast(x as datetime) → datetime(x)，cast(x as date) → date(x)，convert(varchar, x) → convert(varchar(30), x)，
     /// datediff/datepart 的单位写成文字（datediff('day', a, b)），N'…' → '…'；
     /// 整条的 TRUNCATE TABLE、DBCC CHECKIDENT、ALTER TABLE … AUTO_INCREMENT 改为清空表 / 改 sqlite_sequence。
@@ -43,6 +43,8 @@ namespace com.PelraVo.Data
             List<string> literals = new List<string>();
             string text = Literal.Replace(sql, m => { literals.Add(m.Value); return "'\u0001" + (literals.Count - 1) + "\u0001'"; });
 
+            // 整条语句外包的 begin tran … commit tran 去掉：语句在调用方的事务中执行
+            text = Regex.Replace(text, @"^\s*begin\s+tran\b|\bcommit\s+tran\s*$", "", IC);
             text = Regex.Replace(text, @"\bisnull\s*\(", "ifnull(", IC);
             text = Regex.Replace(text, @"(\[dbo\]|(?<![\w\.\]])dbo)\s*\.\s*", "", IC);
             text = Regex.Replace(text, @"(?<![\w\.\]])JXC\.(?=[\w\[])", "");
