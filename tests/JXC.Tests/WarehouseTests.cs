@@ -22,7 +22,7 @@ namespace JXC.Tests
         // 一个物品及其在各仓库的库存行（单据保存时按 TBASE_GOODNUM 增减）
         private static void PutGoodInStock(string good, params object[] baseAndNum)
         {
-            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gDanWei,gBuyPrice,ProjectCode,gCurrentNum) values(@no,@no,@no,'个',2,@p,0)",
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gDanWei,ProjectCode,gCurrentNum,gLowNum,ghighnum,gBuyPrice,gSellPrice,gShangqijieyu,gWeight,gSize,gSubWeight,gWaiPeiBi,gFenLeiNo) values(@no,@no,@no,'个',@p,0,0,0,2,3,0,0,0,0,0,'')",
                 new[] { "@no", "@p" }, new object[] { good, Project }, null);
             for (int i = 0; i < baseAndNum.Length; i += 2)
             {
