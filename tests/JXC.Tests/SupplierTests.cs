@@ -351,11 +351,31 @@ namespace JXC.Tests
             return true;
         }
 
-        /// <summary>Answers an open or save file dialog with the given path.</summary>
+        /// <summary>Answers an open or save file dialog with the given path: looks in its folder, types it and clicks Save/Open.</summary>
         internal static bool PickFile(Form dialog, string path)
         {
+            // Mono's dialog opens in the folder it used last (~/.mono/mwf_config), or on the desktop when that
+            // one is gone, and refuses Save/Open while the folder it looks in does not exist: look in the file's own
+            Control view = All(dialog).First(c => c.GetType().Name == "MWFFileView");
+            object folders = Field<object>(view, "vfs");
+            System.Threading.Thread opening = Field<System.Threading.Thread>(folders, "worker");
+            view.GetType().GetMethod("ChangeDirectory", Any, null, new[] { typeof(object), typeof(string) }, null).Invoke(view, new object[] { null, System.IO.Path.GetDirectoryName(path) });
+            // its listing threads hand their result to the open dialog (and throw once it is gone): let them finish
+            foreach (System.Threading.Thread listing in new[] { opening, Field<System.Threading.Thread>(folders, "worker") })
+            {
+                if (listing != null)
+                {
+                    listing.Join();
+                }
+            }
+            Application.DoEvents();
             All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            // a refused file leaves the dialog open: cancel it, so the test fails instead of waiting
+            if (dialog.DialogResult == DialogResult.None)
+            {
+                dialog.Close();
+            }
             return true;
         }
 
