@@ -145,15 +145,14 @@ namespace JXC.Models
 			{					 
 				// Page is 1-based. Page 3 with PageSize 20 gives 40 rows to skip; page 1 gives 0.
 				int Navid = (Page - 1)*PageSize;
-				string strPage = " and id<(SELECT min(id) FROM (SELECT  top " + PageSize.ToString() + " id FROM tBaseDiaoBo_M "
-					+ " ORDER BY id DESC) tt)  " + Navid.ToString();
+				string strPage = " ORDER BY id DESC limit " + PageSize.ToString() + " offset " + Navid.ToString();
 				string strSQL = "select * from tBaseDiaoBo_M where dDate>='"+SqlText(dtFrom)+"' and dDate<='"+SqlText(dtTo)+"' and ProjectCode='"+SqlText(ProjectCode)+"'";
                 // Only the empty string drops the base filter. A null BaseNo still adds BaseNo=''.
                 if (BaseNo != "")
                 {
                     strSQL += " and BaseNo='" +SqlText(BaseNo) + "'";
                 }
-                strSQL += " and BaseNo" + strPage;
+                strSQL += strPage;
 				return TDBManager.GetDataTable(strSQL);
 			}
 			catch(Exception ex)
@@ -206,14 +205,13 @@ namespace JXC.Models
 			try
 			{					 
 				int Navid = (Page - 1)*PageSize;
-				string strPage = " and id<(SELECT min(id) FROM (SELECT  top " + PageSize.ToString() + " id FROM tBaseDiaoBo_M "
-					+ " ORDER BY id DESC) tt)  " + Navid.ToString();
+				string strPage = " ORDER BY id DESC limit " + PageSize.ToString() + " offset " + Navid.ToString();
 				string strSQL = "select * from tBaseDiaoBo_M where 1=1 ";
                 if (BaseNo != "")
                 {
                     strSQL += " and BaseNo='" + SqlText(BaseNo)+ "'";
                 }
-                strSQL += " and BaseNo" + strPage;
+                strSQL += strPage;
 				
 				return TDBManager.GetDataTable(strSQL);
 			}

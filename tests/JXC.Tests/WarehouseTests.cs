@@ -84,6 +84,23 @@ namespace JXC.Tests
             Assert.Equal("SF-B", TBaseDiaoBoMManage.GetDiaoBoData(code).BaseNoTarget);
         }
 
+        // 调拨管理页（m_quanxian_63Item）：按仓库分页列出，每页 1 张时第 1 页是后存的一张、第 2 页是先存的一张，按日期段同样
+        [Fact]
+        public void TransferSlipsArePagedInTheManager()
+        {
+            foreach (string code in new[] { "DB-P1", "DB-P2" })
+            {
+                Assert.Equal(1, new TBaseDiaoBoM { Code = code, Danhao = code, BaseNo = "SF-P", BaseNoTarget = "SF-B", dDate = "2026-12-13", ZongJia = 0m, Memo = "", JingBanRen = "admin", ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() }.Add());
+            }
+            TBaseDiaoBoMManage manage = new TBaseDiaoBoMManage();
+            foreach (TSearchDataType type in new[] { TSearchDataType.Refresh, TSearchDataType.SearchDateInterval })
+            {
+                Assert.Equal(2, manage.GetPageDataRecordCount(type, "SF-P", "2026-12-01", "2026-12-31", Project));
+                Assert.Equal("DB-P2", Assert.Single(manage.GetPageData(type, "SF-P", "2026-12-01", "2026-12-31", Project, 1, 1).Rows.Cast<DataRow>())["Code"]);
+                Assert.Equal("DB-P1", Assert.Single(manage.GetPageData(type, "SF-P", "2026-12-01", "2026-12-31", Project, 2, 1).Rows.Cast<DataRow>())["Code"]);
+            }
+        }
+
         // 盘点：frmGoodsPanDianAddNum 记两行（账面 10 实盘 8、账面 4 实盘 5），frmGoodsPanDianAdd 以 GetPanDianGoodData 查重；
         // frmGoodsPanDian 列出（1 物品、10 差异），库存检查（6 差异 + 7 账面）后保存（不需审核），库存成实盘数，
         // 主表写入 BasePanDianM，按编码在 TBasePanDianM 取回
