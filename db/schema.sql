@@ -1844,27 +1844,6 @@ CREATE TABLE IF NOT EXISTS TUserRights (
     PageID TEXT
 );
 
-CREATE TABLE IF NOT EXISTS tWNInGood (
-    Code TEXT,
-    rgGoodCode TEXT,
-    rgCode TEXT,
-    rgGoodNum NUMERIC,
-    Type TEXT,
-    IsOK TEXT,
-    rgGoodDate TEXT,
-    ZongE TEXT,
-    SubCode TEXT
-);
-
-CREATE TABLE IF NOT EXISTS tWNInMerch (
-    Date TEXT,
-    Code TEXT,
-    PiNo TEXT,
-    Memo TEXT,
-    CustomerNo TEXT,
-    OperateMan TEXT,
-    OperateTypeCode TEXT
-);
 
 CREATE TABLE IF NOT EXISTS TWT_In (
     rCode TEXT,
@@ -1909,6 +1888,19 @@ CREATE TABLE IF NOT EXISTS TWT_InGood (
     rgGoodSize NUMERIC,
     rgGuid INTEGER PRIMARY KEY AUTOINCREMENT
 );
+
+-- tWNInMerch / tWNInGood: the internal stock-in slips (rIsCaigou 否) and their lines that TWTIn.Add /
+-- TWTInGood.Add write (TWT_In / TWT_InGood), under the names frmWNRukuSum's summaries read: SubCode
+-- is the slip code, ZongE the line amount, OperateMan the handler; IsOK is '2' once the line is completed.
+CREATE VIEW IF NOT EXISTS tWNInGood AS
+SELECT rgCode AS Code, rgGoodCode, rgCode, rgGoodNum, NULL AS Type,
+       CASE rgGoodIsOk WHEN '是' THEN '2' ELSE '0' END AS IsOK, rgGoodDate, rgGoodZongJia AS ZongE, rgCode AS SubCode
+FROM TWT_InGood WHERE rgGoodIsCaigou = '否';
+
+CREATE VIEW IF NOT EXISTS tWNInMerch AS
+SELECT rDate AS Date, rCode AS Code, rDanhao AS PiNo, rMemo AS Memo, rSupplyNo AS CustomerNo,
+       jingbanren AS OperateMan, NULL AS OperateTypeCode
+FROM TWT_In WHERE rIsCaigou = '否';
 
 -- tWTGood: the goods (T_Good) as the stock-in grid joins them on Code.
 CREATE VIEW IF NOT EXISTS tWTGood AS

@@ -1,6 +1,10 @@
+using System;
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using Xunit;
 
@@ -206,6 +210,74 @@ namespace JXC.Tests
             Assert.Equal(code, list.Rows[0]["rCode"].ToString());
             Assert.Equal("委内单位乙", list.Rows[0]["rSupplyNo"].ToString());
             Assert.Equal(0, new TWTInManage().GetWNRukuDataForDGV(partner, "2026-11-01", "2026-11-30", Project).Rows.Count);
+        }
+        // frmWNChuku(button18)：frmWNChukuAdd 录入两行出库明细，先不录来源就保存(被拦下)，录入来源后保存：
+        // 明细完成标志、仓库库存按第 7 列数量减少，表格清空、换新单号
+        [Fact]
+        public void InternalStockOutSavedThroughItsFormLowersTheStock()
+        {
+            string store = SalesTests.AddStore("委内出库仓");
+            PutGood("WNF-G1", "领料件甲", 2m);
+            PutGood("WNF-G2", "领料件乙", 1m);
+            PutGood("WNF-S1", "领料来源", 1m);
+            TBaseGoodNum.SetGoodNumNew(store, "WNF-G1", 10m, Project);
+            TBaseGoodNum.SetGoodNumNew(store, "WNF-G2", 10m, Project);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmWNChuku form = new frmWNChuku())
+            {
+                Func<string, object> field = n => typeof(frmWNChuku).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Action<string, object[]> call = (n, a) => typeof(frmWNChuku).GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, a);
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetInfo(new TWTOut { xTuihuoMark = TConst.UnTuihuoMark });
+                form.Show();
+                Application.DoEvents();
+                ((ComboBox)field("cmbCaigouCangKu")).SelectedIndex = ((System.Collections.ArrayList)field("userNameArray")).IndexOf(store);
+                ComboBox pep = (ComboBox)field("cmbUserName");
+                pep.SelectedIndex = pep.Items.Add("admin");
+                string code = ((Label)field("lblCaigouCangkuTip")).Text;
+                foreach (string g in new[] { "WNF-G1", "WNF-G2" })
+                {
+                    new TWTOutGood { xCode = code, xGoodCode = g, xGoodDate = "2026-12-01", xGoodNum = g == "WNF-G1" ? 3m : 1m, xGoodSellPrice = 1m, xGoodZongJia = 1m, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+                }
+                call("GoodsReadByDanHao", new object[] { code });
+                DataGridView grid = (DataGridView)field("dataGridViewGoods");
+                Assert.Equal(2, grid.Rows.Count);
+                object[] click = { form, EventArgs.Empty };
+
+                string said = SalesTests.Answer(DialogResult.Yes, () => call("btnAdd_Click", click));
+                Assert.Contains("请先添加来源信息。", said);
+                Assert.Equal(2, grid.Rows.Count);
+
+                new TWTOutGoodSrc { xCode = code, xGoodCode = "WNF-S1", xGoodDate = "2026-12-01", xGoodNum = 4m, xGoodSellPrice = 1m, xGoodZongJia = 4m, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWN, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+                call("GoodsSrcReadByDanHao", new object[] { code });
+                said = SalesTests.Answer(DialogResult.Yes, () => call("btnAdd_Click", click));
+                Assert.True(grid.Rows.Count == 0, said);
+                Assert.NotEqual(code, ((Label)field("lblCaigouCangkuTip")).Text);
+                Assert.Equal(2, new TWTOutGoodManage().GetWTOutGoodByCodeForDGV(code, true).Rows.Count);
+            }
+            Assert.Equal(7m, TBaseGoodNum.GetGoodNum(store, "WNF-G1"));
+            Assert.Equal(9m, TBaseGoodNum.GetGoodNum(store, "WNF-G2"));
+        }
+
+        [Fact]
+        public void InternalStockInSummaryDrillDownSumsTheSavedSlipsLines()
+        {
+            string partner = AddPartner("委内单位丙");
+            PutGood("WND-G1", "明细件甲", 2m);
+            PutGood("WND-G2", "明细件乙", 3m);
+            string code = new TWTInManage().CreateWNCode();
+            AddInLine(code, "WND-G1", 2m, 2m);
+            AddInLine(code, "WND-G2", 1m, 3m);
+            SaveIn(code, TConst.isWN, partner, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+
+            // frmWNRukuSum.menuAdvancedSearch_Click：单据(tWNInMerch)按单号接上它的明细(tWNInGood)，总金额是各行金额之和
+            DataTable list = new TWTInGoodManage().GetWNRukuGoodDataForDGV(partner, "2026-12-01", "2026-12-31");
+            Assert.Equal(1, list.Rows.Count);
+            Assert.Equal(code, list.Rows[0]["编码"].ToString());
+            Assert.Equal("D-" + code, list.Rows[0]["批号"].ToString());
+            Assert.Equal(7m, decimal.Parse(list.Rows[0]["总金额"].ToString()));
         }
     }
 }
