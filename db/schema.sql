@@ -724,11 +724,13 @@ CREATE TABLE IF NOT EXISTS T_JCTestExtendExpress (
     BaseNo TEXT
 );
 
-CREATE TABLE IF NOT EXISTS T_Kucun (
-    kGoodCode TEXT,
-    kJxcCode TEXT,
-    kGuid TEXT
-);
+-- Pre-stock-in lines (T_PreRukuGoods) as the copy and the stock-in made from a pre-stock-in read them
+-- (frmPreRukuManage, frmPreRukuRukuCreate): 0 goods, 1 quantity, 2 price, 3 memo, 5 weight, 6 size,
+-- 7 buy price, 8 total, 9 booked quantity, 10 batch.
+CREATE VIEW IF NOT EXISTS T_Kucun AS
+SELECT rgGoodCode AS kGoodCode, rgGoodNum, rgGoodBuyPrice AS kPrice, rgGoodMemo, rgGoodDate, rgGoodWeight, rgGoodSize,
+       rgGoodBuyPrice, rgGoodZongJia, rgGoodNumSrc, rgBatchNo, rgCode AS kJxcCode, rgGuid AS kGuid
+FROM T_PreRukuGoods;
 
 CREATE TABLE IF NOT EXISTS T_Load (
     rCode TEXT,
