@@ -203,8 +203,8 @@ namespace JXC.Models
             {
                 string sql = "";
                 // This is an exact comparison with "". A null DataTypeWord takes the like branch,
-                // where SqlStr turns it into '%%'. That pattern matches every non-null rDanhao but
-                // drops rows whose rDanhao is NULL, so null and "" can give different counts.
+                // where SqlStr turns it into '%%'. That pattern matches every non-null rTuihuoMark
+                // but drops rows whose rTuihuoMark is NULL, so null and "" can give different counts.
                 if (DataTypeWord == "")
                 {
                     if (_iscaigou)
@@ -220,11 +220,11 @@ namespace JXC.Models
                 {
                     if (_iscaigou)
                     {
-                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rIsCaigou='1' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%'";
+                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rIsCaigou='1' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%'";
                     }
                     else
                     {
-                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rIsCaigou='0' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%'";
+                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rIsCaigou='0' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%'";
                     }
                 }
 
@@ -278,11 +278,11 @@ namespace JXC.Models
                 {
                     if (_iscaigou)
                     {
-                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rIsCaigou='1' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
+                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rIsCaigou='1' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
                     }
                     else
                     {
-                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rIsCaigou='0' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%'  order by t1.rCode desc" + extend;
+                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rIsCaigou='0' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%'  order by t1.rCode desc" + extend;
                     }
                 }
 
@@ -307,7 +307,7 @@ namespace JXC.Models
             try
             {
                 string sql = "";
-                // DataTypeWord narrows the supplier search further by rDanhao substring. The same
+                // DataTypeWord narrows the supplier search further by status (rTuihuoMark). The same
                 // null rule as in GetRecordCount applies.
                 if (DataTypeWord == "")
                 {
@@ -326,11 +326,11 @@ namespace JXC.Models
                 {
                     if (_iscaigou)
                     {
-                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.SupplyName like '%" + SqlStr(SupplyName) + @"%' and t1.rIsCaigou='1' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%'";
+                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.SupplyName like '%" + SqlStr(SupplyName) + @"%' and t1.rIsCaigou='1' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%'";
                     }
                     else
                     {
-                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.SupplyName like '%" + SqlStr(SupplyName) + @"%' and t1.rIsCaigou='0' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%'";
+                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.SupplyName like '%" + SqlStr(SupplyName) + @"%' and t1.rIsCaigou='0' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%'";
                     }
                 }
 
@@ -377,11 +377,11 @@ namespace JXC.Models
                 {
                     if (_iscaigou)
                     {
-                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.SupplyName like '%" + SqlStr(SupplyName) + @"%' and t1.rIsCaigou='1' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
+                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.SupplyName like '%" + SqlStr(SupplyName) + @"%' and t1.rIsCaigou='1' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
                     }
                     else
                     {
-                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.SupplyName like '%" + SqlStr(SupplyName) + @"%' and t1.rIsCaigou='0' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
+                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.SupplyName like '%" + SqlStr(SupplyName) + @"%' and t1.rIsCaigou='0' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
                     }
                 }
 
@@ -472,7 +472,7 @@ namespace JXC.Models
             try
             {
                 string sql = "";
-                // DataTypeWord narrows the date search by rDanhao substring. The same null rule as
+                // DataTypeWord narrows the date search by status (rTuihuoMark). The same null rule as
                 // in GetRecordCount applies.
                 if (DataTypeWord == "")
                 {
@@ -492,11 +492,11 @@ namespace JXC.Models
                 {
                     if (_iscaigou)
                     {
-                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rDate>='" + SqlStr(DateFrom) + @"' and t1.rDate<='" + SqlStr(DateTo) + @"' and t1.rIsCaigou='1' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%'";
+                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rDate>='" + SqlStr(DateFrom) + @"' and t1.rDate<='" + SqlStr(DateTo) + @"' and t1.rIsCaigou='1' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%'";
                     }
                     else
                     {
-                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rDate>='" + SqlStr(DateFrom) + @"' and t1.rDate<='" + SqlStr(DateTo) + @"' and t1.rIsCaigou='0' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%'";
+                        sql = @"select count(t1.rCode) from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rDate>='" + SqlStr(DateFrom) + @"' and t1.rDate<='" + SqlStr(DateTo) + @"' and t1.rIsCaigou='0' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%'";
                     }
                 }
 
@@ -543,11 +543,11 @@ namespace JXC.Models
                 {
                     if (_iscaigou)
                     {
-                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rDate>='" + SqlStr(DateFrom) + @"' and t1.rDate<='" + SqlStr(DateTo) + @"' and t1.rIsCaigou='1' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
+                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rDate>='" + SqlStr(DateFrom) + @"' and t1.rDate<='" + SqlStr(DateTo) + @"' and t1.rIsCaigou='1' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
                     }
                     else
                     {
-                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rDate>='" + SqlStr(DateFrom) + @"' and t1.rDate<='" + SqlStr(DateTo) + @"' and t1.rIsCaigou='0' and t1.rDanhao like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
+                        sql = @"select t1.rCode,t1.rDate,t1.SupplyName,t1.rMemo,t1.rSupplyNo,t1.jingbanren,t1.rDanhao,t1.rTuihuoMark,t1.ProjectCode,t1.rZongJia,t1.rBaseNo from T_PreRuku t1 where t1.ProjectCode='" + SqlStr(_ProjectCode) + @"' and t1.rDate>='" + SqlStr(DateFrom) + @"' and t1.rDate<='" + SqlStr(DateTo) + @"' and t1.rIsCaigou='0' and t1.rTuihuoMark like '%" + SqlStr(DataTypeWord) + @"%' order by t1.rCode desc" + extend;
                     }
                 }
 

@@ -223,34 +223,63 @@ namespace JXC.Tests
             Assert.Contains(list.Rows.Cast<System.Data.DataRow>(), r => r[0].ToString() == code && r[4].ToString() == "BM-YS");
         }
 
-        // frmPreRukuManage(tsmiPreRukuSum) 的"复制"：读 T_Kucun(预入库明细)，新单据带同样的明细行
-        [Fact]
-        public void PreStockInCopiedInItsManagerKeepsItsLines()
+        // frmPreRuku 保存的预入库单(已登记)和它的明细
+        private static string AddPreStockIn(string supplyNo, params string[] goods)
         {
-            bool ok;
-            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
             string code = TPreRukuManage.CreateCode();
-            new TPreRuku { rCode = code, rDanhao = "YF-1", rDate = DateTime.Now.ToString(TConst.Date_Format_Date), rMemo = "", rShenHeDate = "", rShenHeMark = TConst.UnShenHeMark, SupplyName = "", jingbanren = "admin", rSupplyNo = "GYS-YF", rIsCaigou = TConst.BoolIsYes, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", ProjectCode = Project, rZongJia = 0m, rTuihuoMark = TConst.HasReg }.Add();
-            foreach (string good in new[] { "YF-G1", "YF-G2" })
+            new TPreRuku { rCode = code, rDanhao = supplyNo, rDate = DateTime.Now.ToString(TConst.Date_Format_Date), rMemo = "", rShenHeDate = "", rShenHeMark = TConst.UnShenHeMark, SupplyName = "", jingbanren = "admin", rSupplyNo = supplyNo, rIsCaigou = TConst.BoolIsYes, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", ProjectCode = Project, rZongJia = 0m, rTuihuoMark = TConst.HasReg }.Add();
+            foreach (string good in goods)
             {
                 new TPreRukuGood { rgCode = code, rgGoodCode = good, rgGoodDate = DateTime.Now.ToString(TConst.Date_Format_Date), rgGoodMemo = "", rgGoodNum = 3m, rgGoodNumSrc = 3m, rgGoodIsCaigou = TConst.GoodIsCaigou, rgGoodIsOk = TConst.GoodIsNotOk, rgGoodBuyPrice = 2m, rgGoodZongJia = 6m, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
             }
+            return code;
+        }
+
+        // 打开 frmPreRukuManage(tsmiPreRukuSum)，选中单据，点按钮(提示都答"是")
+        private static void ClickInPreStockInManager(string code, params string[] buttons)
+        {
+            bool ok;
             using (frmPreRukuManage manager = new frmPreRukuManage())
             {
                 manager.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
-                manager.SetUserInfo(admin);
+                manager.SetUserInfo(new TUserManage().UserLogin("admin", "0", Project, out ok));
                 manager.SetInfo(true);
                 manager.Show();
                 Application.DoEvents();
                 DataGridView grid = (DataGridView)typeof(frmPreRukuManage).GetField("dataGridViewMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager);
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == code).Cells[0];
-                SalesTests.Answer(DialogResult.Yes, () => typeof(frmPreRukuManage).GetMethod("toolStripButtonCopy_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { manager, EventArgs.Empty }));
+                foreach (string button in buttons)
+                {
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[0].Value.ToString() == code);
+                    if (row != null) grid.CurrentCell = row.Cells[0];
+                    SalesTests.Answer(DialogResult.Yes, () => typeof(frmPreRukuManage).GetMethod(button, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { manager, EventArgs.Empty }));
+                }
             }
+        }
+
+        // frmPreRukuManage 的"复制"：读 T_Kucun(预入库明细)，新单据带同样的明细行
+        [Fact]
+        public void PreStockInCopiedInItsManagerKeepsItsLines()
+        {
+            string code = AddPreStockIn("GYS-YF", "YF-G1", "YF-G2");
+            ClickInPreStockInManager(code, "toolStripButtonCopy_Click");
             System.Data.DataTable list = TPreRukuManage.GetPreRukuPageData(true, Project, "", TSearchDataType.Refresh, "", "", "", "", 1, 50);
             System.Data.DataRow copy = list.Rows.Cast<System.Data.DataRow>().Single(r => r[4].ToString() == "GYS-YF" && r[0].ToString() != code);
             System.Data.DataTable lines = TPreRukuGoodsManage.GetPreRukuGoodsDataByCodeForDGV(copy[0].ToString());
             Assert.Equal(new[] { "YF-G1", "YF-G2" }, lines.Rows.Cast<System.Data.DataRow>().Select(r => r["rgGoodCode"].ToString()).ToArray());
             Assert.All(lines.Rows.Cast<System.Data.DataRow>(), r => Assert.Equal(6m, decimal.Parse(r["rgGoodZongJia"].ToString())));
+        }
+
+        // frmPreRukuManage 审核后按状态"已审定"列出：状态查的是 rTuihuoMark
+        [Fact]
+        public void PreStockInCheckedInItsManagerIsListedUnderItsStatus()
+        {
+            string done = AddPreStockIn("GYS-SH1", "SH-G1");
+            string open = AddPreStockIn("GYS-SH2", "SH-G1");
+            ClickInPreStockInManager(done, "toolStripButtonCheck_Click");
+            Assert.Equal(TConst.HasOK, TPreRukuManage.GetPreRukuDataByCode(done, true).rTuihuoMark);
+            System.Data.DataTable list = TPreRukuManage.GetPreRukuPageData(true, Project, TConst.HasOK, TSearchDataType.Refresh, "", "", "", "", 1, 50);
+            Assert.Contains(list.Rows.Cast<System.Data.DataRow>(), r => r[0].ToString() == done);
+            Assert.DoesNotContain(list.Rows.Cast<System.Data.DataRow>(), r => r[0].ToString() == open);
         }
 
         private static T PreField<T>(frmPreRuku form, string name)
