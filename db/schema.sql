@@ -500,13 +500,16 @@ CREATE TABLE IF NOT EXISTS T_BASE_DIAOBO_MA (
     ID INTEGER PRIMARY KEY AUTOINCREMENT  -- code names no column (select * / count only); SQLite needs one
 );
 
+-- The recovery grids (select *) read 0 as the goods code and the save reads 7 as the quantity.
 CREATE TABLE IF NOT EXISTS t_base_HSGood (
+    GoodCode TEXT,
+    GoodHuoHao TEXT,
+    GoodName TEXT,
     ddate TEXT,
     BaseNo TEXT,
-    GoodCode TEXT,
-    GoodNum NUMERIC,
     Price NUMERIC,
     ZongJinE NUMERIC,
+    GoodNum NUMERIC,
     Code TEXT,
     IsOk TEXT,
     ProjectCode TEXT,
@@ -517,9 +520,7 @@ CREATE TABLE IF NOT EXISTS t_base_HSGood (
     IsSun TEXT,
     gRemark3 TEXT,
     SunPrint TEXT,
-    id INTEGER PRIMARY KEY AUTOINCREMENT,
-    GoodHuoHao TEXT,
-    GoodName TEXT
+    id INTEGER PRIMARY KEY AUTOINCREMENT
 );
 
 CREATE TABLE IF NOT EXISTS t_base_HSGoodDetail (

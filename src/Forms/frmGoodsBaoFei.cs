@@ -443,10 +443,10 @@ namespace JXC.Forms
                             #region 回收仓库库存列表.
                             if (dgvHuiShou.Rows.Count > 0)
                             {
-                                for (int i = 0; i < dgvSenlyd.Rows.Count; i++)
+                                for (int i = 0; i < dgvHuiShou.Rows.Count; i++)
                                 {
-                                    string goodCode = dgvSenlyd.Rows[i].Cells[0].Value.ToString();
-                                    decimal num = decimal.Parse(dgvSenlyd.Rows[i].Cells[7].Value.ToString());
+                                    string goodCode = dgvHuiShou.Rows[i].Cells[0].Value.ToString();
+                                    decimal num = decimal.Parse(dgvHuiShou.Rows[i].Cells[7].Value.ToString());
                                     //更改报废单中所有货品的当前数量
                                     TGoodsManage.SetGoodCurrentNum(goodCode, num);
                                     //更改当前所有仓库的货品本期数量
@@ -702,10 +702,10 @@ namespace JXC.Forms
                                 #region 回收仓库库存列表.
                                 if (dgvHuiShou.Rows.Count > 0)
                                 {
-                                    for (int i = 0; i < dgvSenlyd.Rows.Count; i++)
+                                    for (int i = 0; i < dgvHuiShou.Rows.Count; i++)
                                     {
-                                        string goodCode = dgvSenlyd.Rows[i].Cells[0].Value.ToString();
-                                        decimal num = decimal.Parse(dgvSenlyd.Rows[i].Cells[7].Value.ToString());
+                                        string goodCode = dgvHuiShou.Rows[i].Cells[0].Value.ToString();
+                                        decimal num = decimal.Parse(dgvHuiShou.Rows[i].Cells[7].Value.ToString());
                                         //更改报废单中所有货品的当前数量
                                         TGoodsManage.SetGoodCurrentNum(goodCode, num);
                                         //更改当前所有仓库的货品本期数量
