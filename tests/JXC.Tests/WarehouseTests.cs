@@ -1,5 +1,10 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using JXC.Forms;
 using JXC.Models;
 using System.Data;
 using System.Linq;
@@ -227,6 +232,50 @@ namespace JXC.Tests
             DataTable list = slips.GetPageData(TSearchDataType.Refresh, "SF-D", "", "", Project, 1, 20);
             Assert.Equal("BF-T1", Assert.Single(list.Rows.Cast<DataRow>()).ItemArray[0]);
             Assert.Equal(1, slips.GetPageDataRecordCount(TSearchDataType.Refresh, "SF-D", "", "", Project));
+        }
+
+        // 报废单带回收行：frmGoodsBaoFeiAddNum 记两行报废（负数）、frmGoodsBaoFeiHuiShouAddNum 记两行回收（正数），
+        // frmGoodsBaoFei 保存（不需审核）：报废行减库存，回收行按回收表格（0 物品、7 数量）加库存，各只一次
+        [Fact]
+        public void ScrapSlipWithRecoveryLinesMovesEachLineOnce()
+        {
+            string store = SalesTests.AddStore("报废回收仓");
+            PutGoodInStock("BH-G1", store, 6m);
+            PutGoodInStock("BH-G2", store, 3m);
+            PutGoodInStock("BH-G3", store, 0m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmGoodsBaoFei form = new frmGoodsBaoFei())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                Func<string, object> field = n => form.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                string code = ((Label)field("lblCode")).Text;
+                foreach (object[] line in new[] { new object[] { "BH-G1", -2m }, new object[] { "BH-G2", -1m } })
+                {
+                    new TBaseBFGood { Code = code, dDate = "2026-12-13", BaseNo = store, GoodCode = (string)line[0], GoodNum = (decimal)line[1], IsSun = "冲减", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+                }
+                foreach (object[] line in new[] { new object[] { "BH-G1", 1m }, new object[] { "BH-G3", 4m } })
+                {
+                    new TBaseHSGood { Code = code, dDate = "2026-12-13", BaseNo = store, GoodCode = (string)line[0], GoodNum = (decimal)line[1], IsSun = "0", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+                }
+                form.refreshSelectedData(code);
+                form.refreshHSSelectedData(code);
+                ComboBox cangku = (ComboBox)field("cbCangKu");
+                cangku.SelectedIndex = ((ArrayList)field("BaseIDs")).IndexOf(store);
+                ComboBox jingbanren = (ComboBox)field("cbJingBanRen");
+                jingbanren.SelectedIndex = jingbanren.Items.Add("admin");
+                DataGridView recovery = (DataGridView)field("dgvHuiShou");
+                Assert.Equal(2, recovery.Rows.Count);
+                string said = SalesTests.Answer(DialogResult.Yes, () => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.True(recovery.Rows.Count == 0, said);
+                Assert.True(new TBaseBFHSManage().Exists(code));
+            }
+            Assert.Equal(5m, Stock(store, "BH-G1"));
+            Assert.Equal(2m, Stock(store, "BH-G2"));
+            Assert.Equal(4m, Stock(store, "BH-G3"));
         }
 
         // 保养完成：frmMaintainAdd 新增一张，frmMaintainOver 按维修员列出，frmMaintainOverAdd 填处理内容后 UpdateComplete，
