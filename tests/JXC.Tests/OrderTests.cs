@@ -421,5 +421,45 @@ namespace JXC.Tests
             }
             Assert.Empty(boxes);
         }
+
+        // 采购订单收货(DosomethingOrderAckItem)：订单管理切到采购订单，审核一张已登记的采购订单，再改为已计划；明细随行显示
+        [Fact]
+        public void OrderReceiptPageChecksAPurchaseOrderAndMovesItsStatus()
+        {
+            AddBumenAndMember("ODB7", "订单七车间", "订单职员");
+            string code = new TOrderManage().CreateCode() + "P7";
+            Assert.True(AddLine(code, "ODG71", 1m, 2m));
+            Assert.True(AddLine(code, "ODG72", 3m, 2m));
+            Assert.True(new TOrder { OCode = code, ODanhao = "", ODate = DateTime.Now.ToString("yyyy-MM-dd"), OEndDate = DateTime.Now.ToString("yyyy-MM-dd"), CustomerName = "订单七车间", OCustomerNo = "", OJingbanren = "订单职员", OZongJia = 8m, OMemo = "", OStatus = TConst.HasReg, OProductNo = "ODB7", PIsCaigou = bool.TrueString, ProjectCode = Project, OXiaDaNo = "ODB7", OBaseNo = "", OUpdateUser = "admin", OUpdateDate = TDate.getNowDateTime() }.Add() > 0);
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            int lines;
+            using (frmOrderManage form = new frmOrderManage())
+            {
+                form.SetProjectInfo(CurrentProject());
+                form.SetUserInfo(Admin());
+                form.SetInfo(false, false, true);
+                form.Show();
+                Application.DoEvents();
+                Field<ToolStripComboBox>(form, "cbISIn").SelectedIndex = 1;
+                Call(form, "toolStripButtonRefresh_Click", form, EventArgs.Empty);
+                DataGridView grid = Field<DataGridView>(form, "dgv1");
+                int row = PlanRow(grid, code);
+                Assert.True(row >= 0);
+                grid.CurrentCell = grid.Rows[row].Cells[0];
+                using (Timer timer = AnswerMessageBoxes(DialogResult.Yes, boxes))
+                {
+                    Call(form, "toolStripButtonShenHe_Click", form, EventArgs.Empty);
+                    Assert.Equal(TConst.HasShenHe, new TOrderManage().GetOrderDataByCode(false, code).OStatus);
+                    grid.CurrentCell = grid.Rows[PlanRow(grid, code)].Cells[0];
+                    Call(form, "Action_zhunbei", form, EventArgs.Empty);
+                }
+                grid.CurrentCell = grid.Rows[PlanRow(grid, code)].Cells[0];
+                Call(form, "SearchGoodsByOrderCode", code);
+                lines = Field<DataGridView>(form, "dgv2").Rows.Count;
+            }
+            Assert.Equal(2, boxes.Count);
+            Assert.Equal(TConst.HasReady, new TOrderManage().GetOrderDataByCode(false, code).OStatus);
+            Assert.Equal(2, lines);
+        }
     }
 }
