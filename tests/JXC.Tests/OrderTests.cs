@@ -422,15 +422,24 @@ namespace JXC.Tests
             Assert.Empty(boxes);
         }
 
+        // 采购订单(已登记)，与 frmOrderS 保存的字段相同：下达部门即生产部门，PIsCaigou 为 True
+        private static string AddPurchaseOrder(string bumenNo, params string[] goods)
+        {
+            string code = new TOrderManage().CreateCode() + bumenNo;
+            foreach (string good in goods)
+            {
+                Assert.True(AddLine(code, good, 2m, 4m));
+            }
+            Assert.True(new TOrder { OCode = code, ODanhao = "", ODate = DateTime.Now.ToString("yyyy-MM-dd"), OEndDate = DateTime.Now.ToString("yyyy-MM-dd"), CustomerName = bumenNo, OCustomerNo = "", OJingbanren = "订单职员", OZongJia = 8m * goods.Length, OMemo = "", OStatus = TConst.HasReg, OProductNo = bumenNo, PIsCaigou = bool.TrueString, ProjectCode = Project, OXiaDaNo = bumenNo, OBaseNo = "", OUpdateUser = "admin", OUpdateDate = TDate.getNowDateTime() }.Add() > 0);
+            return code;
+        }
+
         // 采购订单收货(DosomethingOrderAckItem)：订单管理切到采购订单，审核一张已登记的采购订单，再改为已计划；明细随行显示
         [Fact]
         public void OrderReceiptPageChecksAPurchaseOrderAndMovesItsStatus()
         {
             AddBumenAndMember("ODB7", "订单七车间", "订单职员");
-            string code = new TOrderManage().CreateCode() + "P7";
-            Assert.True(AddLine(code, "ODG71", 1m, 2m));
-            Assert.True(AddLine(code, "ODG72", 3m, 2m));
-            Assert.True(new TOrder { OCode = code, ODanhao = "", ODate = DateTime.Now.ToString("yyyy-MM-dd"), OEndDate = DateTime.Now.ToString("yyyy-MM-dd"), CustomerName = "订单七车间", OCustomerNo = "", OJingbanren = "订单职员", OZongJia = 8m, OMemo = "", OStatus = TConst.HasReg, OProductNo = "ODB7", PIsCaigou = bool.TrueString, ProjectCode = Project, OXiaDaNo = "ODB7", OBaseNo = "", OUpdateUser = "admin", OUpdateDate = TDate.getNowDateTime() }.Add() > 0);
+            string code = AddPurchaseOrder("ODB7", "ODG71", "ODG72");
             System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
             int lines;
             using (frmOrderManage form = new frmOrderManage())
@@ -460,6 +469,33 @@ namespace JXC.Tests
             Assert.Equal(2, boxes.Count);
             Assert.Equal(TConst.HasReady, new TOrderManage().GetOrderDataByCode(false, code).OStatus);
             Assert.Equal(2, lines);
+        }
+
+        // 供应商订单(DosomethingPO2Item → frmOrderSSum)：选下达部门，"订单查帐"列出发给该部门的订单行，"订单汇总"列出全部部门的
+        [Fact]
+        public void SupplierOrderSummaryListsTheOrderLinesOfADepartment()
+        {
+            AddBumenAndMember("ODB8", "订单八车间", "订单职员");
+            AddPurchaseOrder("ODB8", "ODG81", "ODG82");
+            using (frmOrderSSum form = new frmOrderSSum())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.Show();
+                Application.DoEvents();
+                ComboBox departments = Field<ComboBox>(form, "cmbCustomer");
+                departments.SelectedIndex = departments.Items.IndexOf("订单八车间");
+                // 订单按建立时间比较，截至日期取明天才含今天建立的订单
+                Field<ZenraTor.DateTimePickerColor>(form, "dateTimePickerColor2").Value = DateTime.Now.AddDays(1);
+                Call(form, "出货账签ToolStripMenuItem_Click", form, EventArgs.Empty);
+                DataTable dt = (DataTable)Field<DataGridView>(form, "dataGridView1").DataSource;
+                Assert.Equal(new[] { "ODG81", "ODG82" }, new[] { dt.Rows[0]["No"].ToString(), dt.Rows[1]["No"].ToString() });
+                Assert.Equal("ODB8", dt.Rows[0]["XiaDaNo"]);
+                Assert.Equal(2m, Convert.ToDecimal(dt.Rows[1]["mNum"]));
+                Call(form, "btnNomalSum_Click", form, EventArgs.Empty);
+                dt = (DataTable)Field<DataGridView>(form, "dataGridView1").DataSource;
+                Assert.Equal(2, dt.Select("XiaDaNo='ODB8'").Length);
+            }
         }
     }
 }
