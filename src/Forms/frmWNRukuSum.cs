@@ -563,7 +563,7 @@ namespace JXC.Forms
                 // isDanjuTag to false.
                 if (dgv_Data.Rows.Count > 0 && isDanjuTag)
                 {
-                    string danju = dgv_Data.Rows[dgv_Data.CurrentRow.Index].Cells[0].Value.ToString();//获取当前双击记录的单据号
+                    string danju = dgv_Data.Rows[dgv_Data.CurrentRow.Index].Cells[1].Value.ToString();//获取当前双击记录的单据号
                     // Empty cells and the 总计 total row are skipped.
                     if (danju != "" && danju != "总计")
                     {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using com.PelraVo;
@@ -278,6 +279,36 @@ namespace JXC.Tests
             Assert.Equal(code, list.Rows[0]["编码"].ToString());
             Assert.Equal("D-" + code, list.Rows[0]["批号"].ToString());
             Assert.Equal(7m, decimal.Parse(list.Rows[0]["总金额"].ToString()));
+        }
+
+        // 主菜单 OpenWNRukuSum 打开 frmWNRukuSum：选往来单位、查询列出它保存的单据，双击一行打开该单据的商品明细(frmDanJuGoodsDetail)
+        [Fact]
+        public void InternalStockInSummaryFormOpensTheDoubleClickedSlipsLines()
+        {
+            string partner = AddPartner("委内单位庚");
+            PutGood("WNG-G1", "双击件甲", 1m);
+            PutGood("WNG-G2", "双击件乙", 1m);
+            string code = new TWTInManage().CreateWNCode();
+            AddInLine(code, "WNG-G1", 1m, 1m);
+            AddInLine(code, "WNG-G2", 2m, 1m);
+            SaveIn(code, TConst.isWN, partner, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+            using (frmWNRukuSum form = new frmWNRukuSum())
+            {
+                Func<string, object> field = n => typeof(frmWNRukuSum).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                ((Control)field("txtCustomerCode")).Text = partner;
+                ((ZenraTor.DateTimePickerColor)field("dtpStart")).Value = new DateTime(2026, 12, 1);
+                ((ZenraTor.DateTimePickerColor)field("dtpEnd")).Value = new DateTime(2026, 12, 31);
+                typeof(frmWNRukuSum).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                DataGridView grid = (DataGridView)field("dgv_Data");
+                Assert.Equal(1, grid.Rows.Count);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                int lines = -1;
+                PartnerUi.Run(() => typeof(frmWNRukuSum).GetMethod("dgv_Data_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, null }),
+                    d => { lines = ((DataTable)d.Controls.Find("dgvGoods", true).OfType<DataGridView>().First().DataSource).Rows.Count; return false; });
+                Assert.Equal(2, lines);
+            }
         }
     }
 }
