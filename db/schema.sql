@@ -2189,12 +2189,13 @@ CREATE TABLE IF NOT EXISTS "表名入库明细管理" (
 -- Sale and issue lines are written to T_XiaoShouGood (issue lines have xGoodIsXiaoshou '否') and read
 -- under this name; 销售清单号 is every line's document code, 领用清单号 only an issue line's.
 -- 销售类型 1 is a return; 基地代码, 客户代码 and the 领用登记人 columns come from the document head.
--- xGuid is the line id the line grids carry last (delete and "complete" read it from there).
+-- xGuid is the line id the line grids carry last (delete, "complete" and change read it from there).
+-- 仓位号 is the goods' stock: the line change dialogs read it (GoodStorageNum) as the stock on hand.
 CREATE VIEW IF NOT EXISTS "表名销售明细管理" AS
 SELECT g.xGoodCode AS "原条码", CASE h.xTuihuoMark WHEN '是' THEN '1' ELSE '0' END AS "销售类型", '' AS "工序", '' AS "合格类别",
        g.xGoodCode AS "货号", t.gName AS "品名", t.gType AS "材料类别", t.gLeiBie AS "规格", t.gColor AS "颜色", t.gDanWei AS "单位",
        g.xGoodNum AS "销售数量", g.xGoodSellPrice AS "销售价格", g.xGoodZongJia AS "销售总价", g.xGoodDate AS "销售日期",
-       g.xGoodWeight AS "净重", t.gWeightDanWei AS "重量单位", g.xGoodSize AS "体积", t.gSizeDanWei AS "体积单位", t.gPosition AS "仓位号",
+       g.xGoodWeight AS "净重", t.gWeightDanWei AS "重量单位", g.xGoodSize AS "体积", t.gSizeDanWei AS "体积单位", t.gCurrentNum AS "仓位号",
        g.xProjectCode AS "项目代码", g.Rate AS "汇率", g.xGoodLeibie AS "品类", g.xGoodMemo AS "备注",
        CASE g.xGoodIsXiaoshou WHEN '是' THEN '' ELSE g.xCode END AS "领用清单号", g.xCode AS "销售清单号", g.BatchNo AS "批次号",
        h.xBaseNo AS "基地代码", h.xCustomerNo AS "客户代码", h.xIsXiaoshou AS "出库类别", h.xCustomerNo AS "领用登记人卡号",

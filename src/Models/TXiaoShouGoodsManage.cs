@@ -196,14 +196,14 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[仓位号],[项目代码],[汇率],[批次号],[基地代码],[销售清单号],[品类]  from [表名销售明细管理] where 原条码=" + ID + " and 批次号= '" + BaseNo + "'";
+                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[仓位号],[项目代码],[汇率],[批次号],[xGuid],[销售清单号],[品类]  from [表名销售明细管理] where xGuid=" + ID + " and 基地代码= '" + BaseNo + "'";
 
                 DataTable dt = TDBManager.GetDataTable(sql);
                 if (dt.Rows.Count > 0)
                 {
                     TXiaoShouGood m_TXiaoshouGoodsManage = new TXiaoShouGood
                     {
-                        xCode = dt.Rows[0][22].ToString(),
+                        xCode = dt.Rows[0][21].ToString(),
                         xGoodCode = dt.Rows[0][0].ToString(),
                         GoodHuoHao = dt.Rows[0][1].ToString(),
                         GoodName = dt.Rows[0][2].ToString(),
@@ -224,9 +224,9 @@ namespace JXC.Models
                         GoodStorageNum = dt.Rows[0][16].ToString(),
                         ProjectCode = dt.Rows[0][17].ToString(),
                         Rate = decimal.Parse(dt.Rows[0][18].ToString()),
-                        xGoodLeibie = dt.Rows[0][19].ToString(),
-                        BatchNo = dt.Rows[0][20].ToString(),
-                        xGuid = dt.Rows[0][21].ToString()
+                        xGoodLeibie = dt.Rows[0][22].ToString(),
+                        BatchNo = dt.Rows[0][19].ToString(),
+                        xGuid = dt.Rows[0][20].ToString()
                     };
 
                     return m_TXiaoshouGoodsManage;
@@ -257,14 +257,14 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[项目代码],[汇率],[批次号],[基地代码],[销售清单号],[品类],[仓位号]  from [表名销售明细管理] where 原条码=" + ID;
+                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[项目代码],[汇率],[批次号],[xGuid],[销售清单号],[品类],[仓位号]  from [表名销售明细管理] where xGuid=" + ID;
 
                 DataTable dt = TDBManager.GetDataTable(sql);
                 if (dt.Rows.Count > 0)
                 {
                     TXiaoShouGood m_TXiaoshouGoodsManage = new TXiaoShouGood
                     {
-                        xCode = dt.Rows[0][21].ToString(),
+                        xCode = dt.Rows[0][20].ToString(),
                         xGoodCode = dt.Rows[0][0].ToString(),
                         GoodHuoHao = dt.Rows[0][1].ToString(),
                         GoodName = dt.Rows[0][2].ToString(),
@@ -286,7 +286,7 @@ namespace JXC.Models
                         Rate = decimal.Parse(dt.Rows[0][17].ToString()),
                         BatchNo = dt.Rows[0][18].ToString(),
                         xGuid = dt.Rows[0][19].ToString(),
-                        xGoodLeibie = dt.Rows[0][20].ToString(),
+                        xGoodLeibie = dt.Rows[0][21].ToString(),
                         GoodStorageNum = dt.Rows[0][22].ToString()
                     };
 
