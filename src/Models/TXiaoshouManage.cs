@@ -95,7 +95,7 @@ namespace JXC.Models
             try
             {
                 decimal Rate = 0;
-                DataTable whatTable = TDBManager.GetDataTable("select Rate from t_xiaoshou where xCode=" + SqlNumber(Code) + ";");
+                DataTable whatTable = TDBManager.GetDataTable("select Rate from t_xiaoshou where xCode='" + SqlText(Code) + "';");
                 if (whatTable.Rows.Count > 0)
                 {
                     if (whatTable.Rows[0][0].ToString() != "")

@@ -310,6 +310,55 @@ namespace JXC.Tests
             Assert.Equal("领用物品乙", goods.Rows[0]["品名"].ToString());
         }
 
+        // 改一行：frmXiaoshouManage(mnuXiaoShouChuKu)按单号查出销售单，选明细行点编辑，frmDanJuGoodEdit 改单价；
+        // 按表格最后一列(行号)找到这一行，行和单据总价一起改。frmXiaoshou/frmLingyong 的改行按行号+仓库找同一行
+        [Fact]
+        public void SalesManagerChangesTheSelectedLine()
+        {
+            PutGood("XS-E1", "销售物品甲", 10m);
+            string code = AddSale("XS-E1", 3m, 2m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmXiaoshouManage form = new frmXiaoshouManage())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                Field<ToolStripComboBox>(form, "tscbQueryType").SelectedIndex = 2;
+                Field<ToolStripTextBox>(form, "BktnDHao").Text = code;
+                Call(form, "tlbtnSearch_Click", form, EventArgs.Empty);
+                DataGridView lines = Field<DataGridView>(form, "dgv2");
+                Assert.Equal(1, lines.Rows.Count);
+                string guid = lines.Rows[0].Cells[lines.Columns.Count - 1].Value.ToString();
+
+                Timer edit = new Timer { Interval = 50 };
+                edit.Tick += (o, e) =>
+                {
+                    frmDanJuGoodEdit dlg = Application.OpenForms.OfType<frmDanJuGoodEdit>().FirstOrDefault(f => f.Visible);
+                    if (dlg != null)
+                    {
+                        edit.Stop();
+                        Field<NumericUpDown>(dlg, "txPrice").Value = 5m;
+                        Call(dlg, "btOK_Click", dlg, EventArgs.Empty);
+                        dlg.Close();
+                    }
+                };
+                edit.Start();
+                string said = Answer(DialogResult.OK, () => Call(form, "BtnEditGoods_Click", form, EventArgs.Empty));
+                edit.Dispose();
+                Assert.Equal(15m, decimal.Parse(lines.Rows[0].Cells["销售总价"].Value.ToString()));
+                Assert.Equal(15m, new TXiaoshouManage().GetOneXiaoshouData(code, true).xZongJia);
+
+                TXiaoShouGood line = TXiaoshouGoodsManage.GetXiaoShouGoodByID(guid, Base);
+                Assert.True(line != null, said);
+                Assert.Equal(guid, line.xGuid);
+                Assert.Equal(code, line.xCode);
+                Assert.Equal(7m, decimal.Parse(line.GoodStorageNum));
+                Assert.Null(TXiaoshouGoodsManage.GetXiaoShouGoodByID(guid, "X-NONE"));
+            }
+        }
+
         [Fact]
         public void SavedSaleIsReadBackAndLowersTheStock()
         {
