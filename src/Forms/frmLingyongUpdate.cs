@@ -165,7 +165,7 @@ namespace JXC.Forms
 		}
 
 		/// <summary>
-		/// Reloads the voucher's goods lines and their total. Column 9 is summed before any removal
+		/// Reloads the voucher's goods lines and their total. Column 12 is summed before any removal
 		/// because it may be dropped below. Two rows holding 12.50 and 7.50 give a total of 20.00.
 		/// An empty or non-numeric cell makes decimal.Parse throw, and the exception reaches the
 		/// caller.
@@ -180,14 +180,14 @@ namespace JXC.Forms
 				decimal num = default(decimal);
 				for (int i = 0; i < lingyongGoodsByxCodeForDGV.Rows.Count; i++)
 				{
-					num += decimal.Parse(lingyongGoodsByxCodeForDGV.Rows[i][9].ToString());
+					num += decimal.Parse(lingyongGoodsByxCodeForDGV.Rows[i][12].ToString());
 				}
 				if (!this.isLingyong)
 				{
-					// RemoveAt(8) twice drops the original columns 8 and 9. After the first
-					// removal the old column 9 shifts down to index 8.
-					lingyongGoodsByxCodeForDGV.Columns.RemoveAt(8);
-					lingyongGoodsByxCodeForDGV.Columns.RemoveAt(8);
+					// RemoveAt(11) twice drops the original columns 11 and 12 (price and total).
+					// After the first removal the old column 12 shifts down to index 11.
+					lingyongGoodsByxCodeForDGV.Columns.RemoveAt(11);
+					lingyongGoodsByxCodeForDGV.Columns.RemoveAt(11);
 				}
 				// Setting Value outside Minimum..Maximum throws. Load widens the range to
 				// ±100000000 before the first call here.

@@ -91,14 +91,13 @@ namespace JXC.Forms
             decimal zongshu = 0;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                zongshu += decimal.Parse(dt.Rows[i][10].ToString());
+                zongshu += decimal.Parse(dt.Rows[i][12].ToString());
             }
             numZongJia.Value = zongshu;
             if (!isMustHasPrice)
             {
-                dt.Columns.RemoveAt(8);
-                dt.Columns.RemoveAt(8);
-                dt.Columns.RemoveAt(8);
+                dt.Columns.RemoveAt(11);
+                dt.Columns.RemoveAt(11);
             }
             dgvGoods.DataSource = dt;
             cmbCangKu.Enabled = dgvGoods.Rows.Count == 0;
