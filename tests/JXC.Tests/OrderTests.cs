@@ -23,29 +23,29 @@ namespace JXC.Tests
             TestDb.Ensure();
         }
 
-        private static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        private static void Call(object o, string name, params object[] args)
+        internal static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        private static TUser Admin()
+        internal static TUser Admin()
         {
             bool ok;
             return new TUserManage().UserLogin("admin", "0", Project, out ok);
         }
 
-        private static TProject CurrentProject()
+        internal static TProject CurrentProject()
         {
             return new TProject { ProjectCode = Project, ProjectName = "默认账套" };
         }
 
         // 部门(frmBumenAdd)与经办人(frmMemberAdd)，订单的两个部门下拉和经办人下拉由它们填充
-        private static void AddBumenAndMember(string bumenNo, string bumenName, string memberName)
+        internal static void AddBumenAndMember(string bumenNo, string bumenName, string memberName)
         {
             new TBumen { dNO = bumenNo, dName = bumenName, ProjectCode = Project, dUpdateDate = TDate.getNowDateTime(), dUpdateUser = "admin" }.Add();
             TMemberManage manage = new TMemberManage();
@@ -168,7 +168,7 @@ namespace JXC.Tests
         }
 
         // 计划：frmPlanRukuAdd 的两行 + frmPlanRuku 保存，返回计划编号
-        private static string SavePlanFromFrmPlanRuku(string supplyName, params string[] goods)
+        internal static string SavePlanFromFrmPlanRuku(string supplyName, params string[] goods)
         {
             string code;
             using (frmPlanRuku form = new frmPlanRuku())
@@ -299,7 +299,7 @@ namespace JXC.Tests
         }
 
         // 消息框(TMsgBox → MessageBox)出现时按 answer 作答并记下其文字，免得测试停在模态框上
-        private static Timer AnswerMessageBoxes(DialogResult answer, System.Collections.Generic.List<string> seen)
+        internal static Timer AnswerMessageBoxes(DialogResult answer, System.Collections.Generic.List<string> seen)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
