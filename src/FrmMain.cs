@@ -295,6 +295,28 @@ namespace JXC
         private void atBw0t1yqh() { }
         private void kFGfYTQCIK() { }
         private void TsFfbtMgtN() { }
+        private void ShowSystemUse() { }
+        private void ShowUserManual() { }
+        private void ShowContact() { }
+        private void MenuAction6() { }
+        private void MenuAction7() { }
+
+        // The toolbar buttons forward to these menu targets; no file holds them and the code does
+        // not tell which page each opens, so they do nothing here.
+        private void menuCommand1_Click(object sender, EventArgs e) { }
+        private void menuCommand2_Click(object sender, EventArgs e) { }
+        private void menuCommand3_Click(object sender, EventArgs e) { }
+        private void menuCommand4_Click(object sender, EventArgs e) { }
+        private void menuCommand5_Click(object sender, EventArgs e) { }
+        private void menuCommand6_Click(object sender, EventArgs e) { }
+        private void menuCommand7_Click(object sender, EventArgs e) { }
+        private void menuCommand8_Click(object sender, EventArgs e) { }
+        private void menuCommand9_Click(object sender, EventArgs e) { }
+        private void menuCommand10_Click(object sender, EventArgs e) { }
+
+        // The help menu's web site and program folder, opened through the shell.
+        private void OpenWebSite() { System.Diagnostics.Process.Start(TConst.HomePage); }
+        private void OpenExeDirectory() { System.Diagnostics.Process.Start(Application.StartupPath); }
 
         private void NavItem_MouseEnter(object sender, EventArgs e)
         {
