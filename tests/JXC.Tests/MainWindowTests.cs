@@ -52,5 +52,25 @@ namespace JXC.Tests
                 Assert.Equal(2, tabs.TabPages.Count);
             }
         }
+
+        [Fact]
+        public void ToolbarButtonOpensPreReceivingPage()
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", "001", out ok);
+            using (frmMain main = new frmMain())
+            {
+                main.SetUserInfo(admin);
+                main.SetProjectInfo(new TProject { ProjectCode = "001", ProjectName = "默认账套" });
+                main.Show();
+                Application.DoEvents();
+                TabControl tabs = Field<TabControl>(main, "tabControlMain");
+
+                // 工具栏第5个按钮转到预入库菜单：页面编号同时是权限代码和标签标题
+                Field<ToolStripButton>(main, "toolStripButton5").PerformClick();
+                Assert.Equal(SwitchPages.预入库ToolStripMenuItem, tabs.SelectedTab.Text);
+                Assert.IsType<JXC.Forms.frmPreSRuku>(tabs.SelectedTab.Tag);
+            }
+        }
     }
 }
