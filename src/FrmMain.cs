@@ -314,6 +314,33 @@ namespace JXC
         private void menuCommand9_Click(object sender, EventArgs e) { }
         private void menuCommand10_Click(object sender, EventArgs e) { }
 
+        // The G22 menu items forward to these steps; no file holds them and the code does not tell
+        // what they do, so they do nothing here.
+        private void s0iwExuQKM() { }
+        private void v8QwfshAxV() { }
+        private void UcKwyh5Jks() { }
+        private void B6g18ymyTB() { }
+        private void tHl1zE5ErM() { }
+        private void lSj1oGZqSI() { }
+        private void ptVwg1mMew() { }
+        private void l6y1W5bcUa(object sender, EventArgs e) { }
+        private void PP713qGaAa(object sender, EventArgs e) { }
+        private void GBjwsObFFA(object sender, EventArgs e) { }
+        private void tdwwdHY431(object sender, EventArgs e) { }
+        private void CDSwubNJCS(object sender, EventArgs e) { }
+        private void tstwC3uuoL(object sender, EventArgs e) { }
+        private void aZL1SKEOrS(object sender, EventArgs e) { }
+        private void hHM1QctahB(object sender, EventArgs e) { }
+        private void kuh15otsNC(object sender, EventArgs e) { }
+        private void nRv1Oj3JM4(object sender, EventArgs e) { }
+        private void kGvwljNDgS(object sender, EventArgs e) { }
+        private void cjUwBA3KFj(object sender, EventArgs e) { }
+        private void VMUwvKd5WN(object sender, EventArgs e) { }
+        private void sHGE0Pd3DP(object sender, EventArgs e) { }
+        private void htLEnXvuvp(object sender, EventArgs e) { }
+        private void CvpEiI3NOb(object sender, EventArgs e) { }
+        private void mehEherufV(object sender, EventArgs e) { }
+
         // The help menu's web site and program folder, opened through the shell.
         private void OpenWebSite() { System.Diagnostics.Process.Start(TConst.HomePage); }
         private void OpenExeDirectory() { System.Diagnostics.Process.Start(Application.StartupPath); }

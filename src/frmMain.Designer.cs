@@ -5563,6 +5563,38 @@ namespace JXC
             this.ToolStripMenu_导出数据.Click += this.ToolStripMenu_导出数据_Click_1;
             this.ToolStripMenu_支账本.Click += this.ToolStripMenu_支账本_Click;
             this.ToolStripMenuItem_项目明细报表.Click += this.ToolStripMenuItem_项目明细报表_Click;
+            this.Btn_IO_FormControl.Click += this.Btn_IO_FormControl_Load;
+            this.Btn_IO_FormItem.Click += this.Btn_IO_FormItem_Load;
+            this.Btn_BF_Item_Manage.Click += this.Btn_BF_Item_Manage_Load;
+            this.Btn_HT_HuiTiao_Manage.Click += this.Btn_HT_HuiTiao_Manage_Load;
+            this.Btn_LP_Item_Manage.Click += this.Btn_LP_Item_Manage_Load;
+            this.Btn_HD_User_Manage.Click += this.Btn_HD_User_Manage_Load;
+            this.Btn_Item_Manage.Click += this.Btn_Item_Manage_Load;
+            this.btn_Item_Ruku.Click += this.btn_Item_Ruku_Click;
+            this.btn_Item_Ruku_Manage.Click += this.btn_Item_Ruku_Manage_Click;
+            this.btn_BackOrder_HT_BYtuihui_ManageB.Click += this.btn_BackOrder_HT_BYtuihui_ManageB_Click;
+            this.btn_Out_Ruku_Add.Click += this.btn_Out_Ruku_Add_Click;
+            this.user1.Click += this.user1_Load;
+            this.Btn_Item_ruku_Statistics.Click += this.Btn_Item_ruku_Statistics_Load;
+            this.btn_Backup_DataBuild.Click += this.btn_Backup_DataBuild_Click;
+            this.btn_Backup_DataFormExcelOut.Click += this.btn_Backup_DataFormExcelOut_Click;
+            this.Btn_Query_AllItem_And_Detail.Click += this.Btn_Query_AllItem_And_Detail_Click;
+            this.B4_DateBackup_SelectIn18Over18.Click += this.B4_DateBackup_SelectIn18Over18_Click;
+            this.Btn_FrmBackSubtownSheet.Click += this.Btn_FrmBackSubtownSheet_Click;
+            this.Btn_HT_Shenhe_HuiTiao_04.Click += this.Btn_HT_Shenhe_HuiTiao_04_Click;
+            this.B4_Button_DataClear_SurTerced.Click += this.B4_Button_DataClear_SurTerced_Click;
+            this.Btn_BF_List_Query.Click += this.Btn_BF_List_Query_Load;
+            this.Btn_TJ_To_Reset.Click += this.Btn_TJ_To_Reset_Load;
+            this.btn_HT_List_ExcelOut.Click += this.btn_HT_List_ExcelOutClick;
+            this.btn_TJ_Query_By_Date.Click += this.btn_TJ_Query_By_Date_Load;
+            this.btn_Backlist_Query.Click += this.btn_Backlist_Query_Click;
+            this.btn_Query_Suoding_Count.Click += this.btn_Query_Suoding_Count_Click;
+            this.btn_Query_Tyijin_Count.Click += this.btn_Query_Tyijin_Count_Click;
+            this.Item_History_Stock_Within_Period.Click += this.Item_History_Stock_Within_Period_Click;
+            this.Btn_ProductStatistics.Click += this.Btn_ProductStatistics_Load;
+            this.btn_UploadAlinkageData.Click += this.btn_UploadAlinkageData_Click;
+            this.Btn_NewUploadAlinkageData.Click += this.Btn_NewUploadAlinkageData_Load;
+            this.Btn_UploadAlinkageConfig.Click += this.Btn_UploadAlinkageConfig_Load;
             // 
             // frmMain
             // 
@@ -6010,6 +6042,10 @@ namespace JXC
         private System.Windows.Forms.ToolStripMenuItem Btn_BF_List_Query;
         private System.Windows.Forms.ToolStripMenuItem Btn_TJ;
         private System.Windows.Forms.ToolStripMenuItem Btn_TJ_Reset;
+        // Btn_TJ and Btn_TJ_Reset dock these two and bring them to front; no file builds them, so
+        // they are declared here only and those two items are not wired.
+        private System.Windows.Forms.Control W3L3t0M1mV;
+        private System.Windows.Forms.Control g3KtAlaI1D;
         private System.Windows.Forms.ToolStripMenuItem Btn_TJ_To_Reset;
         private System.Windows.Forms.ToolStripMenuItem btn_HT_List_ExcelOut;
         private System.Windows.Forms.ToolStripMenuItem btn_TJ_Query_By_Date;
