@@ -20,7 +20,7 @@ namespace JXC.Models
         {
             try
             {
-                if(com.PelraVo.Common.TDBManager.GetDataTable("select OCode from TOrderGood where OGoodCode=" + goodCode + " and OCode=" + Code+"").Rows.Count > 0)
+                if(com.PelraVo.Common.TDBManager.GetDataTable("select OCode from TOrderGood where OGoodCode='" + goodCode + "' and OCode='" + Code+"'").Rows.Count > 0)
                 {
                     return true;
                 }
@@ -36,7 +36,7 @@ namespace JXC.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select A.OGoodID as 序号,B.GoodHuoHao as 货号,B.GoodName as 名称,B.GoodType as 系列,B.GoodGuiGe as 规格,B.GoodColor as 含量,A.OGoodNum as 数量,B.GoodDanWei as 单位,A.OGoodPrice as 单价,A.OGoodZongJia as 总价,A.OGoodMemo as 备注 from TOrderGood A left join TGoods B on A.OGoodCode=B.GoodCode where OCode=" + Code);
+                return com.PelraVo.Common.TDBManager.GetDataTable("select A.OGoodID as 序号,B.GoodHuoHao as 货号,B.GoodName as 名称,B.GoodType as 系列,B.GoodGuiGe as 规格,B.GoodColor as 含量,A.OGoodNum as 数量,B.GoodDanWei as 单位,A.OGoodPrice as 单价,A.OGoodZongJia as 总价,A.OGoodMemo as 备注 from TOrderGood A left join TGoods B on A.OGoodCode=B.GoodCode where OCode='" + Code + "'");
             }
             catch (System.Exception ex)
             {
@@ -48,7 +48,7 @@ namespace JXC.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select * from TOrderGood where OCode=" + Code + "");
+                return com.PelraVo.Common.TDBManager.GetDataTable("select * from TOrderGood where OCode='" + Code + "'");
             }
             catch (System.Exception ex)
             {

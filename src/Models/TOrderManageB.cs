@@ -48,11 +48,11 @@ namespace JXC.Models
                 string Sqlstr = "";
                 if (isXiaoshou)
                 {
-                    Sqlstr = "select OCode,ODanhao,ODate,OEndDate,CustomerName,OCustomerNo,OJingbanren,OZongJia,OMemo,OStatus,OProductNo,PIsCaigou,ProjectCode,OXiaDaNo,OBaseNo from TOrder where OCode=" + Code + "";
+                    Sqlstr = "select OCode,ODanhao,ODate,OEndDate,CustomerName,OCustomerNo,OJingbanren,OZongJia,OMemo,OStatus,OProductNo,PIsCaigou,ProjectCode,OXiaDaNo,OBaseNo from TOrder where OCode='" + Code + "'";
                 }
                 else
                 {
-                    Sqlstr = "select OCode,ODanhao,ODate,OEndDate,OJingbanren,OZongJia,OMemo,OStatus,OProductNo,PIsCaigou,ProjectCode,OXiaDaNo,OBaseNo from TOrder where OCode=" + Code + "";
+                    Sqlstr = "select OCode,ODanhao,ODate,OEndDate,OJingbanren,OZongJia,OMemo,OStatus,OProductNo,PIsCaigou,ProjectCode,OXiaDaNo,OBaseNo from TOrder where OCode='" + Code + "'";
                 }
 
                 DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(Sqlstr);

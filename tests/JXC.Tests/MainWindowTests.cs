@@ -72,5 +72,52 @@ namespace JXC.Tests
                 Assert.IsType<JXC.Forms.frmPreSRuku>(tabs.SelectedTab.Tag);
             }
         }
+
+        [Fact]
+        public void ScratchBOrderAndPlan()
+        {
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            TUser admin = OrderTests.Admin();
+            OrderTests.AddBumenAndMember("BOB1", "B部门", "B职员");
+            Timer t2 = new Timer { Interval = 50 };
+            t2.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.GetType().Name.Contains("MessageBox") && f.Visible) foreach (var fi in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)) if (fi.FieldType == typeof(string)) Console.WriteLine("MB " + fi.Name + "=" + fi.GetValue(f)); };
+            t2.Start();
+            using (Timer timer = OrderTests.AnswerMessageBoxes(DialogResult.OK, boxes))
+            using (frmMain main = new frmMain())
+            {
+                main.SetUserInfo(admin);
+                main.SetProjectInfo(OrderTests.CurrentProject());
+                main.Show();
+                Application.DoEvents();
+                TabControl tabs = Field<TabControl>(main, "tabControlMain");
+
+                Field<ToolStripMenuItem>(main, "btn_Out_Ruku_Add").PerformClick();
+                JXC.Forms.frmOrderB order = (JXC.Forms.frmOrderB)tabs.SelectedTab.Tag;
+                string code = Field<Label>(order, "labelDH").Text;
+                Field<TextBox>(order, "textBoxCustomerName").Text = "B客户";
+                Field<TextBox>(order, "textBoxCustomerNo").Text = "BC1";
+                Field<ZenraTor.ComboBoxEx>(order, "comboBoxJBR").Text = "B职员";
+                using (JXC.Forms.frmOrderBAddNum num = new JXC.Forms.frmOrderBAddNum())
+                {
+                    num.SetProjectInfo(OrderTests.CurrentProject());
+                    num.SetUserInfo(admin);
+                    num.SetInfo(new TOrderB { OCode = code, ODate = DateTime.Now.ToString("yyyy-MM-dd") }, new TOrderGoodB { OCode = code, OGoodCode = "BOG1", GoodName = "B货", OGoodPrice = 3m, OGoodDate = "", OIsBOM = "否", ProjectCode = "001", OGoodIsOk = "", GoodHuoHao = "", GoodType = "", GoodGuiGe = "", GoodColor = "", GoodDanWei = "个", GoodWeightDanWei = "", GoodSizeDanWei = "" }, true, true);
+                    num.Show();
+                    Application.DoEvents();
+                    Field<NumericUpDown>(num, "numNum").Value = 2m;
+                    Call(num, "btnOK_Click", num, EventArgs.Empty);
+                }
+                Call(order, "LoadOrderGoods", code);
+                Call(order, "buttonSave_Click", order, EventArgs.Empty);
+                Console.WriteLine("BOXES1 " + string.Join(" / ", boxes));
+
+                Field<ToolStripMenuItem>(main, "btn_BackOrder_HT_BYtuihui_ManageB").PerformClick();
+                JXC.Forms.frmOrderBManage manager = (JXC.Forms.frmOrderBManage)tabs.SelectedTab.Tag;
+                DataGridView orders = Field<DataGridView>(manager, "dgvOrders");
+                DataGridView goods = Field<DataGridView>(manager, "dgvGoods");
+                Console.WriteLine("ORDERS " + orders.Rows.Count + " " + (orders.Rows.Count > 0 ? orders.Rows[0].Cells[0].Value : "") + " code " + code + " goods " + goods.Rows.Count);
+                Console.WriteLine("BOXES2 " + string.Join(" / ", boxes));
+            }
+        }
     }
 }
