@@ -284,7 +284,8 @@ CREATE TABLE IF NOT EXISTS JXC_TPlanB (
     OUpdateDate TEXT,
     CreateUser TEXT,
     CreateDate TEXT,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    OrgCreateTime GENERATED ALWAYS AS (CreateDate) VIRTUAL  -- TPlanManageB orders its plan lists by OrgCreateTime; TPlanB.Add writes CreateDate
 );
 
 CREATE TABLE IF NOT EXISTS JXC_TPlanGoodB (

@@ -117,6 +117,30 @@ namespace JXC.Tests
                 DataGridView goods = Field<DataGridView>(manager, "dgvGoods");
                 Console.WriteLine("ORDERS " + orders.Rows.Count + " " + (orders.Rows.Count > 0 ? orders.Rows[0].Cells[0].Value : "") + " code " + code + " goods " + goods.Rows.Count);
                 Console.WriteLine("BOXES2 " + string.Join(" / ", boxes));
+
+                Field<ToolStripMenuItem>(main, "btn_Item_Ruku").PerformClick();
+                JXC.Forms.frmPlanBSRuku plan = (JXC.Forms.frmPlanBSRuku)tabs.SelectedTab.Tag;
+                string pcode = Field<Label>(plan, "lblDanHao").Text;
+                Field<ZenraTor.ComboBoxEx>(plan, "cboJingBanRen").Text = "B职员";
+                using (JXC.Forms.frmPlanBSRukuAddNum num = new JXC.Forms.frmPlanBSRukuAddNum())
+                {
+                    num.SetProjectInfo(OrderTests.CurrentProject());
+                    num.SetUserInfo(admin);
+                    num.SetInfo(new TPlanB { OCode = pcode, ODate = DateTime.Now.ToString("yyyy-MM-dd") }, new TPlanGoodB { OGoodCode = "BPG1", GoodName = "B计划货", OGoodPrice = 4m, GoodHuoHao = "", GoodType = "", GoodGuiGe = "", GoodColor = "", GoodDanWei = "个", GoodWeightDanWei = "", GoodSizeDanWei = "" }, true);
+                    num.Show();
+                    Application.DoEvents();
+                    Field<NumericUpDown>(num, "numCount").Value = 3m;
+                    Call(num, "btnOK_Click", num, EventArgs.Empty);
+                }
+                Call(plan, "bind_danhao", pcode);
+                Call(plan, "btnOK_Click", plan, EventArgs.Empty);
+                Console.WriteLine("BOXES3 " + string.Join(" / ", boxes));
+                Field<ToolStripMenuItem>(main, "btn_Item_Ruku_Manage").PerformClick();
+                JXC.Forms.frmPlanBManage pm = (JXC.Forms.frmPlanBManage)tabs.SelectedTab.Tag;
+                DataGridView plans = Field<DataGridView>(pm, "dgvProjectSd");
+                DataGridView pgoods = Field<DataGridView>(pm, "dgvProjectSdD");
+                Console.WriteLine("PLANS " + plans.Rows.Count + " " + (plans.Rows.Count > 0 ? plans.Rows[0].Cells[0].Value : "") + " code " + pcode + " goods " + pgoods.Rows.Count);
+                Console.WriteLine("BOXES4 " + string.Join(" / ", boxes));
             }
         }
     }
