@@ -73,15 +73,14 @@ namespace JXC.Tests
             }
         }
 
+        // G22 菜单：编钢入库申请(frmOrderB)录入一行并保存，编钢退货申请单管理(frmOrderBManage)列出它和它的行；
+        // 生成发货入库申请单(frmPlanBSRuku)同样保存，发货入库申请单管理(frmPlanBManage)列出
         [Fact]
-        public void ScratchBOrderAndPlan()
+        public void BOrderAndBPlanSavedFromTheMainMenuAreListedInTheirManagers()
         {
-            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
             TUser admin = OrderTests.Admin();
             OrderTests.AddBumenAndMember("BOB1", "B部门", "B职员");
-            Timer t2 = new Timer { Interval = 50 };
-            t2.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.GetType().Name.Contains("MessageBox") && f.Visible) foreach (var fi in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)) if (fi.FieldType == typeof(string)) Console.WriteLine("MB " + fi.Name + "=" + fi.GetValue(f)); };
-            t2.Start();
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
             using (Timer timer = OrderTests.AnswerMessageBoxes(DialogResult.OK, boxes))
             using (frmMain main = new frmMain())
             {
@@ -90,58 +89,50 @@ namespace JXC.Tests
                 main.Show();
                 Application.DoEvents();
                 TabControl tabs = Field<TabControl>(main, "tabControlMain");
+                string today = DateTime.Now.ToString("yyyy-MM-dd");
 
                 Field<ToolStripMenuItem>(main, "btn_Out_Ruku_Add").PerformClick();
                 JXC.Forms.frmOrderB order = (JXC.Forms.frmOrderB)tabs.SelectedTab.Tag;
                 string code = Field<Label>(order, "labelDH").Text;
-                Field<TextBox>(order, "textBoxCustomerName").Text = "B客户";
                 Field<TextBox>(order, "textBoxCustomerNo").Text = "BC1";
-                Field<ZenraTor.ComboBoxEx>(order, "comboBoxJBR").Text = "B职员";
+                Field<ComboBox>(order, "comboBoxJBR").Text = "B职员";
                 using (JXC.Forms.frmOrderBAddNum num = new JXC.Forms.frmOrderBAddNum())
                 {
                     num.SetProjectInfo(OrderTests.CurrentProject());
                     num.SetUserInfo(admin);
-                    num.SetInfo(new TOrderB { OCode = code, ODate = DateTime.Now.ToString("yyyy-MM-dd") }, new TOrderGoodB { OCode = code, OGoodCode = "BOG1", GoodName = "B货", OGoodPrice = 3m, OGoodDate = "", OIsBOM = "否", ProjectCode = "001", OGoodIsOk = "", GoodHuoHao = "", GoodType = "", GoodGuiGe = "", GoodColor = "", GoodDanWei = "个", GoodWeightDanWei = "", GoodSizeDanWei = "" }, true, true);
+                    num.SetInfo(new TOrderB { OCode = code, ODate = today }, new TOrderGoodB { OCode = code, OGoodCode = "BOG1", GoodName = "B货", GoodDanWei = "个", OGoodPrice = 3m, OGoodDate = today, OIsBOM = "否", ProjectCode = "001" }, true, true);
                     num.Show();
-                    Application.DoEvents();
                     Field<NumericUpDown>(num, "numNum").Value = 2m;
                     Call(num, "btnOK_Click", num, EventArgs.Empty);
                 }
                 Call(order, "LoadOrderGoods", code);
                 Call(order, "buttonSave_Click", order, EventArgs.Empty);
-                Console.WriteLine("BOXES1 " + string.Join(" / ", boxes));
-
                 Field<ToolStripMenuItem>(main, "btn_BackOrder_HT_BYtuihui_ManageB").PerformClick();
-                JXC.Forms.frmOrderBManage manager = (JXC.Forms.frmOrderBManage)tabs.SelectedTab.Tag;
-                DataGridView orders = Field<DataGridView>(manager, "dgvOrders");
-                DataGridView goods = Field<DataGridView>(manager, "dgvGoods");
-                Console.WriteLine("ORDERS " + orders.Rows.Count + " " + (orders.Rows.Count > 0 ? orders.Rows[0].Cells[0].Value : "") + " code " + code + " goods " + goods.Rows.Count);
-                Console.WriteLine("BOXES2 " + string.Join(" / ", boxes));
+                JXC.Forms.frmOrderBManage orders = (JXC.Forms.frmOrderBManage)tabs.SelectedTab.Tag;
+                Assert.Equal(code, Field<DataGridView>(orders, "dgvOrders").Rows[0].Cells[0].Value);
+                Assert.Equal(1, Field<DataGridView>(orders, "dgvGoods").Rows.Count);
 
                 Field<ToolStripMenuItem>(main, "btn_Item_Ruku").PerformClick();
                 JXC.Forms.frmPlanBSRuku plan = (JXC.Forms.frmPlanBSRuku)tabs.SelectedTab.Tag;
-                string pcode = Field<Label>(plan, "lblDanHao").Text;
-                Field<ZenraTor.ComboBoxEx>(plan, "cboJingBanRen").Text = "B职员";
+                string planCode = Field<Label>(plan, "lblDanHao").Text;
+                Field<ComboBox>(plan, "cboJingBanRen").Text = "B职员";
                 using (JXC.Forms.frmPlanBSRukuAddNum num = new JXC.Forms.frmPlanBSRukuAddNum())
                 {
                     num.SetProjectInfo(OrderTests.CurrentProject());
                     num.SetUserInfo(admin);
-                    num.SetInfo(new TPlanB { OCode = pcode, ODate = DateTime.Now.ToString("yyyy-MM-dd") }, new TPlanGoodB { OGoodCode = "BPG1", GoodName = "B计划货", OGoodPrice = 4m, GoodHuoHao = "", GoodType = "", GoodGuiGe = "", GoodColor = "", GoodDanWei = "个", GoodWeightDanWei = "", GoodSizeDanWei = "" }, true);
+                    num.SetInfo(new TPlanB { OCode = planCode, ODate = today }, new TPlanGoodB { OGoodCode = "BPG1", GoodName = "B计划货", GoodDanWei = "个", OGoodPrice = 4m }, true);
                     num.Show();
-                    Application.DoEvents();
                     Field<NumericUpDown>(num, "numCount").Value = 3m;
                     Call(num, "btnOK_Click", num, EventArgs.Empty);
                 }
-                Call(plan, "bind_danhao", pcode);
+                Call(plan, "bind_danhao", planCode);
                 Call(plan, "btnOK_Click", plan, EventArgs.Empty);
-                Console.WriteLine("BOXES3 " + string.Join(" / ", boxes));
                 Field<ToolStripMenuItem>(main, "btn_Item_Ruku_Manage").PerformClick();
-                JXC.Forms.frmPlanBManage pm = (JXC.Forms.frmPlanBManage)tabs.SelectedTab.Tag;
-                DataGridView plans = Field<DataGridView>(pm, "dgvProjectSd");
-                DataGridView pgoods = Field<DataGridView>(pm, "dgvProjectSdD");
-                Console.WriteLine("PLANS " + plans.Rows.Count + " " + (plans.Rows.Count > 0 ? plans.Rows[0].Cells[0].Value : "") + " code " + pcode + " goods " + pgoods.Rows.Count);
-                Console.WriteLine("BOXES4 " + string.Join(" / ", boxes));
+                JXC.Forms.frmPlanBManage plans = (JXC.Forms.frmPlanBManage)tabs.SelectedTab.Tag;
+                Assert.Equal(planCode, Field<DataGridView>(plans, "dgvProjectSd").Rows[0].Cells[0].Value);
+                Assert.Equal(1, Field<DataGridView>(plans, "dgvProjectSdD").Rows.Count);
             }
+            Assert.Empty(boxes);
         }
     }
 }
