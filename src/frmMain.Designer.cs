@@ -438,6 +438,27 @@ namespace JXC
             this.Btn_UploadAlinkageConfig = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMain = new System.Windows.Forms.ToolStrip();
             this.toolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.toolStripMemo = new System.Windows.Forms.ToolStrip();
+            this.toolStripButtonItalic = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonUnderLine = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonFont = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonBGColor = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonForeColor = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonLeft = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonCenter = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonRight = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonIndent = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonOutIndent = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonUl = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonStrikeLine = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonSubScript = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonSuperScript = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonPic = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonPrint = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonSearch = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonDel = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonFontSize = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonSelectAll = new System.Windows.Forms.ToolStripButton();
             this.btnPrintDenovate = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
@@ -780,6 +801,7 @@ namespace JXC
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.menuStripMain.SuspendLayout();
             this.toolStripMain.SuspendLayout();
+            this.toolStripMemo.SuspendLayout();
             this.contextMenuUser.SuspendLayout();
             this.colorContextMenuStrip1.SuspendLayout();
             this.statusStripMain.SuspendLayout();
@@ -3330,8 +3352,6 @@ namespace JXC
             // toolStripMain
             // 
             this.toolStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.toolStripButton,
-                this.btnPrintDenovate,
                 this.toolStripButton1,
                 this.toolStripButton2,
                 this.toolStripButton3,
@@ -3357,8 +3377,149 @@ namespace JXC
             // toolStripButton
             // 
             this.toolStripButton.Name = "toolStripButton";
-            this.toolStripButton.Text = "toolStripButton";
+            this.toolStripButton.Text = "Bold";
+            this.toolStripButton.Tag = "Bold";
             this.toolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonItalic
+            // 
+            this.toolStripButtonItalic.Name = "toolStripButtonItalic";
+            this.toolStripButtonItalic.Text = "Italic";
+            this.toolStripButtonItalic.Tag = "Italic";
+            this.toolStripButtonItalic.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonUnderLine
+            // 
+            this.toolStripButtonUnderLine.Name = "toolStripButtonUnderLine";
+            this.toolStripButtonUnderLine.Text = "UnderLine";
+            this.toolStripButtonUnderLine.Tag = "UnderLine";
+            this.toolStripButtonUnderLine.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonFont
+            // 
+            this.toolStripButtonFont.Name = "toolStripButtonFont";
+            this.toolStripButtonFont.Text = "Font";
+            this.toolStripButtonFont.Tag = "Font";
+            this.toolStripButtonFont.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonBGColor
+            // 
+            this.toolStripButtonBGColor.Name = "toolStripButtonBGColor";
+            this.toolStripButtonBGColor.Text = "BGColor";
+            this.toolStripButtonBGColor.Tag = "BGColor";
+            this.toolStripButtonBGColor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonForeColor
+            // 
+            this.toolStripButtonForeColor.Name = "toolStripButtonForeColor";
+            this.toolStripButtonForeColor.Text = "ForeColor";
+            this.toolStripButtonForeColor.Tag = "ForeColor";
+            this.toolStripButtonForeColor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonLeft
+            // 
+            this.toolStripButtonLeft.Name = "toolStripButtonLeft";
+            this.toolStripButtonLeft.Text = "Left";
+            this.toolStripButtonLeft.Tag = "Left";
+            this.toolStripButtonLeft.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonCenter
+            // 
+            this.toolStripButtonCenter.Name = "toolStripButtonCenter";
+            this.toolStripButtonCenter.Text = "Center";
+            this.toolStripButtonCenter.Tag = "Center";
+            this.toolStripButtonCenter.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonRight
+            // 
+            this.toolStripButtonRight.Name = "toolStripButtonRight";
+            this.toolStripButtonRight.Text = "Right";
+            this.toolStripButtonRight.Tag = "Right";
+            this.toolStripButtonRight.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonIndent
+            // 
+            this.toolStripButtonIndent.Name = "toolStripButtonIndent";
+            this.toolStripButtonIndent.Text = "Indent";
+            this.toolStripButtonIndent.Tag = "Indent";
+            this.toolStripButtonIndent.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonOutIndent
+            // 
+            this.toolStripButtonOutIndent.Name = "toolStripButtonOutIndent";
+            this.toolStripButtonOutIndent.Text = "OutIndent";
+            this.toolStripButtonOutIndent.Tag = "OutIndent";
+            this.toolStripButtonOutIndent.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonUl
+            // 
+            this.toolStripButtonUl.Name = "toolStripButtonUl";
+            this.toolStripButtonUl.Text = "Ul";
+            this.toolStripButtonUl.Tag = "Ul";
+            this.toolStripButtonUl.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonStrikeLine
+            // 
+            this.toolStripButtonStrikeLine.Name = "toolStripButtonStrikeLine";
+            this.toolStripButtonStrikeLine.Text = "StrikeLine";
+            this.toolStripButtonStrikeLine.Tag = "StrikeLine";
+            this.toolStripButtonStrikeLine.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonSubScript
+            // 
+            this.toolStripButtonSubScript.Name = "toolStripButtonSubScript";
+            this.toolStripButtonSubScript.Text = "SubScript";
+            this.toolStripButtonSubScript.Tag = "SubScript";
+            this.toolStripButtonSubScript.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonSuperScript
+            // 
+            this.toolStripButtonSuperScript.Name = "toolStripButtonSuperScript";
+            this.toolStripButtonSuperScript.Text = "SuperScript";
+            this.toolStripButtonSuperScript.Tag = "SuperScript";
+            this.toolStripButtonSuperScript.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonPic
+            // 
+            this.toolStripButtonPic.Name = "toolStripButtonPic";
+            this.toolStripButtonPic.Text = "Pic";
+            this.toolStripButtonPic.Tag = "Pic";
+            this.toolStripButtonPic.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonPrint
+            // 
+            this.toolStripButtonPrint.Name = "toolStripButtonPrint";
+            this.toolStripButtonPrint.Text = "Print";
+            this.toolStripButtonPrint.Tag = "Print";
+            this.toolStripButtonPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonSearch
+            // 
+            this.toolStripButtonSearch.Name = "toolStripButtonSearch";
+            this.toolStripButtonSearch.Text = "Search";
+            this.toolStripButtonSearch.Tag = "Search";
+            this.toolStripButtonSearch.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonDel
+            // 
+            this.toolStripButtonDel.Name = "toolStripButtonDel";
+            this.toolStripButtonDel.Text = "Del";
+            this.toolStripButtonDel.Tag = "Del";
+            this.toolStripButtonDel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonFontSize
+            // 
+            this.toolStripButtonFontSize.Name = "toolStripButtonFontSize";
+            this.toolStripButtonFontSize.Text = "FontSize";
+            this.toolStripButtonFontSize.Tag = "FontSize";
+            this.toolStripButtonFontSize.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            // 
+            // toolStripButtonSelectAll
+            // 
+            this.toolStripButtonSelectAll.Name = "toolStripButtonSelectAll";
+            this.toolStripButtonSelectAll.Text = "SelectAll";
+            this.toolStripButtonSelectAll.Tag = "SelectAll";
+            this.toolStripButtonSelectAll.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             // 
             // btnPrintDenovate
             // 
@@ -5166,7 +5327,6 @@ namespace JXC
             // 
             // panelHome
             // 
-            this.panelHome.Controls.Add(this.rtxtMemo);
             this.panelHome.Controls.Add(this.uscHome);
             this.panelHome.Controls.Add(this.pnlExit);
             this.panelHome.Controls.Add(this.pnlSystem);
@@ -5178,6 +5338,8 @@ namespace JXC
             this.panelHome.Name = "panelHome";
             this.panelHome.Size = new System.Drawing.Size(0, 0);
             this.panelHome.TabIndex = 7;
+            this.pnlWordLogin.Controls.Add(this.rtxtMemo);
+            this.pnlWordLogin.Controls.Add(this.toolStripMemo);
             this.pnlWordLogin.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlWordLogin.Name = "pnlWordLogin";
             this.pnlWordLogin.Size = new System.Drawing.Size(400, 40);
@@ -5243,6 +5405,35 @@ namespace JXC
             this.rtxtMemo.Name = "rtxtMemo";
             this.rtxtMemo.Text = "";
             // 
+            // toolStripMemo
+            // 
+            this.toolStripMemo.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.toolStripButton,
+                this.toolStripButtonItalic,
+                this.toolStripButtonUnderLine,
+                this.toolStripButtonFont,
+                this.toolStripButtonBGColor,
+                this.toolStripButtonForeColor,
+                this.toolStripButtonLeft,
+                this.toolStripButtonCenter,
+                this.toolStripButtonRight,
+                this.toolStripButtonIndent,
+                this.toolStripButtonOutIndent,
+                this.toolStripButtonUl,
+                this.toolStripButtonStrikeLine,
+                this.toolStripButtonSubScript,
+                this.toolStripButtonSuperScript,
+                this.toolStripButtonPic,
+                this.toolStripButtonPrint,
+                this.toolStripButtonSearch,
+                this.toolStripButtonDel,
+                this.toolStripButtonFontSize,
+                this.toolStripButtonSelectAll,
+                this.btnPrintDenovate});
+            this.toolStripMemo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.toolStripMemo.Name = "toolStripMemo";
+            this.toolStripMemo.TabIndex = 1;
+            // 
             // tabControlMain
             // 
             this.tabControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -5293,6 +5484,26 @@ namespace JXC
             this.menuItemMax.MouseDown += this.menuItemMax_Click;
             this.menuItemSet.Click += this.menuItemSet_Click;
             this.toolStripButton.Click += this.toolStripButton_Click;
+            this.toolStripButtonItalic.Click += this.toolStripButton_Click;
+            this.toolStripButtonUnderLine.Click += this.toolStripButton_Click;
+            this.toolStripButtonFont.Click += this.toolStripButton_Click;
+            this.toolStripButtonBGColor.Click += this.toolStripButton_Click;
+            this.toolStripButtonForeColor.Click += this.toolStripButton_Click;
+            this.toolStripButtonLeft.Click += this.toolStripButton_Click;
+            this.toolStripButtonCenter.Click += this.toolStripButton_Click;
+            this.toolStripButtonRight.Click += this.toolStripButton_Click;
+            this.toolStripButtonIndent.Click += this.toolStripButton_Click;
+            this.toolStripButtonOutIndent.Click += this.toolStripButton_Click;
+            this.toolStripButtonUl.Click += this.toolStripButton_Click;
+            this.toolStripButtonStrikeLine.Click += this.toolStripButton_Click;
+            this.toolStripButtonSubScript.Click += this.toolStripButton_Click;
+            this.toolStripButtonSuperScript.Click += this.toolStripButton_Click;
+            this.toolStripButtonPic.Click += this.toolStripButton_Click;
+            this.toolStripButtonPrint.Click += this.toolStripButton_Click;
+            this.toolStripButtonSearch.Click += this.toolStripButton_Click;
+            this.toolStripButtonDel.Click += this.toolStripButton_Click;
+            this.toolStripButtonFontSize.Click += this.toolStripButton_Click;
+            this.toolStripButtonSelectAll.Click += this.toolStripButton_Click;
             this.menuItemPicText.Click += this.menuItemPicText_Click;
             this.menuItemPreviewDialog.Click += this.menuItemPreviewDialog_Click;
             this.btnPrintDenovate.Click += this.btnPrintDenovate_Click;
@@ -5617,6 +5828,8 @@ namespace JXC
             this.menuStripMain.PerformLayout();
             this.toolStripMain.ResumeLayout(false);
             this.toolStripMain.PerformLayout();
+            this.toolStripMemo.ResumeLayout(false);
+            this.toolStripMemo.PerformLayout();
             this.contextMenuUser.ResumeLayout(false);
             this.contextMenuUser.PerformLayout();
             this.colorContextMenuStrip1.ResumeLayout(false);
@@ -6399,5 +6612,26 @@ namespace JXC
         private System.Windows.Forms.Timer timerMenu;
         private System.Windows.Forms.Timer timerFadeIn;
         private System.Windows.Forms.ToolTip toolTip;
+        private System.Windows.Forms.ToolStrip toolStripMemo;
+        private System.Windows.Forms.ToolStripButton toolStripButtonItalic;
+        private System.Windows.Forms.ToolStripButton toolStripButtonUnderLine;
+        private System.Windows.Forms.ToolStripButton toolStripButtonFont;
+        private System.Windows.Forms.ToolStripButton toolStripButtonBGColor;
+        private System.Windows.Forms.ToolStripButton toolStripButtonForeColor;
+        private System.Windows.Forms.ToolStripButton toolStripButtonLeft;
+        private System.Windows.Forms.ToolStripButton toolStripButtonCenter;
+        private System.Windows.Forms.ToolStripButton toolStripButtonRight;
+        private System.Windows.Forms.ToolStripButton toolStripButtonIndent;
+        private System.Windows.Forms.ToolStripButton toolStripButtonOutIndent;
+        private System.Windows.Forms.ToolStripButton toolStripButtonUl;
+        private System.Windows.Forms.ToolStripButton toolStripButtonStrikeLine;
+        private System.Windows.Forms.ToolStripButton toolStripButtonSubScript;
+        private System.Windows.Forms.ToolStripButton toolStripButtonSuperScript;
+        private System.Windows.Forms.ToolStripButton toolStripButtonPic;
+        private System.Windows.Forms.ToolStripButton toolStripButtonPrint;
+        private System.Windows.Forms.ToolStripButton toolStripButtonSearch;
+        private System.Windows.Forms.ToolStripButton toolStripButtonDel;
+        private System.Windows.Forms.ToolStripButton toolStripButtonFontSize;
+        private System.Windows.Forms.ToolStripButton toolStripButtonSelectAll;
     }
 }
