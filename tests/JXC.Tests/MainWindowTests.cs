@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using JXC.Models;
+using com.PelraVo.Common;
 using Xunit;
 
 namespace JXC.Tests
@@ -133,6 +137,117 @@ namespace JXC.Tests
                 Assert.Equal(1, Field<DataGridView>(plans, "dgvProjectSdD").Rows.Count);
             }
             Assert.Empty(boxes);
+        }
+
+        private static frmMain OpenMain()
+        {
+            frmMain main = new frmMain();
+            main.SetUserInfo(OrderTests.Admin());
+            main.SetProjectInfo(OrderTests.CurrentProject());
+            main.Show();
+            Application.DoEvents();
+            Field<Button>(main, "btnHome").PerformClick();
+            Application.DoEvents();
+            return main;
+        }
+
+        // 首页备忘录：两行，第一行用格式按钮加粗、第二行居中，经 G7 退出保存，再次启动时读回
+        // (Mono 的 RichTextBox 存 RTF 时不写段落对齐，居中只在退出前可见；中文字存成 \'7B2C 之类，读回是乱码)
+        [Fact]
+        public void MemoTypedAndFormattedOnTheHomePageIsBackAfterExit()
+        {
+            string file = TSystemInfo.getCurrentDir() + TConst.MemoFileName;
+            File.Delete(file);
+            List<string> boxes = new List<string>();
+            using (Timer timer = OrderTests.AnswerMessageBoxes(DialogResult.No, boxes))
+            {
+                frmMain main = OpenMain();
+                RichTextBox memo = Field<RichTextBox>(main, "rtxtMemo");
+                // 首页上，备忘录中央最上层的控件就是备忘录本身
+                Control hit = main;
+                Point center = memo.PointToScreen(new Point(memo.Width / 2, memo.Height / 2));
+                for (Control next = main; next != null; next = hit.GetChildAtPoint(hit.PointToClient(center)))
+                {
+                    hit = next;
+                }
+                Assert.Same(memo, hit);
+                memo.Text = "one\ntwo";
+                memo.Select(0, 3);
+                Field<ToolStripButton>(main, "toolStripButton").PerformClick();
+                memo.Select(4, 3);
+                Field<ToolStripButton>(main, "toolStripButtonCenter").PerformClick();
+                Assert.Equal(HorizontalAlignment.Center, memo.SelectionAlignment);
+                Field<ToolStripMenuItem>(main, "ExitMenu").PerformClick();
+                Assert.True(main.IsDisposed);
+
+                using (frmMain again = OpenMain())
+                {
+                    memo = Field<RichTextBox>(again, "rtxtMemo");
+                    Assert.Equal("one\ntwo", memo.Text.TrimEnd('\n'));
+                    memo.Select(0, 3);
+                    Assert.True(memo.SelectionFont.Bold);
+                    memo.Select(4, 3);
+                    Assert.False(memo.SelectionFont.Bold);
+                }
+            }
+            File.Delete(file);
+            Assert.Single(boxes);
+        }
+
+        // 图片(G8)：选中的图片按设定尺寸放进剪贴板，Mono 的 RichTextBox 不能粘贴位图，备忘录不变；
+        // 打印按钮：打印对话框的“确定”在没有打印机时报 "No printers are installed."
+        [Fact]
+        public void MemoPictureGoesToTheClipboardAndPrintAsksForAPrinter()
+        {
+            string pic = Path.Combine(Path.GetTempPath(), "memo-pic.png");
+            using (Bitmap bmp = new Bitmap(30, 20))
+            {
+                bmp.Save(pic, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            List<string> dialogs = new List<string>();
+            using (frmMain main = OpenMain())
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (!f.Visible || !(f.GetType().Name.Contains("MessageBox") || f.GetType().Name == "DialogForm"))
+                        {
+                            continue;
+                        }
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        dialogs.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        foreach (Control c in f.Controls)
+                        {
+                            if (c is ComboBox && c.Text == "" && f.Text == "Open")
+                            {
+                                c.Text = pic;
+                            }
+                        }
+                        foreach (Control c in f.Controls)
+                        {
+                            if (c is Button && (c.Text == "Open" || c.Text == "OK"))
+                            {
+                                ((Button)c).PerformClick();
+                            }
+                        }
+                        f.DialogResult = DialogResult.OK;
+                        break;
+                    }
+                };
+                timer.Start();
+                RichTextBox memo = Field<RichTextBox>(main, "rtxtMemo");
+                memo.Text = "备忘";
+                Clipboard.Clear();
+                Field<ToolStripMenuItem>(main, "menuItemPicText").PerformClick();
+                Assert.True(Clipboard.ContainsImage());
+                Assert.Equal("备忘", memo.Text);
+
+                Field<ToolStripButton>(main, "toolStripButtonPrint").PerformClick();
+            }
+            Assert.Equal(new[] { "Open", "Print" }, dialogs.GetRange(0, 2));
+            Assert.Contains("No printers are installed.", dialogs[2]);
         }
     }
 }
