@@ -102,8 +102,8 @@ namespace JXC
                 this.lblCompanyName.ForeColor = foreColor;
                 this.lblAlert.ForeColor = foreColor;
                 this.lblCompanyName.ForeColor = foreColor;
-                // The login panel fills the client area and sits on top, covering the other panels
-                // when the form first shows.
+                // pnlWordLogin holds the memo (rtxtMemo) and its tool strip; it fills what the
+                // panels docked at the top of the home page leave free.
                 this.pnlWordLogin.Dock = DockStyle.Fill;
                 this.pnlWordLogin.BringToFront();
                 if (TConst.isSeeWinCustom)
