@@ -60,7 +60,7 @@ namespace JXC.Models
             strSql.Append("insert into TOtherRukuGood(");
             // This column order must match the order of the values appended below. If a column is
             // added or moved here, its value has to move the same way.
-            strSql.Append("rgCode,rgGoodCode,rgGoodZongJia,rgGoodBuyPrice,Rate,rgGoodNum,rgGoodDate,rgGoodMemo,UpdateDate,UpdateUser,CreateDate,CreateUser,rgGoodIsOk,ProjectCode,rgGoodIsCaigou,rgGoodWeight,rgGoodSize");
+            strSql.Append("rgCode,rgGoodCode,rgGoodZongJia,rgGoodBuyPrice,Rate,rgGoodNum,rgGoodDate,rgGoodMemo,UpdateDate,UpdateUser,CreateDate,CreateUser,rgGoodIsOk,ProjectCode,rgGoodIsCaigou,rgGoodWeight,rgGoodSize,rgGoodName,rgGoodHuoHao,rgGoodType,rgGoodGuiGe,rgGoodColor,rgGoodDanWei,rgGoodWeightDanWei,rgGoodSizeDanWei");
             strSql.Append(") values (");
             strSql.Append("'" + SqlText(this.rgCode) + "'");
             strSql.Append(",'" + SqlText(this.rgGoodCode) + "'");
@@ -81,6 +81,7 @@ namespace JXC.Models
             strSql.Append(",'" + SqlText(this.rgGoodIsCaigou) + "'");
             strSql.Append("," + this.rgGoodWeight.ToString() + ",");
             strSql.Append(this.rgGoodSize.ToString());
+            strSql.Append(",'" + SqlText(this.GoodName) + "','" + SqlText(this.GoodHuoHao) + "','" + SqlText(this.GoodType) + "','" + SqlText(this.GoodGuiGe) + "','" + SqlText(this.GoodColor) + "','" + SqlText(this.GoodDanWei) + "','" + SqlText(this.GoodWeightDanWei) + "','" + SqlText(this.GoodSizeDanWei) + "'");
             strSql.Append(")");
             try
             {

@@ -63,6 +63,18 @@ namespace JXC.Tests
             new TOtherRukuGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = DateTime.Now.ToString(TConst.Date_Format_Date), rgGoodMemo = "", rgGoodNum = num, rgGoodBuyPrice = price, rgGoodZongJia = num * price, rgGoodIsOk = TConst.GoodIsNotOk, rgGoodIsCaigou = TConst.GoodIsNotCaigou, ProjectCode = Project, Rate = 1, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
         }
 
+        // 主窗口 stRuku 打开的其他入库单页
+        private static frmOtherRuku OpenOtherStockIn(TUser admin, TProject project)
+        {
+            frmOtherRuku form = new frmOtherRuku();
+            form.SetUserInfo(admin);
+            form.SetProjectInfo(project);
+            form.SetInfo(new TOtherRuku { rTuihuoMark = TConst.UnTuihuoMark });
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
         // frmOtherRuku(stRuku)：录入的明细(tOtherRukuGood)出现在表格里，合计是各行总价；
         // 保存后库存按第 0 列(物品)和第 7 列(数量)增加
         [Fact]
@@ -116,13 +128,8 @@ namespace JXC.Tests
             TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
             TProject project = new TProject { ProjectCode = Project, ProjectName = "默认账套" };
             string code;
-            using (frmOtherRuku form = new frmOtherRuku())
+            using (frmOtherRuku form = OpenOtherStockIn(admin, project))
             {
-                form.SetUserInfo(admin);
-                form.SetProjectInfo(project);
-                form.SetInfo(new TOtherRuku { rTuihuoMark = TConst.UnTuihuoMark });
-                form.Show();
-                Application.DoEvents();
                 code = SRukuField<Label>(form, "lblCode").Text;
                 AddOtherLine(code, "QD-G1", 1m, 1m);
                 AddOtherLine(code, "QD-G2", 2m, 1m);
@@ -159,6 +166,47 @@ namespace JXC.Tests
                 DataGridView lines = (DataGridView)field("dgvMingxi");
                 Assert.Equal(1, lines.Rows.Count);
                 Assert.Equal("QD-G2", lines.Rows[0].Cells[0].Value.ToString());
+            }
+        }
+
+        // frmOtherRukuAdd 选一个物品加入单据：已选表格和 frmOtherRuku(stRuku)的表格都显示它的货号、名称、型号、单位
+        [Fact]
+        public void OtherStockInLinePickedInItsFormShowsTheGoodsNameAndUnit()
+        {
+            string store = SalesTests.AddStore("其他入库名称仓");
+            new TGood { gNo = "QN-G1", gTiaoMa = "QN-HH1", gName = "其他入库名称物品", gType = "QN型", gDanWei = "箱", gBaseNo = store, ProjectCode = Project, gCurrentNum = 0, gBuyPrice = 1, gSellPrice = 2, gFenLeiNo = "", gUpdateUser = "admin", gUpdateDate = TDate.getNowDateTime() }.Add();
+            TBaseGoodNum.SetGoodNumNew(store, "QN-G1", 0m, Project);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            TProject project = new TProject { ProjectCode = Project, ProjectName = "默认账套" };
+            using (frmMain main = new frmMain())
+            {
+                main.SetProjectInfo(project);
+            }
+            string code;
+            using (frmOtherRuku form = OpenOtherStockIn(admin, project))
+            {
+                code = SRukuField<Label>(form, "lblCode").Text;
+                using (frmOtherRukuAdd add = new frmOtherRukuAdd())
+                {
+                    add.setInfo(new TOtherRuku { rCode = code, rBaseNo = store, rTuihuoMark = TConst.UnTuihuoMark, rDate = DateTime.Now.ToString(TConst.Date_Format_Date) }, "其他入库名称仓", true);
+                    add.SetUserInfo(admin);
+                    add.SetProjectInfo(project);
+                    add.Show();
+                    Application.DoEvents();
+                    Func<string, object> field = n => typeof(frmOtherRukuAdd).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(add);
+                    Action<string> call = n => typeof(frmOtherRukuAdd).GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, n == "refreshOldData" ? new object[] { store } : new object[] { add, null });
+                    call("refreshOldData");
+                    DataGridView goods = (DataGridView)field("dgvGoods");
+                    goods.CurrentCell = goods.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "QN-G1").Cells[0];
+                    ((NumericUpDown)field("nudCount")).Value = 4;
+                    call("btnAdd_Click");
+                    DataGridViewRow picked = ((DataGridView)field("dgvSelect")).Rows[0];
+                    Assert.Equal(new[] { "QN-G1", "QN-HH1", "其他入库名称物品", "QN型", "箱" }, new[] { 0, 1, 2, 3, 6 }.Select(i => picked.Cells[i].Value.ToString()).ToArray());
+                }
+                typeof(frmSRuku).GetMethod("LoadGoodsData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code });
+                DataGridViewRow row = SRukuField<DataGridView>(form, "dgvGoods").Rows[0];
+                Assert.Equal(new[] { "QN-HH1", "其他入库名称物品", "QN型", "箱" }, new[] { 1, 2, 3, 6 }.Select(i => row.Cells[i].Value.ToString()).ToArray());
             }
         }
 
