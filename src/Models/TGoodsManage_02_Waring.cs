@@ -42,7 +42,7 @@ namespace JXC.Models
         {
             try
             {
-                return TDBManager.GetDataTable("SELECT * FROM TGoods WHERE ProjectCode='" + EscapeSqlQuote(ProjectCode) + "' ORDER BY ginnerNo");
+                return TDBManager.GetDataTable("SELECT * FROM TGoods WHERE ProjectCode='" + EscapeSqlQuote(ProjectCode) + "' GROUP BY gNo ORDER BY ginnerNo");
             }
             catch (Exception ex)
             {

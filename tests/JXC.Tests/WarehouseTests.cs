@@ -278,6 +278,27 @@ namespace JXC.Tests
             Assert.Equal(4m, Stock(store, "BH-G3"));
         }
 
+        // frmBase 的“新建”(frmBaseAdd)：已在两个仓库有库存行的物品，在新仓库得到一行库存 0
+        [Fact]
+        public void NewWarehouseGetsOneStockRowPerGood()
+        {
+            PutGoodInStock("XC-G1", SalesTests.AddStore("新仓前甲"), 1m, SalesTests.AddStore("新仓前乙"), 2m);
+            bool ok;
+            using (frmBaseAdd form = new frmBaseAdd())
+            {
+                form.SetInfo(null);
+                form.SetUserInfo(new TUserManage().UserLogin("admin", "0", Project, out ok));
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                ((Control)typeof(frmBaseAdd).GetField("BaseName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "新建的第三仓";
+                typeof(frmBaseAdd).GetMethod("buttonOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            string store = new TBaseManage().GetBaseDataForDGV("新建的第三仓", Project).Rows[0][0].ToString();
+            Assert.Equal(1L, TDBManager.GetDataTable("select count(*) from TBASE_GOODNUM where BaseNo=@b and GoodCode='XC-G1'", new[] { "@b" }, new object[] { store }, null).Rows[0][0]);
+            Assert.Equal(0m, Stock(store, "XC-G1"));
+        }
+
         // 保养完成：frmMaintainAdd 新增一张，frmMaintainOver 按维修员列出，frmMaintainOverAdd 填处理内容后 UpdateComplete，
         // 状态成"已完成"并带完成日期，按状态"已完成"能查到
         [Fact]
