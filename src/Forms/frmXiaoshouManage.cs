@@ -956,7 +956,7 @@ namespace JXC.Forms
                     fdge.SetUserInfo(m_TheUser);
                     fdge.ShowInTaskbar = false;
                     //需要传入所属仓库
-                    fdge.SetInfo(false, null, txtm, needchangeprice, this.m_QueryUser,DataCanEdit, m_isXiaoshou);
+                    fdge.SetInfo(false, null, txtm, needchangeprice, new TXiaoshouManage().GetOneXiaoshouData(txtm.xCode, m_isXiaoshou).xBaseNo,DataCanEdit, m_isXiaoshou);
                     if (fdge.ShowDialog() == DialogResult.OK)
                     {
                         //重新查询商品信息进行显示
