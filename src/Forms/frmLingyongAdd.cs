@@ -106,7 +106,8 @@ namespace JXC.Forms
                 if (!hasPrice)
                 {
                     // The first RemoveAt(8) shifts the old column 9 down to index 8, so two calls
-                    // drop the original columns 8 and 9. The quantity stays at column 7.
+                    // drop the original columns 8 and 9 (颜色, 单位). The quantity 销售数量 moves
+                    // from column 10 to 8, so it is read by name.
                     dTableAdded.Columns.RemoveAt(8);
                     dTableAdded.Columns.RemoveAt(8);
                 }
@@ -822,11 +823,11 @@ namespace JXC.Forms
                 {
 
                     tb_xiaoshouguid.Text = TFormUtil.GetDGVRowLastColumnValue(dgvLingyongHad.CurrentRow.Index, dgvLingyongHad);
-                    // Column 7 of the added-lines grid holds the line quantity and the last column
-                    // holds its GUID. Assigning a value outside the Minimum and Maximum set in
+                    // Column 销售数量 of the added-lines grid holds the line quantity and the last
+                    // column holds its GUID. Assigning a value outside the Minimum and Maximum set in
                     // Load throws ArgumentOutOfRangeException, so quantities stored with the wrong
                     // sign for this slip type end up in the catch below.
-                    nudNumberAdded.Value = decimal.Parse(dgvLingyongHad.Rows[dgvLingyongHad.CurrentRow.Index].Cells[7].Value.ToString());
+                    nudNumberAdded.Value = decimal.Parse(dgvLingyongHad.Rows[dgvLingyongHad.CurrentRow.Index].Cells["销售数量"].Value.ToString());
                     if (pl_show1.Visible == true)
                     {
                         // The value is only selected and focused when the panel is open, so
@@ -858,7 +859,7 @@ namespace JXC.Forms
                 if (dgvLingyongHad.Rows.Count > 0)
                 {
                     string xiaoshouGuid = TFormUtil.GetDGVRowLastColumnValue(dgvLingyongHad.CurrentRow.Index, dgvLingyongHad);
-                    decimal itemNum = decimal.Parse(dgvLingyongHad.Rows[dgvLingyongHad.CurrentRow.Index].Cells[7].Value.ToString());
+                    decimal itemNum = decimal.Parse(dgvLingyongHad.Rows[dgvLingyongHad.CurrentRow.Index].Cells["销售数量"].Value.ToString());
                     // tb_xiaoshouguid records which row the edit box was loaded for. Nothing is
                     // written unless the current row is still that row and its quantity actually
                     // differs from the box.
@@ -909,14 +910,14 @@ namespace JXC.Forms
                         // so the display keeps matching the stored line.
                         if (item.UpdateGoodNumAndPriceOnly() > 0)
                         {
-                            // Column 9 is the line total only when prices are shown. Without
-                            // prices the original columns 8 and 9 are removed, so index 9 would
-                            // point at a different column.
+                            // The line total 销售总价 is written only when prices are shown.
+                            // Without prices the original columns 8 and 9 are removed, so the
+                            // columns are found by name.
                             if (hasPrice)
                             {
-                                dgvLingyongHad.Rows[dgvLingyongHad.CurrentRow.Index].Cells[9].Value = zongjia.ToString("f3");
+                                dgvLingyongHad.Rows[dgvLingyongHad.CurrentRow.Index].Cells["销售总价"].Value = zongjia.ToString("f3");
                             }
-                            dgvLingyongHad.Rows[dgvLingyongHad.CurrentRow.Index].Cells[7].Value = nudNumberAdded.Value.ToString("f3");
+                            dgvLingyongHad.Rows[dgvLingyongHad.CurrentRow.Index].Cells["销售数量"].Value = nudNumberAdded.Value.ToString("f3");
                         }
                         // Toggles the panel between the two configured colours after every pass
                         // that reaches this point, whether or not any row was updated.
