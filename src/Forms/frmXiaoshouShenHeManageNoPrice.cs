@@ -774,7 +774,7 @@ namespace JXC.Forms
                         {
                             // Approval always reads the NoPrice query, whatever PriceCanBe says.
                             // The loop below relies on its layout: column 0 is the goods code,
-                            // column 7 is the quantity, and the last column identifies the line.
+                            // column 1 is the quantity, and the last column identifies the line.
                             goodDataTable = right.GetXiaoshouGoodsByxCodeForDGVNoPrice(xsh.xCode, false);
                         }
                         else
@@ -793,7 +793,7 @@ namespace JXC.Forms
 
                             decimal goodNumber;
                             goodNumber = 0;
-                            string goodXSNum = goodDataTable.Rows[i][7].ToString();
+                            string goodXSNum = goodDataTable.Rows[i][1].ToString();
                             // The stored quantity is negated and then applied as a change. A line
                             // of 4 passes -4 to the goods total, to the stock of warehouse xBaseNo
                             // and, for requisitions, to the order need. The same sign rule is used
