@@ -310,8 +310,9 @@ namespace JXC.Tests
             Assert.Equal("领用物品乙", goods.Rows[0]["品名"].ToString());
         }
 
-        // 改一行：frmXiaoshouManage(mnuXiaoShouChuKu)按单号查出销售单，选明细行点编辑，frmDanJuGoodEdit 改单价；
-        // 按表格最后一列(行号)找到这一行，行和单据总价一起改。frmXiaoshou/frmLingyong 的改行按行号+仓库找同一行
+        // 改一行：frmXiaoshouManage(mnuXiaoShouChuKu)按单号查出销售单，选明细行点编辑，frmDanJuGoodEdit 改数量和单价；
+        // 按表格最后一列(行号)找到这一行，行和单据总价一起改，库存按单据的仓库减少(列表的仓库选的是全部)。
+        // frmXiaoshou/frmLingyong 的改行按行号+仓库找同一行
         [Fact]
         public void SalesManagerChangesTheSelectedLine()
         {
@@ -339,6 +340,7 @@ namespace JXC.Tests
                     if (dlg != null)
                     {
                         edit.Stop();
+                        Field<NumericUpDown>(dlg, "txCurrentNum").Value = 4m;
                         Field<NumericUpDown>(dlg, "txPrice").Value = 5m;
                         Call(dlg, "btOK_Click", dlg, EventArgs.Empty);
                         dlg.Close();
@@ -347,15 +349,91 @@ namespace JXC.Tests
                 edit.Start();
                 string said = Answer(DialogResult.OK, () => Call(form, "BtnEditGoods_Click", form, EventArgs.Empty));
                 edit.Dispose();
-                Assert.Equal(15m, decimal.Parse(lines.Rows[0].Cells["销售总价"].Value.ToString()));
-                Assert.Equal(15m, new TXiaoshouManage().GetOneXiaoshouData(code, true).xZongJia);
+                Assert.Equal(20m, decimal.Parse(lines.Rows[0].Cells["销售总价"].Value.ToString()));
+                Assert.Equal(20m, new TXiaoshouManage().GetOneXiaoshouData(code, true).xZongJia);
+                Assert.Equal(6m, TBaseGoodNum.GetGoodNum(Base, "XS-E1"));
 
                 TXiaoShouGood line = TXiaoshouGoodsManage.GetXiaoShouGoodByID(guid, Base);
                 Assert.True(line != null, said);
                 Assert.Equal(guid, line.xGuid);
                 Assert.Equal(code, line.xCode);
-                Assert.Equal(7m, decimal.Parse(line.GoodStorageNum));
+                Assert.Equal(6m, decimal.Parse(line.GoodStorageNum));
                 Assert.Null(TXiaoshouGoodsManage.GetXiaoShouGoodByID(guid, "X-NONE"));
+            }
+        }
+
+        // 未审核的单据头(审核开启时保存的，仓库记在单据头)
+        private static void AddUnapprovedHead(string code, decimal total, bool isSale)
+        {
+            TXiaoShou head = new TXiaoShou { xCode = code, xDanhao = "", xDate = DateTime.Now.ToString(TConst.DateFormatStr), xMemo = "", xShenHeDate = "", xShenHeMark = TConst.UnShenHeMark, xShenHeUser = "", jingbanren = "admin", xCustomerNo = "C1", xCustomerName = "客户", xIsXiaoshou = isSale ? TConst.IsXiaoshou : TConst.NotXiaoshou, xTuihuoMark = TConst.UnTuihuoMark, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xZongJia = total, xBaseNo = Base, ProjectCode = Project, Rate = 1 };
+            TDBTransation.BeginTransation();
+            Assert.True(head.Add() > 0);
+            TDBTransation.CommitTransation();
+        }
+
+        // frmLingyongAdd(IssueMenu → frmLingyong → 新增明细)：换行时数量框取该行的 销售数量(不显示价格时去掉两列后在第 8 列)，
+        // 修改数量按它比较，改写这一行和表格里的数量
+        [Fact]
+        public void IssueAddFormChangesTheQuantityOfTheSelectedLine()
+        {
+            PutGood("LY-Q1", "领用物品甲", 10m);
+            PutGood("LY-Q2", "领用物品乙", 10m);
+            string code = new TXiaoshouManage().CreateLYCode();
+            AddLine(code, "LY-Q1", 3m, 2m, false);
+            AddLine(code, "LY-Q2", 1m, 2m, false);
+            AddUnapprovedHead(code, 8m, false);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmLingyongAdd form = new frmLingyongAdd())
+            {
+                form.setInfo(new TXiaoShou { xCode = code, xBaseNo = Base, xTuihuoMark = TConst.UnTuihuoMark, xDate = DateTime.Now.ToString(TConst.DateFormatStr) }, "仓库", false);
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                DataGridView grid = Field<DataGridView>(form, "dgvLingyongHad");
+                NumericUpDown box = Field<NumericUpDown>(form, "nudNumberAdded");
+                string said = Answer(DialogResult.OK, () =>
+                {
+                    Call(form, "dataGridViewInfo_goodadded", code);
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
+                });
+                Assert.True(box.Value == 1m, said);
+
+                box.Value = 2m;
+                said = Answer(DialogResult.OK, () => Call(form, "btn_update_Click", form, EventArgs.Empty));
+                string guid = grid.Rows[1].Cells[grid.Columns.Count - 1].Value.ToString();
+                Assert.True(TXiaoshouGoodsManage.GetXiaoShouGoodByID(guid, Base).xGoodNum == 2m, said);
+                Assert.Equal(2m, decimal.Parse(grid.Rows[1].Cells["销售数量"].Value.ToString()));
+            }
+        }
+
+        // 销售审核(cmdXiaoshouShenHeManageHavePrice → frmXiaoshouShenHeManageNoPrice，审核)：数量取 NoPrice 明细的第 1 列，
+        // 按它扣单据仓库的库存和现存量，行标为完成，单据记为已审核
+        [Fact]
+        public void SalesApprovalLowersTheStockOfTheSale()
+        {
+            PutGood("XS-H1", "审核物品甲", 10m);
+            string code = new TXiaoshouManage().CreateXSCode();
+            AddLine(code, "XS-H1", 3m, 2m, true);
+            AddUnapprovedHead(code, 6m, true);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmXiaoshouShenHeManageNoPrice form = new frmXiaoshouShenHeManageNoPrice())
+            {
+                form.SetInfo(true, true);
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                DataGridView list = Field<DataGridView>(form, "dgvMainList");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == code).Cells[0];
+                string said = Answer(DialogResult.Yes, () => Call(form, "btnShenHe_Click", form, EventArgs.Empty));
+
+                Assert.True(TBaseGoodNum.GetGoodNum(Base, "XS-H1") == 7m, said);
+                Assert.Equal(7m, decimal.Parse(TDBManager.GetDataTable("select gCurrentNum from T_Good where gNo='XS-H1'").Rows[0][0].ToString()));
+                Assert.Equal(TConst.ShenHeMARK, TDBManager.GetDataTable("select xShenHeMark from TXiaoShou where xCode=@c", new[] { "@c" }, new object[] { code }, null).Rows[0][0].ToString());
+                Assert.Equal(0L, TDBManager.GetDataTable("select count(*) from T_XiaoShouGood where xCode=@c and xGoodIsOk<>@ok", new[] { "@c", "@ok" }, new object[] { code, TConst.GoodIsOk }, null).Rows[0][0]);
             }
         }
 
