@@ -195,11 +195,10 @@ CREATE TABLE IF NOT EXISTS G_Pic (
     ProjectCode TEXT
 );
 
-CREATE TABLE IF NOT EXISTS GoodAttach (
-    BaseGoodCodeID TEXT,
-    MainGoodCode TEXT,
-    ProjectCode TEXT
-);
+-- TGoodsManage's GoodAttach pickers: the goods-material link TGoodAttach writes to 张; the
+-- material's code is the ID of TGoodsManage.
+CREATE VIEW IF NOT EXISTS GoodAttach AS
+SELECT GoodAttachGoodCode AS BaseGoodCodeID, GoodCode AS MainGoodCode, ProjectCode FROM "张";
 
 CREATE TABLE IF NOT EXISTS Goods (
     gNo TEXT
@@ -665,20 +664,18 @@ CREATE TABLE IF NOT EXISTS t_GoodAddTemp_Type (
     gFlag TEXT
 );
 
-CREATE TABLE IF NOT EXISTS t_GoodAttach_type (
-    ProjectCode TEXT,
-    gGoodAttachCode TEXT,
-    gaName TEXT,
-    gIsCaiGou TEXT,
-    gGoodCode TEXT,
-    gFlag INTEGER,
-    gSupplyNo TEXT,
-    gAttachAmount NUMERIC,
-    gCheckStatus TEXT,
-    gGoodModel TEXT,
-    gGoodName TEXT,
-    eBaseNo TEXT
-);
+-- TGoodsAttachManage: a goods item's materials, the link TGoodAttach writes to 张, with the
+-- material's own fields from T_Good. The BOM tree and export read by position: 0 material code,
+-- 1 name, 2 quantity, 3 '1' when the material has materials of its own (TConst.YesString),
+-- 4 article number, 5 memo, 6 sub-name, 7 unit, 9 type, 10 category, 11 colour; they filter on
+-- gGoodCode (frmGoodsDisp's export on goodno), the goods the material belongs to.
+CREATE VIEW IF NOT EXISTS t_GoodAttach_type AS
+SELECT a.GoodAttachGoodCode AS gGoodAttachCode, g.gName AS gaName, a.GoodAttachGoodNum AS gAttachAmount,
+       CASE WHEN EXISTS (SELECT 1 FROM "张" c WHERE c.GoodCode = a.GoodAttachGoodCode AND c.ProjectCode = a.ProjectCode) THEN '1' ELSE '0' END AS gHasAttach,
+       g.gTiaoMa, g.gMemo, g.gSubName, g.gDanWei, a.IsCaiGou AS gIsCaiGou, g.gType, g.gLeiBie, g.gColor,
+       a.GoodCode AS gGoodCode, a.GoodCode AS goodno, a.ProjectCode, 1 AS gFlag, a.SupplyNo AS gSupplyNo,
+       a.GoodAttachIsOK AS gCheckStatus
+FROM "张" a LEFT JOIN T_Good g ON g.gNo = a.GoodAttachGoodCode AND g.ProjectCode = a.ProjectCode;
 
 CREATE VIEW IF NOT EXISTS T_GoodBaseInfo AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, n.GoodNum, n.BaseNo, g.ProjectCode, g.gtiaoxingma GoodTiaoMa, g.gNo GoodGUID, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo, g.gNo, g.gName, g.gType, g.gTiaoMa FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode;
 
@@ -1442,7 +1439,7 @@ CREATE TABLE IF NOT EXISTS TGoodsKunCun (
     KunCunNum NUMERIC
 );
 
-CREATE VIEW IF NOT EXISTS TGoodsManage AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, sum(n.GoodNum) GoodNum, g.gSellPrice GoodPrice, g.gMemo GoodMemo, n.BaseNo, g.ProjectCode, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo, g.gtiaoxingma GoodTiaoMa, g.gRealSupplyNo supplyNo, g.gRealSupplyNo SuoShuSupply, g.gNo Code, NULL GoodOutOrIn, g.CreateDate AddTime, count(*) Count, g.gLowNum GoodLowNum, g.ghighnum GoodHighNum, g.gSizeGuiGe GoodSizeGuiGe, g.gWeight GoodWeight, g.gWeightDanWei GoodWeightDanWei, g.gSize GoodSize, g.gSizeDanWei GoodSizeDanWei, g.gPlace GoodPlace, g.gPosition GoodPosition, g.gProp GoodProp FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode GROUP BY n.BaseNo, g.gNo, g.ProjectCode;
+CREATE VIEW IF NOT EXISTS TGoodsManage AS SELECT g.gNo GoodCode, g.gTiaoMa GoodHuoHao, g.gName GoodName, g.gType GoodType, g.gLeiBie GoodGuiGe, g.gColor GoodColor, g.gDanWei GoodDanWei, sum(n.GoodNum) GoodNum, g.gSellPrice GoodPrice, g.gMemo GoodMemo, n.BaseNo, g.ProjectCode, g.gFenLeiNo GoodFenLeiNo, g.gBaseNo SuoShuBaseNo, g.gtiaoxingma GoodTiaoMa, g.gRealSupplyNo supplyNo, g.gRealSupplyNo SuoShuSupply, g.gNo Code, NULL GoodOutOrIn, g.CreateDate AddTime, count(*) Count, g.gLowNum GoodLowNum, g.ghighnum GoodHighNum, g.gSizeGuiGe GoodSizeGuiGe, g.gWeight GoodWeight, g.gWeightDanWei GoodWeightDanWei, g.gSize GoodSize, g.gSizeDanWei GoodSizeDanWei, g.gPlace GoodPlace, g.gPosition GoodPosition, g.gProp GoodProp, g.gNo ID FROM TBASE_GOODNUM n JOIN T_Good g ON g.gNo=n.GoodCode AND g.ProjectCode=n.ProjectCode GROUP BY n.BaseNo, g.gNo, g.ProjectCode;
 
 CREATE TABLE IF NOT EXISTS tJXCMerch (
     MerchName TEXT,
@@ -2310,10 +2307,14 @@ SELECT STR_AREANO AS AreaNo FROM TClient;
 -- v_JXC_Goods is the goods list (T_Good), gCode the good's code.
 CREATE VIEW IF NOT EXISTS v_JXC_Goods AS SELECT DISTINCT gNo gCode FROM T_Good;
 CREATE VIEW IF NOT EXISTS v_JXC_NoRevisionGoods AS SELECT gCode FROM t_Goods;
+-- The link (t_GoodAttach_type over 张) once per warehouse of the material (eBaseNo), read by
+-- position: 0 material code, 1 quantity, 2 '是' when the material has materials of its own,
+-- 7 the material's stock in that warehouse, 8 '是' when it is bought (gIsCaiGou).
 CREATE VIEW IF NOT EXISTS V_JXC_Goods_Bom AS
-SELECT gGoodCode, gGoodAttachCode, gAttachAmount, gCheckStatus, gGoodModel, gGoodName, gaName, gIsCaiGou,
-       gSupplyNo, gFlag, eBaseNo, ProjectCode
-FROM t_GoodAttach_type;
+SELECT t.gGoodAttachCode, t.gAttachAmount, CASE t.gHasAttach WHEN '1' THEN '是' ELSE '否' END AS gCheckStatus,
+       t.gType AS gGoodModel, t.gaName AS gGoodName, t.gaName, t.gSupplyNo, ifnull(n.GoodNum, 0) AS gBaseNum,
+       t.gIsCaiGou, t.gGoodCode, t.gFlag, n.BaseNo AS eBaseNo, t.ProjectCode
+FROM t_GoodAttach_type t LEFT JOIN TBASE_GOODNUM n ON n.GoodCode = t.gGoodAttachCode AND n.ProjectCode = t.ProjectCode;
 CREATE VIEW IF NOT EXISTS v_JXC_ProduceManage_Bom AS SELECT * FROM V_JXC_Goods_Bom;
 CREATE VIEW IF NOT EXISTS v_JXC_LingYongDanJuAdd_Bom AS SELECT * FROM V_JXC_Goods_Bom;
 CREATE VIEW IF NOT EXISTS v_JXC_CaiGouDanJuAdd_Bom AS SELECT * FROM V_JXC_Goods_Bom;

@@ -336,7 +336,7 @@ namespace JXC.Models
 		{
 			System.Text.StringBuilder strSQL = new System.Text.StringBuilder();
 			strSQL.Append("delete from 张");
-			strSQL.Append(" where GoodAttachGoodCode='" + SqlValue(this.gGoodCode) + "'");
+			strSQL.Append(" where GoodAttachGoodCode='" + SqlValue(this.gGoodAttachGoodCode) + "'");
 			try
 			{
 				return TDBManager.ExeSQL(strSQL.ToString());
