@@ -427,14 +427,14 @@ namespace JXC.Forms
         {
             try
             {
-                // Sends cells 0, 1 and 2 of the current row joined by TConst.splitMark. The
-                // query's column order must stay code, name, spec, because the receiver splits on
-                // the same mark.
+                // Sends cells 0, 4 and 2 of the current row (code, specification GoodGuiGe, name)
+                // joined by TConst.splitMark, the order frmGoodDBomAdd splits them in
+                // (frmGoodsAttachAddEditBatch reads the second piece as the name).
                 if (dgGoodsUnits.Rows.Count > 0)
                 {
                     //需要传输的值
                     string passValue = dgGoodsUnits.Rows[dgGoodsUnits.CurrentRow.Index].Cells[0].Value.ToString() + TConst.splitMark +
-                                       dgGoodsUnits.Rows[dgGoodsUnits.CurrentRow.Index].Cells[1].Value.ToString() + TConst.splitMark +
+                                       dgGoodsUnits.Rows[dgGoodsUnits.CurrentRow.Index].Cells[4].Value.ToString() + TConst.splitMark +
                                        dgGoodsUnits.Rows[dgGoodsUnits.CurrentRow.Index].Cells[2].Value.ToString();
 
                     // The caller must subscribe TransfEvent first. With no handler this call
@@ -463,7 +463,7 @@ namespace JXC.Forms
                 {
                     //需要传输的值
                     string passValue = dgGoodsUnits.Rows[dgGoodsUnits.CurrentRow.Index].Cells[0].Value.ToString() + TConst.splitMark +
-                                       dgGoodsUnits.Rows[dgGoodsUnits.CurrentRow.Index].Cells[1].Value.ToString() + TConst.splitMark +
+                                       dgGoodsUnits.Rows[dgGoodsUnits.CurrentRow.Index].Cells[4].Value.ToString() + TConst.splitMark +
                                        dgGoodsUnits.Rows[dgGoodsUnits.CurrentRow.Index].Cells[2].Value.ToString();
 
                     TransfEvent(passValue);
