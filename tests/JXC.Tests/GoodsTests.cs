@@ -314,6 +314,131 @@ namespace JXC.Tests
             Assert.Equal("批量型号", manage.GetGoodDataAllInfo("G-BAT-2").gType);
         }
 
+        // 窗体经其 SetUserInfo / SetProjectInfo 拿到登录用户与账套后显示
+        private static T Opened<T>(T form, Action<T> before = null) where T : Form
+        {
+            form.GetType().GetMethod("SetUserInfo").Invoke(form, new object[] { Admin() });
+            form.GetType().GetMethod("SetProjectInfo").Invoke(form, new object[] { new TProject { ProjectCode = Project, ProjectName = "默认账套" } });
+            if (before != null)
+            {
+                before(form);
+            }
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        // 物料经 frmGoodsAttachAddNum 的保存写入（frmGoodsAttachAdd 双击左侧物品时如此）
+        private static void SaveMaterial(string main, string material, decimal num)
+        {
+            using (JXC.Forms.frmGoodsAttachAddNum form = Opened(new JXC.Forms.frmGoodsAttachAddNum(), f => f.SetInfo(new TGoodAttach { gGoodCode = main, gGoodAttachGoodCode = material }, new TGood { gNo = main }, true)))
+            {
+                Field<NumericUpDown>(form, "numGoodNum").Value = num;
+                Call(form, "btnSave_Click");
+            }
+        }
+
+        [Fact]
+        public void MaterialsPickedForAGoodAreListedAndOneIsDeleted()
+        {
+            PutGoodInBase("G-BOM-1", "物料主件", 0m);
+            PutGoodInBase("G-BOM-2", "物料甲", 0m);
+            PutGoodInBase("G-BOM-3", "物料乙", 0m);
+            using (JXC.Forms.frmGoodsAttachAdd form = Opened(new JXC.Forms.frmGoodsAttachAdd(), f => f.setInfo(new TGood { gNo = "G-BOM-1", gName = "物料主件" })))
+            {
+                // “查询”：左侧列出可选的物品，已是本物品物料的不再列出
+                Call(form, "queryGoodData", "G-BOM-1", Project);
+                DataGridView goods = Field<DataGridView>(form, "dgvGood");
+                Assert.Contains("G-BOM-2", goods.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                SaveMaterial("G-BOM-1", "G-BOM-2", 3m);
+                SaveMaterial("G-BOM-1", "G-BOM-3", 2m);
+                Call(form, "queryGoodData", "G-BOM-1", Project);
+                Assert.DoesNotContain("G-BOM-2", goods.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                Call(form, "queryData", "G-BOM-1", Project);
+                DataGridView detail = Field<DataGridView>(form, "dgvDetail");
+                Assert.Equal(new[] { "G-BOM-2", "G-BOM-3" }, detail.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).OrderBy(c => c));
+                Assert.Equal("物料甲", detail.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "G-BOM-2").Cells[1].Value.ToString());
+                detail.CurrentCell = detail.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "G-BOM-3").Cells[0];
+                detail.CurrentRow.Selected = true;
+                AnsweringYes(() => Call(form, "btnDel_Click"));
+                Assert.Equal(new[] { "G-BOM-2" }, detail.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void BomManagerAddsAChildPickedFromTheSelectorShowsItAndDeletesIt()
+        {
+            PutGoodInBase("G-TREE-1", "树主件", 0m);
+            PutGoodInBase("G-TREE-2", "树子件", 0m);
+            TDBManager.ExeSQL("update T_Good set gLeiBie='子件规格' where gNo='G-TREE-2'");
+            TGood main = new TGoodsManage().GetGoodDataAllInfo("G-TREE-1");
+            using (JXC.Forms.frmGoodDBomDispManage page = Opened(new JXC.Forms.frmGoodDBomDispManage(), f => f.SetInfo(main, new System.Collections.ArrayList { main.gNo })))
+            {
+                TreeView tree = Field<TreeView>(page, "tvBOM");
+                using (JXC.Forms.frmGoodDBomAdd add = new JXC.Forms.frmGoodDBomAdd())
+                using (JXC.Forms.frmGoodDBomSelect select = new JXC.Forms.frmGoodDBomSelect())
+                {
+                    add.SetUserInfo(Admin());
+                    add.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                    add.setInfo(main.gNo, tree.Nodes[0].Text, main.gNo, new System.Collections.ArrayList { main.gNo });
+                    add.Show();
+                    // “选择物料”：选中一行后“确定”把编码、规格、名称传回
+                    select.SetUserInfo(Admin());
+                    select.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                    select.setInfo(main.gNo);
+                    select.TransfEvent += value => add.GetType().GetMethod("TransfData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(add, new object[] { value });
+                    select.Show();
+                    Application.DoEvents();
+                    // 首次激活时载入的物品列表
+                    Call(select, "PassToDGV", main.gNo);
+                    DataGridView units = Field<DataGridView>(select, "dgGoodsUnits");
+                    units.CurrentCell = units.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "G-TREE-2").Cells[0];
+                    Call(select, "btniBomAdd_Click");
+                    Assert.Equal("子件规格", Field<TextBox>(add, "txtCodeSpec").Text);
+                    Assert.Equal("树子件", Field<TextBox>(add, "txtProductName").Text);
+                    Field<NumericUpDown>(add, "numGoodQty").Value = 4;
+                    Call(add, "btnOK_Click");
+                }
+                Call(page, "btRefreshTv_Click");
+                TreeNode child = tree.Nodes[0].Nodes.Cast<TreeNode>().Single();
+                Assert.Equal("G-TREE-2", child.Tag.ToString());
+                Assert.EndsWith(" 4", child.Text);
+                tree.SelectedNode = child;
+                AnsweringYes(() => Call(page, "btDBomGoodDelete_Click"));
+            }
+            Assert.False(TGoodsAttachManage.isGoodCodeHasAttachGoodCode("G-TREE-1"));
+        }
+
+        [Fact]
+        public void PickersOfMaterialsListTheGoodsUsedAsMaterials()
+        {
+            PutGoodInBase("G-PKM-1", "拣选主件", 0m);
+            PutGoodInBase("G-PKM-2", "拣选物料", 0m);
+            SaveMaterial("G-PKM-1", "G-PKM-2", 1m);
+            // frmGoodsBomAttachAdd 与 frmGoodsLoadAdd 载入时的物品列表
+            string[] listed = new TGoodsManage().GetGoodsDataHasGoodAttachDGV(Project).Rows.Cast<System.Data.DataRow>().Select(r => r["GoodCode"].ToString()).ToArray();
+            Assert.Contains("G-PKM-2", listed);
+            Assert.DoesNotContain("G-PKM-1", listed);
+        }
+
+        [Fact]
+        public void DeletingAGoodUsedAsAMaterialRemovesItFromItsMainGood()
+        {
+            PutGoodInBase("G-DMAT-1", "删物料主件", 0m);
+            PutGoodInBase("G-DMAT-2", "删物料件", 0m);
+            SaveMaterial("G-DMAT-1", "G-DMAT-2", 1m);
+            using (JXC.Forms.frmGoodsDisp page = Opened(new JXC.Forms.frmGoodsDisp()))
+            {
+                Field<ToolStripTextBox>(page, "toolStripTextBox1").Text = "删物料件";
+                Call(page, "toolFind_Click");
+                DataGridView grid = Field<DataGridView>(page, "dgv");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "G-DMAT-2").Cells[0];
+                AnsweringYes(() => Call(page, "toolDelG_Click"));
+            }
+            Assert.Null(new TGoodsManage().GetGoodDataAllInfo("G-DMAT-2"));
+            Assert.Empty(new TGoodsAttachManage().GetGoodsAttachDataByGoodCode("G-DMAT-1", Project).Rows);
+        }
+
         [Fact]
         public void ImportingAFileAddsItsGoodsWithStockRows()
         {

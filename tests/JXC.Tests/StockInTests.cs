@@ -321,10 +321,11 @@ namespace JXC.Tests
             foreach (string good in new[] { "JL-B1", "JL-B2" })
             {
                 TDBManager.ExeSQL("insert into T_Good(gNo,gName,ProjectCode) values(@no,@no,@p)", new[] { "@no", "@p" }, new object[] { good, Project }, null);
+                TBaseGoodNum.SetGoodNumNew(Base, good, 0m, Project);
             }
             foreach (string material in new[] { "JL-B1", "JL-B2", "JL-B9" })
             {
-                TDBManager.ExeSQL("insert into t_GoodAttach_type(ProjectCode,gGoodCode,gGoodAttachCode,gaName,gIsCaiGou,gFlag,eBaseNo,gAttachAmount) values(@p,'JL-BP',@m,@m,'是',1,@b,2)", new[] { "@p", "@m", "@b" }, new object[] { Project, material, Base }, null);
+                new TGoodAttach { gGoodCode = "JL-BP", gGoodAttachGoodCode = material, gGoodAttachGoodNum = "2", gGoodAttachIsOK = "1", ProjectCode = Project, gIsCaiGou = "是", gSupplyNo = "" }.Add();
             }
             System.Data.DataTable materials = new TGoodsAttachManage().GetGoodsAttachDataByGoodCodeForDGV("JL-BP", Project, Base);
             Assert.Equal(new[] { "JL-B1", "JL-B2" }, materials.Rows.Cast<System.Data.DataRow>().Select(r => r["物品编码"].ToString()).OrderBy(c => c).ToArray());
