@@ -109,14 +109,15 @@ namespace JXC.Forms
                     labCollect.Text = "物料:" + TSerialNoUtil.GetDicContentFromCode(itemCode.Trim()) + ",客户:" + TSerialNoUtil.GetDicContentFromCode(custCode.Trim());
                 }
 
-                // This is reached only when no exception was thrown. After a failed lookup canAct
-                // stays true, and the lookup runs again on the next activation.
+                // This is reached only when no exception was thrown. After a failed lookup the
+                // catch clears canAct as well, so the error box is not shown again on reactivation.
                 canAct = false;
             }
             catch (Exception ex)
             {
                 // CloseForm runs here and again in finally, so the loading screen is closed before
                 // the error box appears.
+                canAct = false;
                 com.PelraVo.Common.TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
@@ -128,7 +129,7 @@ namespace JXC.Forms
         }
 
         /// <summary>
-        /// This is true until the first successful Activated pass, then false for the life of the
+        /// This is true until the first Activated pass, then false for the life of the
         /// form.
         /// </summary>
         bool canAct = true;
