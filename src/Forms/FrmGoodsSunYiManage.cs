@@ -604,6 +604,7 @@ namespace JXC.Forms
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            bool inTransaction = false;
             try
             {
                 if (gdvMain.Rows.Count > 0)
@@ -673,6 +674,7 @@ namespace JXC.Forms
                         // the master delete, the stock reversal for every line and the item-line
                         // delete.
                         TDBTransation.BeginTransation();
+                        inTransaction = true;
 
                         TBaseSunYiM aXSM = new TBaseSunYiM();
                         aXSM.Code = Code;
@@ -706,6 +708,7 @@ namespace JXC.Forms
                             aXSD.DeleteByCode();
 
                             TDBTransation.CommitTransation();
+                            inTransaction = false;
 
                             // Attachments are removed only after the commit, so this step is
                             // outside the transaction.
@@ -767,6 +770,10 @@ namespace JXC.Forms
             }
             finally
             {
+                if (inTransaction)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
             }
         }
@@ -1010,6 +1017,7 @@ namespace JXC.Forms
 
         private void btnShenHe_Click(object sender, EventArgs e)
         {
+            bool inTransaction = false;
             try
             {
                 if (gdvMain.Rows.Count > 0)
@@ -1072,6 +1080,7 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
 
                         TDBTransation.BeginTransation();
+                        inTransaction = true;
 
                         // Withdrawing approval clears the approver and approval date, sets the
                         // unapproved mark and stamps the updating user and time.
@@ -1118,6 +1127,7 @@ namespace JXC.Forms
                             // The commit covers the approval update, the stock reversal and the
                             // flag resets together.
                             TDBTransation.CommitTransation();
+                            inTransaction = false;
 
                             int tmpCurrentPage = 1;
                             if (lbPageIndex.Text.Trim() != "" && lbPageIndex.Text.Trim() != "0")
@@ -1167,6 +1177,10 @@ namespace JXC.Forms
             }
             finally
             {
+                if (inTransaction)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
             }
         }
