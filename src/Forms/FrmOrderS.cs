@@ -38,6 +38,12 @@ namespace JXC.Forms
 		/// </summary>
 		bool isDeleted;
 
+		/// <summary>
+		/// Set when an existing order could not be loaded and the form closes, so FormClosing
+		/// leaves the stored order and its attachments as they are.
+		/// </summary>
+		bool isLoadFailed;
+
 		bool isNew;
 
 		JXC.Models.TOrder order;
@@ -279,6 +285,7 @@ namespace JXC.Forms
 					{
 						TMsgBox.showMsg("该订单不存在，可能已经被删除！");
 						this.isSaved = true;
+						this.isLoadFailed = true;
 						base.Close();
 						return;
 					}
@@ -310,6 +317,7 @@ namespace JXC.Forms
 				// closes.
 				if (!this.isNew)
 				{
+					this.isLoadFailed = true;
 					base.Close();
 				}
 			}
@@ -489,6 +497,7 @@ namespace JXC.Forms
 					}
 					catch (Exception ex)
 					{
+						JXC.Models.TDBTransation.RollBackTransation();
 						TLoadingHelper.CloseForm();
 						TMsgBox.showError(ex.Message);
 						new TLog(TConst.LogFileName)
@@ -525,6 +534,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+				JXC.Models.TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex.Message);
 				new TLog(TConst.LogFileName)
 				{
@@ -563,7 +573,7 @@ namespace JXC.Forms
 				// An existing order whose goods lines were all removed is deleted with its log
 				// entry and attachments when the user confirms closing. isDeleted skips this once
 				// the order was already deleted through the save button.
-				if (this.dataGridView1.Rows.Count <= 0 && !this.isNew && !this.isDeleted)
+				if (this.dataGridView1.Rows.Count <= 0 && !this.isNew && !this.isDeleted && !this.isLoadFailed)
 				{
 					if (TMsgBox.showAskTip("窗体上的数据输入还没有保存，您确认要将窗体关闭吗 ?") == System.Windows.Forms.DialogResult.Yes)
 					{
@@ -685,6 +695,7 @@ namespace JXC.Forms
 								}
 								catch (Exception ex)
 								{
+									JXC.Models.TDBTransation.RollBackTransation();
 									TLoadingHelper.CloseForm();
 									TMsgBox.showError(ex.Message);
 									new TLog(TConst.LogFileName)
@@ -744,7 +755,7 @@ namespace JXC.Forms
 					}
 					// An empty grid at this point leaves no goods lines under the code, so its
 					// attachments are removed as well.
-					if (this.dataGridView1.Rows.Count <= 0)
+					if (this.dataGridView1.Rows.Count <= 0 && !this.isLoadFailed)
 					{
 						TAttachFileManage.DeleteByCode(this.labelCode.Text);
 					}
@@ -752,6 +763,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+				JXC.Models.TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex.Message);
 				new TLog(TConst.LogFileName)
 				{
@@ -921,6 +933,7 @@ namespace JXC.Forms
 				}
 				catch (Exception ex)
 				{
+					JXC.Models.TDBTransation.RollBackTransation();
 					TMsgBox.showError(ex.Message);
 					new TLog(TConst.LogFileName)
 					{
