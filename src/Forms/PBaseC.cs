@@ -182,6 +182,7 @@ namespace JXC.Forms
             model.ProjectCode = objProject.ProjectCode;
             model.bUpdateDate = TDate.getNowDateTime();
             model.bUpdateUser = objUser.username;
+            bool inTransaction = false;
 
             try
 			{
@@ -209,6 +210,7 @@ namespace JXC.Forms
 					// The record insert and every opening-stock row are committed together at the
 					// commit below, and nothing is committed before it.
 					TDBTransation.BeginTransation();
+					inTransaction = true;
 					int recordAffect = model.Add();
 					if (recordAffect > 0)
 					{
@@ -228,6 +230,7 @@ namespace JXC.Forms
                         }
 
 						TDBTransation.CommitTransation();
+						inTransaction = false;
 
                         cbSSupplyArea.Items.Add(model.bBaseName);
 						
@@ -247,10 +250,18 @@ namespace JXC.Forms
 						//更新客户编号
 						txn_SAutoNo.Text = clsBase2.CreateCode();
 					}
+					else
+					{
+						TDBTransation.RollBackTransation();
+					}
 				}
 			}
 			catch (Exception ex)
 			{
+				if (inTransaction)
+				{
+					TDBTransation.RollBackTransation();
+				}
 				TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
