@@ -118,6 +118,7 @@ namespace JXC.Forms
                 TMsgBox.showMsg("请输入【部门单位名称】！");
                 return;
             }
+            bool inTrans = false;
             try
             {
                 TBumen b = new TBumen();
@@ -144,6 +145,7 @@ namespace JXC.Forms
                     // fetched again and the record is saved and logged inside the same
                     // transaction.
                     TDBTransation.BeginTransation();           //开始事务
+                    inTrans = true;
 
                     //编码取最新值
                     TBumenManage zc21 = new TBumenManage();
@@ -159,6 +161,7 @@ namespace JXC.Forms
                     {
                         TLogHelper.LogInfo(user.username, this.Name, tp.ProjectCode, b.dNO, TConst.LogActionNameInsert, tp.isStartLog);
                         TDBTransation.CommitTransation();       //提交事务
+                        inTrans = false;
 
                         // The new name is added at the end of the list, but the selection goes
                         // back to the first entry.
@@ -175,10 +178,21 @@ namespace JXC.Forms
                         // Shows the code for the next record to be added.
                         tb_no.Text = zc21.CreateCode();
                     }
+                    else
+                    {
+                        TDBTransation.RollBackTransation();     //回滚事务
+                        inTrans = false;
+                        TMsgBox.showMsg("保存【部门单位名称】失败！");
+                    }
                 }
             }
             catch (Exception ex)
             {
+                if (inTrans)
+                {
+                    inTrans = false;
+                    TDBTransation.RollBackTransation();         //回滚事务
+                }
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName)
                 {
