@@ -157,6 +157,7 @@ namespace JXC.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCSave_Click(object sender, EventArgs e)
         {
+            bool inTransaction = false;
             try
             {
                 string name = txtAddMeimingName.Text.Trim();
@@ -200,6 +201,7 @@ namespace JXC.Forms
                 }
 
                 TDBTransation.BeginTransation();
+                inTransaction = true;
 
                 // The code shown on screen was created when the page loaded or after the last
                 // save. It is created again here, inside the transaction, and that value is always
@@ -220,6 +222,7 @@ namespace JXC.Forms
                     // Commit only after the insert reports at least one row and the log entry is
                     // written.
                     TDBTransation.CommitTransation();
+                    inTransaction = false;
 
                     // The new member also becomes selectable as a handler without reloading the
                     // page.
@@ -237,9 +240,19 @@ namespace JXC.Forms
                     // Show the next code for the following entry.
                     txtMeimingNo.Text = mym.CreateCode();
                 }
+                else
+                {
+                    inTransaction = false;
+                    TDBTransation.RollBackTransation();
+                }
             }
             catch (Exception ex)
             {
+                if (inTransaction)
+                {
+                    inTransaction = false;
+                    TDBTransation.RollBackTransation();
+                }
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
                 return;
