@@ -195,6 +195,7 @@ namespace JXC.Forms
         /// <param name="b"></param>
         void B_newClick(Object a, EventArgs b)
         {
+            bool txOpen = false;
             try
             {
                 string name = TBAreaName.Text.Trim();//获取用户填写的供应商区域名称
@@ -225,6 +226,7 @@ namespace JXC.Forms
                     {
                         //开启事务
                         TDBTransation.BeginTransation();
+                        txOpen = true;
                         // The code shown on screen was made at load or after the last add. It is
                         // regenerated here, inside the transaction, and it replaces the displayed
                         // one if the two differ.
@@ -239,6 +241,7 @@ namespace JXC.Forms
                             //写操作日志
                             TLogHelper.LogInfo(user.username, this.Name, pro.ProjectCode, ts.No, TConst.LogActionNameInsert, pro.isStartLog);
 
+                            txOpen = false;
                             TDBTransation.CommitTransation();
                             // The next code is fetched only after the commit, so it follows the
                             // row just added.
@@ -260,6 +263,15 @@ namespace JXC.Forms
                 TMsgBox.showError(s.Message);
                 TLog tl = new TLog(TConst.LogFileName) { PageName = this.Text, Message = s.Message };
                 tl.ErrorLog();
+            }
+            finally
+            {
+                //回滚未完成的事务
+                if (txOpen)
+                {
+                    txOpen = false;
+                    TDBTransation.RollBackTransation();
+                }
             }
         }
         #endregion
