@@ -161,11 +161,16 @@ namespace JXC.Forms
                                 this.comboBox_teshu.SelectedIndex = 0;
                             }
                         }
+                        else
+                        {
+                            TDBTransation.RollBackTransation();
+                        }
                     }
                 }
             }
             catch (Exception exception)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(exception.Message);
                 new TLog(TConst.LogFileName) { 
                     PageName = this.Text,
