@@ -282,6 +282,7 @@ namespace JXC.Forms
                             }
                             catch (Exception ex)
                             {
+                                TDBTransation.RollBackTransation();//回滚事务
                                 TMsgBox.showError(ex.Message);
                                 TLog tlog = new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message };
                                 tlog.ErrorLog();
