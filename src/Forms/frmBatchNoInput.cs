@@ -324,6 +324,10 @@ namespace JXC.Forms
                         e.Cancel = true;
                     }
                 }
+                else
+                {
+                    sHook.Stop();
+                }
             }
             catch (Exception ex)
             {
@@ -648,6 +652,7 @@ namespace JXC.Forms
             catch (Exception ex)
             {
                 TLoadingHelper.CloseForm();
+                TQDBManager.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
