@@ -109,7 +109,7 @@ namespace JXC.Forms
 
                     new JXC.Models.TSerialNo() {
                         mainserialno = tbMainSerialNo.Text,
-                        attachserialno = tbSerialNo.Text,
+                        attachserialno = _SerialNo,
 
                         mainbatchno = mMainBatchNo,
                         attachbatchno = mAttachBatchNo,
