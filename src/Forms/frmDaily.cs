@@ -440,9 +440,17 @@ namespace JXC.Forms
                         // The delete and its log entry run in one transaction, so both are
                         // committed together.
                         TDBTransation.BeginTransation();
-                        model.Delete();
-                        TLogHelper.LogInfo(puser.username, Name, pproject.ProjectCode, model.yCode, TConst.LogActionNameDelete, pproject.isStartLog);
-                        TDBTransation.CommitTransation();
+                        try
+                        {
+                            model.Delete();
+                            TLogHelper.LogInfo(puser.username, Name, pproject.ProjectCode, model.yCode, TConst.LogActionNameDelete, pproject.isStartLog);
+                            TDBTransation.CommitTransation();
+                        }
+                        catch
+                        {
+                            TDBTransation.RollBackTransation();
+                            throw;
+                        }
                         int pPage = 1;
                         // txtPageShow shows "0" when the result is empty, so "0" or blank falls
                         // back to page 1.
