@@ -181,7 +181,7 @@ namespace JXC.Forms
                 if(!RateDisp)
                 {
                     // Forcing the hidden rate to 1 fires txRate_ValueChanged. That replaces the
-                    // stored total with price × quantity whenever the stored rate was not 1.
+                    // displayed total with price × quantity whenever the stored rate was not 1.
                     this.txRate.Value = 1;
                     lbRate.Visible = false;
                     txRate.Visible = false;
@@ -196,7 +196,8 @@ namespace JXC.Forms
             {
 
                 // A failure part way through the load leaves the remaining fields at their earlier
-                // values, and the form stays open.
+                // values, and the form stays open with OK disabled.
+                this.btOK.Enabled = false;
                 TMsgBox.showError(ex.Message);
                 TLog _log = new TLog(TConst.LogFileName);
                 _log.PageName = this.Text;
@@ -301,6 +302,11 @@ namespace JXC.Forms
                     // Undoes the display negation so the quantity has the stored sign before it is
                     // compared and saved.
                     _CurrentNum = 0-_CurrentNum;
+                }
+                if (!RateDisp)
+                {
+                    _Rate = _OldRate;
+                    _ZongJia = _Price * _CurrentNum * _Rate;
                 }
 
                 #region 记录
@@ -436,7 +442,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog _log = new TLog(TConst.LogFileName);
                 _log.PageName = this.Text;
