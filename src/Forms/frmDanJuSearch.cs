@@ -340,8 +340,9 @@ namespace JXC.Forms
                 //datagridview
                 TFormUtil.FormatDataGridView(dgvDanJu, _tConfigFile, false);
 
-                // The default range starts one month before now.
+                // The default range starts one month before now and ends now.
                 dtp1.Value = DateTime.Now.AddMonths(-1);
+                dtp2.Value = DateTime.Now;
 
                 // This placeholder table shows the headers before the first search. The document
                 // number has to stay in column 0, because the double-click and OK handlers read
