@@ -285,6 +285,9 @@ namespace JXC.Forms
                             //委托外入库
                             frmDetail.SetInfo(TDataAddType.WWRuKu, DCode, true, false);
                             break;
+                        case TDataAddType.BFHS:
+                            frmDetail.SetInfo(TDataAddType.BFHS, DCode, !mHasPrice, false);
+                            break;
                     }
                     frmDetail.ShowDialog();
 
