@@ -282,9 +282,17 @@ namespace JXC.Forms
                         // The delete and its log entry share one transaction, which is committed
                         // before the tree is rebuilt.
                         TDBTransation.BeginTransation();
-                        TDictionaryType.Delete(tArray[0]);
-                        TLogHelper.LogInfo(user.username, this.Name, project.ProjectCode, tArray[0], TConst.LogActionNameDelete, project.isStartLog);
-                        TDBTransation.CommitTransation();
+                        try
+                        {
+                            TDictionaryType.Delete(tArray[0]);
+                            TLogHelper.LogInfo(user.username, this.Name, project.ProjectCode, tArray[0], TConst.LogActionNameDelete, project.isStartLog);
+                            TDBTransation.CommitTransation();
+                        }
+                        catch
+                        {
+                            TDBTransation.RollBackTransation();
+                            throw;
+                        }
 
                         // 刷新字典树
                         ShowDictionaryTypeTree();
@@ -610,14 +618,22 @@ namespace JXC.Forms
                         // All selected rows are deleted within one transaction with a single
                         // commit.
                         TDBTransation.BeginTransation();
-                        for (int i = 0; i < dgDictionaryList.SelectedRows.Count; i++)
+                        try
                         {
-                            TDictionaryData temp = new TDictionaryData();
-                            temp.id = TFormUtil.GetDGVRowLastColumnValue(i, dgDictionaryList, dgDictionaryList.SelectedRows);
-                            TDictionaryData.Delete(temp.id);
-                        }
+                            for (int i = 0; i < dgDictionaryList.SelectedRows.Count; i++)
+                            {
+                                TDictionaryData temp = new TDictionaryData();
+                                temp.id = TFormUtil.GetDGVRowLastColumnValue(i, dgDictionaryList, dgDictionaryList.SelectedRows);
+                                TDictionaryData.Delete(temp.id);
+                            }
 
-                        TDBTransation.CommitTransation();
+                            TDBTransation.CommitTransation();
+                        }
+                        catch
+                        {
+                            TDBTransation.RollBackTransation();
+                            throw;
+                        }
                         ShowDictionaryTypeTree(dicTypeNo);
                     }
                 }
