@@ -585,6 +585,7 @@ namespace JXC.Forms
             catch (Exception ex)
             {
                 TLoadingHelper.CloseForm();
+                TDBTransation.RollBackTransation();
 
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
@@ -914,8 +915,8 @@ namespace JXC.Forms
                 try
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    string begindate = this.toolStrip1.Items[12].Text;
-                    string enddate =  this.toolStrip1.Items[14].Text;
+                    string begindate = ((ZenraTor.ColorDateTimePicker)((ToolStripControlHost)this.toolStrip1.Items[13]).Control).Value.ToString("yyyy-MM-dd");
+                    string enddate = ((ZenraTor.ColorDateTimePicker)((ToolStripControlHost)this.toolStrip1.Items[15]).Control).Value.ToString("yyyy-MM-dd");
 
                     // DateTime.Parse throws FormatException on text that is not a date. The catch
                     // below shows and logs it before any query runs or the file is created.
