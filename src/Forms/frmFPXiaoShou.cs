@@ -453,6 +453,7 @@ namespace JXC.Forms
             catch (Exception ex)
             {
                 TLoadingHelper.CloseForm();
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog myLog = new TLog(TConst.LogFileName);
                 myLog.PageName = this.Text;
@@ -714,8 +715,8 @@ namespace JXC.Forms
                 try
                 {
                     TLoadingHelper.ShowLoadingScreen();
-                    string MyStartTime = this.toolStrip2.Items[12].Text;
-                    string MyEndTime = this.toolStrip2.Items[14].Text;
+                    string MyStartTime = this.toolStrip2.Items[13].Text;
+                    string MyEndTime = this.toolStrip2.Items[15].Text;
                     MyStartTime = DateTime.Parse(MyStartTime).ToString("yyyy-MM-dd");
                     MyEndTime = DateTime.Parse(MyEndTime).ToString("yyyy-MM-dd");
                     TFaPiaoManage fm = new TFaPiaoManage();
