@@ -600,8 +600,10 @@ namespace JXC.Forms
                     int _count = 1;
                     StringBuilder strBuilder = new StringBuilder();
                     strBuilder.AppendLine(gTableHeader);
+                    // The item's own row leaves the quantity field of the child rows empty, so its
+                    // unit, sub-name and memo fall under the same headers as theirs.
                     strBuilder.AppendLine(GetTreeLayerTab(_count) + nextMainGood.gTiaoMa + "\t" + nextMainGood.gName + "\t"
-                              + nextMainGood.gType + "\t" + nextMainGood.gLeiBie + "\t" + nextMainGood.gColor + "　" + nextMainGood.gDanWei + "\t"
+                              + nextMainGood.gType + "\t" + nextMainGood.gLeiBie + "\t" + nextMainGood.gColor + "\t" + "\t" + nextMainGood.gDanWei + "\t"
                               + nextMainGood.gSubName + "\t" + nextMainGood.gMemo);
 
                     TGoodsAttachManage _manage = new TGoodsAttachManage();
