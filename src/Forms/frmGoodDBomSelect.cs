@@ -287,7 +287,7 @@ namespace JXC.Forms
                 {
                     TLoadingHelper.ShowLoadingScreen();
                     TGoodsManage m = new TGoodsManage();
-                    DataTable result = m.GetGoodsDataForBomSelectForDGV(prevBomGoodCode, GoodsNameOrGoodsGuiGe);
+                    DataTable result = m.GetGoodsDataForBomSelectForDGV(prevBomGoodCode, GoodsNameOrGoodsGuiGe, tp.ProjectCode);
                     dgGoodsUnits.DataSource = result;
                 }
             }
