@@ -253,17 +253,17 @@ namespace JXC.Forms
                 dt.Columns.Add("货物名称", Type.GetType("System.String"));
                 dt.Columns.Add("期初", Type.GetType("System.String"));
                 dt.Columns.Add("进厂", Type.GetType("System.String"));
-                dt.Columns.Add("借入", Type.GetType("System.String"));
-                dt.Columns.Add("还出", Type.GetType("System.String"));
-                dt.Columns.Add("归还", Type.GetType("System.String"));
-                dt.Columns.Add("出厂", Type.GetType("System.String"));
                 dt.Columns.Add("调入", Type.GetType("System.String"));
+                dt.Columns.Add("出厂", Type.GetType("System.String"));
                 dt.Columns.Add("调出", Type.GetType("System.String"));
-                dt.Columns.Add("借出", Type.GetType("System.String"));
+                dt.Columns.Add("调拨", Type.GetType("System.String"));
+                dt.Columns.Add("盘点", Type.GetType("System.String"));
+                dt.Columns.Add("损益", Type.GetType("System.String"));
+                dt.Columns.Add("借入借出", Type.GetType("System.String"));
                 dt.Columns.Add("还入", Type.GetType("System.String"));
-                dt.Columns.Add("借还", Type.GetType("System.String"));
+                dt.Columns.Add("还出", Type.GetType("System.String"));
                 dt.Columns.Add("报废", Type.GetType("System.String"));
-                dt.Columns.Add("挪用", Type.GetType("System.String"));
+                dt.Columns.Add("核损", Type.GetType("System.String"));
                 dt.Columns.Add("期末", Type.GetType("System.String"));
                 #endregion
 
@@ -348,9 +348,9 @@ namespace JXC.Forms
 
                     #endregion
 
-                    // From here ldgjc_out holds both loan totals together: the TLoadManage sum
-                    // plus the TLoadGoodsManage sum.
-                    ldgjc_out = ldgjr + ldgjc_out;
+                    // From here ldgjc_out holds the net of the two loan totals: the TLoadManage sum
+                    // minus the TLoadGoodsManage sum.
+                    ldgjc_out = ldgjr - ldgjc_out;
 
                     #region 原材入库、物料入库、借入、调入
                     Models.TRukuGoodsManage tInSourceManage = new Models.TRukuGoodsManage();
@@ -426,7 +426,8 @@ namespace JXC.Forms
                     ldtz_hs = tHeSun.GetHSGoodDataNum(sGoodName_L, sGoodNo, sdtp_startTime, sdtp_endTime);
                     #endregion
 
-                    // Closing balance. Only ldgcc, ldgdc and ldght are subtracted. Every other
+                    // Closing balance. Only ldgcc, ldgdc and ldght are subtracted here; loans out are
+                    // already netted into ldgjc_out. Every other
                     // figure, scrap and loss included, is added as its query returns it, so a
                     // reduction counts only if that query yields a negative number. Example:
                     // opening 100, ldgrc 50, ldgdr 10, ldgcc 30, ldgdc 5 and the rest 0 gives 100
