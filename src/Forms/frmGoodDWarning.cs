@@ -1255,17 +1255,43 @@ namespace JXC.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuReadData_Click(object sender, System.EventArgs e)
         {
-            // Limits the load to the current warehouse. The flag stays set for later paging.
-            isCurrentBase = true;
-            LoadAllData();
+            try
+            {
+                // Limits the load to the current warehouse. The flag stays set for later paging.
+                isCurrentBase = true;
+                LoadAllData();
+            }
+            catch (System.Exception ex)
+            {
+                com.PelraVo.Common.TLoadingHelper.CloseForm();
+                com.PelraVo.Common.TMsgBox.showError(ex.Message);
+                new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
+            }
+            finally
+            {
+                com.PelraVo.Common.TLoadingHelper.CloseForm();
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuQueryCurrent_Click(object sender, System.EventArgs e)
         {
-            // Limits the search to the current warehouse. The flag stays set for later paging.
-            isCurrentBase = true;
-            SearchData();
+            try
+            {
+                // Limits the search to the current warehouse. The flag stays set for later paging.
+                isCurrentBase = true;
+                SearchData();
+            }
+            catch (System.Exception ex)
+            {
+                com.PelraVo.Common.TLoadingHelper.CloseForm();
+                com.PelraVo.Common.TMsgBox.showError(ex.Message);
+                new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
+            }
+            finally
+            {
+                com.PelraVo.Common.TLoadingHelper.CloseForm();
+            }
         }
 
         //导出搜索数据
