@@ -165,7 +165,7 @@ namespace JXC.Forms
         private void btnList_Click(object sender, EventArgs e)//列出条码明细
         {
             // The department and warehouse lists must both have items before any ids can be read.
-            if (cmbBumen.Items.Count > 0 && cmbCangKu.Items.Count > 0)
+            if (cmbBumen.Items.Count > 0 && cmbCangKu.Items.Count > 0 && cmbBumen.SelectedIndex >= 0 && cmbCangKu.SelectedIndex >= 0)
             {
                 string tiaoma = txtNo.Text;
                 string bmname = cmbBumen.Text;
