@@ -470,7 +470,7 @@ namespace JXC.Forms
                             string[] strtemp = items[j].ToString().Split(',');
                             TGoodAttach ga = new TGoodAttach();
                             ga.gGoodAttachIsOK = "0";
-                            ga.gGoodAttachGoodNum = strtemp[1];
+                            ga.gGoodAttachGoodNum = strtemp[3] != "" ? strtemp[3] : strtemp[1];
                             // Each attachment row is resolved the same way and must map to a good
                             // already in the project.
                             ga.gGoodAttachGoodCode = dal[strtemp[0]].ToString();
@@ -538,6 +538,7 @@ namespace JXC.Forms
                 return;
             }
 
+            bool inTransation = false;
             try
             {
                 if (this.dgv.Columns.Count != 9)
@@ -575,6 +576,7 @@ namespace JXC.Forms
                 // The transaction opens only after all early returns, so those returns never leave
                 // a transaction open. All row updates below are committed together.
                 TDBTransation.BeginTransation();
+                inTransation = true;
 
                 for (int i = 0; i < dgv.Rows.Count; i++)
                 {
@@ -616,6 +618,7 @@ namespace JXC.Forms
                 }
 
                 TDBTransation.CommitTransation();
+                inTransation = false;
 
                 TLoadingHelper.CloseForm();
                 TMsgBox.showMsg("供应商数据入库成功！");
@@ -623,6 +626,10 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                if (inTransation)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
@@ -712,6 +719,8 @@ namespace JXC.Forms
 
             TLoadingHelper.ShowLoadingScreen();
 
+            try
+            {
             TGoodsManage goodEngine = new TGoodsManage();
 
             TGoodFenLeiManage fenLei = new TGoodFenLeiManage();
@@ -1053,6 +1062,20 @@ namespace JXC.Forms
             }
             TMsgBox.showMsg("商品数据导入成功！");
             this.DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                if (TLoadingHelper.CloseForm() == DialogResult.OK)
+                {
+                    this.BringToFront();
+                    this.Activate();
+                }
+                TMsgBox.showError(ex.Message);
+                TLog log = new TLog(TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
+            }
         }
 
         /// <summary>
