@@ -440,7 +440,10 @@ namespace JXC.Forms
 				// becomes gb2.
 				PingYinModel firtspy = PinYinHelper.GetTotalPingYin(tbName.Text.Trim());//拼音
 				//简拼对于2个以上的字母需要添加全拼，全拼都是单个字母
-				tbJianPin.Text = firtspy.FirstPingYin[0].ToString().ToUpper();
+				if (firtspy.FirstPingYin.Count > 0)
+				{
+					tbJianPin.Text = firtspy.FirstPingYin[0].ToString().ToUpper();
+				}
 				//简拼
 				Info.gb2 = tbJianPin.Text;
 
@@ -510,6 +513,7 @@ namespace JXC.Forms
 			}
 			catch (System.Exception ee)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ee.Message);
 				TLog log = new TLog(TConst.LogFileName);
 				log.PageName = this.Text;
