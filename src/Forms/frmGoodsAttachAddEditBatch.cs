@@ -152,12 +152,20 @@ namespace JXC.Forms
                     {
                         return;
                     }
+                    for (int i = 0; i < _arRelation.Count; i++)
+                    {
+                        if (_arRelation[i].ToString() == tbIsLend1.Text.Trim())
+                        {
+                            TMsgBox.showMsg("附属线与主板号不能相同!");
+                            return;
+                        }
+                    }
                     TLoadingHelper.ShowLoadingScreen();
                     TDBTransation.BeginTransation();//启动事务
                     for (int i = 0; i < _arRelation.Count; i++)
                     {
-                        // Checked per board inside the loop, so a clash on a later board is only
-                        // found after earlier boards were handled.
+                        // Also checked before the transaction starts, so a clash is found before
+                        // any board is handled.
                         if (_arRelation[i].ToString() == tbIsLend1.Text.Trim())
                         {
                             TLoadingHelper.CloseForm();
@@ -297,6 +305,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
