@@ -415,6 +415,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         com.PelraVo.Common.TMsgBox.showError(ex.Message);
 
                         com.PelraVo.Common.TLog a_TLog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
@@ -905,7 +906,7 @@ namespace JXC.Forms
 
                     TGoodsManage tbll = new TGoodsManage();
 
-                    DataTable dt = tbll.GetGoodsDataForSelectWithoutPriceForDGV(CurrentData.BaseNo,Code);
+                    DataTable dt = tbll.GetGoodsDataByCodeForSelectWithoutPriceForDGV(CurrentData.BaseNo,Code);
                     dgvAvaliable.DataSource = dt;
                 }
             }
@@ -957,7 +958,7 @@ namespace JXC.Forms
 
                     TGoodsManage tbll = new TGoodsManage();
 
-                    DataTable dt = tbll.GetGoodsDataByTiaoMaForSelectWithoutPriceForDGV(CurrentData.BaseNo,Name);
+                    DataTable dt = tbll.GetGoodsDataForSelectWithoutPriceForDGV(CurrentData.BaseNo,Name);
                     dgvAvaliable.DataSource = dt;
                 }
             }
@@ -1117,8 +1118,8 @@ namespace JXC.Forms
                 {
                     if (goodDataTable.Rows.Count > 0)
                     {
-                        // Filters the same gNo column as txtCodeChanged; only the store query used
-                        // when nothing is loaded differs.
+                        // Filters the same gNo column, and queries the store the same way, as
+                        // txtCodeChanged.
                         DataRow[] drs = goodDataTable.Select("gNo like '%" + Code + "%'");
                         DataTable dt = goodDataTable.Clone();
                         for (int i = 0; i < drs.Length; i++)
