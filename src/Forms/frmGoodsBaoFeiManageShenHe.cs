@@ -291,6 +291,7 @@ namespace JXC.Forms
         #region 删除单据
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            bool inTrans = false;
             try
             {
                 if (dataGridView1.Rows.Count > 0)
@@ -311,6 +312,7 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
                         // The header delete and both line deletes share this transaction.
                         TDBTransation.BeginTransation();
+                        inTrans = true;
                         //
                         TBaseBFHS danjuBean = new TBaseBFHS();
                         danjuBean.Code = code;
@@ -331,6 +333,7 @@ namespace JXC.Forms
                             hsGood.DeleteByCode();
                             //
                             TDBTransation.CommitTransation();
+                            inTrans = false;
                             //
                             TAttachFileManage.DeleteByCode(code);
                             //
@@ -342,12 +345,21 @@ namespace JXC.Forms
                                 RefreshDGV(selectcangkucode);
                             }
                         }
+                        else
+                        {
+                            TDBTransation.CommitTransation();
+                            inTrans = false;
+                        }
                     }
                 }
                 return;
             }
             catch (Exception er)
             {
+                if (inTrans)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(er.Message);
                 TLog tlog = new TLog(TConst.LogFileName);
@@ -505,6 +517,7 @@ namespace JXC.Forms
         #region 审核按钮
         private void btnShenHe_Click(object sender, EventArgs e)
         {
+            bool inTrans = false;
             try
             {
                 if (dataGridView1.Rows.Count <= 0)
@@ -601,6 +614,7 @@ namespace JXC.Forms
                         // numbers, line flags, the header mark and the logs. The loading screen is
                         // shown first; both the catch and the finally close it.
                         TDBTransation.BeginTransation();
+                        inTrans = true;
                         //
                         TBaseBFGoodManage GoodAlreadyKC_bll = new TBaseBFGoodManage();
                         DataTable dt = GoodAlreadyKC_bll.GetBFGoodData(baofeicode);
@@ -669,6 +683,7 @@ namespace JXC.Forms
                         TLogHelper.LogDanJu(user.username, this.Name, projectinfo.ProjectCode, selectcangkucode, baofeicode, TConst.LogActionNameShenHe, projectinfo.isStartLog);
                         //
                         TDBTransation.CommitTransation();
+                        inTrans = false;
                         //
                         if (cbCangKu.Items.Count > 0)
                         {
@@ -685,6 +700,10 @@ namespace JXC.Forms
             }
             catch (Exception er)
             {
+                if (inTrans)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
 
                 TMsgBox.showError(er.Message);
