@@ -146,6 +146,14 @@ namespace JXC.Forms
 
                 //填充仓库信息
                 TFormUtil.FillCangKuComboBox(cmbBaseNo, ref baseNoList, project.ProjectCode);
+                for (int i = 0; i < baseNoList.Count; i++)
+                {
+                    if (baseNoList[i].ToString() == tr.BaseNo)
+                    {
+                        cmbBaseNo.SelectedIndex = i;
+                        break;
+                    }
+                }
 
                 refreshSelectedData(lbBillNo.Text);
                 refreshHSSelectedData(lbBillNo.Text);
@@ -324,6 +332,7 @@ namespace JXC.Forms
                     }
                     catch (Exception exp)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(exp.Message);
                         TLog log = new TLog(TConst.LogFileName);
@@ -339,6 +348,7 @@ namespace JXC.Forms
             }
             catch (Exception exp)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(exp.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
@@ -461,6 +471,7 @@ namespace JXC.Forms
             }
             catch (Exception exp)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(exp.Message);
                 TLog log = new TLog(TConst.LogFileName);
@@ -669,6 +680,7 @@ namespace JXC.Forms
                     }
                     catch (Exception exp)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(exp.Message);
                         TLog log = new TLog(TConst.LogFileName);
                         log.PageName = this.Text;
@@ -971,6 +983,7 @@ namespace JXC.Forms
                     }
                     catch (Exception exp)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(exp.Message);
                         TLog log = new TLog(TConst.LogFileName);
                         log.PageName = this.Text;
