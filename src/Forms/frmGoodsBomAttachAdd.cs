@@ -1561,6 +1561,7 @@ namespace JXC.Forms
         #region 增加
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            bool inTrans = false;
             try
             {
                 // An empty product list only shows a message; nothing is built or written.
@@ -1886,6 +1887,7 @@ namespace JXC.Forms
                     // commit and goes to the catch. The dialog then stays open and TransfEvent is
                     // not raised.
                     TDBTransation.BeginTransation();
+                    inTrans = true;
 
                     // PanDian takes its quantity from the stock column 7 and ignores nudGoodNum.
                     // Lingyong writes through addPriceToDetail_Caigou when forced retail is
@@ -1942,6 +1944,7 @@ namespace JXC.Forms
                     }
 
                     TDBTransation.CommitTransation();
+                    inTrans = false;
                     // TransfEvent receives cells 1 and 2 of the selected product row, joined by
                     // '|'. It is raised only after the commit, so a handler sees the document with
                     // the new rows.
@@ -1969,6 +1972,10 @@ namespace JXC.Forms
             }
             finally
             {
+                if (inTrans)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
             }
         }
@@ -2076,6 +2083,7 @@ namespace JXC.Forms
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            bool inTrans = false;
             try
             {
                 if (dgvGoods.Rows.Count > 0)
@@ -2261,6 +2269,7 @@ namespace JXC.Forms
                     }
 
                     TDBTransation.BeginTransation();
+                    inTrans = true;
 
                     // Each method here reads dgvGoodsAttachAdd and multiplies Cells[7] by
                     // nudGoodNum itself. Lingyong always goes to addDataToDetail_Lingyong on this
@@ -2308,6 +2317,7 @@ namespace JXC.Forms
                             break;
                     }
                     TDBTransation.CommitTransation();
+                    inTrans = false;
                     string argv = dgvGoods.Rows[dgvGoods.CurrentRow.Index].Cells[1].Value.ToString() + "|" + dgvGoods.Rows[dgvGoods.CurrentRow.Index].Cells[2].Value.ToString();
                     TransfEvent(argv);
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -2332,6 +2342,10 @@ namespace JXC.Forms
             }
             finally
             {
+                if (inTrans)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
             }
         }
