@@ -290,6 +290,7 @@ namespace JXC.Forms
         //保存
         private void btnSure_Click(object sender, EventArgs e)
         {
+            bool transStarted = false;
             try
             {
                 if (this.DGV.Rows.Count == 0)
@@ -405,6 +406,7 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
                         //开始事务
                         TDBTransation.BeginTransation();
+                        transStarted = true;
                         // Add returns a count. Stock is moved below only when it is above zero.
                         int result = info.Add();
                         TLogHelper.LogDanJu(this.user.username, this.Name, this.tp.ProjectCode, info.BaseNo, info.Code, TConst.LogActionNameInsert, tp.isStartLog);
@@ -444,6 +446,7 @@ namespace JXC.Forms
                         }
                         //提交事务
                         TDBTransation.CommitTransation();
+                        transStarted = false;
 
                         // Runs only after a commit. On an exception the grid and code stay as they
                         // were, so the save can be retried.
@@ -457,6 +460,7 @@ namespace JXC.Forms
                 // Closed here as well as in finally, so the loading screen is gone before the
                 // error box.
                 TLoadingHelper.CloseForm();
+                if (transStarted) TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog myTlog = new TLog(TConst.LogFileName);
                 myTlog.PageName = this.Text; myTlog.Message = this.CodeLabel.Text + ex.Message;
@@ -592,6 +596,7 @@ namespace JXC.Forms
                         // are set inside it.
                         TBaseDiaoBoM info = new TBaseDiaoBoM();
                         info.Danhao = TUtil.ReplaceSQLSpecialChar(txt_Danhao.Text.Trim());     //单号
+                        bool transStarted = false;
                         try
                         {
                             TLoadingHelper.ShowLoadingScreen();
@@ -604,6 +609,7 @@ namespace JXC.Forms
                             info.JingBanRen = Jingbanren.Text;                       //经办人
                             info.Memo = TUtil.ReplaceSQLSpecialChar(NoteLabel.Text);                               //备注
                             info.ZongJia = DmZongJia.Value;                       //金额
+                            info.ProjectCode = this.tp.ProjectCode;                     //账套编号
 
                             if (NeedShenHe)                                             //需要审核
                             {
@@ -620,6 +626,7 @@ namespace JXC.Forms
 
                             //开始事务
                             TDBTransation.BeginTransation();
+                            transStarted = true;
                             int addResult = info.Add();           //添加
                             TLogHelper.LogDanJu(this.user.username, this.Name, this.tp.ProjectCode, info.BaseNo, info.Code, TConst.LogActionNameInsert, tp.isStartLog);
                             TBaseDiaoBo updateDate = new TBaseDiaoBo();
@@ -656,6 +663,7 @@ namespace JXC.Forms
                         catch (Exception ex)
                         {
                             TLoadingHelper.CloseForm();
+                            if (transStarted) TDBTransation.RollBackTransation();
                             TMsgBox.showError(ex.Message);
                             TLog myTlog = new TLog(TConst.LogFileName);
                             myTlog.PageName = this.Text; myTlog.Message = this.CodeLabel.Text + ex.Message;
@@ -824,6 +832,7 @@ namespace JXC.Forms
         //删除选择的商品
         private void btnDel_Click(object sender, EventArgs e)
         {
+            bool transStarted = false;
             try
             {
                 // Deletes every selected row in one transaction, then restores the selection near
@@ -836,6 +845,7 @@ namespace JXC.Forms
                         // deleted.
                         int _index = this.DGV.CurrentRow.Index;
                         TDBTransation.BeginTransation();
+                        transStarted = true;
                         for (int i = 0; i < this.DGV.SelectedRows.Count; i++)
                         {
                             TBaseDiaoBo param = new TBaseDiaoBo();
@@ -845,6 +855,7 @@ namespace JXC.Forms
                         }
                         //提交事务
                         TDBTransation.CommitTransation();
+                        transStarted = false;
 
                         refreshSelectedData(this.CodeLabel.Text);
                         if (DGV.Rows.Count > 0)
@@ -886,6 +897,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                if (transStarted) TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog myTlog = new TLog(TConst.LogFileName);
                 myTlog.PageName = this.Text;
