@@ -327,7 +327,7 @@ namespace JXC.Forms
 
                             // Deletes of all selected lines run inside one transaction. If any
                             // Delete throws, CommitTransation is skipped and the inner catch
-                            // reports the error.
+                            // rolls back and reports the error.
                             TDBTransation.BeginTransation();
 
                             //删除所有选中的记录
@@ -375,6 +375,7 @@ namespace JXC.Forms
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             TMsgBox.showError(ex.Message);
                             new TLog(TConst.LogFileName)
                             {
