@@ -375,7 +375,7 @@ namespace JXC.Forms
                 _dt_data = dt;
 
                 DataTable dt_in = ms.GetKuanDataSum(TKuanDataType.DiaoBoIn, _tp.ProjectCode);//调拨入
-                dt_in.Columns.Add("缺少");
+                dt_in.Columns.Add("多余");
                 for (int i = 0; i < dt_in.Rows.Count; i++)
                 {
                     dt_in.Rows[i][3] = "调拨入";
