@@ -618,6 +618,7 @@ namespace JXC.Forms
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnDelete_Click(object sender, EventArgs e)
     {
+      bool tranOpen = false;
       try
       {
         if (dgv.Rows.Count > 0)
@@ -693,6 +694,7 @@ namespace JXC.Forms
             // The transaction opens only after every prompt has been answered, so no transaction
             // is held open while a dialog waits for the user.
             TDBTransation.BeginTransation();
+            tranOpen = true;
 
             TBaseDiaoBoM bmd = new TBaseDiaoBoM();
             bmd.Code = Active_Code;
@@ -737,6 +739,7 @@ namespace JXC.Forms
              // Attachments are deleted only after the commit, outside the transaction, so they go
              // only when the order deletion has been committed.
              TDBTransation.CommitTransation();
+              tranOpen = false;
 
 
               //删除附件
@@ -798,6 +801,8 @@ namespace JXC.Forms
       finally
       {
         TLoadingHelper.CloseForm();
+        if (tranOpen)
+          TDBTransation.RollBackTransation();
       }
     }
 
@@ -1104,6 +1109,7 @@ namespace JXC.Forms
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void tsbCheck_Click(object sender, EventArgs e)
     {
+      bool tranOpen = false;
       try
       {
         if (dgv.Rows.Count > 0)
@@ -1174,6 +1180,7 @@ namespace JXC.Forms
             int currIndex = dgv.CurrentRow.Index;
             TLoadingHelper.ShowLoadingScreen();
             TDBTransation.BeginTransation();
+            tranOpen = true;
             //1.改变调拨单据审核标记为“未审”
 
             TBaseDiaoBoM bBaseDiaoBoM = new TBaseDiaoBoM();
@@ -1224,6 +1231,7 @@ namespace JXC.Forms
 
 
              TDBTransation.CommitTransation();
+              tranOpen = false;
 
               //------------------------
               int Index = 1;
@@ -1277,6 +1285,8 @@ namespace JXC.Forms
       finally
       {
         TLoadingHelper.CloseForm();
+        if (tranOpen)
+          TDBTransation.RollBackTransation();
       }
     }
 
