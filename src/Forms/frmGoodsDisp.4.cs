@@ -351,6 +351,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
@@ -391,7 +392,7 @@ namespace JXC.Forms
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.DoDragDrop(e.Item, System.Windows.Forms.DragDropEffects.Move);
+                this.DoDragDrop(new DataObject("SealedKeys", e.Item), System.Windows.Forms.DragDropEffects.Move);
             }
         }
 
