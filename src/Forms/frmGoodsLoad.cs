@@ -496,6 +496,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         TLog tl = new TLog(TConst.LogFileName) { PageName = this.Text, Message = lblCode.Text + ex.Message };
@@ -719,12 +720,13 @@ namespace JXC.Forms
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
                             TLog tl = new TLog(TConst.LogFileName) { PageName = this.Text, Message = lblCode.Text + ex.Message };
                             tl.ErrorLog();
-                            // A save that throws still lets the form close.
-                            e.Cancel = false;
+                            // A save that throws keeps the form open.
+                            e.Cancel = true;
                         }
                     }
                     else if (dr1 == DialogResult.No)
