@@ -194,6 +194,7 @@ namespace JXC.Forms
 
         private void btnSave_Click(object sender,EventArgs e)
         {
+            bool mTransBegun = false;
             try
             {
                 if (dGVData.Rows.Count == 0)
@@ -315,6 +316,7 @@ namespace JXC.Forms
                     // The header insert, its log entry, the date update and every stock write all
                     // sit between BeginTransation and CommitTransation.
                     JXC.Models.TDBTransation.BeginTransation();
+                    mTransBegun = true;
                     int mRs = mTM.Add();
                     TLogHelper.LogDanJu(m_User.username, this.Name, m_TProject.ProjectCode, mTM.BaseNo, lblCode.Text, TConst.LogActionNameInsert, m_TProject.isStartLog);
 
@@ -354,6 +356,7 @@ namespace JXC.Forms
                     // After commit, InitAdd draws a fresh code and sets m_IsNew, so closing right
                     // after a save does not offer to save again.
                     JXC.Models.TDBTransation.CommitTransation();
+                    mTransBegun = false;
                     
                     // 刷新，重新新建一个盘点单.
                     this.InitAdd();
@@ -362,6 +365,10 @@ namespace JXC.Forms
             }
             catch (Exception mE)
             {
+                if (mTransBegun)
+                {
+                    JXC.Models.TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(mE.Message);
                 TLog mErrLog = new TLog(TConst.LogFileName);
@@ -385,6 +392,7 @@ namespace JXC.Forms
                 // delete.
                 if (dGVData.Rows.Count > 0 && !m_IsNew)
                 {
+                    bool mTransBegun = false;
                     try
                     {
                         DialogResult ret = TMsgBox.showAskYesNoCancelTip(Strings.GetString("SaveData?")); // "要保存数据吗?"
@@ -469,6 +477,7 @@ namespace JXC.Forms
                             mTM.JingBanRen = cmbJingBanRen.Text;
                             mTM.Memo = TUtil.ReplaceSQLSpecialChar(tbMemo.Text);
                             mTM.ZongJia = 0;
+                            mTM.ProjectCode = m_TProject.ProjectCode;
                             
                             if (mNeedShenHe)
                             {
@@ -484,6 +493,7 @@ namespace JXC.Forms
                             }
 
                             JXC.Models.TDBTransation.BeginTransation();
+                            mTransBegun = true;
                             int mRs = mTM.Add();
                             TLogHelper.LogDanJu(m_User.username, this.Name, m_TProject.ProjectCode, mTM.BaseNo, lblCode.Text, TConst.LogActionNameInsert, m_TProject.isStartLog);
 
@@ -514,6 +524,7 @@ namespace JXC.Forms
                             }
 
                             JXC.Models.TDBTransation.CommitTransation();
+                            mTransBegun = false;
                             e.Cancel = false;
                         }
                         else if (ret == DialogResult.No)
@@ -534,6 +545,10 @@ namespace JXC.Forms
                     }
                     catch (Exception er)
                     {
+                        if (mTransBegun)
+                        {
+                            JXC.Models.TDBTransation.RollBackTransation();
+                        }
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(er.Message);
                         TLog mErrLog = new TLog(TConst.LogFileName);
@@ -648,6 +663,7 @@ namespace JXC.Forms
         // 删除商品事件.
         private void btnDelGoods_Click(object sender,EventArgs e)
         {
+            bool mTransBegun = false;
             try
             {
                 if (dGVData.Rows.Count > 0 && TMsgBox.showAskTip(Strings.GetString("ConfirmSelectedData?")) == DialogResult.Yes) //"您真的要删除选中的商品数据吗?"
@@ -656,6 +672,7 @@ namespace JXC.Forms
                     // reload.
                     int mIdex = dGVData.CurrentRow.Index;
                     JXC.Models.TDBTransation.BeginTransation();
+                    mTransBegun = true;
 
                     // All selected rows are deleted by code and good code within one transaction.
                     for (int mJ = 0; mJ < dGVData.SelectedRows.Count; mJ++)
@@ -666,6 +683,7 @@ namespace JXC.Forms
                         mTSD.Delete();
                     }
                     JXC.Models.TDBTransation.CommitTransation();
+                    mTransBegun = false;
                     showDGV(lblCode.Text);
 
                     if (dGVData.Rows.Count > 0)
@@ -705,6 +723,10 @@ namespace JXC.Forms
             }
             catch(Exception mE)
             {
+                if (mTransBegun)
+                {
+                    JXC.Models.TDBTransation.RollBackTransation();
+                }
                 TMsgBox.showError(mE.Message);
                 TLog mErrLog = new TLog(TConst.LogFileName);
                 mErrLog.PageName = this.Text;
