@@ -277,11 +277,16 @@ namespace JXC.Forms
 								this.LoadPanDianList(this.cangKuCodes[this.cmbCangKu.SelectedIndex].ToString());
 							}
 						}
+						else
+						{
+							TDBTransation.CommitTransation();
+						}
 					}
 				}
 			}
 			catch (Exception ex)
 			{
+				TDBTransation.RollBackTransation();
 				TLoadingHelper.CloseForm();
 				TMsgBox.showError(ex.Message);
 				new TLog(TConst.LogFileName)
@@ -505,6 +510,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+				TDBTransation.RollBackTransation();
 				TLoadingHelper.CloseForm();
 				TMsgBox.showError(ex.Message);
 				new TLog(TConst.LogFileName)
