@@ -160,8 +160,9 @@ namespace JXC.Forms
                 log.PageName = this.Text;
                 log.Message = lblCode.Text + ec.Message;
                 log.ErrorLog();
-                // Closing here runs FormClosing. If the failure came before the grid was filled,
-                // the grid is empty and the delete-sheet prompt appears.
+                // Closing here runs FormClosing. isExit keeps it from offering to delete a sheet
+                // whose grid was never filled.
+                isExit = true;
                 this.Close();
             }
         }
@@ -275,6 +276,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 // Closed before the error box so the loading screen does not cover it. The finally
                 // block closes it again.
                 TLoadingHelper.CloseForm();
@@ -390,6 +392,7 @@ namespace JXC.Forms
                     }
                     catch (Exception err)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(err.Message);
                         TLog log = new TLog(TConst.LogFileName);
@@ -405,8 +408,8 @@ namespace JXC.Forms
                     }
                 }
                 // This runs on every close that leaves the grid empty, including after the sheet
-                // delete above.
-                if (dgv.Rows.Count <= 0)
+                // delete above, unless isExit is set.
+                if (dgv.Rows.Count <= 0 && !isExit)
                 {
                     //删除附件
                     TAttachFileManage.DeleteByCode(lblCode.Text);
@@ -414,6 +417,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(err.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
@@ -632,6 +636,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(err.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
