@@ -876,60 +876,49 @@ namespace JXC.Forms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsmiExportPage_Click(object sender, EventArgs e)
 		{
-			try
+			string fn = TDialog.ShowSaveFileDialogs(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(156582), TConst.CSVDefaultExt, TConst.CSVFileFilter);
+			if (fn != "")
 			{
-				canOpenDetail = false;
-				JXC.Models.TBaseSunYiManage AccountMG = new JXC.Models.TBaseSunYiManage();
-				string dateBegin = dtpBegin.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
-				string dateEnd = dtpEnd.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
-				string tempName = com.PelraVo.TUtil.ReplaceSQLSpecialChar(txtName.Text.Trim());
-				TLoadingHelper.ShowLoadingScreen();
-				if (txtName.Text.Trim() == "")
+				System.IO.FileStream sbFS = null;
+				System.IO.StreamWriter swCSV = null;
+				try
 				{
-					allData = AccountMG.GetSunYiDataForDGV(dateBegin, dateEnd, currentProject.ProjectCode);
+					TLoadingHelper.ShowLoadingScreen();
+					string dateBegin = dtpBegin.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
+					string dateEnd = dtpEnd.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
+					System.Data.DataTable dt = ((System.Data.DataTable)dgvData.DataSource).Copy();
+					dt.Columns.RemoveAt(0);
+					dt.Columns.RemoveAt(2);
+					sbFS = new System.IO.FileStream(fn, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+					swCSV = new System.IO.StreamWriter(sbFS, TConst.OutputEncoding);
+					swCSV.WriteLine(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(156606));
+					swCSV.WriteLine(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(83364) + dateBegin + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(83378) + dateEnd);
+					TCUtil.ExportDataTableToEXCEL(dt, swCSV);
+					swCSV.Flush();
+					return;
 				}
-				else
+				catch (Exception ex)
 				{
-					if (cboSearchType.SelectedIndex == 0)
+					TLoadingHelper.CloseForm();
+					TMsgBox.showError(ex.Message);
+					TLog lo = new TLog(TConst.LogFileName);
+					lo.PageName = this.Text;
+					lo.Message = ex.Message;
+					lo.ErrorLog();
+					return;
+				}
+				finally
+				{
+					if (swCSV != null)
 					{
-						allData = AccountMG.GetSunYiDataForDGV(dateBegin, dateEnd, tempName, currentProject.ProjectCode);
+						swCSV.Close();
 					}
-					else
+					if (sbFS != null)
 					{
-						allData = AccountMG.GetSunYiDataByHuoHaoForDGV(dateBegin, dateEnd, tempName, currentProject.ProjectCode);
+						sbFS.Close();
 					}
+					TLoadingHelper.CloseForm();
 				}
-				dgvData.Columns.Clear();
-				dgvData.RowHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
-				dgvData.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
-				if (allData.Rows.Count > 0)
-				{
-					currentPage = 1;
-					rowIndex = (currentPage - 1) * pageSize;
-					InitPaging();
-				}
-				else
-				{
-					tslTotal.Text = "";
-					tstPageCount.Text = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732);
-					tstCurrentPage.Text = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(45732);
-					dgvData.DataSource = allData;
-				}
-				return;
-			}
-			catch (Exception ex)
-			{
-				TLoadingHelper.CloseForm();
-				TMsgBox.showError(ex.Message);
-				TLog lo = new TLog(TConst.LogFileName);
-				lo.PageName = this.Text;
-				lo.Message = ex.Message;
-				lo.ErrorLog();
-				return;
-			}
-			finally
-			{
-				TLoadingHelper.CloseForm();
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
