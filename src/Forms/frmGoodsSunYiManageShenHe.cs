@@ -392,6 +392,7 @@ namespace JXC.Forms
             // lookup and the closing-period time check run, followed by confirmation, the
             // negative-stock warning, the per-line updates, the header status update and the
             // commit.
+            bool tranStarted = false;
             try
             {
                 if (this.dgvUnShenHeDanJu.Rows.Count <= 0)
@@ -479,6 +480,7 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
                         // 开启事务来做事情
                         TDBTransation.BeginTransation();
+                        tranStarted = true;
 
                         TBaseSunYiManage bllBaseSunYiM = new TBaseSunYiManage();
 
@@ -531,6 +533,7 @@ namespace JXC.Forms
 
                         // 提交完成
                         TDBTransation.CommitTransation();
+                        tranStarted = false;
 
                         if (this.toolStripComboBox1.Items.Count > 0)
                         {
@@ -541,6 +544,10 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                if (tranStarted)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message=ex.Message }.ErrorLog();
@@ -558,6 +565,7 @@ namespace JXC.Forms
         /// <param name="e"></param>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            bool tranStarted = false;
             try
             {
                 if (this.dgvUnShenHeDanJu.Rows.Count <= 0)
@@ -583,6 +591,7 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
                         // 开启事务来做事情
                         TDBTransation.BeginTransation();
+                        tranStarted = true;
 
                         // 主表
                         TBaseSunYiM del = new TBaseSunYiM();
@@ -607,6 +616,7 @@ namespace JXC.Forms
 
                             //提交操作
                             TDBTransation.CommitTransation();
+                            tranStarted = false;
 
                             //删除附件表中的内容
                             TAttachFileManage.DeleteByCode(danjuNo);
@@ -618,11 +628,19 @@ namespace JXC.Forms
                                 this.UpdateDataGridView(this.selectCangKuCode);
                             }                            
                         }                     
+                        else
+                        {
+                            TDBTransation.RollBackTransation();
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
+                if (tranStarted)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message=ex.Message }.ErrorLog();
