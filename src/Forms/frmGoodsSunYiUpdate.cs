@@ -113,6 +113,11 @@ namespace JXC.Forms
                 }
                 //仓库列表
                 TFormUtil.FillCangKuComboBox(cangkuComboBox, ref currCangkuCodeList, currPro.ProjectCode);
+                int cangkuIndex = currCangkuCodeList.IndexOf(currSunYiM.BaseNo);
+                if (cangkuIndex >= 0)
+                {
+                    cangkuComboBox.SelectedIndex = cangkuIndex;
+                }
                 this.refreshSelectedData(label7.Text);
                 // currSunYiM.dDate must be a string DateTime.Parse accepts; a FormatException
                 // lands in the catch, which closes the form.
@@ -274,6 +279,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName) { PageName = this.Text, Message = label7.Text + ex.Message }.ErrorLog();
@@ -287,6 +293,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
                 return;
@@ -395,6 +402,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
@@ -579,6 +587,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName) { PageName = this.Text, Message = dhTextBox.Text + ex.Message }.ErrorLog();
                 }
