@@ -593,6 +593,13 @@ namespace JXC.Forms
                                 table.Rows.Add(new object[] { table3.Rows[j][1].ToString(), "", table3.Rows[j][3].ToString(), "", table3.Rows[j][3].ToString(), table3.Rows[j][4].ToString(), table3.Rows[j][5].ToString() });
                             }
                         }
+                        JXC.Models.TWTOutManage manage5 = new JXC.Models.TWTOutManage();
+                        DataTable table5 = manage5.GetWNAllDataForDGV(str, str2, str3);
+                        for (int n = 0; n < table5.Rows.Count; n++)
+                        {
+                            decimal num11 = decimal.Parse(table5.Rows[n][4].ToString());
+                            table.Rows.Add(new object[] { table5.Rows[n][1].ToString(), "", num11.ToString(), "", num11.ToString(), table5.Rows[n][6].ToString(), table5.Rows[n][5].ToString() });
+                        }
                         JXC.Models.TShoukuanManage manage4 = new JXC.Models.TShoukuanManage();
                         DataTable table4 = manage4.GetShoukuanDataForDGV(str, str2, str3, this.currentProject.ProjectCode);
                         for (int k = 0; k < table4.Rows.Count; k++)
