@@ -196,16 +196,16 @@ namespace JXC.Forms
                             sZong7 = sZong + sZong6;
                             sZongQm += sZong7;                         
                             // The ten values fill the ten columns by position, starting with the
-                            // customer code in column 0. btnShangqi_Click reads the cells by these
-                            // same indexes.
+                            // row number in column 0 and the customer code in column 1.
+                            // btnShangqi_Click reads the cells by these same indexes.
                             dt.Rows.Add(new object[] {
+                                (i + 1).ToString(),
                                 KID,
                                 KName,
                                 sZong.ToString(),
-                                sZong1.ToString(),
                                 sZong2.ToString(),
+                                sZong1.ToString(),
                                 sZong3.ToString(),
-                                sZong5.ToString(),
                                 sZong4.ToString(),
                                 sZong6.ToString(),
                                 sZong7.ToString()
@@ -213,12 +213,11 @@ namespace JXC.Forms
                         }
                         if (dt.Rows.Count > 0)
                         {
-                            dt.Rows.Add(new object[] { "合计", "",
+                            dt.Rows.Add(new object[] { "合计", "", "",
                                 sZongQc.ToString(),
-                                sZongXse.ToString(),
                                 sZongYs.ToString(),
+                                sZongXse.ToString(),
                                 sZongWl.ToString(),
-                                sZongTj.ToString(),
                                 sZongSk.ToString(),
                                 sZongSj.ToString(),
                                 sZongQm.ToString()
@@ -285,9 +284,9 @@ namespace JXC.Forms
                         for(int ii = 0; ii < dgv.Rows.Count - 1; ii++)
                         {
                         TCustomer tc = new TCustomer();
-                        // Cell 0 holds the customer code and cell 8 holds sZong6, the period's
+                        // Cell 1 holds the customer code and cell 8 holds sZong6, the period's
                         // actual debt, as placed by btnS_Click.
-                        tc.sNO = dgv.Rows[ii].Cells[0].Value.ToString();                        
+                        tc.sNO = dgv.Rows[ii].Cells[1].Value.ToString();                        
                         tc.sShangQiJieYu=decimal.Parse( dgv.Rows[ii].Cells[8].Value.ToString());
                         tc.sUpdateDate = TDate.getNowDateTime();
                         tc.sUpdateUser = muser.username;                        
