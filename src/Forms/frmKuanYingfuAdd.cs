@@ -27,7 +27,7 @@ namespace JXC.Forms
             // Windows 窗体设计器支持所必需的
             InitializeComponent();
 
-            info = new TYingFu();
+            info = null;
             user = new TUser();
             project = new TProject();
         }
@@ -125,6 +125,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = Text;
@@ -165,8 +166,8 @@ namespace JXC.Forms
 
                 TFormUtil.FillJingBanRenComboBox(comboBoxPeople,project.ProjectCode);
 
-                // The constructor already assigns a new TYingFu, so this branch always runs unless
-                // SetInfo was given null before Load. The else branch is the only place a new code
+                // The constructor leaves info null, so this branch runs only when SetInfo supplied
+                // a record before Load. The else branch is the only place a new code
                 // is generated and IsNew is set to true.
                 if (info != null)
                 {
