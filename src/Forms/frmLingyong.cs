@@ -407,12 +407,14 @@ namespace JXC.Forms
                     info.xZongJia = this.nudZongJia.Value;//总价
                     info.ProjectCode = this.CURRPROJECT.ProjectCode;
                     info.Rate = 1;
+                    bool tranBegun = false;
                     try
                     {
                         // The loading screen is shown before the transaction; the finally block
                         // always closes it, including after the catch has already closed it.
                         TLoadingHelper.ShowLoadingScreen();
                         TDBTransation.BeginTransation();
+                        tranBegun = true;
                         int result = info.Add();
                         TLogHelper.LogDanJu(this.CURRUSER.username, this.Name, this.CURRPROJECT.ProjectCode, this.mCangkuArrayList[this.cboCangKu.SelectedIndex].ToString(), this.lbxcode.Text, TConst.LogActionNameInsert, this.CURRPROJECT.isStartLog);
 
@@ -466,6 +468,7 @@ namespace JXC.Forms
                         // logs. If any step throws, the catch below runs, nothing here is reset,
                         // and the user can retry with the same code.
                         TDBTransation.CommitTransation();
+                        tranBegun = false;
                         // Clearing the rows keeps the table's columns, so the grid layout stays in
                         // place for the next voucher.
                         DataTable NeedRemoveTable = (DataTable)this.dataGrid1.DataSource;
@@ -491,6 +494,10 @@ namespace JXC.Forms
                     }
                     catch (Exception lasterror)
                     {
+                        if (tranBegun)
+                        {
+                            TDBTransation.RollBackTransation();
+                        }
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(lasterror.Message);
                         //日志文件记录错误
@@ -535,6 +542,7 @@ namespace JXC.Forms
                     {
                         if (this.dataGrid1.Rows.Count > 0)
                         {
+                            bool tranBegun = false;
                             try
                             {
                                 bool IfNeedSHenHe = TSysInfo.NeedShenHe(this.CURRPROJECT.ProjectCode);
@@ -610,6 +618,7 @@ namespace JXC.Forms
                                 // exception up to the commit is handled in the catch below, which
                                 // cancels the close.
                                 TDBTransation.BeginTransation();
+                                tranBegun = true;
                                 if (IfNeedSHenHe)
                                 {
                                     info.xShenHeDate = "";
@@ -670,10 +679,15 @@ namespace JXC.Forms
                                     }
                                 }
                                 TDBTransation.CommitTransation();
+                                tranBegun = false;
 
                             }
                             catch (Exception lasterror)
                             {
+                                if (tranBegun)
+                                {
+                                    TDBTransation.RollBackTransation();
+                                }
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(lasterror.Message);
                                 //日志文件记录错误
@@ -779,6 +793,7 @@ namespace JXC.Forms
             {
                 if (TMsgBox.showAskTip("是否要删除当前勾选的明细信息?") == System.Windows.Forms.DialogResult.Yes)
                 {
+                    bool tranBegun = false;
                     try
                     {
                         // The current row index is taken before deleting, so a nearby row can be
@@ -787,6 +802,7 @@ namespace JXC.Forms
                         // All selected lines are deleted in one transaction and committed
                         // together.
                         TDBTransation.BeginTransation();
+                        tranBegun = true;
                         for (int i = 0; i < dataGrid1.SelectedRows.Count; i++)
                         {
                             TXiaoShouGood delete = new TXiaoShouGood();
@@ -795,6 +811,7 @@ namespace JXC.Forms
                             delete.Delete();
                         }
                         TDBTransation.CommitTransation();
+                        tranBegun = false;
                         this.GetDetailInfo(this.lbxcode.Text);
 
                         if (this.dataGrid1.Rows.Count > 0)
@@ -832,6 +849,10 @@ namespace JXC.Forms
                     }
                     catch (Exception c)
                     {
+                        if (tranBegun)
+                        {
+                            TDBTransation.RollBackTransation();
+                        }
                         TMsgBox.showError(c.Message);
                         //日志文件记录错误
                         new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lbxcode.Text + c.Message }.ErrorLog();
