@@ -23,6 +23,7 @@ namespace JXC.Forms
         private TUser _user = new TUser();
         private TProject _project = new TProject();
         private bool HasPrice;
+        private decimal? newStockNum;
 
         public frmLingyongAddNum()
         {
@@ -48,6 +49,7 @@ namespace JXC.Forms
             this._TXiaoShouGood = _tg;
             this.isNew = _isNew;
             this.HasPrice = _HasPrice;
+            this.newStockNum = null;
         }
         private void frmLingyongAddNum_Load(object sender, EventArgs e)
         {
@@ -294,7 +296,11 @@ namespace JXC.Forms
                     // not a number throws and is reported by the catch.
                     decimal XiaoShouNum = 0;
                     if (isNew)
-                        XiaoShouNum = _TXiaoShouGood.xGoodNum;
+                    {
+                        if (newStockNum == null)
+                            newStockNum = _TXiaoShouGood.xGoodNum;
+                        XiaoShouNum = newStockNum.Value;
+                    }
                     else
                         XiaoShouNum = decimal.Parse(_TXiaoShouGood.GoodStorageNum);
                     _TXiaoShouGood.xCode = TR.xCode;
