@@ -419,6 +419,7 @@ namespace JXC.Forms
 					}
 					catch (Exception ex)
 					{
+						TDBTransation.RollBackTransation();
 						TLoadingHelper.CloseForm();
 						TMsgBox.showError(ex.Message);
 						TLog tLog = new TLog(TConst.LogFileName);
@@ -449,6 +450,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex.Message);
 				TLog tLog = new TLog(TConst.LogFileName);
 				tLog.PageName = this.Text;
@@ -544,6 +546,7 @@ namespace JXC.Forms
 							}
 							catch (Exception ex)
 							{
+								TDBTransation.RollBackTransation();
 								TLoadingHelper.CloseForm();
 								TMsgBox.showError(ex.Message);
 								TLog tLog = new TLog(TConst.LogFileName);
@@ -589,6 +592,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex3)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex3.Message);
 				TLog tLog3 = new TLog(TConst.LogFileName);
 				tLog3.PageName = this.Text;
@@ -685,6 +689,7 @@ namespace JXC.Forms
 				}
 				catch (Exception ex)
 				{
+					TDBTransation.RollBackTransation();
 					TMsgBox.showError(ex.Message);
 					TLog tLog = new TLog(TConst.LogFileName);
 					tLog.PageName = this.Text;
@@ -1210,7 +1215,7 @@ namespace JXC.Forms
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(75, 23);
 			this.btnClose.TabIndex = 4;
-			this.btnClose.Text = "关闭窗口";
+			this.btnClose.Text = "添  加";
 			this.btnClose.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnClose.UseVisualStyleBackColor = false;
 			this.btnClose.Click += new System.EventHandler(this.mTBtnAdd_Click);
@@ -1238,7 +1243,9 @@ namespace JXC.Forms
 			this.mTBtnAdd.Name = "mTBtnAdd";
 			this.mTBtnAdd.Size = new System.Drawing.Size(70, 23);
 			this.mTBtnAdd.TabIndex = 6;
-			this.mTBtnAdd.Text = "添  加";
+			// The names do not follow the jobs: btnClose adds a line and mTBtnAdd edits the current
+			// one, in the order of frmLingyong's buttons (add, attach, edit, delete).
+			this.mTBtnAdd.Text = "修  改";
 			this.mTBtnAdd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.mTBtnAdd.UseVisualStyleBackColor = false;
 			this.mTBtnAdd.Click += new System.EventHandler(this.mTBtnMod_Click);
