@@ -452,6 +452,7 @@ namespace JXC.Forms
                         // The record is removed before the reload, so the reloaded page already
                         // lacks it.
                         tg.Delete();
+                        totalCount = GetRecordCount(searchType, searchName, searchProductNo, searchStatus,currentProject.ProjectCode);
 
 
                         int i = 1;
