@@ -100,12 +100,12 @@ namespace JXC.Forms
             // dialog stays open.
             if (isGetStatus)
             {
-                if (PMdataGridView.Rows.Count > 0)
+                if (PMdataGridView.Rows.Count > 0 && PMdataGridView.CurrentRow != null && !PMdataGridView.CurrentRow.IsNewRow)
                 {
                     // The caller receives the first cell, TConst.splitMark, then the second cell,
                     // and must split on splitMark to get the code and the name. Reordering the
                     // grid's first two columns changes what is sent.
-                    TransfEvent(PMdataGridView.Rows[PMdataGridView.CurrentRow.Index].Cells[0].Value.ToString()+TConst.splitMark+PMdataGridView.Rows[PMdataGridView.CurrentRow.Index].Cells[1].Value.ToString());
+                    TransfEvent(Convert.ToString(PMdataGridView.Rows[PMdataGridView.CurrentRow.Index].Cells[0].Value)+TConst.splitMark+Convert.ToString(PMdataGridView.Rows[PMdataGridView.CurrentRow.Index].Cells[1].Value));
                     this.Close();
                 }
             }
