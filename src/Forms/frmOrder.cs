@@ -21,6 +21,10 @@ namespace JXC.Forms
         /// </summary>
         private bool isSaved;
         private bool isDeleted;
+        /// <summary>
+        /// True when an existing order could not be loaded and the window is closing without it.
+        /// </summary>
+        private bool isLoadFailed;
         private bool isNew;
         private JXC.Models.TOrder currentOrder;
         /// <summary>
@@ -251,6 +255,7 @@ namespace JXC.Forms
                     {
                         com.PelraVo.Common.TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(71628));
                         isSaved = true;
+                        isLoadFailed = true;
                         Close();
                         return;
                     }
@@ -286,6 +291,7 @@ namespace JXC.Forms
                 // existing order closes.
                 if (!isNew)
                 {
+                    isLoadFailed = true;
                     Close();
                 }
             }
@@ -499,6 +505,7 @@ namespace JXC.Forms
                         }
                         catch (Exception g)
                         {
+                            JXC.Models.TDBTransation.RollBackTransation();
                             com.PelraVo.Common.TLoadingHelper.CloseForm();
                             com.PelraVo.Common.TMsgBox.showError(g.Message);
                             new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
@@ -540,6 +547,7 @@ namespace JXC.Forms
             }
             catch (Exception m)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 com.PelraVo.Common.TMsgBox.showError(m.Message);
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
                 {
@@ -582,6 +590,11 @@ namespace JXC.Forms
         {
             try
             {
+                // An order that never loaded has nothing on the window to save or delete.
+                if (isLoadFailed)
+                {
+                    return;
+                }
                 // An existing order whose goods lines have all been removed. Yes deletes the whole
                 // order. No cancels the close, so the window cannot be left with a header and no
                 // lines. isDeleted skips this branch once the Save button has already deleted the
@@ -714,6 +727,7 @@ namespace JXC.Forms
                                 }
                                 catch (Exception m)
                                 {
+                                    JXC.Models.TDBTransation.RollBackTransation();
                                     com.PelraVo.Common.TLoadingHelper.CloseForm();
                                     com.PelraVo.Common.TMsgBox.showError(m.Message);
                                     new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
@@ -785,6 +799,7 @@ namespace JXC.Forms
             }
             catch (Exception o)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 com.PelraVo.Common.TMsgBox.showError(o.Message);
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
                 {
@@ -965,6 +980,7 @@ namespace JXC.Forms
                 }
                 catch (Exception f)
                 {
+                    JXC.Models.TDBTransation.RollBackTransation();
                     com.PelraVo.Common.TMsgBox.showError(f.Message);
                     new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
                     {
