@@ -24,6 +24,7 @@ namespace JXC.Forms
         private Point dragStart;
         private bool isDragging;
         private DataTable goodsTable;
+        private string goodsBaseNo;
 
         /// <summary>
         /// The defaults describe a new, unchanged quote with prices shown, until SetInfo says
@@ -361,6 +362,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName) { PageName = this.Text, Message = labelDH.Text + ex.Message }.ErrorLog();
@@ -391,6 +393,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
             }
@@ -521,6 +524,7 @@ namespace JXC.Forms
                             }
                             catch (Exception ex)
                             {
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(ex.Message);
                                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = labelDH.Text + ex.Message }.ErrorLog();
@@ -578,6 +582,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
                 e.Cancel = true;
@@ -731,6 +736,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName) { PageName = this.Text, Message = labelDH.Text + ex.Message }.ErrorLog();
                 }
@@ -886,20 +892,22 @@ namespace JXC.Forms
                 {
                     pictureBoxClose3.Image = Resources.close_white;
                 }
-                // The goods list is loaded only the first time the panel opens. Choosing another
-                // warehouse afterwards does not reload it.
-                if (goodsTable == null)
+                // The goods list is loaded the first time the panel opens, and again whenever
+                // another warehouse has been chosen since the last load.
+                if (goodsTable == null || goodsBaseNo != cangKuCodes[comboBoxCK.SelectedIndex].ToString())
                 {
                     TLoadingHelper.ShowLoadingScreen();
                     TFormUtil.ForceDGVColumDisplayedCells(dataGridViewSelect);
                     TFormUtil.FormatDataGridView(dataGridViewSelect, config, false);
                     LoadSelectGoods(cangKuCodes[comboBoxCK.SelectedIndex].ToString());
+                    goodsBaseNo = cangKuCodes[comboBoxCK.SelectedIndex].ToString();
                     TLoadingHelper.CloseForm();
                 }
                 panelPiCiSelect.Visible = true;
             }
             catch (Exception ex)
             {
+                TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
             }
