@@ -165,6 +165,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 throw ex;
             }
         }
@@ -694,10 +695,11 @@ namespace JXC.Forms
                 {
                     DataTable newdgv = (DataTable)this.dgvSupply.DataSource;
                     // Supplier mode rebinds dgvSupply to a filtered copy holding only rows whose
-                    // OIsHalfGood equals TConst.No. CopyToDataTable throws
-                    // InvalidOperationException when no row matches. The catch block then rebinds
+                    // OIsHalfGood equals TConst.No. When no row matches, an empty copy of the
+                    // table is bound instead. On an error the catch block rebinds
                     // both grids to the full data.
-                    this.dgvSupply.DataSource = newdgv.Select("OIsHalfGood='" + TConst.No + "'").CopyToDataTable();//排除掉零头产品
+                    DataRow[] keptRows = newdgv.Select("OIsHalfGood='" + TConst.No + "'");
+                    this.dgvSupply.DataSource = keptRows.Length > 0 ? keptRows.CopyToDataTable() : newdgv.Clone();//排除掉零头产品
                     iCount = this.dgvSupply.Rows.Count;
                     string xianlu = this.daohuoDate;
                     JXC.Models.TPlanManage tp = new JXC.Models.TPlanManage();
@@ -1013,9 +1015,16 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 // Rebinding first puts back the full table in dgvSupply, which supplier mode may
                 // have replaced with the filtered copy.
-                bindDGV(this.baseInfo.OCode);
+                try
+                {
+                    bindDGV(this.baseInfo.OCode);
+                }
+                catch (Exception)
+                {
+                }
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog tlog = new TLog(TConst.LogFileName);
