@@ -234,6 +234,7 @@ namespace JXC.Forms
                 logError.PageName = this.Text;
                 logError.Message = error.Message;
                 logError.ErrorLog();
+                this.btEdit.Enabled = false;
             }
         }
         #endregion
@@ -292,6 +293,11 @@ namespace JXC.Forms
                     if (this.cbSupplySel.Items.Count <= 0)
                     {
                         com.PelraVo.Common.TMsgBox.showMsg("没有供应商可供选择");
+                        return;
+                    }
+                    if (cbSupplySel.SelectedIndex < 0)
+                    {
+                        com.PelraVo.Common.TMsgBox.showMsg("请选择供应商");
                         return;
                     }
                     mTOrderGoodDetail.OSupplyNo = aYiBumen[cbSupplySel.SelectedIndex].ToString();
