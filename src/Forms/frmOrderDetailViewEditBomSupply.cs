@@ -92,7 +92,7 @@ namespace JXC.Forms
 						return;
 					}
 				}
-				else if (this.cb_sCompany.Items.Count <= 0)
+				else if (!this.rb_cg.Checked || this.cb_sCompany.SelectedIndex < 0)
 				{
 					TMsgBox.showMsg("请选择供应商");
 					return;
@@ -167,6 +167,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+                TDBTransation.RollBackTransation();
                 // Closed before the message box is shown; the finally block closes it again on
                 // every path.
                 TLoadingHelper.CloseForm();
