@@ -179,9 +179,9 @@ namespace JXC.Forms
                         try
                         {
                             // The order row, its goods rows and its good detail rows are deleted
-                            // inside the transaction begun here. CommitTransation is reached only
-                            // when order.Delete reports at least one row, and nothing in this
-                            // handler ends the transaction on any other path.
+                            // inside the transaction begun here. CommitTransation is reached
+                            // whether or not order.Delete reports a row; the catch rolls it back
+                            // when an exception is thrown.
                             JXC.Models.TDBTransation.BeginTransation();
                             // Captured before anything is deleted, because reloading the grid
                             // replaces its rows and its current row.
@@ -267,9 +267,14 @@ namespace JXC.Forms
                                 }
 
                             }
+                            else
+                            {
+                                JXC.Models.TDBTransation.CommitTransation();
+                            }
                         }
                         catch (System.Exception exception)
                         {
+                            JXC.Models.TDBTransation.RollBackTransation();
                             com.PelraVo.Common.TLoadingHelper.CloseForm();
                             com.PelraVo.Common.TMsgBox.showError(exception.Message);
                             new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
