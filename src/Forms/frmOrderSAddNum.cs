@@ -144,7 +144,7 @@ namespace JXC.Forms
 					}
 					else if(orderGood.OIsCaigou == TConst.NotCaigou)
 					{
-						textSupplyNo.Text = orderGood.OSupplyNo;
+						textSupplyNo.Text = "";
 
 						TBumenManage bm = new TBumenManage();
 						comboBumen.Text = bm.GetBumenName(orderGood.OSupplyNo);
