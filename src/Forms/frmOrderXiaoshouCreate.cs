@@ -155,6 +155,7 @@ namespace JXC.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void saveBtn_Click(object sender, EventArgs e)
         {
+            bool tranStarted = false;
             try
             {
                 TOrder model = new TOrder();
@@ -252,6 +253,7 @@ namespace JXC.Forms
                         // Every write from here until CommitTransation shares one transaction. The
                         // commit is reached only on the success path.
                         TDBTransation.BeginTransation();//开启事务
+                        tranStarted = true;
 
                         TXiaoshouManage manage = new TXiaoshouManage();
                         string nowCode = manage.CreateXSCode();
@@ -363,6 +365,7 @@ namespace JXC.Forms
                             model.UpdateStatus();
 
                             TDBTransation.CommitTransation();//提交事务
+                            tranStarted = false;
                             TLoadingHelper.CloseForm();
                             TMsgBox.showMsg("出库成功");
                             this.DialogResult = DialogResult.OK;
@@ -371,6 +374,8 @@ namespace JXC.Forms
                         {
                             // CloseForm returns a result; when it is OK, this dialog is brought
                             // back to the front.
+                            TDBTransation.RollBackTransation();
+                            tranStarted = false;
                             DialogResult showMsg3 = TLoadingHelper.CloseForm();
                             TMsgBox.showMsg("出库失败");
 
@@ -390,6 +395,11 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                if (tranStarted)
+                {
+                    tranStarted = false;
+                    TDBTransation.RollBackTransation();
+                }
                 // Also runs in finally, so after an error the loading screen is closed twice.
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
