@@ -519,22 +519,27 @@ namespace JXC.Forms
                         rk.rCode = code;
                         rg.rgCode = code;
 
+                        bool isTrans = false;
                         try
                         {
                             TDBTransation.BeginTransation();
+                            isTrans = true;
 
                             // Taken before the reload so the selection can return to the same
                             // position.
                             int oldIndex = this.dgvRuku.CurrentRow.Index;
 
-                            if (rk.Delete() > 0 && rg.DeleteOnlyRukuCode() > 0)
+                            // A document without goods lines is deleted and committed too.
+                            if (rk.Delete() > 0)
                             {
+                                rg.DeleteOnlyRukuCode();
                                 TFuKuan f = new TFuKuan();
                                 f.yShenHeUser = code;
 
                                 f.DeleteDanJuFukuan();
 
                                 TDBTransation.CommitTransation();
+                                isTrans = false;
 
                                 GetRukuInfo(m_isCaigou, m_CKCode);
 
@@ -578,9 +583,18 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                isTrans = false;
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            if (isTrans)
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
                             TLog log = new TLog(TConst.LogFileName);
@@ -796,6 +810,7 @@ namespace JXC.Forms
                     return;
                 }
 
+                bool isTrans = false;
                 try
                 {
                     TOtherRuku r = new TOtherRuku();
@@ -815,11 +830,11 @@ namespace JXC.Forms
                     {
                         danJuDate = TDBDateTimeUtil.GetDBServerDate();
 
-                        // Example: if the server date is day D, the cutoff string is "D 23:59:59",
+                        // Example: if the server date is day D, the cutoff string is "D",
                         // and any rDate comparing equal or greater, meaning day D or later, is
                         // refused. The comparison is on strings, so rDate must share the
                         // Date_Short layout for string order to match date order.
-                        if ((System.DateTime.Parse(danJuDate).ToString(TConst.Date_Short) + " 23:59:59").CompareTo(r.rDate) <= 0)
+                        if (System.DateTime.Parse(danJuDate).ToString(TConst.Date_Short).CompareTo(r.rDate) <= 0)
                         {
                             TMsgBox.showMsg("因审核类型为【按天审核】，不能审核当天单据，请修改审核类型为【按时间审核】");
                             return;
@@ -885,6 +900,7 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
 
                         TDBTransation.BeginTransation();
+                        isTrans = true;
 
                         int length = itemDt.Rows.Count;
                         for (int i = 0; i < length; i++)
@@ -928,6 +944,7 @@ namespace JXC.Forms
                         r.UpdateShenHe();
 
                         TDBTransation.CommitTransation();
+                        isTrans = false;
 
                         // An approved document leaves the list, so the same repositioning as
                         // delete applies, for example index 4 of 5 becomes index 3.
@@ -971,6 +988,10 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    if (isTrans)
+                    {
+                        TDBTransation.RollBackTransation();
+                    }
                     // Closes the loading screen before the error box is shown.
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
