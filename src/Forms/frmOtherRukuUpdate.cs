@@ -248,6 +248,7 @@ namespace JXC.Forms
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
+            var isTranOpen = false;
             try
             {
                 if (dgvGoodsList.Rows.Count > 0)
@@ -283,6 +284,7 @@ namespace JXC.Forms
                     // The header update and the line-date update are committed together.
                     // UpdateRukuDate copies the header date onto every goods line of this receipt.
                     TDBTransation.BeginTransation();
+                    isTranOpen = true;
 
                     fRuku.Update();
 
@@ -292,6 +294,7 @@ namespace JXC.Forms
                     frg.UpdateRukuDate();
 
                     TDBTransation.CommitTransation();
+                    isTranOpen = false;
 
                     // isSave is set before Close so that FormClosing does not offer to save again.
                     isSave = true;
@@ -314,6 +317,8 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                if (isTranOpen)
+                    TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName){PageName = Text,Message= ex.Message }.ErrorLog();
@@ -354,6 +359,7 @@ namespace JXC.Forms
                         return;
                     }
 
+            var isTranOpen = false;
             try
             {
                 if (dgvGoodsList.Rows.Count > 0)
@@ -392,6 +398,7 @@ namespace JXC.Forms
                                 TLoadingHelper.ShowLoadingScreen();
 
                                 TDBTransation.BeginTransation();
+                                isTranOpen = true;
 
                                 fRuku.Update();
 
@@ -401,6 +408,7 @@ namespace JXC.Forms
                                 frg.UpdateRukuDate();
 
                                 TDBTransation.CommitTransation();
+                                isTranOpen = false;
 
                                 isSave = true;
 
@@ -422,6 +430,8 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                if (isTranOpen)
+                    TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName){PageName = Text,Message= lblCode.Text + ex.Message }.ErrorLog();
