@@ -61,7 +61,8 @@ namespace JXC.Forms
         /// <summary>
         /// pagedataSave is true while nothing needs saving. It is cleared by every field edit and
         /// by every change to the lines that leaves the grid non-empty. isDeleteJump stops the
-        /// closing handler from asking again after Save has already deleted the document.
+        /// closing handler from asking after Save has already deleted the document, or after
+        /// Load could not load it.
         /// </summary>
         private	TConfigFile theSysConfig = TConfigFile.Instance;
         ArrayList cboJingBanRenInfoList = new ArrayList();//经办人信息
@@ -187,6 +188,7 @@ namespace JXC.Forms
                     if (tE == null)
                     {
                         TMsgBox.showMsg("该单据已不存在。");
+                        isDeleteJump = true;
                         this.Close();
                         return;
                     }
@@ -218,7 +220,10 @@ namespace JXC.Forms
                 // A load failure closes the form only in edit mode. A new document can still be
                 // entered.
                 if (isnew == false)
+                {
+                    isDeleteJump = true;
                     this.Close();
+                }
                 return;
             }
         }
@@ -323,6 +328,7 @@ namespace JXC.Forms
                     // the lines are saved before the header.
                     tpr.OZongJia = TPlanGoodManageB.GetCodeZongJinE(tpr.OCode);
 
+                    bool tranOpen = false;
                     try
                     {
 
@@ -335,6 +341,7 @@ namespace JXC.Forms
                             {
                                 //1、主表，表Form中的数据
                                 TDBTransation.BeginTransation();
+                                tranOpen = true;
                                 //2、更新展会入库单主表
                                 tpr.Add();
 
@@ -348,6 +355,7 @@ namespace JXC.Forms
                                 tpp.UpdatePlanGoodDate();
 
                                 TDBTransation.CommitTransation();
+                                tranOpen = false;
 
                                 // A saved new document keeps the form open, cleared and given a
                                 // new code for the next entry. Edit mode instead closes with OK.
@@ -356,6 +364,7 @@ namespace JXC.Forms
                             else
                             {
                                 TDBTransation.BeginTransation();
+                                tranOpen = true;
                                 tpr.Update();
                                 
 
@@ -367,6 +376,7 @@ namespace JXC.Forms
                                 tpp.UpdatePlanGoodDate();
 
                                 TDBTransation.CommitTransation();
+                                tranOpen = false;
 
                                 pagedataSave = true;
 
@@ -381,6 +391,8 @@ namespace JXC.Forms
                     catch (Exception ex)
                     {
                         TLoadingHelper.CloseForm();
+                        if (tranOpen)
+                            TDBTransation.RollBackTransation();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName) { PageName = Text, Message = lblDanHao.Text + ex.Message }.ErrorLog();
                     }
@@ -420,6 +432,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = Text, Message = ex.Message }.ErrorLog();
             }
@@ -590,6 +603,7 @@ namespace JXC.Forms
                             }
                             catch (Exception ex)
                             {
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(ex.Message);
                                 new TLog(TConst.LogFileName) { PageName = Text, Message = lblDanHao.Text + ex.Message }.ErrorLog();
@@ -642,6 +656,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = Text, Message = ex.Message }.ErrorLog();
                 e.Cancel = true;
@@ -684,12 +699,14 @@ namespace JXC.Forms
             {
                 if (TMsgBox.showAskTip("您是否确定要删除该物品明细？") == DialogResult.Yes)
                 {
+                    bool tranOpen = false;
                     try
                     {
                         // Taken before the delete so that a nearby row can be selected once the
                         // grid is rebound.
                         int rowIndex = dgvGoodList.CurrentRow.Index;
                         TDBTransation.BeginTransation();
+                        tranOpen = true;
                         // All selected lines are deleted in one transaction. The key of each line
                         // is read from the row's last column.
                         for (int i = 0; i < dgvGoodList.SelectedRows.Count; i++)
@@ -702,6 +719,7 @@ namespace JXC.Forms
                         }
 
                         TDBTransation.CommitTransation();
+                        tranOpen = false;
                         this.bind_danhao(this.lblDanHao.Text);
 
 
@@ -738,6 +756,8 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        if (tranOpen)
+                            TDBTransation.RollBackTransation();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName) { PageName = Text, Message = lblDanHao.Text + ex.Message }.ErrorLog();
                     }
