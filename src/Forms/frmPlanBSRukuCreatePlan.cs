@@ -175,7 +175,7 @@ namespace JXC.Forms
                         Plan.OMemo = "根据请购单" + data.OCode + TUtil.ReplaceSQLSpecialChar(data.OMemo);
                         Plan.OUpdateDate = TDate.getNowDateTime();
                         Plan.OUpdateUser = user.username;
-                        Plan.OJingbanren = user.userRealName;
+                        Plan.OJingbanren = cboName.Text;
                         Plan.OStatus = TConst.HasReg;
                         Plan.OSupplyNo = txtSupplyNo.Text;
                         Plan.OShenHeMark = "";
@@ -226,6 +226,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
