@@ -332,6 +332,12 @@ namespace JXC.Forms
                                     // success to the caller.
                                     base.DialogResult = DialogResult.OK;
                                 }
+                                else
+                                {
+                                    TDBTransation.RollBackTransation();
+                                    TLoadingHelper.CloseForm();
+                                    TMsgBox.showMsg("入库单生成失败！");
+                                }
                             }
                         }
                     }
@@ -339,6 +345,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
