@@ -182,10 +182,14 @@ namespace JXC.Forms
                             t.OUpdateDate = t.OShenHeDate;
                             t.OUpdateUser = t.OShenHeUser;
                             // The status update and its log entry run inside one transaction.
-                            // Commit happens only when UpdateStatusShenHe reports at least one
-                            // affected row.
+                            // The log entry and reload happen only when UpdateStatusShenHe reports
+                            // at least one affected row; otherwise the transaction is just closed.
                             TDBTransation.BeginTransation();
-                            if (t.UpdateStatusShenHe() > 0)
+                            if (t.UpdateStatusShenHe() <= 0)
+                            {
+                                TDBTransation.CommitTransation();
+                            }
+                            else
                             {
                                 TLogHelper.LogDanJu(user.username, this.Name, cp.ProjectCode, "", t.OCode, TConst.LogActionNameShenHe, cp.isStartLog);
                                 TDBTransation.CommitTransation();
@@ -264,7 +268,11 @@ namespace JXC.Forms
                             t.OUpdateDate = t.OShenHeDate;
                             t.OUpdateUser = t.OShenHeUser;
                             TDBTransation.BeginTransation();
-                            if (t.UpdateStatusShenHe() > 0)
+                            if (t.UpdateStatusShenHe() <= 0)
+                            {
+                                TDBTransation.CommitTransation();
+                            }
+                            else
                             {
                                 TLogHelper.LogDanJu(user.username, this.Name, cp.ProjectCode, "", t.OCode, TConst.LogActionNameCancelShenHe, cp.isStartLog);
                                 TDBTransation.CommitTransation();
@@ -329,6 +337,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName)
@@ -586,6 +595,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName)
