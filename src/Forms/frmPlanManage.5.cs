@@ -39,8 +39,8 @@ namespace JXC.Forms
                         if (TMsgBox.showAskTip(Info.CancelReSh + plan.OCode + Info.CommonQuestionMark) == DialogResult.Yes)
                         {
                             // The transaction opens before the status change, so it and the
-                            // ordered-quantity adjustments share one commit. The commit is only
-                            // reached when UpdateStatus reports a changed row.
+                            // ordered-quantity adjustments share one commit. When UpdateStatus
+                            // reports no changed row, the empty transaction is committed and closed.
                             TDBTransation.BeginTransation();
                             plan.OStatus = TConst.HasReg;
                             plan.OShenHeUser = user.username;
@@ -64,8 +64,8 @@ namespace JXC.Forms
                                     {
                                         string goodcode = dgvPlanGoods.Rows[k].Cells[0].Value.ToString();
                                         // A blank or non-numeric cell makes decimal.Parse throw.
-                                        // Control then goes to the catch before CommitTransation,
-                                        // with the status update already sent.
+                                        // Control then goes to the catch, which rolls back the
+                                        // status update already sent.
                                         decimal num = decimal.Parse(dgvPlanGoods.Rows[k].Cells[7].Value.ToString());
                                         TOrderGoodNum.SetOrderedGoodNumOnlyUpdate(goodcode,
                                             cp.ProjectCode,
@@ -140,6 +140,10 @@ namespace JXC.Forms
 
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.CommitTransation();
+                            }
                         }
                     }
                     else
@@ -150,6 +154,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
@@ -192,8 +197,8 @@ namespace JXC.Forms
                         if (TMsgBox.showAskTip(Info.ConfirmXiaDan + plan.OCode + Info.CommonQuestionMark) == DialogResult.Yes)
                         {
                             // The status change and the quantity additions share this transaction.
-                            // CommitTransation is only reached when UpdateStatus returns more than
-                            // zero.
+                            // When UpdateStatus returns zero, the empty transaction is committed
+                            // and closed.
                             TDBTransation.BeginTransation();
                             plan.OStatus = TConst.HasAction;
                             plan.OShenHeUser = user.username;
@@ -213,8 +218,8 @@ namespace JXC.Forms
                                     for (int k = 0; k < dgvPlanGoods.Rows.Count; k++)
                                     {
                                         string goodcode = dgvPlanGoods.Rows[k].Cells[0].Value.ToString();
-                                        // A non-numeric quantity throws here, before
-                                        // CommitTransation is reached.
+                                        // A non-numeric quantity throws here, and the catch
+                                        // rolls the transaction back.
                                         decimal num = decimal.Parse(dgvPlanGoods.Rows[k].Cells[7].Value.ToString());
                                         // An empty OOrderNo selects the count-only call. Withdraw
                                         // always uses the count-only call, whatever OOrderNo
@@ -288,6 +293,10 @@ namespace JXC.Forms
                                 }
                                 
                             }
+                            else
+                            {
+                                TDBTransation.CommitTransation();
+                            }
                         }
                     }
                     else
@@ -298,6 +307,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
@@ -466,6 +476,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName)
