@@ -111,6 +111,7 @@ namespace JXC.Forms
         }
         private void btnOk_Click(object sender, EventArgs e)
         {
+            bool tranStarted = false;
             try
             {
                 // NeedShenHe returning true means review is pending. The header and lines are then
@@ -243,6 +244,7 @@ namespace JXC.Forms
                 // The transaction starts only after every prompt. Returning on a validation
                 // failure or at the price question writes nothing.
                 TDBTransation.BeginTransation();
+                tranStarted = true;
                 TXiaoShou tXiaoShou = new TXiaoShou();
                 TXiaoshouManage tXiaoshouManage = new TXiaoshouManage();
 
@@ -413,6 +415,7 @@ namespace JXC.Forms
                 // Commit happens only after the header, lines, stock and plan status are all
                 // written.
                 TDBTransation.CommitTransation();
+                tranStarted = false;
 
                 TLoadingHelper.CloseForm();
                 TMsgBox.showMsg("创建成功！");
@@ -422,6 +425,10 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                if (tranStarted)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 if (TLoadingHelper.CloseForm() == DialogResult.OK)
                 {
                     this.BringToFront();
