@@ -123,6 +123,7 @@ namespace JXC.Forms
         }
         private void btnRuku_Click(object sender, System.EventArgs e)
         {
+            bool inTran = false;
             try
             {
                 if (TMsgBox.showAskTip("确定要生成计划入库单吗？") == DialogResult.Yes)
@@ -188,6 +189,7 @@ namespace JXC.Forms
                     //准备操作数据库
                     // 计算总价格
                     TDBTransation.BeginTransation();
+                    inTran = true;
 
                     // From here on, the header, its lines, the stock changes and the plan status
                     // all go through the transaction opened above. It is committed only after the
@@ -357,11 +359,19 @@ namespace JXC.Forms
 
                         //提交事务
                         TDBTransation.CommitTransation();
+                        inTran = false;
                         TLoadingHelper.CloseForm();
                         TMsgBox.showMsg("成功生成计划入库单，入库单编号：" + tru.rCode);
                         // Setting DialogResult closes the modal dialog and tells the caller the
                         // receipt was created.
                         this.DialogResult = DialogResult.OK;
+                    }
+                    else
+                    {
+                        inTran = false;
+                        TDBTransation.RollBackTransation();
+                        TLoadingHelper.CloseForm();
+                        TMsgBox.showMsg("生成计划入库单失败！");
                     }
                 }
             }
@@ -373,6 +383,11 @@ namespace JXC.Forms
                     PageName = this.Text,
                     Message = textCode.Text + ee.Message
                 }.ErrorLog();
+                if (inTran)
+                {
+                    inTran = false;
+                    TDBTransation.RollBackTransation();
+                }
             }
             finally
             {
