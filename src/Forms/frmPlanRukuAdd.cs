@@ -395,6 +395,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog Log = new TLog(TConst.LogFileName) { PageName = Text, Message = ex.Message };
                 Log.ErrorLog();
@@ -834,7 +835,7 @@ namespace JXC.Forms
                 {
                     if (dtGoods.Rows.Count > 0)
                     {
-                        DataRow[] drs = dtGoods.Select("gName like '" + strName + "'");
+                        DataRow[] drs = dtGoods.Select("gName like '%" + strName + "%'");
                         // Clone copies the columns but no rows; binding the filtered copy leaves
                         // dtGoods whole, so clearing the box filters from the whole loaded set
                         // again.
@@ -882,7 +883,7 @@ namespace JXC.Forms
                 {
                     if (dtGoods.Rows.Count > 0)
                     {
-                        DataRow[] drs = dtGoods.Select("gLeiBie like '" + strLeiBie + "'");
+                        DataRow[] drs = dtGoods.Select("gLeiBie like '%" + strLeiBie + "%'");
                         DataTable dt = dtGoods.Clone();
                         for (int i = 0; i < drs.Length; i++)
                         {
@@ -926,7 +927,7 @@ namespace JXC.Forms
                 {
                     if (dtGoods.Rows.Count > 0)
                     {
-                        DataRow[] drs = dtGoods.Select("gTiaoMa like '" + strHuoHao + "'");
+                        DataRow[] drs = dtGoods.Select("gTiaoMa like '%" + strHuoHao + "%'");
                         DataTable dt = dtGoods.Clone();
                         for (int i = 0; i < drs.Length; i++)
                         {
@@ -1038,7 +1039,7 @@ namespace JXC.Forms
                 {
                     if (dtGoods.Rows.Count > 0)
                     {
-                        DataRow[] drs = dtGoods.Select("gCode like '" + strCode + "'");
+                        DataRow[] drs = dtGoods.Select("gCode like '%" + strCode + "%'");
                         DataTable dt = dtGoods.Clone();
                         for (int i = 0; i < drs.Length; i++)
                         {
