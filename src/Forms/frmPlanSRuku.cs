@@ -363,6 +363,7 @@ namespace JXC.Forms
 					}
 					catch(Exception ee)
 					{
+						TDBTransation.RollBackTransation();
 						TLoadingHelper.CloseForm();
 						TMsgBox.showError(ee.Message);
 						new TLog(TConst.LogFileName){PageName=this.Text,Message=this.labCode.Text+ee.Message}.ErrorLog();
@@ -401,6 +402,7 @@ namespace JXC.Forms
 			}
 			catch(Exception ee)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ee.Message);
 				new TLog(TConst.LogFileName){PageName=this.Text,Message=ee.Message}.ErrorLog();
 			}
@@ -541,6 +543,7 @@ namespace JXC.Forms
 							}
 							catch(Exception ee)
 							{
+								TDBTransation.RollBackTransation();
 								TLoadingHelper.CloseForm();
 								TMsgBox.showError(ee.Message);
 								new TLog(TConst.LogFileName){PageName=this.Text,Message=this.labCode.Text+ee.Message}.ErrorLog();
@@ -598,6 +601,7 @@ namespace JXC.Forms
 			}
 			catch(Exception ee)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ee.Message);
 				new TLog(TConst.LogFileName){PageName=this.Text,Message=ee.Message}.ErrorLog();
 				e.Cancel=true;
@@ -684,6 +688,7 @@ namespace JXC.Forms
 					}
 					catch(Exception ee)
 					{
+						TDBTransation.RollBackTransation();
 						TMsgBox.showError(ee.Message);
 						new TLog(TConst.LogFileName){PageName=this.Text,Message=this.labCode.Text+ee.Message}.ErrorLog();
 					}
@@ -1416,6 +1421,7 @@ namespace JXC.Forms
 			this.dateTimePickerColor1.Size = new System.Drawing.Size(115, 24);
 			this.dateTimePickerColor1.TabIndex = 34;
 			this.dateTimePickerColor1.Value = new System.DateTime(2021, 8, 18, 0, 0, 0, 0);
+			this.dateTimePickerColor1.ValueChanged += new System.EventHandler(this.dateTimePicker1_ValueChanged);
 			// 
 			// dateTimePickerColor2
 			// 
@@ -1430,6 +1436,7 @@ namespace JXC.Forms
 			this.dateTimePickerColor2.Size = new System.Drawing.Size(115, 24);
 			this.dateTimePickerColor2.TabIndex = 35;
 			this.dateTimePickerColor2.Value = new System.DateTime(2021, 8, 18, 0, 0, 0, 0);
+			this.dateTimePickerColor2.ValueChanged += new System.EventHandler(this.dateTimePicker1_ValueChanged);
 			// 
 			// frmPlanSRuku
 			// 
