@@ -324,6 +324,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex.Message);
 				TLog tLog = new TLog(TConst.LogFileName);
 				tLog.PageName = this.Text;
@@ -1246,7 +1247,7 @@ namespace JXC.Forms
 			this.btnSelect.Text = "分类浏览";
 			this.btnSelect.TextAlign = ContentAlignment.MiddleRight;
 			this.btnSelect.UseVisualStyleBackColor = false;
-			this.btnSelect.Click += this.btnSelectAll_Click;
+			this.btnSelect.Click += this.btnSelect_Click;
 			this.btnSelectAll.BackColor = SystemColors.Control;
 			this.btnSelectAll.FlatAppearance.BorderSize = 0;
 			this.btnSelectAll.FlatStyle = FlatStyle.Flat;
@@ -1259,7 +1260,7 @@ namespace JXC.Forms
 			this.btnSelectAll.Text = "刷新物品";
 			this.btnSelectAll.TextAlign = ContentAlignment.MiddleRight;
 			this.btnSelectAll.UseVisualStyleBackColor = false;
-			this.btnSelectAll.Click += this.btnSelect_Click;
+			this.btnSelectAll.Click += this.btnSelectAll_Click;
 			this.btnOwerSave.BackColor = SystemColors.Control;
 			this.btnOwerSave.FlatAppearance.BorderSize = 0;
 			this.btnOwerSave.FlatStyle = FlatStyle.Flat;
