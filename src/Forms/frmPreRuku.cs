@@ -332,6 +332,7 @@ namespace JXC.Forms
 					}
 					catch (Exception ex)
 					{
+						TDBTransation.RollBackTransation();
 						TLoadingHelper.CloseForm();
 						TMsgBox.showError(ex.Message);
 						new TLog(TConst.LogFileName)
@@ -368,6 +369,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex2)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex2.Message);
 				new TLog(TConst.LogFileName)
 				{
@@ -502,6 +504,7 @@ namespace JXC.Forms
 							}
 							catch (Exception ex)
 							{
+								TDBTransation.RollBackTransation();
 								TLoadingHelper.CloseForm();
 								TMsgBox.showError(ex.Message);
 								new TLog(TConst.LogFileName)
@@ -568,6 +571,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex3)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex3.Message);
 				new TLog(TConst.LogFileName)
 				{
@@ -656,6 +660,7 @@ namespace JXC.Forms
 				}
 				catch (Exception ex)
 				{
+					TDBTransation.RollBackTransation();
 					TMsgBox.showError(ex.Message);
 					new TLog(TConst.LogFileName)
 					{
