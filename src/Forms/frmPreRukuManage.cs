@@ -579,6 +579,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog tl = new TLog(TConst.LogFileName);
@@ -1156,6 +1157,10 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                     }
                     else
@@ -1218,6 +1223,10 @@ namespace JXC.Forms
                                         }
                                     }
                                 }
+                                else
+                                {
+                                    TDBTransation.RollBackTransation();
+                                }
                             }
                         }
                         else
@@ -1229,6 +1238,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog tl = new TLog(TConst.LogFileName);
@@ -1602,6 +1612,16 @@ namespace JXC.Forms
                     }
                     if (TMsgBox.showAskTip(TConst.AskCreateRuKu) == DialogResult.Yes)
                     {
+                        // Every numeric goods cell is parsed once before the transaction opens, so
+                        // a bad cell stops the copy before anything is written.
+                        for (int i = 0; i < dt.Rows.Count; i++)
+                        {
+                            decimal.Parse(dt.Rows[i][9].ToString());
+                            decimal.Parse(dt.Rows[i][7].ToString());
+                            decimal.Parse(dt.Rows[i][8].ToString());
+                            decimal.Parse(dt.Rows[i][6].ToString());
+                            decimal.Parse(dt.Rows[i][5].ToString());
+                        }
                         TLoadingHelper.ShowLoadingScreen();
                         TDBTransation.BeginTransation();
                         // The fetched header is reused as the new document. A fresh code from
@@ -1640,8 +1660,8 @@ namespace JXC.Forms
                                 // Goods columns are read by position: 0 good code, 5 weight, 6
                                 // size, 7 buy price, 8 total price, 9 source quantity. The query
                                 // behind GetPreRukuGoodsDataByCodeForDGVForCreate must keep that
-                                // order. An empty or non-numeric cell makes decimal.Parse throw
-                                // FormatException, which lands in the catch block below.
+                                // order. The cells were parsed once before the transaction
+                                // opened, so these parses do not throw.
                                 tsg.rgGoodNumSrc = decimal.Parse(dt.Rows[i][9].ToString());//账存数量
                                 tsg.rgGoodBuyPrice = decimal.Parse(dt.Rows[i][7].ToString());
                                 tsg.rgGoodZongJia = decimal.Parse(dt.Rows[i][8].ToString());
@@ -1710,6 +1730,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog tl = new TLog(TConst.LogFileName);
