@@ -120,6 +120,7 @@ namespace JXC.Forms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            bool tranBegun = false;
             try
             {
                 if (TMsgBox.showAskTip(TUtil.UStr(125868)) == DialogResult.Yes)
@@ -208,6 +209,7 @@ namespace JXC.Forms
                                 // headers, lines, stock and the pre-receipt status) belongs to one
                                 // transaction.
                                 TDBTransation.BeginTransation();
+                                tranBegun = true;
                                 TRukuManage rukuManage = new TRukuManage();
                                 TRuku ruku = new TRuku();
                                 // isCg picks the code series for the new document: CG when true,
@@ -299,12 +301,14 @@ namespace JXC.Forms
                                     {
                                         // Column 9 minus column 1, priced at the same unit price.
                                         // Example: 10 - 6 = 4 at price 3 adds 12 to chazongjia.
-                                        // Every row is summed here, but the second document below
-                                        // only gets lines for rows where the difference is above
-                                        // zero.
+                                        // Only rows where the difference is above zero are summed,
+                                        // matching the lines of the second document below.
                                         chazhi = decimal.Parse(dt.Rows[i][9].ToString()) -
                                                  decimal.Parse(dt.Rows[i][1].ToString());
-                                        chazongjia = chazongjia + chazhi * buyPrice;
+                                        if (chazhi > 0)
+                                        {
+                                            chazongjia = chazongjia + chazhi * buyPrice;
+                                        }
                                     }
                                 }
 
@@ -535,6 +539,7 @@ namespace JXC.Forms
                                 }
 
                                 TDBTransation.CommitTransation();
+                                tranBegun = false;
                                 TLoadingHelper.CloseForm();
                                 // If a second document was created, ruku.rCode now holds its code,
                                 // so that is the one shown.
@@ -593,6 +598,7 @@ namespace JXC.Forms
                             else
                             {
                                 TDBTransation.BeginTransation();
+                                tranBegun = true;
                                 TWTInManage wtInManage = new TWTInManage();
                                 TWTIn wtIn = new TWTIn();
                                 // Only isCg can reach this branch, so there is a single WW code
@@ -687,6 +693,7 @@ namespace JXC.Forms
                                 }
 
                                 TDBTransation.CommitTransation();
+                                tranBegun = false;
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showMsg(TUtil.UStr(126138) + wtIn.rCode + TUtil.UStr(126174));
                                 this.DialogResult = DialogResult.OK;
@@ -699,6 +706,11 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                if (tranBegun)
+                {
+                    TDBTransation.RollBackTransation();
+                }
+
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
