@@ -344,6 +344,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ee)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ee.Message);
                         new TLog(TConst.LogFileName)
@@ -387,6 +388,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
@@ -540,6 +542,7 @@ namespace JXC.Forms
                             }
                             catch (Exception ee)
                             {
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(ee.Message);
                                 new TLog(TConst.LogFileName)
@@ -607,6 +610,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
@@ -705,6 +709,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName)
                     {
