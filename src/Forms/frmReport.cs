@@ -34,9 +34,9 @@ namespace JXC.Forms
         {
             InitializeComponent();//初始化该窗口
             vInstance = TConfigFile.Instance;//初始化配置文件
-            // Example: for an app started as C:\App\JXC.exe this is C:\App\JXC\reports\, the
+            // Example: for an app started as C:\App\JXC.exe this is C:\App\reports\, the
             // folder created on load.
-            myAppPath = Application.StartupPath + "\\" + Path.GetFileNameWithoutExtension(Application.ExecutablePath) + "\\reports\\";
+            myAppPath = Application.StartupPath + "\\reports\\";
             rdlcFileName = "";
             reportContent = "";
             xmlFileName = "";
