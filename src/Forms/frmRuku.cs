@@ -563,6 +563,10 @@ namespace JXC.Forms
                                 // keeps the lines and code on screen for another try.
                                 ResetAfterAdd();
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         else if (this.cmbPayType.SelectedIndex == 0)
                         {
@@ -607,6 +611,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex1)
                     {
+                        TDBTransation.RollBackTransation();
                         // The loading screen is closed before the error box is shown. The finally
                         // block closes it again.
                         TLoadingHelper.CloseForm();
@@ -874,6 +879,7 @@ namespace JXC.Forms
                             }
                             catch (Exception ex1)
                             {
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(ex1.Message);
                                 new TLog(TConst.LogFileName)
@@ -1026,6 +1032,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName)
                         {
@@ -1402,6 +1409,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
