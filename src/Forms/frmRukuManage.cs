@@ -522,11 +522,12 @@ namespace JXC.Forms
                             string rukuCode = this.ruku_dgv.Rows[this.ruku_dgv.CurrentRow.Index].Cells[0].Value.ToString();
                             ruku2.rCode = rukuCode;
                             good.rgCode = rukuCode;
+                            bool transClosed = false;
                             try
                             {
                                 // Everything up to CommitTransation runs in one transaction. The
-                                // commit is reached only when both the header delete and the line
-                                // delete report affected rows.
+                                // commit is reached only when the header delete reports affected
+                                // rows; a receipt without goods lines is deleted and committed too.
                                 TDBTransation.BeginTransation();
                                 // The row index is taken before the delete because the reloads
                                 // below replace CurrentRow. It is used afterwards to put the
@@ -558,7 +559,7 @@ namespace JXC.Forms
                                         TLogHelper.LogDanJuGood(this.user.username, base.Name, this.project.ProjectCode, ruku.rBaseNo, ruku2.rCode, num6, decimal.Zero - number, TConst.LogActionNameDelete, this.project.isStartLog);
                                         JXC.Models.TOrderGoodNum.SetOrderedGoodNumOnlyUpdate(num6, this.project.ProjectCode, number);
                                     }
-                                    if (good.DeleteOnlyRukuCode() > 0)
+                                    good.DeleteOnlyRukuCode();
                                     {
                                         JXC.Models.TFuKuan kuan = new JXC.Models.TFuKuan();
                                         // The payment record is keyed by the receipt code, passed
@@ -567,6 +568,7 @@ namespace JXC.Forms
                                         kuan.DeleteDanJuFukuan();
                                         TLogHelper.LogInfo(this.user.username, base.Name, this.project.ProjectCode, kuan.yShenHeUser, TConst.LogActionNameDelete, this.project.isStartLog);
                                         TDBTransation.CommitTransation();
+                                        transClosed = true;
                                         // Attachments are removed after the commit, so they are
                                         // outside the transaction.
                                         JXC.Models.TAttachFileManage.DeleteByCode(rukuCode);
@@ -626,9 +628,19 @@ namespace JXC.Forms
                                         }
                                     }
                                 }
+                                if (!transClosed)
+                                {
+                                    transClosed = true;
+                                    TDBTransation.RollBackTransation();
+                                }
                             }
                             catch (Exception exception)
                             {
+                                if (!transClosed)
+                                {
+                                    transClosed = true;
+                                    TDBTransation.RollBackTransation();
+                                }
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(exception.Message);
                                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = exception.Message }.ErrorLog();
@@ -709,7 +721,7 @@ namespace JXC.Forms
         {
             try
             {
-                // cmbCategory index 0 searches by name, index 1 by date range, and any other index
+                // cmbCategory index 0 searches by name, index 2 by date range, and any other index
                 // by number. Earlier values in the other criteria fields are kept and sent along;
                 // only searchType differs between modes.
                 if (this.cmbCategory.SelectedIndex == 0)
@@ -740,7 +752,7 @@ namespace JXC.Forms
                         this.LoadPageData(this.searchType, this.isCaigou, this.cangKuCode, this.searchName, this.searchDanhao, this.searchStartDate, this.searchEndDate, this.currentPage, this.pageSize);
                     }
                 }
-                else if (this.cmbCategory.SelectedIndex == 1)
+                else if (this.cmbCategory.SelectedIndex == 2)
                 {
                     ColorDateTimePicker control = (ColorDateTimePicker) ((ToolStripControlHost) this.SearchToolBar.Items[4]).Control;
                     // Both dates are formatted as yyyy-MM-dd strings. No check is made that the
@@ -1459,6 +1471,7 @@ namespace JXC.Forms
                             string rukuCode = this.ruku_dgv.Rows[this.ruku_dgv.CurrentRow.Index].Cells[0].Value.ToString();
                             ruku2.rCode = rukuCode;
                             good.rgCode = rukuCode;
+                            bool transClosed = false;
                             try
                             {
                                 // Un-approval uses the same transaction pattern as delete, but the
@@ -1512,6 +1525,7 @@ namespace JXC.Forms
                                     // The commit comes after every line has been reversed and
                                     // marked.
                                     TDBTransation.CommitTransation();
+                                    transClosed = true;
                                     // Recounts before reloading because the stored count may no
                                     // longer match the criteria. It then steps back a page if the
                                     // current one is empty, and restores the row position as
@@ -1562,9 +1576,19 @@ namespace JXC.Forms
                                         }
                                     }
                                 }
+                                if (!transClosed)
+                                {
+                                    transClosed = true;
+                                    TDBTransation.RollBackTransation();
+                                }
                             }
                             catch (Exception exception)
                             {
+                                if (!transClosed)
+                                {
+                                    transClosed = true;
+                                    TDBTransation.RollBackTransation();
+                                }
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(exception.Message);
                                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = exception.Message }.ErrorLog();
