@@ -284,8 +284,8 @@ namespace JXC.Forms
                     }
 
                     // Started only after every prompt has been answered, so no dialog waits while
-                    // the transaction is open. The commit is reached only when the sale header
-                    // insert succeeds.
+                    // the transaction is open. It is committed after the sale header insert,
+                    // whether or not that insert succeeds.
                     TDBTransation.BeginTransation();
 
                     //（1）.创建零售单
@@ -395,6 +395,7 @@ namespace JXC.Forms
                     }
                     else
                     {
+                        TDBTransation.CommitTransation();
                         DialogResult diaRes = TLoadingHelper.CloseForm();
                         TMsgBox.showMsg("生成零售单错误！");
                         // Brings this dialog back to the front after the loading screen closes
@@ -409,6 +410,7 @@ namespace JXC.Forms
 			}			
 			catch(Exception ex)
 			{
+				TDBTransation.RollBackTransation();
 				TLoadingHelper.CloseForm();
 				TMsgBox.showError(ex.Message);
 				new TLog(TConst.LogFileName){PageName = this.Text, Message = txtDanhao.Text +  ex.Message}.ErrorLog();
