@@ -455,11 +455,11 @@ namespace JXC.Forms
                             int iRes = _rukh.Delete();
                             TLogHelper.LogDanJu(_user.username, this.Name, _project.ProjectCode, m_QueryCangKuName, _rukh.rCode, TConst.LogActionNameDelete, _project.isStartLog);
 
-                            // Because of &&, goods rows are only deleted when the header delete
-                            // affected at least one row. Commit is only reached when both deletes
-                            // affect rows.
-                            if (iRes > 0 && _rukhd.DeleteOnlyRukuCode() > 0)
+                            // Goods rows are only deleted when the header delete affected at least
+                            // one row; a document without goods rows is still deleted and committed.
+                            if (iRes > 0)
                             {
+                                _rukhd.DeleteOnlyRukuCode();
                                 //删除单据相关付款单信息
                                 TFuKuan fk = new TFuKuan();
                                 fk.yShenHeUser = _selectCode;//通过单号来删除它产生的相关付款单
@@ -511,9 +511,14 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.CommitTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
                             TLog log = new TLog(TConst.LogFileName);
@@ -938,6 +943,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
