@@ -601,6 +601,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                RollbackOpenTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
@@ -618,6 +619,20 @@ namespace JXC.Forms
         private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>
+        /// Rolls back the shared transaction if one is open; does nothing when none was begun.
+        /// </summary>
+        private static void RollbackOpenTransation()
+        {
+            try
+            {
+                TDBTransation.RollBackTransation();
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>
@@ -788,6 +803,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                RollbackOpenTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
@@ -892,6 +908,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    RollbackOpenTransation();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName)
                     {
@@ -1278,6 +1295,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                RollbackOpenTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
