@@ -778,11 +778,11 @@ namespace JXC.Forms
 						num5 += Decimal.Parse(array[l, 4]);
 						// Rows.Add fills cells by position, not by column name, so this argument
 						// order and the column list above must be changed together.
-						dataTable.Rows.Add(array[l, 0], goodData.gTiaoMa, goodData.gName, goodData.gType, goodData.gLeiBie, goodData.gColor, goodData.gDanWei, array[l, 1], d2.ToString(TConst.DoubleDot2Format), array[l, 2], goodData.gMemo, array[l, 3], goodData.gWeightDanWei, array[l, 4], goodData.gSizeDanWei);
+						dataTable.Rows.Add(array[l, 0], array[l, 1], array[l, 2], array[l, 3], array[l, 4], goodData.gTiaoMa, goodData.gName, goodData.gType, goodData.gLeiBie, goodData.gColor, goodData.gDanWei, d2.ToString(TConst.DoubleDot2Format), goodData.gMemo, goodData.gWeightDanWei, goodData.gSizeDanWei);
 					}
 					if (dataTable.Rows.Count > 0)
 					{
-						dataTable.Rows.Add("合计", "", "", "", "", "", "", "0", "0", num3.ToString(TConst.DoubleDot2Format), "", num4.ToString(TConst.DoubleDot2Format), "", num5.ToString(TConst.DoubleDot2Format), "");
+						dataTable.Rows.Add("合计", "0", num3.ToString(TConst.DoubleDot2Format), num4.ToString(TConst.DoubleDot2Format), num5.ToString(TConst.DoubleDot2Format), "", "", "", "", "", "", "0", "", "", "");
 					}
 					dataGridView1.Columns.Clear();
 					dtRecord = dataTable;
@@ -927,11 +927,11 @@ namespace JXC.Forms
 							num3 += Decimal.Parse(array[l, 2]);
 							num4 += Decimal.Parse(array[l, 3]);
 							num5 += Decimal.Parse(array[l, 4]);
-							dataTable.Rows.Add(array[l, 0], goodData.gTiaoMa, goodData.gName, goodData.gType, goodData.gLeiBie, goodData.gColor, goodData.gDanWei, array[l, 1], d2.ToString(TConst.DoubleDot2Format), array[l, 2], goodData.gMemo, array[l, 3], goodData.gWeightDanWei, array[l, 4], goodData.gSizeDanWei);
+							dataTable.Rows.Add(array[l, 0], array[l, 1], array[l, 2], array[l, 3], array[l, 4], goodData.gTiaoMa, goodData.gName, goodData.gType, goodData.gLeiBie, goodData.gColor, goodData.gDanWei, d2.ToString(TConst.DoubleDot2Format), goodData.gMemo, goodData.gWeightDanWei, goodData.gSizeDanWei);
 						}
 						if (dataTable.Rows.Count > 0)
 						{
-							dataTable.Rows.Add("合计", "", "", "", "", "", "", "0", "0", num3.ToString(TConst.DoubleDot2Format), "", num4.ToString(TConst.DoubleDot2Format), "", num5.ToString(TConst.DoubleDot2Format), "");
+							dataTable.Rows.Add("合计", "0", num3.ToString(TConst.DoubleDot2Format), num4.ToString(TConst.DoubleDot2Format), num5.ToString(TConst.DoubleDot2Format), "", "", "", "", "", "", "0", "", "", "");
 						}
 						fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write);
 						streamWriter = new StreamWriter(fileStream, TConst.OutputEncoding);
