@@ -456,6 +456,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
@@ -621,6 +622,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName)
@@ -640,6 +642,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
@@ -748,6 +751,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName)
                         {
@@ -1116,8 +1120,8 @@ namespace JXC.Forms
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         // Plan columns used: 0 goods code, 7 quantity, 8 price, 12 weight, 14
-                        // size. A non-numeric cell throws, and the transaction is left
-                        // uncommitted.
+                        // size. A non-numeric cell throws, and the transaction is rolled
+                        // back.
                         string goodCode = dt.Rows[i][0].ToString();
 
                         TRukuGood tr = new TRukuGood();
@@ -1161,6 +1165,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
@@ -1627,6 +1632,7 @@ namespace JXC.Forms
             this.TextBox_memo.Name = "TextBox_memo";
             this.TextBox_memo.Size = new System.Drawing.Size(365, 152);
             this.TextBox_memo.TabIndex = 9;
+            this.TextBox_memo.TextChanged += new System.EventHandler(this.TextBox_memo_TextChanged);
             // 
             // dataGridView_info
             // 
@@ -1811,6 +1817,7 @@ namespace JXC.Forms
             this.dateInput.Size = new System.Drawing.Size(115, 24);
             this.dateInput.TabIndex = 39;
             this.dateInput.Value = new System.DateTime(2021, 8, 18, 0, 0, 0, 0);
+            this.dateInput.ValueChanged += new System.EventHandler(this.dateInput_ValueChanged);
             // 
             // frmSRukuUpdate
             // 
