@@ -452,12 +452,18 @@ namespace JXC.Forms {
                             int selectIndex = supplyGrid.CurrentRow.Index;
                             // 开启事务
                             JXC.Models.TDBTransation.BeginTransation();
-                            // 删除数据
-                            supply.Delete();
-                            // 添加日志
-                            com.PelraVo.Common.TLogHelper.LogInfo(currentUser.username, Name, currentProject.ProjectCode, supply.sNO, com.PelraVo.Common.TConst.LogActionNameDelete, currentProject.isStartLog);
-                            // 提交事务
-                            JXC.Models.TDBTransation.CommitTransation();
+                            try {
+                                // 删除数据
+                                supply.Delete();
+                                // 添加日志
+                                com.PelraVo.Common.TLogHelper.LogInfo(currentUser.username, Name, currentProject.ProjectCode, supply.sNO, com.PelraVo.Common.TConst.LogActionNameDelete, currentProject.isStartLog);
+                                // 提交事务
+                                JXC.Models.TDBTransation.CommitTransation();
+                            }
+                            catch {
+                                JXC.Models.TDBTransation.RollBackTransation();
+                                throw;
+                            }
                             int currentPageIndex = 1;
                             if (currentPageTextBox.Text.Trim() != "" && currentPageTextBox.Text.Trim() != "/") {
                                 currentPageIndex = int.Parse(currentPageTextBox.Text);
@@ -960,12 +966,18 @@ namespace JXC.Forms {
                         supplyArea.No = r[0];
                         // 开启事务
                         JXC.Models.TDBTransation.BeginTransation();
-                        // 删除数据
-                        supplyArea.Delete();
-                        // 添加日志
-                        com.PelraVo.Common.TLogHelper.LogInfo(currentUser.username, Name, currentProject.ProjectCode, supplyArea.No, com.PelraVo.Common.TConst.LogActionNameDelete, currentProject.isStartLog);
-                        // 提交事务
-                        JXC.Models.TDBTransation.CommitTransation();
+                        try {
+                            // 删除数据
+                            supplyArea.Delete();
+                            // 添加日志
+                            com.PelraVo.Common.TLogHelper.LogInfo(currentUser.username, Name, currentProject.ProjectCode, supplyArea.No, com.PelraVo.Common.TConst.LogActionNameDelete, currentProject.isStartLog);
+                            // 提交事务
+                            JXC.Models.TDBTransation.CommitTransation();
+                        }
+                        catch {
+                            JXC.Models.TDBTransation.RollBackTransation();
+                            throw;
+                        }
 
                         //重新加载树形表
                         LoadAreaTree(currentProject.ProjectCode);
@@ -1223,12 +1235,18 @@ namespace JXC.Forms {
                         supplyFenLei.FenLeiNO = r[0];
                         // 开启事务
                         JXC.Models.TDBTransation.BeginTransation();
-                        // 删除数据
-                        supplyFenLei.Delete();
-                        // 添加日志
-                        com.PelraVo.Common.TLogHelper.LogInfo(currentUser.username, Name, currentProject.ProjectCode, supplyFenLei.FenLeiNO, com.PelraVo.Common.TConst.LogActionNameDelete, currentProject.isStartLog);
-                        // 提交事务
-                        JXC.Models.TDBTransation.CommitTransation();
+                        try {
+                            // 删除数据
+                            supplyFenLei.Delete();
+                            // 添加日志
+                            com.PelraVo.Common.TLogHelper.LogInfo(currentUser.username, Name, currentProject.ProjectCode, supplyFenLei.FenLeiNO, com.PelraVo.Common.TConst.LogActionNameDelete, currentProject.isStartLog);
+                            // 提交事务
+                            JXC.Models.TDBTransation.CommitTransation();
+                        }
+                        catch {
+                            JXC.Models.TDBTransation.RollBackTransation();
+                            throw;
+                        }
 
                         //重新加载树形表
                         LoadFenLeiTree(currentProject.ProjectCode);
