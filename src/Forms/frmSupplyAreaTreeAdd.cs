@@ -180,9 +180,17 @@ namespace JXC.Forms
                     }
                     // Inserts the row and writes its log entry in one transaction.
                     TDBTransation.BeginTransation();
-                    TSupplyAreaInfo.Add();
-                    TLogHelper.LogInfo(TUserInfo.username, this.Name, project.ProjectCode, TSupplyAreaInfo.No, TConst.LogActionNameInsert, project.isStartLog);
-                    TDBTransation.CommitTransation();
+                    try
+                    {
+                        TSupplyAreaInfo.Add();
+                        TLogHelper.LogInfo(TUserInfo.username, this.Name, project.ProjectCode, TSupplyAreaInfo.No, TConst.LogActionNameInsert, project.isStartLog);
+                        TDBTransation.CommitTransation();
+                    }
+                    catch
+                    {
+                        TDBTransation.RollBackTransation();
+                        throw;
+                    }
 
                     // On a modal dialog, setting DialogResult also closes the form.
                     DialogResult = DialogResult.OK;
@@ -208,9 +216,17 @@ namespace JXC.Forms
                     }
 
                     TDBTransation.BeginTransation();
-                    TSupplyAreaInfo.Update();
-                    TLogHelper.LogInfo(TUserInfo.username, this.Name, project.ProjectCode, TSupplyAreaInfo.No, TConst.LogActionNameUpdate, project.isStartLog);
-                    TDBTransation.CommitTransation();
+                    try
+                    {
+                        TSupplyAreaInfo.Update();
+                        TLogHelper.LogInfo(TUserInfo.username, this.Name, project.ProjectCode, TSupplyAreaInfo.No, TConst.LogActionNameUpdate, project.isStartLog);
+                        TDBTransation.CommitTransation();
+                    }
+                    catch
+                    {
+                        TDBTransation.RollBackTransation();
+                        throw;
+                    }
                     DialogResult = DialogResult.OK;
                 }
             }
