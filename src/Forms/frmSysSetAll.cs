@@ -485,7 +485,7 @@ namespace JXC.Forms
                 // open so the user can retry. The log line below is written whichever way the
                 // update goes.
                 int vir = sysinfo.Update();
-                TLogHelper.LogInfo(m_User.username, this.Name, sysinfo.ProjectCode, "修改", sysinfo.SmallReport);
+                TLogHelper.LogInfo(m_User.username, this.Name, sysinfo.ProjectCode, "修改", project.isStartLog);
                 if (vir > 0)
                 {
                     TMsgBox.showMsg("修改成功");
