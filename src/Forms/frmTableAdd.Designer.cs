@@ -94,8 +94,16 @@ namespace JXC.Forms
                             strArray[j] = list[j].ToString();
                         }
                         TDBTransation.BeginTransation();
-                        TDBManager.ExeSQLs(strArray);
-                        TDBTransation.CommitTransation();
+                        try
+                        {
+                            TDBManager.ExeSQLs(strArray);
+                            TDBTransation.CommitTransation();
+                        }
+                        catch
+                        {
+                            TDBTransation.RollBackTransation();
+                            throw;
+                        }
                         TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(110152));
                         base.Close();
                     }
