@@ -304,6 +304,7 @@ namespace JXC.Forms
 					if (umg.ExistsUserName(name))
 					{
 						TMsgBox.showMsg(Control_Text.UserNameCheck);
+						return;
 					}
 					else
 					{
@@ -348,6 +349,7 @@ namespace JXC.Forms
 					{
 						//tn嗋Pork
 						TMsgBox.showMsg(Control_Text.UserNameCheck);
+						return;
 					}
 					else if (defpswbox.Checked)
 					{
@@ -372,6 +374,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+				JXC.Models.TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex.Message);
 				TLog _log = new TLog(TConst.LogFileName);
 				_log.PageName = this.Text;
