@@ -271,6 +271,7 @@ namespace JXC.Forms
                         }
                         catch (Exception _e)
                         {
+                            TDBTransation.RollBackTransation();
                             TMsgBox.showError(_e.Message);
                         }
                     }
