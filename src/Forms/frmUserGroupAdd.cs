@@ -190,6 +190,10 @@ namespace JXC.Forms
                     TreeNode tn = new TreeNode();
                     tn.Text = dt.Rows[i][1].ToString();
                     tn.Tag = dt.Rows[i][0].ToString();
+                    if (ht_right.ContainsKey(dt.Rows[i][0].ToString()))
+                    {
+                        tn.Checked = true;
+                    }
                     parentId = dt.Rows[i][2].ToString();
                     if (parentId == "")
                     {
@@ -535,6 +539,7 @@ namespace JXC.Forms
             catch (Exception ex)
             {
                 TLoadingHelper.CloseForm();
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
