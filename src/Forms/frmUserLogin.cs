@@ -126,7 +126,7 @@ namespace JXC.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setStatus(bool _isReload)
 		{
-			isReload = true;
+			isReload = _isReload;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
