@@ -118,6 +118,7 @@ namespace JXC.Forms
 
                 // Begin defaults to one month before today.
                 dtpBegin.Value = System.DateTime.Now.AddMonths(-1);
+                dtpEnd.Value = System.DateTime.Now;
 
                 // One header-only table is shared by all three grids so they show column titles
                 // before the first query.
@@ -196,8 +197,8 @@ namespace JXC.Forms
             {
                 com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
                 //表中的数据
-                string beginTime = dtpBegin.Value.ToString("yyyy/MM/dd");
-                string endTime = dtpEnd.Value.ToString("yyyy/MM/dd");
+                string beginTime = dtpBegin.Value.ToString("yyyy-MM-dd");
+                string endTime = dtpEnd.Value.ToString("yyyy-MM-dd");
 
                 JXC.Models.TWTInGoodManage tInGood = new JXC.Models.TWTInGoodManage();
                 System.Data.DataTable dtRuku = tInGood.GetWNRukuGoodDataForDGV(txtCustomerCode.Text, beginTime, endTime);
@@ -279,8 +280,8 @@ namespace JXC.Forms
                 com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
 
                 //表中的数据
-                string beginTime = dtpBegin.Value.ToString("yyyy/MM/dd");
-                string endTime = dtpEnd.Value.ToString("yyyy/MM/dd");
+                string beginTime = dtpBegin.Value.ToString("yyyy-MM-dd");
+                string endTime = dtpEnd.Value.ToString("yyyy-MM-dd");
 
                 decimal tempNum = 0;
                 decimal NumSum = 0;
