@@ -103,6 +103,11 @@ namespace ZenraTor
 
 
 
+        /// <summary>
+        /// Raised when the user picks another date in either picker; setting Value does not raise it.
+        /// </summary>
+        public event EventHandler ValueChanged;
+
         public DateTime Value
         {
             get
@@ -200,7 +205,11 @@ namespace ZenraTor
         private void dtp_ValueChanged(object sender, EventArgs e)
         {
             ctp.Value = dtp.Value;
-            value = dtp.Value;
+            if (value != dtp.Value)
+            {
+                value = dtp.Value;
+                ValueChanged?.Invoke(this, e);
+            }
         }
 
         /// <summary>
@@ -209,7 +218,11 @@ namespace ZenraTor
         private void ctp_TextChanged(object sender, EventArgs e)
         {
             dtp.Value = ctp.Value;
-            value = ctp.Value;
+            if (value != ctp.Value)
+            {
+                value = ctp.Value;
+                ValueChanged?.Invoke(this, e);
+            }
         }
 
         /// <summary>
