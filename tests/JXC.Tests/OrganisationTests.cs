@@ -336,5 +336,56 @@ namespace JXC.Tests
                 Assert.Equal(panel.ClientSize, next.Size);
             }
         }
+
+        // 向导页的按钮照其文字行事：添加/保存存入一条并留在本页，下一步进下页，上一步回上页
+        [Theory]
+        [InlineData(typeof(PGoodDanWei), "txt_DanWei", "cb_DanWei", "向导出库单位", "添加", "下一步", typeof(PGoodFenLei), typeof(PAccount))]
+        [InlineData(typeof(PSupplyFenLei), "txt_teshuName", "comboBox_teshu", "向导供应商分类", "保存", "退出", typeof(PSupply), typeof(PSupplyArea))]
+        public void WizardPageButtonsDoWhatTheirTextsSay(Type pageType, string box, string list, string name, string save, string next, Type nextType, Type backType)
+        {
+            using (frmWizard wizard = Open(new frmWizard()))
+            {
+                Panel panel = PartnerUi.Field<Panel>(wizard, "panelMain");
+                Control page = ShowWizardPage(panel, pageType);
+                PartnerUi.Field<Control>(page, box).Text = name;
+                Assert.Empty(PartnerUi.Run(() => WizardButton(page, save).PerformClick()));
+                Assert.Same(page, panel.Controls[0]);
+                Assert.Contains(name, PartnerUi.Field<ComboBox>(page, list).Items.Cast<object>().Select(o => o.ToString()));
+
+                PartnerUi.Run(() => WizardButton(page, next).PerformClick());
+                Assert.IsType(nextType, panel.Controls[0]);
+
+                page = ShowWizardPage(panel, pageType);
+                PartnerUi.Run(() => WizardButton(page, "上一步").PerformClick());
+                Assert.IsType(backType, panel.Controls[0]);
+            }
+        }
+
+        private static Control ShowWizardPage(Panel panel, Type pageType)
+        {
+            Control page = (Control)Activator.CreateInstance(pageType);
+            pageType.GetMethod("SetUserInfo").Invoke(page, new object[] { PartnerUi.Admin() });
+            pageType.GetMethod("SetProjectInfo").Invoke(page, new object[] { PartnerUi.Project() });
+            PartnerUi.Run(() => { panel.Controls.Clear(); panel.Controls.Add(page); });
+            return page;
+        }
+
+        private static Button WizardButton(Control c, string text)
+        {
+            foreach (Control child in c.Controls)
+            {
+                Button b = child as Button;
+                if (b != null && b.Text.StartsWith(text))
+                {
+                    return b;
+                }
+                b = WizardButton(child, text);
+                if (b != null)
+                {
+                    return b;
+                }
+            }
+            return null;
+        }
 }
 }
