@@ -176,6 +176,101 @@ namespace JXC.Tests
             Assert.Equal(TConst.AdminCode, new TUserManage().UserLogin("tester5", "pw5", Project, out ok).usertype);
         }
 
+        // frmUserAdd 新增时用户名已存在：提示后窗口留着，不回报 OK
+        [Fact]
+        public void UserFormKeepsTheDialogOpenForAnExistingName()
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmUserAdd form = new frmUserAdd())
+            {
+                form.SetInfo(null);
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project });
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Field<TextBox>(form, "Nametextbox").Text = "admin";
+                Dialogs.Field<TextBox>(form, "PSWtextbox").Text = "pw";
+                Dialogs.Field<TextBox>(form, "PSWChrtextbox").Text = "pw";
+                List<string> shown = Dialogs.Answer(() => Dialogs.Call(form, "Add_user", form, EventArgs.Empty));
+
+                Assert.Single(shown);
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+        }
+
+        // 登录用户管理(frmUser)修改一个用户、不改密码保存：用户组、账套和职员都不变
+        // (这里和下面新建的组名都排在"管理员"之后，新增用户时第一个可选的组仍是管理员组)
+        [Fact]
+        public void EditingAUserKeepsItsGroupProjectAndMember()
+        {
+            TUserGroupManage groups = new TUserGroupManage();
+            TUserGroup group = new TUserGroup { GroupName = "账务组", ProjectCode = Project, CreateUser = "admin", CreateDate = TDate.getNowDateTime() };
+            group.GroupID = groups.CreateCode();
+            group.Add();
+            TMemberManage members = new TMemberManage();
+            TMember member = new TMember { mName = "职员账务", mBumenNo = "1", mPhone = "", mAddress = "", mMemo = "", ProjectCode = Project, mUpdateDate = TDate.getNowDateTime(), mUpdateUser = "admin" };
+            FinanceTests.InTransaction(() =>
+            {
+                member.mNo = members.CreateCode();
+                member.Add();
+            });
+            TUser user = AddUser("tester7", "pw7");
+            user.usertype = group.GroupID;
+            user.userRealNameID = member.mNo;
+            user.UpdateExceptPSW();
+
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmUser list = new frmUser())
+            {
+                list.SetUserInfo(admin);
+                list.SetProjectInfo(new TProject { ProjectCode = Project });
+                list.Show();
+                Application.DoEvents();
+                DataGridView grid = Dialogs.Field<DataGridView>(list, "dgvUser");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == user.usercode).Cells[0];
+                Dialogs.Answer(() => Dialogs.Call(list, "tsbEdit_Click", list, EventArgs.Empty), dialog =>
+                {
+                    Dialogs.Field<CheckBox>(dialog, "defpswbox").Checked = true;
+                    Dialogs.Call(dialog, "Add_user", dialog, EventArgs.Empty);
+                    dialog.Close();
+                });
+            }
+            TUser saved = new TUserManage().UserLogin("tester7", "pw7", Project, out ok);
+            Assert.Equal(group.GroupID, saved.usertype);
+            Assert.Equal(Project, saved.ProjectCode);
+            Assert.Equal(member.mNo, saved.userRealNameID);
+        }
+
+        // frmUserGroupAdd 修改一个有顶层页面权限的组后保存：顶层页面的权限留着
+        [Fact]
+        public void EditingAGroupKeepsItsTopLevelRights()
+        {
+            new TUserPage { PageID = "T900", PageName = "测试菜单", ParentID = "" }.Add();
+            new TUserPage { PageID = "T900A", PageName = "测试页面", ParentID = "T900" }.Add();
+            TUserGroupManage manage = new TUserGroupManage();
+            TUserGroup group = new TUserGroup { GroupName = "质检组", ProjectCode = Project, CreateUser = "admin", CreateDate = TDate.getNowDateTime() };
+            group.GroupID = manage.CreateCode();
+            group.Add();
+            TUserRights.Add(group.GroupID, new ArrayList { "T900", "T900A" });
+
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            using (frmUserGroupAdd form = new frmUserGroupAdd())
+            {
+                form.SetInfo(new TUserGroup { GroupID = group.GroupID, GroupName = group.GroupName });
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project });
+                form.Show();
+                Application.DoEvents();
+                Dialogs.Answer(() => Dialogs.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+            Hashtable rights = TUserRightsManage.UserRights(group.GroupID);
+            Assert.True(rights.ContainsKey("T900"));
+            Assert.True(rights.ContainsKey("T900A"));
+        }
+
         // frmUserGroupAdd 保存：组编码、组行和权限行；列表、权限检查、改名、删除都读同一组
         [Fact]
         public void UserGroupIsAddedRenamedAndDeletedWithItsRights()
