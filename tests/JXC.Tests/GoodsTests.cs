@@ -464,5 +464,29 @@ namespace JXC.Tests
             System.Data.DataTable offered = manage.GetGoodsDataForSelectWithoutPriceForDGV(ck);
             Assert.Equal(2, offered.Rows.Count);
         }
+
+        // 导入文件中同组的后一行成为前一行的附件，附件数量取该行的“数量”列
+        [Fact]
+        public void ImportingAFileTakesTheAttachmentQuantityFromTheFile()
+        {
+            string ck = new TBaseManage().CreateCode();
+            TDBManager.ExeSQL("insert into T_BaseManage(Code,Name,ProjectCode,Type) values(@c,'导入仓','G10J','0')", new[] { "@c" }, new object[] { ck }, null);
+            new TGoodFenLei { FenLeiNO = new TGoodFenLeiManage().CreateCode(), FenLeiName = "导入分类", ProjectCode = "G10J", ParentID = "" }.Add();
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "备注,条码,名称,数量,单位,附件名,附件型号,附件重量,附件颜色\n导入主,IM-101,导入主件,1,台,,,,\n导入附,IM-102,导入附件,3,个,,,,\n", TConst.OutputEncoding);
+            using (JXC.Forms.frmGoodImport form = new JXC.Forms.frmGoodImport())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = "G10J", ProjectName = "导入账套" });
+                form.Show();
+                Application.DoEvents();
+                Field<DataGridView>(form, "dgv").DataSource = TCUtil.ReadCsvFileToDataTable(file);
+                Application.DoEvents();
+                AnsweringYes(() => Call(form, "cmdSave_Click"));
+            }
+            System.Data.DataTable attach = TDBManager.GetDataTable("select a.GoodAttachGoodNum from 张 a join T_Good m on m.gNo = a.GoodCode join T_Good c on c.gNo = a.GoodAttachGoodCode where m.gTiaoMa = 'IM-101' and c.gTiaoMa = 'IM-102' and a.ProjectCode = 'G10J'");
+            Assert.Single(attach.Rows);
+            Assert.Equal(3m, Convert.ToDecimal(attach.Rows[0][0]));
+        }
     }
 }

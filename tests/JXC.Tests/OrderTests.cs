@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using com.PelraVo;
@@ -296,6 +297,26 @@ namespace JXC.Tests
             }
             Assert.Empty(boxes);
             Assert.Equal(2, stockInLines);
+        }
+
+        // 采购入库的“选择计划”(frmDanJuSearch)：不动日期、按默认的日期区间查询，列出今天登记的采购计划
+        [Fact]
+        public void PlanPickerListsTodaysPlanWithItsDefaultDates()
+        {
+            AddBumenAndMember("ODB7", "计划七车间", "计划职员");
+            FinanceTests.AddSupplier("计划供应商七");
+            string code = SavePlanFromFrmPlanRuku("计划供应商七", "PLG71");
+            using (frmDanJuSearch form = new frmDanJuSearch())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.setInfo(TDataAddType.Caigou, true);
+                form.Show();
+                Application.DoEvents();
+                Call(form, "btnSearch_Click", form, EventArgs.Empty);
+                DataGridView grid = Field<DataGridView>(form, "dgvDanJu");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == code));
+            }
         }
 
         // 消息框(TMsgBox → MessageBox)出现时按 answer 作答并记下其文字，免得测试停在模态框上
