@@ -278,6 +278,54 @@ namespace JXC.Tests
             Assert.Equal(4m, Stock(store, "BH-G3"));
         }
 
+        // frmGoodsBaoFeiAdd（未预载商品，配置的默认）：按名称、按编码输入都在该仓库的物品里找到那一件
+        [Fact]
+        public void ScrapPickerFindsAGoodByNameAndByCode()
+        {
+            string store = SalesTests.AddStore("报废选货仓");
+            TDBManager.ExeSQL("insert into T_Good(gNo,gTiaoMa,gName,gDanWei,ProjectCode,gCurrentNum,gFenLeiNo) values('BX-G1','BX-T1','报废选货螺丝','个',@p,0,'')", new[] { "@p" }, new object[] { Project }, null);
+            TBaseGoodNum.SetGoodNumNew(store, "BX-G1", 5m, Project);
+            using (frmGoodsBaoFeiAdd form = new frmGoodsBaoFeiAdd())
+            {
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.setInfo(new TBaseBFHS { Code = "BX-T1", BaseNo = store, dDate = "2026-12-13" }, "报废选货仓");
+                form.Show();
+                Application.DoEvents();
+                Func<string, object> field = n => form.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                DataGridView goods = (DataGridView)field("dgvAvaliable");
+                ((TextBox)field("txtGoodName")).Text = "选货螺";
+                Assert.Equal("BX-G1", Assert.Single(goods.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)).Cells["gNo"].Value);
+                ((TextBox)field("txtGoodName")).Text = "";
+                ((TextBox)field("txtGoodCode")).Text = "BX-G";
+                Assert.Equal("BX-G1", Assert.Single(goods.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)).Cells["gNo"].Value);
+            }
+        }
+
+        // frmGoodsBaoFeiUpdate：打开不在仓库列表第一位的仓库的报废单，仓库框显示该单的仓库（新增、修改回收行都按它）
+        [Fact]
+        public void ScrapSlipEditorShowsTheSlipsOwnWarehouse()
+        {
+            SalesTests.AddStore("报废修改甲仓");
+            string store = SalesTests.AddStore("报废修改乙仓");
+            PutGoodInStock("BU-G1", store, 4m);
+            TBaseBFHS slip = new TBaseBFHS { Code = "BU-T1", Danhao = "D-BU1", BaseNo = store, dDate = "2026-12-13", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" };
+            Assert.Equal(1, slip.Add());
+            new TBaseBFGood { Code = "BU-T1", dDate = "2026-12-13", BaseNo = store, GoodCode = "BU-G1", GoodNum = -1m, IsSun = "冲减", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            bool ok;
+            using (frmGoodsBaoFeiUpdate form = new frmGoodsBaoFeiUpdate())
+            {
+                form.SetUserInfo(new TUserManage().UserLogin("admin", "0", Project, out ok));
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetInfo(slip);
+                form.Show();
+                Application.DoEvents();
+                Func<string, object> field = n => form.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ArrayList codes = (ArrayList)field("baseNoList");
+                Assert.NotEqual(0, codes.IndexOf(store));
+                Assert.Equal(store, codes[((ComboBox)field("cmbBaseNo")).SelectedIndex]);
+            }
+        }
+
         // frmBase 的“新建”(frmBaseAdd)：已在两个仓库有库存行的物品，在新仓库得到一行库存 0
         [Fact]
         public void NewWarehouseGetsOneStockRowPerGood()
