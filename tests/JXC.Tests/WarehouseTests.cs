@@ -153,6 +153,37 @@ namespace JXC.Tests
             Assert.Equal(1, slips.GetPageDataRecordCount(TSearchDataType.Refresh, "SF-E", "", "", Project));
         }
 
+        // 盘点(frmGoodsPanDian)：录了明细不点保存就关窗口，提示保存时都答“是”：单据存在本账套下，
+        // frmGoodsPanDianManage 按账套列出它，库存成实盘数
+        [Fact]
+        public void StocktakeSavedWhenClosingIsListedUnderItsProject()
+        {
+            string store = SalesTests.AddStore("关窗盘点仓");
+            PutGoodInStock("PC-G1", store, 10m);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            frmGoodsPanDian form = new frmGoodsPanDian();
+            form.SetUserInfo(admin);
+            form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+            form.Show();
+            Application.DoEvents();
+            Func<string, object> field = n => typeof(frmGoodsPanDian).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            string code = ((Label)field("lblCode")).Text;
+            new TBasePanDian { Code = code, PDate = DateTime.Now.ToString("yyyy-MM-dd"), BaseNo = store, GoodCode = "PC-G1", GoodNum = 10m, GoodNumS = 8m, GoodNumD = -2m, Price = 1m, ZongJinE = 8m, IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+            typeof(frmGoodsPanDian).GetMethod("showDGV", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code });
+            typeof(frmGoodsPanDian).GetField("m_IsNew", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, false);
+            ((ComboBox)field("cmbBaseNo")).SelectedIndex = ((ArrayList)field("m_CKCodeList")).IndexOf(store);
+            ComboBox jingbanren = (ComboBox)field("cmbJingBanRen");
+            jingbanren.SelectedIndex = jingbanren.Items.Add("admin");
+            string said = SalesTests.Answer(DialogResult.Yes, () => form.Close());
+            Assert.True(form.IsDisposed, said);
+
+            TBasePanDianMManage slips = new TBasePanDianMManage();
+            Assert.True(slips.Exists(code), said);
+            Assert.Contains(slips.GetPageData(TSearchDataType.Refresh, store, "", "", Project, 1, 15).Rows.Cast<DataRow>(), r => r.ItemArray[0].ToString() == code);
+            Assert.Equal(8m, Stock(store, "PC-G1"));
+        }
+
         // 损益：frmGoodsSunYiAddNum 记一行盘盈 +2、一行盘亏 -1，frmGoodsSunYi 列出（0 物品、7 数量）后保存（不需审核），
         // 库存按数量增减，明细在管理页（BillState 00）和删除/审核所读的 GetSunYiData 里
         [Fact]
