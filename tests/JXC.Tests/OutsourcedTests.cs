@@ -91,9 +91,9 @@ namespace JXC.Tests
         }
 
         // frmWNSRuku.saveBtn_Click 不需审核时(frmWWSRuku 同一代码，委外标记为 isWW)：单据头、明细日期、库存、完成标志
-        private static void SaveIn(string code, string isCaigouMark, string partnerNo, DataTable grid)
+        private static void SaveIn(string code, string isCaigouMark, string partnerNo, DataTable grid, string date = "2026-12-02")
         {
-            TWTIn slip = new TWTIn { rCode = code, rDanhao = "D-" + code, rDate = "2026-12-02", rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = partnerNo, rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = isCaigouMark, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = 11m, ProjectCode = Project, Rate = 1 };
+            TWTIn slip = new TWTIn { rCode = code, rDanhao = "D-" + code, rDate = date, rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = partnerNo, rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = isCaigouMark, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = 11m, ProjectCode = Project, Rate = 1 };
             TDBTransation.BeginTransation();
             Assert.True(slip.Add() > 0);
             new TWTInGood { rgCode = code, rgGoodDate = slip.rDate }.UpdateInputDate();
@@ -212,6 +212,28 @@ namespace JXC.Tests
             Assert.Equal("委内单位乙", list.Rows[0]["rSupplyNo"].ToString());
             Assert.Equal(0, new TWTInManage().GetWNRukuDataForDGV(partner, "2026-11-01", "2026-11-30", Project).Rows.Count);
         }
+        // 主菜单打开 frmWNChuRukuSum：起止日期默认是一个月前到今天，选往来单位后不改日期就查询，列出它今天保存的入库单
+        [Fact]
+        public void InternalInOutSummaryFindsTodaysSlipWithTheDefaultDates()
+        {
+            string partner = AddPartner("委内单位辛");
+            PutGood("WNT-G1", "今日件甲", 1m);
+            string code = new TWTInManage().CreateWNCode();
+            AddInLine(code, "WNT-G1", 2m, 1m);
+            SaveIn(code, TConst.isWN, partner, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false), DateTime.Now.ToString(TConst.DataTimeFormatString));
+            using (frmWNChuRukuSum form = new frmWNChuRukuSum())
+            {
+                Func<string, object> field = n => typeof(frmWNChuRukuSum).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                ((Control)field("txtCustomerCode")).Text = partner;
+                typeof(frmWNChuRukuSum).GetMethod("btnQuery_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                DataGridView grid = (DataGridView)field("dgvRuku");
+                Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(code, grid.Rows[0].Cells["编码"].Value.ToString());
+            }
+        }
+
         // frmWNChuku(button18)：frmWNChukuAdd 录入两行出库明细，先不录来源就保存(被拦下)，录入来源后保存：
         // 明细完成标志、仓库库存按第 7 列数量减少，表格清空、换新单号
         [Fact]
