@@ -168,6 +168,31 @@ namespace JXC.Tests
             Assert.Equal(6m, Convert.ToDecimal(sum.Compute("sum(OGoodNum)", "OCode='" + code + "'")));
         }
 
+        // 采购订单的明细合计超出 frmOrderS 合计框的范围(±10 亿)，打开时装载失败而关闭窗体；
+        // 关闭时的"确认关闭"答"是"也不删除这张已存的订单和它的明细
+        [Fact]
+        public void PurchaseOrderThatFailsToLoadIsKeptWhenItsFormCloses()
+        {
+            AddBumenAndMember("ODB9", "订单九车间", "订单职员");
+            string code = new TOrderManage().CreateCode() + "ODB9";
+            Assert.True(AddLine(code, "ODG91", 2000000m, 600m));
+            Assert.True(new TOrder { OCode = code, ODanhao = "", ODate = DateTime.Now.ToString("yyyy-MM-dd"), OEndDate = DateTime.Now.ToString("yyyy-MM-dd"), CustomerName = "ODB9", OCustomerNo = "", OJingbanren = "订单职员", OZongJia = 1200000000m, OMemo = "", OStatus = TConst.HasReg, OProductNo = "ODB9", PIsCaigou = bool.TrueString, ProjectCode = Project, OXiaDaNo = "ODB9", OBaseNo = "", OUpdateUser = "admin", OUpdateDate = TDate.getNowDateTime() }.Add() > 0);
+            System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+            using (Timer timer = AnswerMessageBoxes(DialogResult.Yes, boxes))
+            using (frmOrderS form = new frmOrderS())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.SetInfo(new TOrderManage().GetOrderDataByCode(false, code), false);
+                form.Show();
+                Application.DoEvents();
+            }
+            // 只有装载失败的报错，关闭时不再问
+            Assert.Single(boxes);
+            Assert.NotNull(new TOrderManage().GetOrderDataByCode(false, code));
+            Assert.True(new TOrderGoodManage().Exists(code, "ODG91"));
+        }
+
         // 计划：frmPlanRukuAdd 的两行 + frmPlanRuku 保存，返回计划编号
         internal static string SavePlanFromFrmPlanRuku(string supplyName, params string[] goods)
         {
