@@ -260,6 +260,7 @@ namespace JXC.Forms
                 TFormUtil.FormatDataGridView(dataGridView_main, tcf, false);
                 //默認時間
                 dtpDateBegin.Value = System.DateTime.Now.AddMonths(-3);
+                dtpDateEnd.Value = System.DateTime.Now;
 
                 // This is a header-only placeholder so the grid shows columns before the first
                 // query. Every query clears these columns and binds its own table.

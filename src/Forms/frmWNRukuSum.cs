@@ -176,9 +176,9 @@ namespace JXC.Forms
                 this.dtpEnd.BgColor = Color.FromArgb(int.Parse(config.InputBgColor));//将整数转换为颜色
                 this.dtpEnd.FColor = Color.FromArgb(int.Parse(config.HomeForeColor));//前景色
                 TFormUtil.FormatDataGridView(dgv_Data, config, false);
-                // The start date defaults to three months before now, while dtpEnd keeps its
-                // designer value.
+                // The range defaults to the three months up to now.
                 this.dtpStart.Value = DateTime.Now.AddMonths(-3);
+                this.dtpEnd.Value = DateTime.Now;
                 // These nine empty string columns only show headers before the first search. Every
                 // search clears them.
                 DataTable dt = new DataTable();

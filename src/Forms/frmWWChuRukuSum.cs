@@ -119,9 +119,9 @@ namespace JXC.Forms
                 TFormUtil.FormatDataGridView(dgv2, tcfile, false);
                 TFormUtil.FormatDataGridView(dgv3, tcfile, false);
 
-                // The end date is not set here. The default range runs from one month back to the
-                // end picker's value.
+                // The default range runs from one month back to now.
                 tmStar.Value = DateTime.Now.AddMonths(-1); //开始日期
+                tmEnd.Value = DateTime.Now;
                 /*** ***/
 
                 DataTable dt = new DataTable();

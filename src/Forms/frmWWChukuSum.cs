@@ -182,9 +182,9 @@ namespace JXC.Forms
                 dtpDateEnd.FColor = Color.FromArgb(int.Parse(conf.HomeForeColor));
 
                 TFormUtil.FormatDataGridView(dgvShoporders, conf, false);
-                // The start date defaults to three months before now. The end date keeps the value
-                // set in initMain.
+                // The range defaults to the three months up to now.
                 dtpDateBegin.Value = DateTime.Now.AddMonths(-3);
+                dtpDateEnd.Value = DateTime.Now;
 
                 // This local dt hides the field, so this.dt stays empty after load and the paging
                 // buttons do nothing until a query fills it. The nine string columns only give the
