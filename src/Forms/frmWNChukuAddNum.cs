@@ -33,6 +33,7 @@ namespace JXC.Forms
         /// saved.
         /// </summary>
         private bool HasPrice;
+        private decimal? newStockNum;
 
         /// <summary>
         /// The constructor fills manager and project with new objects, so saving never dereferences
@@ -75,6 +76,7 @@ namespace JXC.Forms
             this._tg = _tg;
             this.isNew = _isNew;
             this.HasPrice = _HasPrice;
+            this.newStockNum = null;
         }
 
 
@@ -303,7 +305,9 @@ namespace JXC.Forms
                         {
                             // For a new line, the quantity already on _tg when it comes in serves
                             // as the stock figure.
-                            kcNum = _tg.xGoodNum;
+                            if (newStockNum == null)
+                                newStockNum = _tg.xGoodNum;
+                            kcNum = newStockNum.Value;
                         }
                         else            //修改
                         {
