@@ -26,6 +26,7 @@ namespace JXC.Forms
         TUser user;
         TProject _tp;
         bool HasPrice;
+        decimal? newStockNum;
         /// <summary>
         /// The default user and project let Save read username and ProjectCode even when
         /// SetUserInfo or SetProjectInfo is never called.
@@ -58,6 +59,7 @@ namespace JXC.Forms
             this._tg = _tg;
             this.isNew = _isNew;
             this.HasPrice=_HasPrice;
+            this.newStockNum = null;
         }
         private void frmWWLingyongAddNum_Load(object sender, EventArgs e)
         {
@@ -261,7 +263,9 @@ namespace JXC.Forms
                     decimal Want=0;
                     if (isNew)
                     {
-                        Want = _tg.xGoodNum;
+                        if (newStockNum == null)
+                            newStockNum = _tg.xGoodNum;
+                        Want = newStockNum.Value;
                     }
                     else
                     {
