@@ -19,6 +19,7 @@ namespace JXC.Forms
 
         private bool m_bIsNew;
         private bool m_bHasPrice;
+        private decimal? m_newStockNum;
 
         /// <summary>
         /// These fields start as fresh instances, so a save without SetUserInfo or SetProjectInfo
@@ -92,6 +93,7 @@ namespace JXC.Forms
 			m_tRukuGoods = _tg;
 			m_bIsNew = _isNew;
             m_bHasPrice = _HasPrice;
+            m_newStockNum = null;
 		}
 
 		public void SetUserInfo(TUser user)
@@ -377,7 +379,9 @@ namespace JXC.Forms
                     // quantity.
                     if (m_bIsNew)
                     {
-                        tGoodStorageNum = m_tRukuGoods.xGoodNum;
+                        if (m_newStockNum == null)
+                            m_newStockNum = m_tRukuGoods.xGoodNum;
+                        tGoodStorageNum = m_newStockNum.Value;
                     }
                     else 
                     {
