@@ -83,12 +83,12 @@ namespace JXC.Forms
         }
 
         /// <summary>
-        /// After this, a successful login also raises TransfEvent with the packed login fields.
+        /// After setStatus(true), a successful login also raises TransfEvent with the packed login fields.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setStatus(bool _isReload)
         {
-            this.reload = true;
+            this.reload = _isReload;
         }
 
         public event TransfDelegate TransfEvent
