@@ -306,6 +306,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 com.PelraVo.Common.TMsgBox.showError(err.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = err.Message }.ErrorLog();
             }
