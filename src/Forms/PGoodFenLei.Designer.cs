@@ -147,11 +147,16 @@ namespace JXC.Forms
 								this.cboFenLeiName.SelectedIndex = 0;
 							}
 						}
+						else
+						{
+							global::JXC.Models.TDBTransation.RollBackTransation();
+						}
 					}
 				}
 			}
 			catch (global::System.Exception ex)
 			{
+				global::JXC.Models.TDBTransation.RollBackTransation();
 				global::com.PelraVo.Common.TMsgBox.showError(ex.Message);
 				new global::com.PelraVo.Common.TLog(global::com.PelraVo.Common.TConst.LogFileName)
 				{
