@@ -561,6 +561,7 @@ namespace com.PelraVo.Common
             }
             catch (Exception er)
             {
+                TDBTransation.RollBackTransation();
                 throw er;
             }
         }
@@ -692,6 +693,7 @@ namespace com.PelraVo.Common
             }
             catch (Exception er)
             {
+                TDBTransation.RollBackTransation();
                 throw er;
             }
         }
