@@ -182,6 +182,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog LogInfo = new TLog(TConst.LogFileName);
