@@ -732,6 +732,7 @@ namespace JXC.Forms
             }
             catch (Exception error)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(error.Message);
                 TLog oLog = new TLog(TConst.LogFileName) { Message = error.Message, PageName = this.Text };
@@ -1406,6 +1407,7 @@ namespace JXC.Forms
             }
             catch (Exception error)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(error.Message);
                 TLog oLog = new TLog(TConst.LogFileName) { Message = error.Message, PageName = this.Text };
                 oLog.ErrorLog();
@@ -1808,6 +1810,7 @@ namespace JXC.Forms
             }
             catch (Exception error)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(error.Message);
                 TLog oLog = new TLog(TConst.LogFileName) { Message = error.Message, PageName = this.Text };
                 oLog.ErrorLog();
