@@ -199,6 +199,7 @@ namespace JXC.Forms
             }
             catch (Exception ee)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 com.PelraVo.Common.TMsgBox.showError(ee.Message);
                 com.PelraVo.Common.TLog tLog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
                 tLog.PageName = Text;
