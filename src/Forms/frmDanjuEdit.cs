@@ -270,6 +270,10 @@ namespace JXC.Forms
                         TDBTransation.CommitTransation();
                         DialogResult = DialogResult.OK;
                     }
+                    else
+                    {
+                        TDBTransation.RollBackTransation();
+                    }
                 }
                 else
                 {
@@ -352,10 +356,15 @@ namespace JXC.Forms
                         TDBTransation.CommitTransation();
                         DialogResult = DialogResult.OK;
                     }
+                    else
+                    {
+                        TDBTransation.RollBackTransation();
+                    }
                 }
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
