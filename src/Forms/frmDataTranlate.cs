@@ -174,9 +174,9 @@ namespace JXC.Forms
                                 return;
                             }
 
-                            // The transaction opened here is closed only by CommitTransation after
-                            // the last delete. The backup, the audit checks and the empty-stock
-                            // check all run before it.
+                            // The transaction opened here is committed after the last delete, or
+                            // rolled back on an error. The backup, the audit checks and the
+                            // empty-stock check all run before it.
                             TDBTransation.BeginTransation();
 
                             //备份当前产品的当前基础数据到初次相关表
@@ -626,6 +626,7 @@ namespace JXC.Forms
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             // Only ex.Message is shown and written to TConst.LogFileName.
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
