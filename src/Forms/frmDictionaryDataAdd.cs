@@ -504,6 +504,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 // On any error the dialog stays open, so the user can retry.
                 TMsgBox.showError(ex.Message);
                 //记录日志
