@@ -191,6 +191,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
                 com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
                 log.PageName = this.Text;
