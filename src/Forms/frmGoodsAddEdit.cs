@@ -601,6 +601,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 com.PelraVo.Common.TLog tlog = new com.PelraVo.Common.TLog(TConst.LogFileName);
                 tlog.PageName = this.Text;
