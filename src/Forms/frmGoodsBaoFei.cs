@@ -473,6 +473,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         TLog log = new TLog(TConst.LogFileName);
@@ -777,6 +778,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
@@ -946,6 +948,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TMsgBox.showError(ex.Message);
                     TLog log = new TLog(TConst.LogFileName);
                     log.PageName = this.Text;
@@ -1248,6 +1251,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TMsgBox.showError(ex.Message);
                     TLog log = new TLog(TConst.LogFileName);
                     log.PageName = this.Text;
