@@ -239,6 +239,7 @@ namespace JXC.Forms
             }
             catch (Exception er)
             {
+                TDBTransation.RollBackTransation();
                 // Errors are left to the calling handler, which shows and logs them.
                 throw er;
             }
@@ -1926,6 +1927,7 @@ namespace JXC.Forms
             }
             catch (Exception er)
             {
+                TDBTransation.RollBackTransation();
                 
                 // The grid may have been rebound to a filtered table before the failure, so the
                 // list is reloaded from storage.
