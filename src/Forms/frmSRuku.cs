@@ -220,6 +220,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 ShowError(ex);
             }
         }
@@ -316,6 +317,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 ShowError(ex);
             }
         }
