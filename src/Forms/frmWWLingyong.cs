@@ -383,6 +383,7 @@ namespace JXC.Forms
       btnSelectCustomer.Enabled=true;
       txtCustomerOrderNo.Text="";
      }catch(Exception err){
+      TDBTransation.RollBackTransation();
       com.PelraVo.Common.TLoadingHelper.CloseForm();
       com.PelraVo.Common.TMsgBox.showError(err.Message);
       com.PelraVo.Common.TLog errLog=new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
@@ -545,6 +546,7 @@ namespace JXC.Forms
         TDBTransation.CommitTransation();
        }catch(Exception err)
        {
+        TDBTransation.RollBackTransation();
         com.PelraVo.Common.TLoadingHelper.CloseForm();
         com.PelraVo.Common.TMsgBox.showError(err.Message);
         com.PelraVo.Common.TLog errLog=new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
@@ -688,6 +690,7 @@ namespace JXC.Forms
        }
       }catch(Exception err)
       {
+       TDBTransation.RollBackTransation();
        com.PelraVo.Common.TMsgBox.showError(err.Message);
        com.PelraVo.Common.TLog errLog=new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
        errLog.PageName=this.Text;
