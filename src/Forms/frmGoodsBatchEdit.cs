@@ -357,6 +357,7 @@ namespace JXC.Forms
             }
             catch (Exception exc)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(exc.Message);
                 TLog logger = new TLog(TConst.LogFileName);
