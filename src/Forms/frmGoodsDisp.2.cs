@@ -343,6 +343,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
                 com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
