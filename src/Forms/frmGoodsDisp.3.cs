@@ -208,6 +208,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                Models.TDBTransation.RollBackTransation();
                 com.PelraVo.Common.TLoadingHelper.CloseForm();//关闭提示界面
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
                 // Errors are shown to the user and also written to the file named by
