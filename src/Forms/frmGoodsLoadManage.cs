@@ -844,6 +844,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(err.Message);
                 TLog log = new TLog(TConst.LogFileName);
