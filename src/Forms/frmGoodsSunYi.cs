@@ -376,6 +376,7 @@ namespace JXC.Forms
 					}
 					catch (Exception ex)
 					{
+						TDBTransation.RollBackTransation();
 						TLoadingHelper.CloseForm();
 						TMsgBox.showError(ex.Message);
 						new TLog(TConst.LogFileName)
@@ -569,6 +570,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+				TDBTransation.RollBackTransation();
 				TLoadingHelper.CloseForm();
 				TMsgBox.showError(ex.Message);
 				new TLog(TConst.LogFileName)
@@ -755,6 +757,7 @@ namespace JXC.Forms
 				}
 				catch (Exception ex)
 				{
+					TDBTransation.RollBackTransation();
 					TMsgBox.showError(ex.Message);
 					new TLog(TConst.LogFileName)
 					{
