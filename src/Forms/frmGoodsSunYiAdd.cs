@@ -351,6 +351,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ee)
                     {
+                        JXC.Models.TDBTransation.RollBackTransation();
                         com.PelraVo.Common.TMsgBox.showError(ee.Message);
 
                         com.PelraVo.Common.TLog _log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
