@@ -409,6 +409,7 @@ namespace JXC.Forms
             }
             catch (Exception we)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(we.Message);
                 TLog tlog = new TLog(TConst.LogFileName) { PageName = this.Text, Message = we.Message };
                 tlog.ErrorLog();
