@@ -438,6 +438,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    Models.TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
