@@ -454,6 +454,7 @@ namespace JXC.Forms
                     }
                     catch (System.Exception ex)
                     {
+                        Models.TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         TLog log = new TLog(TConst.LogFileName);
