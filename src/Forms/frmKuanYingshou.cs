@@ -589,6 +589,7 @@ namespace JXC.Forms
                     }
                     catch (System.Exception err)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(err.Message);
                         TLog log = new TLog(TConst.LogFileName);
