@@ -446,6 +446,7 @@ namespace JXC.Forms
                     }
                     catch (Exception exp)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(exp.Message);
                         TLog log = new TLog(TConst.LogFileName) { PageName = Text, Message = tb_code.Text + exp.Message };
                         log.ErrorLog();
