@@ -608,6 +608,7 @@ namespace JXC
             }
             catch (Exception ex)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message + "\r\n如不成功，可请点击菜单-系统管理-数据恢复中心对数据库进行恢复...");
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
@@ -691,6 +692,7 @@ namespace JXC
             }
             catch (Exception ex)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message + "\r\n如不成功，可请点击菜单-系统管理-数据恢复中心对数据库进行恢复...");
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
