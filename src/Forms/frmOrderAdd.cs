@@ -449,6 +449,7 @@ namespace JXC.Forms
                     }
                     catch (Exception x)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(x.Message);
 
                         TLog tl = new TLog(TConst.LogFileName);
