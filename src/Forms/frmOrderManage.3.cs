@@ -286,6 +286,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog LogInfo = new TLog(TConst.LogFileName);
@@ -623,6 +624,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
                     TLog LogInfo = new TLog(TConst.LogFileName);
