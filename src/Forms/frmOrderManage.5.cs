@@ -313,6 +313,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 // The loading screen is closed before the error box appears, so the message is not
                 // covered by it. The finally block closes it again on every path.
                 TLoadingHelper.CloseForm();
@@ -431,6 +432,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(err.Message);
                 TLog myLog = new TLog(TConst.LogFileName);
@@ -544,6 +546,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(err.Message);
                 TLog myLog = new TLog(TConst.LogFileName);
@@ -655,6 +658,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(err.Message);
                 TLog myLog = new TLog(TConst.LogFileName);
