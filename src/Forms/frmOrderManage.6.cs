@@ -150,6 +150,7 @@ namespace JXC.Forms
             }
             catch (Exception eo)
             {
+                TDBTransation.RollBackTransation();
                 // The loading screen is closed before the error box, so it is not left open while
                 // the modal message waits.
                 TLoadingHelper.CloseForm();
@@ -276,6 +277,7 @@ namespace JXC.Forms
             }
             catch (Exception eo)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(eo.Message);
                 TLog log = new TLog(TConst.LogFileName) { PageName = this.Text, Message = eo.Message };
