@@ -759,6 +759,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        JXC.Models.TDBTransation.RollBackTransation();
                         com.PelraVo.Common.TMsgBox.showError(ex.Message);
                         com.PelraVo.Common.TLog tLog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
                         tLog.PageName = this.Text;
