@@ -415,6 +415,7 @@ namespace JXC.Forms
 			}
 			catch (Exception localException)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(localException.Message);
 
 				//写入错误信息到错误日志
