@@ -269,6 +269,7 @@ private void tsbtn_del_Click(object sender, EventArgs e)
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
 
                     TMsgBox.showError(ex.Message);
