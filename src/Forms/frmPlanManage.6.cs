@@ -167,6 +167,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 // The error is shown and written to the log file only; the exception is not
                 // rethrown, so the click ends here.
                 TLoadingHelper.CloseForm();
@@ -312,6 +313,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
 
                 TMsgBox.showError(ex.Message);
@@ -445,6 +447,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 log.Message = ex.Message;
@@ -579,6 +582,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
 
                 TMsgBox.showError(ex.Message);
