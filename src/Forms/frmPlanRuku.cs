@@ -378,6 +378,7 @@ namespace JXC.Forms
 					}
 					catch(Exception ee)
 					{
+						TDBTransation.RollBackTransation();
 						TLoadingHelper.CloseForm();
 						TMsgBox.showError(ee.Message);
 						new TLog(TConst.LogFileName){PageName=this.Text,Message=this.labCode.Text+ee.Message}.ErrorLog();
@@ -416,6 +417,7 @@ namespace JXC.Forms
 			}
 			catch(Exception ee)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ee.Message);
 				new TLog(TConst.LogFileName){PageName=this.Text,Message=ee.Message}.ErrorLog();
 			}
@@ -556,6 +558,7 @@ namespace JXC.Forms
 							}
 							catch(Exception ee)
 							{
+								TDBTransation.RollBackTransation();
 								TLoadingHelper.CloseForm();
 								TMsgBox.showError(ee.Message);
 								new TLog(TConst.LogFileName){PageName=this.Text,Message=this.labCode.Text+ee.Message}.ErrorLog();
@@ -613,6 +616,7 @@ namespace JXC.Forms
 			}
 			catch(Exception ee)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ee.Message);
 				new TLog(TConst.LogFileName){PageName=this.Text,Message=ee.Message}.ErrorLog();
 				e.Cancel=true;
@@ -699,6 +703,7 @@ namespace JXC.Forms
 					}
 					catch(Exception ee)
 					{
+						TDBTransation.RollBackTransation();
 						TMsgBox.showError(ee.Message);
 						new TLog(TConst.LogFileName){PageName=this.Text,Message=this.labCode.Text+ee.Message}.ErrorLog();
 					}
