@@ -426,6 +426,7 @@ namespace JXC.Forms
             }
             catch (System.Exception _Exception)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(_Exception.Message);
                 TLog _TLog = new TLog(TConst.LogFileName);
                 _TLog.PageName = this.Text;
