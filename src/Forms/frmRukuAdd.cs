@@ -247,6 +247,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 ShowError(ex);
             }
         }
