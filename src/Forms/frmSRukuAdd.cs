@@ -484,6 +484,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        JXC.Models.TDBTransation.RollBackTransation();
                         com.PelraVo.Common.TMsgBox.showError(ex.Message);
                         com.PelraVo.Common.TLog tl = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
                         tl.PageName = this.Text;
