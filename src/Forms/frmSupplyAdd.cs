@@ -200,6 +200,7 @@ namespace JXC.Forms
             }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 // On any error DialogResult is left unset, so the dialog stays open with the
                 // entered values.
                 TMsgBox.showError(err.Message);
