@@ -480,6 +480,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblCaigouCangkuTip.Text + ex.Message }.ErrorLog();
@@ -638,6 +639,7 @@ namespace JXC.Forms
                             }
                             catch (Exception ex)
                             {
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(ex.Message);
                                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblCaigouCangkuTip.Text + ex.Message }.ErrorLog();
@@ -776,6 +778,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblCaigouCangkuTip.Text + ex.Message }.ErrorLog();
                 }
@@ -1160,6 +1163,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblCaigouCangkuTip.Text + ex.Message }.ErrorLog();
                 }
@@ -1375,6 +1379,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
