@@ -1073,6 +1073,7 @@ namespace JXC.Forms
 					}
 					catch (Exception ex)
 					{
+						TDBTransation.RollBackTransation();
 						TLoadingHelper.CloseForm();
 						TMsgBox.showError(ex.Message);
 						TLog log = new TLog(TConst.LogFileName);
@@ -1116,6 +1117,7 @@ namespace JXC.Forms
 			}
 			catch (Exception err)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(err.Message);
 				TLog log = new TLog(TConst.LogFileName);
 				log.PageName = this.Text;
@@ -1236,6 +1238,7 @@ namespace JXC.Forms
 								}
 								catch (Exception ex)
 								{
+									TDBTransation.RollBackTransation();
 									TLoadingHelper.CloseForm();
 									TMsgBox.showError(ex.Message);
 									TLog log = new TLog(TConst.LogFileName);
@@ -1294,6 +1297,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex.Message);
 				TLog log = new TLog(TConst.LogFileName);
 				log.PageName = this.Text;
@@ -1389,6 +1393,7 @@ namespace JXC.Forms
 				}
 				catch (Exception ex)
 				{
+					TDBTransation.RollBackTransation();
 					TMsgBox.showError(ex.Message);
 					TLog log = new TLog(TConst.LogFileName);
 					log.PageName = this.Text;
@@ -1922,6 +1927,7 @@ namespace JXC.Forms
 				}
 				catch (Exception ex)
 				{
+					TDBTransation.RollBackTransation();
 					TMsgBox.showError(ex.Message);
 					TLog log = new TLog(TConst.LogFileName);
 					log.PageName = this.Text;
@@ -2060,6 +2066,7 @@ namespace JXC.Forms
 				}
 				catch (Exception ex)
 				{
+                    TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
 					TLog log = new TLog(TConst.LogFileName);
