@@ -498,6 +498,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         TLog _Log = new TLog(TConst.LogFileName);
@@ -692,6 +693,7 @@ namespace JXC.Forms
                                 }
                                 catch (Exception ex)
                                 {
+                                    TDBTransation.RollBackTransation();
                                     TLoadingHelper.CloseForm();
                                     TMsgBox.showError(ex.Message);
                                     TLog _Log = new TLog(TConst.LogFileName);
@@ -855,6 +857,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(ex.Message);
                         TLog _Log = new TLog(TConst.LogFileName);
                         _Log.PageName = Text;
