@@ -525,6 +525,7 @@ namespace JXC.Forms
 				}
 				catch (Exception ex)
 				{
+					TDBTransation.RollBackTransation();
 					TMsgBox.showError(ex.Message);
 					new TLog(TConst.LogFileName) { PageName = Text, Message = txt_rCode.Text + ex.Message }.ErrorLog();
 				}
