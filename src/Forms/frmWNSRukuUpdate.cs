@@ -421,6 +421,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
@@ -570,6 +571,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
                     new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblDanjuCode.Text + ex.Message }.ErrorLog();
@@ -586,6 +588,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
                 e.Cancel = true;
@@ -700,6 +703,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(ex.Message);
                         new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblDanjuCode.Text + ex.Message }.ErrorLog();
                         return;
