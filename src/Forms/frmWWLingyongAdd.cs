@@ -741,6 +741,7 @@ namespace JXC.Forms
                     }
                     catch (Exception k)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(k.Message);
                         TLog log = new TLog(TConst.LogFileName);
                         log.PageName = this.Text;
