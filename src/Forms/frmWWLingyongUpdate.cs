@@ -1006,6 +1006,7 @@ namespace JXC.Forms
                 }
                 catch (Exception exception)
                 {
+                    TDBTransation.RollBackTransation();
                     TMsgBox.showError(exception.Message);
                     new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblCode.Text + exception.Message }.ErrorLog();
                 }
@@ -1248,6 +1249,7 @@ namespace JXC.Forms
                         }
                         catch (Exception exception)
                         {
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(exception.Message);
                             new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblCode.Text + exception.Message }.ErrorLog();
@@ -1276,6 +1278,7 @@ namespace JXC.Forms
             }
             catch (Exception exception2)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(exception2.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = exception2.Message }.ErrorLog();
             }
@@ -1360,6 +1363,7 @@ namespace JXC.Forms
                             }
                             catch (Exception exception)
                             {
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(exception.Message);
                                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblCode.Text + exception.Message }.ErrorLog();
@@ -1401,6 +1405,7 @@ namespace JXC.Forms
             }
             catch (Exception exception3)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(exception3.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = exception3.Message }.ErrorLog();
                 e.Cancel = true;
