@@ -573,6 +573,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        JXC.Models.TDBTransation.RollBackTransation();
                         TMsgBox.showError(ex.Message);
 
                         TLog log = new TLog(TConst.LogFileName);
