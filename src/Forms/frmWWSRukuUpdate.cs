@@ -421,6 +421,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 com.PelraVo.Common.TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
                 com.PelraVo.Common.TLog mylog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
@@ -569,6 +570,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    JXC.Models.TDBTransation.RollBackTransation();
                     com.PelraVo.Common.TLoadingHelper.CloseForm();
                     com.PelraVo.Common.TMsgBox.showError(ex.Message);
                     com.PelraVo.Common.TLog mylog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
@@ -587,6 +589,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
                 com.PelraVo.Common.TLog mylog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
                 {
@@ -692,6 +695,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        JXC.Models.TDBTransation.RollBackTransation();
                         com.PelraVo.Common.TMsgBox.showError(ex.Message);
 
                         com.PelraVo.Common.TLog mylog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
@@ -1225,6 +1229,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        JXC.Models.TDBTransation.RollBackTransation();
                         com.PelraVo.Common.TMsgBox.showError(ex.Message);
 
                         com.PelraVo.Common.TLog mylog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
@@ -1416,6 +1421,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    JXC.Models.TDBTransation.RollBackTransation();
                     com.PelraVo.Common.TLoadingHelper.CloseForm();
                     com.PelraVo.Common.TMsgBox.showError(ex.Message);
                     com.PelraVo.Common.TLog mylog = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName)
