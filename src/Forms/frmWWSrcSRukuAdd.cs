@@ -474,6 +474,7 @@ namespace JXC.Forms
       }
       catch (Exception ex)
       {
+        TDBTransation.RollBackTransation();
         TMsgBox.showError(ex.Message);
         new TLog(TConst.LogFileName)
         {
