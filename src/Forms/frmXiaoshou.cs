@@ -756,6 +756,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         TLog xinLog = new TLog(TConst.LogFileName);
@@ -1104,6 +1105,7 @@ namespace JXC.Forms
                             }
                             catch (Exception ex)
                             {
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(ex.Message);
                                 TLog xinLog = new TLog(TConst.LogFileName);
@@ -1291,6 +1293,7 @@ namespace JXC.Forms
                     }
                     catch (Exception ex)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(ex.Message);
                         TLog xinLog = new TLog(TConst.LogFileName);
                         xinLog.PageName = this.Text;
@@ -1661,6 +1664,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog xinLog = new TLog(TConst.LogFileName);
