@@ -409,6 +409,7 @@ namespace JXC.Forms
                     }
                     catch (Exception _err)
                     {
+                        TDBTransation.RollBackTransation();
                         TMsgBox.showError(_err.Message);
                         //初始日志数据
                         TLog CL = new TLog(TConst.LogFileName);
