@@ -194,6 +194,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 ShowError(ex);
             }
         }
@@ -244,6 +245,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 ShowError(ex);
             }
         }
