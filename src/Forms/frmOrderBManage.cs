@@ -547,10 +547,15 @@ namespace JXC.Forms
                                 }
 
                             }
+                            else
+                            {
+                                JXC.Models.TDBTransation.RollBackTransation();
+                            }
 
                         }
                         catch (Exception ex)
                         {
+                            JXC.Models.TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
                             TLog tLog = new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message };
@@ -1054,6 +1059,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                JXC.Models.TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog tLog = new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message };
@@ -1339,6 +1345,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
+                    JXC.Models.TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
                     TLog tLog = new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message };
