@@ -374,6 +374,7 @@ namespace JXC.Forms
                         }
                         else
                         {
+                            TDBTransation.RollBackTransation();
                             // CloseForm returns a result; when it is OK, this dialog is brought
                             // back to the front.
                             DialogResult showMsg3 = TLoadingHelper.CloseForm();
@@ -395,6 +396,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 // Also runs in finally, so after an error the loading screen is closed twice.
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
