@@ -526,11 +526,16 @@ namespace JXC.Forms
                         TMsgBox.showMsg(TLanguage._91216);
                         this.sd_status_Click(sender, e);
                     }
+                    else
+                    {
+                        TDBTransation.RollBackTransation();
+                    }
 
                 }
             }
             catch (System.Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
