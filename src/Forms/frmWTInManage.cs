@@ -1646,9 +1646,14 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             // The inner handler catches errors raised after the transaction began.
                             // The outer handler sees only errors from the checks before it.
                             TLoadingHelper.CloseForm();
@@ -1780,8 +1785,8 @@ namespace JXC.Forms
                                         TOrderGoodNum.SetOrderedGoodNumOnlyUpdate(goodCode, _tp.ProjectCode, goodNum);
                                     }
                                 }
-                                // The commit depends on at least one line row being deleted.
-                                if (wtingood.DeleteByCode() > 0)
+                                // A receipt without goods lines is deleted and committed too.
+                                wtingood.DeleteByCode();
                                 {
                                     TDBTransation.CommitTransation();
                                     // Attachments are removed after the commit and outside the
@@ -1832,9 +1837,14 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
 
