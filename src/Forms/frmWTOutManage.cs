@@ -1646,9 +1646,14 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             // The inner handler catches errors raised after the transaction began.
                             // The outer handler sees only errors from the checks before it.
                             TLoadingHelper.CloseForm();
@@ -1777,8 +1782,8 @@ namespace JXC.Forms
                                         TOrderGoodNum.SetOrderNeededGoodNumOnlyUpdate(goodCode, _tp.ProjectCode, goodNum);
                                     }
                                 }
-                                // The commit depends on at least one line row being deleted.
-                                if (wtoutgood.DeleteByCode() > 0)
+                                // A document without goods lines is deleted and committed too.
+                                wtoutgood.DeleteByCode();
                                 {
                                     TDBTransation.CommitTransation();
                                     // Attachments are removed after the commit and outside the
@@ -1829,9 +1834,14 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
 
