@@ -359,11 +359,12 @@ namespace JXC.Forms
                             int index = dtlShenHeUn.CurrentRow.Index;
                             int result = delIn.Delete();
                             TLogHelper.LogDanJu(user.username, this.Name, project.ProjectCode, currentCangKuCode, delIn.rCode, TConst.LogActionNameDelete, project.isStartLog);
-                            // The commit happens only when both the header delete and the goods
-                            // delete report at least one row. A receipt with no goods lines, or
-                            // one already removed, gives 0 and is never committed here.
-                            if (result > 0 && delGood.DeleteByCode() > 0)
+                            // The commit happens only when the header delete reports at least one
+                            // row; a receipt with no goods lines is deleted and committed too. One
+                            // already removed gives 0 and is rolled back.
+                            if (result > 0)
                             {
+                                delGood.DeleteByCode();
                                 if (isWW)
                                 {
                                     // Source goods rows exist to be removed only on the WW path.
@@ -378,9 +379,14 @@ namespace JXC.Forms
                                 LoadUnShenHeData(isWW, cangKuCode);
                                 SelectRowAfterReload(index);
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
                             WriteErrorLog(ex);
@@ -662,6 +668,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 WriteErrorLog(ex);
