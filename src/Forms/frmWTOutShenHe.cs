@@ -580,11 +580,16 @@ namespace JXC.Forms
                                 }
                             }
                         }
+                        else
+                        {
+                            TDBTransation.RollBackTransation();
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog tLogNew = new TLog(TConst.LogFileName);
@@ -1341,6 +1346,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog tLogNew = new TLog(TConst.LogFileName);
