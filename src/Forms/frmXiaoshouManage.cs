@@ -1171,9 +1171,14 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
                             TLog tlog = new TLog(TConst.LogFileName);
@@ -1364,9 +1369,14 @@ namespace JXC.Forms
                                     }
                                 }
                             }
+                            else
+                            {
+                                TDBTransation.RollBackTransation();
+                            }
                         }
                         catch (Exception ex)
                         {
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
                             TLog tlog = new TLog(TConst.LogFileName);
