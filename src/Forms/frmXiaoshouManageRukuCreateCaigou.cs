@@ -414,10 +414,15 @@ namespace JXC.Forms
                         // tells the caller the note was created.
                         DialogResult = DialogResult.OK;
                     }
+                    else
+                    {
+                        TDBTransation.RollBackTransation();
+                    }
                 }
             }
             catch (Exception ea)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ea.Message);
                 TLog log = new TLog(TConst.LogFileName);
