@@ -479,6 +479,10 @@ namespace JXC.Forms
 
                             }
                         }
+                        else
+                        {
+                            TDBTransation.RollBackTransation();
+                        }
 
                     }
                 
@@ -488,6 +492,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
@@ -894,6 +899,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
