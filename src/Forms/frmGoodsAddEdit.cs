@@ -526,7 +526,10 @@ namespace JXC.Forms
                 // gb2 stores the uppercased first entry of the name's pinyin initials, the same
                 // value txtmark shows.
                 var a = PinYinHelper.GetTotalPingYin(txtgName.Text.Trim());
-                txtmark.Text = a.FirstPingYin[0].ToString().ToUpper();
+                if (a.FirstPingYin.Count > 0)
+                {
+                    txtmark.Text = a.FirstPingYin[0].ToString().ToUpper();
+                }
                 this.good.gb2 = txtmark.Text;
 
                 // isGetGood is false only after Load has read an existing product; the add path
