@@ -33,21 +33,21 @@ namespace JXC.Tests
         }
 
         // 明细行 + 单据头 + 库存增加，与 frmRuku.DoAdd 的顺序相同
-        private static string AddStockIn(string goodCode, decimal num, decimal price, string danhao)
+        private static string AddStockIn(string goodCode, decimal num, decimal price, string danhao, string store = Base)
         {
             string supplyNo = AddSupplier("入库供应商" + goodCode);
-            TBaseGoodNum.SetGoodNumNew(Base, goodCode, 0, Project);
+            TBaseGoodNum.SetGoodNumNew(store, goodCode, 0, Project);
             string code = new TRukuManage().CreateCGCode();
             string date = System.DateTime.Now.ToString(TConst.Date_Format_Date);
             TRukuGood line = new TRukuGood { rgCode = code, rgGoodCode = goodCode, rgGoodDate = date, rgGoodMemo = "", rgGoodBuyPrice = price, Rate = 1, rgGoodNum = num, rgGoodZongJia = num * price, rgGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, BatchNo = "", rgGoodIsCaigou = TConst.GoodIsCaigou, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
             line.Add();
 
-            TRuku ruku = new TRuku { rCode = code, rDanhao = danhao, rDate = date, rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = supplyNo, rBaseNo = Base, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = TConst.IsCaigou, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = num * price, ProjectCode = Project, Rate = 1 };
+            TRuku ruku = new TRuku { rCode = code, rDanhao = danhao, rDate = date, rMemo = "", rShenHeDate = TDate.getNowDateTime(), rShenHeMark = TConst.ShenHeMARK, rShenHeUser = "admin", jingbanren = "admin", rSupplyNo = supplyNo, rBaseNo = store, rTuihuoMark = TConst.UnTuihuoMark, rIsCaigou = TConst.IsCaigou, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin", rZongJia = num * price, ProjectCode = Project, Rate = 1 };
             TDBTransation.BeginTransation();
             Assert.True(ruku.Add() > 0);
             new TRukuGood { rgCode = code, rgGoodDate = date }.UpdateRukuDate();
             TGoodsManage.SetGoodCurrentNum(goodCode, num);
-            TBaseGoodNum.SetGoodNum(Base, goodCode, num, Project);
+            TBaseGoodNum.SetGoodNum(store, goodCode, num, Project);
             TDBTransation.CommitTransation();
             return code;
         }
@@ -430,6 +430,35 @@ namespace JXC.Tests
             Assert.Equal(1, page.Rows.Count);
             Assert.Equal(code, page.Rows[0][0].ToString());
             Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.SearchDanhao, true, Base, "", "RK-FIND", "", "", Project));
+        }
+
+        // frmRukuManage(进货管理)：检索方式选"入库编号"(第 2 项)，点检索只列出编号相符的入库单，
+        // 不是今天的全部入库单
+        [Fact]
+        public void StockInManagerSearchesByTheNumberWhenNumberIsChosen()
+        {
+            string store = SalesTests.AddStore("进货管理仓");
+            string code = AddStockIn("RK-G4", 1m, 1m, "D-RK-PICK", store);
+            AddStockIn("RK-G5", 1m, 1m, "D-RK-OTHER", store);
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
+            // 选中行时明细表的查询出自隐藏字符串，它报的错由计时器关掉
+            using (OrderTests.AnswerMessageBoxes(DialogResult.OK, new System.Collections.Generic.List<string>()))
+            using (frmRukuManage form = new frmRukuManage())
+            {
+                form.SetUserInfo(admin);
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                Application.DoEvents();
+                OrderTests.Field<ToolStripComboBox>(form, "cmbCangKu").SelectedIndex = OrderTests.Field<System.Collections.ArrayList>(form, "cangKuCodeList").IndexOf(store);
+                OrderTests.Field<ToolStripComboBox>(form, "cmbCategory").SelectedIndex = 1;
+                OrderTests.Field<ToolStripTextBox>(form, "txtDanhao").Text = "RK-PICK";
+                OrderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
+
+                System.Data.DataTable shown = (System.Data.DataTable)OrderTests.Field<DataGridView>(form, "ruku_dgv").DataSource;
+                Assert.Equal(1, shown.Rows.Count);
+                Assert.Equal(code, shown.Rows[0][0].ToString());
+            }
         }
     }
 }
