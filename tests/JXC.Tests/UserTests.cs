@@ -151,7 +151,8 @@ namespace JXC.Tests
             Assert.NotNull(manage.UserLogin("tester3b", "pw3", Project, out ok));
         }
 
-        // frmUserAdd in a fresh database: the administrators' group is the one group offered
+        // frmUserAdd in a fresh database: the administrators' group is the one group offered; a name
+        // already in use is refused with the dialog left open (not reported OK)
         [Fact]
         public void UserFormAddsAUserIntoTheOfferedGroup()
         {
@@ -165,38 +166,18 @@ namespace JXC.Tests
                 form.Show();
                 Application.DoEvents();
                 Assert.Contains("管理员", Dialogs.Field<ComboBox>(form, "typebox").Items.Cast<object>().Select(o => o.ToString()));
-                Dialogs.Field<TextBox>(form, "Nametextbox").Text = "tester5";
-                Dialogs.Field<TextBox>(form, "PSWtextbox").Text = "pw5";
-                Dialogs.Field<TextBox>(form, "PSWChrtextbox").Text = "pw5";
-                List<string> shown = Dialogs.Answer(() => Dialogs.Call(form, "Add_user", form, EventArgs.Empty));
-
-                Assert.Empty(shown);
+                foreach (string name in new[] { "admin", "tester5" })
+                {
+                    Dialogs.Field<TextBox>(form, "Nametextbox").Text = name;
+                    Dialogs.Field<TextBox>(form, "PSWtextbox").Text = "pw5";
+                    Dialogs.Field<TextBox>(form, "PSWChrtextbox").Text = "pw5";
+                    List<string> shown = Dialogs.Answer(() => Dialogs.Call(form, "Add_user", form, EventArgs.Empty));
+                    Assert.Equal(name == "admin" ? 1 : 0, shown.Count);
+                    Assert.Equal(name == "admin", form.DialogResult != DialogResult.OK);
+                }
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             Assert.Equal(TConst.AdminCode, new TUserManage().UserLogin("tester5", "pw5", Project, out ok).usertype);
-        }
-
-        // frmUserAdd 新增时用户名已存在：提示后窗口留着，不回报 OK
-        [Fact]
-        public void UserFormKeepsTheDialogOpenForAnExistingName()
-        {
-            bool ok;
-            TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
-            using (frmUserAdd form = new frmUserAdd())
-            {
-                form.SetInfo(null);
-                form.SetUserInfo(admin);
-                form.SetProjectInfo(new TProject { ProjectCode = Project });
-                form.Show();
-                Application.DoEvents();
-                Dialogs.Field<TextBox>(form, "Nametextbox").Text = "admin";
-                Dialogs.Field<TextBox>(form, "PSWtextbox").Text = "pw";
-                Dialogs.Field<TextBox>(form, "PSWChrtextbox").Text = "pw";
-                List<string> shown = Dialogs.Answer(() => Dialogs.Call(form, "Add_user", form, EventArgs.Empty));
-
-                Assert.Single(shown);
-                Assert.NotEqual(DialogResult.OK, form.DialogResult);
-            }
         }
 
         // 登录用户管理(frmUser)修改一个用户、不改密码保存：用户组、账套和职员都不变
