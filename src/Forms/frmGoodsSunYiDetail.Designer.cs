@@ -876,53 +876,39 @@ namespace JXC.Forms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsmiExportPage_Click(object sender, EventArgs e)
 		{
-			string fn = TDialog.ShowSaveFileDialogs(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(156582), TConst.CSVDefaultExt, TConst.CSVFileFilter);
-			if (fn != "")
-			{
-				System.IO.FileStream sbFS = null;
-				System.IO.StreamWriter swCSV = null;
-				try
-				{
-					TLoadingHelper.ShowLoadingScreen();
-					string dateBegin = dtpBegin.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
-					string dateEnd = dtpEnd.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
-					System.Data.DataTable dt = ((System.Data.DataTable)dgvData.DataSource).Copy();
-					dt.Columns.RemoveAt(0);
-					dt.Columns.RemoveAt(2);
-					sbFS = new System.IO.FileStream(fn, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-					swCSV = new System.IO.StreamWriter(sbFS, TConst.OutputEncoding);
-					swCSV.WriteLine(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(156606));
-					swCSV.WriteLine(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(83364) + dateBegin + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(83378) + dateEnd);
-					TCUtil.ExportDataTableToEXCEL(dt, swCSV);
-					swCSV.Flush();
-					return;
-				}
-				catch (Exception ex)
-				{
-					TLoadingHelper.CloseForm();
-					TMsgBox.showError(ex.Message);
-					TLog lo = new TLog(TConst.LogFileName);
-					lo.PageName = this.Text;
-					lo.Message = ex.Message;
-					lo.ErrorLog();
-					return;
-				}
-				finally
-				{
-					if (swCSV != null)
-					{
-						swCSV.Close();
-					}
-					if (sbFS != null)
-					{
-						sbFS.Close();
-					}
-					TLoadingHelper.CloseForm();
-				}
-			}
+			ExportCsv((dateBegin, dateEnd) => ((System.Data.DataTable)dgvData.DataSource).Copy());
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsmiExportAll_Click(object sender, EventArgs e)
+		{
+			ExportCsv((dateBegin, dateEnd) =>
+			{
+				JXC.Models.TBaseSunYiManage AccountMG = new JXC.Models.TBaseSunYiManage();
+				string tempName = com.PelraVo.TUtil.ReplaceSQLSpecialChar(txtName.Text.Trim());
+				System.Data.DataTable dt;
+				if (txtName.Text.Trim() == "")
+				{
+					dt = AccountMG.GetSunYiDataForDGV(dateBegin, dateEnd, currentProject.ProjectCode);
+				}
+				else
+				{
+					if (cboSearchType.SelectedIndex == 0)
+					{
+						dt = AccountMG.GetSunYiDataForDGV(dateBegin, dateEnd, tempName, currentProject.ProjectCode);
+					}
+					else
+					{
+						dt = AccountMG.GetSunYiDataByHuoHaoForDGV(dateBegin, dateEnd, tempName, currentProject.ProjectCode);
+					}
+				}
+				return dt;
+			});
+		}
+		/// <summary>
+		/// Writes the table getTable returns for the chosen dates to a CSV file, without its columns 0
+		/// and 3, under the same title lines for both exports.
+		/// </summary>
+		private void ExportCsv(Func<string, string, System.Data.DataTable> getTable)
 		{
 			string fn = TDialog.ShowSaveFileDialogs(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(156582), TConst.CSVDefaultExt, TConst.CSVFileFilter);
 			if (fn != "")
@@ -932,26 +918,9 @@ namespace JXC.Forms
 				try
 				{
 					TLoadingHelper.ShowLoadingScreen();
-					JXC.Models.TBaseSunYiManage AccountMG = new JXC.Models.TBaseSunYiManage();
 					string dateBegin = dtpBegin.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
 					string dateEnd = dtpEnd.Value.ToString(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(250));
-					string tempName = com.PelraVo.TUtil.ReplaceSQLSpecialChar(txtName.Text.Trim());
-					System.Data.DataTable dt;
-					if (txtName.Text.Trim() == "")
-					{
-						dt = AccountMG.GetSunYiDataForDGV(dateBegin, dateEnd, currentProject.ProjectCode);
-					}
-					else
-					{
-						if (cboSearchType.SelectedIndex == 0)
-						{
-							dt = AccountMG.GetSunYiDataForDGV(dateBegin, dateEnd, tempName, currentProject.ProjectCode);
-						}
-						else
-						{
-							dt = AccountMG.GetSunYiDataByHuoHaoForDGV(dateBegin, dateEnd, tempName, currentProject.ProjectCode);
-						}
-					}
+					System.Data.DataTable dt = getTable(dateBegin, dateEnd);
 					dt.Columns.RemoveAt(0);
 					dt.Columns.RemoveAt(2);
 					sbFS = new System.IO.FileStream(fn, System.IO.FileMode.Create, System.IO.FileAccess.Write);
