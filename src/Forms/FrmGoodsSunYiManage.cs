@@ -604,7 +604,6 @@ namespace JXC.Forms
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            bool inTransaction = false;
             try
             {
                 if (gdvMain.Rows.Count > 0)
@@ -674,7 +673,6 @@ namespace JXC.Forms
                         // the master delete, the stock reversal for every line and the item-line
                         // delete.
                         TDBTransation.BeginTransation();
-                        inTransaction = true;
 
                         TBaseSunYiM aXSM = new TBaseSunYiM();
                         aXSM.Code = Code;
@@ -708,7 +706,6 @@ namespace JXC.Forms
                             aXSD.DeleteByCode();
 
                             TDBTransation.CommitTransation();
-                            inTransaction = false;
 
                             // Attachments are removed only after the commit, so this step is
                             // outside the transaction.
@@ -770,10 +767,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (inTransaction)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
             }
         }
@@ -1017,7 +1011,6 @@ namespace JXC.Forms
 
         private void btnShenHe_Click(object sender, EventArgs e)
         {
-            bool inTransaction = false;
             try
             {
                 if (gdvMain.Rows.Count > 0)
@@ -1080,7 +1073,6 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
 
                         TDBTransation.BeginTransation();
-                        inTransaction = true;
 
                         // Withdrawing approval clears the approver and approval date, sets the
                         // unapproved mark and stamps the updating user and time.
@@ -1127,7 +1119,6 @@ namespace JXC.Forms
                             // The commit covers the approval update, the stock reversal and the
                             // flag resets together.
                             TDBTransation.CommitTransation();
-                            inTransaction = false;
 
                             int tmpCurrentPage = 1;
                             if (lbPageIndex.Text.Trim() != "" && lbPageIndex.Text.Trim() != "0")
@@ -1177,10 +1168,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (inTransaction)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
             }
         }

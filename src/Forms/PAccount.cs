@@ -158,7 +158,6 @@ namespace JXC.Forms
                 TMsgBox.showMsg("期初金额不能为负！");
                 return;
             }
-            bool inTrans = false;
             try
             {
                 var modAccount = new TAccount();
@@ -182,7 +181,6 @@ namespace JXC.Forms
                 // is made inside the transaction and replaces it if they differ; the stored and
                 // logged code is this fresh one.
                 TDBTransation.BeginTransation();
-                inTrans = true;
                 modAccountManage = new TAccountManage();
                 string NoStr = modAccountManage.CreateCode();
                 if (NoStr != modAccount.dNO)
@@ -196,7 +194,6 @@ namespace JXC.Forms
                         TConst.LogActionNameInsert, proinfo.isStartLog);
                     //提交事务
                     TDBTransation.CommitTransation();
-                    inTrans = false;
                     // After a commit, the next code is made so the form is ready for another
                     // entry.
                     txt_NO.Text = modAccountManage.CreateCode();
@@ -207,7 +204,6 @@ namespace JXC.Forms
                 }
                 else
                 {
-                    inTrans = false;
                     TDBTransation.RollBackTransation();
                 }
                 // The list is reset to its first item, not to the account just added.
@@ -219,11 +215,7 @@ namespace JXC.Forms
             }
             catch (Exception Exp)
             {
-                if (inTrans)
-                {
-                    inTrans = false;
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(Exp.Message);
                 var oLog = new TLog(TConst.LogFileName)
                 {

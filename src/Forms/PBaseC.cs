@@ -182,7 +182,6 @@ namespace JXC.Forms
             model.ProjectCode = objProject.ProjectCode;
             model.bUpdateDate = TDate.getNowDateTime();
             model.bUpdateUser = objUser.username;
-            bool inTransaction = false;
 
             try
 			{
@@ -210,7 +209,6 @@ namespace JXC.Forms
 					// The record insert and every opening-stock row are committed together at the
 					// commit below, and nothing is committed before it.
 					TDBTransation.BeginTransation();
-					inTransaction = true;
 					int recordAffect = model.Add();
 					if (recordAffect > 0)
 					{
@@ -230,7 +228,6 @@ namespace JXC.Forms
                         }
 
 						TDBTransation.CommitTransation();
-						inTransaction = false;
 
                         cbSSupplyArea.Items.Add(model.bBaseName);
 						
@@ -258,10 +255,7 @@ namespace JXC.Forms
 			}
 			catch (Exception ex)
 			{
-				if (inTransaction)
-				{
-					TDBTransation.RollBackTransation();
-				}
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;

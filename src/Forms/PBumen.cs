@@ -118,7 +118,6 @@ namespace JXC.Forms
                 TMsgBox.showMsg("请输入【部门单位名称】！");
                 return;
             }
-            bool inTrans = false;
             try
             {
                 TBumen b = new TBumen();
@@ -145,7 +144,6 @@ namespace JXC.Forms
                     // fetched again and the record is saved and logged inside the same
                     // transaction.
                     TDBTransation.BeginTransation();           //开始事务
-                    inTrans = true;
 
                     //编码取最新值
                     TBumenManage zc21 = new TBumenManage();
@@ -161,7 +159,6 @@ namespace JXC.Forms
                     {
                         TLogHelper.LogInfo(user.username, this.Name, tp.ProjectCode, b.dNO, TConst.LogActionNameInsert, tp.isStartLog);
                         TDBTransation.CommitTransation();       //提交事务
-                        inTrans = false;
 
                         // The new name is added at the end of the list, but the selection goes
                         // back to the first entry.
@@ -181,18 +178,13 @@ namespace JXC.Forms
                     else
                     {
                         TDBTransation.RollBackTransation();     //回滚事务
-                        inTrans = false;
                         TMsgBox.showMsg("保存【部门单位名称】失败！");
                     }
                 }
             }
             catch (Exception ex)
             {
-                if (inTrans)
-                {
-                    inTrans = false;
-                    TDBTransation.RollBackTransation();         //回滚事务
-                }
+                TDBTransation.RollBackTransation();         //回滚事务
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName)
                 {

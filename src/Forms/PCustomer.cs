@@ -205,7 +205,6 @@ namespace JXC.Forms
         //保存按钮事件
         private void btnSave_Click(object sender, EventArgs e)
         {
-            bool inTrans = false;
             try
             {
                 //判断各个字段内容是否正确
@@ -273,7 +272,6 @@ namespace JXC.Forms
                     }
 
                     TDBTransation.BeginTransation();
-                    inTrans = true;
 
                     // Another save may have used the code shown since the form loaded. Taking a
                     // new one after the transaction begins means the stored code is the current
@@ -290,7 +288,6 @@ namespace JXC.Forms
                         TConst.LogActionNameInsert, myProject.isStartLog);
 
                         TDBTransation.CommitTransation();
-                        inTrans = false;
 
                         // This proposes the next code for the following entry. Category and area
                         // keep their selection so they can be reused.
@@ -325,10 +322,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (inTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
             }
         }
 

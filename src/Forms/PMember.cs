@@ -157,7 +157,6 @@ namespace JXC.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCSave_Click(object sender, EventArgs e)
         {
-            bool inTransaction = false;
             try
             {
                 string name = txtAddMeimingName.Text.Trim();
@@ -201,7 +200,6 @@ namespace JXC.Forms
                 }
 
                 TDBTransation.BeginTransation();
-                inTransaction = true;
 
                 // The code shown on screen was created when the page loaded or after the last
                 // save. It is created again here, inside the transaction, and that value is always
@@ -222,7 +220,6 @@ namespace JXC.Forms
                     // Commit only after the insert reports at least one row and the log entry is
                     // written.
                     TDBTransation.CommitTransation();
-                    inTransaction = false;
 
                     // The new member also becomes selectable as a handler without reloading the
                     // page.
@@ -242,17 +239,12 @@ namespace JXC.Forms
                 }
                 else
                 {
-                    inTransaction = false;
                     TDBTransation.RollBackTransation();
                 }
             }
             catch (Exception ex)
             {
-                if (inTransaction)
-                {
-                    inTransaction = false;
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
                 return;

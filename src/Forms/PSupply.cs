@@ -186,7 +186,6 @@ namespace JXC.Forms
         //保存供应商基本信息
         private void btnSave_Click(object sender, System.EventArgs e)
         {
-            bool bInTrans = false;
             try
             {
                 //供应商名称
@@ -248,7 +247,6 @@ namespace JXC.Forms
                     }
                 }
                 TDBTransation.BeginTransation();
-                bInTrans = true;
                 // The code is fetched again inside the transaction because the one shown since
                 // load may already have been used by another entry; the fresh value replaces it.
                 String sNo = os.CreateCode();
@@ -261,7 +259,6 @@ namespace JXC.Forms
                 {
                     TLogHelper.LogInfo(user.username, this.Name, tp.ProjectCode, o.sNO, TConst.LogActionNameInsert, tp.isStartLog);
                     TDBTransation.CommitTransation();
-                    bInTrans = false;
                     // The next code is proposed only after commit, so it follows the record just
                     // saved.
                     this.txtsNo.Text = os.CreateCode();
@@ -289,10 +286,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-                if (bInTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog tl = new TLog(TConst.LogFileName);
                 tl.PageName = this.Text;

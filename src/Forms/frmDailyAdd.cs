@@ -87,7 +87,6 @@ namespace JXC.Forms
         /// </summary>
         private void Add()
         {
-            bool inTrans = false;
             try
             {
                 if (TFormUtil.InputDateIsOk(dtpDate.Value) == false)
@@ -180,20 +179,16 @@ namespace JXC.Forms
                 if (isAdd == true)
                 {
                     TDBTransation.BeginTransation();
-                    inTrans = true;
                     mDaily.Add();
                     TLogHelper.LogInfo(lo.username, this.Name, mProject.ProjectCode, mDaily.yCode, TConst.LogActionNameInsert, mProject.isStartLog);
                     TDBTransation.CommitTransation();
-                    inTrans = false;
                 }
                 else
                 {
                     TDBTransation.BeginTransation();
-                    inTrans = true;
                     mDaily.Update();
                     TLogHelper.LogInfo(lo.username, this.Name, mProject.ProjectCode, mDaily.yCode, TConst.LogActionNameUpdate, mProject.isStartLog);
                     TDBTransation.CommitTransation();
-                    inTrans = false;
                 }
                 // Reached only after the commit. Any exception leaves the dialog open with the
                 // inputs kept.
@@ -201,10 +196,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-                if (inTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
             }

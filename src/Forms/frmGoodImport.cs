@@ -538,7 +538,6 @@ namespace JXC.Forms
                 return;
             }
 
-            bool inTransation = false;
             try
             {
                 if (this.dgv.Columns.Count != 9)
@@ -576,7 +575,6 @@ namespace JXC.Forms
                 // The transaction opens only after all early returns, so those returns never leave
                 // a transaction open. All row updates below are committed together.
                 TDBTransation.BeginTransation();
-                inTransation = true;
 
                 for (int i = 0; i < dgv.Rows.Count; i++)
                 {
@@ -618,7 +616,6 @@ namespace JXC.Forms
                 }
 
                 TDBTransation.CommitTransation();
-                inTransation = false;
 
                 TLoadingHelper.CloseForm();
                 TMsgBox.showMsg("供应商数据入库成功！");
@@ -626,10 +623,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-                if (inTransation)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);

@@ -291,7 +291,6 @@ namespace JXC.Forms
         #region 删除单据
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            bool inTrans = false;
             try
             {
                 if (dataGridView1.Rows.Count > 0)
@@ -312,7 +311,6 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
                         // The header delete and both line deletes share this transaction.
                         TDBTransation.BeginTransation();
-                        inTrans = true;
                         //
                         TBaseBFHS danjuBean = new TBaseBFHS();
                         danjuBean.Code = code;
@@ -333,7 +331,6 @@ namespace JXC.Forms
                             hsGood.DeleteByCode();
                             //
                             TDBTransation.CommitTransation();
-                            inTrans = false;
                             //
                             TAttachFileManage.DeleteByCode(code);
                             //
@@ -348,7 +345,6 @@ namespace JXC.Forms
                         else
                         {
                             TDBTransation.CommitTransation();
-                            inTrans = false;
                         }
                     }
                 }
@@ -356,10 +352,7 @@ namespace JXC.Forms
             }
             catch (Exception er)
             {
-                if (inTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(er.Message);
                 TLog tlog = new TLog(TConst.LogFileName);
@@ -517,7 +510,6 @@ namespace JXC.Forms
         #region 审核按钮
         private void btnShenHe_Click(object sender, EventArgs e)
         {
-            bool inTrans = false;
             try
             {
                 if (dataGridView1.Rows.Count <= 0)
@@ -614,7 +606,6 @@ namespace JXC.Forms
                         // numbers, line flags, the header mark and the logs. The loading screen is
                         // shown first; both the catch and the finally close it.
                         TDBTransation.BeginTransation();
-                        inTrans = true;
                         //
                         TBaseBFGoodManage GoodAlreadyKC_bll = new TBaseBFGoodManage();
                         DataTable dt = GoodAlreadyKC_bll.GetBFGoodData(baofeicode);
@@ -683,7 +674,6 @@ namespace JXC.Forms
                         TLogHelper.LogDanJu(user.username, this.Name, projectinfo.ProjectCode, selectcangkucode, baofeicode, TConst.LogActionNameShenHe, projectinfo.isStartLog);
                         //
                         TDBTransation.CommitTransation();
-                        inTrans = false;
                         //
                         if (cbCangKu.Items.Count > 0)
                         {
@@ -700,10 +690,7 @@ namespace JXC.Forms
             }
             catch (Exception er)
             {
-                if (inTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
 
                 TMsgBox.showError(er.Message);

@@ -1561,7 +1561,6 @@ namespace JXC.Forms
         #region 增加
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            bool inTrans = false;
             try
             {
                 // An empty product list only shows a message; nothing is built or written.
@@ -1887,7 +1886,6 @@ namespace JXC.Forms
                     // commit and goes to the catch. The dialog then stays open and TransfEvent is
                     // not raised.
                     TDBTransation.BeginTransation();
-                    inTrans = true;
 
                     // PanDian takes its quantity from the stock column 7 and ignores nudGoodNum.
                     // Lingyong writes through addPriceToDetail_Caigou when forced retail is
@@ -1944,7 +1942,6 @@ namespace JXC.Forms
                     }
 
                     TDBTransation.CommitTransation();
-                    inTrans = false;
                     // TransfEvent receives cells 1 and 2 of the selected product row, joined by
                     // '|'. It is raised only after the commit, so a handler sees the document with
                     // the new rows.
@@ -1972,10 +1969,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (inTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
             }
         }
@@ -2083,7 +2077,6 @@ namespace JXC.Forms
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            bool inTrans = false;
             try
             {
                 if (dgvGoods.Rows.Count > 0)
@@ -2269,7 +2262,6 @@ namespace JXC.Forms
                     }
 
                     TDBTransation.BeginTransation();
-                    inTrans = true;
 
                     // Each method here reads dgvGoodsAttachAdd and multiplies Cells[7] by
                     // nudGoodNum itself. Lingyong always goes to addDataToDetail_Lingyong on this
@@ -2317,7 +2309,6 @@ namespace JXC.Forms
                             break;
                     }
                     TDBTransation.CommitTransation();
-                    inTrans = false;
                     string argv = dgvGoods.Rows[dgvGoods.CurrentRow.Index].Cells[1].Value.ToString() + "|" + dgvGoods.Rows[dgvGoods.CurrentRow.Index].Cells[2].Value.ToString();
                     TransfEvent(argv);
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -2342,10 +2333,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (inTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
             }
         }

@@ -290,7 +290,6 @@ namespace JXC.Forms
         //保存
         private void btnSure_Click(object sender, EventArgs e)
         {
-            bool transStarted = false;
             try
             {
                 if (this.DGV.Rows.Count == 0)
@@ -406,7 +405,6 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
                         //开始事务
                         TDBTransation.BeginTransation();
-                        transStarted = true;
                         // Add returns a count. Stock is moved below only when it is above zero.
                         int result = info.Add();
                         TLogHelper.LogDanJu(this.user.username, this.Name, this.tp.ProjectCode, info.BaseNo, info.Code, TConst.LogActionNameInsert, tp.isStartLog);
@@ -446,7 +444,6 @@ namespace JXC.Forms
                         }
                         //提交事务
                         TDBTransation.CommitTransation();
-                        transStarted = false;
 
                         // Runs only after a commit. On an exception the grid and code stay as they
                         // were, so the save can be retried.
@@ -460,7 +457,7 @@ namespace JXC.Forms
                 // Closed here as well as in finally, so the loading screen is gone before the
                 // error box.
                 TLoadingHelper.CloseForm();
-                if (transStarted) TDBTransation.RollBackTransation();
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog myTlog = new TLog(TConst.LogFileName);
                 myTlog.PageName = this.Text; myTlog.Message = this.CodeLabel.Text + ex.Message;
@@ -596,7 +593,6 @@ namespace JXC.Forms
                         // are set inside it.
                         TBaseDiaoBoM info = new TBaseDiaoBoM();
                         info.Danhao = TUtil.ReplaceSQLSpecialChar(txt_Danhao.Text.Trim());     //单号
-                        bool transStarted = false;
                         try
                         {
                             TLoadingHelper.ShowLoadingScreen();
@@ -626,7 +622,6 @@ namespace JXC.Forms
 
                             //开始事务
                             TDBTransation.BeginTransation();
-                            transStarted = true;
                             int addResult = info.Add();           //添加
                             TLogHelper.LogDanJu(this.user.username, this.Name, this.tp.ProjectCode, info.BaseNo, info.Code, TConst.LogActionNameInsert, tp.isStartLog);
                             TBaseDiaoBo updateDate = new TBaseDiaoBo();
@@ -663,7 +658,7 @@ namespace JXC.Forms
                         catch (Exception ex)
                         {
                             TLoadingHelper.CloseForm();
-                            if (transStarted) TDBTransation.RollBackTransation();
+                            TDBTransation.RollBackTransation();
                             TMsgBox.showError(ex.Message);
                             TLog myTlog = new TLog(TConst.LogFileName);
                             myTlog.PageName = this.Text; myTlog.Message = this.CodeLabel.Text + ex.Message;
@@ -832,7 +827,6 @@ namespace JXC.Forms
         //删除选择的商品
         private void btnDel_Click(object sender, EventArgs e)
         {
-            bool transStarted = false;
             try
             {
                 // Deletes every selected row in one transaction, then restores the selection near
@@ -845,7 +839,6 @@ namespace JXC.Forms
                         // deleted.
                         int _index = this.DGV.CurrentRow.Index;
                         TDBTransation.BeginTransation();
-                        transStarted = true;
                         for (int i = 0; i < this.DGV.SelectedRows.Count; i++)
                         {
                             TBaseDiaoBo param = new TBaseDiaoBo();
@@ -855,7 +848,6 @@ namespace JXC.Forms
                         }
                         //提交事务
                         TDBTransation.CommitTransation();
-                        transStarted = false;
 
                         refreshSelectedData(this.CodeLabel.Text);
                         if (DGV.Rows.Count > 0)
@@ -897,7 +889,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-                if (transStarted) TDBTransation.RollBackTransation();
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog myTlog = new TLog(TConst.LogFileName);
                 myTlog.PageName = this.Text;

@@ -29,7 +29,6 @@ namespace JXC.Forms
                 // Any answer other than Yes leaves the data untouched.
                 if (TMsgBox.showAskTip("应等于REdE+utgy-zFRV" + goodCode + "'应等于ggXf+iRer-CQxV") == DialogResult.Yes)
                 {
-                    bool inTransaction = false;
                     try
                     {
                         TLoadingHelper.ShowLoadingScreen();
@@ -57,7 +56,6 @@ namespace JXC.Forms
                         // and every per-warehouse write are committed together after the loop. An
                         // exception anywhere in the loop means the commit is never reached.
                         TDBTransation.BeginTransation();
-                        inTransaction = true;
                         TBaseGoodNum baseGoodNum = new TBaseGoodNum();
                         baseGoodNum.ProjectCode = this._project.ProjectCode;
                         baseGoodNum.GoodCode = goodCode;
@@ -179,7 +177,6 @@ namespace JXC.Forms
                         // Written once, after all warehouses and before the commit.
                         TGoodsManage.SetGoodCurrentNumNew(goodCode, totalNum);
                         TDBTransation.CommitTransation();
-                        inTransaction = false;
                         int currentPage = 1;
                         // Any page text other than the two excluded values must parse as an
                         // integer. Otherwise int.Parse throws into the catch after the commit has
@@ -228,11 +225,7 @@ namespace JXC.Forms
                         // Errors show the message and write to the error log file, with this
                         // form's caption as the page name. The loading screen is closed here and
                         // again in finally.
-                        if (inTransaction)
-                        {
-                            inTransaction = false;
-                            TDBTransation.RollBackTransation();
-                        }
+                        TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(ex.Message);
                         TLog log = new TLog(TConst.LogFileName);

@@ -194,7 +194,6 @@ namespace JXC.Forms
 
         private void btnSave_Click(object sender,EventArgs e)
         {
-            bool mTransBegun = false;
             try
             {
                 if (dGVData.Rows.Count == 0)
@@ -316,7 +315,6 @@ namespace JXC.Forms
                     // The header insert, its log entry, the date update and every stock write all
                     // sit between BeginTransation and CommitTransation.
                     JXC.Models.TDBTransation.BeginTransation();
-                    mTransBegun = true;
                     int mRs = mTM.Add();
                     TLogHelper.LogDanJu(m_User.username, this.Name, m_TProject.ProjectCode, mTM.BaseNo, lblCode.Text, TConst.LogActionNameInsert, m_TProject.isStartLog);
 
@@ -356,7 +354,6 @@ namespace JXC.Forms
                     // After commit, InitAdd draws a fresh code and sets m_IsNew, so closing right
                     // after a save does not offer to save again.
                     JXC.Models.TDBTransation.CommitTransation();
-                    mTransBegun = false;
                     
                     // 刷新，重新新建一个盘点单.
                     this.InitAdd();
@@ -365,10 +362,7 @@ namespace JXC.Forms
             }
             catch (Exception mE)
             {
-                if (mTransBegun)
-                {
-                    JXC.Models.TDBTransation.RollBackTransation();
-                }
+                JXC.Models.TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(mE.Message);
                 TLog mErrLog = new TLog(TConst.LogFileName);
@@ -392,7 +386,6 @@ namespace JXC.Forms
                 // delete.
                 if (dGVData.Rows.Count > 0 && !m_IsNew)
                 {
-                    bool mTransBegun = false;
                     try
                     {
                         DialogResult ret = TMsgBox.showAskYesNoCancelTip(Strings.GetString("SaveData?")); // "要保存数据吗?"
@@ -493,7 +486,6 @@ namespace JXC.Forms
                             }
 
                             JXC.Models.TDBTransation.BeginTransation();
-                            mTransBegun = true;
                             int mRs = mTM.Add();
                             TLogHelper.LogDanJu(m_User.username, this.Name, m_TProject.ProjectCode, mTM.BaseNo, lblCode.Text, TConst.LogActionNameInsert, m_TProject.isStartLog);
 
@@ -524,7 +516,6 @@ namespace JXC.Forms
                             }
 
                             JXC.Models.TDBTransation.CommitTransation();
-                            mTransBegun = false;
                             e.Cancel = false;
                         }
                         else if (ret == DialogResult.No)
@@ -545,10 +536,7 @@ namespace JXC.Forms
                     }
                     catch (Exception er)
                     {
-                        if (mTransBegun)
-                        {
-                            JXC.Models.TDBTransation.RollBackTransation();
-                        }
+                        JXC.Models.TDBTransation.RollBackTransation();
                         TLoadingHelper.CloseForm();
                         TMsgBox.showError(er.Message);
                         TLog mErrLog = new TLog(TConst.LogFileName);
@@ -663,7 +651,6 @@ namespace JXC.Forms
         // 删除商品事件.
         private void btnDelGoods_Click(object sender,EventArgs e)
         {
-            bool mTransBegun = false;
             try
             {
                 if (dGVData.Rows.Count > 0 && TMsgBox.showAskTip(Strings.GetString("ConfirmSelectedData?")) == DialogResult.Yes) //"您真的要删除选中的商品数据吗?"
@@ -672,7 +659,6 @@ namespace JXC.Forms
                     // reload.
                     int mIdex = dGVData.CurrentRow.Index;
                     JXC.Models.TDBTransation.BeginTransation();
-                    mTransBegun = true;
 
                     // All selected rows are deleted by code and good code within one transaction.
                     for (int mJ = 0; mJ < dGVData.SelectedRows.Count; mJ++)
@@ -683,7 +669,6 @@ namespace JXC.Forms
                         mTSD.Delete();
                     }
                     JXC.Models.TDBTransation.CommitTransation();
-                    mTransBegun = false;
                     showDGV(lblCode.Text);
 
                     if (dGVData.Rows.Count > 0)
@@ -723,10 +708,7 @@ namespace JXC.Forms
             }
             catch(Exception mE)
             {
-                if (mTransBegun)
-                {
-                    JXC.Models.TDBTransation.RollBackTransation();
-                }
+                JXC.Models.TDBTransation.RollBackTransation();
                 TMsgBox.showError(mE.Message);
                 TLog mErrLog = new TLog(TConst.LogFileName);
                 mErrLog.PageName = this.Text;

@@ -238,7 +238,6 @@ namespace JXC.Forms
         /// <param name="e"></param>
         private void btnDel_Click(object sender, System.EventArgs e)
         {
-            bool inTransaction = false;
             try
             {
                 if (dgvBusiDetail.Rows.Count > 0)
@@ -250,7 +249,6 @@ namespace JXC.Forms
                         // All selected rows are deleted in one transaction. Either the whole
                         // selection goes or, if the commit is reached, none is left half-done.
                         TDBTransation.BeginTransation();
-                        inTransaction = true;
                         for (int i = 0; i < dgvBusiDetail.SelectedRows.Count; i++)
                         {
                             TBasePanDian tgb = new TBasePanDian();
@@ -261,7 +259,6 @@ namespace JXC.Forms
                             tgb.Delete();
                         }
                         TDBTransation.CommitTransation();
-                        inTransaction = false;
                         refreshSelectedData(modelM.Code);
                         if (dgvBusiDetail.Rows.Count > 0)
                         {
@@ -299,10 +296,7 @@ namespace JXC.Forms
             }
             catch (Exception msg)
             {
-                if (inTransaction)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(msg.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;
@@ -848,7 +842,6 @@ namespace JXC.Forms
 
         private void btnSelectAllGoods_Click(object sender, EventArgs e)
         {
-            bool inTransaction = false;
             try
             {
                 // Adds only the rows selected in the goods grid, and only when at least one is
@@ -862,7 +855,6 @@ namespace JXC.Forms
                     String codePanDian = "";
                     TLoadingHelper.ShowLoadingScreen();
                     TDBTransation.BeginTransation();
-                    inTransaction = true;
                     for (int i = 0; i < dgvData.SelectedRows.Count; i++)
                     {
                         // Goods already on the sheet are skipped, so running this twice adds no
@@ -893,7 +885,6 @@ namespace JXC.Forms
                         }
                     }
                     TDBTransation.CommitTransation();
-                    inTransaction = false;
                     refreshSelectedData(modelM.Code);
                     isEdit = true;
                     TFormUtil.SetTheLocation(codePanDian, dgvBusiDetail, 0);
@@ -904,10 +895,7 @@ namespace JXC.Forms
             }
             catch (Exception msg)
             {
-                if (inTransaction)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(msg.Message);
                 TLog log = new TLog(TConst.LogFileName);
@@ -927,7 +915,6 @@ namespace JXC.Forms
         /// </summary>
         private void btnSelectLowGoods_Click(object sender, EventArgs e)
         {
-            bool inTransaction = false;
             try
             {
                 if (dgvData.Rows.Count > 0 && dgvData.SelectedRows.Count > 0)
@@ -939,7 +926,6 @@ namespace JXC.Forms
                     String codePanDian = "";
                     TLoadingHelper.ShowLoadingScreen();
                     TDBTransation.BeginTransation();
-                    inTransaction = true;
                     for (int i = 0; i < dgvData.SelectedRows.Count; i++)
                     {
                         if (TBasePanDianManage.GetPanDianGoodData(modelM.Code, dgvData.SelectedRows[i].Cells[0].Value.ToString(), modelM.BaseNo) == null)
@@ -966,7 +952,6 @@ namespace JXC.Forms
                         }
                     }
                     TDBTransation.CommitTransation();
-                    inTransaction = false;
                     refreshSelectedData(modelM.Code);
                     isEdit = true;
                     TFormUtil.SetTheLocation(codePanDian, dgvBusiDetail, 0);
@@ -975,10 +960,7 @@ namespace JXC.Forms
             }
             catch (Exception msg)
             {
-                if (inTransaction)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(msg.Message);
                 TLog log = new TLog(TConst.LogFileName);

@@ -631,7 +631,6 @@ namespace JXC.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tb_edit_Click(object sender, EventArgs e)
         {
-            bool inTrans = false;
             try
             {
                 if (dgv_jl.Rows.Count > 0)
@@ -695,7 +694,6 @@ namespace JXC.Forms
                         // Every check and prompt returns before this point, so leaving early never
                         // needs the transaction undone.
                         TDBTransation.BeginTransation();
-                        inTrans = true;
                         int count = new TBasePanDianM { Code = code }.Delete();
                         // The log entry is written before the deleted count is checked, so it
                         // appears even when count is 0.
@@ -728,7 +726,6 @@ namespace JXC.Forms
                             }
                             new TBasePanDian { Code = code }.DeleteByCode();
                             TDBTransation.CommitTransation();
-                            inTrans = false;
                             // Attachments are removed after the commit, so this step is outside
                             // the transaction.
                             TAttachFileManage.DeleteByCode(code);
@@ -788,10 +785,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (inTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
             }
         }
@@ -1064,7 +1058,6 @@ namespace JXC.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            bool inTrans = false;
             try
             {
                 if (dgv_jl.Rows.Count > 0)
@@ -1124,7 +1117,6 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
 
                         TDBTransation.BeginTransation();
-                        inTrans = true;
                         // Withdrawing approval clears the approver and approval date and sets the
                         // unapproved mark. It also stamps the current user and time as the
                         // updater. Unlike delete, the header and lines stay.
@@ -1156,7 +1148,6 @@ namespace JXC.Forms
                                 new TBasePanDian { Code = code, GoodCode = goodcode, IsOk = TConst.GoodIsNotOk }.UpdateIsOkByCodeAndGoodCode();
                             }
                             TDBTransation.CommitTransation();
-                            inTrans = false;
                             #endregion
                             int pageCurrentReload = 1;
                             if (txtPageCurrent.Text.Trim() != "" && txtPageCurrent.Text.Trim() != "0")
@@ -1201,10 +1192,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (inTrans)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
             }
         }

@@ -548,7 +548,6 @@ namespace JXC.Forms
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            bool transactionOpen = false;
             try
             {
                 if (dgvList.Rows.Count > 0)
@@ -571,13 +570,11 @@ namespace JXC.Forms
                         // before the list is recounted, so the new count leaves out the deleted
                         // entry.
                         TDBTransation.BeginTransation();
-                        transactionOpen = true;
                         TShouKuan shouKuan = new TShouKuan();
                         shouKuan.yCode = dgvList.Rows[dgvList.CurrentRow.Index].Cells[1].Value.ToString();
                         shouKuan.Delete();
                         TLogHelper.LogInfo(currentUser.username, this.Name, currentProject.ProjectCode, shouKuan.yCode, TConst.LogActionNameDelete, currentProject.isStartLog);
                         TDBTransation.CommitTransation();
-                        transactionOpen = false;
                         int pageNo = 1;
                         if (txt_pno.Text.Trim() != "" && txt_pno.Text.Trim() != "-")
                         {
@@ -623,10 +620,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-                if (transactionOpen)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();

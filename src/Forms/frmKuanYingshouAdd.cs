@@ -170,7 +170,6 @@ namespace JXC.Forms
         /// <param name="b"></param>
         private void btnOK_Click(object a, EventArgs b)
         {
-            bool inTransaction = false;
             try
             {
                 // The customer box is read-only, so it is filled only by the customer dialog or
@@ -223,7 +222,6 @@ namespace JXC.Forms
                     // The save and its log entry come before a single commit, so both are
                     // committed together.
                     TDBTransation.BeginTransation();
-                    inTransaction = true;
                     _ti.Add();
                     TLogHelper.LogInfo(_user.username, Name, _project.ProjectCode, _ti.yCode, TConst.LogActionNameInsert,
                         _project.isStartLog);
@@ -233,23 +231,18 @@ namespace JXC.Forms
                 else //修改
                 {
                     TDBTransation.BeginTransation();
-                    inTransaction = true;
                     _ti.Update();
                     TLogHelper.LogInfo(_user.username, Name, _project.ProjectCode, _ti.yCode, TConst.LogActionNameUpdate,
                         _project.isStartLog);
                     TDBTransation.CommitTransation();
                 }
-                inTransaction = false;
                 // Setting DialogResult closes the modal dialog; after a failed check or an
                 // exception the form stays open for correction.
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                if (inTransaction)
-                {
-                    TDBTransation.RollBackTransation();
-                }
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = Text;

@@ -70,7 +70,6 @@ namespace JXC.Forms
 		private void BtnOkClick(object sender, System.EventArgs e)
 		{
 			//数据验证
-			bool inTransation = false;
 			try
 			{
 				// Repair notes are required; whitespace-only input counts as empty.
@@ -114,12 +113,10 @@ namespace JXC.Forms
 				// The log entry is written inside the transaction, so it is committed together
 				// with the status update.
 				TDBTransation .BeginTransation();
-				inTransation = true;
                 tm.UpdateComplete();
 
                 TLogHelper.LogInfo(_user.username, this.Name, _tp.ProjectCode, tm.mID, TConst.LogActionNameUpdate, _tp.isStartLog);
                 TDBTransation.CommitTransation();
-				inTransation = false;
 
 				this.DialogResult = DialogResult.OK;
 
@@ -127,10 +124,7 @@ namespace JXC.Forms
 			}
 			catch (System.Exception error)
 			{
-				if (inTransation)
-				{
-					TDBTransation.RollBackTransation();
-				}
+				TDBTransation.RollBackTransation();
 				TMsgBox.showError(error.Message);
 				TLog log = new TLog(TConst.LogFileName);
 				log.PageName = this.Text;

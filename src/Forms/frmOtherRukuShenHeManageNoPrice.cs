@@ -519,11 +519,9 @@ namespace JXC.Forms
                         rk.rCode = code;
                         rg.rgCode = code;
 
-                        bool isTrans = false;
                         try
                         {
                             TDBTransation.BeginTransation();
-                            isTrans = true;
 
                             // Taken before the reload so the selection can return to the same
                             // position.
@@ -539,7 +537,6 @@ namespace JXC.Forms
                                 f.DeleteDanJuFukuan();
 
                                 TDBTransation.CommitTransation();
-                                isTrans = false;
 
                                 GetRukuInfo(m_isCaigou, m_CKCode);
 
@@ -585,16 +582,12 @@ namespace JXC.Forms
                             }
                             else
                             {
-                                isTrans = false;
                                 TDBTransation.RollBackTransation();
                             }
                         }
                         catch (Exception ex)
                         {
-                            if (isTrans)
-                            {
-                                TDBTransation.RollBackTransation();
-                            }
+                            TDBTransation.RollBackTransation();
                             TLoadingHelper.CloseForm();
                             TMsgBox.showError(ex.Message);
                             TLog log = new TLog(TConst.LogFileName);
@@ -810,7 +803,6 @@ namespace JXC.Forms
                     return;
                 }
 
-                bool isTrans = false;
                 try
                 {
                     TOtherRuku r = new TOtherRuku();
@@ -900,7 +892,6 @@ namespace JXC.Forms
                         TLoadingHelper.ShowLoadingScreen();
 
                         TDBTransation.BeginTransation();
-                        isTrans = true;
 
                         int length = itemDt.Rows.Count;
                         for (int i = 0; i < length; i++)
@@ -944,7 +935,6 @@ namespace JXC.Forms
                         r.UpdateShenHe();
 
                         TDBTransation.CommitTransation();
-                        isTrans = false;
 
                         // An approved document leaves the list, so the same repositioning as
                         // delete applies, for example index 4 of 5 becomes index 3.
@@ -988,10 +978,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
-                    if (isTrans)
-                    {
-                        TDBTransation.RollBackTransation();
-                    }
+                    TDBTransation.RollBackTransation();
                     // Closes the loading screen before the error box is shown.
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);

@@ -1436,7 +1436,6 @@ namespace JXC.Forms
         #region 复制登记
         private void toolStripButtonCopyAdd_Click(object sender, EventArgs e)
         {
-            bool bTransOpen = false;
             try
             {
                 if (dgvProjectSd.Rows.Count > 0)
@@ -1462,7 +1461,6 @@ namespace JXC.Forms
                     // The header and all goods lines are added after this call and committed only
                     // after the last line is added.
                     TDBTransation.BeginTransation();
-                    bTransOpen = true;
                     oPlanB.ODanhao = "";
                     oPlanB.OOrderNo = "";
                     oPlanB.OMemo = "";
@@ -1511,7 +1509,6 @@ namespace JXC.Forms
                             }
                         }
                         TDBTransation.CommitTransation();
-                        bTransOpen = false;
                         TLoadingHelper.CloseForm();
                         TMsgBox.showMsg("复制成功！");
                         // Refreshing after the copy resets the view to page 1 with the current
@@ -1523,7 +1520,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-                if (bTransOpen) { bTransOpen = false; TDBTransation.RollBackTransation(); }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 var log = new TLog(TConst.LogFileName);
@@ -1533,7 +1530,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (bTransOpen) { bTransOpen = false; TDBTransation.RollBackTransation(); }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
             }
         }
@@ -1543,7 +1540,6 @@ namespace JXC.Forms
         {
             if (dgvProjectSd.Rows.Count > 0)
             {
-                bool bTransOpen = false;
                 try
                 {
                     var oPlanB = new TPlanB();
@@ -1563,7 +1559,6 @@ namespace JXC.Forms
                             // once the deleted one is gone.
                             int saveindex = dgvProjectSd.CurrentRow.Index;
                             TDBTransation.BeginTransation();
-                            bTransOpen = true;
                             var oPlanMB = new TPlanGoodB();
                             oPlanMB.OCode = oPlanB.OCode;
                             // Goods lines are deleted before the header, and both deletions happen
@@ -1573,7 +1568,6 @@ namespace JXC.Forms
                             //Log
                             TLogHelper.LogDanJu(m_user.username, this.Name, m_tp.ProjectCode, "", oPlanB.OCode, TConst.LogActionNameDelete, m_tp.isStartLog);
                             TDBTransation.CommitTransation();
-                            bTransOpen = false;
 
                             TLoadingHelper.ShowLoadingScreen();
                             int page = 1;
@@ -1631,7 +1625,7 @@ namespace JXC.Forms
                 }
                 catch (Exception ex)
                 {
-                    if (bTransOpen) { bTransOpen = false; TDBTransation.RollBackTransation(); }
+                    TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
                     TMsgBox.showError(ex.Message);
                     var log = new TLog(TConst.LogFileName);
@@ -2113,7 +2107,6 @@ namespace JXC.Forms
         //按钮审核
         private void toolStripButtonShenHe_Click(object sender, EventArgs e)
         {
-            bool bTransOpen = false;
             try
             {
                 if (dgvProjectSd.Rows.Count > 0)
@@ -2145,7 +2138,6 @@ namespace JXC.Forms
                             oPlanB.OUpdateDate = oPlanB.OShenHeDate;
                             oPlanB.OUpdateUser = oPlanB.OShenHeUser;
                             TDBTransation.BeginTransation();
-                            bTransOpen = true;
 
                             // The commit and the list reload happen only when the update reports a
                             // changed row. The audit log entry is written before the commit.
@@ -2155,7 +2147,6 @@ namespace JXC.Forms
                                 TLogHelper.LogDanJu(m_user.username, this.Name, m_tp.ProjectCode, "", oPlanB.OCode, TConst.LogActionNameShenHe, m_tp.isStartLog);
 
                                 TDBTransation.CommitTransation();
-                                bTransOpen = false;
                                 TLoadingHelper.ShowLoadingScreen();
                                 int page = 1;
                                 int saveindex = dgvProjectSd.CurrentRow.Index;
@@ -2220,14 +2211,12 @@ namespace JXC.Forms
                             oPlanB.OUpdateDate = oPlanB.OShenHeDate;
                             oPlanB.OUpdateUser = oPlanB.OShenHeUser;
                             TDBTransation.BeginTransation();
-                            bTransOpen = true;
                             if ((oPlanB.UpdateStatusShenHe() > 0))
                             {
                                 //Log
                                 TLogHelper.LogDanJu(m_user.username, this.Name, m_tp.ProjectCode, "", oPlanB.OCode, TConst.LogActionNameCancelShenHe, m_tp.isStartLog);
 
                                 TDBTransation.CommitTransation();
-                                bTransOpen = false;
                                 TLoadingHelper.ShowLoadingScreen();
                                 int page = 1;
                                 int saveindex = dgvProjectSd.CurrentRow.Index;
@@ -2283,7 +2272,7 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-                if (bTransOpen) { bTransOpen = false; TDBTransation.RollBackTransation(); }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 var log = new TLog(TConst.LogFileName);
@@ -2293,7 +2282,7 @@ namespace JXC.Forms
             }
             finally
             {
-                if (bTransOpen) { bTransOpen = false; TDBTransation.RollBackTransation(); }
+                TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
             }
         }

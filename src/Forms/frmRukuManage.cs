@@ -522,7 +522,6 @@ namespace JXC.Forms
                             string rukuCode = this.ruku_dgv.Rows[this.ruku_dgv.CurrentRow.Index].Cells[0].Value.ToString();
                             ruku2.rCode = rukuCode;
                             good.rgCode = rukuCode;
-                            bool transClosed = false;
                             try
                             {
                                 // Everything up to CommitTransation runs in one transaction. The
@@ -568,7 +567,6 @@ namespace JXC.Forms
                                         kuan.DeleteDanJuFukuan();
                                         TLogHelper.LogInfo(this.user.username, base.Name, this.project.ProjectCode, kuan.yShenHeUser, TConst.LogActionNameDelete, this.project.isStartLog);
                                         TDBTransation.CommitTransation();
-                                        transClosed = true;
                                         // Attachments are removed after the commit, so they are
                                         // outside the transaction.
                                         JXC.Models.TAttachFileManage.DeleteByCode(rukuCode);
@@ -628,19 +626,11 @@ namespace JXC.Forms
                                         }
                                     }
                                 }
-                                if (!transClosed)
-                                {
-                                    transClosed = true;
-                                    TDBTransation.RollBackTransation();
-                                }
+                                TDBTransation.RollBackTransation();
                             }
                             catch (Exception exception)
                             {
-                                if (!transClosed)
-                                {
-                                    transClosed = true;
-                                    TDBTransation.RollBackTransation();
-                                }
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(exception.Message);
                                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = exception.Message }.ErrorLog();
@@ -1471,7 +1461,6 @@ namespace JXC.Forms
                             string rukuCode = this.ruku_dgv.Rows[this.ruku_dgv.CurrentRow.Index].Cells[0].Value.ToString();
                             ruku2.rCode = rukuCode;
                             good.rgCode = rukuCode;
-                            bool transClosed = false;
                             try
                             {
                                 // Un-approval uses the same transaction pattern as delete, but the
@@ -1525,7 +1514,6 @@ namespace JXC.Forms
                                     // The commit comes after every line has been reversed and
                                     // marked.
                                     TDBTransation.CommitTransation();
-                                    transClosed = true;
                                     // Recounts before reloading because the stored count may no
                                     // longer match the criteria. It then steps back a page if the
                                     // current one is empty, and restores the row position as
@@ -1576,19 +1564,11 @@ namespace JXC.Forms
                                         }
                                     }
                                 }
-                                if (!transClosed)
-                                {
-                                    transClosed = true;
-                                    TDBTransation.RollBackTransation();
-                                }
+                                TDBTransation.RollBackTransation();
                             }
                             catch (Exception exception)
                             {
-                                if (!transClosed)
-                                {
-                                    transClosed = true;
-                                    TDBTransation.RollBackTransation();
-                                }
+                                TDBTransation.RollBackTransation();
                                 TLoadingHelper.CloseForm();
                                 TMsgBox.showError(exception.Message);
                                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = exception.Message }.ErrorLog();
