@@ -469,13 +469,13 @@ namespace JXC.Forms
         }
 
         /// <summary>
-        /// The keep-or-discard prompt appears only when the goods list dgv has rows and
+        /// The keep-or-discard prompt appears only when the order grid dgvWTIn has rows and
         /// isStatusChanged is set. Every other path closes with DialogResult OK. Yes keeps the
         /// lines, No deletes by the order code and closes, and Cancel keeps the form open.
         /// </summary>
         private void frmWNRukuAdd_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (dgv.Rows.Count > 0)
+            if (dgvWTIn.Rows.Count > 0)
             {
                 //判断表单数据是否已经修改
                 if (isStatusChanged)
