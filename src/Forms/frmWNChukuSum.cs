@@ -898,6 +898,10 @@ namespace JXC.Forms
             // Cell 2 of the selected goods row is passed as the extra filter for the per-contract
             // goods query. On the 匯總 row this cell is empty. It is read before the customer check,
             // outside the try.
+            if (dataGridView_main.CurrentRow == null)
+            {
+                return;
+            }
             string htbh = dataGridView_main.Rows[dataGridView_main.CurrentRow.Index].Cells[2].Value.ToString();
             if (txtCustomerCode.Text == "")
             {
@@ -1170,6 +1174,10 @@ namespace JXC.Forms
         private void outsrcbasicproductcms_Click(object sender, EventArgs e)
         {
             //数据来源產品明細
+            if (dataGridView_main.CurrentRow == null)
+            {
+                return;
+            }
             string htbh = dataGridView_main.Rows[dataGridView_main.CurrentRow.Index].Cells[2].Value.ToString();
             if (txtCustomerCode.Text == "")
             {
