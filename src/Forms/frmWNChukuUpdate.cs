@@ -1994,7 +1994,7 @@ namespace JXC.Forms
 								{
 									TWTOutGoodSrc wtb1 = new TWTOutGoodSrc();
 									wtb1.xCode = label4.Text;
-									wtb1.xGoodDate = InputDate.Value.ToString();
+									wtb1.xGoodDate = InputDate.Value.ToString(TConst.DateFormatYMD);
 									wtb1.xGoodIsOk = TConst.GoodIsNotOk;
 									wtb1.xGoodIsXiaoshou = TConst.isWN;
 									wtb1.UpdateDate = TDate.getNowDateTime();
@@ -2034,7 +2034,7 @@ namespace JXC.Forms
 										{
 											TWTOutGoodSrc wtb1 = new TWTOutGoodSrc();
 											wtb1.xCode = label4.Text;
-											wtb1.xGoodDate = InputDate.Value.ToString();
+											wtb1.xGoodDate = InputDate.Value.ToString(TConst.DateFormatYMD);
 											wtb1.xGoodIsOk = TConst.GoodIsNotOk;
 											wtb1.xGoodIsXiaoshou = TConst.isWN;
 											wtb1.UpdateDate = TDate.getNowDateTime();
