@@ -382,7 +382,7 @@ namespace JXC.Forms
                                 qty.rgGoodIsOk = TConst.GoodIsNotOk;
 
 
-                                qty.rgGoodMemo = "本品名超过可退货数量"; //这个字段不要修改，当退货时分单据出库时有用
+                                qty.rgGoodMemo = "";
 
                                 qty.UpdateDate = TDate.getNowDateTime();
                                 qty.UpdateUser = user.username;
@@ -1395,7 +1395,7 @@ namespace JXC.Forms
                     if (GoodsData.Rows.Count > 0)
                     {
 
-                        DataRow[] arr = GoodsData.Select("gGuiGeXingHao like '" + keyWord + "'");
+                        DataRow[] arr = GoodsData.Select("gGuiGeXingHao like '%" + keyWord + "%'");
 
                         DataTable newDataTable = GoodsData.Clone();
                         for (int i = 0; i < arr.Length; ++i)
