@@ -254,6 +254,7 @@ namespace JXC.Forms
                     Message = lblCode.Text + ex.Message
                 };
                 mylog.ErrorLog();
+                this.FormClosing -= new System.Windows.Forms.FormClosingEventHandler(this.frmWWSRukuUpdate_FormClosing);
                 this.Close();
             }
         }
@@ -1639,6 +1640,7 @@ namespace JXC.Forms
             this.dtpDate.Size = new System.Drawing.Size(115, 24);
             this.dtpDate.TabIndex = 39;
             this.dtpDate.Value = new System.DateTime(2021, 8, 18, 0, 0, 0, 0);
+            this.dtpDate.ValueChanged += new System.EventHandler(this.dtpDate_ValueChanged);
             // 
             // lblDanhao
             // 
@@ -1872,6 +1874,7 @@ namespace JXC.Forms
             this.txtMemo.Name = "txtMemo";
             this.txtMemo.Size = new System.Drawing.Size(365, 152);
             this.txtMemo.TabIndex = 9;
+            this.txtMemo.TextChanged += new System.EventHandler(this.txtMemo_TextChanged);
             // 
             // dgvGoods
             // 
