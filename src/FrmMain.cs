@@ -115,7 +115,8 @@ namespace JXC
         }
         
         /// <summary>
-        /// Repeats passes, each closing at most one tab, until no tab with a listed text is left.
+        /// Repeats passes, each closing at most one tab, until no tab with a listed text is left
+        /// or a pass closes no tab.
         /// Index 0 is never closed.
         /// </summary>
         private void CloseAllTabs()
@@ -175,8 +176,8 @@ namespace JXC
                             }
                             else
                             {
-                                // A page refused to close, so the early repeat below is skipped
-                                // and the pass goes straight to the final check.
+                                // A page refused to close, so the pass removed nothing and the
+                                // loop ends below.
                                 closeCancelled = true;
                             }
                             // One tab per pass: RemoveAt shifts the indices and the count, so the
@@ -186,9 +187,8 @@ namespace JXC
                         else
                         {
                             Form form = tabControlMain.TabPages[i].Tag as Form;
-                            // A tab with no Form in its Tag ends the pass without closing
-                            // anything.
-                            if (form == null) break;
+                            // A tab with no Form in its Tag is skipped and the scan moves on.
+                            if (form == null) continue;
                             form.Close();
 
                             if (form.IsDisposed)
@@ -200,6 +200,10 @@ namespace JXC
                         }
                        
                     }
+
+                    // A pass that removed no tab would only repeat itself, so the loop ends here.
+                    if (tabControlMain.TabPages.Count == total)
+                        break;
 
                     if (!closeCancelled)
                     {
