@@ -2458,8 +2458,8 @@ CREATE TABLE IF NOT EXISTS User_Internal (
 
 -- frmUserAdd and TFormUtil.FillJingBanRenComboBox read "select *" of this table with column 0 as
 -- the shown member name and column 1 as the member code, so MemberName comes first, MemberID second.
--- Rowguid is made by the database (TMember.Add never writes it; MemberManage takes the newest
--- MemberID by ORDER BY Rowguid DESC, and the reset clears the table's sqlite_sequence entry).
+-- Rowguid is made by the database (TMember.Add never writes it, and the reset clears the
+-- table's sqlite_sequence entry); MemberManage takes the highest MemberID for the next code.
 CREATE TABLE IF NOT EXISTS T_MemberInfo (
     MemberName TEXT,
     MemberID TEXT,

@@ -30,7 +30,7 @@ namespace JXC.Models
         }
 
         /// <summary>
-        /// Builds the next member code from the MemberID on the first row when sorted by Rowguid
+        /// Builds the next member code from the MemberID on the first row when sorted by MemberID
         /// descending. Characters 2 to 11 are read as the serial and incremented, e.g. TY0000000041
         /// gives TY0000000042.
         /// </summary>
@@ -38,7 +38,7 @@ namespace JXC.Models
         {
             try
             {
-                DataTable dtTemp = TDBManager.GetDataTable("Select MemberID from T_MemberInfo ORDER BY Rowguid DESC");
+                DataTable dtTemp = TDBManager.GetDataTable("Select MemberID from T_MemberInfo ORDER BY MemberID DESC");
                 int icount = dtTemp.Rows.Count;
                 string bianma = "";
                 if (icount > 0)
