@@ -142,7 +142,7 @@ namespace JXC.Models
         {
             try
             {
-                if (int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where id='" + id + "'").Rows[0][0].ToString()) > 0)
+                if (int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where id='" + SqlStr(id) + "'").Rows[0][0].ToString()) > 0)
                 {
                     return true;
                 }
@@ -161,7 +161,7 @@ namespace JXC.Models
         {
             try
             {
-                if (int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where Code='" + Code + "'").Rows[0][0].ToString()) > 0)
+                if (int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where Code='" + SqlStr(Code) + "'").Rows[0][0].ToString()) > 0)
                 {
                     return true;
                 }
@@ -180,7 +180,7 @@ namespace JXC.Models
         {
             try
             {
-                DataTable dt = TDBManager.FileDBGetDataTable("select filecontent,filename from AttachFileManage where id=" + id + " Order By ID");
+                DataTable dt = TDBManager.FileDBGetDataTable("select filecontent,filename from AttachFileManage where id=" + int.Parse(id).ToString() + " Order By ID");
                 if (dt.Rows.Count > 0)
                 {
                     filename = dt.Rows[0][1].ToString();
@@ -312,7 +312,7 @@ namespace JXC.Models
             try
             {
                 TDBManager.FileDBExeSQL("delete from AttachFileManage ", null, null, null);
-                return TDBManager.FileDBExeSQL("ALTER table AttachFileManage ALTER COLUMN ID COUTNER(1,1) ", null, null, null);
+                return TDBManager.FileDBExeSQL("ALTER table AttachFileManage AUTO_INCREMENT=1 ", null, null, null);
             }
             catch (Exception ex)
             {
@@ -329,7 +329,7 @@ namespace JXC.Models
         {
             try
             {
-                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where code='" + code + "' and ProjectCode='" + ProjectCode + "'" + " Order By ID");
+                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where code='" + SqlStr(code) + "' and ProjectCode='" + SqlStr(ProjectCode) + "'" + " Order By ID");
             }
             catch (Exception ex)
             {
@@ -420,7 +420,7 @@ namespace JXC.Models
                 int PageIndex = (Page - 1) * PageSize;
                 string LimitStr = " limit " + PageSize.ToString() + " offset " + PageIndex.ToString();//分页数据查询
 
-                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where ProjectCode='" + ProjectCode + "' Order By ID" + LimitStr);
+                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where ProjectCode='" + SqlStr(ProjectCode) + "' Order By ID" + LimitStr);
             }
             catch (Exception ex)
             {
@@ -453,7 +453,7 @@ namespace JXC.Models
                 int PageIndex = (Page - 1) * PageSize;
                 string LimitStr = " limit " + PageSize.ToString() + " offset " + PageIndex.ToString();//分页数据查询
 
-                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where code='" + code + "' and ProjectCode='" + ProjectCode + "' Order By ID" + LimitStr);
+                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where code='" + SqlStr(code) + "' and ProjectCode='" + SqlStr(ProjectCode) + "' Order By ID" + LimitStr);
             }
             catch (Exception ex)
             {
@@ -486,7 +486,7 @@ namespace JXC.Models
                 int PageIndex = (Page - 1) * PageSize;
                 string LimitStr = " limit " + PageSize.ToString() + " offset " + PageIndex.ToString();//分页数据查询
                 
-                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where FileName='" + FileName + "' and ProjectCode='" + ProjectCode + "' Order By ID" + LimitStr);
+                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where FileName='" + SqlStr(FileName) + "' and ProjectCode='" + SqlStr(ProjectCode) + "' Order By ID" + LimitStr);
             }
             catch (Exception ex)
             {
@@ -519,7 +519,7 @@ namespace JXC.Models
                 int PageIndex = (Page - 1) * PageSize;
                 string LimitStr = " limit " + PageSize.ToString() + " offset " + PageIndex.ToString();//分页数据查询
                 
-                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where updatedate>='" + DateFrom + TConst.DayBeginTime + "' and updatedate<='" + DateTo + TConst.DayEndTime + "' and ProjectCode='" + ProjectCode + "' Order By ID" + LimitStr);
+                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where updatedate>='" + SqlStr(DateFrom + TConst.DayBeginTime) + "' and updatedate<='" + SqlStr(DateTo + TConst.DayEndTime) + "' and ProjectCode='" + SqlStr(ProjectCode) + "' Order By ID" + LimitStr);
             }
             catch (Exception ex)
             {
@@ -573,6 +573,10 @@ namespace JXC.Models
             {
                 throw ex;
             }
+        }
+        private static string SqlStr(string s)
+        {
+            return (s ?? "").Replace("'", "''");
         }
         #endregion  BasicMethod
     }
