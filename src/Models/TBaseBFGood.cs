@@ -398,8 +398,8 @@ namespace JXC.Models
 			sb_Sql.Append("'" + EscapeSql(this.ProjectCode) + "',");
 			sb_Sql.Append("'" + EscapeSql(this.UpdateDate) + "',");
 			sb_Sql.Append("'" + EscapeSql(this.UpdateUser) + "',");
-			sb_Sql.Append("'" + EscapeSql(this.UpdateDate) + "',");
-			sb_Sql.Append("'" + EscapeSql(this.UpdateUser) + "',");
+			sb_Sql.Append("'" + EscapeSql(this.CreateDate ?? this.UpdateDate) + "',");
+			sb_Sql.Append("'" + EscapeSql(this.CreateUser ?? this.UpdateUser) + "',");
 			sb_Sql.Append("'" + EscapeSql(this.IsSun) + "'");
 			sb_Sql.Append(")");
 			try
@@ -489,7 +489,7 @@ namespace JXC.Models
 		public int DeleteDataBeforeTheDate()
 		{
 			string str = "";
-			str = "delete from TBaseBFGood where DDate>'" + EscapeSql(this.dDate) + "' and ProjectCode='" + EscapeSql(this.ProjectCode) + "'";
+			str = "delete from TBaseBFGood where DDate<'" + EscapeSql(this.dDate) + "' and ProjectCode='" + EscapeSql(this.ProjectCode) + "'";
 			try
 			{
 				int num = TDBManager.ExeSQL(str);
