@@ -214,7 +214,7 @@ namespace JXC.Models
                 dt.Columns.Add("备注");
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    dt.Rows[i][4] = "用品领用自动计入";
+                    dt.Rows[i][5] = "用品领用自动计入";
                 }
                 return dt;
             }
@@ -235,7 +235,7 @@ namespace JXC.Models
             {
                 // This overload also returns bh.ProjectCode as the last column, which the name and
                 // article number overloads do not.
-                return TDBManager.GetDataTable("select bh.dDate,gd.BaseNo,gd.BFFlag,gd.GoodCode,gd.GoodName,gd.GoodHuoHao,gd.GoodType,gd.GoodGuiGe,gd.GoodColor,gd.GoodDanWei,gd.GoodNum,gd.Price,gd.ZongJinE,gd.BaseName,bh.Code,gd.IsSun,bh.ProjectCode from TBaseBFHS bh LEFT JOIN TBaseBFGood gd ON bh.Code=gd.Code and bh.dDate>='" + EscapeSql(DateFrom) + "' and bh.dDate<='" + EscapeSql(DateTo) + "' AND bh.ProjectCode = '" + EscapeSql(ProjectCode) + "'");
+                return TDBManager.GetDataTable("select bh.dDate,gd.BaseNo,gd.BFFlag,gd.GoodCode,gd.GoodName,gd.GoodHuoHao,gd.GoodType,gd.GoodGuiGe,gd.GoodColor,gd.GoodDanWei,gd.GoodNum,gd.Price,gd.ZongJinE,gd.BaseName,bh.Code,gd.IsSun,bh.ProjectCode from TBaseBFHS bh LEFT JOIN TBaseBFGood gd ON bh.Code=gd.Code where bh.dDate>='" + EscapeSql(DateFrom) + "' and bh.dDate<='" + EscapeSql(DateTo) + "' AND bh.ProjectCode = '" + EscapeSql(ProjectCode) + "'");
             }
             catch (Exception err)
             {
@@ -247,7 +247,7 @@ namespace JXC.Models
         {
             try
             {
-                return TDBManager.GetDataTable("select bh.dDate,gd.BaseNo,gd.BFFlag,gd.GoodCode,gd.GoodName,gd.GoodHuoHao,gd.GoodType,gd.GoodGuiGe,gd.GoodColor,gd.GoodDanWei,gd.GoodNum,gd.Price,gd.ZongJinE,gd.BaseName,bh.Code,gd.IsSun from TBaseBFHS bh LEFT JOIN TBaseBFGood gd ON bh.Code=gd.Code and bh.dDate>='" + EscapeSql(DateFrom) + "' and bh.dDate<='" + EscapeSql(DateTo) + "' and gd.GoodName='" + EscapeSql(GoodName) + "' AND bh.ProjectCode = '" + EscapeSql(ProjectCode) + "'");
+                return TDBManager.GetDataTable("select bh.dDate,gd.BaseNo,gd.BFFlag,gd.GoodCode,gd.GoodName,gd.GoodHuoHao,gd.GoodType,gd.GoodGuiGe,gd.GoodColor,gd.GoodDanWei,gd.GoodNum,gd.Price,gd.ZongJinE,gd.BaseName,bh.Code,gd.IsSun from TBaseBFHS bh LEFT JOIN TBaseBFGood gd ON bh.Code=gd.Code where bh.dDate>='" + EscapeSql(DateFrom) + "' and bh.dDate<='" + EscapeSql(DateTo) + "' and gd.GoodName='" + EscapeSql(GoodName) + "' AND bh.ProjectCode = '" + EscapeSql(ProjectCode) + "'");
             }
             catch (Exception err)
             {
@@ -268,7 +268,7 @@ namespace JXC.Models
         {
             try
             {
-                return TDBManager.GetDataTable("select bh.dDate,gd.BaseNo,gd.BFFlag,gd.GoodCode,gd.GoodName,gd.GoodHuoHao,gd.GoodType,gd.GoodGuiGe,gd.GoodColor,gd.GoodDanWei,gd.GoodNum,gd.Price,gd.ZongJinE,gd.BaseName,bh.Code,gd.IsSun from TBaseBFHS bh LEFT JOIN TBaseBFGood gd ON bh.Code=gd.Code and bh.dDate>='" + EscapeSql(DateFrom) + "' and bh.dDate<='" + EscapeSql(DateTo) + "' and gd.GoodHuoHao='" + EscapeSql(GoodHuoHao) + "' AND bh.ProjectCode = '" + EscapeSql(ProjectCode) + "'");
+                return TDBManager.GetDataTable("select bh.dDate,gd.BaseNo,gd.BFFlag,gd.GoodCode,gd.GoodName,gd.GoodHuoHao,gd.GoodType,gd.GoodGuiGe,gd.GoodColor,gd.GoodDanWei,gd.GoodNum,gd.Price,gd.ZongJinE,gd.BaseName,bh.Code,gd.IsSun from TBaseBFHS bh LEFT JOIN TBaseBFGood gd ON bh.Code=gd.Code where bh.dDate>='" + EscapeSql(DateFrom) + "' and bh.dDate<='" + EscapeSql(DateTo) + "' and gd.GoodHuoHao='" + EscapeSql(GoodHuoHao) + "' AND bh.ProjectCode = '" + EscapeSql(ProjectCode) + "'");
             }
             catch (Exception err)
             {
