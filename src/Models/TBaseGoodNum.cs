@@ -310,7 +310,6 @@ namespace JXC.Models
         public static int ResetAndInitBaseGoodNum()
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("update TBASE_GOODNUM set ");
             strSql.Append(" exec FProc_ResetAndInitBaseGoodNum ");
             try
             {
@@ -330,7 +329,6 @@ namespace JXC.Models
         public static int InitOneProjectData(string ProjectCode)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("update TBASE_GOODNUM set ");
             strSql.Append(" exec FProc_InitBaseGoodNum '" + SqlText(ProjectCode) + "'");
             try
             {
