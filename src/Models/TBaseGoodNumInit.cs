@@ -241,7 +241,7 @@ namespace JXC.Models
             try
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.Append("select Max(Id) from [TBaseGoodNumInit] ");
+                strSql.Append("select isnull(Max(Id),0) from [TBaseGoodNumInit] ");
                 DataTable DT;
                 DT = TDBManager.GetDataTable(strSql.ToString());
 
