@@ -132,8 +132,8 @@ namespace JXC.Models
                 DataTable DT;
                 DT = TDBManager.GetDataTable(strSql.ToString());
 
-                // Reseeds only when the highest Id is zero or below.
-                if (int.Parse(DT.Rows[0][0].ToString()) <= 0)
+                // Reseeds only when the table is empty or the highest Id is zero or below.
+                if (DT.Rows[0].IsNull(0) || int.Parse(DT.Rows[0][0].ToString()) <= 0)
                 {
                     TDBManager.ExeSQL("DBCC CHECKIDENT (TBaseGoodNumJieCun,reseed,0)"); ;
                 }
