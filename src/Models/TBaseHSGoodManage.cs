@@ -131,7 +131,7 @@ namespace JXC.Models {
                     + "' ORDER BY GoodCode ASC, code ASC");
                 dt.Columns.Add("本单库存");
                 for (int i = 0; i < dt.Rows.Count; i++) {
-                    dt.Rows[i][4] = "-1";
+                    dt.Rows[i]["本单库存"] = "-1";
                 }
                 return dt;
             }
