@@ -197,14 +197,14 @@ namespace JXC.Models
             {
                 // Dates are compared as yyyy-mm-dd text, so DateFrom and DateTo must use that
                 // form. A bare date in DateTo includes the whole end day.
-                DataTable dt = TDBManager.GetDataTable("select Code 盘点批次,GoodCode 产品编号,GoodNum 账面数量,GoodNumD 盘点数量,'ddd' 差异数量,GoodDanWei 单位, convert(varchar(10), dDate ,120) 日期 from tBasePanDian where GoodCode='" + SqlText(GoodCode) + "' and convert(varchar(10), dDate ,120) >= '" + SqlText(DateFrom) + "' and convert(varchar(10), dDate ,120) <= '" + SqlText(DateTo) + "'");
+                DataTable dt = TDBManager.GetDataTable("select Code 盘点批次,GoodCode 产品编号,GoodNum 账面数量,GoodNumS 盘点数量,GoodNumD 差异数量,GoodDanWei 单位, convert(varchar(10), dDate ,120) 日期 from tBasePanDian where GoodCode='" + SqlText(GoodCode) + "' and convert(varchar(10), dDate ,120) >= '" + SqlText(DateFrom) + "' and convert(varchar(10), dDate ,120) <= '" + SqlText(DateTo) + "'");
                 dt.Columns.Add("正常盘亏");
                 
-                // Position 4 is the literal 差异数量 column. Each row's value becomes the text 正常盘亏,
-                // so adding a column before it in the select shifts the target.
+                // The added 正常盘亏 column is filled by name. Each row's value becomes the text 正常盘亏,
+                // so the selected columns keep their values.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    dt.Rows[i][4] = "正常盘亏";
+                    dt.Rows[i]["正常盘亏"] = "正常盘亏";
                 }
                 return dt;
             }
