@@ -455,7 +455,7 @@ namespace JXC.Models
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("select * from TBaseSunyi ");
                 DataTable dt = TDBManager.GetDataTable(strSql.ToString());
-                if ( int.Parse(dt.Rows[0][0].ToString()) <= 0 )
+                if ( dt.Rows.Count <= 0 )
                 {
                     string sqlA = "ALTER TABLE TBaseSunyi ALTER COLUMN id WITH seed(1,1)";
                     TDBManager.ExeSQL(sqlA);
