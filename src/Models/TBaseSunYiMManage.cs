@@ -232,7 +232,7 @@ namespace JXC.Models
         {
             try
             {
-                string mySQL = @"select count(*) from JXC_BaseSunYiM where ProjectCode = '" + SqlEscape(ProjectCode) + "'";
+                string mySQL = @"select count(*) from JXC_BaseSunYiM where ShenHeMark != '已提交财会审核' And ProjectCode = '" + SqlEscape(ProjectCode) + "'";
                 return int.Parse(TDBManager.GetDataTable(mySQL).Rows[0][0].ToString());
             }
             catch (Exception E)
