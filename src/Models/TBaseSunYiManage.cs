@@ -21,6 +21,7 @@ namespace JXC.Models
             {
                 string strSql = "SELECT GoodCode as 货号, GoodName as 品名,GoodType 品种, GoodGuiGe 规格, GoodColor 颜色,GoodDanWei 单位, sum(GoodNum) AS 数量,Price as 单价 ,Count(*) as 条数  ";
                 strSql = strSql + "FROM[dbo].[TBasePanDianD] where Code = '" + SqlText(Code) + "' and BaseNo='" + SqlText(BaseNo) + "' ";
+                strSql = strSql + "GROUP BY GoodCode, GoodName, GoodType, GoodGuiGe, GoodColor, GoodDanWei, Price ";
                 return TDBManager.GetDataTable(strSql);
             }
             catch (Exception ex)
@@ -165,14 +166,13 @@ namespace JXC.Models
             {
                 DataTable dt = TDBManager.GetDataTable("Select * From TBaseSunYiD Where GoodCode='" + SqlText(GoodCode) + "' and Date >='" + SqlText(DateFrom) + "' and Date <='" + SqlText(DateTo) + "' Order By Date Desc ");
 
-                // The new column is added after all selected columns and is DBNull in every row.
+                // The new column is added after all selected columns and starts as DBNull in every row.
                 dt.Columns.Add("基地名称");
 
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    // Index 4 is the fifth column returned by SELECT *, not the column added
-                    // above.
-                    dt.Rows[i][4] = "总基地";
+                    // The site label goes into the column added above.
+                    dt.Rows[i]["基地名称"] = "总基地";
                 }
 
                 return dt;
