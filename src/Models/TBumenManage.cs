@@ -44,7 +44,7 @@ namespace JXC.Models
                     if (!long.TryParse(strNewNo, out lastNo))
                         lastNo = 0;
                     lastNo = lastNo + 1;
-                    strNewNo = strBianMaqian + lastNo.ToString();
+                    strNewNo = strBianMaqian + lastNo.ToString().PadLeft(strNewNo.Length, '0');
                 }
                 else
                 {
