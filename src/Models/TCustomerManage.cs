@@ -539,7 +539,7 @@ namespace JXC.Models
         {
             try
             {
-                DataTable dt = TDBManager.GetDataTable("SELECT STR_CLIENTNO AS '客户单位编码',STR_CLIENTNAME AS '客户名称' ,STR_INNERNO AS '往来单位代码',STR_NearName AS '往来单位简称' FROM TClient where STR_INNERNO like '%" + EscapeSql(FenLeiNo) + "%' and STR_ProjectCode='" + EscapeSql(ProjectCode) + "'");
+                DataTable dt = TDBManager.GetDataTable("SELECT STR_CLIENTNO AS '客户单位编码',STR_CLIENTNAME AS '客户名称' ,STR_INNERNO AS '往来单位代码',STR_NearName AS '往来单位简称' FROM TClient where STR_FENLEINO like '%" + EscapeSql(FenLeiNo) + "%' and STR_ProjectCode='" + EscapeSql(ProjectCode) + "'");
                 return dt;
             }
             catch (Exception ex)
