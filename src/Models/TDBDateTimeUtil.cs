@@ -39,7 +39,7 @@ namespace JXC.Models
             else
             {
                 DateTime dt = DateTime.Now;
-                return dt.ToString("yyyy-MM-dd ");
+                return dt.ToString("yyyy-MM-dd HH:mm:ss.fff");
             }
         }
 
