@@ -58,7 +58,7 @@ namespace JXC.Models
                 // Page is 1-based. Page 3 with PageSize 20 gives NextRow 40, so rows 41–60 come
                 // back. Page 0 or lower gives a negative NextRow and returns the first page.
                 int NextRow = (Page - 1) * PageSize;
-                string Page_Row = " " + PageSize.ToString() + " * from mytable where mytable.row_num > " + NextRow.ToString();
+                string Page_Row = " " + PageSize.ToString() + " * from mytable where mytable.row_num > " + NextRow.ToString() + " order by mytable.row_num";
                 StringBuilder FormDataSql = new StringBuilder();
 
                 // Rows are numbered newest first (id desc). "select top" needs the leading space
