@@ -245,9 +245,9 @@ namespace JXC.Models
                 // Page is 1-based. r1 is the number of rows on earlier pages, e.g. Page 3 with
                 // PageSize 20 gives r1 = 40. Page 0 would make it negative.
                 int r1 = (Page - 1) * PageSize;
-                string F_Record = " Top " + PageSize.ToString() + " Where P_Row>" + r1.ToString();
-                string SQL = "Select yDate as [日期],yName as [名称],yZong as [金额],yJingBanUser as [经办人],yType as [类型],yShuoMing as [说明],yCode as[编码] From yDaily "
-                             + "Where yProjectCode='" + SqlEscape(ProjectCode) + "'" + F_Record;
+                string F_Record = " Where P_Row>" + r1.ToString() + " Order By P_Row";
+                string SQL = "Select Top " + PageSize.ToString() + " [日期],[名称],[金额],[经办人],[类型],[说明],[编码] From (Select ROW_NUMBER() OVER (Order By yDate Desc) as P_Row,yDate as [日期],yName as [名称],yZong as [金额],yJingBanUser as [经办人],yType as [类型],yShuoMing as [说明],yCode as[编码] From yDaily "
+                             + "Where yProjectCode='" + SqlEscape(ProjectCode) + "') as T" + F_Record;
                 return TDBManager.GetDataTable(SQL); ;
             }
             catch (Exception err)
@@ -292,21 +292,20 @@ namespace JXC.Models
                 // Same 1-based offset as in GetDailyDataForDGV, e.g. Page 2 with PageSize 15 gives
                 // r1 = 15.
                 int r1 = (Page - 1) * PageSize;
-                string F_Record = " Top " + PageSize.ToString() + " Where P_Row>" + r1.ToString();
+                string F_Record = " Where P_Row>" + r1.ToString() + " Order By P_Row";
                 // This select has no header aliases, unlike the other grid queries, so the table
                 // keeps the raw yDaily column names.
-                string SQL = "Select yDate,yName,yZong,yJingBanUser,yType,yShuoMing,yCode From yDaily "
-                             + "Where yDate BETWEEN '" + SqlEscape(DateFrom) +"' And '"+ SqlEscape(DateTo) + "' And yProjectCode='" + SqlEscape(ProjectCode) + "' "  + F_Record;
+                string SQL = "Select Top " + PageSize.ToString() + " yDate,yName,yZong,yJingBanUser,yType,yShuoMing,yCode From (Select ROW_NUMBER() OVER (Order By yDate Desc) as P_Row,yDate,yName,yZong,yJingBanUser,yType,yShuoMing,yCode From yDaily "
+                             + "Where yDate BETWEEN '" + SqlEscape(DateFrom) +"' And '"+ SqlEscape(DateTo) + "' And yProjectCode='" + SqlEscape(ProjectCode) + "') as T"  + F_Record;
                 DataTable dt = TDBManager.GetDataTable(SQL);
                 int fsl = dt.Rows.Count;
                 if (fsl > 0)
                 {
                     for (int m = 0; m < fsl; m++)
                     {
-                        dt.Rows[m][2] = com.PelraVo.TUtil.reSpecialFlagConvert(dt.Rows[m][2].ToString());
+                        dt.Rows[m][1] = com.PelraVo.TUtil.reSpecialFlagConvert(dt.Rows[m][1].ToString());
                         dt.Rows[m][4] = com.PelraVo.TUtil.reSpecialFlagConvert(dt.Rows[m][4].ToString());
-                        dt.Rows[m][7] = com.PelraVo.TUtil.reSpecialFlagConvert(dt.Rows[m][7].ToString());                       
-                        dt.Rows[m][8] = com.PelraVo.TUtil.reSpecialFlagConvert(dt.Rows[m][8].ToString());
+                        dt.Rows[m][5] = com.PelraVo.TUtil.reSpecialFlagConvert(dt.Rows[m][5].ToString());
                     }
                 }
                 return dt;
@@ -351,11 +350,11 @@ namespace JXC.Models
             {
                 // Same 1-based offset, e.g. Page 1 with any PageSize gives r1 = 0.
                 int r1 = (Page - 1) * PageSize;
-                string F_Record = " Top " + PageSize.ToString() + " Where P_Row>" + r1.ToString();
+                string F_Record = " Where P_Row>" + r1.ToString() + " Order By P_Row";
                 // The name filter must match GetDailyDataForSearchNameForDGVRecordCount, or the
                 // page count will differ from the rows shown.
-                string SQL = "Select yDate as [日期],yName as [名称],yZong as [金额],yJingBanUser as [经办人],yType as [类型],yShuoMing as [说明],yCode as[编码] " 
-                             + "From yDaily Where yName Like '%" + SqlEscape(Name) + "%' And yProjectCode='" + SqlEscape(ProjectCode) + "' " + F_Record;
+                string SQL = "Select Top " + PageSize.ToString() + " [日期],[名称],[金额],[经办人],[类型],[说明],[编码] From (Select ROW_NUMBER() OVER (Order By yDate Desc) as P_Row,yDate as [日期],yName as [名称],yZong as [金额],yJingBanUser as [经办人],yType as [类型],yShuoMing as [说明],yCode as[编码] " 
+                             + "From yDaily Where yName Like '%" + SqlEscape(Name) + "%' And yProjectCode='" + SqlEscape(ProjectCode) + "') as T" + F_Record;
                 return TDBManager.GetDataTable(SQL); ;
             }
             catch (Exception err)
