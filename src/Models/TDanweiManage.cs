@@ -48,7 +48,7 @@ namespace JXC.Models
         {
             try
             {
-                DataTable da = TDBManager.GetDataTable("select * from btuTtype where LOWER(FType) = '" + DanweiName.ToLower().Replace("'", "''") + "' ");
+                DataTable da = TDBManager.GetDataTable("select * from bduTType where LOWER(FType) = '" + DanweiName.ToLower().Replace("'", "''") + "' ");
 
                 if ((da != null) && (da.Rows.Count > 0))
                 {
