@@ -42,8 +42,8 @@ namespace JXC.Models
                 // _RL_DICTYPE below. Any value other than "1" blocks deletion, including an empty or DBNull
                 // field, which ToString turns into "".
                 DataTable dtTemp = com.PelraVo.Common.TDBManager.GetDataTable("SELECT ISALLOWDELETE FROM TDIC_DICTYPE TDT WHERE No='" + TDictionaryType.EscapeSQL(no) + "'");
-                // When TDIC_DICTYPE has no row for this No, true is returned without checking
-                // _RL_DICTYPE for children.
+                // When TDIC_DICTYPE has no row for this No, only _RL_DICTYPE children decide
+                // the result.
                 if (dtTemp.Rows.Count > 0)
                 {
                     if (dtTemp.Rows[0][0].ToString() != "1")
@@ -55,8 +55,11 @@ namespace JXC.Models
                         return false;
                     return true;
                 }
-                else//找不到此节点，说明这是最后一级了
-                    return true;
+                else//找不到此节点，仍需看看下级是不是有数据了
+                {
+                    dtTemp = com.PelraVo.Common.TDBManager.GetDataTable("SELECT No FROM _RL_DICTYPE  WHERE ParentNo='" + TDictionaryType.EscapeSQL(no) + "'");
+                    return dtTemp.Rows.Count == 0;
+                }
             }
             catch (Exception oErr)
             {
