@@ -755,7 +755,10 @@ namespace JXC.Models
                 {
                     _gPic = "";
                 }
-                sbSql.Append(",gPic='" + SqlText(_gPic) + "'");
+                else
+                {
+                    sbSql.Append(",gPic='" + SqlText(_gPic) + "'");
+                }
             }
             sbSql.Append(" ,gFenLeiNo='" + SqlText(_gFenLeiNo) + "'");
 
