@@ -257,7 +257,7 @@ namespace JXC.Models
 		{
 			System.Text.StringBuilder strSQL = new System.Text.StringBuilder();
 			strSQL.Append("update 张");
-			strSQL.Append(" set GoodAttachGoodNum=" + NewGoodAttachGoodNum.ToString() + "");
+			strSQL.Append(" set GoodAttachGoodNum=" + NewGoodAttachGoodNum.ToString(CultureInfo.InvariantCulture) + "");
 			strSQL.Append(",GoodAttachGoodCode='" + SqlValue(NewAttachGoodCode) + "'");
 			strSQL.Append(" where GoodCode='" + SqlValue(MainGoodCode) + "'");
 			strSQL.Append(" and GoodAttachGoodCode='" + SqlValue(AttachGoodCode) + "'");
@@ -274,7 +274,7 @@ namespace JXC.Models
 		{
 			System.Text.StringBuilder strSQL = new System.Text.StringBuilder();
 			strSQL.Append("update 张");
-			strSQL.Append(" set GoodAttachGoodNum=" + NewGoodAttachGoodNum.ToString() + "");
+			strSQL.Append(" set GoodAttachGoodNum=" + NewGoodAttachGoodNum.ToString(CultureInfo.InvariantCulture) + "");
 			strSQL.Append(" where GoodCode='" + SqlValue(MainGoodCode) + "'");
 			strSQL.Append(" and GoodAttachGoodCode='" + SqlValue(AttachGoodCode) + "'");
 			try
