@@ -45,7 +45,7 @@ namespace JXC.Models
                 }
                 else
                 {
-                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where GoodBaseNo like '%" + baseno + "%' and GoodXingHao like '%" + GoodXingHao + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
+                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where TBarCodeEx.GoodBaseNo like '%" + baseno + "%' and GoodXingHao like '%" + GoodXingHao + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
                     if (OnlyListNotEnough)
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
@@ -88,7 +88,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 else
                 {
@@ -100,7 +100,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
 
                 DataTable dt = TDBManager.GetDataTable(str);
@@ -146,7 +146,7 @@ namespace JXC.Models
                 }
                 else
                 {
-                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where GoodBaseNo like '%" + baseno + "%' and GoodGuiGe like '%" + GoodGuiGe + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
+                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where TBarCodeEx.GoodBaseNo like '%" + baseno + "%' and GoodGuiGe like '%" + GoodGuiGe + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
                     if (OnlyListNotEnough)
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
@@ -189,7 +189,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 else
                 {
@@ -201,7 +201,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
 
                 DataTable dt = TDBManager.GetDataTable(str);
@@ -247,7 +247,7 @@ namespace JXC.Models
                 }
                 else
                 {
-                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where GoodBaseNo like '%" + baseno + "%' and d_HuoWeiCode like '%" + GoodShelfPosition + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
+                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where TBarCodeEx.GoodBaseNo like '%" + baseno + "%' and d_HuoWeiCode like '%" + GoodShelfPosition + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
                     if (OnlyListNotEnough)
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
@@ -290,7 +290,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 else
                 {
@@ -302,7 +302,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 DataTable dt = TDBManager.GetDataTable(str);
                 int count = dt.Rows.Count;
@@ -347,7 +347,7 @@ namespace JXC.Models
                 }
                 else
                 {
-                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where GoodBaseNo like '%" + baseno + "%' and GoodTiaoMa like '%" + GoodTiaoMa + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
+                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where TBarCodeEx.GoodBaseNo like '%" + baseno + "%' and GoodTiaoMa like '%" + GoodTiaoMa + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
                     if (OnlyListNotEnough)
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
@@ -390,7 +390,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 else
                 {
@@ -402,7 +402,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 DataTable dt = TDBManager.GetDataTable(str);
                 int count = dt.Rows.Count;
@@ -447,7 +447,7 @@ namespace JXC.Models
                 }
                 else
                 {
-                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where GoodBaseNo like '%" + baseno + "%' and GoodFenLeiCode like '%" + GoodFenLei + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
+                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where TBarCodeEx.GoodBaseNo like '%" + baseno + "%' and GoodFenLeiCode like '%" + GoodFenLei + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
                     if (OnlyListNotEnough)
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
@@ -490,7 +490,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 else
                 {
@@ -502,7 +502,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 DataTable dt = TDBManager.GetDataTable(str);
                 int count = dt.Rows.Count;
@@ -547,7 +547,7 @@ namespace JXC.Models
                 }
                 else
                 {
-                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where GoodBaseNo like '%" + baseno + "%' and GoodSuoShu like '%" + SuoShuBaseNo + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
+                    str = "select count(*) from TGoods join TBarCodeEx on TGoods.GoodBaseNo = TBarCodeEx.GoodBaseNo where TBarCodeEx.GoodBaseNo like '%" + baseno + "%' and GoodSuoShu like '%" + SuoShuBaseNo + "%' and FKProjectCode = '" + ProjectCode + "' and TGoods.Del = 0 and TBarCodeEx.Del = 0";
                     if (OnlyListNotEnough)
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
@@ -591,7 +591,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 else
                 {
@@ -603,7 +603,7 @@ namespace JXC.Models
                     {
                         str = str + " and GoodPeopleCount < GoodMinAmt ";
                     }
-                    str = str + ") t " + DivStr;
+                    str = "select * from (" + str + ") t " + DivStr;
                 }
                 DataTable dt = TDBManager.GetDataTable(str);
                 int count = dt.Rows.Count;
