@@ -25,7 +25,7 @@ namespace JXC.Models
                 if (isAdmin)//是管理员
                 {
                     // The admin branch puts the WHERE keyword into the statement. The later
-                    // filters are joined with " and ", so they rely on this clause coming first.
+                    // filters are joined with " and " after this clause, or start with WHERE otherwise.
                     strSQLGoods = strSQLGoods + " where " + "BaseNo"
                         + " <> '-2' and " + "BaseNo"
                         + " <> '-3'";
@@ -33,7 +33,7 @@ namespace JXC.Models
                 }
                 // The LIMIT/OFFSET text must stay last in the statement. Both values are doubled
                 // for single quotes before being placed in quotes, so O'Neil is sent as O''Neil.
-                strSQLGoods = strSQLGoods + " and GoodFenLeiNo='" + EscapeSqlText(GoodFenLeiNo) + "' and ProjectCode='" + EscapeSqlText(ProjectCode) + "' " + limitstr;
+                strSQLGoods = strSQLGoods + (isAdmin ? " and" : " where") + " GoodFenLeiNo='" + EscapeSqlText(GoodFenLeiNo) + "' and ProjectCode='" + EscapeSqlText(ProjectCode) + "' " + limitstr;
                 System.Data.DataTable tableGoods = com.PelraVo.Common.TDBManager.GetDataTable(strSQLGoods);
                 int countreske = tableGoods.Rows.Count;
                 if (countreske > 0)
@@ -111,14 +111,14 @@ namespace JXC.Models
                 string strSQLGoods = "select * from " + TDBManager.DbUseTableName;
                 if (isAdmin)//是管理员
                 {
-                    // The WHERE keyword is added only here. The owning-barcode filter below starts
-                    // with " and " and follows this clause.
+                    // For admins the WHERE keyword is added here. The owning-barcode filter below
+                    // starts with " and " after this clause, or with WHERE otherwise.
                     strSQLGoods = strSQLGoods + " where " + "BaseNo"
                         + " <> '-2' and " + "BaseNo"
                         + " <> '-3'";
 
                 }
-                strSQLGoods = strSQLGoods + "  and SuoShuBaseNo='" + EscapeSqlText(SuoShuBaseNo) + "' and ProjectCode='" + EscapeSqlText(ProjectCode) + "' " + limitstr;
+                strSQLGoods = strSQLGoods + (isAdmin ? "  and" : "  where") + " SuoShuBaseNo='" + EscapeSqlText(SuoShuBaseNo) + "' and ProjectCode='" + EscapeSqlText(ProjectCode) + "' " + limitstr;
                 System.Data.DataTable tableGoods = com.PelraVo.Common.TDBManager.GetDataTable(strSQLGoods);
                 int countreske = tableGoods.Rows.Count;
                 if (countreske > 0)
@@ -198,7 +198,7 @@ namespace JXC.Models
                 }
                 // % and _ typed by the user are not escaped and act as LIKE wildcards. An empty
                 // Code gives '%%', which matches every non-null GoodTiaoMa.
-                strSQLGoods = strSQLGoods + " and  (GoodTiaoMa Like '%" + EscapeSqlText(Code) + "%') and ProjectCode='" + EscapeSqlText(ProjectCode) + "' " + limitstr;
+                strSQLGoods = strSQLGoods + (isAdmin ? " and" : " where") + "  (GoodTiaoMa Like '%" + EscapeSqlText(Code) + "%') and ProjectCode='" + EscapeSqlText(ProjectCode) + "' " + limitstr;
                 System.Data.DataTable tableGoods = com.PelraVo.Common.TDBManager.GetDataTable(strSQLGoods);
                 int countreske = tableGoods.Rows.Count;
                 if (countreske > 0)
