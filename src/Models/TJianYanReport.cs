@@ -413,7 +413,7 @@ namespace JXC.Models
             {
                 DateFrom = DateFrom + Common.TConst.DayBeginTime;
                 DateTo = DateTo + Common.TConst.DayEndTime;
-                return Common.TDBManager.FileDBExeSQL("delete from  SY_JIANYAN_REPORT  where UPDATEDATE >='" + EscapeSql(DateFrom) + Common.TConst.DayBeginTime + "' and Updatedate<='" + EscapeSql(DateTo) + Common.TConst.DayEndTime + "' and PROJECTCODE='" + EscapeSql(ProjectCode) + "'");
+                return Common.TDBManager.FileDBExeSQL("delete from  SY_JIANYAN_REPORT  where UPDATEDATE >='" + EscapeSql(DateFrom) + "' and Updatedate<='" + EscapeSql(DateTo) + "' and PROJECTCODE='" + EscapeSql(ProjectCode) + "'");
             }
             catch (Exception ex)
             {
