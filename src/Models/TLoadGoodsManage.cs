@@ -46,9 +46,8 @@ namespace JXC.Models
                 DT.Columns.Add("JiChuBanHao");
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
-                    // Index 4 is a position in the result. It is the added JiChuBanHao column only
-                    // when LoadGoods returns exactly four columns.
-                    DT.Rows[i][4] = "JiChu";
+                    // The added JiChuBanHao column is addressed by name, whatever LoadGoods returns.
+                    DT.Rows[i]["JiChuBanHao"] = "JiChu";
                
                 }
                 return DT;
@@ -217,7 +216,7 @@ namespace JXC.Models
         {
             try
             {
-                return TDBManager.GetDataTable("select * from loadgoods where rDate between '" + SqlText(DateFrom) + "' and '" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "' and GoodsName='" + SqlText(HuoHao) + "' order by rDate");
+                return TDBManager.GetDataTable("select * from loadgoods where rDate between '" + SqlText(DateFrom) + "' and '" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "' and GoodCode='" + SqlText(HuoHao) + "' order by rDate");
 
             }
             catch (Exception ex)
