@@ -121,7 +121,7 @@ namespace JXC.Models
                 DT.Columns.Add("JiChuBanHao");
                 for (int i = 0; i < DT.Rows.Count; i++)
                 {
-                    DT.Rows[i][4] = "JiChu";
+                    DT.Rows[i]["JiChuBanHao"] = "JiChu";
 
                 }
                 return DT;
