@@ -126,7 +126,6 @@ namespace JXC.Models
             strSql.Append("mErrorContent='" + SqlText(this.mErrorContent) + "',");
             strSql.Append("mMaintainContent='" + SqlText(this.mMaintainContent) + "',");
             strSql.Append("mOrderDate='" + SqlText(this.mOrderDate) + "',");
-            strSql.Append("mDate='" + SqlText(this.mDate) + "',");
             strSql.Append("mMaintainMan='" + SqlText(this.mMaintainMan) + "',");
             strSql.Append("mStatus='" + SqlText(this.mStatus) + "',");
             strSql.Append("mUpdateUser='" + SqlText(this.mUpdateUser) + "',");
