@@ -1052,6 +1052,7 @@ namespace JXC.Forms
                     TLoadingHelper.ShowLoadingScreen();
                     JXC.Models.TOrderGoodDetail tm = new JXC.Models.TOrderGoodDetail();
                     tm.OCode = this.baseInfo.OCode;
+                    tm.ProjectCode = this.ProjInfo.ProjectCode;
                     // After the rows are gone, bindDGV's Exists check fails, so it rebuilds the
                     // detail rows from the attach detail with ONum recomputed.
                     tm.Delete();
@@ -1088,6 +1089,7 @@ namespace JXC.Forms
                     TLoadingHelper.ShowLoadingScreen();
                     JXC.Models.TOrderGoodDetail tm = new JXC.Models.TOrderGoodDetail();
                     tm.OCode = this.baseInfo.OCode;
+                    tm.ProjectCode = this.ProjInfo.ProjectCode;
                     // The stored rows are removed and both grids get an empty table that has only
                     // headers. The rows are rebuilt the next time bindDGV runs (refresh, edit or
                     // supplier change).

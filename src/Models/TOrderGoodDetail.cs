@@ -303,7 +303,7 @@ namespace JXC.Models
         {
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("DELETE FROM TOrderGoodDetail ");
-            strSql.Append(" where OCode='" + SqlText(this.OCode) + "'");
+            strSql.Append(" where OCode='" + SqlText(this.OCode) + "' and ProjectCode='" + SqlText(this.ProjectCode) + "'");
             try
             {
                 return TDBManager.ExeSQL(strSql.ToString());
