@@ -102,7 +102,7 @@ namespace JXC.Models
         /// </summary>
         public static DataTable ToDataTableList(string Code, string ProjectCode)
         {
-            string strSql = "select * from TOrderGoodDetail where ProjectCode = '" + SqlText(ProjectCode) + "' order by ProjectCode ASC";
+            string strSql = "select * from TOrderGoodDetail";
             strSql = strSql + " where OCode='" + SqlText(Code) + "' and ProjectCode='" + SqlText(ProjectCode) + "' order by GoodName asc";
             try
             {
