@@ -186,10 +186,10 @@ namespace JXC.Models
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from TOtherRuku ");
-            // rDate is compared as text and the bound is inclusive, so rows dated exactly rDate
-            // are deleted too; the cut-off is right only for a date format whose text order
+            // rDate is compared as text and the bound is exclusive, so rows dated exactly rDate
+            // are kept; the cut-off is right only for a date format whose text order
             // matches date order, such as yyyy-MM-dd. Only rows of this ProjectCode are removed.
-            strSql.Append("where rDate <='" + Esc(this.rDate) + "' and ProjectCode='"+ Esc(this.ProjectCode) +"';");
+            strSql.Append("where rDate <'" + Esc(this.rDate) + "' and ProjectCode='"+ Esc(this.ProjectCode) +"';");
 
             try
             {
