@@ -163,15 +163,15 @@ namespace JXC.Models
             try
             {
                 string sql = "";
-                // Counts raw ST_Ruku rows with rFlag='1' for the base, with no rShenhe filter and
-                // no grouping. Both branches run the same text, so isCaigou has no effect here.
+                // Counts grouped unreviewed receipts with rFlag='1' for the base, matching what
+                // GetRkAllDataForDGV returns per page.
                 if (isCaigou)
                 {
-                    sql = @"SELECT count(1) FROM ST_Ruku WHERE rFlag='1' AND rBaseNo='" + SqlText(BaseNo) + @"'";
+                    sql = @"SELECT count(1) FROM (SELECT rCode FROM ST_Ruku RK WHERE rFlag='1' AND rShenhe='0' AND rBaseNo='" + SqlText(BaseNo) + @"' GROUP BY rCode,rDate,SupplyName,RK.rMemo,RK.rJingbanren,RK.rDanhao,RK.rTuihuoMark,RK.rSupplyNo) RK";
                 }
                 else
                 {
-                    sql = @"SELECT count(1) FROM ST_Ruku WHERE rFlag='1' AND rBaseNo='" + SqlText(BaseNo) + @"'";
+                    sql = @"SELECT count(1) FROM (SELECT rCode FROM ST_Ruku RK WHERE rFlag='1' AND rShenhe='0' AND rBaseNo='" + SqlText(BaseNo) + @"' GROUP BY rCode,rDate,BaseName,RK.rMemo,RK.rJingbanren,RK.rDanhao,RK.rTuihuoMark,RK.rBaseNo) RK";
                 }
                 DataTable dtbResult = TDBManager.GetDataTable(sql);
                 return int.Parse(dtbResult.Rows[0][0].ToString());
@@ -876,15 +876,15 @@ namespace JXC.Models
                     // Jine sums the detail rows of the one receipt. Index 4 (rMemo) is converted
                     // in both layouts.
                     sql = @" SELECT rCode,rDate,SupplyName,Sum(rZongjia) AS Jine,rMemo,rJingbanren,rShenheren,rDanhao,rTuihuoMark
-                    ,rBaseNo,Bi.BaseName,Lirun FROM ST_Ruku RK,ST_Base Bi WHERE rCode='" + SqlText(rCode)
+                    ,rBaseNo,Bi.BaseName,Lirun,rSupplyNo,Rate FROM ST_Ruku RK,ST_Base Bi WHERE rCode='" + SqlText(rCode)
                         + @"' AND rFlag='1' AND RK.rBaseNo=Bi.BaseNo GROUP BY rCode,rDate
-                    ,SupplyName,rMemo,rJingbanren,rShenheren,rDanhao,rTuihuoMark,rBaseNo,Bi.BaseName,Rate";
+                    ,SupplyName,rMemo,rJingbanren,rShenheren,rDanhao,rTuihuoMark,rBaseNo,Bi.BaseName,Rate,rSupplyNo";
                 }
                 else
                 {
                     sql = @" SELECT rCode,rDate,BaseName,Sum(rZongjia) AS Jine,rMemo,rJingbanren,rShenheren,rDanhao,rTuihuoMark
-                    ,rBaseNo,Lirun FROM ST_Ruku RK WHERE rCode='" + SqlText(rCode)
-                        + @"' AND rFlag='1' GROUP BY rCode,rDate,BaseName,rMemo,rJingbanren,rShenheren,rDanhao,rTuihuoMark,rBaseNo,Rate";
+                    ,rBaseNo,Lirun,rSupplyNo,Rate,SupplyName FROM ST_Ruku RK WHERE rCode='" + SqlText(rCode)
+                        + @"' AND rFlag='1' GROUP BY rCode,rDate,BaseName,rMemo,rJingbanren,rShenheren,rDanhao,rTuihuoMark,rBaseNo,Rate,rSupplyNo,SupplyName";
                 }
                 DataTable dtbResult = TDBManager.GetDataTable(sql);
                 int RowShu = dtbResult.Rows.Count;
@@ -909,8 +909,8 @@ namespace JXC.Models
         {
             try
             {
-                // The fields below are read from GetRkOneData's result by position, so any change
-                // to its select list has to be matched here.
+                // The fields below are read from GetRkOneData's result by column name; only
+                // rCode, rDate and Jine are read by position (0, 1 and 3 in both layouts).
                 DataTable dtbResult = this.GetRkOneData(rCode, isCaigou);
                 // When no receipt has this code, the method returns null. Otherwise only the first
                 // row is read.
@@ -919,17 +919,17 @@ namespace JXC.Models
                     TOtherRuku MyRuku = new TOtherRuku();
                     MyRuku.rCode = dtbResult.Rows[0][0].ToString();
                     MyRuku.rDate = dtbResult.Rows[0][1].ToString();
-                    MyRuku.SupplyName = dtbResult.Rows[0][2].ToString();
+                    MyRuku.SupplyName = dtbResult.Rows[0]["SupplyName"].ToString();
                     // Jine must be non-empty numeric text, or Decimal.Parse throws.
                     MyRuku.rZongJia = Decimal.Parse(dtbResult.Rows[0][3].ToString());
                     MyRuku.rMemo = dtbResult.Rows[0][4].ToString();
-                    MyRuku.rSupplyNo = dtbResult.Rows[0][5].ToString();
-                    MyRuku.jingbanren = dtbResult.Rows[0][6].ToString();
-                    MyRuku.rDanhao = dtbResult.Rows[0][8].ToString();
-                    MyRuku.rTuihuoMark = dtbResult.Rows[0][9].ToString();
-                    MyRuku.rBaseNo = dtbResult.Rows[0][10].ToString();
-                    MyRuku.BaseName = dtbResult.Rows[0][11].ToString();
-                    MyRuku.Rate = Decimal.Parse(dtbResult.Rows[0][12].ToString());
+                    MyRuku.rSupplyNo = dtbResult.Rows[0]["rSupplyNo"].ToString();
+                    MyRuku.jingbanren = dtbResult.Rows[0]["rJingbanren"].ToString();
+                    MyRuku.rDanhao = dtbResult.Rows[0]["rDanhao"].ToString();
+                    MyRuku.rTuihuoMark = dtbResult.Rows[0]["rTuihuoMark"].ToString();
+                    MyRuku.rBaseNo = dtbResult.Rows[0]["rBaseNo"].ToString();
+                    MyRuku.BaseName = dtbResult.Rows[0]["BaseName"].ToString();
+                    MyRuku.Rate = Decimal.Parse(dtbResult.Rows[0]["Rate"].ToString());
                     return MyRuku;
                 }
                 else
