@@ -167,7 +167,7 @@ namespace JXC.Models
                     TPlanGood _Pg = new TPlanGood();
                     // OGuid is taken from the argument, not from the row.
                     _Pg.OGuid = OGuid;
-                    _Pg.OCode = dt.Rows[0][6].ToString();
+                    _Pg.OCode = dt.Rows[0]["OUsed_号"].ToString();
                     _Pg.OGoodCode = dt.Rows[0][0].ToString();
                     _Pg.OGoodDate = dt.Rows[0][11].ToString();
                     _Pg.GoodHuoHao = dt.Rows[0][1].ToString();
