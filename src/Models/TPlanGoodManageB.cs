@@ -52,7 +52,7 @@ namespace JXC.Models
                     return new TPlanGoodB()
                     {
                         OGuid = OGuid,
-                        OCode=dt.Rows[0][6].ToString(),
+                        OCode=dt.Rows[0]["OCode"].ToString(),
                         OGoodCode = dt.Rows[0][0].ToString(),
                         OGoodDate=dt.Rows[0][11].ToString(),
                         GoodHuoHao = dt.Rows[0][1].ToString(),
