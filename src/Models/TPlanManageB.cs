@@ -61,11 +61,11 @@ namespace JXC.Models
                 // with this number is found.
                 if (isCaigou)
                 {
-                    strsql = "select top 1 * from JXC_TPlanB where OCode='" + EscapeSql(Code) + "' and PIsCaigou='1'";
+                    strsql = "select * from JXC_TPlanB where OCode='" + EscapeSql(Code) + "' and PIsCaigou='1' limit 1";
                 }
                 else
                 {
-                    strsql = "select top 1 * from JXC_TPlanB where OCode='" + EscapeSql(Code) + "'";
+                    strsql = "select * from JXC_TPlanB where OCode='" + EscapeSql(Code) + "' limit 1";
                 }
                 DataTable dt = TDBManager.GetDataTable(strsql);
                 if (dt.Rows.Count > 0)
