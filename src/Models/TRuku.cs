@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using System.Data.OleDb;
+using System.Globalization;
 using com.PelraVo.Common;
 
 namespace JXC.Models
@@ -142,10 +143,9 @@ namespace JXC.Models
             strSql.Append(" select ");
             strSql.Append("'" + SqlText(rCode) + "',");
             strSql.Append("'" + SqlText(rDanhao) + "',");
-            // Numbers go in unquoted through decimal.ToString(), which formats with the current
-            // culture.
-            strSql.Append("" + rZongJia.ToString() + ",");
-            strSql.Append("" + Rate.ToString() + ",");
+            // Numbers go in unquoted, formatted with the invariant culture.
+            strSql.Append("" + rZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(rMemo) + "',");
             strSql.Append("'" + SqlText(rDate) + "',");
             strSql.Append("'" + SqlText(jingbanren) + "',");
@@ -185,7 +185,7 @@ namespace JXC.Models
 
             strSql.Append(" update tblRuku set ");
             // Only the total and the update stamps change.
-            strSql.Append(" rZongJia=" + rZongJia.ToString() + ",");
+            strSql.Append(" rZongJia=" + rZongJia.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append(" rUpdateDate='" + SqlText(rUpdateDate) + "',");
             strSql.Append(" rUpdateUser='" + SqlText(rUpdateUser) + "'");
             strSql.Append(" where  rCode='" + SqlText(rCode) + "' ");
@@ -289,8 +289,8 @@ namespace JXC.Models
             // rCode, the review fields, rIsCaigou, rTuihuoMark, ProjectCode and the creator
             // columns are left unchanged. Review state goes through UpdateShenHe.
             strSql.Append(" rDanhao='" + SqlText(rDanhao) + "',");
-            strSql.Append(" rZongJia=" + rZongJia.ToString() + ",");
-            strSql.Append(" Rate=" + Rate.ToString() + ",");
+            strSql.Append(" rZongJia=" + rZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(" Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append(" rMemo='" + SqlText(rMemo) + "',");
             strSql.Append(" rDate='" + SqlText(rDate) + "',");
             strSql.Append(" jingbanren='" + SqlText(jingbanren) + "',");
