@@ -8,12 +8,17 @@ namespace JXC.Models
 {
 	public class TRukuGoodsManage
 	{
+		private static string SqlText(string value)
+		{
+			return value == null ? null : value.Replace("'", "''");
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Exists(string RukuCode, string GoodCode)
 		{
 			try
 			{
-				if (TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(457812) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(252950) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(285566)).Rows.Count > 0)
+				if (TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(457812) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(252950) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(285566)).Rows.Count > 0)
 				{
 					return true;
 				}
@@ -35,7 +40,7 @@ namespace JXC.Models
 				{
 					str += amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(253698);
 				}
-				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(253750) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
+				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(253750) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
 			}
 			catch (Exception ex)
 			{
@@ -129,7 +134,7 @@ namespace JXC.Models
 			try
 			{
 				string str = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(461828);
-				str = str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(462722) + ID + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(254804) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(254842);
+				str = str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(462722) + SqlText(ID) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(254804) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(254842);
 				DataTable dataTable = TDBManager.GetDataTable(str);
 				if (dataTable.Rows.Count > 0)
 				{
@@ -172,7 +177,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(462796) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(463664) + ID + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(128064));
+				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(462796) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(463664) + SqlText(ID) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(128064));
 				if (dataTable.Rows.Count > 0)
 				{
 					return new TRukuGood
@@ -228,7 +233,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(464224) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296052) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(336482));
+				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(464224) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296052) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(336482));
 				dataTable.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(150258));
 				for (int i = 0; i < dataTable.Rows.Count; i++)
 				{
@@ -264,7 +269,7 @@ namespace JXC.Models
 				dataTable.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295766), typeof(string));
 				dataTable.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295778), typeof(string));
 				dataTable.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295790), typeof(string));
-				DataTable dataTable2 = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(464854) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296052) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296098) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296270));
+				DataTable dataTable2 = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(464854) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296052) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296098) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296270));
 				int count = dataTable2.Rows.Count;
 				if (count > 0)
 				{
@@ -383,7 +388,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465972) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SupplyNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465972) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(SupplyNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
 			}
 			catch (Exception ex)
 			{
@@ -461,7 +466,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(469476) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(306500) + ProjectCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(193722));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(469476) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(306500) + SqlText(ProjectCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(193722));
 			}
 			catch (Exception ex)
 			{
@@ -487,7 +492,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(471680) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308586) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308634));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(471680) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308586) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308634));
 			}
 			catch (Exception ex)
 			{
