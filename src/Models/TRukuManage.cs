@@ -389,7 +389,7 @@ namespace JXC.Models
                     }
                     // r_code breaks ties between receipts with the same date. The fixed order
                     // keeps consecutive pages from repeating or skipping rows.
-                    strSql = strSql + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.r_isweixiurk=0 and a.r_biaoji = 2)  ORDER BY a.r_date DESC,a.r_code DESC " + temp;
+                    strSql = strSql + (BaseNo != "" ? " and" : " where") + " b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.r_isweixiurk=0 and a.r_biaoji = 2)  ORDER BY a.r_date DESC,a.r_code DESC " + temp;
                 }
                 else
                 {
@@ -400,7 +400,7 @@ namespace JXC.Models
                     {
                         strSql = strSql + " where pr_baseno= '" + SqlText(BaseNo) + "'";
                     }
-                    strSql = strSql + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 2)  ORDER BY a.pr_date DESC,a.pr_code DESC " + temp;
+                    strSql = strSql + (BaseNo != "" ? " and" : " where") + " b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 2)  ORDER BY a.pr_date DESC,a.pr_code DESC " + temp;
 
                 }
                 return TDBManager.GetDataTable(strSql);
@@ -493,7 +493,7 @@ namespace JXC.Models
                         strSql = strSql + " where r_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    strSql = strSql + " and (a.r_isweixiurk=0 and a.r_biaoji = 2) and s_name like " + "'%" + SqlText(Name) + "%'" + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.r_date DESC,a.r_code DESC " + temp;
+                    strSql = strSql + (BaseNo != "" ? " and" : " where") + " (a.r_isweixiurk=0 and a.r_biaoji = 2) and s_name like " + "'%" + SqlText(Name) + "%'" + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.r_date DESC,a.r_code DESC " + temp;
                 }
                 else
                 {
@@ -506,7 +506,7 @@ namespace JXC.Models
                         strSql = strSql + " where pr_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    strSql = strSql + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 2) and p_name like " + "'%" + SqlText(Name) + "%'" + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.pr_date DESC,a.pr_code DESC " + temp;
+                    strSql = strSql + (BaseNo != "" ? " and" : " where") + " (a.pr_isweixiurk=0 and a.pr_biaoji = 2) and p_name like " + "'%" + SqlText(Name) + "%'" + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.pr_date DESC,a.pr_code DESC " + temp;
                 }
 
 
@@ -601,7 +601,7 @@ namespace JXC.Models
                         strSql = strSql + " where r_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    strSql = strSql + " and (a.r_isweixiurk=0 and a.r_biaoji = 2) and r_date between " + "'" + SqlText(dateFrom) + "' and " + "'" + SqlText(dateTo) + "'" + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.r_date DESC,a.r_code DESC " + temp;
+                    strSql = strSql + (BaseNo != "" ? " and" : " where") + " (a.r_isweixiurk=0 and a.r_biaoji = 2) and r_date between " + "'" + SqlText(dateFrom) + "' and " + "'" + SqlText(dateTo) + "'" + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.r_date DESC,a.r_code DESC " + temp;
                 }
                 else
                 {
@@ -615,7 +615,7 @@ namespace JXC.Models
                         strSql = strSql + " where pr_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    strSql = strSql + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 2) and pr_date between " + "'" + SqlText(dateFrom) + "' and " + "'" + SqlText(dateTo) + "'" + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.pr_date DESC,a.pr_code DESC " + temp;
+                    strSql = strSql + (BaseNo != "" ? " and" : " where") + " (a.pr_isweixiurk=0 and a.pr_biaoji = 2) and pr_date between " + "'" + SqlText(dateFrom) + "' and " + "'" + SqlText(dateTo) + "'" + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.pr_date DESC,a.pr_code DESC " + temp;
                 }
 
                 return TDBManager.GetDataTable(strSql);
@@ -706,7 +706,7 @@ namespace JXC.Models
                         strSql = strSql + " where r_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    strSql = strSql + " and (a.r_isweixiurk=0 and a.r_biaoji = 2) and r_danhao like " + "'%" + SqlText(Danhao) + "%'" + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.r_date DESC,a.r_code DESC " + temp;
+                    strSql = strSql + (BaseNo != "" ? " and" : " where") + " (a.r_isweixiurk=0 and a.r_biaoji = 2) and r_danhao like " + "'%" + SqlText(Danhao) + "%'" + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.r_date DESC,a.r_code DESC " + temp;
                 }
                 else
                 {
@@ -720,7 +720,7 @@ namespace JXC.Models
                         strSql = strSql + " where pr_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    strSql = strSql + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 2) and pr_danhao like " + "'%" + SqlText(Danhao) + "%'" + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.pr_date DESC,a.pr_code DESC " + temp;
+                    strSql = strSql + (BaseNo != "" ? " and" : " where") + " (a.pr_isweixiurk=0 and a.pr_biaoji = 2) and pr_danhao like " + "'%" + SqlText(Danhao) + "%'" + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " ORDER BY a.pr_date DESC,a.pr_code DESC " + temp;
                 }
 
 
@@ -786,7 +786,7 @@ namespace JXC.Models
 
                     // Ascending order lists the oldest unapproved receipt first, with r_code
                     // breaking ties within the same date.
-                    Sql = Sql + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.r_isweixiurk=0 and a.r_biaoji = 1)  ORDER BY a.r_date ASC,a.r_code ASC ";
+                    Sql = Sql + (BaseNo != "" ? " and" : " where") + " b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.r_isweixiurk=0 and a.r_biaoji = 1)  ORDER BY a.r_date ASC,a.r_code ASC ";
 
                 }
                 else
@@ -799,7 +799,7 @@ namespace JXC.Models
                         Sql = Sql + " where pr_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    Sql = Sql + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 1)  ORDER BY a.pr_date ASC,a.pr_code ASC ";
+                    Sql = Sql + (BaseNo != "" ? " and" : " where") + " b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 1)  ORDER BY a.pr_date ASC,a.pr_code ASC ";
                 }
 
                 return TDBManager.GetDataTable(Sql);
@@ -833,7 +833,7 @@ namespace JXC.Models
                         Sql = Sql + " where r_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    Sql = Sql + " and b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.r_isweixiurk=0 and a.r_biaoji = 1)  ORDER BY a.r_date ASC,a.r_code ASC ";
+                    Sql = Sql + (BaseNo != "" ? " and" : " where") + " b.s_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.r_isweixiurk=0 and a.r_biaoji = 1)  ORDER BY a.r_date ASC,a.r_code ASC ";
 
                 }
                 else
@@ -846,7 +846,7 @@ namespace JXC.Models
                         Sql = Sql + " where pr_baseno= '" + SqlText(BaseNo) + "'";
                     }
 
-                    Sql = Sql + " and b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 1)  ORDER BY a.pr_date ASC,a.pr_code ASC ";
+                    Sql = Sql + (BaseNo != "" ? " and" : " where") + " b.p_projectcode= '" + SqlText(ProjectCode) + "'" + " and (a.pr_isweixiurk=0 and a.pr_biaoji = 1)  ORDER BY a.pr_date ASC,a.pr_code ASC ";
                 }
 
                 return TDBManager.GetDataTable(Sql);
