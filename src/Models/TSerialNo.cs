@@ -735,7 +735,7 @@ namespace JXC.Models
                         ArrayList serialnos = new ArrayList();
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
-                            string str1 = dt.Rows[i][0].ToString();
+                            string str1 = dt.Rows[i]["子序列号"].ToString();
                             if (TSerialNoUtil.isProduct(str1))
                             {
                                 dtZong.ImportRow(dt.Rows[i]);
@@ -791,13 +791,14 @@ namespace JXC.Models
                 dtZong.Columns.Add("批次", typeof(System.String));
                 dtZong.Columns.Add("成品", typeof(System.String));
                 DataTable dt = GetSerialNosByAttachBatcnNoToDataTableForDGVForZS(AttachBatchNo, isOK, TableName);
+                dtZong.Merge(dt.Clone());
                 if (dt.Rows.Count > 0)
                 {
                     
                     ArrayList serialnos = new ArrayList();
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        string str1 = dt.Rows[i][0].ToString();
+                        string str1 = dt.Rows[i]["子序列号"].ToString();
                         if (TSerialNoUtil.isProduct(str1))
                         {
                             dtZong.ImportRow(dt.Rows[i]);
