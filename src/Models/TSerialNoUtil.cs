@@ -236,7 +236,7 @@ namespace JXC.Models
                            }
                            else
                            {
-                               ProductTypeStirng = "半整机";
+                               ProductTypeStirng = "零件";
                            }
                            ProductNoString = "";
                            GoodCodeString = "";
