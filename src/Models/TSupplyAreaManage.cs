@@ -351,8 +351,8 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(this.rShenHeDate) + "',");
             strSql.Append("'" + SqlText(this.rUpdateUser) + "',");
             strSql.Append("'" + SqlText(this.rUpdateDate) + "',");
-            strSql.Append("'" + SqlText(this.rUpdateUser) + "',");
-            strSql.Append("'" + SqlText(this.rUpdateDate) + "',");
+            strSql.Append("'" + SqlText(this.CreateUser ?? this.rUpdateUser) + "',");
+            strSql.Append("'" + SqlText(this.CreateDate ?? this.rUpdateDate) + "',");
             strSql.Append("'" + SqlText(this.rIsCaigou) + "',");
             strSql.Append("'" + SqlText(this.rTuihuoMark) + "',");
             strSql.Append("'" + SqlText(this.ProjectCode) + "',");
