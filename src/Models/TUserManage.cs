@@ -493,7 +493,7 @@ namespace JXC.Models
         /// </summary>
         public string strBianMaqian = "UG";
         /// <summary>
-        /// 第一个编码记录号 (six digits without a leading zero, as CreateCode counts on without padding)
+        /// 第一个编码记录号 (six digits; CreateCode pads the next count to six digits)
         /// </summary>
         public string strBianMaStart = "100001";
 
@@ -517,13 +517,13 @@ namespace JXC.Models
                     strBiaoMa = strBiaoMa.Substring(2, 6);
                     int BarCodeNumber = 0;
                     // A suffix that is not a number restarts the count, and the next code is the
-                    // prefix followed by 1.
+                    // prefix followed by 000001.
                     if (!int.TryParse(strBiaoMa, out BarCodeNumber))
                     {
                         BarCodeNumber = 0;
                     }
                     BarCodeNumber++;
-                    strBiaoMa = strBianMaqian + BarCodeNumber.ToString();
+                    strBiaoMa = strBianMaqian + BarCodeNumber.ToString("D6");
                 }
                 else
                 {
