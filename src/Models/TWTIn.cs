@@ -174,8 +174,8 @@ namespace JXC.Models
             str.Append(",'" + SqlText(rShenHeMark) + "'");
             str.Append(",'" + SqlText(rShenHeUser) + "'");
             str.Append(",'" + SqlText(rShenHeDate) + "'");
-            str.Append(",'" + SqlText(rUpdateUser) + "'");
-            str.Append(",'" + SqlText(rUpdateDate) + "'");
+            str.Append(",'" + SqlText(CreateUser ?? rUpdateUser) + "'");
+            str.Append(",'" + SqlText(CreateDate ?? rUpdateDate) + "'");
             str.Append(",'" + SqlText(rUpdateUser) + "'");
             str.Append(",'" + SqlText(rUpdateDate) + "'");
             str.Append(",'" + SqlText(rIsCaigou) + "'");
