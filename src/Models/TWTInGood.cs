@@ -144,11 +144,11 @@ namespace JXC.Models
             // rgGuid is not in the column list, so Add never sets the key from this object.
             strSql.Append("'" + SqlText(rgCode) + "',"); //0
             strSql.Append("'" + SqlText(rgGoodCode) + "',"); //0
-            // Numeric columns go in unquoted, using the decimal's own ToString().
-            strSql.Append("" + rgGoodZongJia.ToString() + ","); //0
-            strSql.Append("" + rgGoodBuyPrice.ToString() + ","); //0
-            strSql.Append("" + Rate.ToString() + ","); //0
-            strSql.Append("" + rgGoodNum.ToString() + ","); //0
+            // Numeric columns go in unquoted, formatted with the invariant culture.
+            strSql.Append("" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("" + Rate.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("" + rgGoodNum.ToString(CultureInfo.InvariantCulture) + ","); //0
             strSql.Append("'" + SqlText(rgGoodDate) + "',"); //0
             strSql.Append("'" + SqlText(rgGoodMemo) + "',"); //0
             strSql.Append("'" + SqlText(UpdateDate) + "',"); //0
@@ -161,8 +161,8 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(ProjectCode) + "',"); //2
             strSql.Append("'" + SqlText(rgGoodIsCaigou) + "',"); //2
             strSql.Append("'" + SqlText(BatchNo) + "'"); //2
-            strSql.Append(","+rgGoodWeight.ToString()+","); //2
-            strSql.Append(""+rgGoodSize.ToString()??""+"" ); //2
+            strSql.Append(","+rgGoodWeight.ToString(CultureInfo.InvariantCulture)+","); //2
+            strSql.Append(""+rgGoodSize.ToString(CultureInfo.InvariantCulture)??""+"" ); //2
             strSql.Append(")");
             try
             {
@@ -181,17 +181,17 @@ namespace JXC.Models
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("update TWT_InGood set ");
 
-            strSql.Append("rgGoodZongJia =" + rgGoodZongJia.ToString() + ","); //0
-            strSql.Append("rgGoodBuyPrice =" + rgGoodBuyPrice.ToString() + ","); //0
-            strSql.Append("Rate =" + Rate.ToString() + ","); //0
-            strSql.Append("rgGoodNum=" + rgGoodNum.ToString() + ","); //0
+            strSql.Append("rgGoodZongJia =" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("rgGoodBuyPrice =" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("Rate =" + Rate.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("rgGoodNum=" + rgGoodNum.ToString(CultureInfo.InvariantCulture) + ","); //0
             strSql.Append("rgGoodMemo='" + SqlText(rgGoodMemo) + "',"); //0
             strSql.Append("UpdateDate='" + SqlText(UpdateDate) + "',"); //0
             strSql.Append("UpdateUser='" + SqlText(UpdateUser) + "',"); //1
             strSql.Append("rgGoodIsCaigou='" + SqlText(rgGoodIsCaigou) + "',"); //2
             strSql.Append("BatchNo='" + SqlText(BatchNo) + "',"); //2
-            strSql.Append("rgGoodWeight=" + rgGoodWeight.ToString() + ","); //2
-            strSql.Append("rgGoodSize=" + rgGoodSize.ToString() + ","); //2
+            strSql.Append("rgGoodWeight=" + rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ","); //2
+            strSql.Append("rgGoodSize=" + rgGoodSize.ToString(CultureInfo.InvariantCulture) + ","); //2
             strSql.Append("rgGoodIsOk='" + SqlText(rgGoodIsOk) + "'"); //2
             // Keyed by rgGuid, so at most the rows with that key change. rgCode, rgGoodCode,
             // rgGoodDate, ProjectCode and the create fields are left untouched.
@@ -254,13 +254,13 @@ namespace JXC.Models
             strSql.Append("update TWT_InGood set ");
             // Unlike UpdateGoodNumAndPriceOnly, this also writes weight and size but leaves Rate
             // as stored.
-            strSql.Append("rgGoodZongJia =" + rgGoodZongJia.ToString() + ","); //0
-            strSql.Append("rgGoodBuyPrice =" + rgGoodBuyPrice.ToString() + ","); //0
-            strSql.Append("rgGoodWeight =" + rgGoodWeight.ToString() + ","); //0
-            strSql.Append("rgGoodSize =" + rgGoodSize.ToString() + ","); //0
+            strSql.Append("rgGoodZongJia =" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("rgGoodBuyPrice =" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("rgGoodWeight =" + rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("rgGoodSize =" + rgGoodSize.ToString(CultureInfo.InvariantCulture) + ","); //0
             strSql.Append("UpdateDate='" + SqlText(UpdateDate) + "'," ); //0
             strSql.Append("UpdateUser='" + SqlText(UpdateUser) + "'," ); //0
-            strSql.Append("rgGoodNum=" + rgGoodNum.ToString()); //0
+            strSql.Append("rgGoodNum=" + rgGoodNum.ToString(CultureInfo.InvariantCulture)); //0
             strSql.Append(" where rgGuid='" + SqlText(rgGuid) + "'"); //0
             try
             {
@@ -280,12 +280,12 @@ namespace JXC.Models
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("update TWT_InGood set ");
             // Writes Rate but leaves rgGoodWeight and rgGoodSize as stored.
-            strSql.Append("rgGoodZongJia =" + rgGoodZongJia.ToString() + ","); //0
-            strSql.Append("rgGoodBuyPrice =" + rgGoodBuyPrice.ToString() + "," ); //0
-            strSql.Append("Rate =" + Rate.ToString() + ","); //0
+            strSql.Append("rgGoodZongJia =" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ","); //0
+            strSql.Append("rgGoodBuyPrice =" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + "," ); //0
+            strSql.Append("Rate =" + Rate.ToString(CultureInfo.InvariantCulture) + ","); //0
             strSql.Append("UpdateDate='" + SqlText(UpdateDate) + "',"); //0
             strSql.Append("UpdateUser='" + SqlText(UpdateUser) + "',"); //0
-            strSql.Append("rgGoodNum=" + rgGoodNum.ToString());//0
+            strSql.Append("rgGoodNum=" + rgGoodNum.ToString(CultureInfo.InvariantCulture));//0
             strSql.Append(" where rgGuid='" + SqlText(rgGuid) + "'"); //0
             try
             {
