@@ -132,8 +132,8 @@ namespace JXC.Models
             str.Append("  '" + SqlText(xShenHeDate) + "' ,  ");
             str.Append("  '" + SqlText(xUpdateUser) + "' ,  ");
             str.Append("  '" + SqlText(xUpdateDate) + "' ,  ");
-            str.Append("  '" + SqlText(xUpdateUser) + "' ,  ");
-            str.Append("  '" + SqlText(xUpdateDate) + "',   ");
+            str.Append("  '" + SqlText(CreateUser ?? xUpdateUser) + "' ,  ");
+            str.Append("  '" + SqlText(CreateDate ?? xUpdateDate) + "',   ");
             str.Append("  '" + SqlText(xIsXiaoshou) + "',   ");
             str.Append("  '" + SqlText(ProjectCode) + "',   ");
             str.Append("  '" + SqlText(xTuihuoMark) + "'  ");
