@@ -345,6 +345,7 @@ namespace JXC.Models
             strSql.Append(" update TWTOutGoodSrc set ");
             strSql.Append("xGoodIsOk='" + SqlText(this.xGoodIsOk) + "'");
             strSql.Append(" where xCode='" + SqlText(this.xCode) + "'");
+            strSql.Append(" commit tran ");
             try
             {
                 return com.PelraVo.Common.TDBManager.ExeSQL(strSql.ToString());
