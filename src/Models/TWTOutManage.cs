@@ -57,6 +57,7 @@ namespace JXC.Models
         {
             try
             {
+                Name = EscapeSqlText(Name);
                 int startInt = (Page - 1) * PageSize;
                 string limit = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(240862) + PageSize.ToString() + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(240880) + startInt.ToString();
                 string sql = "";
@@ -90,6 +91,7 @@ namespace JXC.Models
         {
             try
             {
+                Name = EscapeSqlText(Name);
                 string sql = "";
                 if (isXiaoshou)
                 {
@@ -204,6 +206,7 @@ namespace JXC.Models
         {
             try
             {
+                Danhao = EscapeSqlText(Danhao);
                 int startInt = (Page - 1) * PageSize;
                 string limit = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(240862) + PageSize.ToString() + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(240880) + startInt.ToString();
                 string sql = "";
@@ -233,10 +236,16 @@ namespace JXC.Models
             }
         }
 
+        private static string EscapeSqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
         private int GetDataByDanhaoRecordCount(string Danhao, bool isXiaoshou, string BaseNo, string ProjectCode)
         {
             try
             {
+                Danhao = EscapeSqlText(Danhao);
                 string sql = "";
                 if (isXiaoshou)
                 {
