@@ -98,8 +98,8 @@ namespace JXC.Models
            strSQL.AppendFormat("'{0}',", Esc(xShenHeDate));
            strSQL.AppendFormat("'{0}',", Esc(xUpdateUser));
            strSQL.AppendFormat("'{0}',", Esc(xUpdateDate));
-           strSQL.AppendFormat("'{0}',", Esc(xUpdateUser));
-           strSQL.AppendFormat("'{0}',", Esc(xUpdateDate));
+           strSQL.AppendFormat("'{0}',", Esc(CreateUser ?? xUpdateUser));
+           strSQL.AppendFormat("'{0}',", Esc(CreateDate ?? xUpdateDate));
            strSQL.AppendFormat("'{0}',", Esc(xIsXiaoshou));
            strSQL.AppendFormat("'{0}',", Esc(ProjectCode));
 
