@@ -278,8 +278,8 @@ namespace JXC.Models
             strSql.Append("'" + Esc(xGoodMemo) + "',");
             strSql.Append("'" + Esc(UpdateDate) + "',");
             strSql.Append("'" + Esc(UpdateUser) + "',");
-            strSql.Append("'" + Esc(UpdateDate) + "',");
-            strSql.Append("'" + Esc(UpdateUser) + "',");
+            strSql.Append("'" + Esc(CreateDate ?? UpdateDate) + "',");
+            strSql.Append("'" + Esc(CreateUser ?? UpdateUser) + "',");
             strSql.Append("'" + Esc(xGoodIsOk) + "',");
             strSql.Append("'" + Esc(ProjectCode) + "',");
             strSql.Append("'" + Esc(xGoodIsXiaoshou) + "',");
