@@ -256,7 +256,7 @@ namespace JXC.Models
                 // returned at once.
                 string strSql = @"select yCode,yDate,SupplyName,yZong,yJingBanUser,yMemo 
                                        from JXC_YingFu 
-                                       where yDate between '" + SafeSql(DateTo) + "' and '" + SafeSql(DateFrom) + "'" +
+                                       where yDate between '" + SafeSql(DateFrom) + "' and '" + SafeSql(DateTo) + "'" +
                                        " and ProjectCode='" + SafeSql(ProjectCode) + "'" + " order by yDate desc,CreateDateTime desc,SupplyName";
                 return TDBManager.GetDataTable(strSql);
 
@@ -287,7 +287,7 @@ namespace JXC.Models
                 // dates, or the page total will be wrong.
                 string strSql = @"select yCode,yDate,SupplyName,yZong,yJingBanUser,yMemo 
                                        from JXC_YingFu 
-                                       where yDate between '" + SafeSql(DateTo) + "' and '" + SafeSql(DateFrom) + "'" +
+                                       where yDate between '" + SafeSql(DateFrom) + "' and '" + SafeSql(DateTo) + "'" +
                                        " and ProjectCode='" + SafeSql(ProjectCode) + "'" + " order by yDate desc,CreateDateTime desc,SupplyName" + PageSql;
                 return TDBManager.GetDataTable(strSql);
 
@@ -313,7 +313,7 @@ namespace JXC.Models
             {
                 string strSql = @"select count(*) as ts 
                                        from JXC_YingFu 
-                                       where yDate between '" + SafeSql(DateTo) + "' and '" + SafeSql(DateFrom) + "'" +
+                                       where yDate between '" + SafeSql(DateFrom) + "' and '" + SafeSql(DateTo) + "'" +
                                        " and ProjectCode='" + SafeSql(ProjectCode) + "'";
                 return int.Parse(TDBManager.GetDataTable(strSql).Rows[0][0].ToString());
 
@@ -398,7 +398,7 @@ namespace JXC.Models
                 string strSql = @"select yCode,yDate,SupplyName,yZong,yJingBanUser,yMemo 
                                         from JXC_YingFu 
                                         where SupplyNo='" + SafeSql(SupplyNo) + "'" +
-                                        " and yDate between '" + SafeSql(DateTo) + "' and '" + SafeSql(DateFrom) + "'" +
+                                        " and yDate between '" + SafeSql(DateFrom) + "' and '" + SafeSql(DateTo) + "'" +
                                         " and ProjectCode='" + SafeSql(ProjectCode) + "'" + " order by yDate desc,CreateDateTime desc,SupplyName";
                 return TDBManager.GetDataTable(strSql);
 
