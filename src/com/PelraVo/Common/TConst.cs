@@ -219,7 +219,7 @@ namespace com.PelraVo.Common
         /// Both start with a space so they can be appended to a date string to build a within-day
         /// range.
         /// </summary>
-        public static readonly string DayBeginTime = " 0:00:01";
+        public static readonly string DayBeginTime = " 00:00:00";
         public static readonly string DayEndTime = " 23:59:59";
 
         // 日期格式：单据日期按天保存，与界面上的 yyyy-MM-dd 一致
