@@ -8,6 +8,8 @@ namespace com.PelraVo.Common
     {
         private static readonly object forml;
         private static frmSplash fm;
+        private static readonly ManualResetEvent formReady = new ManualResetEvent(false);
+        private static volatile bool loading;
         private delegate void closeOrderFormDelegate();
 
         #region 启动loading界面
@@ -25,6 +27,8 @@ namespace com.PelraVo.Common
                 return;
             }
 
+            formReady.Reset();
+            loading = true;
             Thread thread = new Thread(showOrderForm);
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -44,6 +48,7 @@ namespace com.PelraVo.Common
 
             fm = new frmSplash();
             fm.TopMost = true;
+            fm.Shown += delegate { formReady.Set(); };
             fm.ShowDialog();
         }
         #endregion
@@ -55,6 +60,10 @@ namespace com.PelraVo.Common
         /// </summary>
         public static DialogResult CloseForm()
         {
+            if (loading)
+            {
+                formReady.WaitOne();
+            }
             System.Threading.Thread.Sleep(50);
             if (fm != null)
             {
@@ -78,6 +87,7 @@ namespace com.PelraVo.Common
         {
             fm.closeOrder();
             fm = null;
+            loading = false;
         }
         #endregion
 
