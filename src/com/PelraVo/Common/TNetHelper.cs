@@ -80,10 +80,13 @@ namespace com.PelraVo.Common
             {
                 Uri u = new Uri(url);
                 WebRequest wr = WebRequest.Create(u);
-                Stream s = wr.GetResponse().GetResponseStream();
-                StreamReader sr = new StreamReader(s, Encoding.Default);
-                string all = sr.ReadToEnd();
-                return all;
+                using (WebResponse resp = wr.GetResponse())
+                using (Stream s = resp.GetResponseStream())
+                using (StreamReader sr = new StreamReader(s, Encoding.Default))
+                {
+                    string all = sr.ReadToEnd();
+                    return all;
+                }
             }
             catch (Exception ex)
             {
