@@ -35,7 +35,8 @@ namespace com.PelraVo.Common
                 if (reg == null)
                 {
                     //没有子项,则创建,并设置拥有权限
-                    ret = CreateSubItem(registryKey, SubKeyPath, KeyName, true);
+                    reg = registryKey.CreateSubKey(SubKeyPath, true);
+                    ret = reg != null;
                 }
                 else
                 {
