@@ -56,7 +56,7 @@ namespace com.PelraVo.Web
             {
                 i = 0;
                 j = 0;
-                var r = new Regex(@"<" + bqs[a] + @"[^>]*>", RegexOptions.IgnoreCase);
+                var r = new Regex(@"<" + bqs[a] + @"\b[^>]*>", RegexOptions.IgnoreCase);
                 Match m = r.Match(Content);
                 while (m.Success)
                 {
@@ -64,7 +64,7 @@ namespace com.PelraVo.Web
                     m = m.NextMatch();
                 }
 
-                var r2 = new Regex(@"</" + bqs[a] + @"[^>]*>", RegexOptions.IgnoreCase);
+                var r2 = new Regex(@"</" + bqs[a] + @"\b[^>]*>", RegexOptions.IgnoreCase);
                 m = r2.Match(Content);
                 while (m.Success)
                 {
@@ -93,7 +93,7 @@ namespace com.PelraVo.Web
             {
                 i = 0;
                 j = 0;
-                var r = new Regex(@"\[" + ubbs[a] + @"[^\]]*\]", RegexOptions.IgnoreCase);
+                var r = new Regex(@"\[" + ubbs[a] + @"\b[^\]]*\]", RegexOptions.IgnoreCase);
                 Match m = r.Match(Content);
                 while (m.Success)
                 {
@@ -136,7 +136,7 @@ namespace com.PelraVo.Web
             string re_sstr = @"((http://|ftp://|https://)([A-Za-z0-9-~/._?%&=:]*))";
             Content = Regex.Replace(Content, re_sstr, @"<a class=""show"" href=""$1"" target=""_blank"">$1</a>",
                 RegexOptions.IgnoreCase); //处理"http://..."变成链接
-            re_sstr = @"([^(>|=)]|^)(ww.)([A-Za-z0-9-~/._?%&=:]*)";
+            re_sstr = @"([^(>|=|/|:|.|w)]|^)(ww\.)([A-Za-z0-9-~/._?%&=:]*)";
             Content = Regex.Replace(Content, re_sstr, @"$1<a class=""show"" href=""ftp://$2$3"" target=""_blank"">$2$3</a>",
                 RegexOptions.IgnoreCase); //处理"ww."变成链接
             re_sstr = @"([^(\/|:|\/|\.)])(www\.)([A-Za-z0-9-~/._?%&=:]*)";
@@ -214,6 +214,7 @@ namespace com.PelraVo.Web
             Content = Regex.Replace(Content, re_str, " ", RegexOptions.IgnoreCase);
             re_str = "</b>";
             Content = Regex.Replace(Content, re_str, "", RegexOptions.IgnoreCase);
+            Content = Content.Replace("<br>", "\n");
             re_str = "<";
             Content = Regex.Replace(Content, re_str, " ", RegexOptions.IgnoreCase);
             re_str = ">";
@@ -246,7 +247,7 @@ namespace com.PelraVo.Web
             Content = Regex.Replace(Content, re_str, "", RegexOptions.IgnoreCase);
             re_str = "<(s*/s*)a>";
             Content = Regex.Replace(Content, re_str, "</a>", RegexOptions.IgnoreCase);
-            re_str = @"<(s*/?s*)a\s*([^>]*)>";
+            re_str = @"<(s*/?s*)a\s+([^>]*)>";
             Content = Regex.Replace(Content, re_str, "<a $2>", RegexOptions.IgnoreCase);
             re_str = @"<(s*/s*)table>";
             Content = Regex.Replace(Content, re_str, "</table>", RegexOptions.IgnoreCase);
@@ -300,7 +301,7 @@ namespace com.PelraVo.Web
                 return "";
             }
             Content = Content.Replace("<br>", Convert.ToString(Convert.ToChar(10)));
-            Content = Content.Replace("    ", Convert.ToString(Convert.ToChar(13)));
+            Content = Content.Replace("    ", Convert.ToString(Convert.ToChar(9)));
             Content = Content.Replace("&nbsp;&nbsp;", "  ");
             Content = Content.Replace("<br>", "\r");
             Content = Content.Replace("&nbsp;                                ", Convert.ToString(Convert.ToChar(9)));
