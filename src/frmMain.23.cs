@@ -638,7 +638,7 @@ namespace JXC
                 // These SQLite statements have no IF NOT EXISTS. On a database that already has
                 // any of these tables the batch throws, and the catch below shows the error. The
                 // MySQL statements above can run again without error.
-                sqliteSql += "CREATE TABLE 't_material_stock' ('s_no' TEXT NOT NULL, 's_shelfnumber' TEXT NOT NULL, 'n_number' INTEGER, PRIMARY KEY ('s_no'));";
+                sqliteSql += "CREATE TABLE 't_material_stock' ('s_no' TEXT NOT NULL, 's_shelfnumber' TEXT NOT NULL, 'n_number' INTEGER, PRIMARY KEY ('s_no', 's_shelfnumber'));";
 
                 if (JXC.Models.TUserPagesManage.isUserPageExists("") == false)
                 {
