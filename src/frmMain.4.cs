@@ -370,7 +370,7 @@ namespace JXC
                 // LParam packs the screen position, with x in the low 16 bits and y in the high 16
                 // bits. For example, 0x00C80064 gives x 100 and y 200. It is turned into client
                 // coordinates before the edge tests.
-                Point position = new(m.LParam.ToInt32() & 65535, (int)(m.LParam) >> 16 & 65535);
+                Point position = new((short)(m.LParam.ToInt64() & 65535), (short)(m.LParam.ToInt64() >> 16 & 65535));
                 position = base.PointToClient(position);
                 // A 5-pixel band along each side counts as border. Corners are tested before
                 // edges, so in an 800x600 client the point (797, 3) returns 14 (top-right corner),
