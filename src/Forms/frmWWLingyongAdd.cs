@@ -574,9 +574,9 @@ namespace JXC.Forms
         /// <param name="e"></param>
         private void frmLingyongAdd_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The save prompt depends on the goods list (dgvL) having rows and on isSaveData.
+            // The save prompt depends on the added lines (dgvR) having rows and on isSaveData.
             // Otherwise the form closes straight away.
-            if (dgvL.Rows.Count > 0)
+            if (dgvR.Rows.Count > 0)
             {
                 if (this.isSaveData)
                 {
