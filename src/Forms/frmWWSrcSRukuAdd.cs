@@ -340,7 +340,7 @@ namespace JXC.Forms
     {
       // Closing is decided by isChanged. Yes keeps the lines, No calls DeleteByCode with only
       // xCode set, and Cancel keeps the form open. If the delete throws, the form also stays open.
-      if (this.dgvGoods.Rows.Count > 0)
+      if (this.dgvSrc.Rows.Count > 0)
       {
         if (this.isChanged)
         {
