@@ -1315,12 +1315,12 @@ namespace JXC.Forms
                                 for (int j = 0; j < bomGoodInfoTable.Rows.Count; j++)
                                 {
                                     // New source lines are stored as not done, with zero price,
-                                    // until a save marks them done. The DateTime.ToString() date
-                                    // is replaced with yyyy-MM-dd by UpdateInputDate on save.
+                                    // until a save marks them done. The date is yyyy-MM-dd, as
+                                    // UpdateInputDate writes it on save.
                                     TWTOutGoodSrc model = new TWTOutGoodSrc
                                     {
                                         xCode = this.lblCaigouCangkuTip.Text,
-                                        xGoodDate = this.dtWTOut.Value.ToString(),
+                                        xGoodDate = this.dtWTOut.Value.ToString("yyyy-MM-dd"),
                                         xGoodIsOk = TConst.GoodIsNotOk,
                                         xGoodIsXiaoshou = TConst.isWN,
                                         UpdateDate = TDate.getNowDateTime(),
@@ -1352,7 +1352,7 @@ namespace JXC.Forms
                                     TWTOutGoodSrc model = new TWTOutGoodSrc
                                     {
                                         xCode = this.lblCaigouCangkuTip.Text,
-                                        xGoodDate = this.dtWTOut.Value.ToString(),
+                                        xGoodDate = this.dtWTOut.Value.ToString("yyyy-MM-dd"),
                                         xGoodIsOk = TConst.GoodIsNotOk,
                                         xGoodIsXiaoshou = TConst.isWN,
                                         UpdateDate = TDate.getNowDateTime(),
