@@ -1360,7 +1360,7 @@ namespace JXC.Forms
                                     JXC.Models.TWTInGoodSrc rkData = new JXC.Models.TWTInGoodSrc
                                     {
                                         rgCode = lblCode.Text,
-                                        rgGoodDate = dtpDate.Value.ToString(),
+                                        rgGoodDate = dtpDate.Value.ToString("yyyy-MM-dd HH:mm:ss"),
                                         rgGoodIsOk = com.PelraVo.Common.TConst.GoodIsNotOk,
                                         rgGoodIsCaigou = com.PelraVo.Common.TConst.isWW,
                                         UpdateDate = com.PelraVo.TDate.getNowDateTime(),
@@ -1394,7 +1394,7 @@ namespace JXC.Forms
                                     JXC.Models.TWTInGoodSrc rkData = new JXC.Models.TWTInGoodSrc
                                     {
                                         rgCode = lblCode.Text,
-                                        rgGoodDate = dtpDate.Value.ToString(),
+                                        rgGoodDate = dtpDate.Value.ToString("yyyy-MM-dd HH:mm:ss"),
                                         rgGoodIsOk = com.PelraVo.Common.TConst.GoodIsNotOk,
                                         rgGoodIsCaigou = com.PelraVo.Common.TConst.isWW,
                                         UpdateDate = com.PelraVo.TDate.getNowDateTime(),
