@@ -931,6 +931,7 @@ namespace JXC.Forms
 				log.PageName = this.Text;
 				log.Message = label4.Text + ex.Message;
 				log.ErrorLog();
+				this.FormClosing -= new System.Windows.Forms.FormClosingEventHandler(this.frmWNChukuUpdate_FormClosing);
 				this.Close();
 			}
 		}
