@@ -1182,7 +1182,9 @@ namespace JXC.Forms
             {
                 TMsgBox.showError(exception.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblCode.Text + exception.Message }.ErrorLog();
-                // Any load failure closes the form rather than leaving it half-filled.
+                // Any load failure closes the form rather than leaving it half-filled, without
+                // FormClosing, whose empty-grid check would offer to delete the document.
+                base.FormClosing -= new FormClosingEventHandler(this.frmWWLingyongUpdate_FormClosing);
                 base.Close();
             }
         }
