@@ -194,6 +194,27 @@ namespace JXC.Tests
             Assert.Equal(2, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, true).Rows.Count);
         }
 
+        // frmWTInShenHe 修改委外入库单打开 frmWWSRukuUpdate：只改备注就关闭，先问是否保存
+        [Fact]
+        public void OutsourcedStockInEditOfOnlyTheMemoAsksToSaveOnClose()
+        {
+            string partner = AddPartner("委托方戊");
+            PutGood("WWU-G1", "修改件甲", 1m);
+            string code = new TWTInManage().CreateWWCode();
+            AddInLine(code, "WWU-G1", 1m, 1m);
+            SaveIn(code, TConst.isWW, partner, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+            using (frmWWSRukuUpdate form = new frmWWSRukuUpdate())
+            {
+                form.SetUserInfo(PartnerUi.Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetInfo(new TWTInManage().GetWTInData(code, true));
+                form.Show();
+                ((Control)typeof(frmWWSRukuUpdate).GetField("txtMemo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "只改了备注";
+                // 答“否”：不保存就关闭
+                Assert.Contains("单据被修改了还未保存", SalesTests.Answer(DialogResult.No, () => form.Close()));
+            }
+        }
+
         [Fact]
         public void InternalStockInSummaryListsThePartnersSavedSlips()
         {
