@@ -233,6 +233,22 @@ namespace JXC.Tests
             Assert.Equal("委内单位乙", list.Rows[0]["rSupplyNo"].ToString());
             Assert.Equal(0, new TWTInManage().GetWNRukuDataForDGV(partner, "2026-11-01", "2026-11-30", Project).Rows.Count);
         }
+        // frmWNChukuSum：查询没有结果时在表格上右键点按合同的物料明细或来源明细，什么也不做
+        [Fact]
+        public void InternalStockOutSummaryPerContractItemsDoNothingOnAnEmptyGrid()
+        {
+            using (frmWNChukuSum form = new frmWNChukuSum())
+            {
+                form.SetUserInfo(PartnerUi.Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.Show();
+                foreach (string item in new[] { "cmsoutPinHuoMingXi_Click", "outsrcbasicproductcms_Click" })
+                {
+                    typeof(frmWNChukuSum).GetMethod(item, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                }
+            }
+        }
+
         // 主菜单打开 frmWNChuRukuSum：起止日期默认是一个月前到今天，选往来单位后不改日期就查询，列出它今天保存的入库单
         [Fact]
         public void InternalInOutSummaryFindsTodaysSlipWithTheDefaultDates()
