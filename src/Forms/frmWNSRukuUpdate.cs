@@ -243,10 +243,11 @@ namespace JXC.Forms
             }
             catch (Exception ex)
             {
-                // Closing from Load still runs FormClosing. If the goods grid was never filled, it
-                // is empty there, so the user is asked whether to delete the document.
+                // FormClosing is detached first: the goods grid may never have been filled, and
+                // the handler would take the empty grid for an empty document and delete it.
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName) { PageName = this.Text, Message = this.lblDanjuCode.Text + ex.Message }.ErrorLog();
+                this.FormClosing -= new System.Windows.Forms.FormClosingEventHandler(this.frmWNSRukuUpdate_FormClosing);
                 this.Close();
                 return;
             }
@@ -1539,6 +1540,7 @@ namespace JXC.Forms
             this.txtMemo.Name = "txtMemo";
             this.txtMemo.Size = new System.Drawing.Size(365, 152);
             this.txtMemo.TabIndex = 9;
+            this.txtMemo.TextChanged += new System.EventHandler(this.txtMemo_TextChanged);
             // 
             // dataGridView1
             // 
