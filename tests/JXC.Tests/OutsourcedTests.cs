@@ -141,6 +141,25 @@ namespace JXC.Tests
             Assert.Equal(11m, TBaseGoodNum.GetGoodNum(Base, "WNR-G2"));
         }
 
+        // frmWTInShenHe 打开 frmWNSRukuUpdate 修改单据：只改备注再关闭，要问是否保存修改
+        [Fact]
+        public void StockInEditAsksToSaveAnEditedMemoOnClose()
+        {
+            PutGood("WNU-G1", "修改件甲", 1m);
+            string code = new TWTInManage().CreateWNCode();
+            AddInLine(code, "WNU-G1", 1m, 1m);
+            SaveIn(code, TConst.isWN, "WNS1", new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false));
+            bool ok;
+            frmWNSRukuUpdate form = new frmWNSRukuUpdate();
+            form.SetUserInfo(new TUserManage().UserLogin("admin", "0", Project, out ok));
+            form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+            form.SetInfo(new TWTInManage().GetWTInData(code, false));
+            form.Show();
+            ((Control)typeof(frmWNSRukuUpdate).GetField("txtMemo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "改过的备注";
+            string said = SalesTests.Answer(DialogResult.No, form.Close);
+            Assert.Contains("进行了修改操作", said);
+        }
+
         [Fact]
         public void InternalStockOutShowsItsGoodsAndSourceLines()
         {
