@@ -54,6 +54,15 @@ namespace JXC.Tests
                 Call(main, "barButtonItem1_ItemClick", main, EventArgs.Empty);
                 Field<ToolStripMenuItem>(main, "mnuCloseAll").PerformClick();
                 Assert.Equal(2, tabs.TabPages.Count);
+
+                // a page that cancels its closing (Cancel on "leave without saving?") is asked
+                // once, stays open, and closing all ends
+                Call(main, "barButtonItem1_ItemClick", main, EventArgs.Empty);
+                int asked = 0;
+                ((Form)tabs.SelectedTab.Tag).FormClosing += (s, e) => e.Cancel = ++asked < 3;
+                Field<ToolStripMenuItem>(main, "mnuCloseAll").PerformClick();
+                Assert.Equal(1, asked);
+                Assert.Equal(3, tabs.TabPages.Count);
             }
         }
 
