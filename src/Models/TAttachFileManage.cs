@@ -434,7 +434,7 @@ namespace JXC.Models
         {
             try
             {
-                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where ProjectCode='" + ProjectCode + "'").Rows[0][0].ToString());
+                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where ProjectCode='" + SqlStr(ProjectCode) + "'").Rows[0][0].ToString());
             }
             catch (Exception ex)
             {
@@ -467,7 +467,7 @@ namespace JXC.Models
         {
             try
             {
-                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where code='" + code + "' and ProjectCode='" + ProjectCode + "'").Rows[0][0].ToString());
+                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where code='" + SqlStr(code) + "' and ProjectCode='" + SqlStr(ProjectCode) + "'").Rows[0][0].ToString());
             }
             catch (Exception ex)
             {
@@ -500,7 +500,7 @@ namespace JXC.Models
         {
             try
             {
-                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where FileName='" + FileName + "' and ProjectCode='" + ProjectCode + "'").Rows[0][0].ToString());
+                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where FileName='" + SqlStr(FileName) + "' and ProjectCode='" + SqlStr(ProjectCode) + "'").Rows[0][0].ToString());
             }
             catch (Exception ex)
             {
@@ -533,7 +533,7 @@ namespace JXC.Models
         {
             try
             {
-                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where updatedate >= '" + DateFrom + TConst.DayBeginTime + "' and updatedate<='" + DateTo + TConst.DayEndTime + "' and ProjectCode = '" + ProjectCode + "'").Rows[0][0].ToString());
+                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where updatedate >= '" + SqlStr(DateFrom + TConst.DayBeginTime) + "' and updatedate<='" + SqlStr(DateTo + TConst.DayEndTime) + "' and ProjectCode = '" + SqlStr(ProjectCode) + "'").Rows[0][0].ToString());
             }
             catch (Exception ex)
             {
@@ -553,7 +553,7 @@ namespace JXC.Models
                 int PageIndex = (Page - 1) * PageSize;
                 string LimitStr = " limit " + PageSize.ToString() + " offset " + PageIndex.ToString();//分页数据查询
 
-                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where code like '%" + danJuType.ToString() + "' and ProjectCode='" + ProjectCode + "' Order By ID" + LimitStr);
+                return TDBManager.FileDBGetDataTable("select id,code,filename,filesize,updateuser,updatedate from AttachFileManage where code like '%" + danJuType.ToString() + "' and ProjectCode='" + SqlStr(ProjectCode) + "' Order By ID" + LimitStr);
             }
             catch (Exception ex)
             {
@@ -567,7 +567,7 @@ namespace JXC.Models
         {
             try
             {
-                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where code like '%" + danJuType.ToString() + "' and ProjectCode='" + ProjectCode + "'").Rows[0][0].ToString());
+                return int.Parse(TDBManager.FileDBGetDataTable("select count(1) from AttachFileManage where code like '%" + danJuType.ToString() + "' and ProjectCode='" + SqlStr(ProjectCode) + "'").Rows[0][0].ToString());
             }
             catch (Exception ex)
             {
