@@ -152,7 +152,7 @@ namespace JXC.Models
         public int DeleteDataBeforeTheDate()
         {
             string sql = "";
-            sql = @"delete from  TBaseBFHS where 资料日期 > '" + SqlText(dDate) + @"' and 项目编码 = '" + SqlText(ProjectCode) + @"'";
+            sql = @"delete from  TBaseBFHS where 资料日期 < '" + SqlText(dDate) + @"' and 项目编码 = '" + SqlText(ProjectCode) + @"'";
             try
             {
                 return com.PelraVo.Common.TDBManager.ExeSQL(sql);
