@@ -120,7 +120,7 @@ namespace JXC.Models
 			{
 				// Quantities are rounded to 3 decimals and price to 2. Style 120 cut to 10
 				// characters gives yyyy-mm-dd. The Chinese aliases become the grid column headers.
-				string strSQL = "select Code 盘点编号,BaseName 基地名称,convert(varchar(10),dDate,120) 日期,GoodCode 货号,GoodName 物料名称,Lot,GoodType 物料类型,GoodGuiGe 规格,GoodColor 颜色,GoodDanWei as 单位,round(GoodNumS,3) as 账面数量,round(GoodNum,3) as 盘点数量,round(GoodNumD,3) as 盘点差异,round(Price,2) as 库存单价 from tBasePanDian where Code='" + SqlText(Code) + "'";
+				string strSQL = "select Code 盘点编号,BaseName 基地名称,convert(varchar(10),dDate,120) 日期,GoodCode 货号,GoodName 物料名称,Lot,GoodType 物料类型,GoodGuiGe 规格,GoodColor 颜色,GoodDanWei as 单位,round(GoodNum,3) as 账面数量,round(GoodNumS,3) as 盘点数量,round(GoodNumD,3) as 盘点差异,round(Price,2) as 库存单价 from tBasePanDian where Code='" + SqlText(Code) + "'";
 				if (isOk)
 				{
 					strSQL += " and GoodNumD=0";
@@ -287,7 +287,7 @@ namespace JXC.Models
         {
             try
             {
-				return TDBManager.GetDataTable("select Code 盘点编号,BaseName 基地名称,convert(varchar(10),dDate,120) 日期,GoodCode 货号,GoodName 物料名称,Lot,GoodType 物料类型,GoodGuiGe 规格,GoodColor 颜色,GoodDanWei as 单位,round(GoodNumS,3) as 账面数量,round(GoodNum,3) as 盘点数量,round(GoodNumD,3) as 盘点差异,round(Price,2) as 库存单价 from tBasePanDian where Code='" + SqlText(code) + "'");
+				return TDBManager.GetDataTable("select Code 盘点编号,BaseName 基地名称,convert(varchar(10),dDate,120) 日期,GoodCode 货号,GoodName 物料名称,Lot,GoodType 物料类型,GoodGuiGe 规格,GoodColor 颜色,GoodDanWei as 单位,round(GoodNum,3) as 账面数量,round(GoodNumS,3) as 盘点数量,round(GoodNumD,3) as 盘点差异,round(Price,2) as 库存单价 from tBasePanDian where Code='" + SqlText(code) + "'");
 			}
             catch (Exception ex)
             {
