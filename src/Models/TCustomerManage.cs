@@ -554,7 +554,7 @@ namespace JXC.Models
         {
             try
             {
-                DataTable dt = TDBManager.GetDataTable("SELECT STR_CLIENTNO AS '客户单位编码',STR_CLIENTNAME AS '客户名称',STR_INNERNO AS '往来单位代码',STR_NearName AS '往来单位简称'  from  TClient  where STR_INNERNO like '%" + EscapeSql(AreaNo) + "%' and STR_ProjectCode='" + EscapeSql(ProjectCode) + "'");
+                DataTable dt = TDBManager.GetDataTable("SELECT STR_CLIENTNO AS '客户单位编码',STR_CLIENTNAME AS '客户名称',STR_INNERNO AS '往来单位代码',STR_NearName AS '往来单位简称'  from  TClient  where STR_AREANO like '%" + EscapeSql(AreaNo) + "%' and STR_ProjectCode='" + EscapeSql(ProjectCode) + "'");
                 return dt;
             }
             catch (Exception ex)
