@@ -126,6 +126,9 @@ namespace JXC.Tests
             Assert.Equal(2, grid.Rows.Count);
             DataTable check = lines.GetOneCodeAllGoodKunCunNum("PD-T1", "SF-E");
             Assert.Equal(new[] { "PD-G1|8", "PD-G2|5" }, new[] { 0, 1 }.Select(r => check.Rows[r][0] + "|" + (decimal.Parse(check.Rows[r][6].ToString()) + decimal.Parse(check.Rows[r][7].ToString()))).OrderBy(x => x).ToArray());
+            // frmGoodsPanDianManageShenHe 的明细：账面 10、实盘 8 各在自己的列下
+            DataRow detail = lines.GetPanDianDetailDataForDGV("PD-T1", false).Select("货号='PD-G1'")[0];
+            Assert.Equal("10|8|-2", detail["账面数量"] + "|" + detail["盘点数量"] + "|" + detail["盘点差异"]);
 
             TBasePanDianM slip = new TBasePanDianM { Code = "PD-T1", dDate = "2026-12-13", BaseNo = "SF-E", Danhao = "D-PD1", ZongJia = 0m, Memo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", ProjectCode = Project, ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
             TBasePanDianMManage slips = new TBasePanDianMManage();
