@@ -204,6 +204,8 @@ namespace JXC.Tests
             Assert.Equal(2, lines.Rows.Count);
             Assert.Equal(2, manage.GetSunYiDetailDataForDGV(code, false).Rows.Count);
             Assert.Equal(-1m, TBaseSunYiManage.GetSunYiData(code, "SY-G2", "SF-C").GoodNum);
+            // frmGoodsSunYi 保存前的库存检查：每个物品一行
+            Assert.Equal(2, manage.GetOneCodeAllGoodKunCunNum(code, "SF-C").Rows.Count);
 
             TBaseSunYiM slip = new TBaseSunYiM { Code = code, Danhao = "D-SY1", BaseNo = "SF-C", dDate = "2026-12-13 09:00:00", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "破损", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() };
             FinanceTests.InTransaction(() =>
