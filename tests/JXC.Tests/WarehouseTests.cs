@@ -268,6 +268,9 @@ namespace JXC.Tests
             DataTable list = slips.GetPageData(TSearchDataType.Refresh, "SF-D", "", "", Project, 1, 20);
             Assert.Equal("BF-T1", Assert.Single(list.Rows.Cast<DataRow>()).ItemArray[0]);
             Assert.Equal(1, slips.GetPageDataRecordCount(TSearchDataType.Refresh, "SF-D", "", "", Project));
+            // 往来业务初始化(frmDataTranlate)只删截止日期之前的报废明细
+            new TBaseBFGood { dDate = "2026-12-01", ProjectCode = Project }.DeleteDataBeforeTheDate();
+            Assert.Equal(2, lines.GetOneCodeAllGoodKunCunNum("BF-T1", "SF-D").Rows.Count);
         }
 
         // 报废单带回收行：frmGoodsBaoFeiAddNum 记两行报废（负数）、frmGoodsBaoFeiHuiShouAddNum 记两行回收（正数），
