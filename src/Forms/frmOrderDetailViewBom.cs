@@ -550,6 +550,7 @@ namespace JXC.Forms
                     var tp = new TOrderGoodDetailBom();
 
                     tp.OCode = TR.OCode;
+                    tp.ProjectCode = p.ProjectCode;
                     // Deleting every stored row for the order makes the Exists check in
                     // InitOrderGood fail, so the list below is regenerated from the order.
                     tp.Delete();
@@ -610,6 +611,7 @@ namespace JXC.Forms
                         var tp = new TOrderGoodDetailBom();
 
                         tp.OCode = TR.OCode;
+                        tp.ProjectCode = p.ProjectCode;
 
                         // Stored rows are deleted but not regenerated. The grids show an empty
                         // table with the same headings until a refresh, which regenerates the list
