@@ -223,9 +223,9 @@ namespace JXC.Models
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from TOrderGoodDetail ");
-            // This removes every line with this OCode in any project, not just the row of this
+            // This removes every line with this OCode in this project, not just the row of this
             // OGuid.
-            strSql.Append(" where OCode='" + SqlText(OCode) + "'");
+            strSql.Append(" where OCode='" + SqlText(OCode) + "' and ProjectCode='" + SqlText(ProjectCode) + "'");
             try
             {
                 return com.PelraVo.Common.TDBManager.ExeSQL(strSql.ToString());
