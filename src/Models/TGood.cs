@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Linq;
 using System.Drawing.Design;
@@ -640,11 +641,11 @@ namespace JXC.Models
             sbSql.Append("'" + SqlText(_gType) + "',");
             sbSql.Append("'" + SqlText(_gTiaoMa) + "',");
             sbSql.Append("'" + SqlText(_gMemo) + "',");
-            sbSql.Append(_gCurrentNum.ToString() + ",");
-            sbSql.Append(_gLowNum.ToString() + ",");
-            sbSql.Append(_ghighnum.ToString() + ",");
-            sbSql.Append(_gBuyPrice.ToString() + ",");
-            sbSql.Append(_gSellPrice.ToString() + ",");
+            sbSql.Append(_gCurrentNum.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(_gLowNum.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(_ghighnum.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(_gBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(_gSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("'" + SqlText(_ProjectCode) + "',");
             sbSql.Append("'" + SqlText(_gUpdateUser) + "',");
             sbSql.Append("'" + SqlText(_gUpdateDate) + "',");
@@ -652,11 +653,11 @@ namespace JXC.Models
             sbSql.Append("'" + SqlText(_gUpdateDate) + "',");
             sbSql.Append("'" + SqlText(_gHasAttach) + "',");
             sbSql.Append("'" + SqlText(_gBaseNo) + "',");
-            sbSql.Append(_gShangqijieyu.ToString() + ",");
+            sbSql.Append(_gShangqijieyu.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("'" + SqlText(_gColor) + "',");
-            sbSql.Append(_gWeight.ToString() + ",");
+            sbSql.Append(_gWeight.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("'" + SqlText(_gWeightDanWei) + "',");
-            sbSql.Append(_gSize.ToString() + ",");
+            sbSql.Append(_gSize.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("'" + SqlText(_gSizeDanWei) + "',");
             sbSql.Append("'" + SqlText(_gPlace) + "',");
             sbSql.Append("'" + SqlText(_gPosition) + "',");
@@ -667,11 +668,11 @@ namespace JXC.Models
             sbSql.Append("'" + SqlText(_gSubName) + "',");
             sbSql.Append("'" + SqlText(_gSubType) + "',");
             sbSql.Append("'" + SqlText(_gSubColor) + "',");
-            sbSql.Append(_gSubWeight.ToString() + ",");
+            sbSql.Append(_gSubWeight.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("'" + SqlText(_gSubWeightDanWei) + "',");
             sbSql.Append("'" + SqlText(_gIsWai) + "',");
             sbSql.Append("'" + SqlText(_gWaiProdunctTiaoma) + "',");
-            sbSql.Append(_gWaiPeiBi.ToString() + ",");
+            sbSql.Append(_gWaiPeiBi.ToString(CultureInfo.InvariantCulture) + ",");
 
             sbSql.Append("'" + SqlText(_gIsHalfGood) + "',");
             sbSql.Append("'" + SqlText(_gModuleNo) + "',");
@@ -711,18 +712,18 @@ namespace JXC.Models
             sbSql.Append(" gTiaoMa='" + SqlText(_gTiaoMa) + "',");
             sbSql.Append(" gMemo='" + SqlText(_gMemo) + "',");
 
-            sbSql.Append(" gLowNum=" + _gLowNum.ToString() + ",");
-            sbSql.Append(" ghighnum=" + _ghighnum.ToString() + ",");
-            sbSql.Append(" gBuyPrice=" + _gBuyPrice.ToString() + ",");
-            sbSql.Append(" gSellPrice=" + _gSellPrice.ToString() + ",");
+            sbSql.Append(" gLowNum=" + _gLowNum.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(" ghighnum=" + _ghighnum.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(" gBuyPrice=" + _gBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(" gSellPrice=" + _gSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append(" gUpdateUser='" + SqlText(_gUpdateUser) + "',");
             sbSql.Append(" gUpdateDate='" + SqlText(_gUpdateDate) + "',");
             sbSql.Append(" gHasAttach='" + SqlText(_gHasAttach) + "',");
 
             sbSql.Append(" gColor='" + SqlText(_gColor) + "',");
-            sbSql.Append(" gWeight=" + _gWeight.ToString() + ",");
+            sbSql.Append(" gWeight=" + _gWeight.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append(" gWeightDanWei='" + SqlText(_gWeightDanWei) + "',");
-            sbSql.Append(" gSize=" + _gSize.ToString() + ",");
+            sbSql.Append(" gSize=" + _gSize.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append(" gSizeDanWei='" + SqlText(_gSizeDanWei) + "',");
             sbSql.Append(" gSizeGuiGe='" + SqlText(_gSizeGuiGe) + "',");
             sbSql.Append(" gPlace='" + SqlText(_gPlace) + "',");
@@ -731,11 +732,11 @@ namespace JXC.Models
             sbSql.Append(" gSubName='" + SqlText(_gSubName) + "',");
             sbSql.Append(" gSubType='" + SqlText(_gSubType) + "',");
             sbSql.Append(" gSubColor='" + SqlText(_gSubColor) + "',");
-            sbSql.Append(" gSubWeight=" + _gSubWeight.ToString() + ",");
+            sbSql.Append(" gSubWeight=" + _gSubWeight.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append(" gSubWeightDanWei='" + SqlText(_gSubWeightDanWei) + "',");
             sbSql.Append(" gIsWai='" + SqlText(_gIsWai) + "',");
             sbSql.Append(" gWaiProdunctTiaoma='" + SqlText(_gWaiProdunctTiaoma) + "',");
-            sbSql.Append(" gWaiPeiBi=" + _gWaiPeiBi.ToString() + ",");
+            sbSql.Append(" gWaiPeiBi=" + _gWaiPeiBi.ToString(CultureInfo.InvariantCulture) + ",");
 
             sbSql.Append(" gban='" + SqlText(_gban) + "',");
             sbSql.Append(" gdrawingno='" + SqlText(_gdrawingno) + "',");
@@ -932,7 +933,7 @@ namespace JXC.Models
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.Append("update JXC.T_Good set");
-            sbSql.Append(" gLowNum=" + NewValue.ToString() + "");
+            sbSql.Append(" gLowNum=" + NewValue.ToString(CultureInfo.InvariantCulture) + "");
             sbSql.Append(" where gNo='" + SqlText(GoodCode) + "'");
             try
             {
@@ -955,7 +956,7 @@ namespace JXC.Models
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.Append("update JXC.T_Good set");
-            sbSql.Append(" ghighnum=" + NewValue.ToString() + "");
+            sbSql.Append(" ghighnum=" + NewValue.ToString(CultureInfo.InvariantCulture) + "");
             sbSql.Append(" where gNo='" + SqlText(GoodCode) + "'");
             try
             {
