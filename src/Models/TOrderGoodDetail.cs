@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Data;
@@ -216,18 +217,18 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(this.OMainGoodCode) + "',");
             strSql.Append("'" + SqlText(this.OGoodCode) + "',");
             strSql.Append("'" + SqlText(this.OGoodDate) + "',");
-            strSql.Append("" + this.OGoodNum.ToString() + ",");
-            strSql.Append("" + this.OGoodPrice.ToString() + ",");
+            strSql.Append("" + this.OGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + this.OGoodPrice.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(this.OSupplyName) + "',");
-            strSql.Append("" + this.OGoodWeight.ToString() + ",");
-            strSql.Append("" + this.OGoodSize.ToString() + ",");
+            strSql.Append("" + this.OGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + this.OGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(this.OUpdateDate) + "',");
             strSql.Append("'" + SqlText(this.OUpdateUser) + "',");
             strSql.Append("'" + SqlText(this.ProjectCode) + "',");
             strSql.Append("'" + SqlText(this.OGoodMemo) + "',");
             strSql.Append("'" + SqlText(this.OSupplyNo) + "',");
             strSql.Append("'" + SqlText(this.OIsBOM) + "',");
-            strSql.Append("" + this.ONum + ",");
+            strSql.Append("" + this.ONum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(this.OIsHalfGood) + "',");
             strSql.Append("'" + SqlText(this.OIsCaigou) + "')");
             try
@@ -250,10 +251,10 @@ namespace JXC.Models
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("update TOrderGoodDetail ");
             strSql.Append("set OSupplyName='" + SqlText(this.OSupplyName) + "',");
-            strSql.Append("OGoodNum=" + this.OGoodNum.ToString() + ",");
-            strSql.Append("ONum=" + this.ONum.ToString() + ",");
-            strSql.Append("OGoodWeight=" + this.OGoodWeight.ToString() + ",");
-            strSql.Append("OGoodSize=" + this.OGoodSize.ToString() + ",");
+            strSql.Append("OGoodNum=" + this.OGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("ONum=" + this.ONum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("OGoodWeight=" + this.OGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("OGoodSize=" + this.OGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("OSupplyNo='" + SqlText(this.OSupplyNo) + "',");
             strSql.Append("OIsCaigou='" + SqlText(this.OIsCaigou) + "',");
             strSql.Append("OGoodMemo='" + SqlText(this.OGoodMemo) + "',");
