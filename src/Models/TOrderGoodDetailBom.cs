@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.Text;
 using System.Data.SQLite;
@@ -131,18 +132,18 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(OGoodDate) + "',");
             // Numeric fields go in unquoted and string fields in quotes. The column list and the
             // value list must stay in the same order.
-            strSql.Append("" + OGoodNum.ToString() + ",");
-            strSql.Append("" + OGoodPrice.ToString() + ",");
+            strSql.Append("" + OGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + OGoodPrice.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(OSupplyName) + "',");
-            strSql.Append("" + OGoodWeight.ToString() + ",");
-            strSql.Append("" + OGoodSize.ToString() + ",");
+            strSql.Append("" + OGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + OGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(OUpdateDate) + "',");
             strSql.Append("'" + SqlText(OUpdateUser) + "',");
             strSql.Append("'" + SqlText(ProjectCode) + "',");
             strSql.Append("'" + SqlText(OGoodMemo) + "',");
             strSql.Append("'" + SqlText(OSupplyNo) + "',");
             strSql.Append("'" + SqlText(OIsBOM) + "',");
-            strSql.Append("" + ONum.ToString() + ",");
+            strSql.Append("" + ONum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(OIsHalfGood) + "',");
             strSql.Append("'" + SqlText(OIsCaigou) + "'");
             strSql.Append(")");
@@ -165,10 +166,10 @@ namespace JXC.Models
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update TOrderGoodDetail set ");
             strSql.Append("OSupplyName='" + SqlText(OSupplyName) + "',");
-            strSql.Append("OGoodNum=" + OGoodNum.ToString() + ",");
-            strSql.Append("ONum=" + ONum.ToString() + ",");
-            strSql.Append("OGoodWeight=" + OGoodWeight.ToString() + ",");
-            strSql.Append("OGoodSize=" + OGoodSize.ToString() + ",");
+            strSql.Append("OGoodNum=" + OGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("ONum=" + ONum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("OGoodWeight=" + OGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("OGoodSize=" + OGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("OSupplyNo='" + SqlText(OSupplyNo) + "',");
             strSql.Append("OIsCaigou='" + SqlText(OIsCaigou) + "',");
             strSql.Append("OGoodMemo='" + SqlText(OGoodMemo) + "',");
