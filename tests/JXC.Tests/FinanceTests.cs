@@ -69,6 +69,9 @@ namespace JXC.Tests
             Assert.Equal(-45.5m, read.yZong);
             Assert.Equal("差旅", read.yType);
             Assert.Equal("日常账户", read.AccountName);
+            // frmDaily 的列表：默认分页与按日期段分页都列出这一条
+            Assert.Contains(manage.GetPageData(TSearchDataType.Refresh, "", "", "", Project, 1, 20).Select(), r => r[6].ToString() == daily.yCode);
+            Assert.Contains(manage.GetPageData(TSearchDataType.SearchDateInterval, "", "2026-12-13", "2026-12-14", Project, 1, 20).Select(), r => r["yCode"].ToString() == daily.yCode);
         }
 
         // frmFPAdd 新增：供应商发票，读回时名称来自供应商

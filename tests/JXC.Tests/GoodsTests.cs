@@ -106,6 +106,9 @@ namespace JXC.Tests
             TGoodsManage manage = new TGoodsManage();
             System.Data.DataTable page = manage.GetGoodPageData(TSearchDataType.SearchName, "列表物品", "", "", "", "", "", "", "", Project, true, 1, 20);
             Assert.Equal("G-LIST-1", page.Rows[0][0].ToString());
+            // frmGoodsDisp 打开时不是管理员(SetInfo(false))：点分类按分类查；frmGoodsAdd 保存时给仓库记上库存
+            TBaseGoodNum.SetGoodNumNew(Base, "G-LIST-1", 0m, Project);
+            Assert.Equal("G-LIST-1", manage.GetGoodPageData(TSearchDataType.SearchFenlei, "", fenlei, "", "", "", "", "", "", Project, false, 1, 20).Rows[0][0].ToString());
             TGood good = manage.GetGoodDataAllInfo("G-LIST-1");
             Assert.Equal("列表分类", good.gFenLeiName);
             Assert.Equal(fenlei, good.gFenLeiNo);

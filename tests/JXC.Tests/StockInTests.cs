@@ -360,6 +360,8 @@ namespace JXC.Tests
             Assert.Equal(3m, decimal.Parse(page.Rows[0][2].ToString()));
             Assert.Equal("进料仓", manage.GetLoadData(code).BaseName);
             Assert.Equal(2, new TLoadGoodsManage().GetLoadGoodsDataByCodeForDGV(code, true).Rows.Count);
+            // frmGoodsLoadDetail 按货号查：物料的物品编码
+            Assert.Equal(1, new TLoadGoodsManage().GetDefineProjectCodeAllLoadGoodsDataByHuoHaoForDGV(date, date, Project, "JL-M1").Rows.Count);
         }
 
         // frmGoodsLoad 的物料查询：主物品的附属物料(BOM)只列出物品表里有的物品
