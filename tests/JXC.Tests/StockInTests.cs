@@ -167,6 +167,9 @@ namespace JXC.Tests
                 Assert.Equal(1, lines.Rows.Count);
                 Assert.Equal("QD-G2", lines.Rows[0].Cells[0].Value.ToString());
             }
+            // 审核、修改(frmOtherRukuShenHeManageNoPrice)按单号读回的单据：仓库、退货标记、经办人
+            TOtherRuku read = new TOtherRukuManage().GetRukuData(code, false);
+            Assert.Equal(new[] { store, TConst.UnTuihuoMark, "admin" }, new[] { read.rBaseNo, read.rTuihuoMark, read.jingbanren });
         }
 
         // frmOtherRukuAdd 选一个物品加入单据：已选表格和 frmOtherRuku(stRuku)的表格都显示它的货号、名称、型号、单位
