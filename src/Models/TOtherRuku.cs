@@ -1,5 +1,6 @@
 using com.PelraVo.Common;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -33,8 +34,8 @@ namespace JXC.Models
             strSql.Append("values (");
             strSql.Append("'" + Esc(this.rCode) + "'");
             strSql.Append(",'" + Esc(this.rDanhao) + "'");
-            strSql.Append("," + this.rZongJia.ToString() + "");
-            strSql.Append("," + this.Rate.ToString() + "");
+            strSql.Append("," + this.rZongJia.ToString(CultureInfo.InvariantCulture) + "");
+            strSql.Append("," + this.Rate.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(",'" + Esc(this.rMemo) + "'");
             strSql.Append(",'" + Esc(this.rDate) + "'");
             strSql.Append(",'" + Esc(this.jingbanren) + "'");
@@ -73,7 +74,7 @@ namespace JXC.Models
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update TOtherRuku set ");
-            strSql.Append("rZongJia=" + this.rZongJia.ToString() + "");
+            strSql.Append("rZongJia=" + this.rZongJia.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(",rUpdateDate='" + Esc(this.rUpdateDate) + "'");
             strSql.Append(",rUpdateUser='" + Esc(this.rUpdateUser) + "'");
             // No space is needed before where because the last set value ends in a quote; a
@@ -142,8 +143,8 @@ namespace JXC.Models
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update TOtherRuku set ");
             strSql.Append("rDanhao='" + Esc(this.rDanhao) + "'");
-            strSql.Append(",rZongJia=" + this.rZongJia.ToString() + "");
-            strSql.Append(",Rate=" + this.Rate.ToString() + "");
+            strSql.Append(",rZongJia=" + this.rZongJia.ToString(CultureInfo.InvariantCulture) + "");
+            strSql.Append(",Rate=" + this.Rate.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(",rMemo='" + Esc(this.rMemo) + "'");
             strSql.Append(",rDate='" + Esc(this.rDate) + "'");
             strSql.Append(",jingbanren='" + Esc(this.jingbanren) + "'");
