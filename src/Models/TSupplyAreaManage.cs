@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using com.PelraVo.Common;
 
@@ -338,10 +339,9 @@ namespace JXC.Models
             strSql.Append(") values (");
             strSql.Append("'" + SqlText(this.rCode) + "',");
             strSql.Append("'" + SqlText(this.rDanhao) + "',");
-            // Decimals are written unquoted through ToString(), so they follow the current
-            // culture's number format.
-            strSql.Append(this.rZongJia.ToString() + ",");
-            strSql.Append(this.Rate.ToString() + ",");
+            // Decimals are written unquoted, formatted with the invariant culture.
+            strSql.Append(this.rZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(this.rMemo) + "',");
             strSql.Append("'" + SqlText(this.rDate) + "',");
             strSql.Append("'" + SqlText(this.jingbanren) + "',");
@@ -357,7 +357,7 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(this.rTuihuoMark) + "',");
             strSql.Append("'" + SqlText(this.ProjectCode) + "',");
             strSql.Append("'" + SqlText(this.GoodCode) + "',");
-            strSql.Append(this.GoodNum.ToString() + ",");
+            strSql.Append(this.GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(this.rBaseNo) + "'");
             strSql.Append(")");
             try
