@@ -435,6 +435,9 @@ namespace JXC.Tests
             Assert.Equal(1, page.Rows.Count);
             Assert.Equal(code, page.Rows[0][0].ToString());
             Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.SearchDanhao, true, Base, "", "RK-FIND", "", "", Project));
+            // 仓库选"全部"(空编号)时也只列出单号相符的入库单
+            AddStockIn("RK-G3B", 1m, 1m, "D-RK-MISS");
+            Assert.Equal(new[] { code }, manage.GetPageData(TSearchDataType.SearchDanhao, true, "", "", "RK-FIND", "", "", Project, 1, 20).Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray());
         }
 
         // frmRukuManage(进货管理)：检索方式选"入库编号"(第 2 项)，点检索只列出编号相符的入库单，
