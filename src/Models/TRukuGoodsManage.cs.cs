@@ -62,7 +62,7 @@ namespace JXC.Models
 				{
 					str += amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(300088);
 				}
-				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(253750) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
+				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(253750) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
 			}
 			catch (Exception ex)
 			{
@@ -80,7 +80,7 @@ namespace JXC.Models
 				{
 					str += amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(298608);
 				}
-				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(298652) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
+				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(298652) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
 			}
 			catch (Exception ex)
 			{
@@ -102,7 +102,7 @@ namespace JXC.Models
 				{
 					str += amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(299384);
 				}
-				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(298652) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
+				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(298652) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
 			}
 			catch (Exception ex)
 			{
@@ -120,7 +120,7 @@ namespace JXC.Models
 				{
 					str += amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(253698);
 				}
-				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(253750) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
+				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(253750) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(237234));
 			}
 			catch (Exception ex)
 			{
@@ -220,7 +220,7 @@ namespace JXC.Models
 			try
 			{
 				string str = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(463738);
-				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(294854) + Code + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(335920) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(336108));
+				return TDBManager.GetDataTable(str + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(294854) + SqlText(Code) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(335920) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(336108));
 			}
 			catch (Exception ex)
 			{
@@ -239,7 +239,7 @@ namespace JXC.Models
 				{
 					dataTable.Rows[i][4] = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295754);
 				}
-				DataTable dataTable2 = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(464546) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295406));
+				DataTable dataTable2 = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(464546) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295406));
 				dataTable2.Columns.Add(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(150258));
 				for (int j = 0; j < dataTable2.Rows.Count; j++)
 				{
@@ -336,7 +336,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465084) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(85118));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465084) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(85118));
 			}
 			catch (Exception ex)
 			{
@@ -349,7 +349,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465282) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296984) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(85118));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465282) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296984) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(85118));
 			}
 			catch (Exception ex)
 			{
@@ -363,7 +363,7 @@ namespace JXC.Models
 			decimal result = 0m;
 			try
 			{
-				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465794) + RukuCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(85118));
+				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465794) + SqlText(RukuCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(85118));
 				int count = dataTable.Rows.Count;
 				if (count > 0)
 				{
@@ -401,7 +401,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(466134) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SupplyNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255958));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(466134) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(SupplyNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255958));
 			}
 			catch (Exception ex)
 			{
@@ -414,7 +414,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(467116) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SupplyNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255958));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(467116) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(SupplyNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255958));
 			}
 			catch (Exception ex)
 			{
@@ -427,7 +427,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(468090) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SupplyNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255958));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(468090) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(SupplyNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255958));
 			}
 			catch (Exception ex)
 			{
@@ -440,7 +440,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(469064) + EndDate + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SupplyNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(469064) + SqlText(EndDate) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(SupplyNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
 			}
 			catch (Exception ex)
 			{
@@ -453,7 +453,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(469226) + EndDate + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SupplyNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(469226) + SqlText(EndDate) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(SupplyNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
 			}
 			catch (Exception ex)
 			{
@@ -479,7 +479,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(470578) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(307944));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(470578) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(307944));
 			}
 			catch (Exception ex)
 			{
@@ -505,7 +505,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(471942) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308586) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308986));
+				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(471942) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308586) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(295358) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308986));
 				decimal result = 0m;
 				if (!string.IsNullOrEmpty(dataTable.Rows[0][0].ToString()))
 				{
@@ -524,7 +524,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(472132) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308586) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(85118));
+				DataTable dataTable = TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(472132) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(308586) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(85118));
 				decimal result = 0m;
 				if (!string.IsNullOrEmpty(dataTable.Rows[0][0].ToString()))
 				{
@@ -543,7 +543,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465972) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + BumenNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(465972) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(BumenNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
 			}
 			catch (Exception ex)
 			{
@@ -556,7 +556,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(469064) + EndDate + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + BumenNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(469064) + SqlText(EndDate) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(BumenNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301806));
 			}
 			catch (Exception ex)
 			{
@@ -569,7 +569,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(472412) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + BumenNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(310320));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(472412) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(BumenNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(310320));
 			}
 			catch (Exception ex)
 			{
@@ -582,7 +582,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(473328) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + BumenNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(310320));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(473328) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(BumenNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(310320));
 			}
 			catch (Exception ex)
 			{
@@ -595,7 +595,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(474240) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296052) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + BumenNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(310320));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(474240) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296052) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(BumenNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(310320));
 			}
 			catch (Exception ex)
 			{
@@ -608,7 +608,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(475152) + EndDate + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + BumenNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + BaseNo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(313196));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(475152) + SqlText(EndDate) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(301672) + SqlText(BumenNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(305070) + SqlText(BaseNo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(313196));
 			}
 			catch (Exception ex)
 			{
@@ -621,7 +621,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(476014) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(314368) + ProjectCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(195054));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(476014) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(314368) + SqlText(ProjectCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(195054));
 			}
 			catch (Exception ex)
 			{
@@ -634,7 +634,7 @@ namespace JXC.Models
 		{
 			try
 			{
-				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(477046) + GoodCode + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296052) + DateFrom + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + DateTo + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(315740));
+				return TDBManager.GetDataTable(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(477046) + SqlText(GoodCode) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(296052) + SqlText(DateFrom) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(255734) + SqlText(DateTo) + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(315740));
 			}
 			catch (Exception ex)
 			{
