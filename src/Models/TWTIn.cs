@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Data.SQLite;
@@ -165,8 +166,8 @@ namespace JXC.Models
             str.Append(",'"+SqlText(rDanhao)+"'");
             // Decimals go in unquoted as numeric literals, so 1250.50m is written as ,1250.50 with
             // no quotes around it.
-            str.Append("," + rZongJia.ToString() + "");
-            str.Append("," + Rate.ToString() + "");
+            str.Append("," + rZongJia.ToString(CultureInfo.InvariantCulture) + "");
+            str.Append("," + Rate.ToString(CultureInfo.InvariantCulture) + "");
             str.Append(",'" + SqlText(rMemo) + "'");
             str.Append(",'" + SqlText(rDate) + "'");
             str.Append(",'" + SqlText(jingbanren) + "'");
@@ -201,7 +202,7 @@ namespace JXC.Models
             StringBuilder str = new StringBuilder();
             // Sets the total together with who changed it and when, so the audit fields match the
             // new amount.
-            str.Append("Update " + GuanJiaProCommon.ConfigInfo.DtName + " set rZongJia=" + rZongJia.ToString() + "");
+            str.Append("Update " + GuanJiaProCommon.ConfigInfo.DtName + " set rZongJia=" + rZongJia.ToString(CultureInfo.InvariantCulture) + "");
             str.Append(",rUpdateDate='" + SqlText(rUpdateDate) + "'");
             str.Append(",rUpdateUser='" + SqlText(rUpdateUser) + "'");
             str.Append(" where rCode='" + SqlText(rCode) + "'");
@@ -293,8 +294,8 @@ namespace JXC.Models
             // ProjectCode keep their stored values, and the approval fields change only through
             // UpdateShenHe. Any listed property left null is written as an empty string.
             str.Append("Update "+ GuanJiaProCommon.ConfigInfo.DtName + " set rDanhao='" + SqlText(rDanhao) + "'");
-            str.Append(",rZongJia=" + rZongJia.ToString() + "");
-            str.Append(",Rate=" + Rate.ToString() + "");
+            str.Append(",rZongJia=" + rZongJia.ToString(CultureInfo.InvariantCulture) + "");
+            str.Append(",Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + "");
             str.Append(",rMemo='" + SqlText(rMemo) + "'");
             str.Append(",rDate='" + SqlText(rDate) + "'");
             str.Append(",jingbanren='" + SqlText(jingbanren) + "'");
