@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -84,13 +85,11 @@ namespace JXC.Models
             sb.Append(") VALUES (");
             sb.Append("'" + SqlText(rgCode) + "',");
             sb.Append("'" + SqlText(rgGoodCode) + "',");
-            // Decimals go in through ToString() with the thread's current culture, so the
-            // statement only parses where that culture writes a period as the decimal separator. A
-            // comma would shift every following value.
-            sb.Append("" + rgGoodZongJia.ToString() + ",");
-            sb.Append("" + rgGoodBuyPrice.ToString() + ",");
-            sb.Append("" + Rate.ToString() + ",");
-            sb.Append("" + rgGoodNum.ToString() + ",");
+            // Decimals go in unquoted, formatted with the invariant culture.
+            sb.Append("" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("" + rgGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             sb.Append("'" + SqlText(rgGoodDate) + "',");
             sb.Append("'" + SqlText(rgGoodMemo) + "',");
             sb.Append("'" + SqlText(UpdateDate) + "',");
@@ -101,8 +100,8 @@ namespace JXC.Models
             sb.Append("'" + SqlText(ProjectCode) + "',");
             sb.Append("'" + SqlText(rgGoodIsCaigou) + "',");
             sb.Append("'" + SqlText(BatchNo) + "',");
-            sb.Append("" + rgGoodWeight.ToString() + ",");
-            sb.Append("" + rgGoodSize.ToString() + "");
+            sb.Append("" + rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("" + rgGoodSize.ToString(CultureInfo.InvariantCulture) + "");
             sb.Append(")"); 
             try
             {
@@ -123,17 +122,17 @@ namespace JXC.Models
             // Leaves the order number, goods code, goods date, project and creation columns
             // untouched. Only the row whose rgGuid matches is changed.
             sb.Append("UPDATE T_WT_InGoodSrc SET  ");
-            sb.Append("rgGoodZongJia=" + rgGoodZongJia.ToString() + ",");
-            sb.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString() + ",");
-            sb.Append("Rate=" + Rate.ToString() + ",");
-            sb.Append("rgGoodNum=" + rgGoodNum.ToString() + ",");
+            sb.Append("rgGoodZongJia=" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("rgGoodNum=" + rgGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             sb.Append("rgGoodMemo='" + SqlText(rgGoodMemo) + "',");
             sb.Append("UpdateDate='" + SqlText(UpdateDate) + "',");
             sb.Append("UpdateUser='" + SqlText(UpdateUser) + "',");
             sb.Append("rgGoodIsCaigou='" + SqlText(rgGoodIsCaigou) + "',");
             sb.Append("BatchNo='" + SqlText(BatchNo) + "',");
-            sb.Append("rgGoodWeight=" + rgGoodWeight.ToString() + ",");
-            sb.Append("rgGoodSize=" + rgGoodSize.ToString() + ",");
+            sb.Append("rgGoodWeight=" + rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("rgGoodSize=" + rgGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             sb.Append("rgGoodIsOk='" + SqlText(rgGoodIsOk) + "'");
             sb.Append(" WHERE rgGuid='" + SqlText(rgGuid) + "'");
             try
@@ -192,12 +191,12 @@ namespace JXC.Models
             sb.Append("UPDATE T_WT_InGoodSrc SET  ");
             // Besides quantity and prices, this also rewrites Rate and the update stamp. Memo,
             // flags, weight and size keep their stored values.
-            sb.Append("rgGoodZongJia=" + rgGoodZongJia.ToString() + ",");
-            sb.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString() + ",");
-            sb.Append("Rate=" + Rate.ToString() + ",");
+            sb.Append("rgGoodZongJia=" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append("Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
             sb.Append("UpdateDate='" + SqlText(UpdateDate) + "',");
             sb.Append("UpdateUser='" + SqlText(UpdateUser) + "',");
-            sb.Append("rgGoodNum=" + rgGoodNum.ToString());
+            sb.Append("rgGoodNum=" + rgGoodNum.ToString(CultureInfo.InvariantCulture));
             sb.Append(" WHERE rgGuid='" + SqlText(rgGuid) + "'");
             try
             {
