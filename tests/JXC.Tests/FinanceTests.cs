@@ -134,6 +134,10 @@ namespace JXC.Tests
             Assert.Equal("应付供应商", read.SupplyName);
             Assert.Equal(88m, read.yZong);
             Assert.Equal(supplier, read.yName);
+
+            // frmKuanYingfu 按日期查询：起止日期 yyyy-MM-dd
+            Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.SearchDateInterval, "", "2026-12-01", "2026-12-31", Project));
+            Assert.Equal(payable.yCode, manage.GetPageData(TSearchDataType.SearchDateInterval, "", "2026-12-01", "2026-12-31", Project, 1, 20).Rows[0]["yCode"].ToString());
         }
 
         // frmKuanYingshouAdd 新增：yName 是客户编号
