@@ -160,6 +160,29 @@ namespace JXC.Tests
             Assert.Contains("进行了修改操作", said);
         }
 
+        // 小数点为逗号的机器(de-DE)上录入带小数的单价
+        [Fact]
+        public void StockInLineWithAFractionalPriceIsSavedUnderACommaDecimalCulture()
+        {
+            PutGood("WNK-G1", "小数件", 1.5m);
+            string code = new TWTInManage().CreateWNCode();
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                AddInLine(code, "WNK-G1", 3m, 1.5m);
+                Assert.Equal(1, new TWTIn { rCode = code, rDate = "2026-12-02", rIsCaigou = TConst.isWN, rTuihuoMark = TConst.UnTuihuoMark, rBaseNo = Base, rZongJia = 4.5m, Rate = 1, ProjectCode = Project, rUpdateDate = TDate.getNowDateTime(), rUpdateUser = "admin" }.Add());
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            TWTInGood line = TWTInGoodManage.GetWTInGoodByID(TFormUtil.GetDGVRowLastColumnValue(0, new TWTInGoodManage().GetWTInGoodDataByCodeForDGV(code, false)), Base);
+            Assert.Equal(1.5m, line.rgGoodBuyPrice);
+            Assert.Equal(4.5m, line.rgGoodZongJia);
+            Assert.Equal(4.5m, Convert.ToDecimal(TDBManager.GetDataTable("select rZongJia from TWT_In where rCode=@c", new[] { "@c" }, new object[] { code }, null).Rows[0][0]));
+        }
+
         [Fact]
         public void InternalStockOutShowsItsGoodsAndSourceLines()
         {
