@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using com.PelraVo.Common;
 
 namespace JXC.Models
@@ -231,7 +232,7 @@ namespace JXC.Models
             // dGuid is never written; the table fills its own id, and dNO stays the lookup key.
             SB.Append(" '" + SqlText(this.dNO) + "', ");
             SB.Append(" '" + SqlText(this.dName) + "', ");
-            SB.Append(dAccount.ToString() + ", ");
+            SB.Append(dAccount.ToString(CultureInfo.InvariantCulture) + ", ");
             SB.Append("'" + SqlText(this.dAccountNumber) + "',");
             SB.Append("'" + SqlText(this.dMemo) + "',");
             SB.Append("'" + SqlText(this.ProjectCode) + "',");
@@ -267,7 +268,7 @@ namespace JXC.Models
             SB.Append("T_Account ");
             SB.Append(" SET ");
             SB.Append(" dName = '" + SqlText(this.dName) + "', ");
-            SB.Append("dAccount = " + dAccount.ToString() + ", ");
+            SB.Append("dAccount = " + dAccount.ToString(CultureInfo.InvariantCulture) + ", ");
             SB.Append("dAccountNumber=" + "'" + SqlText(this.dAccountNumber) + "',");
             SB.Append("dMemo=" + "'" + SqlText(this.dMemo) + "',");
             SB.Append(" dUpdateUser = '" + SqlText(this.dUpdateUser) + "', ");
