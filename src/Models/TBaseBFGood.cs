@@ -2,6 +2,7 @@ namespace JXC.Models
 {
 	using com.PelraVo.Common;
 	using System;
+	using System.Globalization;
 	using System.Runtime.CompilerServices;
 	using System.Text;
 
@@ -387,12 +388,12 @@ namespace JXC.Models
 			sb_Sql.Append("'" + EscapeSql(this.dDate) + "',");
 			sb_Sql.Append("'" + EscapeSql(this.BaseNo) + "',");
 			sb_Sql.Append("'" + EscapeSql(this.GoodCode) + "',");
-			// Decimals are written without quotes, using ToString in the current culture.
-			sb_Sql.Append(this.GoodNum.ToString() + ",");
-			sb_Sql.Append(this.Price.ToString() + ",");
+			// Decimals are written without quotes, formatted with the invariant culture.
+			sb_Sql.Append(this.GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+			sb_Sql.Append(this.Price.ToString(CultureInfo.InvariantCulture) + ",");
 			// ZongJinE is stored as given. It is not recomputed from GoodNum and Price, so the
 			// caller keeps the three values consistent.
-			sb_Sql.Append(this.ZongJinE.ToString() + ",");
+			sb_Sql.Append(this.ZongJinE.ToString(CultureInfo.InvariantCulture) + ",");
 			sb_Sql.Append("'" + EscapeSql(this.Code) + "',");
 			sb_Sql.Append("'" + EscapeSql(this.IsOk) + "',");
 			sb_Sql.Append("'" + EscapeSql(this.ProjectCode) + "',");
@@ -422,12 +423,12 @@ namespace JXC.Models
 		{
 			StringBuilder sb_Sql = new StringBuilder();
 			sb_Sql.Append("update TBaseBFGood set");
-			sb_Sql.Append(" GoodNum=" + this.GoodNum.ToString() + ",");
-			sb_Sql.Append(" Price=" + this.Price.ToString() + ",");
+			sb_Sql.Append(" GoodNum=" + this.GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+			sb_Sql.Append(" Price=" + this.Price.ToString(CultureInfo.InvariantCulture) + ",");
 			sb_Sql.Append(" IsSun='" + EscapeSql(this.IsSun) + "',");
 			sb_Sql.Append(" UpdateDate='" + EscapeSql(this.UpdateDate) + "',");
 			sb_Sql.Append(" UpdateUser='" + EscapeSql(this.UpdateUser) + "',");
-			sb_Sql.Append(" ZongJinE=" + this.ZongJinE.ToString());
+			sb_Sql.Append(" ZongJinE=" + this.ZongJinE.ToString(CultureInfo.InvariantCulture));
 			sb_Sql.Append(" where Code='" + EscapeSql(this.Code) + "' and GoodCode='" + EscapeSql(this.GoodCode) + "'");
 			try
 			{
