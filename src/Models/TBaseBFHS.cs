@@ -1,5 +1,6 @@
 using System.Text;
 using System;
+using System.Globalization;
 
 namespace JXC.Models
 {
@@ -68,7 +69,7 @@ namespace JXC.Models
             sb.Append(@"'" + SqlText(BaseNo) + @"',");
             // ZongJia is written unquoted as a numeric literal, e.g. 12.5 gives ",12.5,". It is
             // the only value here that skips SqlText.
-            sb.Append(ZongJia.ToString() + @",");
+            sb.Append(ZongJia.ToString(CultureInfo.InvariantCulture) + @",");
             sb.Append(@"'" + SqlText(Memo) + @"',");
             // The CreateUser and CreateDate columns take UpdateUser and UpdateDate. The CreateUser
             // and CreateDate properties are never read here, so set the update pair before calling
@@ -106,7 +107,7 @@ namespace JXC.Models
             StringBuilder sb = new StringBuilder();
             sb.Append(@"update TBaseBFHS set ");
             sb.Append(@"dDate='" + SqlText(dDate) + @"',");
-            sb.Append(@"ZongJia=" + ZongJia.ToString() + @",");
+            sb.Append(@"ZongJia=" + ZongJia.ToString(CultureInfo.InvariantCulture) + @",");
             sb.Append(@"Memo='" + SqlText(Memo) + @"',");
             sb.Append(@"UpdateUser='" + SqlText(UpdateUser) + @"',");
             sb.Append(@"UpdateDate='" + SqlText(UpdateDate) + @"',");
