@@ -1,6 +1,7 @@
 using com.PelraVo.Common;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using MySql.Data.MySqlClient;
 
@@ -116,12 +117,12 @@ namespace JXC.Models
             // The table name comes from the runtime type, so a derived class would target a table
             // named after itself. The static methods below always use TBaseDiaoBo.
             strSql.Append("UPDATE " + this.GetType().Name + " SET ");
-            strSql.Append("GoodNum = " + GoodNum.ToString() + "");
-            strSql.Append(",GoodNumTarget = " + GoodNumTarget.ToString() + "");
-            strSql.Append(",Price = " + Price.ToString() + "");
+            strSql.Append("GoodNum = " + GoodNum.ToString(CultureInfo.InvariantCulture) + "");
+            strSql.Append(",GoodNumTarget = " + GoodNumTarget.ToString(CultureInfo.InvariantCulture) + "");
+            strSql.Append(",Price = " + Price.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(",UpdateDate = '" + SqlText(UpdateDate) + "'");
             strSql.Append(",UpdateUser = '" + SqlText(UpdateUser) + "'");
-            strSql.Append(",ZongJinE = " + ZongJinE.ToString() + "");
+            strSql.Append(",ZongJinE = " + ZongJinE.ToString(CultureInfo.InvariantCulture) + "");
             // Every row with this order code and goods code is changed. ZongJinE is written as
             // given and is not worked out from GoodNum and Price here.
             strSql.Append(" WHERE Code = '" + SqlText(Code) + "' AND GoodCode = '" + SqlText(GoodCode) + "' ");
@@ -206,10 +207,10 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(BaseNo) + "',");
             strSql.Append("'" + SqlText(BaseNoTarget) + "',");
             strSql.Append("'" + SqlText(GoodCode) + "',");
-            strSql.Append("" + GoodNum.ToString() + ",");
-            strSql.Append("" + GoodNumTarget.ToString() + ",");
-            strSql.Append("" + Price.ToString() + ",");
-            strSql.Append("" + ZongJinE.ToString() + ",");
+            strSql.Append("" + GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + GoodNumTarget.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + Price.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + ZongJinE.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(Code) + "',");
             strSql.Append("'" + SqlText(ProjectCode) + "',");
             strSql.Append("'" + SqlText(UpdateDate) + "',");
