@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using com.PelraVo.Common;
 
 using System.Text;
@@ -222,9 +223,9 @@ namespace JXC.Models
             StringBuilder strSql = new StringBuilder();
             strSql.Append("UPDATE T_BASE_DIAOBO ");
             strSql.Append(" SET ddate = '" + SqlText(this.dDate) + "' ");
-            // ZongJia goes in unquoted as a numeric literal built by ToString(), so the text it
-            // produces must parse as a SQL number.
-            strSql.Append(",ZongJia = " + this.ZongJia.ToString() + " ");
+            // ZongJia goes in unquoted as a numeric literal, formatted with the invariant culture
+            // so the text it produces parses as a SQL number.
+            strSql.Append(",ZongJia = " + this.ZongJia.ToString(CultureInfo.InvariantCulture) + " ");
             strSql.Append(",Memo = '" + SqlText(this.Memo) + "' ");
             strSql.Append(",UpdateUser = '" + SqlText(this.UpdateUser) + "' ");
             strSql.Append(",UpdateDate = '" + SqlText(this.UpdateDate) + "' ");
@@ -276,7 +277,7 @@ namespace JXC.Models
             strSql.Append(",'" + SqlText(this.dDate) + "'");
             strSql.Append(",'" + SqlText(this.BaseNo) + "'");
             strSql.Append(",'" + SqlText(this.BaseNoTarget) + "'");
-            strSql.Append("," + this.ZongJia.ToString() + "");
+            strSql.Append("," + this.ZongJia.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(",'" + SqlText(this.Memo) + "'");
             // CreateUser and CreateDate take the UpdateUser and UpdateDate values, so a new row
             // starts with both audit pairs equal. The CreateUser and CreateDate properties are not
