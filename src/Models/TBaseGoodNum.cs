@@ -1,6 +1,7 @@
 using com.PelraVo.Common;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -63,7 +64,7 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(this.BaseNo) + "',");
             strSql.Append("'" + SqlText(this.GoodCode) + "',");
             // The number is inserted unquoted, as the decimal's text form.
-            strSql.Append(this.GoodNum.ToString() + ",");
+            strSql.Append(this.GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(this.ProjectCode) + "'");
             strSql.Append(")");
             try
@@ -150,13 +151,13 @@ namespace JXC.Models
             {
                 // The stored quantity is changed by GoodNum rather than replaced, so 5 writes
                 // "GoodNum=GoodNum+5" and adds 5 to the current value.
-                strSql.Append(" GoodNum=GoodNum+" + this.GoodNum.ToString());
+                strSql.Append(" GoodNum=GoodNum+" + this.GoodNum.ToString(CultureInfo.InvariantCulture));
             }
             else
             {
                 // A negative decimal prints with its own minus sign, so -3 yields
                 // "GoodNum=GoodNum-3"; the sign is not written here.
-                strSql.Append(" GoodNum=GoodNum" + this.GoodNum.ToString());
+                strSql.Append(" GoodNum=GoodNum" + this.GoodNum.ToString(CultureInfo.InvariantCulture));
             }
             // ProjectCode is not in this filter, so every row with this BaseNo and GoodCode is
             // changed, in any project.
