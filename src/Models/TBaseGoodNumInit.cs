@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Data;
 using System.Collections;
+using System.Globalization;
 using com.PelraVo.Common;
 
 namespace JXC.Models
@@ -207,7 +208,7 @@ namespace JXC.Models
                         // decimal.Parse throws on an empty or non-numeric cell. Every statement is
                         // built before any is run, so one bad row means nothing is written.
                         decimal GoodNum = decimal.Parse(dt.Rows[i][2].ToString());
-                        strSql.Append(GoodNum.ToString() + ",");
+                        strSql.Append(GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
                         strSql.Append("'" + SqlText(ProjectCode) + "',");
                         strSql.Append("'" + SqlText(EndDate) + "'");
                         strSql.Append(")");
