@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Data;
 using System.Collections;
+using System.Globalization;
 using com.PelraVo.Common;
 
 namespace JXC.Models
@@ -219,7 +220,7 @@ namespace JXC.Models
                         strSql.Append(") values (");
                         strSql.Append("'" + SqlText(dt.Rows[i][0].ToString()) + "',");
                         strSql.Append("'" + SqlText(GoodCode) + "',");
-                        strSql.Append( GoodNum.ToString() + ",");
+                        strSql.Append( GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
                         strSql.Append("'" + SqlText(ProjectCode) + "',");
                         strSql.Append("'" + SqlText(JieCunMonth) + "',");
                         // Rows start unfinished. They are marked '是' only after the whole batch
