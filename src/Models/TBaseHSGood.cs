@@ -2,6 +2,7 @@ using System;
 using com.PelraVo.Common;
 using System.Windows.Forms;
 using System.Text;
+using System.Globalization;
 
 namespace JXC.Models
 {
@@ -209,11 +210,11 @@ namespace JXC.Models
             StrSql.Append("'" + SqlText(dDate) + "',");
             StrSql.Append("'" + SqlText(BaseNo) + "',");
             StrSql.Append("'" + SqlText(GoodCode) + "',");
-            // Numbers go in unquoted, so GoodNum, Price and ZongJinE must turn into valid SQL
-            // numeric literals.
-            StrSql.Append(GoodNum.ToString() + ",");
-            StrSql.Append(Price.ToString() + ",");
-            StrSql.Append(ZongJinE.ToString() + ",");
+            // Numbers go in unquoted, formatted with the invariant culture so GoodNum, Price and
+            // ZongJinE turn into valid SQL numeric literals.
+            StrSql.Append(GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            StrSql.Append(Price.ToString(CultureInfo.InvariantCulture) + ",");
+            StrSql.Append(ZongJinE.ToString(CultureInfo.InvariantCulture) + ",");
             StrSql.Append("'" + SqlText(Code) + "',");
             StrSql.Append("'" + SqlText(IsOk) + "',");
             StrSql.Append("'" + SqlText(ProjectCode) + "',");
@@ -237,13 +238,13 @@ namespace JXC.Models
         {
             StringBuilder StrSql = new StringBuilder();
             StrSql.Append("Update t_base_HSGood set ");
-            StrSql.Append("GoodNum=" + GoodNum.ToString() + ",");
-            StrSql.Append("Price=" + Price.ToString() + ",");
+            StrSql.Append("GoodNum=" + GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            StrSql.Append("Price=" + Price.ToString(CultureInfo.InvariantCulture) + ",");
             StrSql.Append("IsSun='" + SqlText(IsSun) + "',");
             StrSql.Append("UpdateDate='" + SqlText(UpdateDate) + "',");
             StrSql.Append("UpdateUser='" + SqlText(UpdateUser) + "',");
             // ZongJinE is stored exactly as set. It is not worked out here from GoodNum and Price.
-            StrSql.Append("ZongJinE=" + ZongJinE.ToString());
+            StrSql.Append("ZongJinE=" + ZongJinE.ToString(CultureInfo.InvariantCulture));
             // A row is matched on Code and GoodCode together. Code, GoodCode, IsOk, ProjectCode,
             // dDate and the create fields are left as they are.
             StrSql.Append(" where Code='" + SqlText(Code) + "' and GoodCode='" + SqlText(GoodCode) + "'");
