@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Data.SqlClient;
+using System.Globalization;
 using JXC;
 using com.PelraVo.Common;
 namespace JXC.Models
@@ -292,11 +293,11 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(BaseNo) + "',");
             strSql.Append("'" + SqlText(GoodCode) + "',");
             // Numeric fields are appended unquoted, as SQL numeric literals.
-            strSql.Append("" + GoodNum.ToString() + ",");
-            strSql.Append("" + GoodNumS.ToString() + ",");
-            strSql.Append("" + GoodNumD.ToString() + ",");
-            strSql.Append("" + Price.ToString() + ",");
-            strSql.Append("" + ZongJinE.ToString() + ",");
+            strSql.Append("" + GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + GoodNumS.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + GoodNumD.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + Price.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + ZongJinE.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(Code) + "',");
             strSql.Append("'" + SqlText(ProjectCode) + "',");
             strSql.Append("'" + SqlText(UpdateDate) + "',");
@@ -352,15 +353,15 @@ namespace JXC.Models
             strSql.Append("update TBasePanDian ");
             // Only the quantities, price, total and update audit fields change. PDate, BaseNo,
             // ProjectCode and IsOk keep their stored values.
-            strSql.Append("set GoodNum = " + GoodNum.ToString() + ",");
-            strSql.Append("GoodNumS = " + GoodNumS.ToString() + ",");
-            strSql.Append("GoodNumD = " + GoodNumD.ToString() + ",");
-            strSql.Append("Price = " + Price.ToString() + ",");
+            strSql.Append("set GoodNum = " + GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("GoodNumS = " + GoodNumS.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("GoodNumD = " + GoodNumD.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Price = " + Price.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("UpdateDate = '" + SqlText(UpdateDate) + "',");
             strSql.Append("UpdateUser = '" + SqlText(UpdateUser) + "',");
             // ZongJinE is stored exactly as set on the object and is not recomputed here from
             // Price and the quantities.
-            strSql.Append("ZongJinE=" + ZongJinE.ToString());
+            strSql.Append("ZongJinE=" + ZongJinE.ToString(CultureInfo.InvariantCulture));
             // A row is identified by the pair Code and GoodCode. Both must be set, or the match
             // falls back to comparing against ''.
             strSql.Append(" where Code='" + SqlText(Code) + "' and GoodCode='" + SqlText(GoodCode) + "'");
