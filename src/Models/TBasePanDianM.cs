@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 
 using com.PelraVo.Common;
 using System.Data;
@@ -61,7 +62,7 @@ namespace JXC.Models
             strSql.Append(",'" + SqlText(this.Code) + "'");
             strSql.Append(",'" + SqlText(this.dDate) + "'");
             strSql.Append(",'" + SqlText(this.BaseNo) + "'");
-            strSql.Append("," + this.ZongJia.ToString() + "");
+            strSql.Append("," + this.ZongJia.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(",'" + SqlText(this.Memo) + "'");
             strSql.Append(",'" + SqlText(this.UpdateUser) + "'");
             strSql.Append(",'" + SqlText(this.UpdateDate) + "'");
@@ -93,7 +94,7 @@ namespace JXC.Models
             StringBuilder strSql = new StringBuilder();
             strSql.Append("Update BasePanDianM ");
             strSql.Append("Set dDate='" + SqlText(this.dDate) + "'");
-            strSql.Append(",ZongJia=" + this.ZongJia.ToString() + "");
+            strSql.Append(",ZongJia=" + this.ZongJia.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(",Memo='" + SqlText(this.Memo) + "'");
             strSql.Append(",UpdateUser='" + SqlText(this.UpdateUser) + "'");
             strSql.Append(",UpdateDate='" + SqlText(this.UpdateDate) + "'");
