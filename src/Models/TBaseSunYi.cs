@@ -3,6 +3,7 @@ using System.Text;
 using com.PelraVo.Common;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 namespace JXC.Models
 {
     /// <summary>
@@ -276,11 +277,10 @@ namespace JXC.Models
             strSql.Append("'" + SafeSql(dDate) + "',");
             strSql.Append("'" + SafeSql(BaseNo) + "',");
             strSql.Append("'" + SafeSql(GoodCode) + "',");
-            // Numbers are written unquoted through decimal.ToString(), using the current culture's
-            // format.
-            strSql.Append(GoodNum.ToString() + ",");
-            strSql.Append(Price.ToString() + ",");
-            strSql.Append(ZongJinE.ToString() + ",");
+            // Numbers are written unquoted, formatted with the invariant culture.
+            strSql.Append(GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(Price.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(ZongJinE.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SafeSql(Code) + "',");
             strSql.Append("'" + SafeSql(IsOk) + "',");
             strSql.Append("'" + SafeSql(ProjectCode) + "',");
@@ -305,14 +305,14 @@ namespace JXC.Models
             StringBuilder strSql = new StringBuilder();
             // Every row sharing this Code and GoodCode is changed, not just one record.
             strSql.Append("update TBaseSunyi set ");
-            strSql.Append("GoodNum=" + GoodNum.ToString() + ",");
-            strSql.Append("Price=" + Price.ToString() + ",");
+            strSql.Append("GoodNum=" + GoodNum.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Price=" + Price.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("IsSun='" + SafeSql(IsSun) + "',");
             // dDate is set from UpdateDate and CreateUser from UpdateUser. The dDate, CreateUser
             // and CreateDate properties are not used here.
             strSql.Append("dDate='" + SafeSql(UpdateDate) + "',");
             strSql.Append("CreateUser='"+SafeSql(UpdateUser)+"',");
-            strSql.Append("ZongJinE=" + ZongJinE.ToString());
+            strSql.Append("ZongJinE=" + ZongJinE.ToString(CultureInfo.InvariantCulture));
             strSql.Append(" where Code='" + SafeSql(Code) + "' and GoodCode='" + SafeSql(GoodCode) + "'" );
             try
             {
