@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Text;
 using com.PelraVo.Common;
 
@@ -202,7 +203,7 @@ namespace JXC.Models
             strSql.Append("'" + EscapeSql(this.Code) + "',");
             strSql.Append("'" + EscapeSql(this.dDate) + "',");
             strSql.Append("'" + EscapeSql(this.BaseNo) + "',");
-            strSql.Append("" + this.ZongJia + ",");
+            strSql.Append("" + this.ZongJia.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + EscapeSql(this.Memo) + "',");
             strSql.Append("'" + EscapeSql(this.UpdateUser) + "',");
             strSql.Append("'" + EscapeSql(this.UpdateDate) + "',");
@@ -238,7 +239,7 @@ namespace JXC.Models
             // their stored values.
             strSql.Append("UPDATE BaseSunYi SET ");
             strSql.Append("dDate='" + EscapeSql(this.dDate) + "',");
-            strSql.Append("ZongJia=" + this.ZongJia + ",");
+            strSql.Append("ZongJia=" + this.ZongJia.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("Memo='" + EscapeSql(this.Memo) + "',");
             strSql.Append("UpdateUser='" + EscapeSql(this.UpdateUser) + "',");
             strSql.Append("UpdateDate='" + EscapeSql(this.UpdateDate) + "',");
