@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using System.Text;
 using com.PelraVo;
 using com.PelraVo.Common;
@@ -536,7 +537,7 @@ namespace JXC.Models
                 // currentNum is a change added to the stored count, not the new total. With a
                 // stored count of 10, passing 2.5 gives 12.5, and passing -3 emits "gcurrentnum +
                 // -3", which gives 7.
-                string strCurrentNum = currentNum.ToString();
+                string strCurrentNum = currentNum.ToString(CultureInfo.InvariantCulture);
 
                 // The sign travels inside the number's text, so a negative value lowers the stock
                 // through the same addition.
@@ -563,7 +564,7 @@ namespace JXC.Models
         /// </summary>
         public static int SetGoodCurrentNumNew(string goodCode, decimal currentNum)
         {
-            string strSQL = "update 物品数据 set gcurrentnum=gcurrentnum + " + currentNum.ToString() + " where gno='" + SqlValue(goodCode) + "'";
+            string strSQL = "update 物品数据 set gcurrentnum=gcurrentnum + " + currentNum.ToString(CultureInfo.InvariantCulture) + " where gno='" + SqlValue(goodCode) + "'";
 
             try
             {
