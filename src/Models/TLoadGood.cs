@@ -1,6 +1,7 @@
 using System;
 using com.PelraVo.Common;
 using System.Text;
+using System.Globalization;
 
 namespace JXC.Models
 {
@@ -399,10 +400,10 @@ namespace JXC.Models
             str.Append(" values (");
             str.Append("'" + EscapeSql(this.rgCode) + "',");
             str.Append("'" + EscapeSql(this.rgGoodCode) + "',");
-            str.Append(this.rgGoodZongJia.ToString() + ",");
-            str.Append(this.rgGoodBuyPrice.ToString() + ",");
-            str.Append(this.Rate.ToString() + ",");
-            str.Append(this.rgGoodNum.ToString() + ",");
+            str.Append(this.rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            str.Append(this.rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            str.Append(this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            str.Append(this.rgGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             str.Append("'" + EscapeSql(this.rgGoodDate) + "',");
             str.Append("'" + EscapeSql(this.rgGoodMemo) + "',");
             str.Append("'" + EscapeSql(this.UpdateDate) + "',");
@@ -412,8 +413,8 @@ namespace JXC.Models
             str.Append("'" + EscapeSql(this.rgGoodIsOk) + "',");
             str.Append("'" + EscapeSql(this.ProjectCode) + "',");
             str.Append("'" + EscapeSql(this.rgGoodIsCaigou) + "',");
-            str.Append(this.rgGoodWeight.ToString() + ",");
-            str.Append(this.rgGoodSize.ToString());
+            str.Append(this.rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            str.Append(this.rgGoodSize.ToString(CultureInfo.InvariantCulture));
             str.Append(")");
             int result;
             try
