@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data.SQLite;
+using System.Globalization;
 using System.Windows.Forms;
 using com.PelraVo.Common;
 namespace JXC.Models
@@ -64,12 +65,12 @@ namespace JXC.Models
             strSql.Append(") values (");
             strSql.Append("'" + SqlText(this.rgCode) + "'");
             strSql.Append(",'" + SqlText(this.rgGoodCode) + "'");
-            // Decimals are appended unquoted, so their ToString text is read by SQL as a numeric
-            // literal.
-            strSql.Append("," + this.rgGoodZongJia.ToString() + ",");
-            strSql.Append(this.rgGoodBuyPrice.ToString() + ",");
-            strSql.Append(this.Rate.ToString() + ",");
-            strSql.Append(this.rgGoodNum.ToString() + ",");
+            // Decimals are appended unquoted and formatted with the invariant culture, so SQL reads
+            // them as numeric literals.
+            strSql.Append("," + this.rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.rgGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(this.rgGoodDate) + "'");
             strSql.Append(",'" + SqlText(this.rgGoodMemo) + "'");
             strSql.Append(",'" + SqlText(this.UpdateDate) + "'");
@@ -79,8 +80,8 @@ namespace JXC.Models
             strSql.Append(",'" + SqlText(this.rgGoodIsOk) + "'");
             strSql.Append(",'" + SqlText(this.ProjectCode) + "'");
             strSql.Append(",'" + SqlText(this.rgGoodIsCaigou) + "'");
-            strSql.Append("," + this.rgGoodWeight.ToString() + ",");
-            strSql.Append(this.rgGoodSize.ToString());
+            strSql.Append("," + this.rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.rgGoodSize.ToString(CultureInfo.InvariantCulture));
             strSql.Append(",'" + SqlText(this.GoodName) + "','" + SqlText(this.GoodHuoHao) + "','" + SqlText(this.GoodType) + "','" + SqlText(this.GoodGuiGe) + "','" + SqlText(this.GoodColor) + "','" + SqlText(this.GoodDanWei) + "','" + SqlText(this.GoodWeightDanWei) + "','" + SqlText(this.GoodSizeDanWei) + "'");
             strSql.Append(")");
             try
@@ -102,16 +103,16 @@ namespace JXC.Models
         {
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("UPDATE TOtherRukuGood set ");
-            strSql.Append("rgGoodZongJia=" + this.rgGoodZongJia.ToString() + ",");
-            strSql.Append("rgGoodBuyPrice=" + this.rgGoodBuyPrice.ToString() + ",");
-            strSql.Append("Rate=" + this.Rate.ToString() + ",");
-            strSql.Append("rgGoodNum=" + this.rgGoodNum.ToString() + ",");
+            strSql.Append("rgGoodZongJia=" + this.rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("rgGoodBuyPrice=" + this.rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Rate=" + this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("rgGoodNum=" + this.rgGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("rgGoodMemo='" + SqlText(this.rgGoodMemo) + "'");
             strSql.Append(",UpdateDate='" + SqlText(this.UpdateDate) + "'");
             strSql.Append(",UpdateUser='" + SqlText(this.UpdateUser) + "'");
             strSql.Append(",rgGoodIsCaigou='" + SqlText(this.rgGoodIsCaigou) + "'");
-            strSql.Append(",rgGoodWeight=" + this.rgGoodWeight.ToString() + ",");
-            strSql.Append("rgGoodSize=" + this.rgGoodSize.ToString() + ",");
+            strSql.Append(",rgGoodWeight=" + this.rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("rgGoodSize=" + this.rgGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("rgGoodIsOk='" + SqlText(this.rgGoodIsOk) + "'");
             // The always-true 1=1 lets each key condition be appended with a leading " and ".
             strSql.Append(" where 1=1 ");
@@ -134,15 +135,15 @@ namespace JXC.Models
         {
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("UPDATE TOtherRukuGood set ");
-            strSql.Append("rgGoodZongJia=" + this.rgGoodZongJia.ToString() + ",");
-            strSql.Append("rgGoodBuyPrice=" + this.rgGoodBuyPrice.ToString() + ",");
-            strSql.Append("Rate=" + this.Rate.ToString() + ",");
+            strSql.Append("rgGoodZongJia=" + this.rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("rgGoodBuyPrice=" + this.rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Rate=" + this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
 
-            strSql.Append("rgGoodWeight=" + this.rgGoodWeight.ToString() + ",");
-            strSql.Append("rgGoodSize=" + this.rgGoodSize.ToString() + ",");
+            strSql.Append("rgGoodWeight=" + this.rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("rgGoodSize=" + this.rgGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("UpdateDate='" + SqlText(this.UpdateDate) + "'");
             strSql.Append(",UpdateUser='" + SqlText(this.UpdateUser) + "'");
-            strSql.Append(",rgGoodNum=" + this.rgGoodNum.ToString() + "");
+            strSql.Append(",rgGoodNum=" + this.rgGoodNum.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(" where 1=1 ");
             strSql.Append(" and rgCode='" + SqlText(this.rgCode) + "'");
             strSql.Append(" and rgGoodCode='" + SqlText(this.rgGoodCode) + "'");
@@ -162,12 +163,12 @@ namespace JXC.Models
         {
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("UPDATE TOtherRukuGood set ");
-            strSql.Append("rgGoodZongJia=" + this.rgGoodZongJia.ToString() + ",");
-            strSql.Append("rgGoodBuyPrice=" + this.rgGoodBuyPrice.ToString() + ",");
-            strSql.Append("Rate=" + this.Rate.ToString() + ",");
+            strSql.Append("rgGoodZongJia=" + this.rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("rgGoodBuyPrice=" + this.rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Rate=" + this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("UpdateDate='" + SqlText(this.UpdateDate) + "'");
             strSql.Append(",UpdateUser='" + SqlText(this.UpdateUser) + "'");
-            strSql.Append(",rgGoodNum=" + this.rgGoodNum.ToString() + "");
+            strSql.Append(",rgGoodNum=" + this.rgGoodNum.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(" where 1=1 ");
             strSql.Append(" and rgCode='" + SqlText(this.rgCode) + "'");
             strSql.Append(" and rgGoodCode='" + SqlText(this.rgGoodCode) + "'");
