@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using com.PelraVo.Common;
@@ -68,7 +69,7 @@ namespace JXC.Models
             strSqlAdd.Append("'" + SqlText(ODate) + "',");
             strSqlAdd.Append("'" + SqlText(OEndDate) + "',");
             // The total is written without quotes, so it goes in as a number, not text.
-            strSqlAdd.Append( OZongJia.ToString() + ",");
+            strSqlAdd.Append( OZongJia.ToString(CultureInfo.InvariantCulture) + ",");
             strSqlAdd.Append("'" + SqlText(OMemo) + "',");
             strSqlAdd.Append("'" + SqlText(OJingbanren) + "',");
 
@@ -161,7 +162,7 @@ namespace JXC.Models
             strSqlUpdate.Append("ODanhao='" + SqlText(ODanhao) + "',");
             strSqlUpdate.Append("ODate='" + SqlText(ODate) + "',");
             strSqlUpdate.Append("OEndDate='" + SqlText(OEndDate) + "',"); 
-            strSqlUpdate.Append("OZongJia=" + OZongJia.ToString() + ","); 
+            strSqlUpdate.Append("OZongJia=" + OZongJia.ToString(CultureInfo.InvariantCulture) + ","); 
             strSqlUpdate.Append("OMemo='" + SqlText(OMemo) + "',");
             strSqlUpdate.Append("OSupplyNo='" + SqlText(OSupplyNo) + "',"); 
             strSqlUpdate.Append("OJingbanren='" + SqlText(OJingbanren) + "',"); 
