@@ -1,6 +1,7 @@
 using com.PelraVo.Common;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -174,12 +175,11 @@ namespace JXC.Models
             sbSql.Append(" values (");
             sbSql.Append(SqlText(rgCode) + ",");
             sbSql.Append(SqlText(rgGoodCode) + ",");
-            // Decimals are written unquoted with ToString(), so their text follows the current
-            // culture's number format.
-            sbSql.Append(rgGoodZongJia.ToString() + ",");
-            sbSql.Append(rgGoodBuyPrice.ToString() + ",");
-            sbSql.Append(Rate.ToString() + ",");
-            sbSql.Append(rgGoodNum.ToString() + ",");
+            // Decimals are written unquoted, formatted with the invariant culture.
+            sbSql.Append(rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(rgGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append(SqlText(rgGoodDate) + ",");
             sbSql.Append(SqlText(rgGoodMemo) + ",");
             sbSql.Append(SqlText(UpdateDate) + ",");
@@ -192,8 +192,8 @@ namespace JXC.Models
             sbSql.Append(SqlText(ProjectCode) + ",");
             sbSql.Append(SqlText(rgGoodIsCaigou) + ",");
             sbSql.Append(SqlText(BatchNo) + ",");
-            sbSql.Append(rgGoodWeight.ToString() + ",");
-            sbSql.Append(rgGoodSize.ToString() ?? "");
+            sbSql.Append(rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append(rgGoodSize.ToString(CultureInfo.InvariantCulture) ?? "");
             sbSql.Append(")");
             try
             {
@@ -213,17 +213,17 @@ namespace JXC.Models
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.Append("update tRukuGood set ");
-            sbSql.Append("rgGoodZongJia=" + rgGoodZongJia.ToString() + ",");
-            sbSql.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString() + ",");
-            sbSql.Append("Rate=" + Rate.ToString() + ",");
-            sbSql.Append("rgGoodNum=" + rgGoodNum.ToString() + ",");
+            sbSql.Append("rgGoodZongJia=" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("rgGoodNum=" + rgGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("rgGoodMemo=" + SqlText(rgGoodMemo) + ",");
             sbSql.Append("UpdateDate=" + SqlText(UpdateDate) + ",");
             sbSql.Append("UpdateUser=" + SqlText(UpdateUser) + ",");
             sbSql.Append("rgGoodIsCaigou=" + SqlText(rgGoodIsCaigou) + ",");
             sbSql.Append("BatchNo=" + SqlText(BatchNo) + ",");            
-            sbSql.Append("rgGoodWeight=" + rgGoodWeight.ToString() + ",");
-            sbSql.Append("rgGoodSize=" + rgGoodSize.ToString() + ",");
+            sbSql.Append("rgGoodWeight=" + rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("rgGoodSize=" + rgGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("rgGoodIsOk=" + SqlText(rgGoodIsOk));            
             // Only the row with this rgGuid changes. rgCode, rgGoodCode, rgGoodDate, ProjectCode
             // and the create fields are left untouched.
@@ -286,15 +286,15 @@ namespace JXC.Models
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.Append("update tRukuGood set ");
-            sbSql.Append("rgGoodZongJia=" + rgGoodZongJia.ToString() + ",");
-            sbSql.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString() + ",");
-            sbSql.Append("Rate=" + Rate.ToString() + ",");
+            sbSql.Append("rgGoodZongJia=" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
             // Unlike UpdateGoodNumAndPriceOnly, this also writes weight and piece count.
-            sbSql.Append("rgGoodWeight=" + rgGoodWeight.ToString() + ",");
-            sbSql.Append("rgGoodSize=" + rgGoodSize.ToString() + ",");
+            sbSql.Append("rgGoodWeight=" + rgGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("rgGoodSize=" + rgGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("UpdateDate=" + SqlText(UpdateDate) + ",");
             sbSql.Append("UpdateUser=" + SqlText(UpdateUser) + ",");
-            sbSql.Append("rgGoodNum=" + rgGoodNum.ToString());
+            sbSql.Append("rgGoodNum=" + rgGoodNum.ToString(CultureInfo.InvariantCulture));
             sbSql.Append(" where rgGuid=" + SqlText(rgGuid));
             try
             {
@@ -316,12 +316,12 @@ namespace JXC.Models
             sbSql.Append("update tRukuGood set ");
             // Writes prices, rate, length and audit fields, but leaves rgGoodWeight and rgGoodSize
             // unchanged.
-            sbSql.Append("rgGoodZongJia=" + rgGoodZongJia.ToString() + ",");
-            sbSql.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString() + ",");
-            sbSql.Append("Rate=" + Rate.ToString() + ",");
+            sbSql.Append("rgGoodZongJia=" + rgGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("rgGoodBuyPrice=" + rgGoodBuyPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sbSql.Append("Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
             sbSql.Append("UpdateDate=" + SqlText(UpdateDate) + ",");
             sbSql.Append("UpdateUser=" + SqlText(UpdateUser) + ",");
-            sbSql.Append("rgGoodNum=" + rgGoodNum.ToString());
+            sbSql.Append("rgGoodNum=" + rgGoodNum.ToString(CultureInfo.InvariantCulture));
             sbSql.Append(" where rgGuid=" + SqlText(rgGuid));
             try
             {
