@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using com.PelraVo.Common;
@@ -117,8 +118,8 @@ namespace JXC.Models
             str.Append("  '" + SqlText(xDanhao) + "' ,  ");
             // Numbers are written unquoted, while every text field is wrapped in quotes after
             // SqlText.
-            str.Append(xZongJia.ToString()  + " ,  ");
-            str.Append(Rate.ToString()  + " ,  ");
+            str.Append(xZongJia.ToString(CultureInfo.InvariantCulture)  + " ,  ");
+            str.Append(Rate.ToString(CultureInfo.InvariantCulture)  + " ,  ");
             str.Append("  '" + SqlText(xMemo) + "' ,  ");
             str.Append("  '" + SqlText(xDate) + "' ,  ");
             str.Append("  '" + SqlText(jingbanren) + "' ,  ");
@@ -157,7 +158,7 @@ namespace JXC.Models
         {
             StringBuilder str = new StringBuilder();
             str.Append(" update input set ");
-            str.Append("   xZongJia =" +xZongJia.ToString() + " ,  ");
+            str.Append("   xZongJia =" +xZongJia.ToString(CultureInfo.InvariantCulture) + " ,  ");
             str.Append("   xUpdateUser ='" + SqlText(xUpdateUser) + "' ,  ");
             str.Append("   xUpdateDate ='" + SqlText(xUpdateDate) + "'  ");
             str.Append(" where xCode ='" + SqlText(xCode) + "' ");
@@ -180,8 +181,8 @@ namespace JXC.Models
             StringBuilder str = new StringBuilder();
             str.Append(" update input set ");
             str.Append("   xDanhao = '" + SqlText(xDanhao) + "' ,  ");
-            str.Append("   xZongJia =" + xZongJia.ToString() + " ,  ");
-            str.Append("   Rate =" + Rate.ToString() + " ,  ");
+            str.Append("   xZongJia =" + xZongJia.ToString(CultureInfo.InvariantCulture) + " ,  ");
+            str.Append("   Rate =" + Rate.ToString(CultureInfo.InvariantCulture) + " ,  ");
             str.Append("   xMemo = '" + SqlText(xMemo) + "' ,  ");
             str.Append("   xDate = '" + SqlText(xDate) + "' ,  ");
             str.Append("   jingbanren = '" + SqlText(jingbanren) + "' ,  ");
