@@ -1,5 +1,6 @@
 using com.PelraVo.Common;
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace JXC.Models
@@ -81,10 +82,10 @@ namespace JXC.Models
            sb.Append(" ) values (");
            sb.Append(" '" + Esc(this.xCode) + "',");
            sb.Append(" '" + Esc(this.xGoodCode) + "',");
-           sb.Append("" + this.xGoodZongJia.ToString() + ",");
-           sb.Append("" + this.xGoodSellPrice.ToString() + ",");
-           sb.Append("" + this.Rate.ToString() + ",");
-           sb.Append("" + this.xGoodNum.ToString() + ",");
+           sb.Append("" + this.xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append("" + this.xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append("" + this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append("" + this.xGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
            sb.Append(" '" + Esc(this.xGoodDate) + "',");
            sb.Append(" '" + Esc(this.xGoodMemo) + "',");
            sb.Append(" '" + Esc(this.UpdateDate) + "',");
@@ -95,8 +96,8 @@ namespace JXC.Models
            sb.Append(" '" + Esc(this.ProjectCode) + "',");
            sb.Append(" '" + Esc(this.xGoodIsXiaoshou) + "',");
            sb.Append(" '" + Esc(this.BatchNo) + "',");
-           sb.Append("" + this.xGoodWeight.ToString() + ",");
-           sb.Append("" + this.xGoodSize.ToString()??"");
+           sb.Append("" + this.xGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append("" + this.xGoodSize.ToString(CultureInfo.InvariantCulture)??"");
            sb.Append(");");
            try
            {
@@ -114,11 +115,11 @@ namespace JXC.Models
        {
            StringBuilder sb = new StringBuilder();
            sb.Append(" Update TWTOutGood set");
-           sb.Append(" xGoodZongJia=" + this.xGoodZongJia.ToString() + ",");
-           sb.Append(" xGoodSellPrice=" + this.xGoodSellPrice.ToString() + ",");
+           sb.Append(" xGoodZongJia=" + this.xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append(" xGoodSellPrice=" + this.xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
 
-           sb.Append(" Rate=" + this.Rate.ToString() + ",");
-           sb.Append(" xGoodNum=" + this.xGoodNum.ToString() + ",");
+           sb.Append(" Rate=" + this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append(" xGoodNum=" + this.xGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
 
            sb.Append(" xGoodMemo='" + Esc(this.xGoodMemo) + "',");
            sb.Append(" UpdateDate='" + Esc(this.UpdateDate) + "',");
@@ -128,8 +129,8 @@ namespace JXC.Models
 
             sb.Append(" BatchNo='" + Esc(this.BatchNo) + "',");
 
-            sb.Append(" xGoodWeight=" + this.xGoodWeight.ToString() + ",");
-           sb.Append(" xGoodSize=" + this.xGoodSize.ToString() + ",");
+            sb.Append(" xGoodWeight=" + this.xGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append(" xGoodSize=" + this.xGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             // This is the last assignment, so it has no trailing comma before the where clause.
             sb.Append(" xGoodIsOk='"+Esc(this.xGoodIsOk)+ "'");
 
@@ -189,13 +190,13 @@ namespace JXC.Models
            sb.Append(" Update TWTOutGood set");
            // The total is stored exactly as supplied. Nothing here derives it from price and
            // quantity, so the caller must keep the two consistent.
-           sb.Append(" xGoodZongJia=" + this.xGoodZongJia.ToString() + ",");
-           sb.Append(" xGoodSellPrice=" + this.xGoodSellPrice.ToString() + ",");
-            sb.Append(" xGoodWeight=" + this.xGoodWeight.ToString() + ",");
-            sb.Append(" xGoodSize=" + this.xGoodSize.ToString() + ",");
+           sb.Append(" xGoodZongJia=" + this.xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append(" xGoodSellPrice=" + this.xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(" xGoodWeight=" + this.xGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.Append(" xGoodSize=" + this.xGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
            sb.Append(" UpdateDate='" + Esc(this.UpdateDate) + "',");
            sb.Append(" UpdateUser='" + Esc(this.UpdateUser) + "',");
-           sb.Append(" xGoodNum=" + this.xGoodNum.ToString());
+           sb.Append(" xGoodNum=" + this.xGoodNum.ToString(CultureInfo.InvariantCulture));
            sb.Append(" where xGuid = '" + Esc(this.xGuid) + "'");
            try
            {
@@ -214,12 +215,12 @@ namespace JXC.Models
        {
            StringBuilder sb = new StringBuilder();
            sb.Append(" Update TWTOutGood set");
-           sb.Append(" xGoodZongJia=" + this.xGoodZongJia.ToString() + ",");
-           sb.Append(" Rate=" + this.Rate.ToString() + ",");
-           sb.Append(" xGoodSellPrice=" + this.xGoodSellPrice.ToString() + ",");
+           sb.Append(" xGoodZongJia=" + this.xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append(" Rate=" + this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+           sb.Append(" xGoodSellPrice=" + this.xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
            sb.Append(" UpdateDate='" + Esc(this.UpdateDate) + "',");
            sb.Append(" UpdateUser='" + Esc(this.UpdateUser) + "',");
-           sb.Append(" xGoodNum=" + this.xGoodNum.ToString());
+           sb.Append(" xGoodNum=" + this.xGoodNum.ToString(CultureInfo.InvariantCulture));
            sb.Append(" where xGuid = '" + Esc(this.xGuid) + "'");
            try
            {
