@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 namespace JXC.Models
 {
@@ -195,10 +196,10 @@ namespace JXC.Models
             strSql.Append(" values (");
             strSql.Append("'" + SqlText(this.xCode) + "',");
             strSql.Append("'" + SqlText(this.xGoodCode) + "',");
-            strSql.Append(this.xGoodZongJia + ",");
-            strSql.Append(this.xGoodSellPrice + ",");
-            strSql.Append(this.Rate + ",");
-            strSql.Append(this.xGoodNum + ",");
+            strSql.Append(this.xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.xGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + SqlText(this.xGoodDate) + "',");
             strSql.Append("'" + SqlText(this.xGoodMemo) + "',");
             strSql.Append("'" + SqlText(this.UpdateDate) + "',");
@@ -210,8 +211,8 @@ namespace JXC.Models
             strSql.Append("'" + SqlText(this.ProjectCode) + "',");
             strSql.Append("'" + SqlText(this.xGoodIsXiaoshou) + "',");
             strSql.Append("'" + SqlText(this.BatchNo) + "',");
-            strSql.Append(this.xGoodWeight + ",");
-            strSql.Append(this.xGoodSize + "");
+            strSql.Append(this.xGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append(this.xGoodSize.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(")");
             try
             {
@@ -230,17 +231,17 @@ namespace JXC.Models
             StringBuilder strSql = new StringBuilder();
             strSql.Append("begin tran ");
             strSql.Append(" update TWTOutGoodSrc set ");
-            strSql.Append("xGoodZongJia=" + this.xGoodZongJia + ",");
-            strSql.Append("xGoodSellPrice=" + this.xGoodSellPrice + ",");
-            strSql.Append("Rate=" + this.Rate + ",");
-            strSql.Append("xGoodNum=" + this.xGoodNum + ",");
+            strSql.Append("xGoodZongJia=" + this.xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodSellPrice=" + this.xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Rate=" + this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodNum=" + this.xGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("xGoodMemo='" + SqlText(this.xGoodMemo) + "',");
             strSql.Append("UpdateDate='" + SqlText(this.UpdateDate) + "',");
             strSql.Append("UpdateUser='" + SqlText(this.UpdateUser) + "',");
             strSql.Append("xGoodIsXiaoshou='" + SqlText(xGoodIsXiaoshou) + "',");
             strSql.Append("BatchNo='" + SqlText(BatchNo) + "',");
-            strSql.Append("xGoodWeight=" + xGoodWeight + ",");
-            strSql.Append("xGoodSize=" + xGoodSize + ",");
+            strSql.Append("xGoodWeight=" + xGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodSize=" + xGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("xGoodIsOk='" + SqlText(this.xGoodIsOk) + "'");
             strSql.Append(" where xGuid='" + SqlText(this.xGuid) + "'");
             strSql.Append(" commit tran ");
@@ -298,12 +299,12 @@ namespace JXC.Models
             StringBuilder strSql = new StringBuilder();
             strSql.Append("begin tran ");
             strSql.Append(" update TWTOutGoodSrc set ");
-            strSql.Append("xGoodZongJia=" + this.xGoodZongJia + ",");
-            strSql.Append("Rate=" + this.Rate + ",");
-            strSql.Append("xGoodSellPrice=" + this.xGoodSellPrice + ",");
+            strSql.Append("xGoodZongJia=" + this.xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Rate=" + this.Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodSellPrice=" + this.xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("UpdateDate='" + SqlText(this.UpdateDate) + "',");
             strSql.Append("UpdateUser='" + SqlText(this.UpdateUser) + "',");
-            strSql.Append("xGoodNum=" + this.xGoodNum);
+            strSql.Append("xGoodNum=" + this.xGoodNum.ToString(CultureInfo.InvariantCulture));
             strSql.Append(" where xGuid='" + SqlText(this.xGuid) + "'");
             strSql.Append(" commit tran ");
             try
