@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using com.PelraVo.Common;
@@ -83,10 +84,9 @@ namespace JXC.Models
            strSQL.Append(@") values (");
            strSQL.AppendFormat("'{0}',", Esc(xCode));
            strSQL.AppendFormat("'{0}',", Esc(xDanhao));
-           // Numbers go in unquoted and are formatted with the current culture, so this relies on
-           // a period as the decimal separator (12.5, not 12,5).
-           strSQL.AppendFormat("{0},", xZongJia);
-           strSQL.AppendFormat("{0},", Rate);
+           // Numbers go in unquoted, formatted with the invariant culture.
+           strSQL.AppendFormat("{0},", xZongJia.ToString(CultureInfo.InvariantCulture));
+           strSQL.AppendFormat("{0},", Rate.ToString(CultureInfo.InvariantCulture));
            strSQL.AppendFormat("'{0}',", Esc(xMemo));
            strSQL.AppendFormat("'{0}',", Esc(xDate));
            strSQL.AppendFormat("'{0}',", Esc(jingbanren));
@@ -124,7 +124,7 @@ namespace JXC.Models
        {
            StringBuilder strSql = new StringBuilder();
            strSql.Append(@"update TXiaoShou set ");
-           strSql.AppendFormat(@"xZongJia={0},", xZongJia.ToString());
+           strSql.AppendFormat(@"xZongJia={0},", xZongJia.ToString(CultureInfo.InvariantCulture));
            strSql.AppendFormat(@"xUpdateUser='{0}',", Esc(xUpdateUser));
            strSql.AppendFormat(@"xUpdateDate='{0}'", Esc(xUpdateDate));
            strSql.AppendFormat(@" where xCode='{0}'", Esc(xCode));
@@ -149,8 +149,8 @@ namespace JXC.Models
            StringBuilder strSQL = new StringBuilder();
            strSQL.Append(@"update TXiaoShou  set ");
            strSQL.AppendFormat(@"xDanhao='{0}',", Esc(xDanhao));
-           strSQL.AppendFormat(@"xZongJia={0},", xZongJia.ToString());
-           strSQL.AppendFormat(@"Rate={0},", Rate.ToString());
+           strSQL.AppendFormat(@"xZongJia={0},", xZongJia.ToString(CultureInfo.InvariantCulture));
+           strSQL.AppendFormat(@"Rate={0},", Rate.ToString(CultureInfo.InvariantCulture));
            strSQL.AppendFormat(@"xMemo='{0}',", Esc(xMemo));
            strSQL.AppendFormat(@"xDate='{0}',", Esc(xDate));
            strSQL.AppendFormat(@"jingbanren='{0}',", Esc(jingbanren));
