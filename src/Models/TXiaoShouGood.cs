@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using System.Data;
+using System.Globalization;
 using com.PelraVo.Common;
 
 namespace JXC.Models
@@ -269,11 +270,11 @@ namespace JXC.Models
             strSql.Append("'" + Esc(xCode) + "',");
             strSql.Append("'" + Esc(xGoodCode) + "',");
             strSql.Append("'" + Esc(xGoodLeibie) + "',");
-            // Numeric values are written unquoted, as their ToString text.
-            strSql.Append("" + xGoodZongJia.ToString() + ",");
-            strSql.Append("" + xGoodSellPrice.ToString() + ",");
-            strSql.Append("" + Rate.ToString() + ",");
-            strSql.Append("" + xGoodNum.ToString() + ",");
+            // Numeric values are written unquoted, formatted with the invariant culture.
+            strSql.Append("" + xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + xGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("'" + Esc(xGoodDate) + "',");
             strSql.Append("'" + Esc(xGoodMemo) + "',");
             strSql.Append("'" + Esc(UpdateDate) + "',");
@@ -284,8 +285,8 @@ namespace JXC.Models
             strSql.Append("'" + Esc(ProjectCode) + "',");
             strSql.Append("'" + Esc(xGoodIsXiaoshou) + "',");
             strSql.Append("'" + Esc(BatchNo) + "',");
-            strSql.Append("" + xGoodWeight.ToString() + ",");
-            strSql.Append("" + xGoodSize.ToString() + ")");
+            strSql.Append("" + xGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("" + xGoodSize.ToString(CultureInfo.InvariantCulture) + ")");
             try
             {
                 return TDBManager.ExeSQL(strSql.ToString());
@@ -302,18 +303,18 @@ namespace JXC.Models
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update T_XiaoShouGood set ");
-            strSql.Append("xGoodZongJia=" + xGoodZongJia.ToString() + ",");
-            strSql.Append("xGoodSellPrice=" + xGoodSellPrice.ToString() + ",");
-            strSql.Append("Rate=" + Rate.ToString() + ",");
-            strSql.Append("xGoodNum=" + xGoodNum.ToString() + ",");
+            strSql.Append("xGoodZongJia=" + xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodSellPrice=" + xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodNum=" + xGoodNum.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("xGoodLeibie='" + Esc(xGoodLeibie) + "',");
             strSql.Append("xGoodMemo='" + Esc(xGoodMemo) + "',");
             strSql.Append("UpdateDate='" + Esc(UpdateDate) + "',");
             strSql.Append("UpdateUser='" + Esc(UpdateUser) + "',");
             strSql.Append("xGoodIsXiaoshou='" + Esc(xGoodIsXiaoshou) + "',");
             strSql.Append("BatchNo='" + Esc(BatchNo) + "',");
-            strSql.Append("xGoodWeight=" + xGoodWeight.ToString() + ",");
-            strSql.Append("xGoodSize=" + xGoodSize.ToString() + ",");
+            strSql.Append("xGoodWeight=" + xGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodSize=" + xGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("xGoodIsOk='" + Esc(xGoodIsOk) + "'");
             // Only the row whose xGuid matches is changed. xCode, xGoodCode, xGoodDate,
             // xProjectCode, CreateDate and CreateUser are left as stored.
@@ -373,14 +374,14 @@ namespace JXC.Models
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update T_XiaoShouGood set ");
-            strSql.Append("xGoodZongJia=" + xGoodZongJia.ToString() + ",");
-            strSql.Append("xGoodSellPrice=" + xGoodSellPrice.ToString() + ",");
-            strSql.Append("Rate=" + Rate.ToString() + ",");
-            strSql.Append("xGoodWeight=" + xGoodWeight.ToString() + ",");
-            strSql.Append("xGoodSize=" + xGoodSize.ToString() + ",");
+            strSql.Append("xGoodZongJia=" + xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodSellPrice=" + xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodWeight=" + xGoodWeight.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodSize=" + xGoodSize.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("UpdateDate='" + Esc(UpdateDate) + "',");
             strSql.Append("UpdateUser='" + Esc(UpdateUser) + "',");
-            strSql.Append("xGoodNum=" + xGoodNum.ToString() + "");
+            strSql.Append("xGoodNum=" + xGoodNum.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(" where xGuid='" + Esc(xGuid) + "'");
             try
             {
@@ -399,12 +400,12 @@ namespace JXC.Models
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update T_XiaoShouGood set ");
-            strSql.Append("xGoodZongJia=" + xGoodZongJia.ToString() + ",");
-            strSql.Append("Rate=" + Rate.ToString() + ",");
-            strSql.Append("xGoodSellPrice=" + xGoodSellPrice.ToString() + ",");
+            strSql.Append("xGoodZongJia=" + xGoodZongJia.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("Rate=" + Rate.ToString(CultureInfo.InvariantCulture) + ",");
+            strSql.Append("xGoodSellPrice=" + xGoodSellPrice.ToString(CultureInfo.InvariantCulture) + ",");
             strSql.Append("UpdateDate='" + Esc(UpdateDate) + "',");
             strSql.Append("UpdateUser='" + Esc(UpdateUser) + "',");
-            strSql.Append("xGoodNum=" + xGoodNum.ToString() + "");
+            strSql.Append("xGoodNum=" + xGoodNum.ToString(CultureInfo.InvariantCulture) + "");
             strSql.Append(" where xGuid='" + Esc(xGuid) + "'");
             try
             {
