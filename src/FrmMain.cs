@@ -130,7 +130,6 @@ namespace JXC
                     // removed a tab.
                     total = tabControlMain.TabPages.Count;
                     bool b;
-                    bool closeCancelled = false;
                     // Scans from the last tab down to index 1, so the first tab is never touched.
                     for(int i=total-1;i>0;i--)
                     {
@@ -174,12 +173,8 @@ namespace JXC
                             {
                                 tabControlMain.TabPages.RemoveAt(i);//从集合Tabpages中移除当前标签
                             }
-                            else
-                            {
-                                // A page refused to close, so the pass removed nothing and the
-                                // loop ends below.
-                                closeCancelled = true;
-                            }
+                            // A page that refuses to close leaves the pass without a removed tab,
+                            // which ends the loop below.
                             // One tab per pass: RemoveAt shifts the indices and the count, so the
                             // scan starts over on the next pass.
                             break;
@@ -205,14 +200,11 @@ namespace JXC
                     if (tabControlMain.TabPages.Count == total)
                         break;
 
-                    if (!closeCancelled)
-                    {
-                        total = tabControlMain.TabPages.Count;
-                        // While more than two tabs remain, the next pass starts without the check
-                        // below.
-                        if (total > 2)
-                            continue;
-                    }
+                    total = tabControlMain.TabPages.Count;
+                    // While more than two tabs remain, the next pass starts without the check
+                    // below.
+                    if (total > 2)
+                        continue;
 
                     b = true;
                     total = tabControlMain.TabPages.Count;
