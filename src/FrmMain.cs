@@ -45,7 +45,7 @@ namespace JXC
             colorContextMenuStrip1.Renderer = new YWContextMenuRenderer(colorContextMenuStrip1, sysSetting);
             contextMenuUser.Renderer = new YWContextMenuRenderer(colorContextMenuStrip1, sysSetting);
 
-            toolStripMain.Renderer = new ValbeTro(toolStripMain, sysSetting);
+            toolStripMain.Renderer = new ToolStripColorRenderer(toolStripMain, sysSetting);
         }
 
 

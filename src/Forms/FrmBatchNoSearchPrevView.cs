@@ -26,7 +26,7 @@ namespace JXC.Forms
         public frmBatchNoSearchPrevView()
         {
             InitializeComponent();
-            this.tsMenu.Renderer = new ZenraTor.ValbeTro(this.tsMenu, this.configFile);
+            this.tsMenu.Renderer = new ZenraTor.ToolStripColorRenderer(this.tsMenu, this.configFile);
         }
 
         /// <summary>

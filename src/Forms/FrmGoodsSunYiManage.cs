@@ -65,8 +65,8 @@ namespace JXC.Forms
             // so adding or removing toolbar items before them breaks the date query.
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip1, 9, mIniConfig, -1);
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip1, 11, mIniConfig, 0);
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, mIniConfig);
-            toolStrip2.Renderer = new ValbeTro(toolStrip2, mIniConfig);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, mIniConfig);
+            toolStrip2.Renderer = new ToolStripColorRenderer(toolStrip2, mIniConfig);
         }
         /// <summary>
         /// The date filter is kept as text. It is set only by a date query and is then reused by

@@ -35,7 +35,7 @@ namespace JXC.Forms
         {
             InitializeComponent();
             tConfigFile = TConfigFile.Instance;
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1,
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1,
                 tConfigFile);
         }
 

@@ -24,7 +24,7 @@ namespace JXC.Forms
             InitializeComponent();
             // The renderer needs configFile, so configFile is set first. It goes after
             // InitializeComponent because tsBaseProject is created there.
-            this.tsBaseProject.Renderer = new ValbeTro(tsBaseProject, configFile);
+            this.tsBaseProject.Renderer = new ToolStripColorRenderer(tsBaseProject, configFile);
         }
 
         /// <summary>

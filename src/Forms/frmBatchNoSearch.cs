@@ -54,9 +54,9 @@ namespace JXC.Forms
 
 			// Each toolbar gets its own renderer instance, built for that toolbar and the
 			// configuration.
-			this.ToolBarMain.Renderer = new ZenraTor.ValbeTro(this.ToolBarMain, this.cfFile);//使工具栏应用自己特有的风格
-			this.ToolBarThird.Renderer = new ZenraTor.ValbeTro(this.ToolBarThird, this.cfFile);//使工具栏应用自己特有的风格
-			this.ToolSecond.Renderer = new ZenraTor.ValbeTro(this.ToolSecond, this.cfFile);//使工具栏应用自己特有的风格
+			this.ToolBarMain.Renderer = new ZenraTor.ToolStripColorRenderer(this.ToolBarMain, this.cfFile);//使工具栏应用自己特有的风格
+			this.ToolBarThird.Renderer = new ZenraTor.ToolStripColorRenderer(this.ToolBarThird, this.cfFile);//使工具栏应用自己特有的风格
+			this.ToolSecond.Renderer = new ZenraTor.ToolStripColorRenderer(this.ToolSecond, this.cfFile);//使工具栏应用自己特有的风格
 
 		}
 

@@ -48,9 +48,9 @@ namespace JXC.Forms
 			InitializeComponent();
 
 			//刷新主题特性
-			toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, mConfig);
-			toolStrip6.Renderer = new ZenraTor.ValbeTro(toolStrip6, mConfig);
-			toolStrip5.Renderer = new ZenraTor.ValbeTro(toolStrip5, mConfig);
+			toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, mConfig);
+			toolStrip6.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip6, mConfig);
+			toolStrip5.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip5, mConfig);
 		}
 
 		public void SetUserInfo(TUser user)

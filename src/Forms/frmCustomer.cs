@@ -140,12 +140,12 @@ namespace JXC.Forms
             this.InitializeComponent();
 
             // Set the toolbar renderers
-            toolStripMain.Renderer = new ValbeTro(toolStripMain, appConfig);
+            toolStripMain.Renderer = new ToolStripColorRenderer(toolStripMain, appConfig);
             // The renderers are attached after InitializeComponent, because the tool strips exist
             // only from then on.
-            toolStripPage.Renderer = new ValbeTro(toolStripPage, appConfig);
-            toolStripFenLei.Renderer = new ValbeTro(toolStripFenLei, appConfig);
-            toolStripRegion.Renderer = new ValbeTro(toolStripRegion, appConfig);
+            toolStripPage.Renderer = new ToolStripColorRenderer(toolStripPage, appConfig);
+            toolStripFenLei.Renderer = new ToolStripColorRenderer(toolStripFenLei, appConfig);
+            toolStripRegion.Renderer = new ToolStripColorRenderer(toolStripRegion, appConfig);
 
         }
         #region Set personal and project information

@@ -27,7 +27,7 @@ namespace JXC.Forms
         {
             InitializeComponent();
             gConfig = TConfigFile.Instance;
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, gConfig);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, gConfig);
         }
 
         public void SetUserInfo(TUser user)

@@ -52,8 +52,8 @@ namespace JXC.Forms
             TFormUtil.AddDateTimePickertoToolstrip(this.toolStrip1, 15, pHelper, -1);
             TFormUtil.AddDateTimePickertoToolstrip(this.toolStrip1, 17, pHelper, 0);
 
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, pHelper);
-            this.toolStrip2.Renderer = new ZenraTor.ValbeTro(this.toolStrip2, pHelper);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, pHelper);
+            this.toolStrip2.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip2, pHelper);
         }
 
         public void SetUserInfo(TUser user)

@@ -53,9 +53,9 @@ namespace JXC.Forms
             // Inserting at 11 pushes "至" to 12, so 13 falls after it.
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip1, 11, TC, -1);
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip1, 13, TC, 0);
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, TC);
-            toolStrip2.Renderer = new ZenraTor.ValbeTro(toolStrip2, TC);
-            tsMain.Renderer = new ZenraTor.ValbeTro(tsMain, TC);
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, TC);
+            toolStrip2.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip2, TC);
+            tsMain.Renderer = new ZenraTor.ToolStripColorRenderer(tsMain, TC);
         }
 
         /// <summary>

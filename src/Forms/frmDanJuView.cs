@@ -50,7 +50,7 @@ namespace JXC.Forms
             mCurrentProject = new TProject();
             mGSIdList = new ArrayList();
             InitializeComponent();
-            toolStrip.Renderer = new ValbeTro(toolStrip, ConfigFile);
+            toolStrip.Renderer = new ToolStripColorRenderer(toolStrip, ConfigFile);
         }
 
         public void SetUserInfo(TUser user)

@@ -26,7 +26,7 @@ namespace JXC.Forms
             // the form is shown.
             tUser = new TUser();
             td = new TProject();
-            tsMenu.Renderer = new ValbeTro(tsMenu, gc);
+            tsMenu.Renderer = new ToolStripColorRenderer(tsMenu, gc);
         }
 
         /// <summary>

@@ -81,8 +81,8 @@ namespace JXC.Forms
             // stay in step, or the date query fails with an invalid cast.
             com.PelraVo.Common.TFormUtil.AddDateTimePickertoToolstrip(this.toolStrip1, 13, m_cfgfile, -1);
             com.PelraVo.Common.TFormUtil.AddDateTimePickertoToolstrip(this.toolStrip1, 15, m_cfgfile, 0);
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, m_cfgfile);
-            this.toolStrip3.Renderer = new ZenraTor.ValbeTro(this.toolStrip3, m_cfgfile);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, m_cfgfile);
+            this.toolStrip3.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip3, m_cfgfile);
         }
 
         #region 外部接口.

@@ -32,7 +32,7 @@ namespace JXC.Forms {
         public frmFPCaiGouSum() {
             InitializeComponent();
             // The renderer needs toolStrip3, which exists only after InitializeComponent.
-            this.toolStrip3.Renderer = new ValbeTro(this.toolStrip3, fconfigfile);
+            this.toolStrip3.Renderer = new ToolStripColorRenderer(this.toolStrip3, fconfigfile);
         }
         /// <summary>
         /// 设置用户资料

@@ -50,8 +50,8 @@ namespace JXC.Forms
             TFormUtil.AddDateTimePickertoToolstrip(this.toolStrip2, 13, this.kjxtConfigFile, -1);
             TFormUtil.AddDateTimePickertoToolstrip(this.toolStrip2, 15, this.kjxtConfigFile, 0);
 
-            this.toolStrip2.Renderer = new ValbeTro(this.toolStrip2, this.kjxtConfigFile);
-            this.toolStrip3.Renderer = new ValbeTro(this.toolStrip3, this.kjxtConfigFile);
+            this.toolStrip2.Renderer = new ToolStripColorRenderer(this.toolStrip2, this.kjxtConfigFile);
+            this.toolStrip3.Renderer = new ToolStripColorRenderer(this.toolStrip3, this.kjxtConfigFile);
         }
         /// <summary>
         /// Call before the form is shown. Load logs with user.username.

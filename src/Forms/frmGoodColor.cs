@@ -46,7 +46,7 @@ namespace JXC.Forms
             _user = new TUser();
             _tp = new TProject();
 
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, configFile);
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, configFile);
         }
         /// <summary>
         /// 设置此窗口操作用户信息

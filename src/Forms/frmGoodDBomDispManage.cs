@@ -29,7 +29,7 @@ namespace JXC.Forms
             m_Project = new TProject();
             config = TConfigFile.Instance;
             this.InitializeComponent();
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, this.config);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, this.config);
         }
 
         /// <summary>

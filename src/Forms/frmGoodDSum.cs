@@ -62,7 +62,7 @@ namespace JXC.Forms
 
             this.tBaseCangKuList = new ArrayList();
 
-            toolstrip.Renderer = new ValbeTro(toolstrip, config);
+            toolstrip.Renderer = new ToolStripColorRenderer(toolstrip, config);
         }
 
         /// <summary>

@@ -132,8 +132,8 @@ namespace JXC.Forms
             InitializeComponent();
             // The renderers are assigned after InitializeComponent because the tool strips are
             // created there.
-            toolStripMain.Renderer = new ZenraTor.ValbeTro(toolStripMain, configFile);
-            toolStripPager.Renderer = new ZenraTor.ValbeTro(toolStripPager, configFile);
+            toolStripMain.Renderer = new ZenraTor.ToolStripColorRenderer(toolStripMain, configFile);
+            toolStripPager.Renderer = new ZenraTor.ToolStripColorRenderer(toolStripPager, configFile);
         }
         /// <summary>
         /// Call SetUserInfo before the form is shown, because Load and the log entry read

@@ -24,7 +24,7 @@ namespace JXC.Forms
         public frmGoodFenLeiTreeSelect()
         {
             InitializeComponent();
-            this.tsOperation.Renderer = new ZenraTor.ValbeTro(this.tsOperation, this.tc);
+            this.tsOperation.Renderer = new ZenraTor.ToolStripColorRenderer(this.tsOperation, this.tc);
         }
 
         public void SetUserInfo(TUser user)

@@ -49,7 +49,7 @@ namespace JXC.Forms
             this.pj = new TProject();
             InitComponentSelf();
             // The renderer must be set after InitComponentSelf, which creates tStrip.
-            this.tStrip.Renderer = new ZenraTor.ValbeTro(this.tStrip, this.configFile);
+            this.tStrip.Renderer = new ZenraTor.ToolStripColorRenderer(this.tStrip, this.configFile);
         }
 
         public void SetUserInfo(TUser user)

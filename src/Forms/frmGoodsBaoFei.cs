@@ -45,7 +45,7 @@ namespace JXC.Forms
 
             InitializeComponent();
 
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, configFile);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, configFile);
         }
 
         public void SetUserInfo(TUser user)

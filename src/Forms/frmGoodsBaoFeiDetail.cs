@@ -132,7 +132,7 @@ namespace JXC.Forms
 			isClick = 1;
 			tableData = new DataTable();
 			InitializeComponent();
-			toolStripPager.Renderer = new ValbeTro(toolStripPager, configFile);
+			toolStripPager.Renderer = new ToolStripColorRenderer(toolStripPager, configFile);
 			cmsBF.Renderer = new YWContextMenuRenderer(cmsBF, configFile);
 			cmsHS.Renderer = new YWContextMenuRenderer(cmsHS, configFile);
 		}

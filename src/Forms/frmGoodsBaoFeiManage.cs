@@ -49,8 +49,8 @@ namespace JXC.Forms
             // 查询按钮按位置读取这两个日期框
             TFormUtil.AddDateTimePickertoToolstrip(obkMain, 4, MyConfig, -1);  //-1=1个月前的今日
             TFormUtil.AddDateTimePickertoToolstrip(obkMain, 6, MyConfig, 0);   //0=今日
-            obkMain.Renderer = new ValbeTro(obkMain, MyConfig);
-            MyPageStrip.Renderer = new ValbeTro(MyPageStrip, MyConfig);
+            obkMain.Renderer = new ToolStripColorRenderer(obkMain, MyConfig);
+            MyPageStrip.Renderer = new ToolStripColorRenderer(MyPageStrip, MyConfig);
         }
 
         public void SetUserInfo(TUser user)

@@ -31,7 +31,7 @@ namespace JXC.Forms
             this._TConfigFile = TConfigFile.Instance;
             InitializeComponent();
             // Set after InitializeComponent because toolStrip1 is created there.
-            this.toolStrip1.Renderer = new ValbeTro(this.toolStrip1, this._TConfigFile);
+            this.toolStrip1.Renderer = new ToolStripColorRenderer(this.toolStrip1, this._TConfigFile);
         }
         #region 设置用户信息
         /// <summary>

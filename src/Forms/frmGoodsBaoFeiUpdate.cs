@@ -35,7 +35,7 @@ namespace JXC.Forms
             user = new TUser();
             project = new TProject();
             InitializeComponent();
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, config);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, config);
         }
         //设置用户参数信息
         public void SetUserInfo(TUser user)

@@ -48,7 +48,7 @@ namespace JXC.Forms
         public frmGoodsDiaoBoDetail()
         {
             InitializeComponent();
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, _lcf);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, _lcf);
             ContextMenu.Renderer = new YWContextMenuRenderer(ContextMenu, _lcf);
         }
         #endregion

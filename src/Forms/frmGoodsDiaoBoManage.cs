@@ -187,10 +187,10 @@ namespace JXC.Forms
       TFormUtil.AddDateTimePickertoToolstrip(obkMain, 9, MyConfig, -1);  //-1=1个月前的今日
       TFormUtil.AddDateTimePickertoToolstrip(obkMain, 11, MyConfig, 0);  //0=结束日期=今日
 
-      ZenraTor.ValbeTro obkMainRender = new ZenraTor.ValbeTro(obkMain, MyConfig);
+      ZenraTor.ToolStripColorRenderer obkMainRender = new ZenraTor.ToolStripColorRenderer(obkMain, MyConfig);
       obkMain.Renderer = obkMainRender;
 
-      ZenraTor.ValbeTro myPageStripRender = new ValbeTro(MyPageStrip, MyConfig);
+      ZenraTor.ToolStripColorRenderer myPageStripRender = new ToolStripColorRenderer(MyPageStrip, MyConfig);
       MyPageStrip.Renderer = myPageStripRender;
     }
 

@@ -33,7 +33,7 @@ namespace JXC.Forms
             luser = new TUser();
             _TProject = new TProject();
             sysConfigFile = TConfigFile.Instance;
-            this.toolStrip1.Renderer = new ValbeTro(this.toolStrip1, sysConfigFile);
+            this.toolStrip1.Renderer = new ToolStripColorRenderer(this.toolStrip1, sysConfigFile);
         }
 
         #region 自定义函数

@@ -117,9 +117,9 @@ namespace JXC.Forms
             InitializeComponent();
             // Renderers are set after InitializeComponent, since the tool strips exist only from
             // then.
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, _config);
-            this.toolStrip2.Renderer = new ZenraTor.ValbeTro(this.toolStrip2, _config);
-            this.toolStrip3.Renderer = new ZenraTor.ValbeTro(this.toolStrip3, _config);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, _config);
+            this.toolStrip2.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip2, _config);
+            this.toolStrip3.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip3, _config);
         }
         /// <summary>
         /// SetUserInfo, SetProjectInfo and SetInfo must be called before the form loads, since Load

@@ -79,7 +79,7 @@ namespace JXC.Forms
             InitializeComponent();
             // The renderers need the tool strip and menu, so they are attached after
             // InitializeComponent creates them.
-            this.ToolStripLoad.Renderer = new ValbeTro(this.ToolStripLoad, config_file);
+            this.ToolStripLoad.Renderer = new ToolStripColorRenderer(this.ToolStripLoad, config_file);
             this.cMenuStrip.Renderer = new YWContextMenuRenderer(this.cMenuStrip, config_file);
         }
 

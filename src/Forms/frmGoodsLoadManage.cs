@@ -31,8 +31,8 @@ namespace JXC.Forms
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip1, 8, mcmTConfigFile, -1);
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip1, 10, mcmTConfigFile, 0);
 
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, mcmTConfigFile);
-            toolStripPage.Renderer = new ValbeTro(toolStripPage, mcmTConfigFile);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, mcmTConfigFile);
+            toolStripPage.Renderer = new ToolStripColorRenderer(toolStripPage, mcmTConfigFile);
         }
 
         private System.Collections.ArrayList mKuCunArrayList;//仓库数组

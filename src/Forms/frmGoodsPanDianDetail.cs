@@ -32,7 +32,7 @@ namespace JXC.Forms
         {
             InitializeComponent();
 
-            toolStrip_condition.Renderer = new ValbeTro(toolStrip_condition, m_config);
+            toolStrip_condition.Renderer = new ToolStripColorRenderer(toolStrip_condition, m_config);
             contextMenuStrip1.Renderer = new YWContextMenuRenderer(contextMenuStrip1, m_config);
         }
         public void SetUserInfo(TUser _user)

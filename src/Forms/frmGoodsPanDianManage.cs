@@ -216,8 +216,8 @@ namespace JXC.Forms
             // items breaks those casts.
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip2, 9, config, -1);
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip2, 11, config, 0);
-            toolStrip2.Renderer = new ValbeTro(toolStrip2, config);
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, config);
+            toolStrip2.Renderer = new ToolStripColorRenderer(toolStrip2, config);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, config);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -61,7 +61,7 @@ namespace JXC.Forms
 			this.currentCangKuCode = "";
 			this.configFile = TConfigFile.Instance;
 			this.InitializeComponent();
-			this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, this.configFile);
+			this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, this.configFile);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

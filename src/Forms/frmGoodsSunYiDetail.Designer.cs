@@ -531,7 +531,7 @@ namespace JXC.Forms
 			currentPage = 1;
 			allData = new System.Data.DataTable();
 			InitializeComponent();
-			toolStripPager.Renderer = new ZenraTor.ValbeTro(toolStripPager, config);
+			toolStripPager.Renderer = new ZenraTor.ToolStripColorRenderer(toolStripPager, config);
 			contextMenuExport.Renderer = new ZenraTor.YWContextMenuRenderer(contextMenuExport, config);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -78,7 +78,7 @@ namespace JXC.Forms
             // The renderer wraps toolStrip1, which exists only after InitializeComponent, so this
             // must stay after that call.
             sysConfigFile = TConfigFile.Instance;
-            this.toolStrip1.Renderer = new ValbeTro(this.toolStrip1, sysConfigFile);
+            this.toolStrip1.Renderer = new ToolStripColorRenderer(this.toolStrip1, sysConfigFile);
         }
 
         #region 自定义函数

@@ -144,9 +144,9 @@ namespace JXC.Forms
             com.PelraVo.Common.TFormUtil.AddDateTimePickertoToolstrip(this.toolStrip1, 15, o_configfile, -1);
             com.PelraVo.Common.TFormUtil.AddDateTimePickertoToolstrip(this.toolStrip1, 17, o_configfile, 0);
             //设置颜色
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, o_configfile);
-            this.toolStrip2.Renderer = new ZenraTor.ValbeTro(this.toolStrip2, o_configfile);
-            this.toolStrip3.Renderer = new ZenraTor.ValbeTro(this.toolStrip3, o_configfile);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, o_configfile);
+            this.toolStrip2.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip2, o_configfile);
+            this.toolStrip3.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip3, o_configfile);
         }
         /// <summary>
         /// 在程序运行中，更新用户信息

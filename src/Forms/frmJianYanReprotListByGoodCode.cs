@@ -70,8 +70,8 @@ namespace JXC.Forms
 			currentPage = 1;
 			// The renderers are set after InitializeComponent, because the tool strips are created
 			// there.
-			toolStrip1.Renderer = new ValbeTro(toolStrip1, configFile);
-			statusStrip2.Renderer = new ValbeTro(statusStrip2, configFile);
+			toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, configFile);
+			statusStrip2.Renderer = new ToolStripColorRenderer(statusStrip2, configFile);
 		}
 
 		public void SetUserInfo(TUser user)

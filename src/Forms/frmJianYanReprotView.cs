@@ -28,7 +28,7 @@ namespace JXC.Forms
             goodCode = "";
             itemCode = "";
             //设置ToolStrip渲染器
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, appConfig);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, appConfig);
 
         }
 

@@ -48,8 +48,8 @@ namespace JXC.Forms
             TFormUtil.AddDateTimePickertoToolstrip(this.tsFunction, 15, this.CurrentIni, -1);
             TFormUtil.AddDateTimePickertoToolstrip(this.tsFunction, 17, this.CurrentIni, 0);
 
-            this.tsFunction.Renderer = new ZenraTor.ValbeTro(this.tsFunction, this.CurrentIni);
-            this.tsPaging.Renderer = new ZenraTor.ValbeTro(this.tsPaging, this.CurrentIni);
+            this.tsFunction.Renderer = new ZenraTor.ToolStripColorRenderer(this.tsFunction, this.CurrentIni);
+            this.tsPaging.Renderer = new ZenraTor.ToolStripColorRenderer(this.tsPaging, this.CurrentIni);
         }
 
         /// <summary>

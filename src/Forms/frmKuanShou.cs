@@ -234,8 +234,8 @@ namespace JXC.Forms
             // first picker as already in place. Both have to run after InitializeComponent, which
             // creates the items they are placed between.
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip1, 17, configFile, 0);
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, configFile);
-            toolStrip2.Renderer = new ValbeTro(toolStrip2, configFile);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, configFile);
+            toolStrip2.Renderer = new ToolStripColorRenderer(toolStrip2, configFile);
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace JXC.Forms
 
             InitializeComponent();
             // The renderer needs toolStripPager, which exists only after InitializeComponent.
-            this.toolStripPager.Renderer = new ValbeTro(toolStripPager, configFile);
+            this.toolStripPager.Renderer = new ToolStripColorRenderer(toolStripPager, configFile);
         }
 
         #region 分页功能及当前页面加载

@@ -104,7 +104,7 @@ namespace JXC.Forms
             this.currentUser = new TUser();
             this.currentProject = new TProject();
             this.InitializeComponent();
-            this.toolStripPager.Renderer = new ValbeTro(this.toolStripPager, this.config);
+            this.toolStripPager.Renderer = new ToolStripColorRenderer(this.toolStripPager, this.config);
         }
 
         /// <summary>

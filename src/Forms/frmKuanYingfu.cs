@@ -29,8 +29,8 @@ namespace JXC.Forms
             // lands after it. Reordering the toolbar in the designer breaks both readers.
             TFormUtil.AddDateTimePickertoToolstrip(TSGiveGoods, 13, cf, -1);
             TFormUtil.AddDateTimePickertoToolstrip(TSGiveGoods, 15, cf, 0);
-            TSGiveGoods.Renderer = new ValbeTro(TSGiveGoods, cf);
-            TSNavigator.Renderer = new ValbeTro(TSNavigator, cf);
+            TSGiveGoods.Renderer = new ToolStripColorRenderer(TSGiveGoods, cf);
+            TSNavigator.Renderer = new ToolStripColorRenderer(TSNavigator, cf);
         }
         public delegate void TransfDelegate(string value);
         /// <summary>

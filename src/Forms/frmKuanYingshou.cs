@@ -68,8 +68,8 @@ namespace JXC.Forms
             TFormUtil.AddDateTimePickertoToolstrip(Toolstrip1, 13, CF, -1);//Panel1
             TFormUtil.AddDateTimePickertoToolstrip(Toolstrip1, 15, CF, 0);//Panel1
             //设置界面风格
-            this.Toolstrip1.Renderer = new ValbeTro(this.Toolstrip1, CF);
-            this.ToolStrip3.Renderer = new ValbeTro(this.ToolStrip3, CF);
+            this.Toolstrip1.Renderer = new ToolStripColorRenderer(this.Toolstrip1, CF);
+            this.ToolStrip3.Renderer = new ToolStripColorRenderer(this.ToolStrip3, CF);
 
 
         }

@@ -136,7 +136,7 @@ namespace JXC.Forms
         public frmLingyongSum()
         {
             this.InitializeComponent();
-            this.toolStripPager.Renderer = new ZenraTor.ValbeTro(this.toolStripPager, this.config);
+            this.toolStripPager.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStripPager, this.config);
             this.cmsGoodsSum.Renderer = new ZenraTor.YWContextMenuRenderer(this.cmsGoodsSum, this.config);
             this.cmsGrid.Renderer = new ZenraTor.YWContextMenuRenderer(this.cmsGrid, this.config);
             this.cmsTypeSum.Renderer = new ZenraTor.YWContextMenuRenderer(this.cmsTypeSum, this.config);

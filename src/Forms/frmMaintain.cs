@@ -47,8 +47,8 @@ namespace JXC.Forms
             searchProductNo = "";
             searchStatus = "";
             //全局样式
-            ToolStrip1.Renderer = new ZenraTor.ValbeTro(ToolStrip1,configFile);
-            ToolStrip2.Renderer = new ZenraTor.ValbeTro(ToolStrip2,configFile);
+            ToolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(ToolStrip1,configFile);
+            ToolStrip2.Renderer = new ZenraTor.ToolStripColorRenderer(ToolStrip2,configFile);
 
         }
         /// <summary>

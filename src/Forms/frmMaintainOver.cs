@@ -73,8 +73,8 @@ namespace JXC.Forms {
             InitializeComponent();
             // The renderers are set after InitializeComponent because the tool strips are created
             // there.
-            toolStripMain.Renderer = new ZenraTor.ValbeTro(toolStripMain, config);
-            toolStripPager.Renderer = new ZenraTor.ValbeTro(toolStripPager, config);
+            toolStripMain.Renderer = new ZenraTor.ToolStripColorRenderer(toolStripMain, config);
+            toolStripPager.Renderer = new ZenraTor.ToolStripColorRenderer(toolStripPager, config);
 
         }
 

@@ -20,7 +20,7 @@ namespace JXC.Forms
         {
             InitializeComponent();
             //设置工具栏显示风格
-             this.toolStripMain.Renderer = new ZenraTor.ValbeTro(this.toolStripMain, config);
+             this.toolStripMain.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStripMain, config);
         }
         //设置登录用户信息
         public void SetUserInfo(JXC.Models.TUser user)

@@ -75,9 +75,9 @@ namespace JXC.Forms
             TFormUtil.AddDateTimePickertoToolstrip(this.toolStripSearch, 4, myConfigFile, -1);
             TFormUtil.AddDateTimePickertoToolstrip(this.toolStripSearch, 6, myConfigFile, 0);
 
-            this.toolStripMain.Renderer = new ZenraTor.ValbeTro(this.toolStripMain, myConfigFile);
-            this.toolStripSearch.Renderer = new ZenraTor.ValbeTro(this.toolStripSearch, myConfigFile);
-            this.toolStripPager.Renderer = new ZenraTor.ValbeTro(this.toolStripPager, myConfigFile);
+            this.toolStripMain.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStripMain, myConfigFile);
+            this.toolStripSearch.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStripSearch, myConfigFile);
+            this.toolStripPager.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStripPager, myConfigFile);
         }
         #endregion
 

@@ -73,7 +73,7 @@ namespace JXC.Forms
             transfString = "";
             isLoad = true;
             InitializeComponent();
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, tc);
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, tc);
         }
 
         /// <summary>

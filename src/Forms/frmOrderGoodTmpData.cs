@@ -46,7 +46,7 @@ namespace JXC.Forms
             this.tProject = new TProject();
             this.configFile = com.PelraVo.Common.TConfigFile.Instance;
             // The renderer takes configFile, so this must follow the Instance assignment.
-            this.pToolStrip.Renderer = new ZenraTor.ValbeTro(this.pToolStrip, this.configFile);
+            this.pToolStrip.Renderer = new ZenraTor.ToolStripColorRenderer(this.pToolStrip, this.configFile);
         }
         /// <summary>
         /// 设置状态

@@ -169,9 +169,9 @@ namespace JXC.Forms
             TFormUtil.AddDateTimePickertoToolstrip(toolStripCondition, 6, config, 0);
 
             //增加背景色渲染
-            toolStripMainMenu.Renderer = new ValbeTro(toolStripMainMenu, config);
-            toolStripCondition.Renderer = new ValbeTro(toolStripCondition, config);
-            toolStripSaled.Renderer = new ValbeTro(toolStripSaled, config);
+            toolStripMainMenu.Renderer = new ToolStripColorRenderer(toolStripMainMenu, config);
+            toolStripCondition.Renderer = new ToolStripColorRenderer(toolStripCondition, config);
+            toolStripSaled.Renderer = new ToolStripColorRenderer(toolStripSaled, config);
         }
 
         private void BuildDGV1()

@@ -71,7 +71,7 @@ namespace JXC.Forms
             // InitializeComponent must run first; the renderers below style controls it creates.
             InitializeComponent();
             //工具栏风格
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, config);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, config);
             //快捷菜单风格
             this.jhxzToolStripMenuItem.Renderer = new ZenraTor.YWContextMenuRenderer(this.jhxzToolStripMenuItem, config);
             this.lrkfToolStripMenuItem.Renderer = new ZenraTor.YWContextMenuRenderer(this.lrkfToolStripMenuItem, config);

@@ -961,9 +961,9 @@ namespace JXC.Forms
             // insertion order and these indices must stay in step with the designer item list.
             TFormUtil.AddDateTimePickertoToolstrip(toolStripSearch, 1, configHelper, -1);
             TFormUtil.AddDateTimePickertoToolstrip(toolStripSearch, 3, configHelper, 0);
-            toolStripSd.Renderer = new ValbeTro(toolStripSd, configHelper);
-            toolStripSearch.Renderer = new ValbeTro(toolStripSearch, configHelper);
-            toolStrip4.Renderer = new ValbeTro(toolStrip4, configHelper);
+            toolStripSd.Renderer = new ToolStripColorRenderer(toolStripSd, configHelper);
+            toolStripSearch.Renderer = new ToolStripColorRenderer(toolStripSearch, configHelper);
+            toolStrip4.Renderer = new ToolStripColorRenderer(toolStrip4, configHelper);
         }
 
         /// <summary>

@@ -294,9 +294,9 @@ namespace JXC.Forms
             // Must run after InitializeComponent, because the toolstrips only exist from then on.
             com.PelraVo.Common.TFormUtil.AddDateTimePickertoToolstrip(toolStripSearch, 4, config, -1);
             com.PelraVo.Common.TFormUtil.AddDateTimePickertoToolstrip(toolStripSearch, 6, config, 0);
-            toolStripMain.Renderer = new ValbeTro(toolStripMain,config);
-            toolStripSearch.Renderer = new ValbeTro(toolStripSearch, config);
-            toolStripPaging.Renderer = new ValbeTro(toolStripPaging, config);
+            toolStripMain.Renderer = new ToolStripColorRenderer(toolStripMain,config);
+            toolStripSearch.Renderer = new ToolStripColorRenderer(toolStripSearch, config);
+            toolStripPaging.Renderer = new ToolStripColorRenderer(toolStripPaging, config);
         }
 
         #endregion Public Methods

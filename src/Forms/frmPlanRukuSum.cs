@@ -95,7 +95,7 @@ namespace JXC.Forms
 		public frmPlanRukuSum()
 		{
 			InitializeComponent();
-			this.toolStrip1.Renderer = new ValbeTro(toolStrip1, this.tConfig);
+			this.toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, this.tConfig);
 			this.conMenuPrint.Renderer = new YWContextMenuRenderer(this.conMenuPrint, this.tConfig);
 			this.ConMenuByInfo.Renderer = new YWContextMenuRenderer(this.ConMenuByInfo, this.tConfig);
 			this.ConMenuByOrder.Renderer = new YWContextMenuRenderer(this.ConMenuByOrder, this.tConfig);

@@ -690,10 +690,10 @@ namespace JXC.Forms
             InitializeComponent();
 
             //菜单样式
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, m_configFile);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, m_configFile);
             DGVMoreMenuStrip.Renderer = new YWContextMenuRenderer(DGVMoreMenuStrip, m_configFile);
 
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, m_configFile);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, m_configFile);
             contextMenuStrip1.Renderer = new YWContextMenuRenderer(contextMenuStrip1, m_configFile);
 
             //菜单样式

@@ -106,9 +106,9 @@ namespace JXC.Forms
             // order and nothing may be added ahead of them in the designer.
             TFormUtil.AddDateTimePickertoToolstrip(toolStripSearch, 4, thismytcf, -1);
             TFormUtil.AddDateTimePickertoToolstrip(toolStripSearch, 6, thismytcf, 0);
-            toolStripMain.Renderer = new ValbeTro(toolStripMain, thismytcf);
-            toolStripSearch.Renderer = new ValbeTro(toolStripSearch, thismytcf);
-            toolStripPage.Renderer = new ValbeTro(toolStripPage, thismytcf);
+            toolStripMain.Renderer = new ToolStripColorRenderer(toolStripMain, thismytcf);
+            toolStripSearch.Renderer = new ToolStripColorRenderer(toolStripSearch, thismytcf);
+            toolStripPage.Renderer = new ToolStripColorRenderer(toolStripPage, thismytcf);
         }
         /// <summary>
         /// 主DataGridView新建

@@ -20,7 +20,7 @@ namespace JXC.Forms
         {
             InitializeComponent();
             configFile = TConfigFile.Instance;
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, configFile);
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, configFile);
         }
 
         public void SetUserInfo(TUser user)

@@ -34,7 +34,7 @@ namespace JXC.Forms
         public frmRukuDetail()
         {
             InitializeComponent();
-            toolStrip2.Renderer = new ValbeTro(toolStrip2, tcf);
+            toolStrip2.Renderer = new ToolStripColorRenderer(toolStrip2, tcf);
             contextMenuStrip1.Renderer = new YWContextMenuRenderer(contextMenuStrip1, tcf);
         }
         #endregion

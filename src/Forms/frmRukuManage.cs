@@ -130,9 +130,9 @@ namespace JXC.Forms
             // items before them breaks the casts.
             TFormUtil.AddDateTimePickertoToolstrip(this.SearchToolBar, 4, this.config, -1);
             TFormUtil.AddDateTimePickertoToolstrip(this.SearchToolBar, 6, this.config, 0);
-            this.TopToolBar.Renderer = new ValbeTro(this.TopToolBar, this.config);
-            this.SearchToolBar.Renderer = new ValbeTro(this.SearchToolBar, this.config);
-            this.pageToolBar.Renderer = new ValbeTro(this.pageToolBar, this.config);
+            this.TopToolBar.Renderer = new ToolStripColorRenderer(this.TopToolBar, this.config);
+            this.SearchToolBar.Renderer = new ToolStripColorRenderer(this.SearchToolBar, this.config);
+            this.pageToolBar.Renderer = new ToolStripColorRenderer(this.pageToolBar, this.config);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

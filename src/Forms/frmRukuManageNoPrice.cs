@@ -80,9 +80,9 @@ namespace JXC.Forms
             // moving items in that strip shifts them.
             com.PelraVo.Common.TFormUtil.AddDateTimePickertoToolstrip(this.F2_Toolstrip, 4, this._TConfig, -1);
             com.PelraVo.Common.TFormUtil.AddDateTimePickertoToolstrip(this.F2_Toolstrip, 6, this._TConfig, 0);
-            this.KeepingForm_toolStrip.Renderer = new ZenraTor.ValbeTro(KeepingForm_toolStrip, this._TConfig);
-            this.F1_1.Renderer = new ZenraTor.ValbeTro(F1_1, this._TConfig);
-            this.F2_Toolstrip.Renderer = new ZenraTor.ValbeTro(F2_Toolstrip, this._TConfig);
+            this.KeepingForm_toolStrip.Renderer = new ZenraTor.ToolStripColorRenderer(KeepingForm_toolStrip, this._TConfig);
+            this.F1_1.Renderer = new ZenraTor.ToolStripColorRenderer(F1_1, this._TConfig);
+            this.F2_Toolstrip.Renderer = new ZenraTor.ToolStripColorRenderer(F2_Toolstrip, this._TConfig);
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace JXC.Forms
             InitializeComponent();
 
             // The renderer reads config, so config must be assigned before this line.
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, config);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, config);
         }
 
 

@@ -49,7 +49,7 @@ namespace JXC.Forms
             user = new TUser();
             project = new TProject();
             config = com.PelraVo.Common.TConfigFile.Instance;
-            this.toolStrip1.Renderer = new ValbeTro(toolStrip1, config);
+            this.toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, config);
             this.contextMenuStripAdd.Renderer = new YWContextMenuRenderer(this.contextMenuStripAdd, config);
             this.contextMenuStripOutPut.Renderer = new YWContextMenuRenderer(this.contextMenuStripOutPut, config);
             this.contextMenuStripPrint.Renderer = new YWContextMenuRenderer(this.contextMenuStripPrint, config);

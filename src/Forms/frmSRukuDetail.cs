@@ -91,7 +91,7 @@ namespace JXC.Forms
             CurrentTable = new DataTable();
             ParentList = new ArrayList();
             ParentList2 = new ArrayList();
-            this.toolStrip1.Renderer = new ValbeTro(this.toolStrip1, mConfig);
+            this.toolStrip1.Renderer = new ToolStripColorRenderer(this.toolStrip1, mConfig);
             this.cmsForGoods.Renderer = new YWContextMenuRenderer(this.cmsForGoods, mConfig);
         }
         #endregion

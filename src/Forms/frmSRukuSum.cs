@@ -164,7 +164,7 @@ namespace JXC.Forms
 			_project = new TProject();
 			aBoMenShouKuan = new ArrayList();
 			aBoCangKu = new ArrayList();
-			toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, ucSetting);
+			toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, ucSetting);
 			contextMenuStrip1.Renderer = new ZenraTor.YWContextMenuRenderer(contextMenuStrip1, ucSetting);
 			contextMenuStrip2.Renderer = new ZenraTor.YWContextMenuRenderer(contextMenuStrip2, ucSetting);
 			contextMenuStrip3.Renderer = new ZenraTor.YWContextMenuRenderer(contextMenuStrip3, ucSetting);

@@ -41,10 +41,10 @@ namespace JXC.Forms {
             // 实例化窗体各组件
             InitializeComponent();
             // 主菜单栏自定设计
-            mainToolStrip.Renderer = new ValbeTro(mainToolStrip, config);
-            pagerToolStrip.Renderer = new ValbeTro(pagerToolStrip, config); 
-            fenLeiToolStrip.Renderer = new ValbeTro(fenLeiToolStrip, config);
-            areaToolStrip.Renderer = new ValbeTro(areaToolStrip, config);            
+            mainToolStrip.Renderer = new ToolStripColorRenderer(mainToolStrip, config);
+            pagerToolStrip.Renderer = new ToolStripColorRenderer(pagerToolStrip, config); 
+            fenLeiToolStrip.Renderer = new ToolStripColorRenderer(fenLeiToolStrip, config);
+            areaToolStrip.Renderer = new ToolStripColorRenderer(areaToolStrip, config);            
         }
         // 外部引用本窗体文件用户数据
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

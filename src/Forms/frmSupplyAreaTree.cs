@@ -52,7 +52,7 @@ namespace JXC.Forms
             InitializeComponent();
 
             // This runs after InitializeComponent because toolStrip1 is created there.
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, configFile);
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, configFile);
         }
 
         /// <summary>

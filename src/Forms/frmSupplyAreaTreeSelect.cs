@@ -39,7 +39,7 @@ namespace JXC.Forms
 
             // toolStrip1 only exists after InitializeComponent, so the renderer has to be set
             // here.
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, m_ConfigFile);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, m_ConfigFile);
 
         }
         public void SetUserInfo(TUser user)

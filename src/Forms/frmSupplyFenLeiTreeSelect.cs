@@ -77,7 +77,7 @@ namespace JXC.Forms
 			this.TProjectInfo = new TProject();
 			this.InitializeComponent();
 			// Set after InitializeComponent, because that is where tsOperation is created.
-			this.tsOperation.Renderer = new ZenraTor.ValbeTro(this.tsOperation, this.tc);
+			this.tsOperation.Renderer = new ZenraTor.ToolStripColorRenderer(this.tsOperation, this.tc);
 		}
 
 		public void SetUserInfo(TUser user)

@@ -86,7 +86,7 @@ namespace JXC.Forms
         {
             InitializeComponent();
             gConfig = TConfigFile.Instance;
-            this.lh1.Renderer = new ZenraTor.ValbeTro(this.lh1,gConfig);
+            this.lh1.Renderer = new ZenraTor.ToolStripColorRenderer(this.lh1,gConfig);
         }
         private void getSupplierData(string projectCode)
         {

@@ -41,8 +41,8 @@ namespace JXC.Forms
             mEqualDateFrom = "";
             mEqualDateTo = "";  
             //必须在InitializeComponent()后面执行
-            tlsHeader.Renderer = new ValbeTro(tlsHeader, c);
-            tlsFooter.Renderer = new ValbeTro(tlsFooter, c);
+            tlsHeader.Renderer = new ToolStripColorRenderer(tlsHeader, c);
+            tlsFooter.Renderer = new ToolStripColorRenderer(tlsFooter, c);
         }
 
         /// <summary>

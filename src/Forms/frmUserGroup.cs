@@ -50,7 +50,7 @@ namespace JXC.Forms
             InitializeComponent();
 
             //初始化工具条的绘制样式
-            this.toolStrip1.Renderer = new ZenraTor.ValbeTro(this.toolStrip1, mConfigFile);
+            this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, mConfigFile);
         }
         #endregion
 

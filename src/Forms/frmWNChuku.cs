@@ -105,7 +105,7 @@ namespace JXC.Forms
             this.needISaveToSQUser = true;
             this.userNameArray = new ArrayList();
             InitializeComponent();
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, configFile);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, configFile);
         }
 
         public void SetUserInfo(TUser user)

@@ -113,7 +113,7 @@ namespace JXC.Forms
             InitializeComponent();
             // The renderers need the controls created by InitializeComponent, so they must come
             // after it.
-            flpHeader.Renderer = new ZenraTor.ValbeTro(flpHeader, tcf);
+            flpHeader.Renderer = new ZenraTor.ToolStripColorRenderer(flpHeader, tcf);
             cmsMenu.Renderer = new ZenraTor.YWContextMenuRenderer(cmsMenu, tcf);
             cmsRowNull.Renderer = new ZenraTor.YWContextMenuRenderer(cmsRowNull, tcf);
             cmsSrcMenu.Renderer = new ZenraTor.YWContextMenuRenderer(cmsSrcMenu, tcf);

@@ -88,7 +88,7 @@ namespace JXC.Forms
 		{
 			// Windows 窗体设计器支持所必需的
 			InitializeComponent();
-			toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, fc);
+			toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, fc);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   public void SetUserInfo(TUser user)

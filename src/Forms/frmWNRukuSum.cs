@@ -86,7 +86,7 @@ namespace JXC.Forms
             this.config = com.PelraVo.Common.TConfigFile.Instance;
             this.pageNow = 1;
             InitializeComponent();
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, config);//工具栏
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, config);//工具栏
             menuMain.Renderer = new ZenraTor.YWContextMenuRenderer(menuMain, config);//菜单
             menuGrid.Renderer = new ZenraTor.YWContextMenuRenderer(menuGrid, config);//菜单
         }

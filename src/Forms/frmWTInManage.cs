@@ -183,9 +183,9 @@ namespace JXC.Forms
 			TFormUtil.AddDateTimePickertoToolstrip(toolStrip_SearchTop, 6, tc, 0);
 			
 			// All three tool strips take the configured renderer so they share one look.
-			toolStrip_Top.Renderer = new ValbeTro(toolStrip_Top, tc);
-			this.toolStrip_SearchTop.Renderer = new ValbeTro(this.toolStrip_SearchTop, tc);
-            this.toolStrip1.Renderer = new ValbeTro(this.toolStrip1, tc);
+			toolStrip_Top.Renderer = new ToolStripColorRenderer(toolStrip_Top, tc);
+			this.toolStrip_SearchTop.Renderer = new ToolStripColorRenderer(this.toolStrip_SearchTop, tc);
+            this.toolStrip1.Renderer = new ToolStripColorRenderer(this.toolStrip1, tc);
 		}
 
         #endregion

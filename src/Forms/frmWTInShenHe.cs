@@ -52,7 +52,7 @@ namespace JXC.Forms
         public frmWTInShenHe()
         {
             InitializeComponent();
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, config);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, config);
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace JXC.Forms
             mTConfigFile = TConfigFile.Instance;
 
             //主菜单工具栏样式
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, mTConfigFile);
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, mTConfigFile);
         }
 
         //Dispose

@@ -100,7 +100,7 @@ namespace JXC.Forms
             // toolStrip1 and both context menus.
             initMain();
 
-            toolStrip1.Renderer = new ZenraTor.ValbeTro(toolStrip1, conf);
+            toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, conf);
             contextMenuStrip1.Renderer = new ZenraTor.YWContextMenuRenderer(contextMenuStrip1, conf);
             contextMenuStrip2.Renderer = new ZenraTor.YWContextMenuRenderer(contextMenuStrip2, conf);
         }

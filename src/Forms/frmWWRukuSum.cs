@@ -129,7 +129,7 @@ namespace JXC.Forms
 		public frmWWRukuSum()
 		{
 			InitializeComponent();
-			toolStrip2.Renderer = new ValbeTro(toolStrip2, ZYKconfig);
+			toolStrip2.Renderer = new ToolStripColorRenderer(toolStrip2, ZYKconfig);
 			contextMenuStrip4.Renderer = new YWContextMenuRenderer(contextMenuStrip4, ZYKconfig);
 			contextMenuStrip1.Renderer = new YWContextMenuRenderer(contextMenuStrip1, ZYKconfig);
 			contextMenuStrip3.Renderer = new YWContextMenuRenderer(contextMenuStrip3, ZYKconfig);

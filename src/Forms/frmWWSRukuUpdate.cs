@@ -52,7 +52,7 @@ namespace JXC.Forms
             InitializeComponent();
 
             //加载自定义的工具栏
-            toolStripSrc.Renderer = new ZenraTor.ValbeTro(toolStripSrc, config);
+            toolStripSrc.Renderer = new ZenraTor.ToolStripColorRenderer(toolStripSrc, config);
         }
 
 

@@ -112,7 +112,7 @@ namespace JXC.Forms
 		public frmXiaoshouDetail()
 		{
 			InitializeComponent();
-			toolStrip1.Renderer = new ValbeTro(toolStrip1, tconfigfile);
+			toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, tconfigfile);
 			contextMenuStrip1.Renderer = new YWContextMenuRenderer(contextMenuStrip1, tconfigfile);
 		}
 

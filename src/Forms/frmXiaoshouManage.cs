@@ -70,9 +70,9 @@ namespace JXC.Forms
             // or moving strip items ahead of them breaks that search.
             TFormUtil.AddDateTimePickertoToolstrip(TopSearchTool, 4, m_TheConfigFile, -1);
             TFormUtil.AddDateTimePickertoToolstrip(TopSearchTool, 6, m_TheConfigFile, 0);
-            TopTool.Renderer = new ValbeTro(TopTool, m_TheConfigFile);
-            TopSearchTool.Renderer = new ValbeTro(TopSearchTool, m_TheConfigFile);
-            ButtomTool.Renderer = new ValbeTro(ButtomTool, m_TheConfigFile);
+            TopTool.Renderer = new ToolStripColorRenderer(TopTool, m_TheConfigFile);
+            TopSearchTool.Renderer = new ToolStripColorRenderer(TopSearchTool, m_TheConfigFile);
+            ButtomTool.Renderer = new ToolStripColorRenderer(ButtomTool, m_TheConfigFile);
         }
 
         /// <summary>

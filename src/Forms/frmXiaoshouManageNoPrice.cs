@@ -107,9 +107,9 @@ namespace JXC.Forms
             TFormUtil.AddDateTimePickertoToolstrip(toolStrip2, 6, configFile, 0);
 
             // 设置主题
-            toolStrip1.Renderer = new ValbeTro(toolStrip1, configFile);
-            toolStrip2.Renderer = new ValbeTro(toolStrip2, configFile);
-            toolStrip3.Renderer = new ValbeTro(toolStrip3, configFile);
+            toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, configFile);
+            toolStrip2.Renderer = new ToolStripColorRenderer(toolStrip2, configFile);
+            toolStrip3.Renderer = new ToolStripColorRenderer(toolStrip3, configFile);
         }
         #region DataGridView设置
 

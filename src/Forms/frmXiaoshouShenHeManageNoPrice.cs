@@ -76,7 +76,7 @@ namespace JXC.Forms
 
             appConfig = TConfigFile.Instance;
             
-            this.uiToolStripMain.Renderer = new ValbeTro(this.uiToolStripMain,appConfig);
+            this.uiToolStripMain.Renderer = new ToolStripColorRenderer(this.uiToolStripMain,appConfig);
             
             
 		}

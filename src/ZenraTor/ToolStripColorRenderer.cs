@@ -5,14 +5,14 @@ using System.Windows.Forms.Design;
 using System.Runtime.CompilerServices;
 namespace ZenraTor
 {
-    public class ValbeTro : ToolStripProfessionalRenderer
+    public class ToolStripColorRenderer : ToolStripProfessionalRenderer
     {
         private Color selectedBackColor;
         private Color selectedForeColor;
         private Color backColor;
         private Color foreColor;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ValbeTro(ToolStrip ts, com.PelraVo.Common.TConfigFile config)
+        public ToolStripColorRenderer(ToolStrip ts, com.PelraVo.Common.TConfigFile config)
         {
             selectedBackColor = Color.Gray;
             selectedForeColor = Color.White;
