@@ -13,30 +13,18 @@ using com.PelraVo.Common;
 
 namespace JXC.Forms
 {
-    /// <summary>{3e333925-e198-494d-a31a-2daa4445aa63}</summary>
     public class frmRuku : Form
     {
-        /// <summary>{7f179829-5cf1-468d-a2bf-15f21ee1d05a}</summary>
         private TConfigFile m_ConfigFile;
-        /// <summary>{5db1fa41-a158-48ac-a35c-f671f7b78a16}</summary>
         private ArrayList m_YinHang;
-        /// <summary>{bc36f4e0-d9d2-454b-b4ed-17d6c9648ecf}</summary>
         private ArrayList m_CangKu;
-        /// <summary>{0a7f040c-4b97-4c7b-95d6-1c87750967d3}</summary>
         private bool _mHasChanged;
-        /// <summary>{c25b297a-59f3-4490-99de-69b40e96c41d}</summary>
         private TRuku _mTRuku;
-        /// <summary>{44e17ad0-e20b-4643-8128-8260fab79973}</summary>
         private TUser _mUser;
-        /// <summary>{f4c34b0a-365d-48d7-8f51-c7520655046a}</summary>
         private TProject _mProject;
-        /// <summary>{8428ccd4-f5e7-42c1-81ac-8a9aba11195b}</summary>
         private bool _mHaveInit;
-        /// <summary>{9a65cd99-5b0b-4e75-86b7-9f8909cf4c05}</summary>
         private decimal _mOrigZongJia;
-        /// <summary>{530f5c38-383e-4ec6-9891-68bc1110578a}</summary>
         private Point _mMouseDownPoint;
-        /// <summary>{1eb4c4b8-cb82-46f1-8cd5-87f5b84b7efa}</summary>
         private bool _mMouseMove;
 
         private IContainer components;
@@ -88,7 +76,6 @@ namespace JXC.Forms
         private DLenTextBox txtSupplyNo;
         private DateTimePickerColor dtpDate;
 
-        /// <summary>{ec198a33-46ee-4845-ba78-a88a36dbc457}</summary>
         /// <remarks>{f5b79684-da35-4aed-9a10-2dd1f13dd246}</remarks>
         public frmRuku()
         {
@@ -101,25 +88,21 @@ namespace JXC.Forms
             _mUser = new TUser();
             _mProject = new TProject();
         }
-        /// <summary>{88c8fbb6-702e-46d3-8776-aee6f7e8de8c}</summary>
         /// <remarks>{645fa5d3-e9c2-4f10-8ab2-22c93b160627}</remarks>
         public void SetUserInfo(TUser user)
         {
             _mUser = user;
         }
-        /// <summary>{71bc03e6-39d8-4f0e-8bfb-aec5e81cb29c}</summary>
         /// <remarks>{9ceda2b2-2c92-4153-8ca8-73064eb39d4d}</remarks>
         public void SetProjectInfo(TProject _tp)
         {
             _mProject = _tp;
         }
-        /// <summary>{19ffdbf7-78e5-44c3-9ae6-89fe096e6800}</summary>
         /// <remarks>{45f06671-0b5b-442a-9ddb-21578db6761a}</remarks>
         public void SetInfo(TRuku _tr)
         {
             _mTRuku = _tr;
         }
-        /// <summary>{7f3d5111-3645-45cd-bedc-5c214ccffc10}</summary>
         /// <remarks>{6e771f6a-e793-4aa9-8ce4-50a999dfa440}</remarks>
         private void LoadGoodsData(string rCode)
         {
@@ -162,7 +145,6 @@ namespace JXC.Forms
                 throw ex;
             }
         }
-        /// <summary>{7acef731-ab9c-4173-bde5-29dd8b44b2cf}</summary>
         /// <remarks>{4a2c0a9b-6430-4f20-9ace-11a55f8b8061}</remarks>
         protected override CreateParams CreateParams
         {
@@ -175,7 +157,6 @@ namespace JXC.Forms
                 return parms;
             }
         }
-        /// <summary>{35b8ac7f-4b30-43c9-8178-84dd0f288dfb}</summary>
         /// <remarks>{b0efd402-37a3-4dac-82d2-ada62e8b59cd}</remarks>
         private void DoLoad(object sender, EventArgs e)
         {
@@ -261,7 +242,6 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{ef6fe0fc-08ed-4060-ae83-9d394664f2c4}</summary>
         /// <remarks>{4f05f86a-4571-4525-a8b7-a135fb07bb26}</remarks>
         private void SetSupplyValue(string value)
         {
@@ -274,7 +254,6 @@ namespace JXC.Forms
             // save writes to rSupplyNo and to the payment's yName.
             txtSupplyNo.Text = ss[0].ToString();
         }
-        /// <summary>{f6efdd26-e623-435f-9514-18c178502b87}</summary>
         /// <remarks>{d263d2a7-bbd1-46ec-8401-b110be83201b}</remarks>
         private void DoSelectSupply(object sender, EventArgs e)
         {
@@ -301,7 +280,6 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{d35b9c38-44cd-49b3-8164-aa62ec5723d9}</summary>
         /// <remarks>{85cd449b-a291-4ca4-9040-c0528a069ed7}</remarks>
         private void DoAddGoods(object sender, EventArgs e)
         {
@@ -372,7 +350,6 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{f953a6a8-d53a-46c0-834b-3ef7ea566996}</summary>
         /// <remarks>{595b8b68-9cf7-4a1d-bac0-f4595c193a1c}</remarks>
         /// <remarks>{c9f002b3-cb1c-47cf-93aa-13885d16d3a0}</remarks>
         private void DoAdd(object sender, EventArgs e)
@@ -638,7 +615,6 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{6942edcc-7edf-4279-88b4-8a9078f97730}</summary>
         /// <remarks>{d7b69084-1e2d-4874-82c6-12d42c71c920}</remarks>
         private void ResetAfterAdd()
         {
@@ -667,7 +643,6 @@ namespace JXC.Forms
             dtpDate.Enabled = true;
             btnSelectSupply.Enabled = true;
         }
-        /// <summary>{94d68b27-3fbd-43e5-87be-96c72566944e}</summary>
         /// <remarks>{90cc086c-6a58-4c28-b13b-94f3ab43b9ac}</remarks>
         private void DoFormClosing(object sender, FormClosingEventArgs e)
         {
@@ -947,7 +922,6 @@ namespace JXC.Forms
                 e.Cancel = true;
             }
         }
-        /// <summary>{c1d2136b-901b-48b1-bfcd-b89ebc2e74cd}</summary>
         /// <remarks>{c868131f-93cd-41b3-9cea-221f0984c69c}</remarks>
         private void AutoFit(object sender, DataGridViewBindingCompleteEventArgs e)
         {
@@ -971,7 +945,6 @@ namespace JXC.Forms
                 dgvGoods.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             }
         }
-        /// <summary>{5a09cd04-de97-4142-aa85-ac7bdb38ae39}</summary>
         /// <remarks>{dd4e082b-b8ab-473f-b2d4-bc2a663ebdb3}</remarks>
         private void DoDelete(object sender, EventArgs e)
         {
@@ -1043,7 +1016,6 @@ namespace JXC.Forms
                 }
             }
         }
-        /// <summary>{7cc3ebe2-98a1-4daf-9f59-aa025cc2fad1}</summary>
         /// <remarks>{bf6b7ff2-ebc4-482e-80e4-ea38f7b8013e}</remarks>
         private void DoChange(object sender, EventArgs e)
         {
@@ -1107,7 +1079,6 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{a46474ba-52d0-4111-92ea-3fdd48ed0ec4}</summary>
         /// <remarks>{ab63ded2-db1c-4d69-9edf-96817b32ee33}</remarks>
         private void TransMemoText(string value)
         {
@@ -1117,7 +1088,6 @@ namespace JXC.Forms
                 txtMemo.Text += value;
             }
         }
-        /// <summary>{823cf9be-b794-4689-8654-bdd129639bf6}</summary>
         /// <remarks>{9363970c-a0d4-4627-aa76-aa4684df32bc}</remarks>
         private void DoUseBom(object sender, EventArgs e)
         {
@@ -1174,13 +1144,11 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{11f51e5c-f5cd-46a9-9fb4-d88496c604e8}</summary>
         /// <remarks>{bf311336-4be0-4881-afb0-0b5fdd637c9e}</remarks>
         private void dgvGoods_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             DoChange (sender, e);
         }
-        /// <summary>{9c7f7015-a435-4c65-a694-26617f3363cb}</summary>
         /// <remarks>{55ccafc8-683a-4f25-9340-c1c900bde1a7}</remarks>
         private void dgvGoods_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
@@ -1199,7 +1167,6 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{af8e8034-d03f-4f06-b32c-d0b2f11dcb6b}</summary>
         /// <remarks>{c03770c9-d67a-4afc-95e1-1ebe1ee8b171}</remarks>
         private void numRate_ValueChanged(object sender, EventArgs e)
         {
@@ -1208,7 +1175,6 @@ namespace JXC.Forms
             numZongJia.Value = this._mOrigZongJia * numRate.Value;
             numShiFu.Value = this._mOrigZongJia * numRate.Value;
         }
-        /// <summary>{f7a309d9-4d54-4077-bbf0-36e91f948608}</summary>
         /// <remarks>{8983c76b-1eb7-4cfc-aa74-6cc353e2ef88}</remarks>
         private void DoMaxDgv(object sender, EventArgs e)
         {
@@ -1225,7 +1191,6 @@ namespace JXC.Forms
                 btnMaxDgv.Tag = "放大显示";
             }
         }
-        /// <summary>{cc360472-0ba6-43ae-9df9-fabb2f490e69}</summary>
         /// <remarks>{beab7b2c-3d4d-4361-9102-c5a4a634fb26}</remarks>
         private void btnMemo_Click(object sender, EventArgs e)
         {
@@ -1238,7 +1203,6 @@ namespace JXC.Forms
                 pnlMemo.Visible = true;
             }
         }
-        /// <summary>{8914048e-49c4-4ee6-9e6b-40bcafbfdfe7}</summary>
         /// <remarks>{66878bcc-31b2-470b-8097-18d416d0cf9e}</remarks>
         private void pnlMemo_MouseDown(object sender, MouseEventArgs e)
         {
@@ -1250,7 +1214,6 @@ namespace JXC.Forms
                 _mMouseDownPoint = new Point(e.X, e.Y);
             }
         }
-        /// <summary>{d9eec8bd-b2c9-4eaf-bdd4-029813a02cc8}</summary>
         /// <remarks>{e155a040-a54a-441d-9e28-ea909297c17e}</remarks>
         private void pnlMemo_MouseUp(object sender, MouseEventArgs e)
         {
@@ -1259,7 +1222,6 @@ namespace JXC.Forms
                 this._mMouseMove = false;
             }
         }
-        /// <summary>{2a8526ce-f2d0-430e-8350-3a7c22eb025e}</summary>
         /// <remarks>{04c09fab-92a8-46d8-8cf4-01dbb3c42bcd}</remarks>
         private void pnlMemo_MouseMove(object sender, MouseEventArgs e)
         {
@@ -1274,13 +1236,11 @@ namespace JXC.Forms
                 _con.Location = new Point(_con.Location.X + x, _con.Location.Y + y);
             }
         }
-        /// <summary>{b14d021d-4a7c-46fa-a791-byc27151f912}</summary>
         /// <remarks>{07c1b205-3541-40bb-8869-4b5d8e6dbca3}</remarks>
         private void picCloseMemo_Click(object sender, EventArgs e)
         {
             pnlMemo.Visible = false;
         }
-        /// <summary>{8c4fb4b1-0c5e-45c1-9a92-5bcb872e434b}</summary>
         /// <remarks>{2af24fef-93be-452c-931e-65c9e4b6feb3}</remarks>
         private void DoAttach(object sender, EventArgs e)
         {
@@ -1314,7 +1274,6 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{10067bf0-4967-4ee5-8fbc-4ede151490e6}</summary>
         /// <remarks>{e95628e6-6863-4415-8c84-66c8fa6d63b4}</remarks>
         private void DoSee(object sender, EventArgs e)
         {
@@ -1344,7 +1303,6 @@ namespace JXC.Forms
                 }.ErrorLog();
             }
         }
-        /// <summary>{e78e72cc-d096-462d-94f3-2b74d3481866}</summary>
         /// <remarks>{9c03174c-6fdc-489b-9ad9-46d8770b8852}</remarks>
         /// <remarks>{97e3b7db-fecf-4ac5-8534-a18a24f79fe4}</remarks>
         private void TransPurhase(string value)
@@ -1425,7 +1383,6 @@ namespace JXC.Forms
                 TLoadingHelper.CloseForm();
             }
         }
-        /// <summary>{370e2eae-9251-439e-9d18-af8a8ad87af2}</summary>
         /// <remarks>{0068c909-b654-4b92-8b4b-bc50d38ea57c}</remarks>
         private void DoSelectPurhase(object sender, EventArgs e)
         {
