@@ -45,7 +45,7 @@ namespace JXC.Forms
             this.cmdSearchType = new System.Windows.Forms.ToolStripComboBox();
             this.lblRefresh = new System.Windows.Forms.ToolStripButton();
             this.lbrefresh = new System.Windows.Forms.ToolStripSeparator();
-            this.lbrer7efre = new System.Windows.Forms.ToolStripLabel();
+            this.lblSearchInput = new System.Windows.Forms.ToolStripLabel();
             this.txtsearch = new System.Windows.Forms.ToolStripTextBox();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.cmbSearch = new System.Windows.Forms.ToolStripComboBox();
@@ -91,7 +91,7 @@ namespace JXC.Forms
             this.cmdSearchType,
             this.lblRefresh,
             this.lbrefresh,
-            this.lbrer7efre,
+            this.lblSearchInput,
             this.txtsearch,
             this.toolStripSeparator2,
             this.cmbSearch,
@@ -214,11 +214,11 @@ namespace JXC.Forms
             this.lbrefresh.Name = "lbrefresh";
             this.lbrefresh.Size = new System.Drawing.Size(6, 49);
             // 
-            // lbrer7efre
+            // lblSearchInput
             // 
-            this.lbrer7efre.Name = "lbrer7efre";
-            this.lbrer7efre.Size = new System.Drawing.Size(56, 46);
-            this.lbrer7efre.Text = "请输入：";
+            this.lblSearchInput.Name = "lblSearchInput";
+            this.lblSearchInput.Size = new System.Drawing.Size(56, 46);
+            this.lblSearchInput.Text = "请输入：";
             // 
             // txtsearch
             // 
@@ -443,7 +443,7 @@ namespace JXC.Forms
         internal ToolStripButton lblRefresh;
         internal ToolStripSeparator lbrefresh;
         internal ToolStripSeparator toolStripSeparator13;
-        internal ToolStripLabel lbrer7efre;
+        internal ToolStripLabel lblSearchInput;
         internal ToolStripTextBox txtsearch;
         internal ToolStripSeparator toolStripSeparator2;
         internal ToolStripComboBox cmbSearch;
