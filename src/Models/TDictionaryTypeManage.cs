@@ -167,22 +167,22 @@ namespace JXC.Models
                 // argument throws from Trim.
                 if (DicTypeName.Trim() != "" && DicTypeNo.Trim() != "")
                 {
-                    TDictionaryType task = new TDictionaryType();
-                    task.no = DicTypeNo;
+                    TDictionaryType dicType = new TDictionaryType();
+                    dicType.no = DicTypeNo;
 
                     // Seq is taken from CreateThreeByteLenthRandomNum rather than from the new
                     // entry's place among its siblings.
                     int iTemp = com.PelraVo.TUtil.CreateThreeByteLenthRandomNum();
-                    task.seq = iTemp.ToString();
+                    dicType.seq = iTemp.ToString();
 
                     // The name passes through ReplaceSQLSpecialChar here and then through
                     // EscapeSQL in Add.
-                    task.content = com.PelraVo.TUtil.ReplaceSQLSpecialChar(DicTypeName);
-                    task.memo = "";
-                    task.parentno = ParentDicTypeNo;
+                    dicType.content = com.PelraVo.TUtil.ReplaceSQLSpecialChar(DicTypeName);
+                    dicType.memo = "";
+                    dicType.parentno = ParentDicTypeNo;
                     // New entries are stored with "1", which is the only value CanDelete accepts.
-                    task.isallowdelete = "1";
-                    iTemp = task.Add();
+                    dicType.isallowdelete = "1";
+                    iTemp = dicType.Add();
                     return iTemp;
                 }
                 else
