@@ -1395,7 +1395,7 @@ namespace com.PelraVo.Common
                 // content.
                 dgv.AutoResizeColumn(i, System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells);
                 //获取每一列的宽度总和
-                w = w + (int)dgv.Columns[i].Width;
+                w = w + dgv.Columns[i].Width;
             }
 
             // Size.Width is the whole control, row headers included. If the natural widths exceed
