@@ -39,7 +39,7 @@ namespace JXC.Forms
         {
             daohuoDate = "";
             InitializeComponent();
-            this.tsMain.Renderer = (ToolStripRenderer)new ZenraTor.ToolStripColorRenderer(this.tsMain, this.tf);
+            this.tsMain.Renderer = new ZenraTor.ToolStripColorRenderer(this.tsMain, this.tf);
         }
 
         /// <summary>
