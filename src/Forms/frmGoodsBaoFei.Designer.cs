@@ -321,7 +321,7 @@ namespace JXC.Forms {
             btnAdd.BackColor = System.Drawing.SystemColors.Control;
             btnAdd.FlatAppearance.BorderSize = 0;
             btnAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnAdd.Image = ((System.Drawing.Image)(JXC.Properties.Resources.BGOBUQZgVu));
+            btnAdd.Image = ((System.Drawing.Image)(JXC.Properties.Resources.AddGoodImage));
             btnAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnAdd.Location = new System.Drawing.Point(584, 0);
             btnAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -338,7 +338,7 @@ namespace JXC.Forms {
             btnEdit.BackColor = System.Drawing.SystemColors.Control;
             btnEdit.FlatAppearance.BorderSize = 0;
             btnEdit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnEdit.Image = ((System.Drawing.Image)(JXC.Properties.Resources.sRxBRQMXmw));
+            btnEdit.Image = ((System.Drawing.Image)(JXC.Properties.Resources.EditGoodImage));
             btnEdit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnEdit.Location = new System.Drawing.Point(675, 0);
             btnEdit.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -355,7 +355,7 @@ namespace JXC.Forms {
             btnDeleteGood.BackColor = System.Drawing.SystemColors.Control;
             btnDeleteGood.FlatAppearance.BorderSize = 0;
             btnDeleteGood.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnDeleteGood.Image = ((System.Drawing.Image)(JXC.Properties.Resources.ICBBq8GkXq));
+            btnDeleteGood.Image = ((System.Drawing.Image)(JXC.Properties.Resources.DeleteGoodImage));
             btnDeleteGood.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnDeleteGood.Location = new System.Drawing.Point(751, 0);
             btnDeleteGood.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -372,7 +372,7 @@ namespace JXC.Forms {
             btnShowColumn.BackColor = System.Drawing.SystemColors.Control;
             btnShowColumn.FlatAppearance.BorderSize = 0;
             btnShowColumn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnShowColumn.Image = ((System.Drawing.Image)(JXC.Properties.Resources.kwbbup763n));
+            btnShowColumn.Image = ((System.Drawing.Image)(JXC.Properties.Resources.ColumnModeImage));
             btnShowColumn.Location = new System.Drawing.Point(827, 0);
             btnShowColumn.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             btnShowColumn.Name = "btnShowColumn";
@@ -387,7 +387,7 @@ namespace JXC.Forms {
             btnKunCun.BackColor = System.Drawing.SystemColors.Control;
             btnKunCun.FlatAppearance.BorderSize = 0;
             btnKunCun.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnKunCun.Image = ((System.Drawing.Image)(JXC.Properties.Resources.Pj49LKZghG));
+            btnKunCun.Image = ((System.Drawing.Image)(JXC.Properties.Resources.KuCunImage));
             btnKunCun.Location = new System.Drawing.Point(861, 0);
             btnKunCun.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             btnKunCun.Name = "btnKunCun";
@@ -570,7 +570,7 @@ namespace JXC.Forms {
             btnSave.BackColor = System.Drawing.SystemColors.Control;
             btnSave.FlatAppearance.BorderSize = 0;
             btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnSave.Image = ((System.Drawing.Image)(JXC.Properties.Resources.qOMlWg1JbJ));
+            btnSave.Image = ((System.Drawing.Image)(JXC.Properties.Resources.SaveBillIcon));
             btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnSave.Location = new System.Drawing.Point(510, 0);
             btnSave.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -587,7 +587,7 @@ namespace JXC.Forms {
             btnAttachView.BackColor = System.Drawing.SystemColors.Control;
             btnAttachView.FlatAppearance.BorderSize = 0;
             btnAttachView.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnAttachView.Image = ((System.Drawing.Image)(JXC.Properties.Resources.gQ3bW9PYs6));
+            btnAttachView.Image = ((System.Drawing.Image)(JXC.Properties.Resources.AttachImage));
             btnAttachView.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnAttachView.Location = new System.Drawing.Point(601, 0);
             btnAttachView.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);

@@ -1208,7 +1208,7 @@ namespace JXC.Forms
 			this.btnClose.BackColor = System.Drawing.SystemColors.Control;
 			this.btnClose.FlatAppearance.BorderSize = 0;
 			this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnClose.Image = JXC.Properties.Resources.BGOBUQZgVu;
+			this.btnClose.Image = JXC.Properties.Resources.AddGoodImage;
 			this.btnClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnClose.Location = new System.Drawing.Point(719, 0);
 			this.btnClose.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1222,7 +1222,7 @@ namespace JXC.Forms
 			this.mTBtnMod.BackColor = System.Drawing.SystemColors.Control;
 			this.mTBtnMod.FlatAppearance.BorderSize = 0;
 			this.mTBtnMod.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.mTBtnMod.Image = JXC.Properties.Resources.B4RBWJaI8M;
+			this.mTBtnMod.Image = JXC.Properties.Resources.AddBomImage;
 			this.mTBtnMod.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.mTBtnMod.Location = new System.Drawing.Point(800, 0);
 			this.mTBtnMod.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1236,7 +1236,7 @@ namespace JXC.Forms
 			this.mTBtnAdd.BackColor = System.Drawing.SystemColors.Control;
 			this.mTBtnAdd.FlatAppearance.BorderSize = 0;
 			this.mTBtnAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.mTBtnAdd.Image = JXC.Properties.Resources.sRxBRQMXmw;
+			this.mTBtnAdd.Image = JXC.Properties.Resources.EditGoodImage;
 			this.mTBtnAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.mTBtnAdd.Location = new System.Drawing.Point(881, 0);
 			this.mTBtnAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1252,7 +1252,7 @@ namespace JXC.Forms
 			this.mTBtnDel.BackColor = System.Drawing.SystemColors.Control;
 			this.mTBtnDel.FlatAppearance.BorderSize = 0;
 			this.mTBtnDel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.mTBtnDel.Image = JXC.Properties.Resources.ICBBq8GkXq;
+			this.mTBtnDel.Image = JXC.Properties.Resources.DeleteGoodImage;
 			this.mTBtnDel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.mTBtnDel.Location = new System.Drawing.Point(957, 0);
 			this.mTBtnDel.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1266,7 +1266,7 @@ namespace JXC.Forms
 			this.btn_BigOrSmall.BackColor = System.Drawing.SystemColors.Control;
 			this.btn_BigOrSmall.FlatAppearance.BorderSize = 0;
 			this.btn_BigOrSmall.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btn_BigOrSmall.Image = JXC.Properties.Resources.kwbbup763n;
+			this.btn_BigOrSmall.Image = JXC.Properties.Resources.ColumnModeImage;
 			this.btn_BigOrSmall.Location = new System.Drawing.Point(1033, 0);
 			this.btn_BigOrSmall.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
 			this.btn_BigOrSmall.Name = "btn_BigOrSmall";
@@ -1278,7 +1278,7 @@ namespace JXC.Forms
 			this.btn_viewStoreKunCunNum.BackColor = System.Drawing.SystemColors.Control;
 			this.btn_viewStoreKunCunNum.FlatAppearance.BorderSize = 0;
 			this.btn_viewStoreKunCunNum.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btn_viewStoreKunCunNum.Image = JXC.Properties.Resources.Pj49LKZghG;
+			this.btn_viewStoreKunCunNum.Image = JXC.Properties.Resources.KuCunImage;
 			this.btn_viewStoreKunCunNum.Location = new System.Drawing.Point(1067, 0);
 			this.btn_viewStoreKunCunNum.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
 			this.btn_viewStoreKunCunNum.Name = "btn_viewStoreKunCunNum";
@@ -1429,7 +1429,7 @@ namespace JXC.Forms
 			this.btnOK.BackColor = System.Drawing.SystemColors.Control;
 			this.btnOK.FlatAppearance.BorderSize = 0;
 			this.btnOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnOK.Image = JXC.Properties.Resources.qOMlWg1JbJ;
+			this.btnOK.Image = JXC.Properties.Resources.SaveBillIcon;
 			this.btnOK.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnOK.Location = new System.Drawing.Point(515, 0);
 			this.btnOK.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1443,7 +1443,7 @@ namespace JXC.Forms
 			this.btn_ViewFile.BackColor = System.Drawing.SystemColors.Control;
 			this.btn_ViewFile.FlatAppearance.BorderSize = 0;
 			this.btn_ViewFile.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btn_ViewFile.Image = JXC.Properties.Resources.gQ3bW9PYs6;
+			this.btn_ViewFile.Image = JXC.Properties.Resources.AttachImage;
 			this.btn_ViewFile.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btn_ViewFile.Location = new System.Drawing.Point(606, 0);
 			this.btn_ViewFile.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);

@@ -1366,7 +1366,7 @@ namespace JXC.Forms
             btnAddGood.BackColor = SystemColors.Control;
             btnAddGood.FlatAppearance.BorderSize = 0;
             btnAddGood.FlatStyle = FlatStyle.Flat;
-            btnAddGood.Image = JXC.Properties.Resources.BGOBUQZgVu;
+            btnAddGood.Image = JXC.Properties.Resources.AddGoodImage;
             btnAddGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnAddGood.Location = new Point(957, 0);
             btnAddGood.Margin = new Padding(3, 0, 3, 3);
@@ -1380,7 +1380,7 @@ namespace JXC.Forms
             btnEditGood.BackColor = SystemColors.Control;
             btnEditGood.FlatAppearance.BorderSize = 0;
             btnEditGood.FlatStyle = FlatStyle.Flat;
-            btnEditGood.Image = JXC.Properties.Resources.sRxBRQMXmw;
+            btnEditGood.Image = JXC.Properties.Resources.EditGoodImage;
             btnEditGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnEditGood.Location = new Point(1038, 0);
             btnEditGood.Margin = new Padding(3, 0, 3, 3);
@@ -1394,7 +1394,7 @@ namespace JXC.Forms
             btnDeleteGood.BackColor = SystemColors.Control;
             btnDeleteGood.FlatAppearance.BorderSize = 0;
             btnDeleteGood.FlatStyle = FlatStyle.Flat;
-            btnDeleteGood.Image = JXC.Properties.Resources.ICBBq8GkXq;
+            btnDeleteGood.Image = JXC.Properties.Resources.DeleteGoodImage;
             btnDeleteGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnDeleteGood.Location = new Point(1114, 0);
             btnDeleteGood.Margin = new Padding(3, 0, 3, 3);
@@ -1408,7 +1408,7 @@ namespace JXC.Forms
             btnColumnMode.BackColor = SystemColors.Control;
             btnColumnMode.FlatAppearance.BorderSize = 0;
             btnColumnMode.FlatStyle = FlatStyle.Flat;
-            btnColumnMode.Image = JXC.Properties.Resources.kwbbup763n;
+            btnColumnMode.Image = JXC.Properties.Resources.ColumnModeImage;
             btnColumnMode.Location = new Point(1190, 0);
             btnColumnMode.Margin = new Padding(3, 0, 3, 3);
             btnColumnMode.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(72802);
@@ -1619,7 +1619,7 @@ namespace JXC.Forms
             btnSave.BackColor = SystemColors.Control;
             btnSave.FlatAppearance.BorderSize = 0;
             btnSave.FlatStyle = FlatStyle.Flat;
-            btnSave.Image = JXC.Properties.Resources.qOMlWg1JbJ;
+            btnSave.Image = JXC.Properties.Resources.SaveBillIcon;
             btnSave.ImageAlign = ContentAlignment.MiddleLeft;
             btnSave.Location = new Point(924, 0);
             btnSave.Margin = new Padding(3, 0, 3, 3);
@@ -1633,7 +1633,7 @@ namespace JXC.Forms
             btnAttach.BackColor = SystemColors.Control;
             btnAttach.FlatAppearance.BorderSize = 0;
             btnAttach.FlatStyle = FlatStyle.Flat;
-            btnAttach.Image = JXC.Properties.Resources.gQ3bW9PYs6;
+            btnAttach.Image = JXC.Properties.Resources.AttachImage;
             btnAttach.ImageAlign = ContentAlignment.MiddleLeft;
             btnAttach.Location = new Point(1010, 0);
             btnAttach.Margin = new Padding(3, 0, 3, 3);

@@ -348,7 +348,7 @@ namespace JXC.Forms
             this.btSearch.BackColor = System.Drawing.SystemColors.Control;
             this.btSearch.FlatAppearance.BorderSize = 0;
             this.btSearch.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btSearch.Image = global::JXC.Properties.Resources.kwbbup763n;
+            this.btSearch.Image = global::JXC.Properties.Resources.ColumnModeImage;
             this.btSearch.Location = new System.Drawing.Point(917, 3);
             this.btSearch.Name = "btSearch";
             this.btSearch.Size = new System.Drawing.Size(28, 23);

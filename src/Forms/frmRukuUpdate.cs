@@ -1575,7 +1575,7 @@ namespace JXC.Forms
             btnAddGood.BackColor = System.Drawing.SystemColors.Control;
             btnAddGood.FlatAppearance.BorderSize = 0;
             btnAddGood.FlatStyle = FlatStyle.Flat;
-            btnAddGood.Image = JXC.Properties.Resources.BGOBUQZgVu;
+            btnAddGood.Image = JXC.Properties.Resources.AddGoodImage;
             btnAddGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnAddGood.Location = new Point(777, 0);
             btnAddGood.Margin = new Padding(3, 0, 3, 3);
@@ -1589,7 +1589,7 @@ namespace JXC.Forms
             btnAddBom.BackColor = System.Drawing.SystemColors.Control;
             btnAddBom.FlatAppearance.BorderSize = 0;
             btnAddBom.FlatStyle = FlatStyle.Flat;
-            btnAddBom.Image = JXC.Properties.Resources.B4RBWJaI8M;
+            btnAddBom.Image = JXC.Properties.Resources.AddBomImage;
             btnAddBom.ImageAlign = ContentAlignment.MiddleLeft;
             btnAddBom.Location = new Point(858, 0);
             btnAddBom.Margin = new Padding(3, 0, 3, 3);
@@ -1603,7 +1603,7 @@ namespace JXC.Forms
             btnFromPlan.BackColor = System.Drawing.SystemColors.Control;
             btnFromPlan.FlatAppearance.BorderSize = 0;
             btnFromPlan.FlatStyle = FlatStyle.Flat;
-            btnFromPlan.Image = JXC.Properties.Resources.vHvYkfM701;
+            btnFromPlan.Image = JXC.Properties.Resources.AddByPlanIcon;
             btnFromPlan.ImageAlign = ContentAlignment.MiddleLeft;
             btnFromPlan.Location = new Point(939, 0);
             btnFromPlan.Margin = new Padding(3, 0, 3, 3);
@@ -1617,7 +1617,7 @@ namespace JXC.Forms
             btnEditGood.BackColor = System.Drawing.SystemColors.Control;
             btnEditGood.FlatAppearance.BorderSize = 0;
             btnEditGood.FlatStyle = FlatStyle.Flat;
-            btnEditGood.Image = JXC.Properties.Resources.sRxBRQMXmw;
+            btnEditGood.Image = JXC.Properties.Resources.EditGoodImage;
             btnEditGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnEditGood.Location = new Point(1002, 0);
             btnEditGood.Margin = new Padding(3, 0, 3, 3);
@@ -1631,7 +1631,7 @@ namespace JXC.Forms
             btnDeleteGood.BackColor = System.Drawing.SystemColors.Control;
             btnDeleteGood.FlatAppearance.BorderSize = 0;
             btnDeleteGood.FlatStyle = FlatStyle.Flat;
-            btnDeleteGood.Image = JXC.Properties.Resources.ICBBq8GkXq;
+            btnDeleteGood.Image = JXC.Properties.Resources.DeleteGoodImage;
             btnDeleteGood.ImageAlign = ContentAlignment.MiddleLeft;
             btnDeleteGood.Location = new Point(1064, 0);
             btnDeleteGood.Margin = new Padding(3, 0, 3, 3);
@@ -1645,7 +1645,7 @@ namespace JXC.Forms
             btnColumnMode.BackColor = System.Drawing.SystemColors.Control;
             btnColumnMode.FlatAppearance.BorderSize = 0;
             btnColumnMode.FlatStyle = FlatStyle.Flat;
-            btnColumnMode.Image = JXC.Properties.Resources.kwbbup763n;
+            btnColumnMode.Image = JXC.Properties.Resources.ColumnModeImage;
             btnColumnMode.Location = new Point(1125, 0);
             btnColumnMode.Margin = new Padding(3, 0, 3, 3);
             btnColumnMode.Name = "btnColumnMode";
@@ -1657,7 +1657,7 @@ namespace JXC.Forms
             btnKuCun.BackColor = System.Drawing.SystemColors.Control;
             btnKuCun.FlatAppearance.BorderSize = 0;
             btnKuCun.FlatStyle = FlatStyle.Flat;
-            btnKuCun.Image = JXC.Properties.Resources.Pj49LKZghG;
+            btnKuCun.Image = JXC.Properties.Resources.KuCunImage;
             btnKuCun.Location = new Point(1159, 0);
             btnKuCun.Margin = new Padding(3, 0, 3, 3);
             btnKuCun.Name = "btnKuCun";
@@ -1888,7 +1888,7 @@ namespace JXC.Forms
             btnSave.BackColor = System.Drawing.SystemColors.Control;
             btnSave.FlatAppearance.BorderSize = 0;
             btnSave.FlatStyle = FlatStyle.Flat;
-            btnSave.Image = JXC.Properties.Resources.qOMlWg1JbJ;
+            btnSave.Image = JXC.Properties.Resources.SaveBillIcon;
             btnSave.ImageAlign = ContentAlignment.MiddleLeft;
             btnSave.Location = new Point(1040, 0);
             btnSave.Margin = new Padding(3, 0, 3, 3);
@@ -1902,7 +1902,7 @@ namespace JXC.Forms
             btnAttach.BackColor = System.Drawing.SystemColors.Control;
             btnAttach.FlatAppearance.BorderSize = 0;
             btnAttach.FlatStyle = FlatStyle.Flat;
-            btnAttach.Image = JXC.Properties.Resources.gQ3bW9PYs6;
+            btnAttach.Image = JXC.Properties.Resources.AttachImage;
             btnAttach.ImageAlign = ContentAlignment.MiddleLeft;
             btnAttach.Location = new Point(1131, 0);
             btnAttach.Margin = new Padding(3, 0, 3, 3);

@@ -1502,7 +1502,7 @@ namespace JXC.Forms
 			button12.BackColor = System.Drawing.SystemColors.Control;
 			button12.FlatAppearance.BorderSize = 0;
 			button12.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			button12.Image = JXC.Properties.Resources.kwbbup763n;
+			button12.Image = JXC.Properties.Resources.ColumnModeImage;
 			button12.Location = new System.Drawing.Point(929, 3);
 			button12.Name = "button12";
 			button12.Size = new System.Drawing.Size(28, 23);

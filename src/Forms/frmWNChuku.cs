@@ -1637,7 +1637,7 @@ namespace JXC.Forms
             this.btSelCustomer.BackColor = System.Drawing.SystemColors.Control;
             this.btSelCustomer.FlatAppearance.BorderSize = 0;
             this.btSelCustomer.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btSelCustomer.Image = JXC.Properties.Resources.BGOBUQZgVu;
+            this.btSelCustomer.Image = JXC.Properties.Resources.AddGoodImage;
             this.btSelCustomer.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btSelCustomer.Location = new System.Drawing.Point(759, 0);
             this.btSelCustomer.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1651,7 +1651,7 @@ namespace JXC.Forms
             this.btnAdd.BackColor = System.Drawing.SystemColors.Control;
             this.btnAdd.FlatAppearance.BorderSize = 0;
             this.btnAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAdd.Image = JXC.Properties.Resources.B4RBWJaI8M;
+            this.btnAdd.Image = JXC.Properties.Resources.AddBomImage;
             this.btnAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAdd.Location = new System.Drawing.Point(840, 0);
             this.btnAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1666,7 +1666,7 @@ namespace JXC.Forms
             this.btReadBom.BackColor = System.Drawing.SystemColors.Control;
             this.btReadBom.FlatAppearance.BorderSize = 0;
             this.btReadBom.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btReadBom.Image = JXC.Properties.Resources.sRxBRQMXmw;
+            this.btReadBom.Image = JXC.Properties.Resources.EditGoodImage;
             this.btReadBom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btReadBom.Location = new System.Drawing.Point(921, 0);
             this.btReadBom.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1680,7 +1680,7 @@ namespace JXC.Forms
             this.btAdd.BackColor = System.Drawing.SystemColors.Control;
             this.btAdd.FlatAppearance.BorderSize = 0;
             this.btAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btAdd.Image = JXC.Properties.Resources.ICBBq8GkXq;
+            this.btAdd.Image = JXC.Properties.Resources.DeleteGoodImage;
             this.btAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btAdd.Location = new System.Drawing.Point(997, 0);
             this.btAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1694,7 +1694,7 @@ namespace JXC.Forms
             this.btnCangkuAdd.BackColor = System.Drawing.SystemColors.Control;
             this.btnCangkuAdd.FlatAppearance.BorderSize = 0;
             this.btnCangkuAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCangkuAdd.Image = JXC.Properties.Resources.kwbbup763n;
+            this.btnCangkuAdd.Image = JXC.Properties.Resources.ColumnModeImage;
             this.btnCangkuAdd.Location = new System.Drawing.Point(1073, 0);
             this.btnCangkuAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnCangkuAdd.Name = "btnCangkuAdd";
@@ -1706,7 +1706,7 @@ namespace JXC.Forms
             this.btnCangkuEdit.BackColor = System.Drawing.SystemColors.Control;
             this.btnCangkuEdit.FlatAppearance.BorderSize = 0;
             this.btnCangkuEdit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCangkuEdit.Image = JXC.Properties.Resources.Pj49LKZghG;
+            this.btnCangkuEdit.Image = JXC.Properties.Resources.KuCunImage;
             this.btnCangkuEdit.Location = new System.Drawing.Point(1107, 0);
             this.btnCangkuEdit.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnCangkuEdit.Name = "btnCangkuEdit";
@@ -1800,7 +1800,7 @@ namespace JXC.Forms
             this.toolStripButton4.Size = new System.Drawing.Size(76, 22);
             this.toolStripButton4.Text = "商品自解";
             this.toolStripButton4.Click += new System.EventHandler(this.btnAdd_Click_1);
-            this.toolStripButton6.Image = JXC.Properties.Resources.B4RBWJaI8M;
+            this.toolStripButton6.Image = JXC.Properties.Resources.AddBomImage;
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new System.Drawing.Size(82, 22);
@@ -1904,7 +1904,7 @@ namespace JXC.Forms
             this.btnAdd2.BackColor = System.Drawing.SystemColors.Control;
             this.btnAdd2.FlatAppearance.BorderSize = 0;
             this.btnAdd2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAdd2.Image = JXC.Properties.Resources.qOMlWg1JbJ;
+            this.btnAdd2.Image = JXC.Properties.Resources.SaveBillIcon;
             this.btnAdd2.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAdd2.Location = new System.Drawing.Point(515, 0);
             this.btnAdd2.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1918,7 +1918,7 @@ namespace JXC.Forms
             this.btOk.BackColor = System.Drawing.SystemColors.Control;
             this.btOk.FlatAppearance.BorderSize = 0;
             this.btOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btOk.Image = JXC.Properties.Resources.gQ3bW9PYs6;
+            this.btOk.Image = JXC.Properties.Resources.AttachImage;
             this.btOk.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btOk.Location = new System.Drawing.Point(606, 0);
             this.btOk.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);

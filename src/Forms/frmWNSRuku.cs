@@ -1459,7 +1459,7 @@ namespace JXC.Forms
             this.rAddBtn.BackColor = System.Drawing.SystemColors.Control;
             this.rAddBtn.FlatAppearance.BorderSize = 0;
             this.rAddBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.rAddBtn.Image = global::JXC.Properties.Resources.BGOBUQZgVu;
+            this.rAddBtn.Image = global::JXC.Properties.Resources.AddGoodImage;
             this.rAddBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.rAddBtn.Location = new System.Drawing.Point(781, 0);
             this.rAddBtn.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1476,7 +1476,7 @@ namespace JXC.Forms
             this.btnBomAttach.BackColor = System.Drawing.SystemColors.Control;
             this.btnBomAttach.FlatAppearance.BorderSize = 0;
             this.btnBomAttach.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnBomAttach.Image = global::JXC.Properties.Resources.B4RBWJaI8M;
+            this.btnBomAttach.Image = global::JXC.Properties.Resources.AddBomImage;
             this.btnBomAttach.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnBomAttach.Location = new System.Drawing.Point(867, 0);
             this.btnBomAttach.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1493,7 +1493,7 @@ namespace JXC.Forms
             this.rowAddNum.BackColor = System.Drawing.SystemColors.Control;
             this.rowAddNum.FlatAppearance.BorderSize = 0;
             this.rowAddNum.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.rowAddNum.Image = global::JXC.Properties.Resources.sRxBRQMXmw;
+            this.rowAddNum.Image = global::JXC.Properties.Resources.EditGoodImage;
             this.rowAddNum.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.rowAddNum.Location = new System.Drawing.Point(948, 0);
             this.rowAddNum.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1510,7 +1510,7 @@ namespace JXC.Forms
             this.ruDelBtn.BackColor = System.Drawing.SystemColors.Control;
             this.ruDelBtn.FlatAppearance.BorderSize = 0;
             this.ruDelBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.ruDelBtn.Image = global::JXC.Properties.Resources.ICBBq8GkXq;
+            this.ruDelBtn.Image = global::JXC.Properties.Resources.DeleteGoodImage;
             this.ruDelBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.ruDelBtn.Location = new System.Drawing.Point(1024, 0);
             this.ruDelBtn.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1527,7 +1527,7 @@ namespace JXC.Forms
             this.btnDGVFit.BackColor = System.Drawing.SystemColors.Control;
             this.btnDGVFit.FlatAppearance.BorderSize = 0;
             this.btnDGVFit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDGVFit.Image = global::JXC.Properties.Resources.kwbbup763n;
+            this.btnDGVFit.Image = global::JXC.Properties.Resources.ColumnModeImage;
             this.btnDGVFit.Location = new System.Drawing.Point(1100, 0);
             this.btnDGVFit.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnDGVFit.Name = "btnDGVFit";
@@ -1542,7 +1542,7 @@ namespace JXC.Forms
             this.btnKunCunNum.BackColor = System.Drawing.SystemColors.Control;
             this.btnKunCunNum.FlatAppearance.BorderSize = 0;
             this.btnKunCunNum.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnKunCunNum.Image = global::JXC.Properties.Resources.Pj49LKZghG;
+            this.btnKunCunNum.Image = global::JXC.Properties.Resources.KuCunImage;
             this.btnKunCunNum.Location = new System.Drawing.Point(1134, 0);
             this.btnKunCunNum.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnKunCunNum.Name = "btnKunCunNum";
@@ -1737,7 +1737,7 @@ namespace JXC.Forms
             this.btnSave.BackColor = System.Drawing.SystemColors.Control;
             this.btnSave.FlatAppearance.BorderSize = 0;
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSave.Image = global::JXC.Properties.Resources.qOMlWg1JbJ;
+            this.btnSave.Image = global::JXC.Properties.Resources.SaveBillIcon;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSave.Location = new System.Drawing.Point(515, 0);
             this.btnSave.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1754,7 +1754,7 @@ namespace JXC.Forms
             this.rWeiWaiKunCunNumBtn.BackColor = System.Drawing.SystemColors.Control;
             this.rWeiWaiKunCunNumBtn.FlatAppearance.BorderSize = 0;
             this.rWeiWaiKunCunNumBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.rWeiWaiKunCunNumBtn.Image = global::JXC.Properties.Resources.gQ3bW9PYs6;
+            this.rWeiWaiKunCunNumBtn.Image = global::JXC.Properties.Resources.AttachImage;
             this.rWeiWaiKunCunNumBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.rWeiWaiKunCunNumBtn.Location = new System.Drawing.Point(601, 0);
             this.rWeiWaiKunCunNumBtn.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);

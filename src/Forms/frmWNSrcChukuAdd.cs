@@ -1468,7 +1468,7 @@ namespace JXC.Forms
       this.btnSaveNum.Cursor = Cursors.Arrow;
       this.btnSaveNum.FlatAppearance.BorderSize = 0;
       this.btnSaveNum.FlatStyle = FlatStyle.Flat;
-      this.btnSaveNum.Image = (Image) JXC.Properties.Resources.sRxBRQMXmw;
+      this.btnSaveNum.Image = (Image) JXC.Properties.Resources.EditGoodImage;
       this.btnSaveNum.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnSaveNum.Location = new Point(301, 6);
       this.btnSaveNum.Name = StringTable.Get(90582);
@@ -1538,7 +1538,7 @@ namespace JXC.Forms
       this.btnDelete.BackColor = SystemColors.Control;
       this.btnDelete.FlatAppearance.BorderSize = 0;
       this.btnDelete.FlatStyle = FlatStyle.Flat;
-      this.btnDelete.Image = (Image) JXC.Properties.Resources.ICBBq8GkXq;
+      this.btnDelete.Image = (Image) JXC.Properties.Resources.DeleteGoodImage;
       this.btnDelete.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnDelete.Location = new Point(486, 3);
       this.btnDelete.Name = StringTable.Get(72772);
@@ -1551,7 +1551,7 @@ namespace JXC.Forms
       this.btnEdit.BackColor = SystemColors.Control;
       this.btnEdit.FlatAppearance.BorderSize = 0;
       this.btnEdit.FlatStyle = FlatStyle.Flat;
-      this.btnEdit.Image = (Image) JXC.Properties.Resources.sRxBRQMXmw;
+      this.btnEdit.Image = (Image) JXC.Properties.Resources.EditGoodImage;
       this.btnEdit.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnEdit.Location = new Point(410, 3);
       this.btnEdit.Name = StringTable.Get(72746);

@@ -220,7 +220,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap B4RBWJaI8M
+        internal static Bitmap AddBomImage
         {
             get
             {
@@ -236,7 +236,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap BGOBUQZgVu
+        internal static Bitmap AddGoodImage
         {
             get
             {
@@ -1268,7 +1268,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap ICBBq8GkXq
+        internal static Bitmap DeleteGoodImage
         {
             get
             {
@@ -1883,7 +1883,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap Pj49LKZghG
+        internal static Bitmap KuCunImage
         {
             get
             {
@@ -4165,7 +4165,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap gQ3bW9PYs6
+        internal static Bitmap AttachImage
         {
             get
             {
@@ -4500,7 +4500,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap kwbbup763n
+        internal static Bitmap ColumnModeImage
         {
             get
             {
@@ -4921,7 +4921,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap qOMlWg1JbJ
+        internal static Bitmap SaveBillIcon
         {
             get
             {
@@ -5059,7 +5059,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap sRxBRQMXmw
+        internal static Bitmap EditGoodImage
         {
             get
             {
@@ -5546,7 +5546,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap vHvYkfM701
+        internal static Bitmap AddByPlanIcon
         {
             get
             {
