@@ -1441,7 +1441,7 @@ namespace JXC.Forms
             this.btnadddetail.BackColor = System.Drawing.SystemColors.Control;
             this.btnadddetail.FlatAppearance.BorderSize = 0;
             this.btnadddetail.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnadddetail.Image = global::JXC.Properties.Resources.iCBBq8y;
+            this.btnadddetail.Image = global::JXC.Properties.Resources.DeleteGoodImage;
             this.btnadddetail.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnadddetail.Location = new System.Drawing.Point(954, 0);
             this.btnadddetail.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1458,7 +1458,7 @@ namespace JXC.Forms
             this.btnAutosize.BackColor = System.Drawing.SystemColors.Control;
             this.btnAutosize.FlatAppearance.BorderSize = 0;
             this.btnAutosize.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAutosize.Image = global::JXC.Properties.Resources.kwbbup7;
+            this.btnAutosize.Image = global::JXC.Properties.Resources.ColumnModeImage;
             this.btnAutosize.Location = new System.Drawing.Point(1030, 0);
             this.btnAutosize.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnAutosize.Name = "btnAutosize";
@@ -1473,7 +1473,7 @@ namespace JXC.Forms
             this.btnFuJian.BackColor = System.Drawing.SystemColors.Control;
             this.btnFuJian.FlatAppearance.BorderSize = 0;
             this.btnFuJian.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnFuJian.Image = global::JXC.Properties.Resources.Pj49LKZ;
+            this.btnFuJian.Image = global::JXC.Properties.Resources.KuCunImage;
             this.btnFuJian.Location = new System.Drawing.Point(1064, 0);
             this.btnFuJian.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnFuJian.Name = "btnFuJian";
@@ -1691,7 +1691,7 @@ namespace JXC.Forms
             this.btnaddfujian.BackColor = System.Drawing.SystemColors.Control;
             this.btnaddfujian.FlatAppearance.BorderSize = 0;
             this.btnaddfujian.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnaddfujian.Image = global::JXC.Properties.Resources.GQ3WCfp;
+            this.btnaddfujian.Image = global::JXC.Properties.Resources.AttachImage;
             this.btnaddfujian.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnaddfujian.Location = new System.Drawing.Point(606, 0);
             this.btnaddfujian.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);

@@ -1124,14 +1124,6 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap GQ3WCfp
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
         internal static Bitmap GdCT9BtKgI
         {
             get
@@ -1868,14 +1860,6 @@ namespace JXC.Properties
         }
 
         internal static Bitmap PanelClose
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
-        internal static Bitmap Pj49LKZ
         {
             get
             {
@@ -4261,14 +4245,6 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap iCBBq8y
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
         internal static Bitmap icon_add
         {
             get
@@ -4485,14 +4461,6 @@ namespace JXC.Properties
         }
 
         internal static Bitmap kucun
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
-        internal static Bitmap kwbbup7
         {
             get
             {
