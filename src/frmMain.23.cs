@@ -237,11 +237,11 @@ namespace JXC
             // handler swaps them back. The two images trade places between the themes.
             if (this.sysSetting.DarkMode)
             {
-                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA;
+                this.picClose.Image = global::JXC.Properties.Resources.CloseLightIcon;
             }
             else
             {
-                this.picClose.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
+                this.picClose.Image = global::JXC.Properties.Resources.CloseDarkIcon();
             }
         }
 
@@ -253,11 +253,11 @@ namespace JXC
             this.panelClose.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
             if (this.sysSetting.DarkMode)
             {
-                this.picClose.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
+                this.picClose.Image = global::JXC.Properties.Resources.CloseDarkIcon();
             }
             else
             {
-                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA;
+                this.picClose.Image = global::JXC.Properties.Resources.CloseLightIcon;
             }
         }
 
@@ -271,11 +271,11 @@ namespace JXC
             this.panelClose.BackColor = Color.FromArgb(255, 73, 36);
             if (this.sysSetting.DarkMode)
             {
-                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA;
+                this.picClose.Image = global::JXC.Properties.Resources.CloseLightIcon;
             }
             else
             {
-                this.picClose.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
+                this.picClose.Image = global::JXC.Properties.Resources.CloseDarkIcon();
             }
         }
 
@@ -284,11 +284,11 @@ namespace JXC
             this.panelClose.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
             if (this.sysSetting.DarkMode)
             {
-                this.picClose.Image = global::JXC.Properties.Resources.UbTlrwxQMy();
+                this.picClose.Image = global::JXC.Properties.Resources.CloseDarkIcon();
             }
             else
             {
-                this.picClose.Image = global::JXC.Properties.Resources.as4luULyGA;
+                this.picClose.Image = global::JXC.Properties.Resources.CloseLightIcon;
             }
         }
 
@@ -708,11 +708,11 @@ namespace JXC
             this.XwSe2s7JhB.BackColor = Color.FromArgb(255, 73, 36);
             if (this.sysSetting.DarkMode)
             {
-                this.picHome.Image = global::JXC.Properties.Resources.fFsG9eNLoc();
+                this.picHome.Image = global::JXC.Properties.Resources.HomeLightIcon();
             }
             else
             {
-                this.picHome.Image = global::JXC.Properties.Resources.YVxGG0Be5G();
+                this.picHome.Image = global::JXC.Properties.Resources.HomeDarkIcon();
             }
         }
 
@@ -721,11 +721,11 @@ namespace JXC
             this.XwSe2s7JhB.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
             if (this.sysSetting.DarkMode)
             {
-                this.picHome.Image = global::JXC.Properties.Resources.YVxGG0Be5G();
+                this.picHome.Image = global::JXC.Properties.Resources.HomeDarkIcon();
             }
             else
             {
-                this.picHome.Image = global::JXC.Properties.Resources.fFsG9eNLoc();
+                this.picHome.Image = global::JXC.Properties.Resources.HomeLightIcon();
             }
         }
     }

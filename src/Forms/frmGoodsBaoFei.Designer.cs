@@ -428,7 +428,7 @@ namespace JXC.Forms {
             // 
             pbCloose.BackColor = System.Drawing.Color.Transparent;
             pbCloose.Cursor = System.Windows.Forms.Cursors.Arrow;
-            pbCloose.Image = ((System.Drawing.Image)(JXC.Properties.Resources.as4luULyGA));
+            pbCloose.Image = ((System.Drawing.Image)(JXC.Properties.Resources.CloseLightIcon));
             pbCloose.Location = new System.Drawing.Point(362, 0);
             pbCloose.Name = "pbCloose";
             pbCloose.Size = new System.Drawing.Size(10, 10);

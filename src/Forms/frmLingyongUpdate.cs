@@ -1320,7 +1320,7 @@ namespace JXC.Forms
 			this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.picExtraClose.BackColor = System.Drawing.Color.Transparent;
 			this.picExtraClose.Cursor = System.Windows.Forms.Cursors.Arrow;
-			this.picExtraClose.Image = JXC.Properties.Resources.as4luULyGA;
+			this.picExtraClose.Image = JXC.Properties.Resources.CloseLightIcon;
 			this.picExtraClose.Location = new System.Drawing.Point(362, 0);
 			this.picExtraClose.Name = "picExtraClose";
 			this.picExtraClose.Size = new System.Drawing.Size(10, 10);

@@ -1449,7 +1449,7 @@ namespace JXC.Forms
             lblMemoTitle.TextAlign = ContentAlignment.MiddleLeft;
             picCloseMemo.BackColor = Color.Transparent;
             picCloseMemo.Cursor = Cursors.Arrow;
-            picCloseMemo.Image = JXC.Properties.Resources.as4luULyGA;
+            picCloseMemo.Image = JXC.Properties.Resources.CloseLightIcon;
             picCloseMemo.Location = new Point(362, 0);
             picCloseMemo.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(52042);
             picCloseMemo.Size = new Size(10, 10);

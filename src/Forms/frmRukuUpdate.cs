@@ -1698,7 +1698,7 @@ namespace JXC.Forms
             lblMemoCaption.TextAlign = ContentAlignment.MiddleLeft;
             picCloseMemo.BackColor = System.Drawing.Color.Transparent;
             picCloseMemo.Cursor = Cursors.Arrow;
-            picCloseMemo.Image = JXC.Properties.Resources.as4luULyGA;
+            picCloseMemo.Image = JXC.Properties.Resources.CloseLightIcon;
             picCloseMemo.Location = new Point(362, 0);
             picCloseMemo.Name = "picCloseMemo";
             picCloseMemo.Size = new Size(10, 10);

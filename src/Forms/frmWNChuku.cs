@@ -1738,7 +1738,7 @@ namespace JXC.Forms
             this.label43.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.PictureCloseJing.BackColor = System.Drawing.Color.Transparent;
             this.PictureCloseJing.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.PictureCloseJing.Image = JXC.Properties.Resources.as4luULyGA;
+            this.PictureCloseJing.Image = JXC.Properties.Resources.CloseLightIcon;
             this.PictureCloseJing.Location = new System.Drawing.Point(362, 0);
             this.PictureCloseJing.Name = "PictureCloseJing";
             this.PictureCloseJing.Size = new System.Drawing.Size(10, 10);

@@ -1595,7 +1595,7 @@ namespace JXC.Forms
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
             this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.pictureBox1.Image = global::JXC.Properties.Resources.as4luULyGA;
+            this.pictureBox1.Image = global::JXC.Properties.Resources.CloseLightIcon;
             this.pictureBox1.Location = new System.Drawing.Point(362, 0);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(10, 10);

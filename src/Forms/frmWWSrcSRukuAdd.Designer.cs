@@ -356,7 +356,7 @@ namespace JXC.Forms
       this.pnlEditNum.MouseUp += new MouseEventHandler(this.pnlEditNum_MouseUp);
       this.picClosePanel.BackColor = Color.Transparent;
       this.picClosePanel.Cursor = Cursors.Arrow;
-      this.picClosePanel.Image = (Image) JXC.Properties.Resources.as4luULyGA;
+      this.picClosePanel.Image = (Image) JXC.Properties.Resources.CloseLightIcon;
       this.picClosePanel.Location = new Point(362, 0);
       this.picClosePanel.Name = StringTable.Get(52042);
       this.picClosePanel.Size = new Size(10, 10);

@@ -2395,7 +2395,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap UbTlrwxQMy()
+        internal static Bitmap CloseDarkIcon()
         {
             return Blank();
         }
@@ -2502,7 +2502,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap YVxGG0Be5G()
+        internal static Bitmap HomeDarkIcon()
         {
             return Blank();
         }
@@ -2995,7 +2995,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap as4luULyGA
+        internal static Bitmap CloseLightIcon
         {
             get
             {
@@ -3896,7 +3896,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap fFsG9eNLoc()
+        internal static Bitmap HomeLightIcon()
         {
             return Blank();
         }
