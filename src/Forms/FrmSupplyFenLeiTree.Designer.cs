@@ -124,7 +124,7 @@ namespace JXC.Forms
             // 
             // tsmiDelChild
             // 
-            this.tsmiDelChild.Image = global::JXC.Properties.Resources.vJJbMKNiaV;
+            this.tsmiDelChild.Image = global::JXC.Properties.Resources.DeleteIcon;
             this.tsmiDelChild.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiDelChild.Name = "tsmiDelChild";
             this.tsmiDelChild.Size = new System.Drawing.Size(36, 46);

@@ -348,7 +348,7 @@ namespace JXC.Forms
 			// 
 			// toolStripButton4
 			// 
-			this.toolStripButton4.Image = global::JXC.Properties.Resources.vJJbMKNiaV;
+			this.toolStripButton4.Image = global::JXC.Properties.Resources.DeleteIcon;
 			this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.White;
 			this.toolStripButton4.Name = "toolStripButton4";
 			this.toolStripButton4.Size = new System.Drawing.Size(64, 29);

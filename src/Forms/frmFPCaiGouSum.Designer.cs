@@ -162,7 +162,7 @@ namespace JXC.Forms
             this.btnBrowse.BackColor = System.Drawing.SystemColors.Control;
             this.btnBrowse.FlatAppearance.BorderSize = 0;
             this.btnBrowse.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnBrowse.Image = global::JXC.Properties.Resources.lwKBG9WOos;
+            this.btnBrowse.Image = global::JXC.Properties.Resources.SelectIcon;
             this.btnBrowse.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnBrowse.Location = new System.Drawing.Point(599, 3);
             this.btnBrowse.Name = "btnBrowse";

@@ -131,7 +131,7 @@ namespace JXC.Forms
             this.lblBumen.Size = new System.Drawing.Size(65, 12);
             this.lblBumen.TabIndex = 23;
             this.lblBumen.Text = "查询结果";
-            this.btnReturn.Image = global::JXC.Properties.Resources.y6qB4ZUcQc;
+            this.btnReturn.Image = global::JXC.Properties.Resources.CancelIcon;
             this.btnReturn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnReturn.Location = new System.Drawing.Point(693, 15);
             this.btnReturn.Name = "btnReturn";

@@ -405,7 +405,7 @@ namespace JXC.Forms
 		    this.btnCancel.BackColor = System.Drawing.SystemColors.Control;
 		    this.btnCancel.FlatAppearance.BorderSize = 0;
 		    this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-		    this.btnCancel.Image = global::JXC.Properties.Resources.CLOOr9eCeW;
+		    this.btnCancel.Image = global::JXC.Properties.Resources.CancelIcon;
 		    this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		    this.btnCancel.Location = new System.Drawing.Point(479, 15);
 		    this.btnCancel.Name = "btnCancel";
@@ -421,7 +421,7 @@ namespace JXC.Forms
 		    this.btnSave.BackColor = System.Drawing.SystemColors.Control;
 		    this.btnSave.FlatAppearance.BorderSize = 0;
 		    this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-		    this.btnSave.Image = global::JXC.Properties.Resources.fYJTrh4tbP;
+		    this.btnSave.Image = global::JXC.Properties.Resources.SaveIcon;
 		    this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		    this.btnSave.Location = new System.Drawing.Point(398, 15);
 		    this.btnSave.Name = "btnSave";

@@ -684,7 +684,7 @@ namespace JXC.Forms {
             // 
             // tsbHsDel
             // 
-            tsbHsDel.Image = ((System.Drawing.Image)(JXC.Properties.Resources.vJJbMKNiaV));
+            tsbHsDel.Image = ((System.Drawing.Image)(JXC.Properties.Resources.DeleteIcon));
             tsbHsDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             tsbHsDel.Name = "tsbHsDel";
             tsbHsDel.Size = new System.Drawing.Size(100, 22);

@@ -592,7 +592,7 @@ namespace JXC.Forms
 			bt_cancel.BackColor = SystemColors.Control;
 			bt_cancel.FlatAppearance.BorderSize = 0;
 			bt_cancel.FlatStyle = FlatStyle.Flat;
-			bt_cancel.Image = Resources.y6qB4ZUcQc;
+			bt_cancel.Image = Resources.CancelIcon;
 			bt_cancel.ImageAlign = ContentAlignment.MiddleLeft;
 			bt_cancel.Location = new Point(534, 15);
 			bt_cancel.Name = "";

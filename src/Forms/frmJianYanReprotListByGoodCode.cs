@@ -933,7 +933,7 @@ namespace JXC.Forms
 			btnEdit.Click += btnEdit_Click;
 			toolStripSeparator3.Name = "toolStripSeparator3";
 			toolStripSeparator3.Size = new System.Drawing.Size(6, 49);
-			btnDelete.Image = JXC.Properties.Resources.vJJbMKNiaV;
+			btnDelete.Image = JXC.Properties.Resources.DeleteIcon;
 			btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnDelete.Name = "btnDelete";
 			btnDelete.Size = new System.Drawing.Size(60, 46);

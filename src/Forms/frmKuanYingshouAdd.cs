@@ -464,7 +464,7 @@ namespace JXC.Forms
             btnSelect.BackColor = SystemColors.Control;
             btnSelect.FlatAppearance.BorderSize = 0;
             btnSelect.FlatStyle = FlatStyle.Flat;
-            btnSelect.Image = Resources.lwKBG9WOos;
+            btnSelect.Image = Resources.SelectIcon;
             btnSelect.ImageAlign = ContentAlignment.MiddleLeft;
             btnSelect.Location = new Point(442, 49);
             btnSelect.Name = "btnSelect";
@@ -546,7 +546,7 @@ namespace JXC.Forms
             btnCancel.BackColor = SystemColors.Control;
             btnCancel.FlatAppearance.BorderSize = 0;
             btnCancel.FlatStyle = FlatStyle.Flat;
-            btnCancel.Image = Resources.y6qB4ZUcQc;
+            btnCancel.Image = Resources.CancelIcon;
             btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
             btnCancel.Location = new Point(427, 12);
             btnCancel.Name = "btnCancel";

@@ -1456,7 +1456,7 @@ namespace JXC.Forms
 			this.btnDel.BackColor = System.Drawing.SystemColors.Control;
 			this.btnDel.FlatAppearance.BorderSize = 0;
 			this.btnDel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnDel.Image = JXC.Properties.Resources.y6qB4ZUcQc;
+			this.btnDel.Image = JXC.Properties.Resources.CancelIcon;
 			this.btnDel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnDel.Location = new System.Drawing.Point(675, 0);
 			this.btnDel.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);

@@ -1352,7 +1352,7 @@ namespace JXC.Forms
             btnSelectCustomer.BackColor = SystemColors.Control;
             btnSelectCustomer.FlatAppearance.BorderSize = 0;
             btnSelectCustomer.FlatStyle = FlatStyle.Flat;
-            btnSelectCustomer.Image = JXC.Properties.Resources.lwKBG9WOos;
+            btnSelectCustomer.Image = JXC.Properties.Resources.SelectIcon;
             btnSelectCustomer.ImageAlign = ContentAlignment.MiddleLeft;
             btnSelectCustomer.Location = new Point(896, 0);
             btnSelectCustomer.Margin = new Padding(3, 0, 3, 3);
@@ -1646,7 +1646,7 @@ namespace JXC.Forms
             btnClose.BackColor = SystemColors.Control;
             btnClose.FlatAppearance.BorderSize = 0;
             btnClose.FlatStyle = FlatStyle.Flat;
-            btnClose.Image = JXC.Properties.Resources.y6qB4ZUcQc;
+            btnClose.Image = JXC.Properties.Resources.CancelIcon;
             btnClose.ImageAlign = ContentAlignment.MiddleLeft;
             btnClose.Location = new Point(1079, 0);
             btnClose.Margin = new Padding(3, 0, 3, 3);

@@ -186,7 +186,7 @@ namespace JXC.Forms
 			mnuAlert.Click += new System.EventHandler(toolStripButtonShenHe_Click);
 			toolStripSeparator5.Name = "e3iiSOspE";
 			toolStripSeparator5.Size = new System.Drawing.Size(6, 49);
-			toolStripButton1.Image = Resources.vJJbMKNiaV;
+			toolStripButton1.Image = Resources.DeleteIcon;
 			toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
 			toolStripButton1.Name = "rOwiRZluG";
 			toolStripButton1.Size = new System.Drawing.Size(60, 46);
@@ -465,7 +465,7 @@ namespace JXC.Forms
 			mnuU1delta.Size = new System.Drawing.Size(136, 22);
 			mnuU1delta.Text = "打印设置";
 			mnuU1delta.Click += new System.EventHandler(toolStripButtonShenHe_Click);
-			mnuU2Delivery.Image = Resources.vJJbMKNiaV;
+			mnuU2Delivery.Image = Resources.DeleteIcon;
 			mnuU2Delivery.Name = "NOaiVM7yU";
 			mnuU2Delivery.Size = new System.Drawing.Size(136, 22);
 			mnuU2Delivery.Text = "查询/刷新";

@@ -591,7 +591,7 @@ namespace JXC.Forms
             btnReturn.BackColor = System.Drawing.SystemColors.Control;
             btnReturn.FlatAppearance.BorderSize = 0;
             btnReturn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnReturn.Image = Properties.Resources.y6qB4ZUcQc;
+            btnReturn.Image = Properties.Resources.CancelIcon;
             btnReturn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnReturn.Location = new System.Drawing.Point(510, 13);
             btnReturn.Name = "btnReturn";
@@ -700,7 +700,7 @@ namespace JXC.Forms
             btnSupplier.BackColor = System.Drawing.SystemColors.Control;
             btnSupplier.FlatAppearance.BorderSize = 0;
             btnSupplier.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnSupplier.Image = Properties.Resources.lwKBG9WOos;
+            btnSupplier.Image = Properties.Resources.SelectIcon;
             btnSupplier.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnSupplier.Location = new System.Drawing.Point(524, 13);
             btnSupplier.Name = "btnSupplier";

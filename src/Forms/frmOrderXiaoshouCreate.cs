@@ -625,7 +625,7 @@ namespace JXC.Forms
             this.cancelBtn.BackColor = SystemColors.Control;
             this.cancelBtn.FlatAppearance.BorderSize = 0;
             this.cancelBtn.FlatStyle = FlatStyle.Flat;
-            this.cancelBtn.Image = Resources.y6qB4ZUcQc;
+            this.cancelBtn.Image = Resources.CancelIcon;
             this.cancelBtn.ImageAlign = ContentAlignment.MiddleLeft;
             this.cancelBtn.Location = new Point(0xe3, 0x12);
             this.cancelBtn.Name = "cancelBtn";

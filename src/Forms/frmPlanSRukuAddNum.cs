@@ -798,7 +798,7 @@ namespace JXC.Forms
             this.btnCancel.BackColor = System.Drawing.SystemColors.Control;
             this.btnCancel.FlatAppearance.BorderSize = 0;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCancel.Image = JXC.Properties.Resources.y6qB4ZUcQc;
+            this.btnCancel.Image = JXC.Properties.Resources.CancelIcon;
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnCancel.Location = new System.Drawing.Point(522, 13);
             this.btnCancel.Name = JXC.Controls.TLangSwh.pvlE7kMsLZB(75500);

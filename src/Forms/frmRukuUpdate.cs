@@ -1561,7 +1561,7 @@ namespace JXC.Forms
             btnSelectSupply.BackColor = System.Drawing.SystemColors.Control;
             btnSelectSupply.FlatAppearance.BorderSize = 0;
             btnSelectSupply.FlatStyle = FlatStyle.Flat;
-            btnSelectSupply.Image = JXC.Properties.Resources.lwKBG9WOos;
+            btnSelectSupply.Image = JXC.Properties.Resources.SelectIcon;
             btnSelectSupply.ImageAlign = ContentAlignment.MiddleLeft;
             btnSelectSupply.Location = new Point(716, 0);
             btnSelectSupply.Margin = new Padding(3, 0, 3, 3);
@@ -1915,7 +1915,7 @@ namespace JXC.Forms
             btnClose.BackColor = System.Drawing.SystemColors.Control;
             btnClose.FlatAppearance.BorderSize = 0;
             btnClose.FlatStyle = FlatStyle.Flat;
-            btnClose.Image = JXC.Properties.Resources.y6qB4ZUcQc;
+            btnClose.Image = JXC.Properties.Resources.CancelIcon;
             btnClose.ImageAlign = ContentAlignment.MiddleLeft;
             btnClose.Location = new Point(3, 26);
             btnClose.Margin = new Padding(3, 0, 3, 3);

@@ -617,7 +617,7 @@ namespace JXC.Forms
             // 
             // btDelete
             // 
-            this.btDelete.Image = global::JXC.Properties.Resources.vJJbMKNiaV;
+            this.btDelete.Image = global::JXC.Properties.Resources.DeleteIcon;
             this.btDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btDelete.Name = "btDelete";
             this.btDelete.Size = new System.Drawing.Size(36, 46);

@@ -435,7 +435,7 @@ namespace JXC.Forms
             // 
             // btnDelete
             // 
-            this.btnDelete.Image = (Image)Resources.vJJbMKNiaV;
+            this.btnDelete.Image = (Image)Resources.DeleteIcon;
             this.btnDelete.ImageTransparentColor = Color.Magenta;
             this.btnDelete.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(55838);
             this.btnDelete.Size = new Size(36, 46);

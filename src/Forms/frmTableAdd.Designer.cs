@@ -161,7 +161,7 @@ namespace JXC.Forms
             this.grpButtons.Size = new Size(422, 43);
             this.grpButtons.TabIndex = 6;
             this.grpButtons.TabStop = false;
-            this.btnCancel.Image = Resources.y6qB4ZUcQc;
+            this.btnCancel.Image = Resources.CancelIcon;
             this.btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnCancel.Location = new Point(346, 13);
             this.btnCancel.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(79508);

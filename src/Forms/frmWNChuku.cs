@@ -1623,7 +1623,7 @@ namespace JXC.Forms
             this.btnYimingPinming.BackColor = System.Drawing.SystemColors.Control;
             this.btnYimingPinming.FlatAppearance.BorderSize = 0;
             this.btnYimingPinming.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnYimingPinming.Image = JXC.Properties.Resources.lwKBG9WOos;
+            this.btnYimingPinming.Image = JXC.Properties.Resources.SelectIcon;
             this.btnYimingPinming.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnYimingPinming.Location = new System.Drawing.Point(698, 0);
             this.btnYimingPinming.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -1812,7 +1812,7 @@ namespace JXC.Forms
             this.toolStripButton7.Size = new System.Drawing.Size(76, 22);
             this.toolStripButton7.Text = "修改数量";
             this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton6_Click_1);
-            this.toolStripButton1.Image = JXC.Properties.Resources.vJJbMKNiaV;
+            this.toolStripButton1.Image = JXC.Properties.Resources.DeleteIcon;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new System.Drawing.Size(76, 22);

@@ -1442,7 +1442,7 @@ namespace JXC.Forms
             this.supplyTextSelectBtn.BackColor = System.Drawing.SystemColors.Control;
             this.supplyTextSelectBtn.FlatAppearance.BorderSize = 0;
             this.supplyTextSelectBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.supplyTextSelectBtn.Image = global::JXC.Properties.Resources.lwKBG9WOos;
+            this.supplyTextSelectBtn.Image = global::JXC.Properties.Resources.SelectIcon;
             this.supplyTextSelectBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.supplyTextSelectBtn.Location = new System.Drawing.Point(720, 0);
             this.supplyTextSelectBtn.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);

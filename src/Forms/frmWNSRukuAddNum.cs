@@ -634,7 +634,7 @@ namespace JXC.Forms
             this.btnCancel.BackColor = System.Drawing.SystemColors.Control;
             this.btnCancel.FlatAppearance.BorderSize = 0;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCancel.Image = global::JXC.Properties.Resources.uvsBvv74;
+            this.btnCancel.Image = global::JXC.Properties.Resources.CancelIcon;
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnCancel.Location = new System.Drawing.Point(514, 13);
             this.btnCancel.Name = "btnCancel";
@@ -650,7 +650,7 @@ namespace JXC.Forms
             this.btnOk.BackColor = System.Drawing.SystemColors.Control;
             this.btnOk.FlatAppearance.BorderSize = 0;
             this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnOk.Image = global::JXC.Properties.Resources.qtsB3XA;
+            this.btnOk.Image = global::JXC.Properties.Resources.OkIcon;
             this.btnOk.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnOk.Location = new System.Drawing.Point(438, 13);
             this.btnOk.Name = "btnOk";

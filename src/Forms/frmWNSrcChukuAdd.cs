@@ -1512,7 +1512,7 @@ namespace JXC.Forms
       this.btnCancel.BackColor = SystemColors.Control;
       this.btnCancel.FlatAppearance.BorderSize = 0;
       this.btnCancel.FlatStyle = FlatStyle.Flat;
-      this.btnCancel.Image = (Image) JXC.Properties.Resources.y6qB4ZUcQc;
+      this.btnCancel.Image = (Image) JXC.Properties.Resources.CancelIcon;
       this.btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnCancel.Location = new Point(638, 3);
       this.btnCancel.Name = StringTable.Get(274);

@@ -996,7 +996,7 @@ namespace JXC.Forms
             btnExit.BackColor = System.Drawing.SystemColors.Control;
             btnExit.FlatAppearance.BorderSize = 0;
             btnExit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnExit.Image = Properties.Resources.y6qB4ZUcQc;
+            btnExit.Image = Properties.Resources.CancelIcon;
             btnExit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnExit.Location = new System.Drawing.Point(514, 13);
             btnExit.Name = "btnExit";

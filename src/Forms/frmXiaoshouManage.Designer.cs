@@ -270,7 +270,7 @@ namespace JXC.Forms
             // 
             // tsbtndelete
             // 
-            this.tsbtndelete.Image = global::JXC.Properties.Resources.vJJbMKNiaV;
+            this.tsbtndelete.Image = global::JXC.Properties.Resources.DeleteIcon;
             this.tsbtndelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbtndelete.Name = "tsbtndelete";
             this.tsbtndelete.Size = new System.Drawing.Size(60, 46);

@@ -428,14 +428,6 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap CLOOr9eCeW
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
         internal static Bitmap Cancel
         {
             get
@@ -3909,14 +3901,6 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap fYJTrh4tbP
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
         internal static Bitmap fenlei_select
         {
             get
@@ -4663,14 +4647,6 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap lwKBG9WOos
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
         internal static Bitmap mBlTrjEPbg
         {
             get
@@ -4908,14 +4884,6 @@ namespace JXC.Properties
         internal static Bitmap qpZ9T7j8DN()
         {
             return Blank();
-        }
-
-        internal static Bitmap qtsB3XA
-        {
-            get
-            {
-                return Blank();
-            }
         }
 
         internal static Bitmap query
@@ -5498,14 +5466,6 @@ namespace JXC.Properties
             return Blank();
         }
 
-        internal static Bitmap uvsBvv74
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
         internal static Bitmap vFuTMC5OjP
         {
             get
@@ -5515,14 +5475,6 @@ namespace JXC.Properties
         }
 
         internal static Bitmap AddByPlanIcon
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
-        internal static Bitmap vJJbMKNiaV
         {
             get
             {
@@ -5579,14 +5531,6 @@ namespace JXC.Properties
         }
 
         internal static Bitmap y0cvouuToE
-        {
-            get
-            {
-                return Blank();
-            }
-        }
-
-        internal static Bitmap y6qB4ZUcQc
         {
             get
             {
