@@ -93,7 +93,7 @@ namespace JXC.Forms
             // 
             // tsmiAddRoot
             // 
-            this.tsmiAddRoot.Image = global::JXC.Properties.Resources.XbDYubAu5Z;
+            this.tsmiAddRoot.Image = global::JXC.Properties.Resources.AddImage;
             this.tsmiAddRoot.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiAddRoot.Name = "tsmiAddRoot";
             this.tsmiAddRoot.Size = new System.Drawing.Size(36, 46);
@@ -109,7 +109,7 @@ namespace JXC.Forms
             // 
             // tsmiAmend
             // 
-            this.tsmiAmend.Image = global::JXC.Properties.Resources.zYub9jZcUl();
+            this.tsmiAmend.Image = global::JXC.Properties.Resources.ModifyIcon();
             this.tsmiAmend.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiAmend.Name = "tsmiAmend";
             this.tsmiAmend.Size = new System.Drawing.Size(36, 46);
@@ -139,7 +139,7 @@ namespace JXC.Forms
             // 
             // tsmiDataLoad
             // 
-            this.tsmiDataLoad.Image = global::JXC.Properties.Resources.N9BbVWonK4;
+            this.tsmiDataLoad.Image = global::JXC.Properties.Resources.RefreshIcon;
             this.tsmiDataLoad.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiDataLoad.Name = "tsmiDataLoad";
             this.tsmiDataLoad.Size = new System.Drawing.Size(36, 46);
@@ -155,7 +155,7 @@ namespace JXC.Forms
             // 
             // tsmiExpand
             // 
-            this.tsmiExpand.Image = global::JXC.Properties.Resources.Li0T0LGmhg();
+            this.tsmiExpand.Image = global::JXC.Properties.Resources.CollapseAllIcon();
             this.tsmiExpand.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiExpand.Name = "tsmiExpand";
             this.tsmiExpand.Size = new System.Drawing.Size(60, 46);
@@ -170,7 +170,7 @@ namespace JXC.Forms
             // 
             // tsmiCollapse
             // 
-            this.tsmiCollapse.Image = global::JXC.Properties.Resources.k5DTUjeIL9();
+            this.tsmiCollapse.Image = global::JXC.Properties.Resources.ExpandAllIcon();
             this.tsmiCollapse.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiCollapse.Name = "tsmiCollapse";
             this.tsmiCollapse.Size = new System.Drawing.Size(60, 46);
@@ -185,7 +185,7 @@ namespace JXC.Forms
             // 
             // tsmiExit
             // 
-            this.tsmiExit.Image = global::JXC.Properties.Resources.umMTgfnhOC();
+            this.tsmiExit.Image = global::JXC.Properties.Resources.CloseWindowIcon();
             this.tsmiExit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsmiExit.Name = "tsmiExit";
             this.tsmiExit.Size = new System.Drawing.Size(36, 46);

@@ -333,7 +333,7 @@ namespace JXC.Forms
 			// 
 			// toolStripButton2
 			// 
-			this.toolStripButton2.Image = global::JXC.Properties.Resources.XbDYubAu5Z;
+			this.toolStripButton2.Image = global::JXC.Properties.Resources.AddImage;
 			this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButton2.Name = "toolStripButton2";
 			this.toolStripButton2.Size = new System.Drawing.Size(64, 29);

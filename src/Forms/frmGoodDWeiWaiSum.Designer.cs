@@ -141,7 +141,7 @@ namespace JXC.Forms
             this.btnReturn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnReturn.UseVisualStyleBackColor = true;
             this.btnReturn.Click += new System.EventHandler(this.btnReturn_Click);
-            this.btnList.Image = global::JXC.Properties.Resources.OXYBj5ASjf;
+            this.btnList.Image = global::JXC.Properties.Resources.ViewDetailIcon;
             this.btnList.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnList.Location = new System.Drawing.Point(607, 15);
             this.btnList.Name = "btnList";

@@ -209,7 +209,7 @@ namespace JXC.Forms
 		    this.btnSelectSupplier.BackColor = System.Drawing.SystemColors.Control;
 		    this.btnSelectSupplier.FlatAppearance.BorderSize = 0;
 		    this.btnSelectSupplier.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-		    this.btnSelectSupplier.Image = global::JXC.Properties.Resources.GKPLZLSK;
+		    this.btnSelectSupplier.Image = global::JXC.Properties.Resources.SelectSupplyImage;
 		    this.btnSelectSupplier.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		    this.btnSelectSupplier.Location = new System.Drawing.Point(488, 13);
 		    this.btnSelectSupplier.Name = "btnSelectSupplier";

@@ -666,7 +666,7 @@ namespace JXC.Forms {
             // 
             // tsbHuiShou
             // 
-            tsbHuiShou.Image = ((System.Drawing.Image)(JXC.Properties.Resources.XbDYubAu5Z));
+            tsbHuiShou.Image = ((System.Drawing.Image)(JXC.Properties.Resources.AddImage));
             tsbHuiShou.ImageTransparentColor = System.Drawing.Color.Magenta;
             tsbHuiShou.Name = "tsbHuiShou";
             tsbHuiShou.Size = new System.Drawing.Size(100, 22);
@@ -675,7 +675,7 @@ namespace JXC.Forms {
             // 
             // tsbHsEdit
             // 
-            tsbHsEdit.Image = ((System.Drawing.Image)(JXC.Properties.Resources.zYub9jZcUl()));
+            tsbHsEdit.Image = ((System.Drawing.Image)(JXC.Properties.Resources.ModifyIcon()));
             tsbHsEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             tsbHsEdit.Name = "tsbHsEdit";
             tsbHsEdit.Size = new System.Drawing.Size(100, 22);

@@ -579,7 +579,7 @@ namespace JXC.Forms
 			bt_save.BackColor = SystemColors.Control;
 			bt_save.FlatAppearance.BorderSize = 0;
 			bt_save.FlatStyle = FlatStyle.Flat;
-			bt_save.Image = Resources.u6sBrKf7yk;
+			bt_save.Image = Resources.ConfirmImage;
 			bt_save.ImageAlign = ContentAlignment.MiddleLeft;
 			bt_save.Location = new Point(458, 15);
 			bt_save.Name = "";

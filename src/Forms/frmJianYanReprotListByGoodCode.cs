@@ -914,7 +914,7 @@ namespace JXC.Forms
 			toolStrip1.Size = new System.Drawing.Size(881, 49);
 			toolStrip1.TabIndex = 1;
 			toolStrip1.Text = "toolStrip1";
-			btnFind.Image = JXC.Properties.Resources.XYJYFC2AiG();
+			btnFind.Image = JXC.Properties.Resources.ReportDetailIcon();
 			btnFind.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnFind.Name = "btnFind";
 			btnFind.Size = new System.Drawing.Size(60, 46);
@@ -942,7 +942,7 @@ namespace JXC.Forms
 			btnDelete.Click += btnDelete_Click;
 			toolStripSeparator5.Name = "toolStripSeparator5";
 			toolStripSeparator5.Size = new System.Drawing.Size(6, 49);
-			btnPrint.Image = JXC.Properties.Resources.UqGTSMCfAo();
+			btnPrint.Image = JXC.Properties.Resources.PurchaseDetailIcon();
 			btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnPrint.Name = "btnPrint";
 			btnPrint.Size = new System.Drawing.Size(60, 46);
@@ -951,7 +951,7 @@ namespace JXC.Forms
 			btnPrint.Click += btnPrint_Click;
 			toolStripSeparator9.Name = "toolStripSeparator9";
 			toolStripSeparator9.Size = new System.Drawing.Size(6, 49);
-			btnGoodDetail.Image = JXC.Properties.Resources.XDXTVF0j0C();
+			btnGoodDetail.Image = JXC.Properties.Resources.GoodDetailIcon();
 			btnGoodDetail.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnGoodDetail.Name = "btnGoodDetail";
 			btnGoodDetail.Size = new System.Drawing.Size(60, 46);
@@ -960,7 +960,7 @@ namespace JXC.Forms
 			btnGoodDetail.Click += btnGoodDetail_Click;
 			toolStripSeparator7.Name = "toolStripSeparator7";
 			toolStripSeparator7.Size = new System.Drawing.Size(6, 49);
-			btnRefresh.Image = JXC.Properties.Resources.N9BbVWonK4;
+			btnRefresh.Image = JXC.Properties.Resources.RefreshIcon;
 			btnRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnRefresh.Name = "btnRefresh";
 			btnRefresh.Size = new System.Drawing.Size(36, 46);
@@ -970,7 +970,7 @@ namespace JXC.Forms
 			btnRefresh.Click += btnRefresh_Click;
 			toolStripSeparator6.Name = "toolStripSeparator6";
 			toolStripSeparator6.Size = new System.Drawing.Size(6, 49);
-			btnClose.Image = JXC.Properties.Resources.umMTgfnhOC();
+			btnClose.Image = JXC.Properties.Resources.CloseWindowIcon();
 			btnClose.ImageTransparentColor = System.Drawing.Color.Magenta;
 			btnClose.Name = "btnClose";
 			btnClose.Size = new System.Drawing.Size(36, 46);

@@ -559,7 +559,7 @@ namespace JXC.Forms
             btnOK.BackColor = SystemColors.Control;
             btnOK.FlatAppearance.BorderSize = 0;
             btnOK.FlatStyle = FlatStyle.Flat;
-            btnOK.Image = Resources.u6sBrKf7yk;
+            btnOK.Image = Resources.ConfirmImage;
             btnOK.ImageAlign = ContentAlignment.MiddleLeft;
             btnOK.Location = new Point(351, 12);
             btnOK.Name = "btnOK";
@@ -569,7 +569,7 @@ namespace JXC.Forms
             btnOK.TextAlign = ContentAlignment.MiddleRight;
             btnOK.UseVisualStyleBackColor = false;
             btnOK.Click += btnOK_Click;
-            picTitle.Image = Resources.uuZGrm48m9();
+            picTitle.Image = Resources.ReceivableAddBanner();
             picTitle.Location = new Point(12, 5);
             picTitle.Name = "picTitle";
             picTitle.Size = new Size(509, 60);

@@ -1424,7 +1424,7 @@ namespace JXC.Forms
             this.btnDetelteOut.BackColor = System.Drawing.SystemColors.Control;
             this.btnDetelteOut.FlatAppearance.BorderSize = 0;
             this.btnDetelteOut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDetelteOut.Image = global::JXC.Properties.Resources.Ls1WfPV;
+            this.btnDetelteOut.Image = global::JXC.Properties.Resources.EditQuantityIcon;
             this.btnDetelteOut.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnDetelteOut.Location = new System.Drawing.Point(878, 0);
             this.btnDetelteOut.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);

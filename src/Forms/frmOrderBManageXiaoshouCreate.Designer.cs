@@ -166,7 +166,7 @@ namespace JXC.Forms
             this.saveBtn.BackColor = SystemColors.Control;
             this.saveBtn.FlatAppearance.BorderSize = 0;
             this.saveBtn.FlatStyle = FlatStyle.Flat;
-            this.saveBtn.Image = Resources.u6sBrKf7yk;
+            this.saveBtn.Image = Resources.ConfirmImage;
             this.saveBtn.ImageAlign = ContentAlignment.MiddleLeft;
             this.saveBtn.Location = new Point(0x97, 0x12);
             this.saveBtn.Name = "saveBtn";

@@ -607,7 +607,7 @@ namespace JXC.Forms
             btnSave.BackColor = System.Drawing.SystemColors.Control;
             btnSave.FlatAppearance.BorderSize = 0;
             btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnSave.Image = Properties.Resources.u6sBrKf7yk;
+            btnSave.Image = Properties.Resources.ConfirmImage;
             btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnSave.Location = new System.Drawing.Point(434, 13);
             btnSave.Name = "btnSave";

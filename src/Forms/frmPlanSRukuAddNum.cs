@@ -814,7 +814,7 @@ namespace JXC.Forms
             this.btnOK.BackColor = System.Drawing.SystemColors.Control;
             this.btnOK.FlatAppearance.BorderSize = 0;
             this.btnOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnOK.Image = JXC.Properties.Resources.u6sBrKf7yk;
+            this.btnOK.Image = JXC.Properties.Resources.ConfirmImage;
             this.btnOK.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnOK.Location = new System.Drawing.Point(446, 13);
             this.btnOK.Name = JXC.Controls.TLangSwh.pvlE7kMsLZB(75528);

@@ -531,7 +531,7 @@ namespace JXC.Forms
             // 
             // menuForDExcl
             // 
-            this.menuForDExcl.Image = global::JXC.Properties.Resources.vPPvsj9hB0;
+            this.menuForDExcl.Image = global::JXC.Properties.Resources.ExportDataIcon;
             this.menuForDExcl.Name = "menuForDExcl";
             this.menuForDExcl.Size = new System.Drawing.Size(258, 32);
             this.menuForDExcl.Text = "导出Excl";
@@ -548,7 +548,7 @@ namespace JXC.Forms
             // 
             // menuViewDetail
             // 
-            this.menuViewDetail.Image = global::JXC.Properties.Resources.OXYBj5ASjf;
+            this.menuViewDetail.Image = global::JXC.Properties.Resources.ViewDetailIcon;
             this.menuViewDetail.Name = "menuViewDetail";
             this.menuViewDetail.Size = new System.Drawing.Size(222, 32);
             this.menuViewDetail.Text = "查看当前行详情";
@@ -556,7 +556,7 @@ namespace JXC.Forms
             // 
             // menuForCSV
             // 
-            this.menuForCSV.Image = global::JXC.Properties.Resources.vPPvsj9hB0;
+            this.menuForCSV.Image = global::JXC.Properties.Resources.ExportDataIcon;
             this.menuForCSV.Name = "menuForCSV";
             this.menuForCSV.Size = new System.Drawing.Size(222, 32);
             this.menuForCSV.Text = "导出Excl";
@@ -621,7 +621,7 @@ namespace JXC.Forms
             // 
             // menuForGCAllExcl
             // 
-            this.menuForGCAllExcl.Image = global::JXC.Properties.Resources.vPPvsj9hB0;
+            this.menuForGCAllExcl.Image = global::JXC.Properties.Resources.ExportDataIcon;
             this.menuForGCAllExcl.Name = "menuForGCAllExcl";
             this.menuForGCAllExcl.Size = new System.Drawing.Size(258, 32);
             this.menuForGCAllExcl.Text = "导出Excl";

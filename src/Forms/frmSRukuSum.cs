@@ -1489,7 +1489,7 @@ namespace JXC.Forms
 			button8.BackColor = System.Drawing.SystemColors.Control;
 			button8.FlatAppearance.BorderSize = 0;
 			button8.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			button8.Image = JXC.Properties.Resources.OXYBj5ASjf;
+			button8.Image = JXC.Properties.Resources.ViewDetailIcon;
 			button8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			button8.Location = new System.Drawing.Point(843, 3);
 			button8.Name = "button8";
@@ -1630,12 +1630,12 @@ namespace JXC.Forms
 			toolStripMenuItem6.Size = new System.Drawing.Size(258, 32);
 			toolStripMenuItem6.Text = "查询库存";
 			toolStripMenuItem6.Click += new System.EventHandler(每种产品入库汇总ToolStripMenu_Click);
-			每种产品入库汇总ToolStripMenu.Image = JXC.Properties.Resources.C2cbZduFIK;
+			每种产品入库汇总ToolStripMenu.Image = JXC.Properties.Resources.PrintIcon;
 			每种产品入库汇总ToolStripMenu.Name = "每种产品入库汇总ToolStripMenu";
 			每种产品入库汇总ToolStripMenu.Size = new System.Drawing.Size(258, 32);
 			每种产品入库汇总ToolStripMenu.Text = "每种产品加工汇总(汇总表在上方)";
 			每种产品入库汇总ToolStripMenu.Click += new System.EventHandler(打印当前部门的当前分类的商品汇总表ToolStripMenu_Click);
-			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Image = JXC.Properties.Resources.vPPvsj9hB0;
+			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Image = JXC.Properties.Resources.ExportDataIcon;
 			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Name = "每种产品生产加工汇总ToolStripMenu_PrintRkSum";
 			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Size = new System.Drawing.Size(258, 32);
 			每种产品生产加工汇总ToolStripMenu_PrintRkSum.Text = "会计联打印(每种产品生产加工汇总)";
@@ -1648,12 +1648,12 @@ namespace JXC.Forms
 			});
 			contextMenuStrip3.Name = "contextMenuStrip3";
 			contextMenuStrip3.Size = new System.Drawing.Size(259, 68);
-			toolStripMenuItem8.Image = JXC.Properties.Resources.OXYBj5ASjf;
+			toolStripMenuItem8.Image = JXC.Properties.Resources.ViewDetailIcon;
 			toolStripMenuItem8.Name = "toolStripMenuItem8";
 			toolStripMenuItem8.Size = new System.Drawing.Size(258, 32);
 			toolStripMenuItem8.Text = "导出汇总表";
 			toolStripMenuItem8.Click += new System.EventHandler(商品汇总ToolStripMenu_Click);
-			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Image = JXC.Properties.Resources.vPPvsj9hB0;
+			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Image = JXC.Properties.Resources.ExportDataIcon;
 			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Name = "导出成XML格式文件ToolStripMenuItem_PrintSumRk";
 			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Size = new System.Drawing.Size(258, 32);
 			导出成XML格式文件ToolStripMenuItem_PrintSumRk.Text = "导出成XML格式文件";

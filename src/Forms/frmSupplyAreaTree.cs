@@ -586,7 +586,7 @@ namespace JXC.Forms
             // 
             // btAppend
             // 
-            this.btAppend.Image = global::JXC.Properties.Resources.XbDYubAu5Z;
+            this.btAppend.Image = global::JXC.Properties.Resources.AddImage;
             this.btAppend.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btAppend.Name = "btAppend";
             this.btAppend.Size = new System.Drawing.Size(36, 46);
@@ -602,7 +602,7 @@ namespace JXC.Forms
             // 
             // btUpdate
             // 
-            this.btUpdate.Image = global::JXC.Properties.Resources.zYub9jZcUl();
+            this.btUpdate.Image = global::JXC.Properties.Resources.ModifyIcon();
             this.btUpdate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btUpdate.Name = "btUpdate";
             this.btUpdate.Size = new System.Drawing.Size(36, 46);
@@ -632,7 +632,7 @@ namespace JXC.Forms
             // 
             // btnRefresh
             // 
-            this.btnRefresh.Image = global::JXC.Properties.Resources.N9BbVWonK4;
+            this.btnRefresh.Image = global::JXC.Properties.Resources.RefreshIcon;
             this.btnRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(36, 46);
@@ -648,7 +648,7 @@ namespace JXC.Forms
             // 
             // btnCollapseAll
             // 
-            this.btnCollapseAll.Image = global::JXC.Properties.Resources.Li0T0LGmhg();
+            this.btnCollapseAll.Image = global::JXC.Properties.Resources.CollapseAllIcon();
             this.btnCollapseAll.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCollapseAll.Name = "btnExpand";
             this.btnCollapseAll.Size = new System.Drawing.Size(60, 46);
@@ -663,7 +663,7 @@ namespace JXC.Forms
             // 
             // btnExpandAll
             // 
-            this.btnExpandAll.Image = global::JXC.Properties.Resources.k5DTUjeIL9();
+            this.btnExpandAll.Image = global::JXC.Properties.Resources.ExpandAllIcon();
             this.btnExpandAll.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnExpandAll.Name = "btnCollapse";
             this.btnExpandAll.Size = new System.Drawing.Size(60, 46);
@@ -678,7 +678,7 @@ namespace JXC.Forms
             // 
             // btExit
             // 
-            this.btExit.Image = global::JXC.Properties.Resources.umMTgfnhOC();
+            this.btExit.Image = global::JXC.Properties.Resources.CloseWindowIcon();
             this.btExit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btExit.Name = "btExit";
             this.btExit.Size = new System.Drawing.Size(36, 46);

@@ -171,7 +171,7 @@ namespace JXC.Forms
             this.btnCancel.TextAlign = ContentAlignment.MiddleRight;
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-            this.btnOK.Image = Resources.u6sBrKf7yk;
+            this.btnOK.Image = Resources.ConfirmImage;
             this.btnOK.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnOK.Location = new Point(270, 13);
             this.btnOK.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(75528);

@@ -1794,7 +1794,7 @@ namespace JXC.Forms
             this.toolStripButton5.Size = new System.Drawing.Size(100, 22);
             this.toolStripButton5.Text = "单据自动解析";
             this.toolStripButton5.Click += new System.EventHandler(this.btReadBom_Click);
-            this.toolStripButton4.Image = JXC.Properties.Resources.XbDYubAu5Z;
+            this.toolStripButton4.Image = JXC.Properties.Resources.AddImage;
             this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new System.Drawing.Size(76, 22);
@@ -1806,7 +1806,7 @@ namespace JXC.Forms
             this.toolStripButton6.Size = new System.Drawing.Size(82, 22);
             this.toolStripButton6.Text = "添加来源";
             this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton4_Click_1);
-            this.toolStripButton7.Image = JXC.Properties.Resources.zYub9jZcUl();
+            this.toolStripButton7.Image = JXC.Properties.Resources.ModifyIcon();
             this.toolStripButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Size = new System.Drawing.Size(76, 22);

@@ -1334,7 +1334,7 @@ namespace JXC.Forms
       this.btnQueryFenLei.BackColor = SystemColors.Control;
       this.btnQueryFenLei.FlatAppearance.BorderSize = 0;
       this.btnQueryFenLei.FlatStyle = FlatStyle.Flat;
-      this.btnQueryFenLei.Image = (Image) JXC.Properties.Resources.Vofl3YHa9h();
+      this.btnQueryFenLei.Image = (Image) JXC.Properties.Resources.QueryCategoryIcon();
       this.btnQueryFenLei.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnQueryFenLei.Location = new Point(267, 139);
       this.btnQueryFenLei.Name = StringTable.Get(74530);
@@ -1525,7 +1525,7 @@ namespace JXC.Forms
       this.btnOk.BackColor = SystemColors.Control;
       this.btnOk.FlatAppearance.BorderSize = 0;
       this.btnOk.FlatStyle = FlatStyle.Flat;
-      this.btnOk.Image = (Image) JXC.Properties.Resources.dEJlUeF2ij();
+      this.btnOk.Image = (Image) JXC.Properties.Resources.DialogOkIcon();
       this.btnOk.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnOk.Location = new Point(562, 3);
       this.btnOk.Name = StringTable.Get(73500);

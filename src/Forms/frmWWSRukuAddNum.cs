@@ -1012,7 +1012,7 @@ namespace JXC.Forms
             btnOK.BackColor = System.Drawing.SystemColors.Control;
             btnOK.FlatAppearance.BorderSize = 0;
             btnOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnOK.Image = Properties.Resources.u6sBrKf7yk;
+            btnOK.Image = Properties.Resources.ConfirmImage;
             btnOK.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnOK.Location = new System.Drawing.Point(438, 13);
             btnOK.Name = "btnOK";

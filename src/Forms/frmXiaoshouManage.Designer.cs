@@ -179,7 +179,7 @@ namespace JXC.Forms
             // 
             // tbtnRefrush
             // 
-            this.tbtnRefrush.Image = global::JXC.Properties.Resources.N9BbVWonK4;
+            this.tbtnRefrush.Image = global::JXC.Properties.Resources.RefreshIcon;
             this.tbtnRefrush.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbtnRefrush.Name = "tbtnRefrush";
             this.tbtnRefrush.Size = new System.Drawing.Size(60, 46);
@@ -195,7 +195,7 @@ namespace JXC.Forms
             // 
             // tbtnEdit
             // 
-            this.tbtnEdit.Image = global::JXC.Properties.Resources.GdCT9BtKgI;
+            this.tbtnEdit.Image = global::JXC.Properties.Resources.EditBillIcon;
             this.tbtnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbtnEdit.Name = "tbtnEdit";
             this.tbtnEdit.Size = new System.Drawing.Size(60, 46);
@@ -210,7 +210,7 @@ namespace JXC.Forms
             // 
             // tbtnPrint
             // 
-            this.tbtnPrint.Image = global::JXC.Properties.Resources.C2cbZduFIK;
+            this.tbtnPrint.Image = global::JXC.Properties.Resources.PrintIcon;
             this.tbtnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbtnPrint.Name = "tbtnPrint";
             this.tbtnPrint.Size = new System.Drawing.Size(60, 46);
@@ -225,7 +225,7 @@ namespace JXC.Forms
             // 
             // BtnAdd
             // 
-            this.BtnAdd.Image = global::JXC.Properties.Resources.t18YGVEOpx;
+            this.BtnAdd.Image = global::JXC.Properties.Resources.AddStockOutIcon;
             this.BtnAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.BtnAdd.Name = "BtnAdd";
             this.BtnAdd.Size = new System.Drawing.Size(60, 46);
@@ -240,7 +240,7 @@ namespace JXC.Forms
             // 
             // BktnKun
             // 
-            this.BktnKun.Image = global::JXC.Properties.Resources.o69TQnP8eE;
+            this.BktnKun.Image = global::JXC.Properties.Resources.ViewStockIcon;
             this.BktnKun.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.BktnKun.Name = "BktnKun";
             this.BktnKun.Size = new System.Drawing.Size(60, 46);
@@ -255,7 +255,7 @@ namespace JXC.Forms
             // 
             // tbtnCancelShenHe
             // 
-            this.tbtnCancelShenHe.Image = global::JXC.Properties.Resources.nJVblyLsPc;
+            this.tbtnCancelShenHe.Image = global::JXC.Properties.Resources.CancelApprovalIcon;
             this.tbtnCancelShenHe.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbtnCancelShenHe.Name = "tbtnCancelShenHe";
             this.tbtnCancelShenHe.Size = new System.Drawing.Size(60, 46);
@@ -285,7 +285,7 @@ namespace JXC.Forms
             // 
             // tbtnFile
             // 
-            this.tbtnFile.Image = global::JXC.Properties.Resources.ev2b3b5M6I;
+            this.tbtnFile.Image = global::JXC.Properties.Resources.SignatureFileIcon;
             this.tbtnFile.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbtnFile.Name = "tbtnFile";
             this.tbtnFile.Size = new System.Drawing.Size(60, 46);
@@ -327,7 +327,7 @@ namespace JXC.Forms
             // 
             // tsmiExport2L
             // 
-            this.tsmiExport2L.Image = global::JXC.Properties.Resources.B5jbrVNDng;
+            this.tsmiExport2L.Image = global::JXC.Properties.Resources.ColumnFillIcon;
             this.tsmiExport2L.Name = "tsmiExport2L";
             this.tsmiExport2L.Size = new System.Drawing.Size(148, 22);
             this.tsmiExport2L.Text = "刷新列宽度展示";
@@ -335,7 +335,7 @@ namespace JXC.Forms
             // 
             // tsmiExport2C
             // 
-            this.tsmiExport2C.Image = global::JXC.Properties.Resources.RKKbLpuAMH;
+            this.tsmiExport2C.Image = global::JXC.Properties.Resources.ColumnAutoWidthIcon;
             this.tsmiExport2C.Name = "tsmiExport2C";
             this.tsmiExport2C.Size = new System.Drawing.Size(148, 22);
             this.tsmiExport2C.Text = "列宽自适应展示";
@@ -646,7 +646,7 @@ namespace JXC.Forms
             // 
             // tlbtnSearch
             // 
-            this.tlbtnSearch.Image = global::JXC.Properties.Resources.cfJYZKpyU5;
+            this.tlbtnSearch.Image = global::JXC.Properties.Resources.QueryIcon;
             this.tlbtnSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tlbtnSearch.Name = "tlbtnSearch";
             this.tlbtnSearch.Size = new System.Drawing.Size(85, 29);

@@ -228,7 +228,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap B5jbrVNDng
+        internal static Bitmap ColumnFillIcon
         {
             get
             {
@@ -420,7 +420,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap C2cbZduFIK
+        internal static Bitmap PrintIcon
         {
             get
             {
@@ -1108,7 +1108,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap GKPLZLSK
+        internal static Bitmap SelectSupplyImage
         {
             get
             {
@@ -1116,7 +1116,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap GdCT9BtKgI
+        internal static Bitmap EditBillIcon
         {
             get
             {
@@ -1620,7 +1620,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap KCExjYPIiC()
+        internal static Bitmap QueryCurrentIcon()
         {
             return Blank();
         }
@@ -1681,12 +1681,12 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap Li0T0LGmhg()
+        internal static Bitmap CollapseAllIcon()
         {
             return Blank();
         }
 
-        internal static Bitmap Ls1WfPV
+        internal static Bitmap EditQuantityIcon
         {
             get
             {
@@ -1747,7 +1747,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap N9BbVWonK4
+        internal static Bitmap RefreshIcon
         {
             get
             {
@@ -1787,7 +1787,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap OXYBj5ASjf
+        internal static Bitmap ViewDetailIcon
         {
             get
             {
@@ -1955,7 +1955,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap RKKbLpuAMH
+        internal static Bitmap ColumnAutoWidthIcon
         {
             get
             {
@@ -2416,7 +2416,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap UqGTSMCfAo()
+        internal static Bitmap PurchaseDetailIcon()
         {
             return Blank();
         }
@@ -2445,12 +2445,12 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap Vofl3YHa9h()
+        internal static Bitmap QueryCategoryIcon()
         {
             return Blank();
         }
 
-        internal static Bitmap Vu9bj2hv8u()
+        internal static Bitmap BomTableIcon()
         {
             return Blank();
         }
@@ -2468,17 +2468,17 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap XDXTVF0j0C()
+        internal static Bitmap GoodDetailIcon()
         {
             return Blank();
         }
 
-        internal static Bitmap XYJYFC2AiG()
+        internal static Bitmap ReportDetailIcon()
         {
             return Blank();
         }
 
-        internal static Bitmap XbDYubAu5Z
+        internal static Bitmap AddImage
         {
             get
             {
@@ -3395,7 +3395,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap cfJYZKpyU5
+        internal static Bitmap QueryIcon
         {
             get
             {
@@ -3651,7 +3651,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap dEJlUeF2ij()
+        internal static Bitmap DialogOkIcon()
         {
             return Blank();
         }
@@ -3832,7 +3832,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap ev2b3b5M6I
+        internal static Bitmap SignatureFileIcon
         {
             get
             {
@@ -4410,7 +4410,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap k5DTUjeIL9()
+        internal static Bitmap ExpandAllIcon()
         {
             return Blank();
         }
@@ -4423,7 +4423,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap kb9GwI60mo()
+        internal static Bitmap ReadDataIcon()
         {
             return Blank();
         }
@@ -4719,7 +4719,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap nJVblyLsPc
+        internal static Bitmap CancelApprovalIcon
         {
             get
             {
@@ -4727,7 +4727,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap o69TQnP8eE
+        internal static Bitmap ViewStockIcon
         {
             get
             {
@@ -4788,7 +4788,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap pR5Bo6RY6i()
+        internal static Bitmap GoodFileIcon()
         {
             return Blank();
         }
@@ -4881,7 +4881,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap qpZ9T7j8DN()
+        internal static Bitmap ReportIcon()
         {
             return Blank();
         }
@@ -5259,7 +5259,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap t18YGVEOpx
+        internal static Bitmap AddStockOutIcon
         {
             get
             {
@@ -5339,7 +5339,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap u6sBrKf7yk
+        internal static Bitmap ConfirmImage
         {
             get
             {
@@ -5403,12 +5403,12 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap ub3YMJE0Rd()
+        internal static Bitmap BomBaseIcon()
         {
             return Blank();
         }
 
-        internal static Bitmap umMTgfnhOC()
+        internal static Bitmap CloseWindowIcon()
         {
             return Blank();
         }
@@ -5461,7 +5461,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap uuZGrm48m9()
+        internal static Bitmap ReceivableAddBanner()
         {
             return Blank();
         }
@@ -5482,7 +5482,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap vPPvsj9hB0
+        internal static Bitmap ExportDataIcon
         {
             get
             {
@@ -5570,7 +5570,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap zYub9jZcUl()
+        internal static Bitmap ModifyIcon()
         {
             return Blank();
         }
