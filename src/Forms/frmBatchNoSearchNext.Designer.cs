@@ -394,7 +394,7 @@ namespace JXC.Forms
 			// 
 			// toolStripButton29
 			// 
-			this.toolStripButton29.Image = global::JXC.Properties.Resources.hrBBgDyuwf;
+			this.toolStripButton29.Image = global::JXC.Properties.Resources.DetailTraceIcon;
 			this.toolStripButton29.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButton29.Name = "toolStripButton29";
 			this.toolStripButton29.Size = new System.Drawing.Size(112, 29);
@@ -413,7 +413,7 @@ namespace JXC.Forms
             this.toolStripMenuItem2,
             this.toolStripMenuItem3,
             this.toolStripMenuItem45});
-			this.toolStripDropDownButton1.Image = global::JXC.Properties.Resources.RmFlHTIXqT;
+			this.toolStripDropDownButton1.Image = global::JXC.Properties.Resources.BatchRecordsIcon;
 			this.toolStripDropDownButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
 			this.toolStripDropDownButton1.Size = new System.Drawing.Size(181, 29);
@@ -421,7 +421,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem1
 			// 
-			this.toolStripMenuItem1.Image = global::JXC.Properties.Resources.L6HT4x7by0;
+			this.toolStripMenuItem1.Image = global::JXC.Properties.Resources.StockInIcon;
 			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
 			this.toolStripMenuItem1.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem1.Text = "入库";
@@ -437,7 +437,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem3
 			// 
-			this.toolStripMenuItem3.Image = global::JXC.Properties.Resources.qV69nbqL6L;
+			this.toolStripMenuItem3.Image = global::JXC.Properties.Resources.RequisitionIcon;
 			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
 			this.toolStripMenuItem3.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem3.Text = "领用";
@@ -445,7 +445,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem45
 			// 
-			this.toolStripMenuItem45.Image = global::JXC.Properties.Resources.beilRyhxSE;
+			this.toolStripMenuItem45.Image = global::JXC.Properties.Resources.StockOutIcon;
 			this.toolStripMenuItem45.Name = "toolStripMenuItem45";
 			this.toolStripMenuItem45.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem45.Text = "出库";
@@ -463,7 +463,7 @@ namespace JXC.Forms
             this.toolStripMenuItem5,
             this.toolStripMenuItem6,
             this.toolStripMenuItem7});
-			this.toolStripDropDownButton3.Image = global::JXC.Properties.Resources.bt3Tunt8vO;
+			this.toolStripDropDownButton3.Image = global::JXC.Properties.Resources.SerialRecordsIcon;
 			this.toolStripDropDownButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButton3.Name = "toolStripDropDownButton3";
 			this.toolStripDropDownButton3.Size = new System.Drawing.Size(181, 29);
@@ -471,7 +471,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem4
 			// 
-			this.toolStripMenuItem4.Image = global::JXC.Properties.Resources.L6HT4x7by0;
+			this.toolStripMenuItem4.Image = global::JXC.Properties.Resources.StockInIcon;
 			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
 			this.toolStripMenuItem4.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem4.Text = "入库";
@@ -487,7 +487,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem6
 			// 
-			this.toolStripMenuItem6.Image = global::JXC.Properties.Resources.qV69nbqL6L;
+			this.toolStripMenuItem6.Image = global::JXC.Properties.Resources.RequisitionIcon;
 			this.toolStripMenuItem6.Name = "toolStripMenuItem6";
 			this.toolStripMenuItem6.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem6.Text = "领用";
@@ -495,7 +495,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem7
 			// 
-			this.toolStripMenuItem7.Image = global::JXC.Properties.Resources.beilRyhxSE;
+			this.toolStripMenuItem7.Image = global::JXC.Properties.Resources.StockOutIcon;
 			this.toolStripMenuItem7.Name = "toolStripMenuItem7";
 			this.toolStripMenuItem7.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem7.Text = "出库";
@@ -614,7 +614,7 @@ namespace JXC.Forms
 			// 
 			// toolStripButton3
 			// 
-			this.toolStripButton3.Image = global::JXC.Properties.Resources.Q1kB0BD5Jb;
+			this.toolStripButton3.Image = global::JXC.Properties.Resources.DetailTablesIcon;
 			this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButton3.Name = "toolStripButton3";
 			this.toolStripButton3.Size = new System.Drawing.Size(112, 29);
@@ -628,7 +628,7 @@ namespace JXC.Forms
 			// 
 			// toolStripButton8
 			// 
-			this.toolStripButton8.Image = global::JXC.Properties.Resources.hrBBgDyuwf;
+			this.toolStripButton8.Image = global::JXC.Properties.Resources.DetailTraceIcon;
 			this.toolStripButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButton8.Name = "toolStripButton8";
 			this.toolStripButton8.Size = new System.Drawing.Size(112, 29);
@@ -649,7 +649,7 @@ namespace JXC.Forms
             this.toolStripMenuItem55,
             this.toolStripMenuItem56,
             this.toolStripMenuItem57});
-			this.toolStripDropDownButton9.Image = global::JXC.Properties.Resources.RmFlHTIXqT;
+			this.toolStripDropDownButton9.Image = global::JXC.Properties.Resources.BatchRecordsIcon;
 			this.toolStripDropDownButton9.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButton9.Name = "toolStripDropDownButton9";
 			this.toolStripDropDownButton9.Size = new System.Drawing.Size(181, 29);
@@ -657,7 +657,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem54
 			// 
-			this.toolStripMenuItem54.Image = global::JXC.Properties.Resources.L6HT4x7by0;
+			this.toolStripMenuItem54.Image = global::JXC.Properties.Resources.StockInIcon;
 			this.toolStripMenuItem54.Name = "toolStripMenuItem54";
 			this.toolStripMenuItem54.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem54.Text = "入库";
@@ -673,7 +673,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem56
 			// 
-			this.toolStripMenuItem56.Image = global::JXC.Properties.Resources.qV69nbqL6L;
+			this.toolStripMenuItem56.Image = global::JXC.Properties.Resources.RequisitionIcon;
 			this.toolStripMenuItem56.Name = "toolStripMenuItem56";
 			this.toolStripMenuItem56.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem56.Text = "领用";
@@ -681,7 +681,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem57
 			// 
-			this.toolStripMenuItem57.Image = global::JXC.Properties.Resources.beilRyhxSE;
+			this.toolStripMenuItem57.Image = global::JXC.Properties.Resources.StockOutIcon;
 			this.toolStripMenuItem57.Name = "toolStripMenuItem57";
 			this.toolStripMenuItem57.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem57.Text = "出库";
@@ -700,7 +700,7 @@ namespace JXC.Forms
             this.tsmAddIn_Ruku_042,
             this.tsmAddIn_Ruku_043,
             this.tsmAddIn_Ruku_044});
-			this.toolStripDropDownButton10.Image = global::JXC.Properties.Resources.bt3Tunt8vO;
+			this.toolStripDropDownButton10.Image = global::JXC.Properties.Resources.SerialRecordsIcon;
 			this.toolStripDropDownButton10.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButton10.Name = "toolStripDropDownButton10";
 			this.toolStripDropDownButton10.Size = new System.Drawing.Size(181, 29);
@@ -709,7 +709,7 @@ namespace JXC.Forms
 			// 
 			// tsmAddIn_Ruku_041
 			// 
-			this.tsmAddIn_Ruku_041.Image = global::JXC.Properties.Resources.L6HT4x7by0;
+			this.tsmAddIn_Ruku_041.Image = global::JXC.Properties.Resources.StockInIcon;
 			this.tsmAddIn_Ruku_041.Name = "tsmAddIn_Ruku_041";
 			this.tsmAddIn_Ruku_041.Size = new System.Drawing.Size(172, 22);
 			this.tsmAddIn_Ruku_041.Text = "入库";
@@ -725,7 +725,7 @@ namespace JXC.Forms
 			// 
 			// tsmAddIn_Ruku_043
 			// 
-			this.tsmAddIn_Ruku_043.Image = global::JXC.Properties.Resources.qV69nbqL6L;
+			this.tsmAddIn_Ruku_043.Image = global::JXC.Properties.Resources.RequisitionIcon;
 			this.tsmAddIn_Ruku_043.Name = "tsmAddIn_Ruku_043";
 			this.tsmAddIn_Ruku_043.Size = new System.Drawing.Size(172, 22);
 			this.tsmAddIn_Ruku_043.Text = "领用";
@@ -733,7 +733,7 @@ namespace JXC.Forms
 			// 
 			// tsmAddIn_Ruku_044
 			// 
-			this.tsmAddIn_Ruku_044.Image = global::JXC.Properties.Resources.beilRyhxSE;
+			this.tsmAddIn_Ruku_044.Image = global::JXC.Properties.Resources.StockOutIcon;
 			this.tsmAddIn_Ruku_044.Name = "tsmAddIn_Ruku_044";
 			this.tsmAddIn_Ruku_044.Size = new System.Drawing.Size(172, 22);
 			this.tsmAddIn_Ruku_044.Text = "出库";
@@ -818,7 +818,7 @@ namespace JXC.Forms
 			// 
 			// toolStripButton5
 			// 
-			this.toolStripButton5.Image = global::JXC.Properties.Resources.Q1kB0BD5Jb;
+			this.toolStripButton5.Image = global::JXC.Properties.Resources.DetailTablesIcon;
 			this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButton5.Name = "toolStripButton5";
 			this.toolStripButton5.Size = new System.Drawing.Size(112, 29);
@@ -832,7 +832,7 @@ namespace JXC.Forms
 			// 
 			// toolStripButton9
 			// 
-			this.toolStripButton9.Image = global::JXC.Properties.Resources.hrBBgDyuwf;
+			this.toolStripButton9.Image = global::JXC.Properties.Resources.DetailTraceIcon;
 			this.toolStripButton9.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButton9.Name = "toolStripButton9";
 			this.toolStripButton9.Size = new System.Drawing.Size(112, 29);
@@ -851,7 +851,7 @@ namespace JXC.Forms
             this.toolStripMenuItem13,
             this.toolStripMenuItem14,
             this.toolStripMenuItem15});
-			this.toolStripDropDownButton7.Image = global::JXC.Properties.Resources.RmFlHTIXqT;
+			this.toolStripDropDownButton7.Image = global::JXC.Properties.Resources.BatchRecordsIcon;
 			this.toolStripDropDownButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButton7.Name = "toolStripDropDownButton7";
 			this.toolStripDropDownButton7.Size = new System.Drawing.Size(181, 29);
@@ -859,7 +859,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem12
 			// 
-			this.toolStripMenuItem12.Image = global::JXC.Properties.Resources.L6HT4x7by0;
+			this.toolStripMenuItem12.Image = global::JXC.Properties.Resources.StockInIcon;
 			this.toolStripMenuItem12.Name = "toolStripMenuItem12";
 			this.toolStripMenuItem12.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem12.Text = "入库";
@@ -875,7 +875,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem14
 			// 
-			this.toolStripMenuItem14.Image = global::JXC.Properties.Resources.qV69nbqL6L;
+			this.toolStripMenuItem14.Image = global::JXC.Properties.Resources.RequisitionIcon;
 			this.toolStripMenuItem14.Name = "toolStripMenuItem14";
 			this.toolStripMenuItem14.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem14.Text = "领用";
@@ -883,7 +883,7 @@ namespace JXC.Forms
 			// 
 			// toolStripMenuItem15
 			// 
-			this.toolStripMenuItem15.Image = global::JXC.Properties.Resources.beilRyhxSE;
+			this.toolStripMenuItem15.Image = global::JXC.Properties.Resources.StockOutIcon;
 			this.toolStripMenuItem15.Name = "toolStripMenuItem15";
 			this.toolStripMenuItem15.Size = new System.Drawing.Size(172, 22);
 			this.toolStripMenuItem15.Text = "出库";
@@ -901,7 +901,7 @@ namespace JXC.Forms
             this.tsmAddIn_Ruku_022,
             this.tsmAddIn_Ruku_023,
             this.tsmAddIn_Ruku_024});
-			this.toolStripDropDownButton8.Image = global::JXC.Properties.Resources.bt3Tunt8vO;
+			this.toolStripDropDownButton8.Image = global::JXC.Properties.Resources.SerialRecordsIcon;
 			this.toolStripDropDownButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButton8.Name = "toolStripDropDownButton8";
 			this.toolStripDropDownButton8.Size = new System.Drawing.Size(181, 29);
@@ -909,7 +909,7 @@ namespace JXC.Forms
 			// 
 			// tsmAddIn_Ruku_021
 			// 
-			this.tsmAddIn_Ruku_021.Image = global::JXC.Properties.Resources.L6HT4x7by0;
+			this.tsmAddIn_Ruku_021.Image = global::JXC.Properties.Resources.StockInIcon;
 			this.tsmAddIn_Ruku_021.Name = "tsmAddIn_Ruku_021";
 			this.tsmAddIn_Ruku_021.Size = new System.Drawing.Size(172, 22);
 			this.tsmAddIn_Ruku_021.Text = "入库";
@@ -925,7 +925,7 @@ namespace JXC.Forms
 			// 
 			// tsmAddIn_Ruku_023
 			// 
-			this.tsmAddIn_Ruku_023.Image = global::JXC.Properties.Resources.qV69nbqL6L;
+			this.tsmAddIn_Ruku_023.Image = global::JXC.Properties.Resources.RequisitionIcon;
 			this.tsmAddIn_Ruku_023.Name = "tsmAddIn_Ruku_023";
 			this.tsmAddIn_Ruku_023.Size = new System.Drawing.Size(172, 22);
 			this.tsmAddIn_Ruku_023.Text = "领用";
@@ -933,7 +933,7 @@ namespace JXC.Forms
 			// 
 			// tsmAddIn_Ruku_024
 			// 
-			this.tsmAddIn_Ruku_024.Image = global::JXC.Properties.Resources.beilRyhxSE;
+			this.tsmAddIn_Ruku_024.Image = global::JXC.Properties.Resources.StockOutIcon;
 			this.tsmAddIn_Ruku_024.Name = "tsmAddIn_Ruku_024";
 			this.tsmAddIn_Ruku_024.Size = new System.Drawing.Size(172, 22);
 			this.tsmAddIn_Ruku_024.Text = "出库";

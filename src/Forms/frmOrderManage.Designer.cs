@@ -485,7 +485,7 @@ namespace JXC.Forms
 			mnuSave.Size = new System.Drawing.Size(136, 22);
 			mnuSave.Text = "选中记录";
 			mnuSave.Click += new System.EventHandler(ToolStripMenuItem5_Click);
-			mniDetailReport.Image = Resources.beilRyhxSE;
+			mniDetailReport.Image = Resources.StockOutIcon;
 			mniDetailReport.Name = "CSPiSHbrt";
 			mniDetailReport.Size = new System.Drawing.Size(136, 22);
 			mniDetailReport.Text = "移动至...";

@@ -613,7 +613,7 @@ namespace JXC.Forms
             // 
             // menuForGCAll
             // 
-            this.menuForGCAll.Image = global::JXC.Properties.Resources.RmFlHTIXqT;
+            this.menuForGCAll.Image = global::JXC.Properties.Resources.BatchRecordsIcon;
             this.menuForGCAll.Name = "menuForGCAll";
             this.menuForGCAll.Size = new System.Drawing.Size(258, 32);
             this.menuForGCAll.Text = "查看当前明细单号";

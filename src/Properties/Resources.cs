@@ -1665,7 +1665,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap L6HT4x7by0
+        internal static Bitmap StockInIcon
         {
             get
             {
@@ -1923,7 +1923,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap Q1kB0BD5Jb
+        internal static Bitmap DetailTablesIcon
         {
             get
             {
@@ -2051,7 +2051,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap RmFlHTIXqT
+        internal static Bitmap BatchRecordsIcon
         {
             get
             {
@@ -3091,7 +3091,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap beilRyhxSE
+        internal static Bitmap StockOutIcon
         {
             get
             {
@@ -3123,7 +3123,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap bt3Tunt8vO
+        internal static Bitmap SerialRecordsIcon
         {
             get
             {
@@ -4221,7 +4221,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap hrBBgDyuwf
+        internal static Bitmap DetailTraceIcon
         {
             get
             {
@@ -4873,7 +4873,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap qV69nbqL6L
+        internal static Bitmap RequisitionIcon
         {
             get
             {
