@@ -149,7 +149,7 @@ namespace JXC.Forms
             this.lnkContractArchive.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkContractArchive.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkContractArchive.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkContractArchive.DispImage = global::JXC.Properties.Resources.tY6aDhuB4L;
+            this.lnkContractArchive.DispImage = global::JXC.Properties.Resources.ContractArchiveIcon;
             this.lnkContractArchive.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkContractArchive.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkContractArchive.DispText = "合同档案";
@@ -170,7 +170,7 @@ namespace JXC.Forms
             this.lnkRegister.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkRegister.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkRegister.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkRegister.DispImage = global::JXC.Properties.Resources.QedaBUUclM;
+            this.lnkRegister.DispImage = global::JXC.Properties.Resources.RegisterIcon;
             this.lnkRegister.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkRegister.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkRegister.DispText = "登  记";
@@ -191,7 +191,7 @@ namespace JXC.Forms
             this.lnkAcceptance.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkAcceptance.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkAcceptance.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkAcceptance.DispImage = global::JXC.Properties.Resources.diXTy61tWW;
+            this.lnkAcceptance.DispImage = global::JXC.Properties.Resources.AcceptanceIcon;
             this.lnkAcceptance.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkAcceptance.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkAcceptance.DispText = "验  收";
@@ -296,7 +296,7 @@ namespace JXC.Forms
             this.lnkDispatchOrderDesc.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkDispatchOrderDesc.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkDispatchOrderDesc.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkDispatchOrderDesc.DispImage = global::JXC.Properties.Resources.cek9R448e5;
+            this.lnkDispatchOrderDesc.DispImage = global::JXC.Properties.Resources.DescriptionIcon;
             this.lnkDispatchOrderDesc.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkDispatchOrderDesc.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkDispatchOrderDesc.DispText = "出厂单描述";
@@ -346,7 +346,7 @@ namespace JXC.Forms
             this.lnkDoorMiscFees.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkDoorMiscFees.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkDoorMiscFees.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkDoorMiscFees.DispImage = global::JXC.Properties.Resources.F8w9Vd7D8o;
+            this.lnkDoorMiscFees.DispImage = global::JXC.Properties.Resources.DoorPositionIcon;
             this.lnkDoorMiscFees.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkDoorMiscFees.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkDoorMiscFees.DispText = "门位杂项费用";
@@ -418,7 +418,7 @@ namespace JXC.Forms
             this.lnkProductionStart.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkProductionStart.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkProductionStart.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkProductionStart.DispImage = global::JXC.Properties.Resources.G7JYTOhiFO;
+            this.lnkProductionStart.DispImage = global::JXC.Properties.Resources.ProductionStartIcon;
             this.lnkProductionStart.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkProductionStart.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkProductionStart.DispText = "生产启动单";
@@ -513,7 +513,7 @@ namespace JXC.Forms
             this.lnkPlanDispatch.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkPlanDispatch.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkPlanDispatch.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkPlanDispatch.DispImage = global::JXC.Properties.Resources.wOevOUCtyO;
+            this.lnkPlanDispatch.DispImage = global::JXC.Properties.Resources.DispatchIcon;
             this.lnkPlanDispatch.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkPlanDispatch.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkPlanDispatch.DispText = "计划单出厂";
@@ -534,7 +534,7 @@ namespace JXC.Forms
             this.lnkContainerLabel.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkContainerLabel.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkContainerLabel.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkContainerLabel.DispImage = global::JXC.Properties.Resources.yGIYY7bebZ;
+            this.lnkContainerLabel.DispImage = global::JXC.Properties.Resources.ContainerLabelIcon;
             this.lnkContainerLabel.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkContainerLabel.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkContainerLabel.DispText = "抄取容器料签";
@@ -555,7 +555,7 @@ namespace JXC.Forms
             this.lnkSafetyLabel.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkSafetyLabel.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkSafetyLabel.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkSafetyLabel.DispImage = global::JXC.Properties.Resources.zHjaPj0TZ7;
+            this.lnkSafetyLabel.DispImage = global::JXC.Properties.Resources.SafetyLabelIcon;
             this.lnkSafetyLabel.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkSafetyLabel.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkSafetyLabel.DispText = "抄取安全料签";
@@ -576,7 +576,7 @@ namespace JXC.Forms
             this.lnkPackCount.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkPackCount.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkPackCount.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkPackCount.DispImage = global::JXC.Properties.Resources.BSa9l9jL0q;
+            this.lnkPackCount.DispImage = global::JXC.Properties.Resources.PackCountIcon;
             this.lnkPackCount.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkPackCount.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkPackCount.DispText = "抄取包数计算";
@@ -660,7 +660,7 @@ namespace JXC.Forms
             this.lnkPackingDesc.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkPackingDesc.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkPackingDesc.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkPackingDesc.DispImage = global::JXC.Properties.Resources.cek9R448e5;
+            this.lnkPackingDesc.DispImage = global::JXC.Properties.Resources.DescriptionIcon;
             this.lnkPackingDesc.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkPackingDesc.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkPackingDesc.DispText = "包装单描述";
@@ -681,7 +681,7 @@ namespace JXC.Forms
             this.lnkListPrint.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkListPrint.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkListPrint.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkListPrint.DispImage = global::JXC.Properties.Resources.rSDbGsBpeT;
+            this.lnkListPrint.DispImage = global::JXC.Properties.Resources.ListIcon;
             this.lnkListPrint.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkListPrint.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkListPrint.DispText = "清单打印";
@@ -744,7 +744,7 @@ namespace JXC.Forms
             this.lnkMessageCenter.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkMessageCenter.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkMessageCenter.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkMessageCenter.DispImage = global::JXC.Properties.Resources.EIsGZrs7bi;
+            this.lnkMessageCenter.DispImage = global::JXC.Properties.Resources.MessageCenterIcon;
             this.lnkMessageCenter.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkMessageCenter.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkMessageCenter.DispText = "消息中心";
@@ -765,7 +765,7 @@ namespace JXC.Forms
             this.lnkGlobalBoard.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkGlobalBoard.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkGlobalBoard.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkGlobalBoard.DispImage = global::JXC.Properties.Resources.BrfGVEolOt;
+            this.lnkGlobalBoard.DispImage = global::JXC.Properties.Resources.GlobalBoardIcon;
             this.lnkGlobalBoard.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkGlobalBoard.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkGlobalBoard.DispText = "全局看板";
@@ -786,7 +786,7 @@ namespace JXC.Forms
             this.lnkFinanceReconcile.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkFinanceReconcile.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkFinanceReconcile.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkFinanceReconcile.DispImage = global::JXC.Properties.Resources.jX5l9wj9b5;
+            this.lnkFinanceReconcile.DispImage = global::JXC.Properties.Resources.FinanceReconcileIcon;
             this.lnkFinanceReconcile.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkFinanceReconcile.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkFinanceReconcile.DispText = "财务对账";
@@ -849,7 +849,7 @@ namespace JXC.Forms
             this.lnkDoorAdjust.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkDoorAdjust.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkDoorAdjust.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkDoorAdjust.DispImage = global::JXC.Properties.Resources.F8w9Vd7D8o;
+            this.lnkDoorAdjust.DispImage = global::JXC.Properties.Resources.DoorPositionIcon;
             this.lnkDoorAdjust.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkDoorAdjust.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkDoorAdjust.DispText = "门位调整";
@@ -975,7 +975,7 @@ namespace JXC.Forms
             this.lnkDispatchPrint.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkDispatchPrint.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkDispatchPrint.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkDispatchPrint.DispImage = global::JXC.Properties.Resources.wOevOUCtyO;
+            this.lnkDispatchPrint.DispImage = global::JXC.Properties.Resources.DispatchIcon;
             this.lnkDispatchPrint.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkDispatchPrint.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkDispatchPrint.DispText = "出厂打印";
@@ -1038,7 +1038,7 @@ namespace JXC.Forms
             this.lnkListExport.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkListExport.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkListExport.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkListExport.DispImage = global::JXC.Properties.Resources.rSDbGsBpeT;
+            this.lnkListExport.DispImage = global::JXC.Properties.Resources.ListIcon;
             this.lnkListExport.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkListExport.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkListExport.DispText = "清单导出";
@@ -1080,7 +1080,7 @@ namespace JXC.Forms
             this.lnkProductChange.DispBgColor = System.Drawing.SystemColors.Control;
             this.lnkProductChange.DispFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lnkProductChange.DispForeColor = System.Drawing.SystemColors.ControlText;
-            this.lnkProductChange.DispImage = global::JXC.Properties.Resources.uH3amnWqJr;
+            this.lnkProductChange.DispImage = global::JXC.Properties.Resources.ProductChangeIcon;
             this.lnkProductChange.DispLinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkProductChange.DispLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.lnkProductChange.DispText = "产品变更";

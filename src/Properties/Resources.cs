@@ -260,7 +260,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap BSa9l9jL0q
+        internal static Bitmap PackCountIcon
         {
             get
             {
@@ -348,7 +348,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap BrfGVEolOt
+        internal static Bitmap GlobalBoardIcon
         {
             get
             {
@@ -820,7 +820,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap EIsGZrs7bi
+        internal static Bitmap MessageCenterIcon
         {
             get
             {
@@ -988,7 +988,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap F8w9Vd7D8o
+        internal static Bitmap DoorPositionIcon
         {
             get
             {
@@ -1100,7 +1100,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap G7JYTOhiFO
+        internal static Bitmap ProductionStartIcon
         {
             get
             {
@@ -1931,7 +1931,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap QedaBUUclM
+        internal static Bitmap RegisterIcon
         {
             get
             {
@@ -3379,7 +3379,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap cek9R448e5
+        internal static Bitmap DescriptionIcon
         {
             get
             {
@@ -3736,7 +3736,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap diXTy61tWW
+        internal static Bitmap AcceptanceIcon
         {
             get
             {
@@ -4394,7 +4394,7 @@ namespace JXC.Properties
             return Blank();
         }
 
-        internal static Bitmap jX5l9wj9b5
+        internal static Bitmap FinanceReconcileIcon
         {
             get
             {
@@ -4915,7 +4915,7 @@ namespace JXC.Properties
             return Blank();
         }
 
-        internal static Bitmap rSDbGsBpeT
+        internal static Bitmap ListIcon
         {
             get
             {
@@ -5267,7 +5267,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap tY6aDhuB4L
+        internal static Bitmap ContractArchiveIcon
         {
             get
             {
@@ -5347,7 +5347,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap uH3amnWqJr
+        internal static Bitmap ProductChangeIcon
         {
             get
             {
@@ -5498,7 +5498,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap wOevOUCtyO
+        internal static Bitmap DispatchIcon
         {
             get
             {
@@ -5546,7 +5546,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap yGIYY7bebZ
+        internal static Bitmap ContainerLabelIcon
         {
             get
             {
@@ -5562,7 +5562,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap zHjaPj0TZ7
+        internal static Bitmap SafetyLabelIcon
         {
             get
             {
