@@ -1530,19 +1530,19 @@ namespace JXC.Forms
                 this.menuSearchAll,
                 this.menuReadData
             });
-            this.ddbSearch.Image = (System.Drawing.Image)JXC.Properties.Resources.RefreshIcon;
+            this.ddbSearch.Image = JXC.Properties.Resources.RefreshIcon;
             this.ddbSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbSearch.Name = "ddbSearch";
             this.ddbSearch.Size = new System.Drawing.Size(69, 46);
             this.ddbSearch.Text = "搜索设置";
             this.ddbSearch.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.ddbSearch.Click += new System.EventHandler(this.ddbSearch_Click);
-            this.menuSearchAll.Image = (System.Drawing.Image)JXC.Properties.Resources.RefreshIcon;
+            this.menuSearchAll.Image = JXC.Properties.Resources.RefreshIcon;
             this.menuSearchAll.Name = "menuSearchAll";
             this.menuSearchAll.Size = new System.Drawing.Size(196, 32);
             this.menuSearchAll.Text = "高级搜索";
             this.menuSearchAll.Click += new System.EventHandler(this.menuSearchAll_Click);
-            this.menuReadData.Image = (System.Drawing.Image)JXC.Properties.Resources.ReadDataIcon();
+            this.menuReadData.Image = JXC.Properties.Resources.ReadDataIcon();
             this.menuReadData.Name = "menuReadData";
             this.menuReadData.Size = new System.Drawing.Size(196, 32);
             this.menuReadData.Text = "读取数据";
@@ -1555,23 +1555,23 @@ namespace JXC.Forms
                 this.menuBomBase,
                 this.menuExportAll
             });
-            this.ddbGoodFile.Image = (System.Drawing.Image)JXC.Properties.Resources.GoodFileIcon();
+            this.ddbGoodFile.Image = JXC.Properties.Resources.GoodFileIcon();
             this.ddbGoodFile.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbGoodFile.Name = "ddbGoodFile";
             this.ddbGoodFile.Size = new System.Drawing.Size(75, 46);
             this.ddbGoodFile.Text = "物料档案";
             this.ddbGoodFile.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.menuBomTable.Image = (System.Drawing.Image)JXC.Properties.Resources.BomTableIcon();
+            this.menuBomTable.Image = JXC.Properties.Resources.BomTableIcon();
             this.menuBomTable.Name = "menuBomTable";
             this.menuBomTable.Size = new System.Drawing.Size(202, 22);
             this.menuBomTable.Text = "打开物料BOM展开表";
             this.menuBomTable.Click += new System.EventHandler(this.menuBomTable_Click);
-            this.menuBomBase.Image = (System.Drawing.Image)JXC.Properties.Resources.BomBaseIcon();
+            this.menuBomBase.Image = JXC.Properties.Resources.BomBaseIcon();
             this.menuBomBase.Name = "menuBomBase";
             this.menuBomBase.Size = new System.Drawing.Size(202, 22);
             this.menuBomBase.Text = "打开物料BOM底单";
             this.menuBomBase.Click += new System.EventHandler(this.menuBomBase_Click);
-            this.menuExportAll.Image = (System.Drawing.Image)JXC.Properties.Resources.ExportDataIcon;
+            this.menuExportAll.Image = JXC.Properties.Resources.ExportDataIcon;
             this.menuExportAll.Name = "menuExportAll";
             this.menuExportAll.Size = new System.Drawing.Size(202, 22);
             this.menuExportAll.Text = "导出全部物料数据";
@@ -1583,19 +1583,19 @@ namespace JXC.Forms
                 this.menuKuCun,
                 this.menuReport
             });
-            this.ddbReport.Image = (System.Drawing.Image)JXC.Properties.Resources.ViewStockIcon;
+            this.ddbReport.Image = JXC.Properties.Resources.ViewStockIcon;
             this.ddbReport.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbReport.Name = "ddbReport";
             this.ddbReport.Size = new System.Drawing.Size(69, 46);
             this.ddbReport.Text = "物料报表";
             this.ddbReport.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.ddbReport.Click += new System.EventHandler(this.ddbReport_Click);
-            this.menuKuCun.Image = (System.Drawing.Image)JXC.Properties.Resources.ViewStockIcon;
+            this.menuKuCun.Image = JXC.Properties.Resources.ViewStockIcon;
             this.menuKuCun.Name = "menuKuCun";
             this.menuKuCun.Size = new System.Drawing.Size(124, 22);
             this.menuKuCun.Text = "查看库存";
             this.menuKuCun.Click += new System.EventHandler(this.menuKuCun_Click);
-            this.menuReport.Image = (System.Drawing.Image)JXC.Properties.Resources.ReportIcon();
+            this.menuReport.Image = JXC.Properties.Resources.ReportIcon();
             this.menuReport.Name = "menuReport";
             this.menuReport.Size = new System.Drawing.Size(124, 22);
             this.menuReport.Text = "物料报表";
@@ -1655,24 +1655,24 @@ namespace JXC.Forms
                 this.menuQueryAll,
                 this.menuQueryCurrent
             });
-            this.ddbQuery.Image = (System.Drawing.Image)JXC.Properties.Resources.QueryIcon;
+            this.ddbQuery.Image = JXC.Properties.Resources.QueryIcon;
             this.ddbQuery.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbQuery.Name = "ddbQuery";
             this.ddbQuery.Size = new System.Drawing.Size(45, 46);
             this.ddbQuery.Text = "关闭";
             this.ddbQuery.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.ddbQuery.Click += new System.EventHandler(this.ddbQuery_Click);
-            this.menuQueryAll.Image = (System.Drawing.Image)JXC.Properties.Resources.QueryIcon;
+            this.menuQueryAll.Image = JXC.Properties.Resources.QueryIcon;
             this.menuQueryAll.Name = "menuQueryAll";
             this.menuQueryAll.Size = new System.Drawing.Size(184, 22);
             this.menuQueryAll.Text = "查看全部仓的物料数据";
             this.menuQueryAll.Click += new System.EventHandler(this.menuQueryAll_Click);
-            this.menuQueryCurrent.Image = (System.Drawing.Image)JXC.Properties.Resources.QueryCurrentIcon();
+            this.menuQueryCurrent.Image = JXC.Properties.Resources.QueryCurrentIcon();
             this.menuQueryCurrent.Name = "menuQueryCurrent";
             this.menuQueryCurrent.Size = new System.Drawing.Size(184, 22);
             this.menuQueryCurrent.Text = "重新查询本仓的数据";
             this.menuQueryCurrent.Click += new System.EventHandler(this.menuQueryCurrent_Click);
-            this.btnClose.Image = (System.Drawing.Image)JXC.Properties.Resources.CloseWindowIcon();
+            this.btnClose.Image = JXC.Properties.Resources.CloseWindowIcon();
             this.btnClose.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(36, 46);
@@ -1796,14 +1796,14 @@ namespace JXC.Forms
                 this.menuExportSearch,
                 this.menuExportNotEnough
             });
-            this.ddbExport.Image = (System.Drawing.Image)JXC.Properties.Resources.ExportDataIcon;
+            this.ddbExport.Image = JXC.Properties.Resources.ExportDataIcon;
             this.ddbExport.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ddbExport.Name = "ddbExport";
             this.ddbExport.Size = new System.Drawing.Size(69, 46);
             this.ddbExport.Text = "导出设置";
             this.ddbExport.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.ddbExport.Click += new System.EventHandler(this.ddbExport_Click);
-            this.menuExportSearch.Image = (System.Drawing.Image)JXC.Properties.Resources.ExportDataIcon;
+            this.menuExportSearch.Image = JXC.Properties.Resources.ExportDataIcon;
             this.menuExportSearch.Name = "menuExportSearch";
             this.menuExportSearch.Size = new System.Drawing.Size(208, 32);
             this.menuExportSearch.Text = "导出搜索的数据";

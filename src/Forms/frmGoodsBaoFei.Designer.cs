@@ -321,7 +321,7 @@ namespace JXC.Forms {
             btnAdd.BackColor = System.Drawing.SystemColors.Control;
             btnAdd.FlatAppearance.BorderSize = 0;
             btnAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnAdd.Image = ((System.Drawing.Image)(JXC.Properties.Resources.AddGoodImage));
+            btnAdd.Image = JXC.Properties.Resources.AddGoodImage;
             btnAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnAdd.Location = new System.Drawing.Point(584, 0);
             btnAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -338,7 +338,7 @@ namespace JXC.Forms {
             btnEdit.BackColor = System.Drawing.SystemColors.Control;
             btnEdit.FlatAppearance.BorderSize = 0;
             btnEdit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnEdit.Image = ((System.Drawing.Image)(JXC.Properties.Resources.EditGoodImage));
+            btnEdit.Image = JXC.Properties.Resources.EditGoodImage;
             btnEdit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnEdit.Location = new System.Drawing.Point(675, 0);
             btnEdit.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -355,7 +355,7 @@ namespace JXC.Forms {
             btnDeleteGood.BackColor = System.Drawing.SystemColors.Control;
             btnDeleteGood.FlatAppearance.BorderSize = 0;
             btnDeleteGood.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnDeleteGood.Image = ((System.Drawing.Image)(JXC.Properties.Resources.DeleteGoodImage));
+            btnDeleteGood.Image = JXC.Properties.Resources.DeleteGoodImage;
             btnDeleteGood.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnDeleteGood.Location = new System.Drawing.Point(751, 0);
             btnDeleteGood.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -372,7 +372,7 @@ namespace JXC.Forms {
             btnShowColumn.BackColor = System.Drawing.SystemColors.Control;
             btnShowColumn.FlatAppearance.BorderSize = 0;
             btnShowColumn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnShowColumn.Image = ((System.Drawing.Image)(JXC.Properties.Resources.ColumnModeImage));
+            btnShowColumn.Image = JXC.Properties.Resources.ColumnModeImage;
             btnShowColumn.Location = new System.Drawing.Point(827, 0);
             btnShowColumn.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             btnShowColumn.Name = "btnShowColumn";
@@ -387,7 +387,7 @@ namespace JXC.Forms {
             btnKunCun.BackColor = System.Drawing.SystemColors.Control;
             btnKunCun.FlatAppearance.BorderSize = 0;
             btnKunCun.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnKunCun.Image = ((System.Drawing.Image)(JXC.Properties.Resources.KuCunImage));
+            btnKunCun.Image = JXC.Properties.Resources.KuCunImage;
             btnKunCun.Location = new System.Drawing.Point(861, 0);
             btnKunCun.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             btnKunCun.Name = "btnKunCun";
@@ -428,7 +428,7 @@ namespace JXC.Forms {
             // 
             pbCloose.BackColor = System.Drawing.Color.Transparent;
             pbCloose.Cursor = System.Windows.Forms.Cursors.Arrow;
-            pbCloose.Image = ((System.Drawing.Image)(JXC.Properties.Resources.CloseLightIcon));
+            pbCloose.Image = JXC.Properties.Resources.CloseLightIcon;
             pbCloose.Location = new System.Drawing.Point(362, 0);
             pbCloose.Name = "pbCloose";
             pbCloose.Size = new System.Drawing.Size(10, 10);
@@ -570,7 +570,7 @@ namespace JXC.Forms {
             btnSave.BackColor = System.Drawing.SystemColors.Control;
             btnSave.FlatAppearance.BorderSize = 0;
             btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnSave.Image = ((System.Drawing.Image)(JXC.Properties.Resources.SaveBillIcon));
+            btnSave.Image = JXC.Properties.Resources.SaveBillIcon;
             btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnSave.Location = new System.Drawing.Point(510, 0);
             btnSave.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -587,7 +587,7 @@ namespace JXC.Forms {
             btnAttachView.BackColor = System.Drawing.SystemColors.Control;
             btnAttachView.FlatAppearance.BorderSize = 0;
             btnAttachView.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            btnAttachView.Image = ((System.Drawing.Image)(JXC.Properties.Resources.AttachImage));
+            btnAttachView.Image = JXC.Properties.Resources.AttachImage;
             btnAttachView.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnAttachView.Location = new System.Drawing.Point(601, 0);
             btnAttachView.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -666,7 +666,7 @@ namespace JXC.Forms {
             // 
             // tsbHuiShou
             // 
-            tsbHuiShou.Image = ((System.Drawing.Image)(JXC.Properties.Resources.AddImage));
+            tsbHuiShou.Image = JXC.Properties.Resources.AddImage;
             tsbHuiShou.ImageTransparentColor = System.Drawing.Color.Magenta;
             tsbHuiShou.Name = "tsbHuiShou";
             tsbHuiShou.Size = new System.Drawing.Size(100, 22);
@@ -675,7 +675,7 @@ namespace JXC.Forms {
             // 
             // tsbHsEdit
             // 
-            tsbHsEdit.Image = ((System.Drawing.Image)(JXC.Properties.Resources.ModifyIcon()));
+            tsbHsEdit.Image = JXC.Properties.Resources.ModifyIcon();
             tsbHsEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             tsbHsEdit.Name = "tsbHsEdit";
             tsbHsEdit.Size = new System.Drawing.Size(100, 22);
@@ -684,7 +684,7 @@ namespace JXC.Forms {
             // 
             // tsbHsDel
             // 
-            tsbHsDel.Image = ((System.Drawing.Image)(JXC.Properties.Resources.DeleteIcon));
+            tsbHsDel.Image = JXC.Properties.Resources.DeleteIcon;
             tsbHsDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             tsbHsDel.Name = "tsbHsDel";
             tsbHsDel.Size = new System.Drawing.Size(100, 22);

@@ -404,7 +404,7 @@ namespace JXC.Forms
             // 
             // btnNew
             // 
-            this.btnNew.Image = (Image)Resources.AddImage;
+            this.btnNew.Image = Resources.AddImage;
             this.btnNew.ImageTransparentColor = Color.Magenta;
             this.btnNew.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(54852);
             this.btnNew.Size = new Size(36, 46);
@@ -420,7 +420,7 @@ namespace JXC.Forms
             // 
             // btnEdit
             // 
-            this.btnEdit.Image = (Image)Resources.ModifyIcon();
+            this.btnEdit.Image = Resources.ModifyIcon();
             this.btnEdit.ImageTransparentColor = Color.Magenta;
             this.btnEdit.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(54738);
             this.btnEdit.Size = new Size(36, 46);
@@ -435,7 +435,7 @@ namespace JXC.Forms
             // 
             // btnDelete
             // 
-            this.btnDelete.Image = (Image)Resources.DeleteIcon;
+            this.btnDelete.Image = Resources.DeleteIcon;
             this.btnDelete.ImageTransparentColor = Color.Magenta;
             this.btnDelete.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(55838);
             this.btnDelete.Size = new Size(36, 46);
@@ -450,7 +450,7 @@ namespace JXC.Forms
             // 
             // btnRefresh
             // 
-            this.btnRefresh.Image = (Image)Resources.RefreshIcon;
+            this.btnRefresh.Image = Resources.RefreshIcon;
             this.btnRefresh.ImageTransparentColor = Color.Magenta;
             this.btnRefresh.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(52342);
             this.btnRefresh.Size = new Size(36, 46);
@@ -466,7 +466,7 @@ namespace JXC.Forms
             // 
             // tsbExit
             // 
-            this.tsbExit.Image = (Image)Resources.CloseWindowIcon();
+            this.tsbExit.Image = Resources.CloseWindowIcon();
             this.tsbExit.ImageTransparentColor = Color.Magenta;
             this.tsbExit.Name = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(52264);
             this.tsbExit.Size = new Size(36, 46);

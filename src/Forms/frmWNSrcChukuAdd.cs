@@ -1334,7 +1334,7 @@ namespace JXC.Forms
       this.btnQueryFenLei.BackColor = SystemColors.Control;
       this.btnQueryFenLei.FlatAppearance.BorderSize = 0;
       this.btnQueryFenLei.FlatStyle = FlatStyle.Flat;
-      this.btnQueryFenLei.Image = (Image) JXC.Properties.Resources.QueryCategoryIcon();
+      this.btnQueryFenLei.Image = JXC.Properties.Resources.QueryCategoryIcon();
       this.btnQueryFenLei.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnQueryFenLei.Location = new Point(267, 139);
       this.btnQueryFenLei.Name = StringTable.Get(74530);
@@ -1423,7 +1423,7 @@ namespace JXC.Forms
       this.pnlEditNum.MouseUp += new MouseEventHandler(this.pnlEditNum_MouseUp);
       this.picClosePanel.BackColor = Color.Transparent;
       this.picClosePanel.Cursor = Cursors.Arrow;
-      this.picClosePanel.Image = (Image) JXC.Properties.Resources.CloseLightIcon;
+      this.picClosePanel.Image = JXC.Properties.Resources.CloseLightIcon;
       this.picClosePanel.Location = new Point(362, 0);
       this.picClosePanel.Name = StringTable.Get(52042);
       this.picClosePanel.Size = new Size(10, 10);
@@ -1468,7 +1468,7 @@ namespace JXC.Forms
       this.btnSaveNum.Cursor = Cursors.Arrow;
       this.btnSaveNum.FlatAppearance.BorderSize = 0;
       this.btnSaveNum.FlatStyle = FlatStyle.Flat;
-      this.btnSaveNum.Image = (Image) JXC.Properties.Resources.EditGoodImage;
+      this.btnSaveNum.Image = JXC.Properties.Resources.EditGoodImage;
       this.btnSaveNum.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnSaveNum.Location = new Point(301, 6);
       this.btnSaveNum.Name = StringTable.Get(90582);
@@ -1512,7 +1512,7 @@ namespace JXC.Forms
       this.btnCancel.BackColor = SystemColors.Control;
       this.btnCancel.FlatAppearance.BorderSize = 0;
       this.btnCancel.FlatStyle = FlatStyle.Flat;
-      this.btnCancel.Image = (Image) JXC.Properties.Resources.CancelIcon;
+      this.btnCancel.Image = JXC.Properties.Resources.CancelIcon;
       this.btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnCancel.Location = new Point(638, 3);
       this.btnCancel.Name = StringTable.Get(274);
@@ -1525,7 +1525,7 @@ namespace JXC.Forms
       this.btnOk.BackColor = SystemColors.Control;
       this.btnOk.FlatAppearance.BorderSize = 0;
       this.btnOk.FlatStyle = FlatStyle.Flat;
-      this.btnOk.Image = (Image) JXC.Properties.Resources.DialogOkIcon();
+      this.btnOk.Image = JXC.Properties.Resources.DialogOkIcon();
       this.btnOk.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnOk.Location = new Point(562, 3);
       this.btnOk.Name = StringTable.Get(73500);
@@ -1538,7 +1538,7 @@ namespace JXC.Forms
       this.btnDelete.BackColor = SystemColors.Control;
       this.btnDelete.FlatAppearance.BorderSize = 0;
       this.btnDelete.FlatStyle = FlatStyle.Flat;
-      this.btnDelete.Image = (Image) JXC.Properties.Resources.DeleteGoodImage;
+      this.btnDelete.Image = JXC.Properties.Resources.DeleteGoodImage;
       this.btnDelete.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnDelete.Location = new Point(486, 3);
       this.btnDelete.Name = StringTable.Get(72772);
@@ -1551,7 +1551,7 @@ namespace JXC.Forms
       this.btnEdit.BackColor = SystemColors.Control;
       this.btnEdit.FlatAppearance.BorderSize = 0;
       this.btnEdit.FlatStyle = FlatStyle.Flat;
-      this.btnEdit.Image = (Image) JXC.Properties.Resources.EditGoodImage;
+      this.btnEdit.Image = JXC.Properties.Resources.EditGoodImage;
       this.btnEdit.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnEdit.Location = new Point(410, 3);
       this.btnEdit.Name = StringTable.Get(72746);
