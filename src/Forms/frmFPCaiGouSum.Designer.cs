@@ -194,7 +194,7 @@ namespace JXC.Forms
             this.btnExport.BackColor = System.Drawing.SystemColors.Control;
             this.btnExport.FlatAppearance.BorderSize = 0;
             this.btnExport.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnExport.Image = global::JXC.Properties.Resources.hJMBHudvHY;
+            this.btnExport.Image = global::JXC.Properties.Resources.ExportCsvIcon;
             this.btnExport.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnExport.Location = new System.Drawing.Point(741, 3);
             this.btnExport.Name = "btnExport";

@@ -1788,7 +1788,7 @@ namespace JXC.Forms
             this.toolStrip1.Size = new System.Drawing.Size(1145, 25);
             this.toolStrip1.TabIndex = 1;
             this.toolStrip1.Text = "toolStrip1";
-            this.toolStripButton5.Image = JXC.Properties.Resources.W01YHOFjdb();
+            this.toolStripButton5.Image = JXC.Properties.Resources.AutoReadIcon();
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(100, 22);

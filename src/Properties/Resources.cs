@@ -2455,7 +2455,7 @@ namespace JXC.Properties
             return Blank();
         }
 
-        internal static Bitmap W01YHOFjdb()
+        internal static Bitmap AutoReadIcon()
         {
             return Blank();
         }
@@ -4189,7 +4189,7 @@ namespace JXC.Properties
             }
         }
 
-        internal static Bitmap hJMBHudvHY
+        internal static Bitmap ExportCsvIcon
         {
             get
             {
