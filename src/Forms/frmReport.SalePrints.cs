@@ -17,7 +17,7 @@ namespace JXC.Forms {
         private void doPrtBillSale() {
             // Appends to the existing caption, so a second call on the same form repeats the
             // caption. A missing or null FORM_CAPTION entry throws here.
-            base.Text += this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.Text += this.paraTable["FORM_CAPTION"].ToString();
             this.rdlcFileName = "销售单";
             this.xmlFileName = Application.StartupPath + "\\Reports\\prtBillSale.rdlc";
             // In server mode the server copy is authoritative and is written to disk before
@@ -62,12 +62,12 @@ namespace JXC.Forms {
             // The definition must be loaded before SetParameters, because LocalReport rejects
             // parameters the loaded template does not declare. Every name set here must exist in
             // the template.
-            ReportParameter item = new ReportParameter("F21", this.paraTable[(object)"F21"].ToString());
+            ReportParameter item = new ReportParameter("F21", this.paraTable["F21"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F22", this.paraTable[(object)"F22"].ToString());
+            item = new ReportParameter("F22", this.paraTable["F22"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
@@ -88,22 +88,22 @@ namespace JXC.Forms {
             {
                 item
             });
-            item = new ReportParameter("F24", this.paraTable[(object)"F24"].ToString());
+            item = new ReportParameter("F24", this.paraTable["F24"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F25", this.paraTable[(object)"F25"].ToString());
+            item = new ReportParameter("F25", this.paraTable["F25"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F26", this.paraTable[(object)"F26"].ToString());
+            item = new ReportParameter("F26", this.paraTable["F26"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F27", this.paraTable[(object)"F27"].ToString());
+            item = new ReportParameter("F27", this.paraTable["F27"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
@@ -119,7 +119,7 @@ namespace JXC.Forms {
             // dataset name inside the template.
             this.reportViewer1.LocalReport.DataSources.Clear();
             this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("prtBillSale", this.dtGoods));
-            this.reportViewer1.LocalReport.DisplayName = this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.reportViewer1.LocalReport.DisplayName = this.paraTable["FORM_CAPTION"].ToString();
             this.reportViewer1.RefreshReport();
             this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
             // ZoomPercent only takes effect while ZoomMode is Percent, so the mode is set first.
@@ -132,7 +132,7 @@ namespace JXC.Forms {
         /// doPrtBillSale; only the template key, the file and the data source name differ.
         /// </summary>
         private void doPrtDHS() {
-            base.Text += this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.Text += this.paraTable["FORM_CAPTION"].ToString();
             this.rdlcFileName = "订货收款确认单";
             this.xmlFileName = Application.StartupPath + "\\Reports\\prtDHS.rdlc";
             if (TConst.IsServer) {
@@ -162,12 +162,12 @@ namespace JXC.Forms {
                 this.reportViewer1.LocalReport.ReportPath = this.xmlFileName;
             }
             this.reportViewer1.ProcessingMode = ProcessingMode.Local;
-            ReportParameter item = new ReportParameter("F21", this.paraTable[(object)"F21"].ToString());
+            ReportParameter item = new ReportParameter("F21", this.paraTable["F21"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F22", this.paraTable[(object)"F22"].ToString());
+            item = new ReportParameter("F22", this.paraTable["F22"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
@@ -186,22 +186,22 @@ namespace JXC.Forms {
             {
                 item
             });
-            item = new ReportParameter("F24", this.paraTable[(object)"F24"].ToString());
+            item = new ReportParameter("F24", this.paraTable["F24"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F25", this.paraTable[(object)"F25"].ToString());
+            item = new ReportParameter("F25", this.paraTable["F25"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F26", this.paraTable[(object)"F26"].ToString());
+            item = new ReportParameter("F26", this.paraTable["F26"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F27", this.paraTable[(object)"F27"].ToString());
+            item = new ReportParameter("F27", this.paraTable["F27"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
@@ -214,7 +214,7 @@ namespace JXC.Forms {
             this.reportViewer1.LocalReport.DataSources.Clear();
             // The data source name must match the dataset name declared in prtDHS.rdlc.
             this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("prtDHS", this.dtGoods));
-            this.reportViewer1.LocalReport.DisplayName = this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.reportViewer1.LocalReport.DisplayName = this.paraTable["FORM_CAPTION"].ToString();
             this.reportViewer1.RefreshReport();
             this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
             this.reportViewer1.ZoomMode = ZoomMode.Percent;
@@ -226,7 +226,7 @@ namespace JXC.Forms {
         /// receipt-size template (prtSellSmall) when false. Each template has its own server key.
         /// </summary>
         private void doPrtSell() {
-            base.Text += this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.Text += this.paraTable["FORM_CAPTION"].ToString();
             if (this.lNoPrice) {
                 this.rdlcFileName = "销售开单";
                 this.xmlFileName = Application.StartupPath + "\\Reports\\prtSell.rdlc";
@@ -261,12 +261,12 @@ namespace JXC.Forms {
                 this.reportViewer1.LocalReport.ReportPath = this.xmlFileName;
             }
             this.reportViewer1.ProcessingMode = ProcessingMode.Local;
-            ReportParameter item = new ReportParameter("F21", this.paraTable[(object)"F21"].ToString());
+            ReportParameter item = new ReportParameter("F21", this.paraTable["F21"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F22", this.paraTable[(object)"F22"].ToString());
+            item = new ReportParameter("F22", this.paraTable["F22"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
@@ -288,39 +288,39 @@ namespace JXC.Forms {
             // Receipt size only: F24_1, F26 and F27 come from the Note and OTAmount entries, so
             // both keys must be present when lNoPrice is false.
             if (!this.lNoPrice) {
-                item = new ReportParameter("F24_1", this.paraTable[(object)"Note"].ToString());
+                item = new ReportParameter("F24_1", this.paraTable["Note"].ToString());
                 this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
                 {
                     item
                 });
-                item = new ReportParameter("F26", this.paraTable[(object)"OTAmount"].ToString());
+                item = new ReportParameter("F26", this.paraTable["OTAmount"].ToString());
                 this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
                 {
                     item
                 });
                 // MoneyToUpper receives the OTAmount text as stored, not a parsed number.
-                item = new ReportParameter("F27", TMoney.MoneyToUpper(this.paraTable[(object)"OTAmount"].ToString()));
+                item = new ReportParameter("F27", TMoney.MoneyToUpper(this.paraTable["OTAmount"].ToString()));
                 this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
                 {
                     item
                 });
             }
-            item = new ReportParameter("F24", this.paraTable[(object)"F24"].ToString());
+            item = new ReportParameter("F24", this.paraTable["F24"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F25", this.paraTable[(object)"F25"].ToString());
+            item = new ReportParameter("F25", this.paraTable["F25"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F26", this.paraTable[(object)"F26"].ToString());
+            item = new ReportParameter("F26", this.paraTable["F26"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
             });
-            item = new ReportParameter("F27", this.paraTable[(object)"F27"].ToString());
+            item = new ReportParameter("F27", this.paraTable["F27"].ToString());
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
@@ -333,7 +333,7 @@ namespace JXC.Forms {
             this.reportViewer1.LocalReport.DataSources.Clear();
             // The full and receipt templates both declare the dataset as prtSell.
             this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("prtSell", this.dtGoods));
-            this.reportViewer1.LocalReport.DisplayName = this.paraTable[(object)"FORM_CAPTION"].ToString();
+            this.reportViewer1.LocalReport.DisplayName = this.paraTable["FORM_CAPTION"].ToString();
             this.reportViewer1.RefreshReport();
             this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
             this.reportViewer1.ZoomMode = ZoomMode.Percent;
