@@ -42,17 +42,17 @@ namespace JXC.Forms {
                 throw new Exception("打印模板没找到！！");
             }
             TSysInfo sysInfo = TSysInfo.GetSysInfo(this.project.ProjectCode);
-            string text = sysInfo.CompanyName;
+            string companyName = sysInfo.CompanyName;
             // Company name prints only when ReportDisplayCompanyName is exactly "True", and the
             // comparison is case-sensitive. Any other value blanks the name, which also sends this
             // report down the GenerateRdlc path below.
             if (sysInfo.ReportDisplayCompanyName != "True") {
-                text = "";
+                companyName = "";
             }
             string reportTear = sysInfo.ReportTear;
             // An empty name loads the definition from the GenerateRdlc stream instead of the file
             // path. A blank CompanyName takes this path too, even when display is on.
-            if (text == "") {
+            if (companyName == "") {
                 MemoryStream srcStream = this.GenerateRdlc(this.xmlFileName);
                 this.reportViewer1.LocalReport.LoadReportDefinition(srcStream);
             } else {
@@ -72,7 +72,7 @@ namespace JXC.Forms {
             {
                 item
             });
-            item = new ReportParameter("F22_1", text);
+            item = new ReportParameter("F22_1", companyName);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
@@ -150,12 +150,12 @@ namespace JXC.Forms {
                 throw new Exception("打印模板没找到！！");
             }
             TSysInfo sysInfo = TSysInfo.GetSysInfo(this.project.ProjectCode);
-            string text = sysInfo.CompanyName;
+            string companyName = sysInfo.CompanyName;
             if (sysInfo.ReportDisplayCompanyName != "True") {
-                text = "";
+                companyName = "";
             }
             string reportTear = sysInfo.ReportTear;
-            if (text == "") {
+            if (companyName == "") {
                 MemoryStream srcStream = this.GenerateRdlc(this.xmlFileName);
                 this.reportViewer1.LocalReport.LoadReportDefinition(srcStream);
             } else {
@@ -172,7 +172,7 @@ namespace JXC.Forms {
             {
                 item
             });
-            item = new ReportParameter("F22_1", text);
+            item = new ReportParameter("F22_1", companyName);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
@@ -249,12 +249,12 @@ namespace JXC.Forms {
                 throw new Exception("打印模板没找到！！");
             }
             TSysInfo sysInfo = TSysInfo.GetSysInfo(this.project.ProjectCode);
-            string text = sysInfo.CompanyName;
+            string companyName = sysInfo.CompanyName;
             if (sysInfo.ReportDisplayCompanyName != "True") {
-                text = "";
+                companyName = "";
             }
             string reportTear = sysInfo.ReportTear;
-            if (text == "") {
+            if (companyName == "") {
                 MemoryStream srcStream = this.GenerateRdlc(this.xmlFileName);
                 this.reportViewer1.LocalReport.LoadReportDefinition(srcStream);
             } else {
@@ -271,7 +271,7 @@ namespace JXC.Forms {
             {
                 item
             });
-            item = new ReportParameter("F22_1", text);
+            item = new ReportParameter("F22_1", companyName);
             this.reportViewer1.LocalReport.SetParameters(new ReportParameter[]
             {
                 item
