@@ -427,7 +427,7 @@ namespace JXC.Forms
                     frmGoods.Dock = DockStyle.Fill;
                     // Parent is set last: by now TopLevel is false, since a top-level form cannot
                     // be given a parent, and SelectTab has made SelectedTab the page just added.
-                    frmGoods.Parent = (Control)tabMain.SelectedTab;
+                    frmGoods.Parent = tabMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -476,7 +476,7 @@ namespace JXC.Forms
                     frmGoodDWarning.Dock = DockStyle.Fill;
                     // Same order as the goods tab: TopLevel is false and the new page is selected
                     // before the form is parented.
-                    frmGoodDWarning.Parent = (Control)tabMain.SelectedTab;
+                    frmGoodDWarning.Parent = tabMain.SelectedTab;
                 }
             }
             catch (Exception ex)
