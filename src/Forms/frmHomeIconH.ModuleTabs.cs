@@ -73,7 +73,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -124,7 +124,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -168,7 +168,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -212,7 +212,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -256,7 +256,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -300,7 +300,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -344,7 +344,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -388,7 +388,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -432,7 +432,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -468,7 +468,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ee.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ee.Message
                 }.ErrorLog();
             }
@@ -513,7 +513,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -558,7 +558,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
@@ -603,7 +603,7 @@ namespace JXC.Forms
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
-                    PageName = base.Text,
+                    PageName = this.Text,
                     Message = ex.Message
                 }.ErrorLog();
             }
