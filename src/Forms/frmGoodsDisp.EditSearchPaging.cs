@@ -64,10 +64,10 @@ namespace JXC.Forms
                 // closes the loading screen again on every exit.
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
-                com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
-                temp_var.PageName = this.Text;
-                temp_var.Message = ex.Message;
-                temp_var.ErrorLog();
+                com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
             }
             finally
             {
@@ -179,10 +179,10 @@ namespace JXC.Forms
             {
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
-                com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
-                temp_var.PageName = this.Text;
-                temp_var.Message = ex.Message;
-                temp_var.ErrorLog();
+                com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
             }
             finally
             {
@@ -346,10 +346,10 @@ namespace JXC.Forms
                 TDBTransation.RollBackTransation();
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
-                com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
-                temp_var.PageName = this.Text;
-                temp_var.Message = ex.Message;
-                temp_var.ErrorLog();
+                com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
             }
             finally
             {
@@ -515,10 +515,10 @@ namespace JXC.Forms
             {
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
-                com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
-                temp_var.PageName = this.Text;
-                temp_var.Message = ex.Message;
-                temp_var.ErrorLog();
+                com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
             }
             finally
             {
@@ -589,10 +589,10 @@ namespace JXC.Forms
             {
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
-                com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
-                temp_var.PageName = this.Text;
-                temp_var.Message = ex.Message;
-                temp_var.ErrorLog();
+                com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
             }
             finally
             {
@@ -626,10 +626,10 @@ namespace JXC.Forms
             {
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
-                com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
-                temp_var.PageName = this.Text;
-                temp_var.Message = ex.Message;
-                temp_var.ErrorLog();
+                com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
             }
             finally
             {
@@ -659,10 +659,10 @@ namespace JXC.Forms
             {
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
-                com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
-                temp_var.PageName = this.Text;
-                temp_var.Message = ex.Message;
-                temp_var.ErrorLog();
+                com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
             }
             finally
             {
@@ -689,10 +689,10 @@ namespace JXC.Forms
             {
                 TLoadingHelper.CloseForm();
                 com.PelraVo.Common.TMsgBox.showError(ex.Message);
-                com.PelraVo.Common.TLog temp_var = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
-                temp_var.PageName = this.Text;
-                temp_var.Message = ex.Message;
-                temp_var.ErrorLog();
+                com.PelraVo.Common.TLog log = new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName);
+                log.PageName = this.Text;
+                log.Message = ex.Message;
+                log.ErrorLog();
             }
             finally
             {
