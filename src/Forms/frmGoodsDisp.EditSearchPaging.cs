@@ -22,11 +22,11 @@ namespace JXC.Forms
             {
                 // Adding needs the right frmGoodsDisp_4. Without it the message is Msg_1, then the
                 // page name, then Msg_5, and no form opens.
-                var c1 = Forms_QuanXian.frmGoodsDisp_4; var frmcname = TUserPagesManage.getPageName(c1);
+                var pageid = Forms_QuanXian.frmGoodsDisp_4; var pagename = TUserPagesManage.getPageName(pageid);
 
-                if (!TUserRightsManage.HasRight(_user.usertype, c1))
+                if (!TUserRightsManage.HasRight(_user.usertype, pageid))
                 {
-                    com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_1) + frmcname + Tip_TextInfo.Get(Tip_TextInfo_List.Msg_5));
+                    com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_1) + pagename + Tip_TextInfo.Get(Tip_TextInfo_List.Msg_5));
                     return;
                 }
 
@@ -209,11 +209,11 @@ namespace JXC.Forms
                 {
                     // Deleting needs its own right, separate from the one for adding. The refusal
                     // text is Msg_1, then the page name, then Msg_7.
-                    var c1 = Forms_QuanXian.frmGoodsDisp_6; var frmcname = TUserPagesManage.getPageName(c1);
+                    var pageid = Forms_QuanXian.frmGoodsDisp_6; var pagename = TUserPagesManage.getPageName(pageid);
 
-                    if (!TUserRightsManage.HasRight(_user.usertype, c1))
+                    if (!TUserRightsManage.HasRight(_user.usertype, pageid))
                     {
-                        com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_1) + frmcname + Tip_TextInfo.Get(Tip_TextInfo_List.Msg_7));
+                        com.PelraVo.Common.TMsgBox.showMsg(Tip_TextInfo.Get(Tip_TextInfo_List.Msg_1) + pagename + Tip_TextInfo.Get(Tip_TextInfo_List.Msg_7));
                         return;
                     }
 
