@@ -66,7 +66,7 @@ namespace JXC
             return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(n);
         }
 
-        // frmPlanManage.4 names its texts TLanguage._N; N is the table's key
+        // frmPlanManage.ExportPrintCopy names its texts TLanguage._N; N is the table's key
         public static string _714 { get { return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(714); } }
         public static string _742 { get { return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(742); } }
         public static string _1122 { get { return amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1122); } }
@@ -268,7 +268,7 @@ namespace JXC
         }
     }
 
-    // frmOrderManage.6: LangInfo.GetAllLangInfo().MMnnnnn; nnnnn is the table's key
+    // frmOrderManage.WorkSaleStatus: LangInfo.GetAllLangInfo().MMnnnnn; nnnnn is the table's key
     public class LangInfo
     {
         public static LangInfo GetAllLangInfo()
