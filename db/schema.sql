@@ -2231,7 +2231,7 @@ CREATE TABLE IF NOT EXISTS "附件物品数据表" (
     "物品编码" TEXT
 );
 
--- Tables the upgrade menu (frmMain.23.cs menuUpgradeDatabase_Click) creates; same columns as its SQLite statements.
+-- Tables the upgrade menu (frmMain.TitleBarAndDatabase.cs menuUpgradeDatabase_Click) creates; same columns as its SQLite statements.
 CREATE TABLE IF NOT EXISTS t_material_price ('s_no' TEXT, 's_supplier' TEXT, 's_purchase_no' TEXT, 'n_badnumber' INTEGER, 'n_number' INTEGER, 'n_supplier' REAL, 'n_pieces_price' REAL, 'n_money' REAL, 's_client' TEXT, 'n_pieces_price2' REAL, 'n_money2' REAL);
 CREATE TABLE IF NOT EXISTS 't_material_output' ('s_no' TEXT, 's_task_no' TEXT, 's_task_xh' TEXT, 's_customer' TEXT, 's_sales_no' TEXT, 's_supplier' TEXT, 's_purchase_no' TEXT, 's_consumer' TEXT, 's_consume_no' TEXT, 's_production' TEXT, 'n_number' INTEGER, 'd_order_date' DATETIME, 's_remark' TEXT);
 CREATE TABLE IF NOT EXISTS 't_material_stock' ('s_no' TEXT NOT NULL, 's_shelfnumber' TEXT NOT NULL, 'n_number' INTEGER, PRIMARY KEY ('s_no', 's_shelfnumber'));
