@@ -18,7 +18,7 @@ namespace JXC
         private string Ym1hx1I8lm;
         private TUser currentUser;                      // 登录用户
         private TProject currentProject;                // 当前账套
-        private bool w41hGJsvIE;                        // 菜单收起/展开方向
+        private bool menuExpanded;                      // 菜单收起/展开方向
         private bool d8shZ0Jsc8;                        // 标题栏拖动中
         private Point jErhaXSpJF;                       // 拖动起点
         private string plugin = "";                     // 加密狗端口
@@ -35,7 +35,7 @@ namespace JXC
             currentProject = new TProject();
             // These fields are set before InitializeComponent so they already hold values while
             // the designer code runs.
-            w41hGJsvIE = true;
+            menuExpanded = true;
 
             InitializeComponent();
 

@@ -98,7 +98,7 @@ namespace JXC
         /// </summary>
         private void timerMenu_Tick(object sender, EventArgs e)
         {
-            if (this.w41hGJsvIE)
+            if (this.menuExpanded)
             {
                 this.panelLeft.Width -= 50;
                 // Each tick narrows the width by 50 until it is 54 or less. It then stops the
@@ -107,7 +107,7 @@ namespace JXC
                 if (this.panelLeft.Width <= 54)
                 {
                     this.timerMenu.Enabled = false;
-                    this.w41hGJsvIE = false;
+                    this.menuExpanded = false;
                     this.panelLeft.Width = 54;
                 }
             }
@@ -119,7 +119,7 @@ namespace JXC
                 if (this.panelLeft.Width > 205)
                 {
                     this.timerMenu.Enabled = false;
-                    this.w41hGJsvIE = true;
+                    this.menuExpanded = true;
                     this.panelLeft.Width = 205;
                 }
             }
