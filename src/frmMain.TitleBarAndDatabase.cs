@@ -448,7 +448,7 @@ namespace JXC
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.d8shZ0Jsc8 = true;
+                this.dragging = true;
                 // e.X and e.Y are relative to the pressed control, which moves with the window.
                 // MouseMove below therefore sees only the movement since its last step.
                 this.jErhaXSpJF = new Point(e.X, e.Y);
@@ -459,13 +459,13 @@ namespace JXC
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.d8shZ0Jsc8 = false;
+                this.dragging = false;
             }
         }
 
         private void panelTitle_MouseMove(object sender, MouseEventArgs e)
         {
-            if (this.d8shZ0Jsc8)
+            if (this.dragging)
             {
                 // For example, pressed at (10, 5) with the cursor now at (13, 7) in the control,
                 // the window moves 3 right and 2 down. That brings the cursor back to (10, 5)
@@ -482,14 +482,14 @@ namespace JXC
             {
                 // This shares the drag flag and start point with the title handlers, so a drag
                 // started on either control moves the window the same way.
-                this.d8shZ0Jsc8 = true;
+                this.dragging = true;
                 this.jErhaXSpJF = new Point(e.X, e.Y);
             }
         }
 
         private void tabControl_MouseMove(object sender, MouseEventArgs e)
         {
-            if (this.d8shZ0Jsc8)
+            if (this.dragging)
             {
                 int xOffset = e.X - this.jErhaXSpJF.X;
                 int yOffset = e.Y - this.jErhaXSpJF.Y;
@@ -501,7 +501,7 @@ namespace JXC
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.d8shZ0Jsc8 = false;
+                this.dragging = false;
             }
         }
 
