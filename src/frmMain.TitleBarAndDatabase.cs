@@ -451,7 +451,7 @@ namespace JXC
                 this.dragging = true;
                 // e.X and e.Y are relative to the pressed control, which moves with the window.
                 // MouseMove below therefore sees only the movement since its last step.
-                this.jErhaXSpJF = new Point(e.X, e.Y);
+                this.dragStart = new Point(e.X, e.Y);
             }
         }
 
@@ -470,8 +470,8 @@ namespace JXC
                 // For example, pressed at (10, 5) with the cursor now at (13, 7) in the control,
                 // the window moves 3 right and 2 down. That brings the cursor back to (10, 5)
                 // relative to the control.
-                int xOffset = e.X - this.jErhaXSpJF.X;
-                int yOffset = e.Y - this.jErhaXSpJF.Y;
+                int xOffset = e.X - this.dragStart.X;
+                int yOffset = e.Y - this.dragStart.Y;
                 Location = new Point(Location.X + xOffset, Location.Y + yOffset);
             }
         }
@@ -483,7 +483,7 @@ namespace JXC
                 // This shares the drag flag and start point with the title handlers, so a drag
                 // started on either control moves the window the same way.
                 this.dragging = true;
-                this.jErhaXSpJF = new Point(e.X, e.Y);
+                this.dragStart = new Point(e.X, e.Y);
             }
         }
 
@@ -491,8 +491,8 @@ namespace JXC
         {
             if (this.dragging)
             {
-                int xOffset = e.X - this.jErhaXSpJF.X;
-                int yOffset = e.Y - this.jErhaXSpJF.Y;
+                int xOffset = e.X - this.dragStart.X;
+                int yOffset = e.Y - this.dragStart.Y;
                 Location = new Point(Location.X + xOffset, Location.Y + yOffset);
             }
         }
