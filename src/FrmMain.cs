@@ -19,7 +19,7 @@ namespace JXC
         private TUser currentUser;                      // 登录用户
         private TProject currentProject;                // 当前账套
         private bool menuExpanded;                      // 菜单收起/展开方向
-        private bool dragging;                        // 标题栏拖动中
+        private bool dragging;                          // 标题栏拖动中
         private Point dragStart;                        // 拖动起点
         private string plugin = "";                     // 加密狗端口
         private static readonly byte[] compressed_utf8_MenuCmdTips = new byte[0];   // 页签提示（随隐藏字符串表，不在本仓库）
