@@ -519,7 +519,7 @@ namespace JXC
             this.panelLeft = new System.Windows.Forms.Panel();
             this.panelHome = new System.Windows.Forms.Panel();
             this.panelUser = new System.Windows.Forms.Panel();
-            this.XwSe2s7JhB = new System.Windows.Forms.Panel();
+            this.panelPicHome = new System.Windows.Forms.Panel();
             this.BottmPan = new System.Windows.Forms.Panel();
             this.pnlWordLogin = new System.Windows.Forms.Panel();
             this.pnlBusiness = new System.Windows.Forms.Panel();
@@ -3815,7 +3815,7 @@ namespace JXC
             this.panelTitle.Controls.Add(this.panelMinimize);
             this.panelTitle.Controls.Add(this.panelButton2);
             this.panelTitle.Controls.Add(this.panelButton3);
-            this.panelTitle.Controls.Add(this.XwSe2s7JhB);
+            this.panelTitle.Controls.Add(this.panelPicHome);
             this.panelTitle.Controls.Add(this.panelUser);
             this.panelTitle.Controls.Add(this.lblProgramName);
             this.panelTitle.Controls.Add(this.BottmPan);
@@ -3894,12 +3894,12 @@ namespace JXC
             this.picButton3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.picButton3.TabStop = false;
             // 
-            // XwSe2s7JhB
+            // panelPicHome
             // 
-            this.XwSe2s7JhB.Controls.Add(this.picHome);
-            this.XwSe2s7JhB.Dock = System.Windows.Forms.DockStyle.Right;
-            this.XwSe2s7JhB.Name = "XwSe2s7JhB";
-            this.XwSe2s7JhB.Size = new System.Drawing.Size(40, 40);
+            this.panelPicHome.Controls.Add(this.picHome);
+            this.panelPicHome.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panelPicHome.Name = "panelPicHome";
+            this.panelPicHome.Size = new System.Drawing.Size(40, 40);
             // 
             // picHome
             // 
@@ -6332,7 +6332,7 @@ namespace JXC
         private System.Windows.Forms.Panel panelLeft;
         private System.Windows.Forms.Panel panelHome;
         private System.Windows.Forms.Panel panelUser;
-        private System.Windows.Forms.Panel XwSe2s7JhB;
+        private System.Windows.Forms.Panel panelPicHome;
         private System.Windows.Forms.Panel BottmPan;
         private System.Windows.Forms.Panel pnlWordLogin;
         private System.Windows.Forms.Panel pnlBusiness;

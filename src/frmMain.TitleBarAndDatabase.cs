@@ -705,7 +705,7 @@ namespace JXC
 
         private void picHome_MouseEnter(object sender, EventArgs e)
         {
-            this.XwSe2s7JhB.BackColor = Color.FromArgb(255, 73, 36);
+            this.panelPicHome.BackColor = Color.FromArgb(255, 73, 36);
             if (this.sysSetting.DarkMode)
             {
                 this.picHome.Image = global::JXC.Properties.Resources.HomeLightIcon();
@@ -718,7 +718,7 @@ namespace JXC
 
         private void picHome_MouseLeave(object sender, EventArgs e)
         {
-            this.XwSe2s7JhB.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
+            this.panelPicHome.BackColor = Color.FromArgb(int.Parse(this.sysSetting.HomeBgColor));
             if (this.sysSetting.DarkMode)
             {
                 this.picHome.Image = global::JXC.Properties.Resources.HomeDarkIcon();
