@@ -6257,8 +6257,8 @@ namespace JXC
         private System.Windows.Forms.ToolStripMenuItem Btn_TJ_Reset;
         // Btn_TJ and Btn_TJ_Reset dock these two and bring them to front; no file builds them, so
         // they are declared here only and those two items are not wired.
-        private System.Windows.Forms.Control W3L3t0M1mV;
-        private System.Windows.Forms.Control g3KtAlaI1D;
+        private System.Windows.Forms.Control tjView;
+        private System.Windows.Forms.Control tjResetView;
         private System.Windows.Forms.ToolStripMenuItem Btn_TJ_To_Reset;
         private System.Windows.Forms.ToolStripMenuItem btn_HT_List_ExcelOut;
         private System.Windows.Forms.ToolStripMenuItem btn_TJ_Query_By_Date;

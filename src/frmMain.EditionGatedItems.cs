@@ -439,19 +439,19 @@ namespace JXC
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_TJ_Load(object sender, EventArgs e)
         {
-            // Dock Fill with BringToFront makes W3L3t0M1mV fill its container and draw above its
+            // Dock Fill with BringToFront makes tjView fill its container and draw above its
             // siblings there.
-            W3L3t0M1mV.Dock = DockStyle.Fill;
-            W3L3t0M1mV.BringToFront();
+            tjView.Dock = DockStyle.Fill;
+            tjView.BringToFront();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_TJ_Reset_Load(object sender, EventArgs e)
         {
-            // Same pattern for g3KtAlaI1D. Whichever of the two was brought to front last is the
+            // Same pattern for tjResetView. Whichever of the two was brought to front last is the
             // one on top.
-            g3KtAlaI1D.Dock = DockStyle.Fill;
-            g3KtAlaI1D.BringToFront();
+            tjResetView.Dock = DockStyle.Fill;
+            tjResetView.BringToFront();
         }
 
 
