@@ -469,8 +469,8 @@ namespace JXC
                     TMsgBox.showMsg(TMenuCode.MenuFlagSmallVersionNONEUsable);
                     return;
                 }
-                // NeedShenHe is called with Kachb64vNx.ProjectCode, so Kachb64vNx must be set. A
-                // null here is caught below and reported like any other failure.
+                // NeedShenHe is called with currentProject.ProjectCode, so currentProject must be
+                // set. A null here is caught below and reported like any other failure.
                 if (!TSysInfo.NeedShenHe(currentProject.ProjectCode))
                 {
                     TMsgBox.showMsg(TMenuCode.MenuFlagTongConfigNoUsable);

@@ -21,7 +21,7 @@ namespace JXC
         {
             try
             {
-                // The form starts fully transparent. Only tmrWelCome, started below with a 15 ms
+                // The form starts fully transparent. Only timerFadeIn, started below with a 15 ms
                 // tick, changes that here, so the window stays invisible if the timer does not
                 // run.
                 base.Opacity = 0.0;
@@ -495,8 +495,9 @@ namespace JXC
                     // RTF throws and ends up in the catch below.
                     this.rtxtMemo.LoadFile(fileName, RichTextBoxStreamType.RichText);
                 }
-                // Opens the fourth tab (index 3), so gpbMain needs at least four pages or this
-                // throws. It runs before FrmMainLoad, so that call sees this tab already selected.
+                // Opens the fourth tab (index 3), so tabControlMain needs at least four pages or
+                // this throws. It runs before FrmMainLoad, so that call sees this tab already
+                // selected.
                 this.tabControlMain.SelectedIndex = 3;
                 this.FrmMainLoad();
             }

@@ -22,7 +22,7 @@ namespace JXC
                 string pageID = amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(8544);
                 string PageName = TUserPagesManage.getPageName(pageID);
 
-                // Rights are checked against the user type of F6xhYO7I1p for this page ID before
+                // Rights are checked against the user type of currentUser for this page ID before
                 // any form is built, so a denied click only shows the message and returns.
                 if (TUserRightsManage.HasRight(currentUser.usertype, pageID) == false)
                 {

@@ -8,7 +8,7 @@ namespace JXC
         /// <summary>
         /// Opens the purchase receipt request list as a tab after checking the user's right to page
         /// "10127". Every tab handler below follows the same steps: check rights, build the child
-        /// form, then host it in HQpeaNHJyh unless a tab with the same title is already there.
+        /// form, then host it in tabControlMain unless a tab with the same title is already there.
         /// </summary>
         private void Dosomething(object sender, EventArgs e)
         {

@@ -72,8 +72,8 @@ namespace JXC
                     pg.ToolTipText = "盘点审核";
                     // The tab keeps a reference to the form it hosts in its Tag.
                     pg.Tag = frmGoodsPanDinManage;
-                    // This is an index into the image list of tcPages. Both review tabs use the
-                    // same image.
+                    // This is an index into the image list of tabControlMain. Both review tabs use
+                    // the same image.
                     pg.ImageIndex = 79;
                     tabControlMain.TabPages.Add(pg);
                     tabControlMain.SelectTab(tabControlMain.TabPages.Count - 1);

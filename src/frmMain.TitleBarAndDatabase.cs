@@ -154,7 +154,7 @@ namespace JXC
         private void btnHome_Click(object sender, EventArgs e)
         {
             this.panelHome.Dock = DockStyle.Fill;
-            // BringToFront moves b2O3NtA6eX to the top of the z-order, so it covers sibling
+            // BringToFront moves panelHome to the top of the z-order, so it covers sibling
             // controls that share its area.
             this.panelHome.BringToFront();
         }
@@ -173,8 +173,8 @@ namespace JXC
 
         private void picUser_Click(object sender, EventArgs e)
         {
-            // The coordinates are relative to zkLel80eik, so (0, Height) places ijFeIk8018's
-            // top-left corner at zkLel80eik's bottom-left corner, just below it.
+            // The coordinates are relative to panelUser, so (0, Height) places contextMenuUser's
+            // top-left corner at panelUser's bottom-left corner, just below it.
             this.contextMenuUser.Show(this.panelUser, 0, this.panelUser.Height);
         }
 
