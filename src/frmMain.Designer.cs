@@ -334,12 +334,12 @@ namespace JXC
             this.menuitemBakDbImg = new System.Windows.Forms.ToolStripMenuItem();
             this.stRuku = new System.Windows.Forms.ToolStripMenuItem();
             this.stChuku = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.Dosomething1Item = new System.Windows.Forms.ToolStripMenuItem();
-            this.Dosomething2Item = new System.Windows.Forms.ToolStripMenuItem();
-            this.Dosomething3Item = new System.Windows.Forms.ToolStripMenuItem();
-            this.Dosomething4Item = new System.Windows.Forms.ToolStripMenuItem();
-            this.Dosomething5Item = new System.Windows.Forms.ToolStripMenuItem();
+            this.PurchaseStockInRequestsItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReturnStockInManageItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.GoodsLoadItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.GoodsLoadManageItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.GoodsLoadProgressItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.GoodsLoadReturnsItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DosomethingIssueAddItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DosomethingHelpDocItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DosomethingDeleteTestItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1204,12 +1204,12 @@ namespace JXC
             // menuGroup17
             // 
             this.menuGroup17.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.DosomethingItem,
-                this.Dosomething1Item,
-                this.Dosomething2Item,
-                this.Dosomething3Item,
-                this.Dosomething4Item,
-                this.Dosomething5Item,
+                this.PurchaseStockInRequestsItem,
+                this.ReturnStockInManageItem,
+                this.GoodsLoadItem,
+                this.GoodsLoadManageItem,
+                this.GoodsLoadProgressItem,
+                this.GoodsLoadReturnsItem,
                 this.DosomethingIssueAddItem,
                 this.DosomethingHelpDocItem,
                 this.DosomethingDeleteTestItem,
@@ -2839,35 +2839,35 @@ namespace JXC
             this.stChuku.Name = "stChuku";
             this.stChuku.Text = "stChuku";
             // 
-            // DosomethingItem
+            // PurchaseStockInRequestsItem
             // 
-            this.DosomethingItem.Name = "DosomethingItem";
-            this.DosomethingItem.Text = "DosomethingItem";
+            this.PurchaseStockInRequestsItem.Name = "PurchaseStockInRequestsItem";
+            this.PurchaseStockInRequestsItem.Text = "DosomethingItem";
             // 
-            // Dosomething1Item
+            // ReturnStockInManageItem
             // 
-            this.Dosomething1Item.Name = "Dosomething1Item";
-            this.Dosomething1Item.Text = "Dosomething1Item";
+            this.ReturnStockInManageItem.Name = "ReturnStockInManageItem";
+            this.ReturnStockInManageItem.Text = "Dosomething1Item";
             // 
-            // Dosomething2Item
+            // GoodsLoadItem
             // 
-            this.Dosomething2Item.Name = "Dosomething2Item";
-            this.Dosomething2Item.Text = "Dosomething2Item";
+            this.GoodsLoadItem.Name = "GoodsLoadItem";
+            this.GoodsLoadItem.Text = "Dosomething2Item";
             // 
-            // Dosomething3Item
+            // GoodsLoadManageItem
             // 
-            this.Dosomething3Item.Name = "Dosomething3Item";
-            this.Dosomething3Item.Text = "Dosomething3Item";
+            this.GoodsLoadManageItem.Name = "GoodsLoadManageItem";
+            this.GoodsLoadManageItem.Text = "Dosomething3Item";
             // 
-            // Dosomething4Item
+            // GoodsLoadProgressItem
             // 
-            this.Dosomething4Item.Name = "Dosomething4Item";
-            this.Dosomething4Item.Text = "Dosomething4Item";
+            this.GoodsLoadProgressItem.Name = "GoodsLoadProgressItem";
+            this.GoodsLoadProgressItem.Text = "Dosomething4Item";
             // 
-            // Dosomething5Item
+            // GoodsLoadReturnsItem
             // 
-            this.Dosomething5Item.Name = "Dosomething5Item";
-            this.Dosomething5Item.Text = "Dosomething5Item";
+            this.GoodsLoadReturnsItem.Name = "GoodsLoadReturnsItem";
+            this.GoodsLoadReturnsItem.Text = "Dosomething5Item";
             // 
             // DosomethingIssueAddItem
             // 
@@ -5599,12 +5599,12 @@ namespace JXC
             this.menuitemBakDbImg.Click += this.menuitemBakDbImg_Click;
             this.stRuku.Click += this.stRuku_Click;
             this.stChuku.Click += this.stChuku_Click;
-            this.DosomethingItem.Click += this.Dosomething;
-            this.Dosomething1Item.Click += this.Dosomething1;
-            this.Dosomething2Item.Click += this.Dosomething2;
-            this.Dosomething3Item.Click += this.Dosomething3;
-            this.Dosomething4Item.Click += this.Dosomething4;
-            this.Dosomething5Item.Click += this.Dosomething5;
+            this.PurchaseStockInRequestsItem.Click += this.OpenPurchaseStockInRequests;
+            this.ReturnStockInManageItem.Click += this.OpenReturnStockInManage;
+            this.GoodsLoadItem.Click += this.OpenGoodsLoad;
+            this.GoodsLoadManageItem.Click += this.OpenGoodsLoadManage;
+            this.GoodsLoadProgressItem.Click += this.OpenGoodsLoadProgress;
+            this.GoodsLoadReturnsItem.Click += this.OpenGoodsLoadReturns;
             this.DosomethingIssueAddItem.Click += this.DosomethingIssueAdd;
             this.DosomethingHelpDocItem.Click += this.DosomethingHelpDoc;
             this.DosomethingDeleteTestItem.Click += this.DosomethingDeleteTest;
@@ -6164,12 +6164,12 @@ namespace JXC
         private System.Windows.Forms.ToolStripMenuItem menuitemBakDbImg;
         private System.Windows.Forms.ToolStripMenuItem stRuku;
         private System.Windows.Forms.ToolStripMenuItem stChuku;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingItem;
-        private System.Windows.Forms.ToolStripMenuItem Dosomething1Item;
-        private System.Windows.Forms.ToolStripMenuItem Dosomething2Item;
-        private System.Windows.Forms.ToolStripMenuItem Dosomething3Item;
-        private System.Windows.Forms.ToolStripMenuItem Dosomething4Item;
-        private System.Windows.Forms.ToolStripMenuItem Dosomething5Item;
+        private System.Windows.Forms.ToolStripMenuItem PurchaseStockInRequestsItem;
+        private System.Windows.Forms.ToolStripMenuItem ReturnStockInManageItem;
+        private System.Windows.Forms.ToolStripMenuItem GoodsLoadItem;
+        private System.Windows.Forms.ToolStripMenuItem GoodsLoadManageItem;
+        private System.Windows.Forms.ToolStripMenuItem GoodsLoadProgressItem;
+        private System.Windows.Forms.ToolStripMenuItem GoodsLoadReturnsItem;
         private System.Windows.Forms.ToolStripMenuItem DosomethingIssueAddItem;
         private System.Windows.Forms.ToolStripMenuItem DosomethingHelpDocItem;
         private System.Windows.Forms.ToolStripMenuItem DosomethingDeleteTestItem;

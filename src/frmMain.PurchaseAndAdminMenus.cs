@@ -10,7 +10,7 @@ namespace JXC
         /// "10127". Every tab handler below follows the same steps: check rights, build the child
         /// form, then host it in tabControlMain unless a tab with the same title is already there.
         /// </summary>
-        private void Dosomething(object sender, EventArgs e)
+        private void OpenPurchaseStockInRequests(object sender, EventArgs e)
         {
             try
             {
@@ -66,7 +66,7 @@ namespace JXC
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
             }
         }
-		private void Dosomething1(object sender, EventArgs e)
+		private void OpenReturnStockInManage(object sender, EventArgs e)
         {
             try
             {
@@ -109,7 +109,7 @@ namespace JXC
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
             }
         }
-        private void Dosomething2(object sender, EventArgs e)
+        private void OpenGoodsLoad(object sender, EventArgs e)
         {
             try
             {
@@ -148,7 +148,7 @@ namespace JXC
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
             }
         }
-        private void Dosomething3(object sender, EventArgs e)
+        private void OpenGoodsLoadManage(object sender, EventArgs e)
         {
             try
             {
@@ -191,7 +191,7 @@ namespace JXC
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
             }
         }
-        private void Dosomething4(object sender, EventArgs e)
+        private void OpenGoodsLoadProgress(object sender, EventArgs e)
         {
             try
             {
@@ -231,7 +231,7 @@ namespace JXC
             }
         }
 
-        private void Dosomething5(object sender, EventArgs e)
+        private void OpenGoodsLoadReturns(object sender, EventArgs e)
         {
             try
             {

@@ -117,7 +117,7 @@ namespace JXC.Tests
             Assert.Equal(1m, TBaseGoodNum.GetGoodNum(store, "QT-G2"));
         }
 
-        // frmOtherRuku 删除选中行(按单号+物品删 tOtherRukuGood)，保存后 frmOtherRukuManageNoPrice(Dosomething1Item)
+        // frmOtherRuku 删除选中行(按单号+物品删 tOtherRukuGood)，保存后 frmOtherRukuManageNoPrice(ReturnStockInManageItem)
         // 按仓库列出单据(ST_Ruku)和它剩下的明细
         [Fact]
         public void OtherStockInLineDeletedThenListedInItsManager()
