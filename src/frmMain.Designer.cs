@@ -340,16 +340,16 @@ namespace JXC
             this.GoodsLoadManageItem = new System.Windows.Forms.ToolStripMenuItem();
             this.GoodsLoadProgressItem = new System.Windows.Forms.ToolStripMenuItem();
             this.GoodsLoadReturnsItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingIssueAddItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingHelpDocItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingDeleteTestItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingOpLogItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.IssueAddItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.HelpFileItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ClearTestDataItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.OperationLogItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DosomethingOrderAckItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DosomethingPOItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DosomethingPO2Item = new System.Windows.Forms.ToolStripMenuItem();
             this.DosomethingPO1Item = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingPowerItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingUserPageItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.VersionManageItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.UserPageManageItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemJianYanReport = new System.Windows.Forms.ToolStripMenuItem();
             this.menuProcessManageMakerOrder = new System.Windows.Forms.ToolStripMenuItem();
             this.menuProcessManageMakerPlan = new System.Windows.Forms.ToolStripMenuItem();
@@ -1210,16 +1210,16 @@ namespace JXC
                 this.GoodsLoadManageItem,
                 this.GoodsLoadProgressItem,
                 this.GoodsLoadReturnsItem,
-                this.DosomethingIssueAddItem,
-                this.DosomethingHelpDocItem,
-                this.DosomethingDeleteTestItem,
-                this.DosomethingOpLogItem,
+                this.IssueAddItem,
+                this.HelpFileItem,
+                this.ClearTestDataItem,
+                this.OperationLogItem,
                 this.DosomethingOrderAckItem,
                 this.DosomethingPOItem,
                 this.DosomethingPO2Item,
                 this.DosomethingPO1Item,
-                this.DosomethingPowerItem,
-                this.DosomethingUserPageItem});
+                this.VersionManageItem,
+                this.UserPageManageItem});
             this.menuGroup17.Name = "menuGroup17";
             this.menuGroup17.Text = "G17";
             // 
@@ -2869,25 +2869,25 @@ namespace JXC
             this.GoodsLoadReturnsItem.Name = "GoodsLoadReturnsItem";
             this.GoodsLoadReturnsItem.Text = "Dosomething5Item";
             // 
-            // DosomethingIssueAddItem
+            // IssueAddItem
             // 
-            this.DosomethingIssueAddItem.Name = "DosomethingIssueAddItem";
-            this.DosomethingIssueAddItem.Text = "DosomethingIssueAddItem";
+            this.IssueAddItem.Name = "IssueAddItem";
+            this.IssueAddItem.Text = "DosomethingIssueAddItem";
             // 
-            // DosomethingHelpDocItem
+            // HelpFileItem
             // 
-            this.DosomethingHelpDocItem.Name = "DosomethingHelpDocItem";
-            this.DosomethingHelpDocItem.Text = "DosomethingHelpDocItem";
+            this.HelpFileItem.Name = "HelpFileItem";
+            this.HelpFileItem.Text = "DosomethingHelpDocItem";
             // 
-            // DosomethingDeleteTestItem
+            // ClearTestDataItem
             // 
-            this.DosomethingDeleteTestItem.Name = "DosomethingDeleteTestItem";
-            this.DosomethingDeleteTestItem.Text = "DosomethingDeleteTestItem";
+            this.ClearTestDataItem.Name = "DosomethingDeleteTestItem";
+            this.ClearTestDataItem.Text = "DosomethingDeleteTestItem";
             // 
-            // DosomethingOpLogItem
+            // OperationLogItem
             // 
-            this.DosomethingOpLogItem.Name = "DosomethingOpLogItem";
-            this.DosomethingOpLogItem.Text = "DosomethingOpLogItem";
+            this.OperationLogItem.Name = "OperationLogItem";
+            this.OperationLogItem.Text = "DosomethingOpLogItem";
             // 
             // DosomethingOrderAckItem
             // 
@@ -2909,15 +2909,15 @@ namespace JXC
             this.DosomethingPO1Item.Name = "DosomethingPO1Item";
             this.DosomethingPO1Item.Text = "DosomethingPO1Item";
             // 
-            // DosomethingPowerItem
+            // VersionManageItem
             // 
-            this.DosomethingPowerItem.Name = "DosomethingPowerItem";
-            this.DosomethingPowerItem.Text = "DosomethingPowerItem";
+            this.VersionManageItem.Name = "VersionManageItem";
+            this.VersionManageItem.Text = "DosomethingPowerItem";
             // 
-            // DosomethingUserPageItem
+            // UserPageManageItem
             // 
-            this.DosomethingUserPageItem.Name = "DosomethingUserPageItem";
-            this.DosomethingUserPageItem.Text = "DosomethingUserPageItem";
+            this.UserPageManageItem.Name = "UserPageManageItem";
+            this.UserPageManageItem.Text = "DosomethingUserPageItem";
             // 
             // menuItemJianYanReport
             // 
@@ -5605,16 +5605,16 @@ namespace JXC
             this.GoodsLoadManageItem.Click += this.OpenGoodsLoadManage;
             this.GoodsLoadProgressItem.Click += this.OpenGoodsLoadProgress;
             this.GoodsLoadReturnsItem.Click += this.OpenGoodsLoadReturns;
-            this.DosomethingIssueAddItem.Click += this.DosomethingIssueAdd;
-            this.DosomethingHelpDocItem.Click += this.DosomethingHelpDoc;
-            this.DosomethingDeleteTestItem.Click += this.DosomethingDeleteTest;
-            this.DosomethingOpLogItem.Click += this.DosomethingOpLog;
+            this.IssueAddItem.Click += this.OpenIssueAdd;
+            this.HelpFileItem.Click += this.OpenHelpFile;
+            this.ClearTestDataItem.Click += this.ClearTestData;
+            this.OperationLogItem.Click += this.OpenOperationLog;
             this.DosomethingOrderAckItem.Click += this.DosomethingOrderAck;
             this.DosomethingPOItem.Click += this.DosomethingPO;
             this.DosomethingPO2Item.Click += this.DosomethingPO2;
             this.DosomethingPO1Item.Click += this.DosomethingPO1;
-            this.DosomethingPowerItem.Click += this.DosomethingPower;
-            this.DosomethingUserPageItem.Click += this.DosomethingUserPage;
+            this.VersionManageItem.Click += this.OpenVersionManage;
+            this.UserPageManageItem.Click += this.OpenUserPageManage;
             this.menuItemJianYanReport.Click += this.menuItemJianYanReport_Click;
             this.menuProcessManageMakerOrder.Click += this.menuProcessManageMakerOrder_Click;
             this.menuProcessManageMakerPlan.Click += this.menuProcessManageMakerPlan_Click;
@@ -6170,16 +6170,16 @@ namespace JXC
         private System.Windows.Forms.ToolStripMenuItem GoodsLoadManageItem;
         private System.Windows.Forms.ToolStripMenuItem GoodsLoadProgressItem;
         private System.Windows.Forms.ToolStripMenuItem GoodsLoadReturnsItem;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingIssueAddItem;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingHelpDocItem;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingDeleteTestItem;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingOpLogItem;
+        private System.Windows.Forms.ToolStripMenuItem IssueAddItem;
+        private System.Windows.Forms.ToolStripMenuItem HelpFileItem;
+        private System.Windows.Forms.ToolStripMenuItem ClearTestDataItem;
+        private System.Windows.Forms.ToolStripMenuItem OperationLogItem;
         private System.Windows.Forms.ToolStripMenuItem DosomethingOrderAckItem;
         private System.Windows.Forms.ToolStripMenuItem DosomethingPOItem;
         private System.Windows.Forms.ToolStripMenuItem DosomethingPO2Item;
         private System.Windows.Forms.ToolStripMenuItem DosomethingPO1Item;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingPowerItem;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingUserPageItem;
+        private System.Windows.Forms.ToolStripMenuItem VersionManageItem;
+        private System.Windows.Forms.ToolStripMenuItem UserPageManageItem;
         private System.Windows.Forms.ToolStripMenuItem menuItemJianYanReport;
         private System.Windows.Forms.ToolStripMenuItem menuProcessManageMakerOrder;
         private System.Windows.Forms.ToolStripMenuItem menuProcessManageMakerPlan;

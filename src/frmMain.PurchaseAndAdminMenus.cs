@@ -279,7 +279,7 @@ namespace JXC
         /// Opens the release notes editor as a modal dialog, with no page right checked.
         /// ShowInTaskbar false keeps the dialog off the taskbar.
         /// </summary>
-        private void DosomethingIssueAdd(object sender, EventArgs e)
+        private void OpenIssueAdd(object sender, EventArgs e)
         {
             try
             {
@@ -300,7 +300,7 @@ namespace JXC
         /// current directory and opened through the shell's handler for .chm files. A missing file
         /// or missing handler raises an exception, which the catch shows and logs.
         /// </summary>
-        private void DosomethingHelpDoc(object sender, EventArgs e)
+        private void OpenHelpFile(object sender, EventArgs e)
         {
             try
             {
@@ -318,7 +318,7 @@ namespace JXC
         /// Clears order detail and order detail BOM data. In the demo build only the admin usertype
         /// may run it. Otherwise HasRightDog must also pass alongside the admin check.
         /// </summary>
-        private void DosomethingDeleteTest(object sender, EventArgs e)
+        private void ClearTestData(object sender, EventArgs e)
         {
             try
             {
@@ -356,7 +356,7 @@ namespace JXC
             }
         }
  
-        private void DosomethingOpLog(object sender, EventArgs e)
+        private void OpenOperationLog(object sender, EventArgs e)
         {
             try
             {
@@ -558,7 +558,7 @@ namespace JXC
         /// Opens the version dialog modally after the admin checks. This handler has no try/catch,
         /// so an exception here is neither shown nor logged by it.
         /// </summary>
-        private void DosomethingPower(object sender, EventArgs e)
+        private void OpenVersionManage(object sender, EventArgs e)
         {
             if (com.PelraVo.Common.TConst.isDemoVersion)
             {
@@ -584,10 +584,10 @@ namespace JXC
         }
 
         /// <summary>
-        /// Opens menu administration as a tab after the same admin checks. Like DosomethingPower it
+        /// Opens menu administration as a tab after the same admin checks. Like OpenVersionManage it
         /// has no try/catch, so exceptions are not reported by this method.
         /// </summary>
-        private void DosomethingUserPage(object sender, EventArgs e)
+        private void OpenUserPageManage(object sender, EventArgs e)
         {
             //用户使用权管理
             if (com.PelraVo.Common.TConst.isDemoVersion)
