@@ -344,10 +344,10 @@ namespace JXC
             this.HelpFileItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ClearTestDataItem = new System.Windows.Forms.ToolStripMenuItem();
             this.OperationLogItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingOrderAckItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingPOItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingPO2Item = new System.Windows.Forms.ToolStripMenuItem();
-            this.DosomethingPO1Item = new System.Windows.Forms.ToolStripMenuItem();
+            this.PurchaseOrderReceiptItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PurchaseOrderForwardItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SupplierOrdersItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PurchaseOrderItem = new System.Windows.Forms.ToolStripMenuItem();
             this.VersionManageItem = new System.Windows.Forms.ToolStripMenuItem();
             this.UserPageManageItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemJianYanReport = new System.Windows.Forms.ToolStripMenuItem();
@@ -1214,10 +1214,10 @@ namespace JXC
                 this.HelpFileItem,
                 this.ClearTestDataItem,
                 this.OperationLogItem,
-                this.DosomethingOrderAckItem,
-                this.DosomethingPOItem,
-                this.DosomethingPO2Item,
-                this.DosomethingPO1Item,
+                this.PurchaseOrderReceiptItem,
+                this.PurchaseOrderForwardItem,
+                this.SupplierOrdersItem,
+                this.PurchaseOrderItem,
                 this.VersionManageItem,
                 this.UserPageManageItem});
             this.menuGroup17.Name = "menuGroup17";
@@ -2889,25 +2889,25 @@ namespace JXC
             this.OperationLogItem.Name = "OperationLogItem";
             this.OperationLogItem.Text = "DosomethingOpLogItem";
             // 
-            // DosomethingOrderAckItem
+            // PurchaseOrderReceiptItem
             // 
-            this.DosomethingOrderAckItem.Name = "DosomethingOrderAckItem";
-            this.DosomethingOrderAckItem.Text = "DosomethingOrderAckItem";
+            this.PurchaseOrderReceiptItem.Name = "PurchaseOrderReceiptItem";
+            this.PurchaseOrderReceiptItem.Text = "DosomethingOrderAckItem";
             // 
-            // DosomethingPOItem
+            // PurchaseOrderForwardItem
             // 
-            this.DosomethingPOItem.Name = "DosomethingPOItem";
-            this.DosomethingPOItem.Text = "DosomethingPOItem";
+            this.PurchaseOrderForwardItem.Name = "PurchaseOrderForwardItem";
+            this.PurchaseOrderForwardItem.Text = "DosomethingPOItem";
             // 
-            // DosomethingPO2Item
+            // SupplierOrdersItem
             // 
-            this.DosomethingPO2Item.Name = "DosomethingPO2Item";
-            this.DosomethingPO2Item.Text = "DosomethingPO2Item";
+            this.SupplierOrdersItem.Name = "SupplierOrdersItem";
+            this.SupplierOrdersItem.Text = "DosomethingPO2Item";
             // 
-            // DosomethingPO1Item
+            // PurchaseOrderItem
             // 
-            this.DosomethingPO1Item.Name = "DosomethingPO1Item";
-            this.DosomethingPO1Item.Text = "DosomethingPO1Item";
+            this.PurchaseOrderItem.Name = "PurchaseOrderItem";
+            this.PurchaseOrderItem.Text = "DosomethingPO1Item";
             // 
             // VersionManageItem
             // 
@@ -5609,10 +5609,10 @@ namespace JXC
             this.HelpFileItem.Click += this.OpenHelpFile;
             this.ClearTestDataItem.Click += this.ClearTestData;
             this.OperationLogItem.Click += this.OpenOperationLog;
-            this.DosomethingOrderAckItem.Click += this.DosomethingOrderAck;
-            this.DosomethingPOItem.Click += this.DosomethingPO;
-            this.DosomethingPO2Item.Click += this.DosomethingPO2;
-            this.DosomethingPO1Item.Click += this.DosomethingPO1;
+            this.PurchaseOrderReceiptItem.Click += this.OpenPurchaseOrderReceipt;
+            this.PurchaseOrderForwardItem.Click += this.ForwardToPurchaseOrder;
+            this.SupplierOrdersItem.Click += this.OpenSupplierOrders;
+            this.PurchaseOrderItem.Click += this.OpenPurchaseOrder;
             this.VersionManageItem.Click += this.OpenVersionManage;
             this.UserPageManageItem.Click += this.OpenUserPageManage;
             this.menuItemJianYanReport.Click += this.menuItemJianYanReport_Click;
@@ -6174,10 +6174,10 @@ namespace JXC
         private System.Windows.Forms.ToolStripMenuItem HelpFileItem;
         private System.Windows.Forms.ToolStripMenuItem ClearTestDataItem;
         private System.Windows.Forms.ToolStripMenuItem OperationLogItem;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingOrderAckItem;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingPOItem;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingPO2Item;
-        private System.Windows.Forms.ToolStripMenuItem DosomethingPO1Item;
+        private System.Windows.Forms.ToolStripMenuItem PurchaseOrderReceiptItem;
+        private System.Windows.Forms.ToolStripMenuItem PurchaseOrderForwardItem;
+        private System.Windows.Forms.ToolStripMenuItem SupplierOrdersItem;
+        private System.Windows.Forms.ToolStripMenuItem PurchaseOrderItem;
         private System.Windows.Forms.ToolStripMenuItem VersionManageItem;
         private System.Windows.Forms.ToolStripMenuItem UserPageManageItem;
         private System.Windows.Forms.ToolStripMenuItem menuItemJianYanReport;

@@ -416,7 +416,7 @@ namespace JXC
         /// Opens the order receipt list as a tab; the three SetInfo flags select this mode of
         /// frmOrderManage.
         /// </summary>
-        private void DosomethingOrderAck(object sender, EventArgs e)
+        private void OpenPurchaseOrderReceipt(object sender, EventArgs e)
         {
             try
             {
@@ -461,14 +461,14 @@ namespace JXC
             }
         }
         /// <summary>
-        /// Forwards to DosomethingPO1, so whatever is wired to this handler opens the purchase
+        /// Forwards to OpenPurchaseOrder, so whatever is wired to this handler opens the purchase
         /// order tab with the same rights check.
         /// </summary>
-        private void DosomethingPO(object sender, EventArgs e)
+        private void ForwardToPurchaseOrder(object sender, EventArgs e)
         {            
-            DosomethingPO1(sender, e);    
+            OpenPurchaseOrder(sender, e);    
         }
-        private void DosomethingPO2(object sender, EventArgs e)
+        private void OpenSupplierOrders(object sender, EventArgs e)
         {
             try
             {
@@ -512,7 +512,7 @@ namespace JXC
 		/// Opens the purchase order form as a tab, passing a freshly constructed TOrder through
 		/// SetInfo.
 		/// </summary>
-		private void DosomethingPO1(object sender, EventArgs e)
+		private void OpenPurchaseOrder(object sender, EventArgs e)
         {
             try
             {

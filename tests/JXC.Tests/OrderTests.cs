@@ -480,7 +480,7 @@ namespace JXC.Tests
             return code;
         }
 
-        // 采购订单收货(DosomethingOrderAckItem)：订单管理切到采购订单，审核一张已登记的采购订单，再改为已计划；明细随行显示
+        // 采购订单收货(PurchaseOrderReceiptItem)：订单管理切到采购订单，审核一张已登记的采购订单，再改为已计划；明细随行显示
         [Fact]
         public void OrderReceiptPageChecksAPurchaseOrderAndMovesItsStatus()
         {
@@ -517,7 +517,7 @@ namespace JXC.Tests
             Assert.Equal(2, lines);
         }
 
-        // 供应商订单(DosomethingPO2Item → frmOrderSSum)：选下达部门，"订单查帐"列出发给该部门的订单行，"订单汇总"列出全部部门的
+        // 供应商订单(SupplierOrdersItem → frmOrderSSum)：选下达部门，"订单查帐"列出发给该部门的订单行，"订单汇总"列出全部部门的
         [Fact]
         public void SupplierOrderSummaryListsTheOrderLinesOfADepartment()
         {
