@@ -233,7 +233,7 @@ namespace JXC
                 log.ErrorLog();
             }
         }
-        private void barButtonItem1_ItemClick(object sender, EventArgs e)
+        private void PartnerAccountsMenu_Click(object sender, EventArgs e)
         {
             //往来单位
             try
@@ -288,7 +288,7 @@ namespace JXC
                 log.ErrorLog();
             }
         }
-        private void barButtonItem22_ItemClick(object sender, EventArgs e)
+        private void SuppliersMenu_Click(object sender, EventArgs e)
         {
             //供应商信息
             try
@@ -331,7 +331,7 @@ namespace JXC
                 log.ErrorLog();
             }
         }
-        private void barButtonItem23_ItemClick(object sender, EventArgs e)
+        private void CustomersMenu_Click(object sender, EventArgs e)
         {
             //客户信息
             try
@@ -374,7 +374,7 @@ namespace JXC
         private void barButtonItem24_ItemClick(object sender, EventArgs e)
         {
         }
-        private void barButtonItem5_ItemClick(object sender, EventArgs e)
+        private void PurchaseStockInMenu_Click(object sender, EventArgs e)
         {
             //入库管理
             try
@@ -420,7 +420,7 @@ namespace JXC
                 log.ErrorLog();
             }
         }
-        private void barButtonItem12_ItemClick(object sender, EventArgs e)
+        private void PurchaseReturnMenu_Click(object sender, EventArgs e)
         {
             //采购管理
             try
@@ -468,7 +468,7 @@ namespace JXC
                 log.ErrorLog();
             }
         }
-        private void barButtonItem7_ItemClick(object sender, EventArgs e)
+        private void SalesMenu_Click(object sender, EventArgs e)
         {
             //销售管理
             try
@@ -515,7 +515,7 @@ namespace JXC
 
         }
         //about关于  
-        private void barButtonItem9_ItemClick(object sender, EventArgs e)
+        private void AboutMenu_Click(object sender, EventArgs e)
         {
             //about form
             Forms.frmAboutNew about = new Forms.frmAboutNew();
@@ -525,7 +525,7 @@ namespace JXC
             about.ShowDialog();
 
         }
-        private void barButtonItem20_ItemClick(object sender, EventArgs e)
+        private void SalesReturnMenu_Click(object sender, EventArgs e)
         {
             //销售单
             try

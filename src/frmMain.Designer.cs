@@ -184,15 +184,15 @@ namespace JXC
             this.tsmQualityYiChang = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmQualityYiChangChuLi = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmQualityWaiGou = new System.Windows.Forms.ToolStripMenuItem();
-            this.barButtonItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.barButtonItem22 = new System.Windows.Forms.ToolStripMenuItem();
-            this.barButtonItem23 = new System.Windows.Forms.ToolStripMenuItem();
+            this.PartnerAccountsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.SuppliersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.CustomersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.barButtonItem24 = new System.Windows.Forms.ToolStripMenuItem();
-            this.barButtonItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.barButtonItem12 = new System.Windows.Forms.ToolStripMenuItem();
-            this.barButtonItem7 = new System.Windows.Forms.ToolStripMenuItem();
-            this.barButtonItem9 = new System.Windows.Forms.ToolStripMenuItem();
-            this.barButtonItem20 = new System.Windows.Forms.ToolStripMenuItem();
+            this.PurchaseStockInMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.PurchaseReturnMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.SalesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.AboutMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.SalesReturnMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.BaseInfoMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.DepartmentMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.StockInMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -994,15 +994,15 @@ namespace JXC
             // menuGroup6
             // 
             this.menuGroup6.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.barButtonItem1,
-                this.barButtonItem22,
-                this.barButtonItem23,
+                this.PartnerAccountsMenu,
+                this.SuppliersMenu,
+                this.CustomersMenu,
                 this.barButtonItem24,
-                this.barButtonItem5,
-                this.barButtonItem12,
-                this.barButtonItem7,
-                this.barButtonItem9,
-                this.barButtonItem20});
+                this.PurchaseStockInMenu,
+                this.PurchaseReturnMenu,
+                this.SalesMenu,
+                this.AboutMenu,
+                this.SalesReturnMenu});
             this.menuGroup6.Name = "menuGroup6";
             this.menuGroup6.Text = "G6";
             // 
@@ -2089,50 +2089,50 @@ namespace JXC
             this.tsmQualityWaiGou.Name = "tsmQualityWaiGou";
             this.tsmQualityWaiGou.Text = "tsmQualityWaiGou";
             // 
-            // barButtonItem1
+            // PartnerAccountsMenu
             // 
-            this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem1.Text = "barButtonItem1";
+            this.PartnerAccountsMenu.Name = "PartnerAccountsMenu";
+            this.PartnerAccountsMenu.Text = "barButtonItem1";
             // 
-            // barButtonItem22
+            // SuppliersMenu
             // 
-            this.barButtonItem22.Name = "barButtonItem22";
-            this.barButtonItem22.Text = "barButtonItem22";
+            this.SuppliersMenu.Name = "SuppliersMenu";
+            this.SuppliersMenu.Text = "barButtonItem22";
             // 
-            // barButtonItem23
+            // CustomersMenu
             // 
-            this.barButtonItem23.Name = "barButtonItem23";
-            this.barButtonItem23.Text = "barButtonItem23";
+            this.CustomersMenu.Name = "CustomersMenu";
+            this.CustomersMenu.Text = "barButtonItem23";
             // 
             // barButtonItem24
             // 
             this.barButtonItem24.Name = "barButtonItem24";
             this.barButtonItem24.Text = "barButtonItem24";
             // 
-            // barButtonItem5
+            // PurchaseStockInMenu
             // 
-            this.barButtonItem5.Name = "barButtonItem5";
-            this.barButtonItem5.Text = "barButtonItem5";
+            this.PurchaseStockInMenu.Name = "PurchaseStockInMenu";
+            this.PurchaseStockInMenu.Text = "barButtonItem5";
             // 
-            // barButtonItem12
+            // PurchaseReturnMenu
             // 
-            this.barButtonItem12.Name = "barButtonItem12";
-            this.barButtonItem12.Text = "barButtonItem12";
+            this.PurchaseReturnMenu.Name = "PurchaseReturnMenu";
+            this.PurchaseReturnMenu.Text = "barButtonItem12";
             // 
-            // barButtonItem7
+            // SalesMenu
             // 
-            this.barButtonItem7.Name = "barButtonItem7";
-            this.barButtonItem7.Text = "barButtonItem7";
+            this.SalesMenu.Name = "SalesMenu";
+            this.SalesMenu.Text = "barButtonItem7";
             // 
-            // barButtonItem9
+            // AboutMenu
             // 
-            this.barButtonItem9.Name = "barButtonItem9";
-            this.barButtonItem9.Text = "barButtonItem9";
+            this.AboutMenu.Name = "AboutMenu";
+            this.AboutMenu.Text = "barButtonItem9";
             // 
-            // barButtonItem20
+            // SalesReturnMenu
             // 
-            this.barButtonItem20.Name = "barButtonItem20";
-            this.barButtonItem20.Text = "barButtonItem20";
+            this.SalesReturnMenu.Name = "SalesReturnMenu";
+            this.SalesReturnMenu.Text = "barButtonItem20";
             // 
             // BaseInfoMenu
             // 
@@ -5450,15 +5450,15 @@ namespace JXC
             // 
             this.Load += this.frmMain_Load;
             this.FormClosing += this.frmMain_FormClosing;
-            this.barButtonItem1.Click += this.barButtonItem1_ItemClick;
-            this.barButtonItem22.Click += this.barButtonItem22_ItemClick;
-            this.barButtonItem23.Click += this.barButtonItem23_ItemClick;
+            this.PartnerAccountsMenu.Click += this.PartnerAccountsMenu_Click;
+            this.SuppliersMenu.Click += this.SuppliersMenu_Click;
+            this.CustomersMenu.Click += this.CustomersMenu_Click;
             this.barButtonItem24.Click += this.barButtonItem24_ItemClick;
-            this.barButtonItem5.Click += this.barButtonItem5_ItemClick;
-            this.barButtonItem12.Click += this.barButtonItem12_ItemClick;
-            this.barButtonItem7.Click += this.barButtonItem7_ItemClick;
-            this.barButtonItem9.Click += this.barButtonItem9_ItemClick;
-            this.barButtonItem20.Click += this.barButtonItem20_ItemClick;
+            this.PurchaseStockInMenu.Click += this.PurchaseStockInMenu_Click;
+            this.PurchaseReturnMenu.Click += this.PurchaseReturnMenu_Click;
+            this.SalesMenu.Click += this.SalesMenu_Click;
+            this.AboutMenu.Click += this.AboutMenu_Click;
+            this.SalesReturnMenu.Click += this.SalesReturnMenu_Click;
             this.BaseInfoMenu.Click += this.BaseInfoMenu_Click;
             this.DepartmentMenu.Click += this.DepartmentMenu_Click;
             this.StockInMenu.Click += this.StockInMenu_Click;
@@ -6014,15 +6014,15 @@ namespace JXC
         private System.Windows.Forms.ToolStripMenuItem tsmQualityYiChang;
         private System.Windows.Forms.ToolStripMenuItem tsmQualityYiChangChuLi;
         private System.Windows.Forms.ToolStripMenuItem tsmQualityWaiGou;
-        private System.Windows.Forms.ToolStripMenuItem barButtonItem1;
-        private System.Windows.Forms.ToolStripMenuItem barButtonItem22;
-        private System.Windows.Forms.ToolStripMenuItem barButtonItem23;
+        private System.Windows.Forms.ToolStripMenuItem PartnerAccountsMenu;
+        private System.Windows.Forms.ToolStripMenuItem SuppliersMenu;
+        private System.Windows.Forms.ToolStripMenuItem CustomersMenu;
         private System.Windows.Forms.ToolStripMenuItem barButtonItem24;
-        private System.Windows.Forms.ToolStripMenuItem barButtonItem5;
-        private System.Windows.Forms.ToolStripMenuItem barButtonItem12;
-        private System.Windows.Forms.ToolStripMenuItem barButtonItem7;
-        private System.Windows.Forms.ToolStripMenuItem barButtonItem9;
-        private System.Windows.Forms.ToolStripMenuItem barButtonItem20;
+        private System.Windows.Forms.ToolStripMenuItem PurchaseStockInMenu;
+        private System.Windows.Forms.ToolStripMenuItem PurchaseReturnMenu;
+        private System.Windows.Forms.ToolStripMenuItem SalesMenu;
+        private System.Windows.Forms.ToolStripMenuItem AboutMenu;
+        private System.Windows.Forms.ToolStripMenuItem SalesReturnMenu;
         private System.Windows.Forms.ToolStripMenuItem BaseInfoMenu;
         private System.Windows.Forms.ToolStripMenuItem DepartmentMenu;
         private System.Windows.Forms.ToolStripMenuItem StockInMenu;

@@ -42,7 +42,7 @@ namespace JXC.Tests
                 Assert.Equal("首页", tabs.TabPages[0].Text);
                 int homePages = tabs.TabPages.Count;
 
-                Call(main, "barButtonItem1_ItemClick", main, EventArgs.Empty);
+                Call(main, "PartnerAccountsMenu_Click", main, EventArgs.Empty);
                 Assert.Equal(homePages + 1, tabs.TabPages.Count);
                 Assert.Equal("往来帐户", tabs.SelectedTab.Text);
 
@@ -51,13 +51,13 @@ namespace JXC.Tests
                     .Invoke(tabs, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
                 Assert.Equal(homePages, tabs.TabPages.Count);
 
-                Call(main, "barButtonItem1_ItemClick", main, EventArgs.Empty);
+                Call(main, "PartnerAccountsMenu_Click", main, EventArgs.Empty);
                 Field<ToolStripMenuItem>(main, "mnuCloseAll").PerformClick();
                 Assert.Equal(2, tabs.TabPages.Count);
 
                 // a page that cancels its closing (Cancel on "leave without saving?") is asked
                 // once, stays open, and closing all ends
-                Call(main, "barButtonItem1_ItemClick", main, EventArgs.Empty);
+                Call(main, "PartnerAccountsMenu_Click", main, EventArgs.Empty);
                 int asked = 0;
                 ((Form)tabs.SelectedTab.Tag).FormClosing += (s, e) => e.Cancel = ++asked < 3;
                 Field<ToolStripMenuItem>(main, "mnuCloseAll").PerformClick();

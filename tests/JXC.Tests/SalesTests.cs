@@ -113,7 +113,7 @@ namespace JXC.Tests
             new TXiaoShouGood { xCode = code, xGoodCode = goodCode, xGoodLeibie = "", xGoodSellPrice = price, Rate = 1, xGoodNum = num, xGoodZongJia = num * price, xGoodDate = DateTime.Now.ToString(TConst.DateFormatStr), xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, xGoodIsXiaoshou = isSale ? TConst.GoodIsXiaoshou : TConst.GoodIsNotXiaoshou, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
         }
 
-        // frmXiaoshou(销售 barButtonItem7 / 退货 barButtonItem20)：打开窗体，录入两行(frmXiaoshouAdd 写的行)，
+        // frmXiaoshou(销售 SalesMenu / 退货 SalesReturnMenu)：打开窗体，录入两行(frmXiaoshouAdd 写的行)，
         // 刷新表格，选仓库、客户、经办人，点保存并确认
         private static string SaveThroughSalesForm(string tuihuoMark, string store, string good, string customerName, decimal num1, decimal num2, out decimal total, out string said)
         {
