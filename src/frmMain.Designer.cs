@@ -471,12 +471,12 @@ namespace JXC
             this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton10 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
-            this.button17 = new System.Windows.Forms.ToolStripButton();
-            this.button18 = new System.Windows.Forms.ToolStripButton();
-            this.button12 = new System.Windows.Forms.ToolStripButton();
-            this.button14 = new System.Windows.Forms.ToolStripButton();
-            this.button22 = new System.Windows.Forms.ToolStripButton();
-            this.button23 = new System.Windows.Forms.ToolStripButton();
+            this.SimStockInIssueButton = new System.Windows.Forms.ToolStripButton();
+            this.SimStockOutApprovalButton = new System.Windows.Forms.ToolStripButton();
+            this.OutRequestReviewButton = new System.Windows.Forms.ToolStripButton();
+            this.OutReturnReviewButton = new System.Windows.Forms.ToolStripButton();
+            this.InRequestReviewButton = new System.Windows.Forms.ToolStripButton();
+            this.InReturnReviewButton = new System.Windows.Forms.ToolStripButton();
             this.tbtnyiwu_diao = new System.Windows.Forms.ToolStripButton();
             this.contextMenuUser = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuDictionary = new System.Windows.Forms.ToolStripMenuItem();
@@ -3363,12 +3363,12 @@ namespace JXC
                 this.toolStripButton9,
                 this.toolStripButton10,
                 this.toolStripButton11,
-                this.button17,
-                this.button18,
-                this.button12,
-                this.button14,
-                this.button22,
-                this.button23,
+                this.SimStockInIssueButton,
+                this.SimStockOutApprovalButton,
+                this.OutRequestReviewButton,
+                this.OutReturnReviewButton,
+                this.InRequestReviewButton,
+                this.InReturnReviewButton,
                 this.tbtnyiwu_diao});
             this.toolStripMain.Dock = System.Windows.Forms.DockStyle.Top;
             this.toolStripMain.Name = "toolStripMain";
@@ -3593,41 +3593,41 @@ namespace JXC
             this.toolStripButton11.Text = "toolStripButton11";
             this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             // 
-            // button17
+            // SimStockInIssueButton
             // 
-            this.button17.Name = "button17";
-            this.button17.Text = "button17";
-            this.button17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.SimStockInIssueButton.Name = "SimStockInIssueButton";
+            this.SimStockInIssueButton.Text = "button17";
+            this.SimStockInIssueButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             // 
-            // button18
+            // SimStockOutApprovalButton
             // 
-            this.button18.Name = "button18";
-            this.button18.Text = "button18";
-            this.button18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.SimStockOutApprovalButton.Name = "SimStockOutApprovalButton";
+            this.SimStockOutApprovalButton.Text = "button18";
+            this.SimStockOutApprovalButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             // 
-            // button12
+            // OutRequestReviewButton
             // 
-            this.button12.Name = "button12";
-            this.button12.Text = "button12";
-            this.button12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.OutRequestReviewButton.Name = "OutRequestReviewButton";
+            this.OutRequestReviewButton.Text = "button12";
+            this.OutRequestReviewButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             // 
-            // button14
+            // OutReturnReviewButton
             // 
-            this.button14.Name = "button14";
-            this.button14.Text = "button14";
-            this.button14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.OutReturnReviewButton.Name = "OutReturnReviewButton";
+            this.OutReturnReviewButton.Text = "button14";
+            this.OutReturnReviewButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             // 
-            // button22
+            // InRequestReviewButton
             // 
-            this.button22.Name = "button22";
-            this.button22.Text = "button22";
-            this.button22.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.InRequestReviewButton.Name = "InRequestReviewButton";
+            this.InRequestReviewButton.Text = "button22";
+            this.InRequestReviewButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             // 
-            // button23
+            // InReturnReviewButton
             // 
-            this.button23.Name = "button23";
-            this.button23.Text = "button23";
-            this.button23.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.InReturnReviewButton.Name = "InReturnReviewButton";
+            this.InReturnReviewButton.Text = "button23";
+            this.InReturnReviewButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             // 
             // tbtnyiwu_diao
             // 
@@ -5633,12 +5633,12 @@ namespace JXC
             this.kafk.Click += this.kafk_Click;
             this.lyppsp.Click += this.lyppsp_Click;
             this.lzddsh.Click += this.lzddsh_Click;
-            this.button17.Click += this.button17_Click;
-            this.button18.Click += this.button18_Click;
-            this.button12.Click += this.button12_Click;
-            this.button14.Click += this.button14_Click;
-            this.button22.Click += this.button22_Click;
-            this.button23.Click += this.button23_Click;
+            this.SimStockInIssueButton.Click += this.SimStockInIssueButton_Click;
+            this.SimStockOutApprovalButton.Click += this.SimStockOutApprovalButton_Click;
+            this.OutRequestReviewButton.Click += this.OutRequestReviewButton_Click;
+            this.OutReturnReviewButton.Click += this.OutReturnReviewButton_Click;
+            this.InRequestReviewButton.Click += this.InRequestReviewButton_Click;
+            this.InReturnReviewButton.Click += this.InReturnReviewButton_Click;
             this.FillExcel.Click += this.FillExcel_Click;
             this.BackExcel.Click += this.BackExcel_Click;
             this.KesKit.Click += this.KesKit_Click;
@@ -6284,12 +6284,12 @@ namespace JXC
         private System.Windows.Forms.ToolStripButton toolStripButton9;
         private System.Windows.Forms.ToolStripButton toolStripButton10;
         private System.Windows.Forms.ToolStripButton toolStripButton11;
-        private System.Windows.Forms.ToolStripButton button17;
-        private System.Windows.Forms.ToolStripButton button18;
-        private System.Windows.Forms.ToolStripButton button12;
-        private System.Windows.Forms.ToolStripButton button14;
-        private System.Windows.Forms.ToolStripButton button22;
-        private System.Windows.Forms.ToolStripButton button23;
+        private System.Windows.Forms.ToolStripButton SimStockInIssueButton;
+        private System.Windows.Forms.ToolStripButton SimStockOutApprovalButton;
+        private System.Windows.Forms.ToolStripButton OutRequestReviewButton;
+        private System.Windows.Forms.ToolStripButton OutReturnReviewButton;
+        private System.Windows.Forms.ToolStripButton InRequestReviewButton;
+        private System.Windows.Forms.ToolStripButton InReturnReviewButton;
         private System.Windows.Forms.ToolStripButton tbtnyiwu_diao;
         private System.Windows.Forms.ContextMenuStrip contextMenuUser;
         private System.Windows.Forms.ToolStripMenuItem menuDictionary;

@@ -186,7 +186,7 @@ namespace JXC
         /// Opens the simulated receipt issue page. It passes the same inbound preset as
         /// lzddsh_Click, but uses a different form and right key.
         /// </summary>
-        private void button17_Click(object sender, EventArgs e)
+        private void SimStockInIssueButton_Click(object sender, EventArgs e)
         {
             try
             {
@@ -235,7 +235,7 @@ namespace JXC
         /// <summary>
         /// Opens the simulated outbound approval page under the mnjj_mncksh right.
         /// </summary>
-        private void button18_Click(object sender, EventArgs e)
+        private void SimStockOutApprovalButton_Click(object sender, EventArgs e)
         {
             try
             {
@@ -284,7 +284,7 @@ namespace JXC
         /// Opens the outbound request review page. The project's approval switch is checked before
         /// the user's right.
         /// </summary>
-        private void button12_Click(object sender, EventArgs e)
+        private void OutRequestReviewButton_Click(object sender, EventArgs e)
         {
             try
             {
@@ -305,7 +305,8 @@ namespace JXC
                 }
                 Forms.frmWTOutShenHe f = new Forms.frmWTOutShenHe();
                 // frmWTOutShenHe backs both this tab (true) and the outbound-return review in
-                // button14_Click (false). The flag and the title are all that separate them.
+                // OutReturnReviewButton_Click (false). The flag and the title are all that separate
+                // them.
                 f.SetInfo(true);
                 f.SetUserInfo(currentUser);
                 f.SetProjectInfo(currentProject);
@@ -343,10 +344,10 @@ namespace JXC
         }
 
         /// <summary>
-        /// Opens the outbound-return review page. It gates the same way as button12_Click, under
-        /// its own _t right key.
+        /// Opens the outbound-return review page. It gates the same way as
+        /// OutRequestReviewButton_Click, under its own _t right key.
         /// </summary>
-        private void button14_Click(object sender, EventArgs e)
+        private void OutReturnReviewButton_Click(object sender, EventArgs e)
         {
             try
             {
@@ -400,7 +401,7 @@ namespace JXC
         /// Opens the inbound request review page. The project approval switch is checked first, as
         /// for the outbound reviews.
         /// </summary>
-        private void button22_Click(object sender, EventArgs e)
+        private void InRequestReviewButton_Click(object sender, EventArgs e)
         {
             try
             {
@@ -419,7 +420,7 @@ namespace JXC
                 }
                 Forms.frmWTInShenHe f = new Forms.frmWTInShenHe();
                 // frmWTInShenHe backs both this tab (true) and the inbound-return review in
-                // button23_Click (false).
+                // InReturnReviewButton_Click (false).
                 f.setInfo(true);
                 f.SetUserInfo(currentUser);
                 f.SetProjectInfo(currentProject);
@@ -456,7 +457,7 @@ namespace JXC
         /// Opens the inbound-return review page under the wt_wzfk_insh_t right, after the same
         /// project approval check.
         /// </summary>
-        private void button23_Click(object sender, EventArgs e)
+        private void InReturnReviewButton_Click(object sender, EventArgs e)
         {
             try
             {

@@ -313,7 +313,7 @@ namespace JXC.Tests
             }
         }
 
-        // frmWNChuku(button18)：frmWNChukuAdd 录入两行出库明细，先不录来源就保存(被拦下)，录入来源后保存：
+        // frmWNChuku(SimStockOutApprovalButton)：frmWNChukuAdd 录入两行出库明细，先不录来源就保存(被拦下)，录入来源后保存：
         // 明细完成标志、仓库库存按第 7 列数量减少，表格清空、换新单号
         [Fact]
         public void InternalStockOutSavedThroughItsFormLowersTheStock()
