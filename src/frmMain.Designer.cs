@@ -368,9 +368,9 @@ namespace JXC
             this.kafk = new System.Windows.Forms.ToolStripMenuItem();
             this.lyppsp = new System.Windows.Forms.ToolStripMenuItem();
             this.lzddsh = new System.Windows.Forms.ToolStripMenuItem();
-            this.FillExcel = new System.Windows.Forms.ToolStripMenuItem();
-            this.BackExcel = new System.Windows.Forms.ToolStripMenuItem();
-            this.KesKit = new System.Windows.Forms.ToolStripMenuItem();
+            this.ClientGoodsDispatchMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ClientGoodsReturnMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ClientGoodsRecoveryMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.OpenWTInManage = new System.Windows.Forms.ToolStripMenuItem();
             this.OpenWWLingyong = new System.Windows.Forms.ToolStripMenuItem();
             this.OpenWWSRuku = new System.Windows.Forms.ToolStripMenuItem();
@@ -1250,9 +1250,9 @@ namespace JXC
                 this.kafk,
                 this.lyppsp,
                 this.lzddsh,
-                this.FillExcel,
-                this.BackExcel,
-                this.KesKit});
+                this.ClientGoodsDispatchMenu,
+                this.ClientGoodsReturnMenu,
+                this.ClientGoodsRecoveryMenu});
             this.menuGroup19.Name = "menuGroup19";
             this.menuGroup19.Text = "G19";
             // 
@@ -3009,20 +3009,20 @@ namespace JXC
             this.lzddsh.Name = "lzddsh";
             this.lzddsh.Text = "lzddsh";
             // 
-            // FillExcel
+            // ClientGoodsDispatchMenu
             // 
-            this.FillExcel.Name = "FillExcel";
-            this.FillExcel.Text = "FillExcel";
+            this.ClientGoodsDispatchMenu.Name = "ClientGoodsDispatchMenu";
+            this.ClientGoodsDispatchMenu.Text = "FillExcel";
             // 
-            // BackExcel
+            // ClientGoodsReturnMenu
             // 
-            this.BackExcel.Name = "BackExcel";
-            this.BackExcel.Text = "BackExcel";
+            this.ClientGoodsReturnMenu.Name = "ClientGoodsReturnMenu";
+            this.ClientGoodsReturnMenu.Text = "BackExcel";
             // 
-            // KesKit
+            // ClientGoodsRecoveryMenu
             // 
-            this.KesKit.Name = "KesKit";
-            this.KesKit.Text = "KesKit";
+            this.ClientGoodsRecoveryMenu.Name = "ClientGoodsRecoveryMenu";
+            this.ClientGoodsRecoveryMenu.Text = "KesKit";
             // 
             // OpenWTInManage
             // 
@@ -5639,9 +5639,9 @@ namespace JXC
             this.OutReturnReviewButton.Click += this.OutReturnReviewButton_Click;
             this.InRequestReviewButton.Click += this.InRequestReviewButton_Click;
             this.InReturnReviewButton.Click += this.InReturnReviewButton_Click;
-            this.FillExcel.Click += this.FillExcel_Click;
-            this.BackExcel.Click += this.BackExcel_Click;
-            this.KesKit.Click += this.KesKit_Click;
+            this.ClientGoodsDispatchMenu.Click += this.ClientGoodsDispatchMenu_Click;
+            this.ClientGoodsReturnMenu.Click += this.ClientGoodsReturnMenu_Click;
+            this.ClientGoodsRecoveryMenu.Click += this.ClientGoodsRecoveryMenu_Click;
             this.OpenWTInManage.Click += this.OpenWTInManage_Click;
             this.OpenWWLingyong.Click += this.OpenWWLingyong_Click;
             this.OpenWWSRuku.Click += this.OpenWWSRuku_Click;
@@ -6198,9 +6198,9 @@ namespace JXC
         private System.Windows.Forms.ToolStripMenuItem kafk;
         private System.Windows.Forms.ToolStripMenuItem lyppsp;
         private System.Windows.Forms.ToolStripMenuItem lzddsh;
-        private System.Windows.Forms.ToolStripMenuItem FillExcel;
-        private System.Windows.Forms.ToolStripMenuItem BackExcel;
-        private System.Windows.Forms.ToolStripMenuItem KesKit;
+        private System.Windows.Forms.ToolStripMenuItem ClientGoodsDispatchMenu;
+        private System.Windows.Forms.ToolStripMenuItem ClientGoodsReturnMenu;
+        private System.Windows.Forms.ToolStripMenuItem ClientGoodsRecoveryMenu;
         private System.Windows.Forms.ToolStripMenuItem OpenWTInManage;
         private System.Windows.Forms.ToolStripMenuItem OpenWWLingyong;
         private System.Windows.Forms.ToolStripMenuItem OpenWWSRuku;

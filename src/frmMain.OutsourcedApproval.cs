@@ -511,7 +511,7 @@ namespace JXC
         /// Opens the dispatch page for the client's consigned materials. No project approval check
         /// applies here, only the user's right.
         /// </summary>
-        private void FillExcel_Click(object sender, EventArgs e)
+        private void ClientGoodsDispatchMenu_Click(object sender, EventArgs e)
         {
             try
             {
@@ -523,8 +523,8 @@ namespace JXC
                     return;
                 }
                 Forms.frmWTOutManage f = new Forms.frmWTOutManage();
-                // frmWTOutManage backs both dispatch (true) and return in BackExcel_Click (false).
-                // The second argument is false in both.
+                // frmWTOutManage backs both dispatch (true) and return in ClientGoodsReturnMenu_Click
+                // (false). The second argument is false in both.
                 f.SetInfo(true, false);
                 f.SetUserInfo(currentUser);
                 f.SetProjectInfo(currentProject);
@@ -560,7 +560,7 @@ namespace JXC
         /// <summary>
         /// Opens the return page for the client's consigned materials under the wt_wzfk_t right.
         /// </summary>
-        private void BackExcel_Click(object sender, EventArgs e)
+        private void ClientGoodsReturnMenu_Click(object sender, EventArgs e)
         {
             try
             {
@@ -606,7 +606,7 @@ namespace JXC
         /// <summary>
         /// Opens the recovery page for the client's consigned materials.
         /// </summary>
-        private void KesKit_Click(object sender, EventArgs e)
+        private void ClientGoodsRecoveryMenu_Click(object sender, EventArgs e)
         {
             try
             {
