@@ -333,7 +333,7 @@ namespace JXC
                     // The page is taken from SelectedTab, so this relies on the SelectTab call
                     // above having just selected the newly added page. If the selection moves
                     // after this line, the form is embedded in whichever tab was active before.
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -435,7 +435,7 @@ namespace JXC
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -485,7 +485,7 @@ namespace JXC
                     frm.BackColor = Color.White;
                     frm.Show();                    
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -534,7 +534,7 @@ namespace JXC
                     frm.BackColor = Color.White;
                     frm.Show();                 
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -594,7 +594,7 @@ namespace JXC
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

@@ -200,7 +200,7 @@ namespace JXC
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
+                    frmUserManage.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -241,7 +241,7 @@ namespace JXC
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
+                    frmUserManage.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -282,7 +282,7 @@ namespace JXC
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
+                    frmUserManage.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -341,7 +341,7 @@ namespace JXC
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
+                    frmUserManage.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -414,7 +414,7 @@ namespace JXC
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
+                    frmUserManage.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -460,7 +460,7 @@ namespace JXC
                     frmPreRuku.TopLevel = false;
                     frmPreRuku.Show();
                     frmPreRuku.Dock = DockStyle.Fill;
-                    frmPreRuku.Parent = (Control)tabControlMain.SelectedTab;
+                    frmPreRuku.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -507,7 +507,7 @@ namespace JXC
                     frmUserManage.TopLevel = false;
                     frmUserManage.Show();
                     frmUserManage.Dock = DockStyle.Fill;
-                    frmUserManage.Parent = (Control)tabControlMain.SelectedTab;
+                    frmUserManage.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -562,7 +562,7 @@ namespace JXC
                     frmOrder.TopLevel = false;
                     frmOrder.Show();
                     frmOrder.Dock = DockStyle.Fill;
-                    frmOrder.Parent = (Control)tabControlMain.SelectedTab;
+                    frmOrder.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -626,7 +626,7 @@ namespace JXC
                     frmPreRuku.TopLevel = false;
                     frmPreRuku.Show();
                     frmPreRuku.Dock = DockStyle.Fill;
-                    frmPreRuku.Parent = (Control)tabControlMain.SelectedTab;
+                    frmPreRuku.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)
@@ -671,7 +671,7 @@ namespace JXC
                     frmOrder.TopLevel = false;
                     frmOrder.Show();
                     frmOrder.Dock = DockStyle.Fill;
-                    frmOrder.Parent = (Control)tabControlMain.SelectedTab;
+                    frmOrder.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception s)

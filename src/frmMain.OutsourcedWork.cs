@@ -77,7 +77,7 @@ namespace JXC
                     // The form is parented to SelectedTab, which is the new page only because
                     // SelectTab ran just before. Moving this above SelectTab, or adding another
                     // page in between, would put the form in whichever tab was selected earlier.
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -138,7 +138,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -194,7 +194,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -249,7 +249,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -305,7 +305,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -358,7 +358,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -408,7 +408,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -459,7 +459,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -509,7 +509,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -559,7 +559,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -608,7 +608,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)
@@ -657,7 +657,7 @@ namespace JXC
                     f.TopLevel = false;
                     f.Show();
                     f.Dock = DockStyle.Fill;
-                    f.Parent = (Control)tabControlMain.SelectedTab;
+                    f.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception ex)

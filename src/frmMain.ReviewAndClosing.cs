@@ -62,7 +62,7 @@ namespace JXC
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
                     // Embeds the form in the new tab page so it fills the page.
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
 
 
@@ -121,7 +121,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
 
 
@@ -197,7 +197,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
 
 
                 }
@@ -261,7 +261,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
 
 
                 }
@@ -328,7 +328,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
 
 
                 }
@@ -393,7 +393,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
 
 
                 }
@@ -445,7 +445,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
 
 
@@ -638,7 +638,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
 
 
@@ -694,7 +694,7 @@ namespace JXC
 
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
 
 
                 }

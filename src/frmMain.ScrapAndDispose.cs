@@ -96,7 +96,7 @@ namespace JXC
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
                     // Parenting comes last so the borderless, docked form fills the tab that was
                     // just selected.
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
 
@@ -150,7 +150,7 @@ namespace JXC
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception exd)
@@ -192,7 +192,7 @@ namespace JXC
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception exd)
@@ -237,7 +237,7 @@ namespace JXC
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception exd)
@@ -279,7 +279,7 @@ namespace JXC
                     frm.TopLevel = false;
                     frm.Show();
                     frm.Dock = System.Windows.Forms.DockStyle.Fill;
-                    frm.Parent = (Control)tabControlMain.SelectedTab;
+                    frm.Parent = tabControlMain.SelectedTab;
                 }
             }
             catch (Exception exd)
