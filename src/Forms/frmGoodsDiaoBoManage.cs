@@ -1386,7 +1386,7 @@ namespace JXC.Forms
               MyfrmGoodsDiaoBo.Show();
               MyfrmGoodsDiaoBo.Dock = DockStyle.Fill;
 
-              MyfrmGoodsDiaoBo.Parent = (Control)tbMain.SelectedTab;
+              MyfrmGoodsDiaoBo.Parent = tbMain.SelectedTab;
           }
       }
       catch (Exception ex)

@@ -1038,7 +1038,7 @@ namespace JXC.Forms
                     newRuku.TopLevel = false;
                     newRuku.Show();
                     newRuku.Dock = DockStyle.Fill;
-                    newRuku.Parent = (Control)tabMain.SelectedTab;
+                    newRuku.Parent = tabMain.SelectedTab;
                 }
             }
             catch (Exception err)

@@ -1320,7 +1320,7 @@ namespace JXC.Forms
                         frmRuku_generate.TopLevel = false;
                         frmRuku_generate.Show();
                         frmRuku_generate.Dock = DockStyle.Fill;
-                        frmRuku_generate.Parent = (Control)_panelParent_generate.SelectedTab;
+                        frmRuku_generate.Parent = _panelParent_generate.SelectedTab;
                     }
                 }
                 else
@@ -1359,7 +1359,7 @@ namespace JXC.Forms
 
                         frmSRuku_generate.Show();
                         frmSRuku_generate.Dock = DockStyle.Fill;
-                        frmSRuku_generate.Parent = (Control)_panelParent_generate.SelectedTab;
+                        frmSRuku_generate.Parent = _panelParent_generate.SelectedTab;
                     }
                 }
             }
@@ -1415,7 +1415,7 @@ namespace JXC.Forms
                         frmRuku_generate.TopLevel = false;
                         frmRuku_generate.Show();
                         frmRuku_generate.Dock = DockStyle.Fill;
-                        frmRuku_generate.Parent = (Control)_panelParent_generate.SelectedTab;
+                        frmRuku_generate.Parent = _panelParent_generate.SelectedTab;
                     }
                 }
                 else
@@ -1453,7 +1453,7 @@ namespace JXC.Forms
 
                         frmSRuku_generate.Show();
                         frmSRuku_generate.Dock = DockStyle.Fill;
-                        frmSRuku_generate.Parent = (Control)_panelParent_generate.SelectedTab;
+                        frmSRuku_generate.Parent = _panelParent_generate.SelectedTab;
                     }
                 }
             }

@@ -1123,7 +1123,7 @@ namespace JXC.Forms
                         frmXiaoshou.TopLevel = false;
                         frmXiaoshou.Show();
                         frmXiaoshou.Dock = DockStyle.Fill;
-                        frmXiaoshou.Parent = (tit.SelectedTab as Control);
+                        frmXiaoshou.Parent = tit.SelectedTab;
                     }
                 }
                 else
@@ -1160,7 +1160,7 @@ namespace JXC.Forms
                         frmLingyong.TopLevel = false;
                         frmLingyong.Show();
                         frmLingyong.Dock = DockStyle.Fill;
-                        frmLingyong.Parent = (tit.SelectedTab as Control);
+                        frmLingyong.Parent = tit.SelectedTab;
                     }
                 }
             }
@@ -1218,7 +1218,7 @@ namespace JXC.Forms
                         frmXiaoshou.TopLevel = false;
                         frmXiaoshou.Show();
                         frmXiaoshou.Dock = DockStyle.Fill;
-                        frmXiaoshou.Parent = (tit.SelectedTab as Control);
+                        frmXiaoshou.Parent = tit.SelectedTab;
                     }
                 }
                 else
@@ -1254,7 +1254,7 @@ namespace JXC.Forms
                         frmLingyong.TopLevel = false;
                         frmLingyong.Show();
                         frmLingyong.Dock = DockStyle.Fill;
-                        frmLingyong.Parent = (tit.SelectedTab as Control);
+                        frmLingyong.Parent = tit.SelectedTab;
                     }
                 }
             }

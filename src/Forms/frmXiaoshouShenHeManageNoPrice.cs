@@ -1285,7 +1285,7 @@ namespace JXC.Forms
                         frm.Show();
                         frm.Dock = System.Windows.Forms.DockStyle.Fill;
                         //详细信息那里无法自己装载上面去，也无法显示在下面，所以直接通过父类进行关联
-                        frm.Parent = (Control)parentTabControl.SelectedTab;
+                        frm.Parent = parentTabControl.SelectedTab;
                     }
                 }
                 else
@@ -1328,7 +1328,7 @@ namespace JXC.Forms
                         frm.Show();
                         frm.Dock = System.Windows.Forms.DockStyle.Fill;
                         //详细信息那里无法自己装载上面去，也无法显示在下面，所以直接通过父类进行关联
-                        frm.Parent = (Control)parentTabControl.SelectedTab;
+                        frm.Parent = parentTabControl.SelectedTab;
                     }
                 }
                 
@@ -1387,7 +1387,7 @@ namespace JXC.Forms
                         frm.Show();
                         frm.Dock = System.Windows.Forms.DockStyle.Fill;
                         //详细信息那里无法自己装载上面去，也无法显示在下面，所以直接通过父类进行关联
-                        frm.Parent = (Control)parentTabControl.SelectedTab;
+                        frm.Parent = parentTabControl.SelectedTab;
                     }
                 }
                 else
@@ -1426,7 +1426,7 @@ namespace JXC.Forms
                         frm.Show();
                         frm.Dock = System.Windows.Forms.DockStyle.Fill;
                         //详细信息那里无法自己装载上面去，也无法显示在下面，所以直接通过父类进行关联
-                        frm.Parent = (Control)parentTabControl.SelectedTab;
+                        frm.Parent = parentTabControl.SelectedTab;
                     }
 
                 }
