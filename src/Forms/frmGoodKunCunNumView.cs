@@ -180,7 +180,7 @@ namespace JXC.Forms
             this.gbTreeView.SuspendLayout();
             ((ISupportInitialize)this.dgvCustomClass).BeginInit();
             this.SuspendLayout();
-            this.gbTreeView.Controls.Add((Control)this.dgvCustomClass);
+            this.gbTreeView.Controls.Add(this.dgvCustomClass);
             this.gbTreeView.Dock = DockStyle.Fill;
             this.gbTreeView.Location = new Point(0, 0);
             this.gbTreeView.Name = "gbTreeView";
@@ -203,7 +203,7 @@ namespace JXC.Forms
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.ClientSize = new Size(775, 426);
-            this.Controls.Add((Control)this.gbTreeView);
+            this.Controls.Add(this.gbTreeView);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.MinimizeBox = false;
             this.Name = "frmGoodKunCunNumView";

@@ -1242,8 +1242,8 @@ namespace JXC.Forms
             //
             //gbData
             //
-            this.gbData.Controls.Add((System.Windows.Forms.Control)this.dgvList);
-            this.gbData.Controls.Add((System.Windows.Forms.Control)this.toolStrip2);
+            this.gbData.Controls.Add(this.dgvList);
+            this.gbData.Controls.Add(this.toolStrip2);
             this.gbData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gbData.Location = new System.Drawing.Point(0, 49);
             this.gbData.Name = "gbData";
@@ -1388,8 +1388,8 @@ namespace JXC.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(818, 520);
-            this.Controls.Add((System.Windows.Forms.Control)this.gbData);
-            this.Controls.Add((System.Windows.Forms.Control)this.toolStrip1);
+            this.Controls.Add(this.gbData);
+            this.Controls.Add(this.toolStrip1);
             this.Icon = (System.Drawing.Icon)resourceManager.GetObject("$this.Icon");
             this.MinimizeBox = false;
             this.Name = "frmKuanShou";
