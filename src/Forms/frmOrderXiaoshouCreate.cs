@@ -102,8 +102,8 @@ namespace JXC.Forms
             {
                 TFormUtil.SetFormSetting((Form)this, _config);
                 this.Text = TConst.ProgramName + " - " + "新建出库单";
-                this.CancelButton = (IButtonControl)this.cancelBtn;
-                this.AcceptButton = (IButtonControl)this.saveBtn;
+                this.CancelButton = this.cancelBtn;
+                this.AcceptButton = this.saveBtn;
 
                 // The config holds colours as integer strings. A non-numeric value throws here,
                 // and the catch then skips every later step of Load, including setting the order

@@ -184,8 +184,8 @@ namespace JXC.Forms
         this.nudQuickNum.Value = Decimal.One;
         this.nudQuickNum.Maximum = new Decimal(50000000);
         this.nudQuickNum.Minimum = new Decimal(0);
-        this.AcceptButton = (IButtonControl) this.btnOk;
-        this.CancelButton = (IButtonControl) this.btnCancel;
+        this.AcceptButton = this.btnOk;
+        this.CancelButton = this.btnCancel;
         TFormUtil.FormatDataGridView(this.dgvGoods, this.configFile, false);
         TFormUtil.FormatDataGridView(this.dgvSrc, this.configFile, true);
         this.txtCode.Text = this.wtIn.rCode;
@@ -469,7 +469,7 @@ namespace JXC.Forms
           // because the panel had taken the accept button.
           this.pnlEditNum.Visible = false;
           this.isChanged = false;
-          this.AcceptButton = (IButtonControl) this.btnOk;
+          this.AcceptButton = this.btnOk;
         }
       }
       catch (Exception ex)
@@ -628,7 +628,7 @@ namespace JXC.Forms
     private void picClosePanel_Click(object sender, EventArgs e)
     {
       this.pnlEditNum.Visible = false;
-      this.AcceptButton = (IButtonControl) this.btnOk;
+      this.AcceptButton = this.btnOk;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -640,7 +640,7 @@ namespace JXC.Forms
       this.pnlEditNum.Location = new Point(this.btnQuickEdit.Location.X - 30, this.btnQuickEdit.Location.Y + 200);
       // While the panel is open, Enter triggers btnSaveNum. Closing the panel gives Enter back to
       // btnOk.
-      this.AcceptButton = (IButtonControl) this.btnSaveNum;
+      this.AcceptButton = this.btnSaveNum;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
