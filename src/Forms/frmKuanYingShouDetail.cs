@@ -207,7 +207,7 @@ namespace JXC.Forms
         {
             try
             {
-                TFormUtil.SetFormSetting((Form)this, this.config);
+                TFormUtil.SetFormSetting(this, this.config);
                 this.dtpFrom.BgColor = Color.FromArgb(int.Parse(this.config.InputBgColor));
                 this.dtpFrom.FColor = Color.FromArgb(int.Parse(this.config.HomeForeColor));
                 this.dtpTo.BgColor = Color.FromArgb(int.Parse(this.config.InputBgColor));

@@ -100,7 +100,7 @@ namespace JXC.Forms
         {
             try
             {
-                TFormUtil.SetFormSetting((Form)this, _config);
+                TFormUtil.SetFormSetting(this, _config);
                 this.Text = TConst.ProgramName + " - " + "新建出库单";
                 this.CancelButton = this.cancelBtn;
                 this.AcceptButton = this.saveBtn;

@@ -163,7 +163,7 @@ namespace JXC.Forms
     {
       try
       {
-        TFormUtil.SetFormSetting((Form) this, this.configFile);
+        TFormUtil.SetFormSetting(this, this.configFile);
         this.pnlEditNum.BackColor = Color.FromArgb(int.Parse(this.configFile.BGColor));
         // For a return document the edit panel accepts only values from -100000000 to 0. Otherwise
         // it accepts only 0 to 100000000. This replaces the designer maximum.
