@@ -144,7 +144,7 @@ namespace JXC.Forms
                     // adjustment above decides which page is fetched.
                     DataTable dt = Mgr.GetPageData(mType,baseNo, dateStart, dateEnd, projectCode, CurrentPageIndex, pageSize);
 
-                    gdvMain.DataSource = (object)dt;
+                    gdvMain.DataSource = dt;
                     if (gdvMain.Rows.Count > 0)
                     {
                         // Column 0 of the main grid is taken as the document code everywhere in
@@ -184,7 +184,7 @@ namespace JXC.Forms
             table.Columns.Add("审核", System.Type.GetType("System.String"));
             table.Columns.Add("备注", System.Type.GetType("System.String"));
 
-            this.gdvMain.DataSource = (object)table;
+            this.gdvMain.DataSource = table;
         }
         private void SetGdvDetailData()
         {
@@ -199,7 +199,7 @@ namespace JXC.Forms
             table.Columns.Add("金额", System.Type.GetType("System.String"));
             table.Columns.Add("备注", System.Type.GetType("System.String"));
 
-            this.gdvDetail.DataSource = (object)table;
+            this.gdvDetail.DataSource = table;
         }
 
         private void LoadDetailData(string mCode)
@@ -211,7 +211,7 @@ namespace JXC.Forms
                 // Columns are cleared so the grid rebuilds its columns from the new table on each
                 // document change.
                 gdvDetail.Columns.Clear();
-                gdvDetail.DataSource = (object)dt;
+                gdvDetail.DataSource = dt;
             }
             catch (Exception err)
             {

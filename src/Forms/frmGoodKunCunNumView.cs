@@ -152,7 +152,7 @@ namespace JXC.Forms
             {
                 // Shows a 1-based row number, rewritten on every row state change such as
                 // selection.
-                e.Row.HeaderCell.Value = (object)("  " + (e.Row.Index + 1).ToString() + "    ");
+                e.Row.HeaderCell.Value = "  " + (e.Row.Index + 1).ToString() + "    ";
             }
             catch (Exception ex)
             {

@@ -192,7 +192,7 @@ namespace JXC.Forms
 				// Setting Value outside Minimum..Maximum throws. Load widens the range to
 				// ±100000000 before the first call here.
 				this.tb_M_PreMoney.Value = (decimal)num;
-				this.HY_dataQuote.DataSource = (object)lingyongGoodsByxCodeForDGV;
+				this.HY_dataQuote.DataSource = lingyongGoodsByxCodeForDGV;
 			}
 			catch (Exception ex)
 			{

@@ -125,7 +125,7 @@ namespace JXC.Forms
       {
         TGoodsManage tgoodsManage = new TGoodsManage();
         this.goodsTable = tgoodsManage.GetGoodsDataForSelectWithoutPriceForDGV(filter);
-        this.dgvGoods.DataSource = (object) this.goodsTable;
+        this.dgvGoods.DataSource = this.goodsTable;
       }
       catch (Exception ex)
       {
@@ -138,7 +138,7 @@ namespace JXC.Forms
     {
       try
       {
-        this.dgvSrc.DataSource = (object) new TWTOutGoodSrcManage().GetWTOutGoodSrcByCodeForDGV(filter, false);
+        this.dgvSrc.DataSource = new TWTOutGoodSrcManage().GetWTOutGoodSrcByCodeForDGV(filter, false);
       }
       catch (Exception ex)
       {
@@ -539,7 +539,7 @@ namespace JXC.Forms
           // fenLeiCodes is filled together with cboFenLei by FillGoodFenLeiComboBox, so the
           // selected index is used to pick the code.
           this.goodsTable = tgoodsManage.GetGoodsDataByFenLeiForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, this.fenLeiCodes[this.cboFenLei.SelectedIndex].ToString());
-          this.dgvGoods.DataSource = (object) this.goodsTable;
+          this.dgvGoods.DataSource = this.goodsTable;
         }
       }
       catch (Exception ex)
@@ -747,8 +747,8 @@ namespace JXC.Forms
               if (wtOutGoodSrcById.UpdateGoodNumAndPriceOnly() > 0)
               {
                 if (this.hasPrice)
-                  this.dgvSrc.Rows[this.dgvSrc.CurrentRow.Index].Cells[9].Value = (object) num1.ToString(StringTable.Get(90460));
-                this.dgvSrc.Rows[this.dgvSrc.CurrentRow.Index].Cells[7].Value = (object) this.nudEditNum.Value.ToString(StringTable.Get(90460));
+                  this.dgvSrc.Rows[this.dgvSrc.CurrentRow.Index].Cells[9].Value = num1.ToString(StringTable.Get(90460));
+                this.dgvSrc.Rows[this.dgvSrc.CurrentRow.Index].Cells[7].Value = this.nudEditNum.Value.ToString(StringTable.Get(90460));
               }
               // The panel background alternates between BGColor and BGColorT on each save attempt
               // that reaches the database, whether or not the update reported rows.
@@ -792,13 +792,13 @@ namespace JXC.Forms
             DataTable table = this.goodsTable.Clone();
             for (int i = 0; i < dataRowArray.Length; ++i)
               table.ImportRow(dataRowArray[i]);
-            this.dgvGoods.DataSource = (object) table;
+            this.dgvGoods.DataSource = table;
           }
         }
         else
         {
           TLoadingHelper.ShowLoadingScreen();
-          this.dgvGoods.DataSource = (object) new TGoodsManage().GetGoodsDataByHuoHaoForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, filter);
+          this.dgvGoods.DataSource = new TGoodsManage().GetGoodsDataByHuoHaoForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, filter);
         }
       }
       catch (Exception ex)
@@ -832,13 +832,13 @@ namespace JXC.Forms
             DataTable table = this.goodsTable.Clone();
             for (int i = 0; i < dataRowArray.Length; ++i)
               table.ImportRow(dataRowArray[i]);
-            this.dgvGoods.DataSource = (object) table;
+            this.dgvGoods.DataSource = table;
           }
         }
         else
         {
           TLoadingHelper.ShowLoadingScreen();
-          this.dgvGoods.DataSource = (object) new TGoodsManage().GetGoodsDataForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, filter);
+          this.dgvGoods.DataSource = new TGoodsManage().GetGoodsDataForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, filter);
         }
       }
       catch (Exception ex)
@@ -910,13 +910,13 @@ namespace JXC.Forms
             DataTable table = this.goodsTable.Clone();
             for (int i = 0; i < dataRowArray.Length; ++i)
               table.ImportRow(dataRowArray[i]);
-            this.dgvGoods.DataSource = (object) table;
+            this.dgvGoods.DataSource = table;
           }
         }
         else
         {
           TLoadingHelper.ShowLoadingScreen();
-          this.dgvGoods.DataSource = (object) new TGoodsManage().GetGoodsDataByTiaoMaForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, filter);
+          this.dgvGoods.DataSource = new TGoodsManage().GetGoodsDataByTiaoMaForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, filter);
         }
       }
       catch (Exception ex)
@@ -942,7 +942,7 @@ namespace JXC.Forms
       try
       {
         // Row headers show a 1-based row number through a string-table format.
-        e.Row.HeaderCell.Value = (object) string.Format(StringTable.Get(72160), (object) (e.Row.Index + 1));
+        e.Row.HeaderCell.Value = string.Format(StringTable.Get(72160), (object) (e.Row.Index + 1));
       }
       catch (Exception ex)
       {
@@ -960,7 +960,7 @@ namespace JXC.Forms
     {
       try
       {
-        e.Row.HeaderCell.Value = (object) string.Format(StringTable.Get(72160), (object) (e.Row.Index + 1));
+        e.Row.HeaderCell.Value = string.Format(StringTable.Get(72160), (object) (e.Row.Index + 1));
       }
       catch (Exception ex)
       {
@@ -1016,7 +1016,7 @@ namespace JXC.Forms
         // Loads the goods belonging to the document's base; the base number is passed for both
         // arguments.
         this.goodsTable = tgoodsManage.GetGoodsDataBySuoShuBaseNoForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, this.wtOut.xBaseNo);
-        this.dgvGoods.DataSource = (object) this.goodsTable;
+        this.dgvGoods.DataSource = this.goodsTable;
       }
       catch (Exception ex)
       {
@@ -1048,13 +1048,13 @@ namespace JXC.Forms
             DataTable table = this.goodsTable.Clone();
             for (int i = 0; i < dataRowArray.Length; ++i)
               table.ImportRow(dataRowArray[i]);
-            this.dgvGoods.DataSource = (object) table;
+            this.dgvGoods.DataSource = table;
           }
         }
         else
         {
           TLoadingHelper.ShowLoadingScreen();
-          this.dgvGoods.DataSource = (object) new TGoodsManage().GetGoodsDataByCodeForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, filter);
+          this.dgvGoods.DataSource = new TGoodsManage().GetGoodsDataByCodeForSelectWithoutPriceForDGV(this.wtOut.xBaseNo, filter);
         }
       }
       catch (Exception ex)
