@@ -82,7 +82,7 @@ namespace JXC.Forms
                 this.dpszzr.FColor = Color.FromArgb(int.Parse(this.configFile.HomeForeColor));
 
                 this.txtCode.Text = this.code;
-                TFormUtil.FillCangKuComboBox((ComboBox)this.cbxCangKu, ref kuweiAl, this.tProject.ProjectCode);
+                TFormUtil.FillCangKuComboBox(this.cbxCangKu, ref kuweiAl, this.tProject.ProjectCode);
                 TFormUtil.FillBumenComboBox(this.cbxCustom, ref customAl, this.tProject.ProjectCode);
                 TFormUtil.FillJingBanRenComboBox(this.cbxjingbanren, this.tProject.ProjectCode);
                 // An empty real name keeps the combo's own default selection.

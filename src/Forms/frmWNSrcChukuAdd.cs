@@ -614,7 +614,7 @@ namespace JXC.Forms
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void dgvSrc_MouseDoubleClick(object sender, MouseEventArgs e) => this.btnEdit_Click(sender, (EventArgs) e);
+    private void dgvSrc_MouseDoubleClick(object sender, MouseEventArgs e) => this.btnEdit_Click(sender, e);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void Form_Deactivate(object sender, EventArgs e)
