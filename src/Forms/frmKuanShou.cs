@@ -992,49 +992,49 @@ namespace JXC.Forms
         private void InitializeComponent()
         {
             ComponentResourceManager resourceManager = new ComponentResourceManager(typeof(frmKuanShou));
-            this.toolStrip1 = (System.Windows.Forms.ToolStrip)new System.Windows.Forms.ToolStrip();
-            this.btnAdd = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator1 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.btnEdit = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator2 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.btnDelete = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator3 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.btnRefresh = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator4 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.btnPrint = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator5 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.label1 = (System.Windows.Forms.ToolStripLabel)new System.Windows.Forms.ToolStripLabel();
-            this.txtName = (System.Windows.Forms.ToolStripTextBox)new System.Windows.Forms.ToolStripTextBox();
-            this.btnSearch = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator6 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripLabel4 = (System.Windows.Forms.ToolStripLabel)new System.Windows.Forms.ToolStripLabel();
-            this.toolStripLabel5 = (System.Windows.Forms.ToolStripLabel)new System.Windows.Forms.ToolStripLabel();
-            this.btnSearchDate = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator10 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.btnDC = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator11 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.ts_dropw = (System.Windows.Forms.ToolStripDropDownButton)new System.Windows.Forms.ToolStripDropDownButton();
-            this.tsM_Fill = (System.Windows.Forms.ToolStripMenuItem)new System.Windows.Forms.ToolStripMenuItem();
-            this.tsM_Display = (System.Windows.Forms.ToolStripMenuItem)new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripSeparator12 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.btnClose = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.gbData = (System.Windows.Forms.GroupBox)new System.Windows.Forms.GroupBox();
-            this.dgvList = (System.Windows.Forms.DataGridView)new System.Windows.Forms.DataGridView();
-            this.toolStrip2 = (System.Windows.Forms.ToolStrip)new System.Windows.Forms.ToolStrip();
-            this.btnTOFirst = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.btnTOPrevious = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.btnTONext = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.btnTOLast = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator8 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripLabel1 = (System.Windows.Forms.ToolStripLabel)new System.Windows.Forms.ToolStripLabel();
-            this.txt_pno = (System.Windows.Forms.ToolStripTextBox)new System.Windows.Forms.ToolStripTextBox();
-            this.toolStripLabel2 = (System.Windows.Forms.ToolStripLabel)new System.Windows.Forms.ToolStripLabel();
-            this.txt_tpages = (System.Windows.Forms.ToolStripTextBox)new System.Windows.Forms.ToolStripTextBox();
-            this.toolStripLabel3 = (System.Windows.Forms.ToolStripLabel)new System.Windows.Forms.ToolStripLabel();
-            this.txt_gopage = (System.Windows.Forms.ToolStripTextBox)new System.Windows.Forms.ToolStripTextBox();
-            this.btngo = (System.Windows.Forms.ToolStripButton)new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator9 = (System.Windows.Forms.ToolStripSeparator)new System.Windows.Forms.ToolStripSeparator();
-            this.ts_infodata = (System.Windows.Forms.ToolStripLabel)new System.Windows.Forms.ToolStripLabel();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.btnAdd = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnEdit = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnDelete = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnRefresh = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnPrint = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.label1 = new System.Windows.Forms.ToolStripLabel();
+            this.txtName = new System.Windows.Forms.ToolStripTextBox();
+            this.btnSearch = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabel4 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripLabel5 = new System.Windows.Forms.ToolStripLabel();
+            this.btnSearchDate = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnDC = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
+            this.ts_dropw = new System.Windows.Forms.ToolStripDropDownButton();
+            this.tsM_Fill = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsM_Display = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnClose = new System.Windows.Forms.ToolStripButton();
+            this.gbData = new System.Windows.Forms.GroupBox();
+            this.dgvList = new System.Windows.Forms.DataGridView();
+            this.toolStrip2 = new System.Windows.Forms.ToolStrip();
+            this.btnTOFirst = new System.Windows.Forms.ToolStripButton();
+            this.btnTOPrevious = new System.Windows.Forms.ToolStripButton();
+            this.btnTONext = new System.Windows.Forms.ToolStripButton();
+            this.btnTOLast = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.txt_pno = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+            this.txt_tpages = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
+            this.txt_gopage = new System.Windows.Forms.ToolStripTextBox();
+            this.btngo = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
+            this.ts_infodata = new System.Windows.Forms.ToolStripLabel();
             this.toolStrip1.SuspendLayout();
             this.gbData.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.dgvList).BeginInit();
@@ -1044,7 +1044,7 @@ namespace JXC.Forms
             //toolStrip1
             //
             this.toolStrip1.ImageScalingSize = new System.Drawing.Size(28, 25);
-            this.toolStrip1.Items.AddRange((System.Windows.Forms.ToolStripItem[])new System.Windows.Forms.ToolStripItem[]{this.btnAdd, this.toolStripSeparator1, this.btnEdit, this.toolStripSeparator2, this.btnDelete, this.toolStripSeparator3, this.btnRefresh, this.toolStripSeparator4, this.btnPrint, this.toolStripSeparator5, this.label1, this.txtName, this.btnSearch, this.toolStripSeparator6, this.toolStripLabel4, this.toolStripLabel5, this.btnSearchDate, this.toolStripSeparator10, this.btnDC, this.toolStripSeparator11, this.ts_dropw, this.toolStripSeparator12, this.btnClose});
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{this.btnAdd, this.toolStripSeparator1, this.btnEdit, this.toolStripSeparator2, this.btnDelete, this.toolStripSeparator3, this.btnRefresh, this.toolStripSeparator4, this.btnPrint, this.toolStripSeparator5, this.label1, this.txtName, this.btnSearch, this.toolStripSeparator6, this.toolStripLabel4, this.toolStripLabel5, this.btnSearchDate, this.toolStripSeparator10, this.btnDC, this.toolStripSeparator11, this.ts_dropw, this.toolStripSeparator12, this.btnClose});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(818, 49);
@@ -1201,7 +1201,7 @@ namespace JXC.Forms
             //
             //ts_dropw
             //
-            this.ts_dropw.DropDownItems.AddRange((System.Windows.Forms.ToolStripItem[])new System.Windows.Forms.ToolStripItem[]{this.tsM_Fill, this.tsM_Display});
+            this.ts_dropw.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.tsM_Fill, this.tsM_Display});
             this.ts_dropw.Image = (System.Drawing.Image)JXC.Properties.Resources.library;
             this.ts_dropw.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ts_dropw.Name = "ts_dropw";
@@ -1270,7 +1270,7 @@ namespace JXC.Forms
             //toolStrip2
             //
             this.toolStrip2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.toolStrip2.Items.AddRange((System.Windows.Forms.ToolStripItem[])new System.Windows.Forms.ToolStripItem[]{this.btnTOFirst, this.btnTOPrevious, this.btnTONext, this.btnTOLast, this.toolStripSeparator8, this.toolStripLabel1, this.txt_pno, this.toolStripLabel2, this.txt_tpages, this.toolStripLabel3, this.txt_gopage, this.btngo, this.toolStripSeparator9, this.ts_infodata});
+            this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{this.btnTOFirst, this.btnTOPrevious, this.btnTONext, this.btnTOLast, this.toolStripSeparator8, this.toolStripLabel1, this.txt_pno, this.toolStripLabel2, this.txt_tpages, this.toolStripLabel3, this.txt_gopage, this.btngo, this.toolStripSeparator9, this.ts_infodata});
             this.toolStrip2.Location = new System.Drawing.Point(3, 443);
             this.toolStrip2.Name = "toolStrip2";
             this.toolStrip2.Size = new System.Drawing.Size(812, 25);
