@@ -128,7 +128,7 @@ namespace JXC.Forms
 
                 // The page count rounds up. 45 records with a page size of 20 give 45 / 20 = 2
                 // full pages plus a remainder of 5, so 3 pages.
-                this.iAllPageCount = (int)(this.iRecordCount / this.iPageSize);
+                this.iAllPageCount = this.iRecordCount / this.iPageSize;
 
                 this.lbPageCount.Text = "结果集：  记录合计：" + this.iRecordCount.ToString() + "条，";
 

@@ -611,7 +611,7 @@ namespace JXC.Forms
                     _count = _count + 1;
                     // Only the item's direct children are selected here. Deeper levels are found
                     // by addLayer2Nodes from the full table ds.
-                    DataTable _table = ((DataRow[])ds.Select("gGoodCode='" + gNo + "'")).CopyToDataTable();
+                    DataTable _table = ds.Select("gGoodCode='" + gNo + "'").CopyToDataTable();
                     for (int i = 0; i < _table.Rows.Count; i++)
                     {
                         strBuilder.AppendLine(GetTreeLayerTab(_count) + _table.Rows[i][4].ToString() + "\t" + _table.Rows[i][1].ToString() + "\t"

@@ -114,7 +114,7 @@ namespace JXC.Forms
                 dtpDate.BgColor = Color.FromArgb(int.Parse(configFile.InputBgColor));
                 dtpDate.FColor = Color.FromArgb(int.Parse(configFile.HomeForeColor));
                 // The date comes from the database server's clock, not the local machine.
-                dtpDate.Value = DateTime.Parse((String)TDBDateTimeUtil.GetDBServerDate());
+                dtpDate.Value = DateTime.Parse(TDBDateTimeUtil.GetDBServerDate());
 
                 // This widens the range the designer set (±100000000) to ±10000000000, so a total
                 // of 500000000.00 is accepted. The designer also sets Increment to 0, so the spin

@@ -602,7 +602,7 @@ namespace JXC.Forms
 
                         for (int i = 0; i < foundRows.Length; i++)
                         {
-                            newTable.ImportRow((DataRow)foundRows[i]);
+                            newTable.ImportRow(foundRows[i]);
                         }
 
                         dgvGoodLeft.DataSource = newTable;
@@ -653,7 +653,7 @@ namespace JXC.Forms
 
                         for (int i = 0; i < foundRows.Length; i++)
                         {
-                            newTable.ImportRow((DataRow)foundRows[i]);
+                            newTable.ImportRow(foundRows[i]);
                         }
 
                         dgvGoodLeft.DataSource = newTable;
@@ -699,7 +699,7 @@ namespace JXC.Forms
 
                         for (int i = 0; i < foundRows.Length; i++)
                         {
-                            newTable.ImportRow((DataRow)foundRows[i]);
+                            newTable.ImportRow(foundRows[i]);
                         }
 
                         dgvGoodLeft.DataSource = newTable;
@@ -838,7 +838,7 @@ namespace JXC.Forms
 
                         for (int i = 0; i < foundRows.Length; i++)
                         {
-                            newTable.ImportRow((DataRow)foundRows[i]);
+                            newTable.ImportRow(foundRows[i]);
                         }
 
                         dgvGoodLeft.DataSource = newTable;

@@ -157,7 +157,7 @@ namespace JXC.Forms
             {
                 TFormUtil.SetFormSetting(this, MyConfig);
                 pageSize = MyConfig.ManagePageSize;
-                splitContainer1.Panel2Collapsed = (bool)MyConfig.isOpen;
+                splitContainer1.Panel2Collapsed = MyConfig.isOpen;
                 this.Text = TConst.ProgramName + " - " + (isHuiShou ? "报废入库查询" : "物资报废查询");
                 TFormUtil.FormatDataGridView(dgv, MyConfig, false);
                 TFormUtil.FormatDataGridView(dgvDetail, MyConfig, false);

@@ -266,7 +266,7 @@ namespace JXC.Forms
         TFormUtil.SetFormSetting(this, MyConfig);
         pageSize = MyConfig.ManagePageSize;
        	// The detail panel's collapsed state starts from the saved configuration.
-       	splitContainer1.Panel2Collapsed = (bool)MyConfig.isOpen;
+       	splitContainer1.Panel2Collapsed = MyConfig.isOpen;
 
         // IsSjUserOK is only ever set to true here. Together with NoPrinceInfo it decides whether
         // price columns are removed.

@@ -104,7 +104,7 @@ namespace JXC.Forms
         {
             dgv_data_count = datatable.Rows.Count;
             //分页处理
-            page_count = (int)dgv_data_count / page_size;
+            page_count = dgv_data_count / page_size;
             if (dgv_data_count % page_size > 0)
             {
                 page_count = page_count + 1;//获取DataGrid总页数

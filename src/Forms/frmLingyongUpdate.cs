@@ -191,7 +191,7 @@ namespace JXC.Forms
 				}
 				// Setting Value outside Minimum..Maximum throws. Load widens the range to
 				// ±100000000 before the first call here.
-				this.tb_M_PreMoney.Value = (decimal)num;
+				this.tb_M_PreMoney.Value = num;
 				this.HY_dataQuote.DataSource = lingyongGoodsByxCodeForDGV;
 			}
 			catch (Exception ex)
@@ -394,7 +394,7 @@ namespace JXC.Forms
 					tXiaoShou.xUpdateDate = TDate.getNowDateTime();
 					tXiaoShou.xUpdateUser = this._tUser.username;
 					tXiaoShou.xBaseNo = this.ClassCode[this.dwBianhao.SelectedIndex].ToString();
-					tXiaoShou.xZongJia = (decimal)this.tb_M_PreMoney.Value;
+					tXiaoShou.xZongJia = this.tb_M_PreMoney.Value;
 					tXiaoShou.Rate = (decimal)1;
 					tXiaoShou.ProjectCode = this._Project.ProjectCode;
 					try
@@ -526,7 +526,7 @@ namespace JXC.Forms
 							tXiaoShou2.xUpdateDate = TDate.getNowDateTime();
 							tXiaoShou2.xUpdateUser = this._tUser.username;
 							tXiaoShou2.xBaseNo = this.ClassCode[this.dwBianhao.SelectedIndex].ToString();
-							tXiaoShou2.xZongJia = (decimal)this.tb_M_PreMoney.Value;
+							tXiaoShou2.xZongJia = this.tb_M_PreMoney.Value;
 							tXiaoShou2.Rate = (decimal)1;
 							tXiaoShou2.ProjectCode = this._Project.ProjectCode;
 							try

@@ -158,15 +158,15 @@ namespace JXC.Forms
                 if (!lblnIsNew)
                 {
                     memotxt.Text = tob2.OGoodMemo;
-                    Decimal d = (Decimal)tob2.OGoodNum;
+                    Decimal d = tob2.OGoodNum;
 
                     // This fires numNum_ValueChanged and writes price × quantity into the total.
                     // The stored total is assigned after it so that the saved figure is what
                     // shows.
                     numNum.Value = d;
-                    numZongJia.Value = (Decimal)tob2.OGoodZongJia;
-                    numZhongliang.Value = (Decimal)tob2.OGoodWeight;
-                    numTiji.Value = (Decimal)tob2.OGoodSize;
+                    numZongJia.Value = tob2.OGoodZongJia;
+                    numZhongliang.Value = tob2.OGoodWeight;
+                    numTiji.Value = tob2.OGoodSize;
                     
                 }
                 else
@@ -176,8 +176,8 @@ namespace JXC.Forms
                     // below covers that case.
                     numNum.Value = 0;
                     numZongJia.Value = 0;
-                    numZhongliang.Value = (Decimal)tob2.OGoodWeight;
-                    numTiji.Value = (Decimal)tob2.OGoodSize;
+                    numZhongliang.Value = tob2.OGoodWeight;
+                    numTiji.Value = tob2.OGoodSize;
                 }
                            
                 numNum.Focus();

@@ -1888,7 +1888,7 @@ namespace JXC.Forms
                     _temp.Dock = DockStyle.Fill;
 
                     // The parent is the tab selected just above, which is the one that was added.
-                    _temp.Parent = ((TabControl)myTabControl).SelectedTab;
+                    _temp.Parent = myTabControl.SelectedTab;
                 }
             }
             catch (Exception ex)

@@ -103,7 +103,7 @@ namespace JXC.Forms
                     txtRukuMemo.Text = tGoodManage.OGoodMemo;
                     // If the stored quantity is still outside 0..10,000,000,000, this throws. The
                     // fields filled above keep their values, and the error is shown and logged.
-                    numCount.Value = (decimal)tGoodManage.OGoodNum;
+                    numCount.Value = tGoodManage.OGoodNum;
                 }
                 else
                 {

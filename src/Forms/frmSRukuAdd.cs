@@ -251,7 +251,7 @@ namespace JXC.Forms
                                     num = decimal.Zero - tr.rgGoodNum;
                                     //设置总价
                                     decimal zp = 0.00M;
-                                    zp = (decimal)nudCount.Value * tr.rgGoodBuyPrice;
+                                    zp = nudCount.Value * tr.rgGoodBuyPrice;
                                     zp = 0.00M - zp;
                                     //设置总价
                                     tr.rgGoodZongJia = zp;
@@ -314,7 +314,7 @@ namespace JXC.Forms
 
                                 //设置总价
                                 decimal zp = 0.00M;
-                                zp = (decimal)nudCount.Value * tr.rgGoodBuyPrice;
+                                zp = nudCount.Value * tr.rgGoodBuyPrice;
                                 zp = 0.00M - zp;
                                 //设置总价
                                 tr.rgGoodZongJia = zp;
@@ -355,7 +355,7 @@ namespace JXC.Forms
                             
                             //设置总价
                             decimal zp= 0.00M;
-                            zp = (decimal)nudCount.Value * tr.rgGoodBuyPrice;
+                            zp = nudCount.Value * tr.rgGoodBuyPrice;
                             tr.rgGoodZongJia = zp;
 
                             tr.Add();
@@ -921,7 +921,7 @@ namespace JXC.Forms
                     nudNum.Value =decimal.Parse(dataGridView2.Rows[dataGridView2.CurrentRow.Index].Cells[7].Value.ToString());
                     //如果弹出窗口选中，则自动选择数量来改数量
                     if (routedPanel.Visible) {
-                        com.PelraVo.Common.TCUtil.SelectAll((NumericUpDown)nudNum);
+                        com.PelraVo.Common.TCUtil.SelectAll(nudNum);
                         nudNum.Focus(); 
                     }
                 }

@@ -175,7 +175,7 @@ namespace JXC.Forms
 
             try
             {
-                nZongJia.Value = (nPrice.Value * (decimal)nSLNum.Value);
+                nZongJia.Value = (nPrice.Value * nSLNum.Value);
                 if (TConst.TuihuoMark == vTR.rTuihuoMark)
                 {
                     nZongJia.Value = (0 - nZongJia.Value);
@@ -412,7 +412,7 @@ namespace JXC.Forms
         {
             try
             {
-                nZongJia.Value = (nPrice.Value * (decimal)nSLNum.Value);
+                nZongJia.Value = (nPrice.Value * nSLNum.Value);
                 if (TConst.TuihuoMark == vTR.rTuihuoMark)
                 {
                     nZongJia.Value = (0 - nZongJia.Value);

@@ -1166,7 +1166,7 @@ namespace JXC.Forms
                         DataTable newDataTable = GoodsData.Clone();
                         for (int i = 0; i < arr.Length; ++i)
                         {
-                            newDataTable.ImportRow((DataRow)arr[i]);
+                            newDataTable.ImportRow(arr[i]);
                         }
 
                         dgGoods.DataSource = newDataTable;
@@ -1232,7 +1232,7 @@ namespace JXC.Forms
                         DataTable newDataTable = GoodsData.Clone();
                         for (int i = 0; i < arr.Length; ++i)
                         {
-                            newDataTable.ImportRow((DataRow)arr[i]);
+                            newDataTable.ImportRow(arr[i]);
                         }
 
                         dgGoods.DataSource = newDataTable;
@@ -1400,7 +1400,7 @@ namespace JXC.Forms
                         DataTable newDataTable = GoodsData.Clone();
                         for (int i = 0; i < arr.Length; ++i)
                         {
-                            newDataTable.ImportRow((DataRow)arr[i]);
+                            newDataTable.ImportRow(arr[i]);
                         }
 
                         dgGoods.DataSource = newDataTable;
@@ -1455,7 +1455,7 @@ namespace JXC.Forms
                         DataTable newDataTable = GoodsData.Clone();
                         for (int i = 0; i < arr.Length; ++i)
                         {
-                            newDataTable.ImportRow((DataRow)arr[i]);
+                            newDataTable.ImportRow(arr[i]);
                         }
 
                         dgGoods.DataSource = newDataTable;
