@@ -366,8 +366,7 @@ namespace JXC.Forms
 
                 // With no records the query is skipped. Both grids get empty tables with fixed
                 // headers so the columns still show.
-                bool flag3 = recordCount <= 0;
-                if (flag3)
+                if (recordCount <= 0)
                 {
                     InitPlanGrid();
                     InitGoodsGrid();
@@ -478,18 +477,15 @@ namespace JXC.Forms
                 // purchase type when prices are hidden for the user and the project's plan setting
                 // is "0".
                 bool flag = true;
-                bool flag2 = hidePrice;
-                if (flag2)
+                if (hidePrice)
                 {
-                    bool flag3 = !isPurchase;
-                    if (flag3)
+                    if (!isPurchase)
                     {
                         flag = false;
                     }
                     else
                     {
-                        bool flag4 = planPriceHidden;
-                        if (flag4)
+                        if (planPriceHidden)
                         {
                             flag = false;
                         }
@@ -497,8 +493,7 @@ namespace JXC.Forms
                 }
                 else
                 {
-                    bool flag5 = !isPurchase;
-                    if (flag5)
+                    if (!isPurchase)
                     {
                         flag = false;
                     }
@@ -520,8 +515,7 @@ namespace JXC.Forms
                 com.PelraVo.Common.TFormUtil.SetFormSetting(this, config);
                 // Must be set before the first LoadPageData, which reads planPriceHidden when
                 // choosing columns. It is never reset to false here.
-                bool flag = JXC.Models.TSysInfo.GetSysInfo(cp.ProjectCode).Plan == "0";
-                if (flag)
+                if (JXC.Models.TSysInfo.GetSysInfo(cp.ProjectCode).Plan == "0")
                 {
                     planPriceHidden = true;
                 }
@@ -544,8 +538,7 @@ namespace JXC.Forms
                 com.PelraVo.Common.TFormUtil.FormatDataGridView(dgvPlanGoods, config, false);
                 // The mode blocks are independent ifs, not else-ifs. If several mode flags are
                 // set, all blocks apply and the later one decides any item they both touch.
-                bool flag2 = isForDaiJian;
-                if (flag2)
+                if (isForDaiJian)
                 {
                     toolStripButton4.Enabled = false;
                     toolStripButton5.Enabled = false;
@@ -563,8 +556,7 @@ namespace JXC.Forms
                     toolStripButton10.Enabled = false;
                     toolStripButton11.Enabled = false;
                 }
-                bool flag3 = isForRuku;
-                if (flag3)
+                if (isForRuku)
                 {
                     toolStripButton4.Enabled = false;
                     toolStripButton5.Enabled = false;
@@ -582,8 +574,7 @@ namespace JXC.Forms
                     toolStripButton11.Enabled = false;
                     toolStripButton10.Enabled = false;
                 }
-                bool flag4 = isPrint;
-                if (flag4)
+                if (isPrint)
                 {
                     toolStripButton4.Enabled = false;
                     toolStripButton5.Enabled = false;
@@ -631,13 +622,11 @@ namespace JXC.Forms
                 toolStripComboBox1.SelectedIndex = 0;
                 cboPurchaseType.SelectedIndex = 0;
                 cboState.SelectedIndex = 0;
-                bool flag5 = isOnlyModel;
                 // Locks the purchase type. onlyPurchase defaults to true in the constructor, so
                 // setOnlyModel(true, …) picks the purchase type unless told otherwise.
-                if (flag5)
+                if (isOnlyModel)
                 {
-                    bool flag6 = onlyPurchase;
-                    if (flag6)
+                    if (onlyPurchase)
                     {
                         cboPurchaseType.SelectedIndex = 0;
                         isPurchase = true;
