@@ -405,8 +405,7 @@ namespace JXC.Models
 			sb_Sql.Append(")");
 			try
 			{
-				int num = TDBManager.ExeSQL(sb_Sql.ToString());
-				return num;
+				return TDBManager.ExeSQL(sb_Sql.ToString());
 			}
 			catch (Exception ex)
 			{
@@ -432,8 +431,7 @@ namespace JXC.Models
 			sb_Sql.Append(" where Code='" + EscapeSql(this.Code) + "' and GoodCode='" + EscapeSql(this.GoodCode) + "'");
 			try
 			{
-				int num = TDBManager.ExeSQL(sb_Sql.ToString());
-				return num;
+				return TDBManager.ExeSQL(sb_Sql.ToString());
 			}
 			catch (Exception ex)
 			{
@@ -453,8 +451,7 @@ namespace JXC.Models
 			sb_Sql.Append(" where Code='" + EscapeSql(this.Code) + "'");
 			try
 			{
-				int num = TDBManager.ExeSQL(sb_Sql.ToString());
-				return num;
+				return TDBManager.ExeSQL(sb_Sql.ToString());
 			}
 			catch (Exception ex)
 			{
@@ -474,8 +471,7 @@ namespace JXC.Models
 			sb_Sql.Append(" where Code='" + EscapeSql(this.Code) + "' and GoodCode='" + EscapeSql(this.GoodCode) + "'");
 			try
 			{
-				int num = TDBManager.ExeSQL(sb_Sql.ToString());
-				return num;
+				return TDBManager.ExeSQL(sb_Sql.ToString());
 			}
 			catch (Exception ex)
 			{
@@ -493,8 +489,7 @@ namespace JXC.Models
 			str = "delete from TBaseBFGood where DDate<'" + EscapeSql(this.dDate) + "' and ProjectCode='" + EscapeSql(this.ProjectCode) + "'";
 			try
 			{
-				int num = TDBManager.ExeSQL(str);
-				return num;
+				return TDBManager.ExeSQL(str);
 			}
 			catch (Exception ex)
 			{
@@ -512,8 +507,7 @@ namespace JXC.Models
 			str = "delete from TBaseBFGood where Code='" + EscapeSql(this.Code) + "'";
 			try
 			{
-				int num = TDBManager.ExeSQL(str);
-				return num;
+				return TDBManager.ExeSQL(str);
 			}
 			catch (Exception ex)
 			{
@@ -528,8 +522,7 @@ namespace JXC.Models
 			str = "delete from TBaseBFGood where Code='" + EscapeSql(this.Code) + "' and GoodCode='" + EscapeSql(this.GoodCode) + "'";
 			try
 			{
-				int num = TDBManager.ExeSQL(str);
-				return num;
+				return TDBManager.ExeSQL(str);
 			}
 			catch (Exception ex)
 			{
@@ -548,8 +541,7 @@ namespace JXC.Models
 			sb_Sql.Append(" where ProjectCode='" + EscapeSql(ProjectCode) + "'");
 			try
 			{
-				int num = TDBManager.ExeSQL(sb_Sql.ToString());
-				return num;
+				return TDBManager.ExeSQL(sb_Sql.ToString());
 			}
 			catch (Exception ex)
 			{
