@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using JXC.Forms;
 using JXC.Models;
@@ -14,7 +13,6 @@ namespace JXC
 		/// form, stop if a tab with the same caption is already open, then add the tab and embed
 		/// the form in it. A change to one handler usually belongs in all of them.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BaseInfoMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -79,7 +77,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DepartmentMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -121,7 +118,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void StockInMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -170,7 +166,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void StockInReturnMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -219,7 +214,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void IssueMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -267,7 +261,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void IssueReturnMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -315,7 +308,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ReceivableMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -359,7 +351,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PayableMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -401,7 +392,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ReceiptMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -443,7 +433,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PaymentMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -485,7 +474,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExitMenu_Click(object sender, EventArgs e)
 		{
 			// This closes the main window, which also holds the module forms as child controls
@@ -493,12 +481,10 @@ namespace JXC
 			Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EmptyMenuA_Click(object sender, EventArgs e)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SalesSummaryMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -540,12 +526,10 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EmptyMenuB_Click(object sender, EventArgs e)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void StockInSummaryMenu_Click(object sender, EventArgs e)
 		{
 			try
@@ -588,7 +572,6 @@ namespace JXC
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EmptyMenuC_Click(object sender, EventArgs e)
 		{
 		}

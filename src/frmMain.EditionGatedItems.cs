@@ -7,7 +7,6 @@ using ZenraTor;
 using com.PelraVo.Common;
 using JXC.Forms;
 using JXC.Models;
-using System.Runtime.CompilerServices;
 
 namespace JXC
 {
@@ -17,7 +16,6 @@ namespace JXC
         /// NoInlining stops the JIT from folding a method into its caller, so each handler keeps
         /// its own frame. Every handler in this file carries the attribute.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_IO_FormControl_Load(object sender, EventArgs e)
         {
             // Whatever s0iwExuQKM throws is caught, shown and logged here, so it does not leave
@@ -37,7 +35,6 @@ namespace JXC
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_IO_FormItem_Load(object sender, EventArgs e)
         {
             try
@@ -51,7 +48,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_BF_Item_Manage_Load(object sender, EventArgs e)
         {
             try
@@ -65,7 +61,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_HT_HuiTiao_Manage_Load(object sender, EventArgs e)
         {
             try
@@ -79,7 +74,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_LP_Item_Manage_Load(object sender, EventArgs e)
         {
             try
@@ -93,7 +87,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_HD_User_Manage_Load(object sender, EventArgs e)
         {
             try
@@ -107,7 +100,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_Item_Manage_Load(object sender, EventArgs e)
         {
             try
@@ -122,7 +114,6 @@ namespace JXC
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_Item_Ruku_Click(object sender, EventArgs e)
         {
             try
@@ -185,7 +176,6 @@ namespace JXC
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_Item_Ruku_Manage_Click(object sender, EventArgs e)
         {
             try
@@ -232,7 +222,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_BackOrder_HT_BYtuihui_ManageB_Click(object sender, EventArgs e)
         {
             try
@@ -273,7 +262,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_Out_Ruku_Add_Click(object sender, EventArgs e)
         {
             try
@@ -320,18 +308,15 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void user1_Load(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_Item_ruku_Statistics_Load(object sender, EventArgs e)
         {
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_Backup_DataBuild_Click(object sender, EventArgs e)
         {
             // Only the simple edition is blocked here; the small edition goes on to the call
@@ -345,7 +330,6 @@ namespace JXC
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_Backup_DataFormExcelOut_Click(object sender, EventArgs e)
         {
             if (TConst.isSimpleVersion)
@@ -356,7 +340,6 @@ namespace JXC
             PP713qGaAa(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_Query_AllItem_And_Detail_Click(object sender, EventArgs e)
         {
             // Only the small edition is blocked here; the simple edition goes on.
@@ -370,7 +353,6 @@ namespace JXC
             btn_BackOrder_HT_BYtuihui_ManageB_Click(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void B4_DateBackup_SelectIn18Over18_Click(object sender, EventArgs e)
         {
             if (TConst.isSmallVersion)
@@ -381,7 +363,6 @@ namespace JXC
             GBjwsObFFA(sender, e);
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_FrmBackSubtownSheet_Click(object sender, EventArgs e)
         {
             // Blocked when either reduced-edition flag is set.
@@ -394,7 +375,6 @@ namespace JXC
             tdwwdHY431(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_HT_Shenhe_HuiTiao_04_Click(object sender, EventArgs e)
         {
             if (TConst.isSmallVersion)
@@ -407,7 +387,6 @@ namespace JXC
             btn_Item_Ruku_Manage_Click(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void B4_Button_DataClear_SurTerced_Click(object sender, EventArgs e)
         {
             if (TConst.isSmallVersion)
@@ -425,7 +404,6 @@ namespace JXC
             CDSwubNJCS(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_BF_List_Query_Load(object sender, EventArgs e)
         {
             if (TConst.isSmallVersion)
@@ -436,7 +414,6 @@ namespace JXC
             tstwC3uuoL(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_TJ_Load(object sender, EventArgs e)
         {
             // Dock Fill with BringToFront makes tjView fill its container and draw above its
@@ -445,7 +422,6 @@ namespace JXC
             tjView.BringToFront();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_TJ_Reset_Load(object sender, EventArgs e)
         {
             // Same pattern for tjResetView. Whichever of the two was brought to front last is the
@@ -457,7 +433,6 @@ namespace JXC
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_TJ_To_Reset_Load(object sender, EventArgs e)
         {
             try
@@ -486,7 +461,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_HT_List_ExcelOutClick(object sender, EventArgs e)
         {
             try
@@ -510,7 +484,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_TJ_Query_By_Date_Load(object sender, EventArgs e)
         {
             try
@@ -532,7 +505,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_Backlist_Query_Click(object sender, EventArgs e)
         {
             try
@@ -552,7 +524,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_Query_Suoding_Count_Click(object sender, EventArgs e)
         {
             try
@@ -571,7 +542,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_Query_Tyijin_Count_Click(object sender, EventArgs e)
         {
             try
@@ -590,7 +560,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Item_History_Stock_Within_Period_Click(object sender, EventArgs e)
         {
             try
@@ -609,7 +578,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_ProductStatistics_Load(object sender, EventArgs e)
         {
             try
@@ -642,7 +610,6 @@ namespace JXC
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void btn_UploadAlinkageData_Click(object sender, EventArgs e)
         {
             try
@@ -671,7 +638,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_NewUploadAlinkageData_Load(object sender, EventArgs e)
         {
             try
@@ -700,7 +666,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void Btn_UploadAlinkageConfig_Load(object sender, EventArgs e)
         {
             try

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
@@ -21,7 +20,6 @@ namespace JXC
         /// against the empty placeholder. With fewer than ten fields the indexer throws, the catch
         /// below shows and logs the error, and uInitRight is skipped.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmMain_TransfEvent(string a)
         {
             try
@@ -103,7 +101,6 @@ namespace JXC
         /// A successful re-login overwrites the stored user and project fields and recomputes the
         /// rights menu visibility.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiUserLog_Click(object sender, EventArgs e)
         {
             try
@@ -135,7 +132,6 @@ namespace JXC
         /// <summary>
         /// SetInfo and SetUserInfo both receive the same user object.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiUserPswChange_Click(object sender, EventArgs e)
         {
             try
@@ -161,7 +157,6 @@ namespace JXC
         /// Every tab page handler follows this pattern. It checks the right, builds the form, and
         /// then adds a tab only if no tab with the same title is open.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmFP_tsmi_Click(object sender, EventArgs e)
         {
             try
@@ -213,7 +208,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiFPCaiGouSum_Click(object sender, EventArgs e)
         {
             try
@@ -254,7 +248,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiFPXiaoGouSum_Click(object sender, EventArgs e)
         {
             try
@@ -295,12 +288,10 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiCaiGouXunJia_Click(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiXuPan_Click(object sender, EventArgs e)
         {
         }
@@ -308,12 +299,10 @@ namespace JXC
         /// Hands TConst.uploadSite to the shell's default handler. This handler has no try block,
         /// so an exception from Process.Start is not logged here.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiDownLoadFile_Click(object sender, EventArgs e)
         {
             Process.Start(TConst.uploadSite );
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiMaintainSum_Click(object sender, EventArgs e)
         {
             try
@@ -358,7 +347,6 @@ namespace JXC
         /// Opens as a modal dialog rather than a tab, so the main window is blocked until it
         /// closes, and any number can be opened in sequence. SetInfo gets null here.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiMaintain_Click(object sender, EventArgs e)
         {
             try
@@ -386,7 +374,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiMaintainOver_Click(object sender, EventArgs e)
         {
             try
@@ -430,7 +417,6 @@ namespace JXC
         /// Each click builds a fresh empty TPreRuku and passes it with true. The object is dropped
         /// along with the form if the tab already exists.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiPreRuku_Click(object sender, EventArgs e)
         {
             try
@@ -473,7 +459,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiPreRukuSum_Click(object sender, EventArgs e)
         {
             try
@@ -522,7 +507,6 @@ namespace JXC
         /// <summary>
         /// Each click builds a fresh empty TOrder, like the pre-receipt page.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiOrder_Click(object sender, EventArgs e)
         {
             try
@@ -575,17 +559,14 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 加工点ToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void 退货ToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiPlanRuku_Click(object sender, EventArgs e)
         {
             try
@@ -639,7 +620,6 @@ namespace JXC
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiPlanSRuku_Click(object sender, EventArgs e)
         {
             try

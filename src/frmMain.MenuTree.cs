@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using com.PelraVo.Common;
 using amE1bfQZ3e6GFiIY4S;
-using System.Runtime.CompilerServices;
 namespace JXC
 {
     public partial class frmMain : Form
@@ -12,7 +11,6 @@ namespace JXC
         /// The attribute keeps the JIT from inlining this handler into its callers, so it always
         /// runs in its own stack frame.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void menuTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
             // Every branch runs inside this try, so a failure in any opened screen or function is

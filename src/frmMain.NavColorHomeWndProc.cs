@@ -16,7 +16,6 @@ namespace JXC
         /// opaque black. int.Parse throws on a null or non-numeric value, so a bad NavBackColor
         /// stops the method before any item is coloured.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyNavForeColor()
         {
             _ = Color.FromArgb(int.Parse(sysSetting.NavBackColor));
@@ -237,7 +236,6 @@ namespace JXC
         /// borderless child form. Pages are looked up by their text, so calling this again does not
         /// add a second page with the same title.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowHomePages()
         {
             try
@@ -304,7 +302,6 @@ namespace JXC
         /// <summary>
         /// 注册USB设备插拔通知
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RegisterUsbDeviceNotification()
         {
             DEV_BROADCAST_DEVICEINTERFACE structure = new();
@@ -337,7 +334,6 @@ namespace JXC
         {
             // Style bit 131072 (0x20000) is the Win32 minimise-box style. ORing it in lets the
             // system minimise the borderless window, for example from the taskbar.
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 CreateParams createParams = base.CreateParams;
@@ -349,7 +345,6 @@ namespace JXC
         /// <summary>
         /// 处理边框拖动缩放及设备插拔消息
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void WndProc(ref Message m)
         {
             // The base handler runs first so that it fills m.Result with the default hit-test
@@ -433,7 +428,6 @@ namespace JXC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnDeviceChange(ref Message message)
         {
 

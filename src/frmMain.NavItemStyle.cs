@@ -1,12 +1,10 @@
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace JXC
 {
     public partial class frmMain : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitNavItemStyle()
         {
             // The handlers go on before any colour is parsed. If a setting does not parse,

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using System.Runtime.CompilerServices;
 using JXC.Controls;
 
 namespace JXC
@@ -14,7 +13,6 @@ namespace JXC
         /// NoInlining keeps this method from being inlined by the JIT, so it stays as its own frame
         /// in stack traces. A parse failure in the theme settings then points at this method.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitNavLinks() { 
 
                   // Subscriptions are added with +=, so this method must run once per form
@@ -219,7 +217,6 @@ namespace JXC
         /// This method sets the colours of items 1 to 20 only. Any item added to the form needs its
         /// own four assignments here, or it keeps its designer colours.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitNavItems() {
                           // All four colours are parsed once, before any item is changed. A
                           // malformed setting therefore throws here and leaves every item at its
@@ -319,7 +316,6 @@ namespace JXC
         /// switches the link to the selected colours and, when the bar is collapsed, shows the link
         /// text as a tooltip because the text itself is hidden.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void NavLink_MouseEnter(object sender, System.EventArgs e) {
              // The cast assumes every sender is an ImgWordDispLinkH. Any other sender makes link
              // null, and the next line throws NullReferenceException. Only attach this handler to
@@ -351,7 +347,6 @@ namespace JXC
         /// properties the enter handler changes. The active link colour is left as InitNavLinks set
         /// it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void NavLink_MouseLeave(object sender, System.EventArgs e) {
 
                   (sender as ImgWordDispLinkH).DispBgColor = System.Drawing.Color.FromArgb(int.Parse(sysSetting.NavBackColor));

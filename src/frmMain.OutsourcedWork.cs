@@ -10,7 +10,6 @@ namespace JXC
     {
         #region 工具栏相关子程序
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWTInManage_Click(object a, EventArgs b)
         {
             // Any exception from the rights check, the form's setup or the tab setup is caught
@@ -95,7 +94,6 @@ namespace JXC
 
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWWLingyong_Click(object a, EventArgs b)
         {
             try
@@ -153,7 +151,6 @@ namespace JXC
 
 
         #region 仓库出入库
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWWSRuku_Click(object a, EventArgs b)
         {
             try
@@ -208,7 +205,6 @@ namespace JXC
         }
         #endregion
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWNSRuku_Click(object a, EventArgs b)
         {
             try
@@ -263,7 +259,6 @@ namespace JXC
         }
 
         #region Nb仓库出入库
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWNChuku_Click(object a, EventArgs b)
         {
             try
@@ -320,7 +315,6 @@ namespace JXC
         #endregion
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWTOutManageFull_Click(object a, EventArgs b)
         {
             try
@@ -371,7 +365,6 @@ namespace JXC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWTInManageFull_Click(object a, EventArgs b)
         {
             try
@@ -421,7 +414,6 @@ namespace JXC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWTInManagePartial_Click(object a, EventArgs b)
         {
             try
@@ -472,7 +464,6 @@ namespace JXC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWTOutManagePartial_Click(object a, EventArgs b)
         {
             try
@@ -522,7 +513,6 @@ namespace JXC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWWChukuSum_Click(object a, EventArgs b)
         {
             try
@@ -572,7 +562,6 @@ namespace JXC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWNRukuSum_Click(object a, EventArgs b)
         {
             try
@@ -621,7 +610,6 @@ namespace JXC
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenWNChukuSum_Click(object a, EventArgs b)
         {
             try

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -53,7 +52,6 @@ namespace JXC.Forms
         private GroupBox grpTip;
         private Label lblTip;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public PMember()
         {
             AssemblyLoader.Load0();
@@ -67,19 +65,16 @@ namespace JXC.Forms
             InitializeComponent();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             projectInfo = _tp;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             userInfo = user;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void PMember_Load(object sender, EventArgs e)
         {
             try
@@ -103,7 +98,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBack_Click(object sender, EventArgs e)
         {
             try
@@ -128,7 +122,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBasec_Click(object sender, EventArgs e)
         {
             try
@@ -154,7 +147,6 @@ namespace JXC.Forms
         /// Validates the input, saves the member in a transaction and resets the form for the next
         /// entry.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCSave_Click(object sender, EventArgs e)
         {
             try
@@ -251,7 +243,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -261,7 +252,6 @@ namespace JXC.Forms
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.grpButtons = new GroupBox();

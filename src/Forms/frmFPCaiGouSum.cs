@@ -28,7 +28,6 @@ namespace JXC.Forms {
         /// <summary>
         /// 页面构造函数
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmFPCaiGouSum() {
             InitializeComponent();
             // The renderer needs toolStrip3, which exists only after InitializeComponent.
@@ -38,7 +37,6 @@ namespace JXC.Forms {
         /// 设置用户资料
         /// </summary>
         /// <param name="user"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetUserInfo(JXC.Models.TUser user) {
             // Call this before the form is shown so that Load logs under this user. Otherwise the
             // empty TUser created with the field is used.
@@ -49,7 +47,6 @@ namespace JXC.Forms {
         /// 设置公司帐套
         /// </summary>
         /// <param name="_tp">单位</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(JXC.Models.TProject _tp) {
             fproject = _tp;
         }
@@ -79,7 +76,6 @@ namespace JXC.Forms {
         /// <summary>
         /// 通用
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void updatePageInfo() {
             // PageCount holds the row count, including the total row added by the search. max
             // becomes the page count rounded up: 45 rows at 20 per page give 2, then 3.
@@ -102,7 +98,6 @@ namespace JXC.Forms {
         /// <summary>
         /// 更新表格内容
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void updateGrid() {
             int toI = 0; //取的最后一笔资料流水号, 亦是执行回圈次数
             DataTable dt = dtDetail.Clone();
@@ -130,7 +125,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">事件型</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmStorageSearchDetai_Load(object sender, EventArgs e) {
             try {
                 //加载窗体的配置信息
@@ -177,7 +171,6 @@ namespace JXC.Forms {
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected void getsupplyTrans(string temp) {
             List<string> array = TString.Split(temp, TConst.splitMark);
             // The picked supplier string must split into at least two parts. Part 1 is shown, and
@@ -187,7 +180,6 @@ namespace JXC.Forms {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbSearch_Click(object sender, EventArgs e) {
             try {
                 ShowPartySelect();
@@ -207,7 +199,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">事件源。</param>
         /// <param name="e">DataGridManage对象事件型参数，包含事件数据。</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgMain_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e) {
             int sum = 0;
             for (int i = 0; i < dgMain.Columns.Count; i++) {
@@ -232,7 +223,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void pdctSch(object sender, EventArgs e) {
             try {
                 string key = tbSpreadCode.Text.Trim();
@@ -264,7 +254,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">事件型</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbtnFirstPg_Click(object sender, EventArgs e) {
             try {
                 if (this.dtDetail.Rows.Count > 0) {
@@ -291,7 +280,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">事件型</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbtnPageNext_Click(object sender, EventArgs e) {
             try {
                 if (this.dtDetail.Rows.Count > 0) {
@@ -324,7 +312,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">事件型</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbtnLastPg_Click(object sender, EventArgs e) {
             try {
                 if (this.dtDetail.Rows.Count > 0) {
@@ -352,7 +339,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">事件型</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbtnPagePre_Click(object sender, EventArgs e) {
             try {
                 if (this.dtDetail.Rows.Count > 0) {
@@ -382,7 +368,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">事件型</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbfyprint_Click(object sender, EventArgs e) {
             try {
 
@@ -455,7 +440,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">事件型</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbtnExport_Click(object sender, EventArgs e) {
             String filterCode = this.tbSpreadCode.Text.Trim();
             String filterName = this.tbsupplynamenum.Text.Trim();
@@ -533,7 +517,6 @@ namespace JXC.Forms {
         /// </summary>
         /// <param name="sender">事件对象</param>
         /// <param name="e">DataGridView行状态改变事件型</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dGD1_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e) {
             try {
                 // Every page binds a fresh table, so the header number restarts at 1 on each page.

@@ -107,7 +107,6 @@ namespace JXC.Forms
         private System.Windows.Forms.ToolStripDropDownButton ddbExport;
         private System.Windows.Forms.ToolStripMenuItem menuExportSearch;
         private System.Windows.Forms.ToolStripMenuItem menuExportNotEnough;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmGoodDWarning()
         {
             aPepp840MTcj10T8LZ.WVVpLLnMM1wX3WM8qx.QLfs046zx7WKa();
@@ -139,7 +138,6 @@ namespace JXC.Forms
         /// Call SetUserInfo before the form is shown, because Load and the log entry read
         /// currentUser.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetUserInfo(JXC.Models.TUser user)
         {
             currentUser = user;
@@ -148,7 +146,6 @@ namespace JXC.Forms
         /// Call SetProjectInfo before the form is shown, because Load reads ProjectCode for every
         /// list and query.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(JXC.Models.TProject _tp)
         {
             currentProject = _tp;
@@ -158,7 +155,6 @@ namespace JXC.Forms
         /// same filter. Every caller runs GetRecordCount first, so the page numbers fit the rows
         /// fetched.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadPageData(string baseCode, JXC.Models.TSearchDataType type, string goodName, string fenLei, string keyword, string huoHao, string tiaoMa, string xingHao, string guiGe, string suoShuBase, bool currentBaseOnly, string projectCode, bool flag, int page, int size)
         {
             try
@@ -233,7 +229,6 @@ namespace JXC.Forms
         /// Returns the total number of matching rows. Its arguments must match those later passed
         /// to LoadPageData, or pageCount will not fit the rows returned.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int GetRecordCount(string baseCode, JXC.Models.TSearchDataType type, string goodName, string fenLei, string keyword, string huoHao, string tiaoMa, string xingHao, string guiGe, string suoShuBase, bool currentBaseOnly, string projectCode)
         {
             try
@@ -250,7 +245,6 @@ namespace JXC.Forms
         /// Binds an empty table of 11 columns, all of one type, so the grid keeps its header row
         /// when nothing matches. The table has no rows, so MarkStockColors has nothing to colour.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BindEmptyTable()
         {
             System.Data.DataTable table = new System.Data.DataTable();
@@ -272,7 +266,6 @@ namespace JXC.Forms
         /// TGoodsManage.GetGoodPageDataForWaring, which has the current stock in column 10 and the
         /// lower limit in column 15 and no upper limit column.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MarkStockColors()
         {
             for (int i = 0; i < dgvGoods.Rows.Count; i++)
@@ -291,7 +284,6 @@ namespace JXC.Forms
         /// Order matters here. The page size, combo items and code lists must be ready before the
         /// first count and page load, because paging and searching index into them.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmGoodDWarning_Load(object sender, System.EventArgs e)
         {
             try
@@ -378,20 +370,16 @@ namespace JXC.Forms
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = this.Text, Message = ex.Message }.ErrorLog();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void unusedHandler1_Click(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnClose_Click(object sender, System.EventArgs e)
         {
             Close();
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ddbQuery_Click(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmGoodDWarning_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
         }
@@ -399,7 +387,6 @@ namespace JXC.Forms
         /// This runs after every bind, including the empty table. Columns are first sized to their
         /// content so their total width can be compared with the grid width.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoods_DataBindingComplete(object sender, System.Windows.Forms.DataGridViewBindingCompleteEventArgs e)
         {
             int totalWidth = 0;
@@ -424,7 +411,6 @@ namespace JXC.Forms
             // now.
             MarkStockColors();
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnFirstPage_Click(object sender, System.EventArgs e)
         {
             try
@@ -459,7 +445,6 @@ namespace JXC.Forms
                 com.PelraVo.Common.TLoadingHelper.CloseForm();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnNextPage_Click(object sender, System.EventArgs e)
         {
             try
@@ -492,7 +477,6 @@ namespace JXC.Forms
                 com.PelraVo.Common.TLoadingHelper.CloseForm();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPrevPage_Click(object sender, System.EventArgs e)
         {
             try
@@ -524,7 +508,6 @@ namespace JXC.Forms
                 com.PelraVo.Common.TLoadingHelper.CloseForm();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnLastPage_Click(object sender, System.EventArgs e)
         {
             try
@@ -552,23 +535,18 @@ namespace JXC.Forms
                 com.PelraVo.Common.TLoadingHelper.CloseForm();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void unusedHandler2_Click(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmbBase_Click(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmbBase_SelectedIndexChanged(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ddbSearch_Click(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnGoPage_Click(object sender, System.EventArgs e)
         {
             try
@@ -613,7 +591,6 @@ namespace JXC.Forms
         /// Numbers the row header from 1 on every page, because the grid holds only the current
         /// page. For example, the second row on page 3 shows 2.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoods_RowStateChanged(object sender, System.Windows.Forms.DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -631,7 +608,6 @@ namespace JXC.Forms
         /// '|' makes parts[1] throw IndexOutOfRangeException. Setting Text on the DropDownList
         /// combo selects the item with that text. Index 2 makes the next search use the category.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnFenLeiSelected(string value)
         {
             string[] parts = value.Split(new char[]
@@ -641,7 +617,6 @@ namespace JXC.Forms
             cmbFenLei.Text = parts[1];
             cmbSearchType.SelectedIndex = 2;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSelectFenLei_Click(object sender, System.EventArgs e)
         {
             Forms.frmGoodFenLeiTreeSelect form = new Forms.frmGoodFenLeiTreeSelect();
@@ -654,12 +629,10 @@ namespace JXC.Forms
         /// <summary>
         /// Clicking the category box switches the search type to category (index 2).
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmbFenLei_Click(object sender, System.EventArgs e)
         {
             cmbSearchType.SelectedIndex = 2;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtSearch_Click(object sender, System.EventArgs e)
         {
         }
@@ -667,17 +640,14 @@ namespace JXC.Forms
         /// Typing switches the search type back to name (index 0). Any other text search type has
         /// to be picked after the text is entered.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtSearch_TextChanged(object sender, System.EventArgs e)
         {
             cmbSearchType.SelectedIndex = 0;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmGoodDWarning_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
 
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoods_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == System.Windows.Forms.Keys.F5)
@@ -685,7 +655,6 @@ namespace JXC.Forms
                 ddbSearch_Click(sender, e);
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuBomTable_Click(object sender, System.EventArgs e)
         {
             //打开物料BOM展开表
@@ -741,7 +710,6 @@ namespace JXC.Forms
         /// Opens the base BOM sheet for the current row as a modal dialog. Unlike the breakdown
         /// view, it has no gHasAttach or depth check.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuBomBase_Click(object sender, System.EventArgs e)
         {
             //打开物料底单
@@ -777,7 +745,6 @@ namespace JXC.Forms
         /// Writes the BOM tree of the selected good to the chosen CSV file, one line per node. It
         /// does not write the grid rows.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuExportAll_Click(object sender, System.EventArgs e)
         {
             //导出全部物料数据
@@ -881,7 +848,6 @@ namespace JXC.Forms
         /// the children of a layer-2 row are written at layer 3. The depth is bounded only by the
         /// caller's GetXunHuanLayers check.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AppendAttachRows(string parentNo, ref System.Text.StringBuilder sb, int layer, System.Data.DataTable attachTable, string projectCode)
         {
             try
@@ -909,7 +875,6 @@ namespace JXC.Forms
         /// Returns the line prefix for one BOM depth. Layers 1 to 10 each have their own string.
         /// Zero, negative values and 11 or more get the shared fallback below.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetLayerPrefix(int layer)
         {
             try
@@ -959,15 +924,12 @@ namespace JXC.Forms
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ddbExport_Click(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ddbReport_Click(object sender, System.EventArgs e)
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void unusedHandler3_Click(object sender, System.EventArgs e)
         {
         }
@@ -976,7 +938,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuReport_Click(object sender, System.EventArgs e)
         {
             try
@@ -1010,7 +971,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuKuCun_Click(object sender, System.EventArgs e)
         {
             //查看库存
@@ -1046,7 +1006,6 @@ namespace JXC.Forms
         /// <summary>
         /// 读取全部的数据
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadAllData()
         {
             try
@@ -1075,7 +1034,6 @@ namespace JXC.Forms
                 com.PelraVo.Common.TLoadingHelper.CloseForm();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuSearchAll_Click(object sender, System.EventArgs e)
         {
             //读取最新数据
@@ -1103,7 +1061,6 @@ namespace JXC.Forms
         /// items means changing these branches. The terms stored here stay in the fields for
         /// paging.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SearchData()
         {
             try
@@ -1232,7 +1189,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuQueryAll_Click(object sender, System.EventArgs e)
         {
             try
@@ -1252,7 +1208,6 @@ namespace JXC.Forms
                 com.PelraVo.Common.TLoadingHelper.CloseForm();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuReadData_Click(object sender, System.EventArgs e)
         {
             try
@@ -1273,7 +1228,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuQueryCurrent_Click(object sender, System.EventArgs e)
         {
             try
@@ -1295,7 +1249,6 @@ namespace JXC.Forms
         }
 
         //导出搜索数据
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuExportSearch_Click(object sender, System.EventArgs e)
         {
             string fileName = com.PelraVo.Common.TDialog.ShowSaveFileDialogs(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(154476), com.PelraVo.Common.TConst.CSVDefaultExt, com.PelraVo.Common.TConst.CSVFileFilter);
@@ -1361,7 +1314,6 @@ namespace JXC.Forms
         /// This has the same layout and cmbBase rule as menuExportSearch. The query keeps only the
         /// rows the menu text names, where stock is at or below safety stock.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuExportNotEnough_Click(object sender, System.EventArgs e)
         {
             string fileName = com.PelraVo.Common.TDialog.ShowSaveFileDialogs(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(154570), com.PelraVo.Common.TConst.CSVDefaultExt, com.PelraVo.Common.TConst.CSVFileFilter);
@@ -1417,7 +1369,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Designer-created components are released only when disposing is true.
@@ -1427,7 +1378,6 @@ namespace JXC.Forms
             }
             base.Dispose(disposing);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle = new System.Windows.Forms.DataGridViewCellStyle();

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -74,7 +73,6 @@ namespace JXC.Forms
        private System.Windows.Forms.Button btnShowPic;
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmGoodsBaoFeiAddNum()
         {
             InitializeComponent();
@@ -88,20 +86,17 @@ namespace JXC.Forms
             
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             this.CurrUser = user;
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             CurrProject = _tp;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void setInfo(TBaseBFGood tb, string BaseName, bool _isNEW)
         {
             this.TempBaseGood = tb;
@@ -109,7 +104,6 @@ namespace JXC.Forms
             StorageName = BaseName;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmDataAdd_Load(object sender, EventArgs e)
         {
             try
@@ -171,13 +165,11 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOk_Click(object sender, EventArgs e)
         {
            
@@ -259,13 +251,11 @@ namespace JXC.Forms
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void numGoodsNum_Enter(object sender, EventArgs e)
         {
             TCUtil.SelectAll(numGoodNum);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void numGoodNum_ValueChanged(object sender, EventArgs e)
         {
             try
@@ -282,13 +272,11 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void numGoodPrice_Enter(object sender, EventArgs e)
         {
             TCUtil.SelectAll(numGoodPrice);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void numGoodPrice_ValueChanged(object sender, EventArgs e)
         {
             try
@@ -305,7 +293,6 @@ namespace JXC.Forms
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnShowPic_Click(object sender, EventArgs e)
         {
             try
@@ -368,7 +355,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -378,7 +364,6 @@ namespace JXC.Forms
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGoodsBaoFeiAddNum));

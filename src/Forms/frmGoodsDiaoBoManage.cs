@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Linq;
 using ZenraTor;
@@ -42,25 +41,21 @@ namespace JXC.Forms
     private string fromTime;
     private string toTime;
     private System.ComponentModel.IContainer components = null;
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void SetUserInfo(TUser user)
     {
       this.MyUser = user;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void SetProjectInfo(TProject _tp)
     {
       this.MyProject = _tp;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void SetInfo(bool NoPrice)
     {
       this.NoPrinceInfo = NoPrice;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void ShowData(TSearchDataType s, string CangKu, string fromTime, string toTime, string ProjectCode, int _currPage, int _pageSize)
     {
       try
@@ -150,7 +145,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private int GetTotalRecordCount(TSearchDataType s, string CangKu, string fromTime, string toTime, string ProjectCode)
     {
       try
@@ -165,7 +159,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public frmGoodsDiaoBoManage()
     {
       myCangKuArray = new ArrayList();
@@ -194,7 +187,6 @@ namespace JXC.Forms
       MyPageStrip.Renderer = myPageStripRender;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitDGV()
     {
       DataTable d = new DataTable();
@@ -209,7 +201,6 @@ namespace JXC.Forms
       dgv.DataSource = d;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitDetailDGV()
     {
       DataTable d = new DataTable();
@@ -227,7 +218,6 @@ namespace JXC.Forms
       dgvDetail.DataSource = d;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void FillDetailDGV(string Active_Code)
     {
       try
@@ -256,7 +246,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void frmGoodsDiaoBoManage_Load(object sender, EventArgs e)
     {
       try
@@ -330,7 +319,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnRefresh_Click(object sender, EventArgs e)
     {
       if (cboKuFang.Items.Count > 0)
@@ -377,17 +365,14 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgv_MouseClick(object sender, MouseEventArgs e)
     {
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvDetail_MouseClick(object sender, MouseEventArgs e)
     {
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgv_KeyDown(object sender, KeyEventArgs e)
     {
       // F5 reuses the refresh handler, including its warehouse check.
@@ -397,7 +382,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
     {
       int dgvcol_width_count = 0;
@@ -422,7 +406,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvDetail_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
     {
       int dgvcol_width_count = 0;
@@ -445,7 +428,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnFirst_Click(object sender, EventArgs e)
     {
       try
@@ -473,7 +455,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnNext_Click(object sender, EventArgs e)
     {
       try
@@ -505,7 +486,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnPrevious_Click(object sender, EventArgs e)
     {
       try
@@ -536,7 +516,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnLast_Click(object sender, EventArgs e)
     {
       try
@@ -564,7 +543,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnSearch_Click(object sender, EventArgs e)
     {
       if (cboKuFang.Items.Count > 0)
@@ -615,7 +593,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnDelete_Click(object sender, EventArgs e)
     {
       bool tranOpen = false;
@@ -806,7 +783,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnPrint_Click(object sender, EventArgs e)
     {
       try
@@ -899,7 +875,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgv_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       try
@@ -939,7 +914,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void ToolStripButton1_Click(object sender, EventArgs e)
     {
       try
@@ -973,7 +947,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgv_CurrentCellChanged(object sender, EventArgs e)
     {
       try
@@ -1001,7 +974,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnShow_Click(object sender, EventArgs e)
     {
     	// Both btnShow and btnShow2 are wired to this handler to toggle the detail panel.
@@ -1014,7 +986,6 @@ namespace JXC.Forms
     	}
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void tsbNew_Click(object sender, EventArgs e)
     {
       try
@@ -1036,7 +1007,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgv_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
     {
       try
@@ -1055,7 +1025,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvDetail_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
     {
       try
@@ -1072,7 +1041,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnKuCunNum_Click(object sender, EventArgs e)
     {
       try
@@ -1106,7 +1074,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void tsbCheck_Click(object sender, EventArgs e)
     {
       bool tranOpen = false;
@@ -1290,21 +1257,18 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void menuColumnFill_Click(object sender, EventArgs e)
     {
       TFormUtil.ForceDGVColumFill(dgv);
       TFormUtil.ForceDGVColumFill(this.dgvDetail);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void menuColumnData_Click(object sender, EventArgs e)
     {
       TFormUtil.ForceDGVColumDisplayedCells(dgv);
       TFormUtil.ForceDGVColumDisplayedCells(this.dgvDetail);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnAttach_Click(object sender, EventArgs e)
     {
       try
@@ -1342,7 +1306,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnStatistics_Click(object sender, EventArgs e)
     {
     	//数量统计表
@@ -1400,7 +1363,6 @@ namespace JXC.Forms
     }
     #region Windows Form Designer generated code
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void Dispose(bool disposing)
     {
       if (disposing && components != null)
@@ -1410,7 +1372,6 @@ namespace JXC.Forms
       base.Dispose(disposing);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGoodsDiaoBoManage));

@@ -9,7 +9,6 @@ namespace JXC.Forms
         /// <summary>
         /// 复制选中商品
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CopyGood_Click(Object sender, EventArgs e)
         {
             try
@@ -226,7 +225,6 @@ namespace JXC.Forms
         /// <summary>
         /// 导入商品
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ImportGoods_Click(Object sender, EventArgs e)
         {
             try
@@ -265,7 +263,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReservedAction1_Click(Object sender, EventArgs e)
         {
 
@@ -273,7 +270,6 @@ namespace JXC.Forms
         /// <summary>
         /// 显示外协物料汇总
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowOutsourceSummary_Click(Object sender, EventArgs e)
         {
             try
@@ -318,7 +314,6 @@ namespace JXC.Forms
         /// <summary>
         /// 跳转到指定页码
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GoToPage_Click(Object sender, EventArgs e)
         {
             try
@@ -370,7 +365,6 @@ namespace JXC.Forms
         /// <summary>
         /// 导出表格事件
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ExportGoods_Click(Object sender, EventArgs e)
         {
             String filename = com.PelraVo.Common.TDialog.ShowSaveFileDialogs("选择导出文档保存文件", com.PelraVo.Common.TConst.CSVDefaultExt, com.PelraVo.Common.TConst.CSVFileFilter);
@@ -427,7 +421,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReservedAction2_Click(Object sender, EventArgs e)
         {
  
@@ -436,7 +429,6 @@ namespace JXC.Forms
         /// <summary>
         /// 将左侧快捷工作区显示出来
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowLeftPanel_Click(Object sender, EventArgs e)
         {
 			tv_classtree.BringToFront();
@@ -448,7 +440,6 @@ namespace JXC.Forms
         /// <summary>
         /// 左侧快捷工作区分类树形目录节点事件，按节点标记查询
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CategoryTreeNodeTag_Changed(Object sender, TreeViewEventArgs e)
         {
             try
@@ -496,7 +487,6 @@ namespace JXC.Forms
         /// <summary>
         /// 数据表格行统一处理
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GoodsGrid_RowStateChanged(Object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -518,7 +508,6 @@ namespace JXC.Forms
         /// <summary>
         /// 左侧快捷工作区分类树形目录节选中改变事件
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CategoryTree_AfterSelect(Object sender, TreeViewEventArgs e)
         {
             try
@@ -566,32 +555,27 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReservedAction3_Click(Object sender, EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReservedAction4_Click(Object sender, EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReservedAction5_Click(Object sender, EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReservedAction6_Click(Object sender, EventArgs e)
         {
         }
         /// <summary>
         /// F5刷新
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Form_KeyDown(object sender, KeyEventArgs e)
         {
             // F5 goes through the same btnRefresh_Click handler used for the all-projects node.
@@ -600,7 +584,6 @@ namespace JXC.Forms
                 btnRefresh_Click(sender, e);
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReservedAction7_Click(Object sender, EventArgs e)
         {
 
@@ -609,7 +592,6 @@ namespace JXC.Forms
         /// <summary>
         /// 按商品代码查看检验报告
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowInspectionReports_Click(Object sender, EventArgs e)
         {
             try
@@ -648,7 +630,6 @@ namespace JXC.Forms
         /// <summary>
         /// 显示物料清单、BOM结构
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowBom_Click(Object sender, EventArgs e)
         {
             try
@@ -706,7 +687,6 @@ namespace JXC.Forms
         /// <summary>
         /// 显示上级BOM
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowParentBom_Click(Object sender, EventArgs e)
         {
             try

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace JXC.Forms
 {
@@ -12,7 +11,6 @@ namespace JXC.Forms
 		///</summary>
 		// This layout belongs to another form (its controls and handlers, e.g. frmSuppliers_Load, exist nowhere in frmGoodsDisp);
 		// frmGoodsDisp is laid out by InitializeComponent in frmGoodsDisp.Layout.cs.
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponentForeign()
 		{
             this.components = new System.ComponentModel.Container();

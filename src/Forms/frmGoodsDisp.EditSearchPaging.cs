@@ -15,7 +15,6 @@ namespace JXC.Forms
 {
     public partial class frmGoodsDisp : Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolG_Click(object sender, System.EventArgs e)
         {
             try
@@ -75,7 +74,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolupdateG_Click(object sender, System.EventArgs e)
         {
             try
@@ -190,7 +188,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dataG_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Double-clicking a row runs the same edit path, including its message for an empty
@@ -198,7 +195,6 @@ namespace JXC.Forms
             toolupdateG_Click(sender, e);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolDelG_Click(object sender, System.EventArgs e)
         {
             try
@@ -357,7 +353,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolFind_Click(object sender, System.EventArgs e)
         {
             // Combo box positions map to search types as follows: 0 name, 1 item number, 2
@@ -527,12 +522,10 @@ namespace JXC.Forms
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPaidanManage_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dataG_DataBindingComplete(object sender, System.Windows.Forms.DataGridViewBindingCompleteEventArgs e)
         {
             // Each column is first sized to its content and the widths are summed, and that sum
@@ -561,17 +554,14 @@ namespace JXC.Forms
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnexport_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolUnused_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tollastpage_Click(object sender, System.EventArgs e)
         {
             try
@@ -601,7 +591,6 @@ namespace JXC.Forms
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolnextpage_Click(object sender, System.EventArgs e)
         {
 
@@ -638,7 +627,6 @@ namespace JXC.Forms
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolPreviouspage_Click(object sender, System.EventArgs e)
         {
             try
@@ -671,7 +659,6 @@ namespace JXC.Forms
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toollastpage_Click(object sender, System.EventArgs e)
         {
             try
@@ -701,18 +688,15 @@ namespace JXC.Forms
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolPageUnused_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tollstPageNotUsed_Click(object sender, System.EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tollastPageNotUsed_Click(object sender, System.EventArgs e)
         {
 

@@ -52,7 +52,6 @@ namespace JXC.Forms
         /// <summary>
         /// 构造函数
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmGoodsLoadAdd()
         {
             this.user = new TUser();
@@ -68,20 +67,17 @@ namespace JXC.Forms
 
         #region 公有属性
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             this.user = user;
         }
 
   
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             this.tp = _tp;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void setInfo(string _BaseNo)
         {
             this.sBaseNo = _BaseNo;
@@ -96,7 +92,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="gId">物料Id</param>
         /// <param name="gName">项目编码</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void getGoodsDataAndSetDataGridView(string gId, string gName)
         {
             try
@@ -125,7 +120,6 @@ namespace JXC.Forms
         /// <param name="gCode">物料码</param>
         /// <param name="gName">项目编码</param>
         /// <param name="baseNo">装车基本单号</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void getGoodsAttachDataAndSetDataGridView(string gCode, string gName, string baseNo)
         {
             try
@@ -172,7 +166,6 @@ namespace JXC.Forms
         /// </summary>
         protected override CreateParams CreateParams
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 CreateParams cp = base.CreateParams;
@@ -186,7 +179,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmGoodsLoadAdd_Load(object sender, EventArgs e)
         {
             try
@@ -223,7 +215,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoodsInfo_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             int columnsWidth = 0;
@@ -249,7 +240,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoodsAttach_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             int columnsWidth = 0;
@@ -275,7 +265,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnFind_Click(object sender, EventArgs e)
         {
             try
@@ -358,7 +347,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void switchAdvanced_ValueChange(object sender, EventArgs e)
         {
 
@@ -369,7 +357,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnLoad_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -380,7 +367,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmGoodsLoadAdd_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.DialogResult = DialogResult.OK;
@@ -391,7 +377,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoodsInfo_MouseDown(object sender, MouseEventArgs e)
         {
 
@@ -402,7 +387,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoodsInfo_KeyDown(object sender, KeyEventArgs e)
         {
             try
@@ -447,7 +431,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblTurnToCode_Click(object sender, EventArgs e)
         {
 
@@ -469,7 +452,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoodsInfo_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (dgvGoodsInfo.Rows.Count > 0)
@@ -485,7 +467,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnAll_Click(object sender, EventArgs e)
         {
             try
@@ -523,7 +504,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void label2_Click(object sender, EventArgs e)
         {
 
@@ -534,7 +514,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtSearchMes_TextChanged(object sender, EventArgs e)
         {
 
@@ -545,7 +524,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoodsInfo_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -567,7 +545,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoodsAttach_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -588,7 +565,6 @@ namespace JXC.Forms
         /// 分类选择窗体传回值后，刷新分类下拉框并选中
         /// </summary>
         /// <param name="value">传回的值</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmFenLei_TransfEvent(string value)
         {
             try
@@ -612,7 +588,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnFenLeiSelect_Click(object sender, EventArgs e)
         {
             frmGoodFenLeiTreeSelect frm = new frmGoodFenLeiTreeSelect();
@@ -628,7 +603,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">事件对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoodsInfo_CurrentCellChanged(object sender, EventArgs e)
         {
             try
@@ -663,7 +637,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnDetail_Click(object sender, EventArgs e)
         {
             //防止没有记录时报错
@@ -720,7 +693,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSuoShu_Click(object sender, EventArgs e)
         {
             try
@@ -763,7 +735,6 @@ namespace JXC.Forms
         /// 清理所有正在使用的资源。
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -776,7 +747,6 @@ namespace JXC.Forms
         /// <summary>
         /// 设计器支持所需的方法。
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGoodsLoadAdd));

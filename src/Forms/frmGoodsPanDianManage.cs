@@ -96,7 +96,6 @@ namespace JXC.Forms
         public void SetUserInfo(TUser user) { this.user = user; }
         public void SetProjectInfo(TProject _tp) { p = _tp; }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dataBind(TSearchDataType searchDataType, string condition_cangku
             , string condition_time_start, string condition_time_end, string projectCode
             , int currentPage, int pageSize)
@@ -186,7 +185,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int GetPageDataRecordCount(TSearchDataType searchDataType, string condition_cangku
             , string condition_time_start, string condition_time_end, string projectCode)
         {
@@ -220,7 +218,6 @@ namespace JXC.Forms
             toolStrip1.Renderer = new ToolStripColorRenderer(toolStrip1, config);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void bindNullData()
         {
             {
@@ -235,7 +232,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void bindNullDetailData()
         {
             DataTable dt = new DataTable();
@@ -253,7 +249,6 @@ namespace JXC.Forms
             dgv_MX.DataSource = dt;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void bindDetailData(string code)
         {
             try
@@ -272,7 +267,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmGoodsPanDianManage_Load(object sender, EventArgs e)
         {
             try
@@ -348,7 +342,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tb_select_Click(object sender, EventArgs e)
         {
             if (cb_cangku_select.Items.Count > 0)
@@ -391,14 +384,12 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_jl_MouseClick(object sender, MouseEventArgs e)
         {
 
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_jl_KeyDown(object sender, KeyEventArgs e)
         {
             // F5 in the document grid behaves like the refresh button.
@@ -408,7 +399,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_jl_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             int wide = 0;
@@ -434,7 +424,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_mx_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             int wide = 0;
@@ -457,7 +446,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             try
@@ -484,7 +472,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton4_Click(object sender, EventArgs e)
         {
             try
@@ -517,7 +504,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
             try
@@ -548,7 +534,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
             try
@@ -574,13 +559,11 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_jl_MouseDoubleClick(object sender, MouseEventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton5_Click_1(object sender, EventArgs e)
         {
             if (cb_cangku_select.Items.Count > 0)
@@ -628,7 +611,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tb_edit_Click(object sender, EventArgs e)
         {
             try
@@ -791,7 +773,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tb_view_Click(object sender, EventArgs e)
         {
             try
@@ -856,7 +837,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton2_MouseClick(object sender, MouseEventArgs e)
         {
             try
@@ -894,7 +874,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtPageCurrent_TextChanged(object sender, EventArgs e)
         {
             try
@@ -925,7 +904,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_refresh_Click(object sender, EventArgs e)
         {
             try
@@ -967,7 +945,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tb_saomiao_in_Click(object sender, EventArgs e)
         {
             try
@@ -987,7 +964,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_jl_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -1004,7 +980,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_mx_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -1020,7 +995,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton6_Click(object sender, EventArgs e)
         {
             try
@@ -1055,7 +1029,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             try
@@ -1198,7 +1171,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_jl_ColumnWidthChanged(object sender, EventArgs e)
         {
             // The fill option applies to both grids at once.
@@ -1206,7 +1178,6 @@ namespace JXC.Forms
             TFormUtil.ForceDGVColumFill(dgv_MX);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_jl_ColumnWidthChanged_1(object sender, EventArgs e)
         {
             // The full-width option also applies to both grids.
@@ -1214,7 +1185,6 @@ namespace JXC.Forms
             TFormUtil.ForceDGVColumDisplayedCells(dgv_MX);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void miRead_Click(object sender, EventArgs e)
         {
             try
@@ -1252,7 +1222,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void miAdd_Click(object sender, EventArgs e)
         {
             try

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
@@ -13,19 +12,16 @@ namespace JXC.Forms
 {
 	public class frmGoodsPanDianManageShenHe : Form
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetUserInfo(TUser user)
 		{
 			this.currentUser = user;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetProjectInfo(TProject _tp)
 		{
 			this.currentProject = _tp;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadPanDianList(string cangKuCode)
 		{
 			try
@@ -52,7 +48,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmGoodsPanDianManageShenHe()
 		{
             this.cangKuCodes = new ArrayList();
@@ -64,7 +59,6 @@ namespace JXC.Forms
 			this.toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(this.toolStrip1, this.configFile);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ClearDetailGrid()
 		{
 			DataTable dataTable = new DataTable();
@@ -82,7 +76,6 @@ namespace JXC.Forms
 			this.dataGridView2.DataSource=dataTable;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadPanDianDetail(string code)
 		{
 			try
@@ -100,7 +93,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmGoodsPanDianManageShenHe_Load(object sender, EventArgs e)
 		{
 			try
@@ -133,7 +125,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton1_Click(object sender, EventArgs e)
 		{
 			if (this.cmbCangKu.Items.Count > 0)
@@ -172,12 +163,10 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dataGridView1_MouseClick(object sender, MouseEventArgs e)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
 		{
 			// F5 in the list runs the same handler as the refresh button.
@@ -187,7 +176,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dataGridView1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
 		{
 			int num = 0;
@@ -206,7 +194,6 @@ namespace JXC.Forms
 			this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dataGridView2_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
 		{
 			int num = 0;
@@ -225,12 +212,10 @@ namespace JXC.Forms
 			this.dataGridView2.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dataGridView2_MouseClick(object sender, MouseEventArgs e)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton1_Click_1(object sender, EventArgs e)
 		{
 			try
@@ -301,7 +286,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dataGridView1_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			try
@@ -341,7 +325,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton7_Click(object sender, EventArgs e)
 		{
 			try
@@ -370,7 +353,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton6_Click(object sender, EventArgs e)
 		{
 			if (this.splitContainer1.Panel2Collapsed)
@@ -381,7 +363,6 @@ namespace JXC.Forms
 			this.splitContainer1.Panel2Collapsed=true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton1_Click_2(object sender, EventArgs e)
 		{
 			try
@@ -525,7 +506,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton2_Click(object sender, EventArgs e)
 		{
 			try
@@ -568,7 +548,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dataGridView1_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
 		{
 			try
@@ -588,7 +567,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dataGridView2_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
 		{
 			try
@@ -606,7 +584,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton3_Click(object sender, EventArgs e)
 		{
 			try
@@ -645,21 +622,18 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripMenuItem1_Click(object sender, EventArgs e)
 		{
 			TFormUtil.ForceDGVColumFill(this.dataGridView1);
 			TFormUtil.ForceDGVColumFill(this.dataGridView2);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripMenuItem2_Click(object sender, EventArgs e)
 		{
 			TFormUtil.ForceDGVColumDisplayedCells(this.dataGridView1);
 			TFormUtil.ForceDGVColumDisplayedCells(this.dataGridView2);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton4_Click(object sender, EventArgs e)
 		{
 			try
@@ -696,7 +670,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void toolStripButton5_Click(object sender, EventArgs e)
 		{
 			try
@@ -743,7 +716,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -753,7 +725,6 @@ namespace JXC.Forms
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGoodsPanDianManageShenHe));

@@ -522,7 +522,6 @@ namespace JXC.Forms
 		private System.Windows.Forms.ToolStrip toolStripPager;
 		private System.Windows.Forms.GroupBox groupBoxData;
 		private JXC.Controls.DLenTextBox txtName;
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public frmGoodsSunYiDetail()
 		{
 			currentUser = new JXC.Models.TUser();
@@ -534,17 +533,14 @@ namespace JXC.Forms
 			toolStripPager.Renderer = new ZenraTor.ToolStripColorRenderer(toolStripPager, config);
 			contextMenuExport.Renderer = new ZenraTor.YWContextMenuRenderer(contextMenuExport, config);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SetUserInfo(JXC.Models.TUser user)
 		{
 			currentUser = user;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SetProjectInfo(JXC.Models.TProject _tp)
 		{
 			currentProject = _tp;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitPaging()
 		{
 			totalRows = allData.Rows.Count;
@@ -558,7 +554,6 @@ namespace JXC.Forms
 			tstPageCount.Text = pageCount.ToString();
 			LoadPageData();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadPageData()
 		{
 			int endIndex = 0;
@@ -580,7 +575,6 @@ namespace JXC.Forms
 		}
 		protected override System.Windows.Forms.CreateParams CreateParams
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				System.Windows.Forms.CreateParams cp = base.CreateParams;
@@ -588,7 +582,6 @@ namespace JXC.Forms
 				return cp;
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void frmGoodsSunYiDetail_Load(object sender, EventArgs e)
 		{
 			try
@@ -629,12 +622,10 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnExport_Click(object sender, EventArgs e)
 		{
 			contextMenuExport.Show(btnExport, 0, btnExport.Height);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void dgvData_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
 		{
 			int x = 0;
@@ -653,7 +644,6 @@ namespace JXC.Forms
 				dgvData.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowSumData(object sender, EventArgs e)
 		{
 			try
@@ -687,7 +677,6 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsbFirstPage_Click(object sender, EventArgs e)
 		{
 			try
@@ -712,7 +701,6 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsbNextPage_Click(object sender, EventArgs e)
 		{
 			try
@@ -741,7 +729,6 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsbLastPage_Click(object sender, EventArgs e)
 		{
 			try
@@ -766,7 +753,6 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsbPrevPage_Click(object sender, EventArgs e)
 		{
 			try
@@ -795,7 +781,6 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			try
@@ -839,7 +824,6 @@ namespace JXC.Forms
 				TLoadingHelper.CloseForm();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnKuanQuery_Click(object sender, EventArgs e)
 		{
 			try
@@ -873,12 +857,10 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsmiExportPage_Click(object sender, EventArgs e)
 		{
 			ExportCsv((dateBegin, dateEnd) => ((System.Data.DataTable)dgvData.DataSource).Copy());
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsmiExportAll_Click(object sender, EventArgs e)
 		{
 			ExportCsv((dateBegin, dateEnd) =>
@@ -955,7 +937,6 @@ namespace JXC.Forms
 				}
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void dgvData_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			try
@@ -983,7 +964,6 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsbGoto_Click(object sender, EventArgs e)
 		{
 			try
@@ -1012,7 +992,6 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void dgvData_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
 		{
 			try
@@ -1028,7 +1007,6 @@ namespace JXC.Forms
 				lo.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnZoom_Click(object sender, EventArgs e)
 		{
 			if (btnZoom.Tag.ToString() == amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(72210))

@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using com.PelraVo;
 using com.PelraVo.Common;
 using JXC.Controls;
@@ -129,7 +128,6 @@ namespace JXC.Forms
 
 		private DateTimePickerColor dateTimePickerColor1;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmLingyongUpdate()
 		{
 			this._tCF = TConfigFile.Instance;
@@ -141,13 +139,11 @@ namespace JXC.Forms
 			this.InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetUserInfo(TUser user)
 		{
 			this._tUser = user;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetProjectInfo(TProject _tp)
 		{
 			this._Project = _tp;
@@ -157,7 +153,6 @@ namespace JXC.Forms
 		/// Must be called before the form is shown. Load reads info without a null check, and a
 		/// failure there closes the form.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetInfo(TXiaoShou _tX, bool _isMustHasPrice)
 		{
 			this.info = _tX;
@@ -170,7 +165,6 @@ namespace JXC.Forms
 		/// An empty or non-numeric cell makes decimal.Parse throw, and the exception reaches the
 		/// caller.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void flushdata(string _code)
 		{
 			try
@@ -202,7 +196,6 @@ namespace JXC.Forms
 
 		protected override CreateParams CreateParams
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				CreateParams createParams = base.CreateParams;
@@ -213,7 +206,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmAddDingHuo_Load(object sender, EventArgs e)
 		{
 			try
@@ -300,7 +292,6 @@ namespace JXC.Forms
 		/// Non-empty combo lists serve as the sign that Load has finished. Both lookups below index
 		/// by SelectedIndex.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void mTBtnAdd_Click(object sender, EventArgs e)
 		{
 			try
@@ -358,7 +349,6 @@ namespace JXC.Forms
 		/// With lines present this saves the header. With none, after confirmation, it deletes the
 		/// whole voucher and its attachments.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			try
@@ -459,7 +449,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnNoSave_Click(object sender, EventArgs e)
 		{
 			this.Close();
@@ -470,7 +459,6 @@ namespace JXC.Forms
 		/// unsaved changes, Yes saves the header as btnOK does, No closes without saving it (lines
 		/// already written stay), and Cancel keeps the form open.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmAddDingHuo_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			try
@@ -608,7 +596,6 @@ namespace JXC.Forms
 		/// a 1156-wide grid, so the grid scrolls horizontally with DisplayedCells. A narrower total
 		/// stretches to Fill.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void HY_dataQuote_BindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
 		{
 			int num = 0;
@@ -633,7 +620,6 @@ namespace JXC.Forms
 		/// Deletes every selected line in one transaction. Each line's id is read from the last
 		/// column of its row.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void mTBtnDel_Click(object sender, EventArgs e)
 		{
 			if (this.HY_dataQuote.Rows.Count > 0 && TMsgBox.showAskTip("确定要删除选定的领用物品吗？") == DialogResult.Yes)
@@ -703,7 +689,6 @@ namespace JXC.Forms
 		/// Edits the current row's line. The line is re-read from the database by its id and the
 		/// selected warehouse. A null result means it no longer exists.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void mTBtnMod_Click(object sender, EventArgs e)
 		{
 			try
@@ -755,7 +740,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void HY_dataQuote_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			// A double-click anywhere on the grid, headers included, edits the current row.
@@ -766,7 +750,6 @@ namespace JXC.Forms
 		/// Appends text passed back from the child dialog with no separator. An empty string is
 		/// ignored.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateMemo(string str)
 		{
 			if (str != "")
@@ -775,7 +758,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnInsertMemo_Click(object sender, EventArgs e)
 		{
 			try
@@ -827,49 +809,41 @@ namespace JXC.Forms
 		/// <summary>
 		/// This handler and the ones after it only mark the voucher as changed.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dwBianhao_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.flagUpdateDataGridViewIsOK = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void tbChangeCustomerNo_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.flagUpdateDataGridViewIsOK = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void mTBHtmlCode_TextChanged(object sender, EventArgs e)
 		{
 			this.flagUpdateDataGridViewIsOK = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void tbMemo_TextChanged(object sender, EventArgs e)
 		{
 			this.flagUpdateDataGridViewIsOK = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void cBJingBanRen_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.flagUpdateDataGridViewIsOK = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void cmbProvide_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.flagUpdateDataGridViewIsOK = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void tb_M_PreMoney_ValueChanged(object sender, EventArgs e)
 		{
 			this.flagUpdateDataGridViewIsOK = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void HY_dataQuote_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
 		{
 			try
@@ -888,7 +862,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnViewBigOrSmall_Click(object sender, EventArgs e)
 		{
 			// The Tag toggles between "big" and "small" and starts as "big". Any other value falls
@@ -903,7 +876,6 @@ namespace JXC.Forms
 			this.btn_BigOrSmall.Tag = "big";
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void checkAndInit2(object sender, EventArgs e)
 		{
 			if (this.panel_ExtraInput.Visible)
@@ -918,7 +890,6 @@ namespace JXC.Forms
 		/// Wired to the panel's MouseDown. It records the press point in panel coordinates to start
 		/// a drag.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void picExtraClose_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
@@ -928,7 +899,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void panel_ExtraInput_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
@@ -937,7 +907,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void panel_ExtraInput_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (this.FormMouseDown)
@@ -952,13 +921,11 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void picExtraClose_Click(object sender, EventArgs e)
 		{
 			this.panel_ExtraInput.Visible = false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btn_ViewFile_Click(object sender, EventArgs e)
 		{
 			try
@@ -989,7 +956,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btn_viewStoreKunCunNum_Click(object sender, EventArgs e)
 		{
 			try
@@ -1016,7 +982,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -1026,7 +991,6 @@ namespace JXC.Forms
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmLingyongUpdate));

@@ -94,7 +94,6 @@ namespace JXC.Forms
         /// Defaults describe a new order with prices shown and an empty user and project. The Set
         /// methods replace them before the window is shown.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmOrder()
         {
             aPepp840MTcj10T8LZ.WVVpLLnMM1wX3WM8qx.QLfs046zx7WKa();
@@ -111,7 +110,6 @@ namespace JXC.Forms
 
         protected override CreateParams CreateParams
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 CreateParams a = base.CreateParams;
@@ -126,7 +124,6 @@ namespace JXC.Forms
         /// currentOrder is read only when _isNew is false. With _HasPrice false, the total and the
         /// price columns are hidden.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetInfo(JXC.Models.TOrder _tX, bool _isNew, bool _HasPrice)
         {
             currentOrder = _tX;
@@ -134,19 +131,16 @@ namespace JXC.Forms
             hasPrice = _HasPrice;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetUserInfo(JXC.Models.TUser user)
         {
             currentUser = user;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(JXC.Models.TProject _tp)
         {
             currentProject = _tp;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadOrderGoods(string a)
         {
             try
@@ -183,7 +177,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmOrder_Load(object a, EventArgs b)
         {
             try
@@ -297,7 +290,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCustomerSelected(string a)
         {
             // Index 0 is the customer number and index 1 the name. A string with fewer than two
@@ -307,7 +299,6 @@ namespace JXC.Forms
             txtCustomerNo.Text = b[0].ToString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSelectCustomer_Click(object a, EventArgs b)
         {
             try
@@ -332,7 +323,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnAddGood_Click(object a, EventArgs b)
         {
             try
@@ -394,7 +384,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSave_Click(object a, EventArgs b)
         {
             try
@@ -557,7 +546,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ClearForm()
         {
             // Only the in-memory table is cleared, and its columns are kept for the next order.
@@ -579,13 +567,11 @@ namespace JXC.Forms
             btnSelectCustomer.Enabled = true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnClose_Click(object a, EventArgs b)
         {
             Close();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmOrder_FormClosing(object a, FormClosingEventArgs b)
         {
             try
@@ -810,7 +796,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoods_DataBindingComplete(object a, DataGridViewBindingCompleteEventArgs b)
         {
             // Each column is auto-sized to its contents and the widths are totalled. For example,
@@ -834,7 +819,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnEditGood_Click(object a, EventArgs b)
         {
             try
@@ -889,37 +873,31 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoods_MouseDoubleClick(object a, MouseEventArgs b)
         {
             btnEditGood_Click(a, b);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtDanhao_TextChanged(object a, EventArgs b)
         {
             isSaved = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtMemo_TextChanged(object a, EventArgs b)
         {
             isSaved = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmbProductBumen_SelectedIndexChanged(object a, EventArgs b)
         {
             isSaved = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmbJingbanren_SelectedIndexChanged(object a, EventArgs b)
         {
             isSaved = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnDeleteGood_Click(object a, EventArgs b)
         {
             if (dgvGoods.Rows.Count > 0 && com.PelraVo.Common.TMsgBox.showAskTip(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(72130)) == DialogResult.Yes)
@@ -991,13 +969,11 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmbXiaDaBumen_SelectedIndexChanged(object a, EventArgs b)
         {
             isSaved = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgvGoods_RowStateChanged(object a, DataGridViewRowStateChangedEventArgs b)
         {
             try
@@ -1016,7 +992,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnMemo_Click(object a, EventArgs b)
         {
             if (pnlMemo.Visible)
@@ -1029,7 +1004,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void pnlMemo_MouseDown(object a, MouseEventArgs b)
         {
             if (b.Button == MouseButtons.Left)
@@ -1039,7 +1013,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void pnlMemo_MouseUp(object a, MouseEventArgs b)
         {
             if (b.Button == MouseButtons.Left)
@@ -1048,7 +1021,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void pnlMemo_MouseMove(object a, MouseEventArgs b)
         {
             if (isDragging)
@@ -1063,13 +1035,11 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void picCloseMemo_Click(object a, EventArgs b)
         {
             pnlMemo.Visible = false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnAttach_Click(object a, EventArgs b)
         {
             try
@@ -1100,7 +1070,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnColumnMode_Click(object a, EventArgs b)
         {
             // Tag flips between two values. The designer starts it at the value tested here, so
@@ -1117,7 +1086,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -1127,7 +1095,6 @@ namespace JXC.Forms
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager a = new System.ComponentModel.ComponentResourceManager(typeof(frmOrder));

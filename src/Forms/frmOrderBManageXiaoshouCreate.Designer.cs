@@ -15,7 +15,6 @@ namespace JXC.Forms
 
     partial class frmOrderBManageXiaoshouCreate
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -26,7 +25,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmOrderBManageXiaoshouCreate));

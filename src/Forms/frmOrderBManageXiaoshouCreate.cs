@@ -50,7 +50,6 @@ namespace JXC.Forms
         private Button btnCheckNum;
         private DateTimePickerColor dtp;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmOrderBManageXiaoshouCreate()
         {
             this._user = new TUser();
@@ -60,19 +59,16 @@ namespace JXC.Forms
             InitializeComponent();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             this._user = user;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             this._project = _tp;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void setInfo(bool isXiaoshou,string Code, string RDate, string BaseNo)
         {
             this._isXiaoshou = isXiaoshou;
@@ -83,7 +79,6 @@ namespace JXC.Forms
 
         protected override CreateParams CreateParams
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 CreateParams createParams = base.CreateParams;
@@ -95,7 +90,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmAddOrderGood_Load(object sender, EventArgs e)
         {
             try
@@ -150,13 +144,11 @@ namespace JXC.Forms
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cancelBtn_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void saveBtn_Click(object sender, EventArgs e)
         {
             try
@@ -413,7 +405,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CheckKunCun(object sender, EventArgs e)
         {
             try

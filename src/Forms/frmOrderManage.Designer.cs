@@ -2,14 +2,12 @@ using JXC.Properties;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace JXC.Forms
 {
 	public partial class frmOrderManage : global::System.Windows.Forms.Form
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();

@@ -50,7 +50,6 @@ namespace JXC.Forms
         private Button btnCheckNum;
         private DateTimePickerColor dtp;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmOrderXiaoshouCreate()
         {
             this._user = new TUser();
@@ -60,19 +59,16 @@ namespace JXC.Forms
             InitializeComponent();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             this._user = user;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             this._project = _tp;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void setInfo(bool isXiaoshou,string Code, string RDate, string YeWuYuanName)
         {
             this._isXiaoshou = isXiaoshou;
@@ -83,7 +79,6 @@ namespace JXC.Forms
 
         protected override CreateParams CreateParams
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 CreateParams createParams = base.CreateParams;
@@ -95,7 +90,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmAddOrderGood_Load(object sender, EventArgs e)
         {
             try
@@ -146,13 +140,11 @@ namespace JXC.Forms
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cancelBtn_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void saveBtn_Click(object sender, EventArgs e)
         {
             bool tranStarted = false;
@@ -416,7 +408,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CheckKunCun(object sender, EventArgs e)
         {
             try
@@ -461,7 +452,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -472,7 +462,6 @@ namespace JXC.Forms
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmOrderXiaoshouCreate));

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
@@ -21,7 +20,6 @@ namespace JXC.Forms
         /// <summary>
         /// 导出数据
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportPlan_Click(object sender, EventArgs e)
         {
             if (this.dgvPlan.Rows.Count > 0)
@@ -140,7 +138,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void PrintPlan_Click(object sender, EventArgs e)
         {
             if (this.dgvPlan.Rows.Count > 0)
@@ -228,7 +225,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void JumpPage_Click(object sender, EventArgs e)
         {
             try
@@ -268,7 +264,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void NoAction_Click(object sender, EventArgs e)
         {
 
@@ -277,7 +272,6 @@ namespace JXC.Forms
         /// <summary>
         /// 选取计划事件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void PlanGrid_SelectionChanged(object sender, EventArgs e)
         {
             try
@@ -306,12 +300,10 @@ namespace JXC.Forms
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void NoAction2_Click(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CreateLingYong_Click(object sender, EventArgs e)
         {
             try
@@ -426,7 +418,6 @@ namespace JXC.Forms
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void TogglePanel_Click(object sender, EventArgs e)
         {
             // This flips Panel2Collapsed on each click.
@@ -443,7 +434,6 @@ namespace JXC.Forms
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CopyPlan_Click(object sender, EventArgs e)
         {
             try
@@ -551,7 +541,6 @@ namespace JXC.Forms
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void PlanGrid_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -567,7 +556,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DetailGrid_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -581,7 +569,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ColumnFill_Click(object sender, EventArgs e)
         {
             // Both grids, dgvPlan and dgvPlanGoods, get the same column mode.
@@ -589,7 +576,6 @@ namespace JXC.Forms
             TFormUtil.ForceDGVColumFill(this.dgvPlanGoods);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ColumnDisplayedCells_Click(object sender, EventArgs e)
         {
             //显示完整

@@ -8,7 +8,6 @@ using com.PelraVo.Common;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 using amE1bfQZ3e6GFiIY4S;
-using System.Runtime.CompilerServices;
 
 namespace JXC.Forms
 {
@@ -19,7 +18,6 @@ namespace JXC.Forms
     public partial class frmPlanManage : Form
     {
         // 选择单据状态时，触发数据查询操作
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void sd_status_Click(object sender, EventArgs e)
         {
             #region --状态选项--
@@ -77,7 +75,6 @@ private void sd_status_Click(object sender, EventArgs e)
         }
 
         // 双击数据行选项，查看单条记录的详细信息
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void dgvSearchRst_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
@@ -143,13 +140,11 @@ private void dgvSearchRst_MouseDoubleClick(object sender, MouseEventArgs e)
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void dgvSearchRst_RowEnter(object sender, MouseEventArgs e)
         {
         }
 
         // 删除当前选择的单据记录
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void tsbtn_del_Click(object sender, EventArgs e)
         {
             if (dgvPlan.Rows.Count > 0)
@@ -286,7 +281,6 @@ private void tsbtn_del_Click(object sender, EventArgs e)
         }
 
         // 处理键盘事件
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void frmDanJuInfo_KeyDown(object sender, KeyEventArgs e)
         {
             // 当前状态下按F5键刷新数据
@@ -299,7 +293,6 @@ private void frmDanJuInfo_KeyDown(object sender, KeyEventArgs e)
         }
 
         // 自动调整表格编辑列的宽度
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void dgvSearchRst_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // Every column is first sized to its content, and the widths are summed to decide how
@@ -325,7 +318,6 @@ private void dgvSearchRst_DataBindingComplete(object sender, DataGridViewBinding
         }
 
         // 自动调整表格编辑列的宽度
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void dgvDanJuGood_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // Same sizing rule as the result grid, applied to the item grid.
@@ -348,7 +340,6 @@ private void dgvDanJuGood_DataBindingComplete(object sender, DataGridViewBinding
         }
 
         // 输入文本 + 查询类型时，触发数据查询操作
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void tsbtn_search1_Click(object sender, EventArgs e)
         {
             try
@@ -494,7 +485,6 @@ private void tsbtn_search1_Click(object sender, EventArgs e)
         }
 
         // 只允许显示自己的单据记录
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void sd_distype_Click(object sender, EventArgs e)
         {
             // Index 0 turns the list mode on and any other index turns it off. The change takes
@@ -510,7 +500,6 @@ private void sd_distype_Click(object sender, EventArgs e)
         }
 
         // 对登记状态的计划执行入库操作
-        [MethodImpl(MethodImplOptions.NoInlining)]
 private void tsbtn_addin_Click(object sender, EventArgs e)
         {
             try

@@ -83,7 +83,6 @@ namespace JXC.Forms
 		private ZenraTor.DateTimePickerColor dateTimePickerColor2;
 
 		#region "Designer generated code"
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public frmPlanRuku()
 		{
 			// A new plan is the default; SetInfo must be called before Show to open an existing
@@ -100,17 +99,14 @@ namespace JXC.Forms
 			//
 			InitializeComponent();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SetUserInfo(TUser user)
 		{
 			m_User=user;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SetProjectInfo(TProject _tp)
 		{
 			m_Project=_tp;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SetInfo(TPlan _tr,bool _isNew,bool _hasPrice)
 		{
 			m_Plan=_tr;
@@ -120,7 +116,6 @@ namespace JXC.Forms
 		/// <summary>
 		/// 清理所有正在使用的资源。
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
@@ -132,7 +127,6 @@ namespace JXC.Forms
 			}
 			base.Dispose( disposing );
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FillDGV(String _OCode)
 		{
 			try
@@ -149,7 +143,6 @@ namespace JXC.Forms
 		#endregion
 		protected override CreateParams CreateParams
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				// 开启双缓冲，必须先执行base.CreateParams拿到cp的值，再给cp.ExStyle赋值，否则无效。
@@ -158,7 +151,6 @@ namespace JXC.Forms
 				return cp;
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void frmPlanRuku_Load(Object sender, EventArgs e)
 		{
 			try
@@ -245,7 +237,6 @@ namespace JXC.Forms
 				}
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnXiaQuDate_Click(Object sender, EventArgs e)
 		{
 			try
@@ -292,7 +283,6 @@ namespace JXC.Forms
 				new TLog(TConst.LogFileName){PageName=this.Text,Message=ee.Message}.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnOk_Click(Object sender, EventArgs e)
 		{
 			try
@@ -422,7 +412,6 @@ namespace JXC.Forms
 				new TLog(TConst.LogFileName){PageName=this.Text,Message=ee.Message}.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void RebuildNewForm()
 		{
 			// Reuses the bound table and clears its rows so the grid keeps its column setup.
@@ -439,12 +428,10 @@ namespace JXC.Forms
 			dateTimePickerColor1.Enabled=true;
 			this.cbxSupplyName.Enabled=true;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnExit_Click(Object sender, EventArgs e)
 		{
 			this.Close();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void frmDrugSRukuAdd_Closing(Object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			try
@@ -622,7 +609,6 @@ namespace JXC.Forms
 				e.Cancel=true;
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void dgvGoods_BindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
 		{
 			int sumColWidth=0;
@@ -645,7 +631,6 @@ namespace JXC.Forms
 			}
 
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnAllDel_Click(Object sender, EventArgs e)
 		{
 			if(dgvGoods.Rows.Count>0)
@@ -710,7 +695,6 @@ namespace JXC.Forms
 				}
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void EditDetail(Object sender, EventArgs e)
 		{
 			try
@@ -756,7 +740,6 @@ namespace JXC.Forms
 				new TLog(TConst.LogFileName){PageName=this.Text,Message=ee.Message}.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void StringForAttachFileName(string fname)
 		{
 			// Appends the attached file's name to the memo. This raises TextChanged, so isNo
@@ -766,7 +749,6 @@ namespace JXC.Forms
 				this.tbMemo.Text+=fname;
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
 			try

@@ -12,7 +12,6 @@ namespace JXC.Forms
     public partial class frmReport : Form
     {
         //报表
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadReport4()
         {
             // Loads Report_4 from the server or the local folder and sets caption, user, company,
@@ -133,7 +132,6 @@ namespace JXC.Forms
         }
 
         //报表
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadReport41Or42()
         {
             // This follows the same flow as LoadReport4. It picks Report_41 when lNoPrice is
@@ -248,7 +246,6 @@ namespace JXC.Forms
         }
 
         //报表
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadReport51Or52()
         {
             // This follows the same flow as LoadReport41Or42, choosing Report_51 or Report_52 by

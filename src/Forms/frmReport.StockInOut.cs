@@ -10,7 +10,6 @@ namespace JXC.Forms
 {
 	public partial class frmReport : Form
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowInReport()
 		{
 			// This appends, so each call adds the title again.
@@ -126,7 +125,6 @@ namespace JXC.Forms
 		/// This mirrors ShowInReport but uses the PSO/PSIPO templates and adds XFAmt. Keep the two
 		/// in step.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowOutReport()
 		{
 			this.Text += paraTable["F34hCMynGk5vjwEVIu"].ToString();

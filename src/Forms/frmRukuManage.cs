@@ -10,7 +10,6 @@ namespace JXC.Forms
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using ZenraTor;
 
@@ -105,7 +104,6 @@ namespace JXC.Forms
         private ToolStripSeparator sepTop10;
         private ToolStripButton btnMax;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmRukuManage()
         {
             this.isCaigouSelected = true;
@@ -135,19 +133,16 @@ namespace JXC.Forms
             this.pageToolBar.Renderer = new ToolStripColorRenderer(this.pageToolBar, this.config);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             this.user = user;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             this.project = _tp;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadPageData(TSearchDataType type, bool caigou, string baseCode, string name, string danhao, string startDate, string endDate, int page, int size)
         {
             try
@@ -237,7 +232,6 @@ namespace JXC.Forms
         /// Count for the same criteria later passed to LoadPageData. The two calls must use
         /// identical arguments or the page count will not match the rows.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetRecordCount(TSearchDataType type, bool caigou, string baseCode, string name, string danhao, string startDate, string endDate)
         {
             try
@@ -251,7 +245,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitRukuTable()
         {
             DataTable table = new DataTable();
@@ -267,7 +260,6 @@ namespace JXC.Forms
             this.ruku_dgv.DataSource = table;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitRukuGoodsTable()
         {
             DataTable table = new DataTable();
@@ -286,7 +278,6 @@ namespace JXC.Forms
             this.ruku_goods_dgv.DataSource = table;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadRukuGoods(string rukuCode)
         {
             try
@@ -312,7 +303,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmRukuManage_Load(object sender, EventArgs e)
         {
             try
@@ -366,7 +356,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             // Refresh needs at least one warehouse in the combo box. It reloads page 1 with the
@@ -406,7 +395,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_dgv_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Double-click does nothing on an empty list.
@@ -455,12 +443,10 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_dgv_MouseClick(object sender, MouseEventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDelete_Click(object sender, EventArgs e)
         {
             try
@@ -650,7 +636,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_dgv_KeyDown(object sender, KeyEventArgs e)
         {
             // F5 in the list grid runs the same refresh as the toolbar button.
@@ -660,7 +645,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // Each column is first sized to its content. If the total width exceeds the grid, the
@@ -684,7 +668,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_goods_dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // Same width rule as the list grid, applied to the item grid.
@@ -706,7 +689,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnSearch_Click(object sender, EventArgs e)
         {
             try
@@ -810,7 +792,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbRukuType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Only records the choice. It is applied on the next refresh or search.
@@ -824,14 +805,12 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbCangKu_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Relies on cangKuCodeList having one entry per combo item in the same order.
             this.selectedCangKuCode = this.cangKuCodeList[this.cmbCangKu.SelectedIndex].ToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnMemo_Click(object sender, EventArgs e)
         {
             try
@@ -929,7 +908,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnPageFirst_Click(object sender, EventArgs e)
         {
             try
@@ -955,7 +933,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnPageDown_Click(object sender, EventArgs e)
         {
             try
@@ -986,7 +963,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnPageUp_Click(object sender, EventArgs e)
         {
             try
@@ -1016,7 +992,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnPageLast_Click(object sender, EventArgs e)
         {
             try
@@ -1042,13 +1017,11 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_goods_dgv_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             this.btnGoodView_Click(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnGoodView_Click(object sender, EventArgs e)
         {
             // Needs a selected receipt and at least one item line.
@@ -1095,7 +1068,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnPrint_Click(object sender, EventArgs e)
         {
             // Printing needs a selected receipt row.
@@ -1224,7 +1196,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnGotoPage_Click(object sender, EventArgs e)
         {
             try
@@ -1256,7 +1227,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_dgv_CurrentCellChanged(object sender, EventArgs e)
         {
             try
@@ -1283,7 +1253,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnMax_Click(object sender, EventArgs e)
         {
             // Toggles the item pane. btnDetail and btnMax are both wired to this handler.
@@ -1297,7 +1266,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDanJuView_Click(object sender, EventArgs e)
         {
             try
@@ -1324,7 +1292,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_dgv_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -1340,7 +1307,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruku_goods_dgv_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -1355,7 +1321,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnKunCunView_Click(object sender, EventArgs e)
         {
             try
@@ -1392,12 +1357,10 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnSearchMode_Click(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnUnShenHe_Click(object sender, EventArgs e)
         {
             try
@@ -1588,7 +1551,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FillWithColumn_Click(object sender, EventArgs e)
         {
             // Forces fill mode on both grids until the next data binding recalculates the widths.
@@ -1596,7 +1558,6 @@ namespace JXC.Forms
             TFormUtil.ForceDGVColumFill(this.ruku_goods_dgv);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Displayed_Click(object sender, EventArgs e)
         {
             // Forces content widths on both grids until the next data binding recalculates them.
@@ -1604,7 +1565,6 @@ namespace JXC.Forms
             TFormUtil.ForceDGVColumDisplayedCells(this.ruku_goods_dgv);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnAttach_Click(object sender, EventArgs e)
         {
             // Works only in server mode with file storage support. In any other case the click
@@ -1631,7 +1591,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Standard disposal of designer components before the base form.
@@ -1642,7 +1601,6 @@ namespace JXC.Forms
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmRukuManage));

@@ -13,7 +13,6 @@ namespace JXC.Forms
     using ZenraTor;
     using com.PelraVo;
     using com.PelraVo.Common;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// Lists purchase receipts for the current project over a chosen date range in one grid, in
@@ -100,7 +99,6 @@ namespace JXC.Forms
         /// 设置用户信息
         /// </summary>
         /// <param name="user"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             // Replaces the default user. The value is used in the load log entry and passed on to
@@ -114,7 +112,6 @@ namespace JXC.Forms
         /// 设置工程项目信息
         /// </summary>
         /// <param name="_tp">TProject</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             // Replaces the default project. Its code scopes every query in this window.
@@ -125,7 +122,6 @@ namespace JXC.Forms
         /// <summary>
         /// 显示当前状态
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void ShowPageInfo()
         {
             RecordCount = CurrentTable.Rows.Count;
@@ -152,7 +148,6 @@ namespace JXC.Forms
         /// <summary>
         /// 处理分页数据
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void GeneratePageData()
         {
             int iLen = 0;
@@ -188,7 +183,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmGoods_Load(object sender, EventArgs e)
         {
             try
@@ -248,7 +242,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDao_Click(object sender, EventArgs e)
         {
             try
@@ -338,7 +331,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">DataGridViewBindingCompleteEventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvData_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
         }
@@ -348,7 +340,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnTotal_Click(object sender, EventArgs e)
         {
             dgvData.ContextMenuStrip = null;
@@ -390,7 +381,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnFirst_Click(object sender, EventArgs e)
         {
             try
@@ -422,7 +412,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnNext_Click(object sender, EventArgs e)
         {
             try
@@ -453,7 +442,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnLast_Click(object sender, EventArgs e)
         {
             try
@@ -482,7 +470,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnPre_Click(object sender, EventArgs e)
         {
             try
@@ -512,7 +499,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExport_Click(object sender, EventArgs e)
         {
             string filename = TDialog.ShowSaveFileDialogs("采购入库单数据excel文件", TConst.CSVDefaultExt, TConst.CSVFileFilter);
@@ -589,7 +575,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnON_Click(object sender, EventArgs e)
         {
             try
@@ -655,7 +640,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">MouseEventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvData_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
@@ -693,7 +677,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnON_Copy_Click(object sender, EventArgs e)
         {
             try
@@ -770,7 +753,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiViewRukudanxiao_Click(object sender, EventArgs e)
         {
             // Reruns the supplier goods view for the whole date range, replacing the single
@@ -782,7 +764,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsmiGoodsDetailInfo_Click(object sender, EventArgs e)
         {
             if (dgvData.Rows.Count > 0)
@@ -867,7 +848,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnFS_Click(object sender, EventArgs e)
         {
             try
@@ -897,7 +877,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">DataGridViewRowStateChangedEventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvData_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -918,7 +897,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender">Object</param>
         /// <param name="e">EventArgs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBottomWidth_Click(object sender, EventArgs e)
         {
             // Tag names the width mode the next click applies: "stretch" gives displayed-cell
@@ -940,7 +918,6 @@ namespace JXC.Forms
         /// Overload Dispose Method for release some resource
         /// </summary>
         /// <param name="disposing">Bool</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -953,7 +930,6 @@ namespace JXC.Forms
         /// <summary>
         /// 创建部件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -30,7 +30,6 @@ namespace JXC.Forms {
         #endregion
         #region 构造、初始化
         // 构造
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmSupply() {
             currentUser = new JXC.Models.TUser();
             currentProject = new JXC.Models.TProject();
@@ -47,12 +46,10 @@ namespace JXC.Forms {
             areaToolStrip.Renderer = new ToolStripColorRenderer(areaToolStrip, config);            
         }
         // 外部引用本窗体文件用户数据
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetUserInfo(JXC.Models.TUser user) {
             currentUser = user;
         }
         // 外部引用当前项目记录
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(JXC.Models.TProject _tp) {
             currentProject = _tp;
         }
@@ -60,7 +57,6 @@ namespace JXC.Forms {
         #region 具体功能实现
         // 重新加载数据
         // 查询类型 关键字 目标类型的值 项目编号 目标页 每页大小
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadPageData(JXC.Models.TSearchDataType type, string key, string targetValue, string projectCode, int targetPage, int size) {
             try {
                 JXC.Models.TSupplyManage supplyM = new JXC.Models.TSupplyManage();                
@@ -115,7 +111,6 @@ namespace JXC.Forms {
             }
         }
         // 获取记录总数
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int GetRecordCount(JXC.Models.TSearchDataType type, string key, string targetValue, string projectCode) {
             try {
                 JXC.Models.TSupplyManage supplyM = new JXC.Models.TSupplyManage();
@@ -127,7 +122,6 @@ namespace JXC.Forms {
             }
         }
         // 无记录时显示自定义的表头
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowEmptyHeader() {
             // 创建表头用于显示
             DataTable dataTable = new DataTable();
@@ -147,7 +141,6 @@ namespace JXC.Forms {
             supplyGrid.DataSource = dataTable;
         }
         // 获取全部供应商分类表数据
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadFenLeiTree(string projectCode) {
             try {
                 JXC.Models.TSupplyFenLeiManage supplyM = new JXC.Models.TSupplyFenLeiManage();
@@ -161,7 +154,6 @@ namespace JXC.Forms {
             }
         }
         // 获取全部供应商地区表数据
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadAreaTree(string projectCode) {
             try {
                 JXC.Models.TSupplyAreaManage supplyM = new JXC.Models.TSupplyAreaManage();
@@ -175,7 +167,6 @@ namespace JXC.Forms {
             }
         }
         // 加载树形表
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FillTree(System.Data.DataTable table, System.Windows.Forms.TreeView treeView) {
             try {
                 // 清空节点
@@ -203,7 +194,6 @@ namespace JXC.Forms {
             }
         }
         // 节点数据加载递归
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AddChildNodes(string parentNo, System.Windows.Forms.TreeNode parentNode, System.Data.DataTable table) {
             try {
                 System.Data.DataRow[] nodeRows = table.Select("ParentID='" + parentNo + "'");
@@ -231,7 +221,6 @@ namespace JXC.Forms {
         #endregion
         #region 菜单事件处理
         // 窗体加载
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmSupply_Load(object sender, System.EventArgs e) {
             try {
                 // 设置窗体大小
@@ -273,7 +262,6 @@ namespace JXC.Forms {
         }
         // 查询总记录，计算页数，显示第一页
         // 刷新    
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshButton_Click(object sender, System.EventArgs e) {
             try {
                 com.PelraVo.Common.TLoadingHelper.ShowLoadingScreen();
@@ -294,12 +282,10 @@ namespace JXC.Forms {
             }
         }
         // 退出        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ExitButton_Click(object sender, System.EventArgs e) {
             Close();
         }
         // 新增供应商
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AddButton_Click(object sender, System.EventArgs e) {
             try {
                 frmSupplyAdd from = new frmSupplyAdd() { ShowInTaskbar = false };
@@ -327,7 +313,6 @@ namespace JXC.Forms {
         }
         // 修改供应商
         // 修改按钮绑定方法
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void EditButton_Click(object sender, System.EventArgs e) { 
             try {                
                 if (supplyGrid.Rows.Count > 0) {
@@ -421,7 +406,6 @@ namespace JXC.Forms {
             }
         }
         // 双击 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SupplyGrid_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e) {
             try {
                 EditButton_Click(sender, e);
@@ -432,7 +416,6 @@ namespace JXC.Forms {
             }
         }
         // 删除供应商
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DeleteButton_Click(object sender, System.EventArgs e) {  
             try {
                 if (supplyGrid.Rows.Count > 0) {
@@ -527,7 +510,6 @@ namespace JXC.Forms {
             }
         } 
         // 快速查询        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SearchButton_Click(object sender, System.EventArgs e) {
             try { 
                 string key = searchTextBox.Text.Trim();
@@ -556,7 +538,6 @@ namespace JXC.Forms {
             }
         }
         // 适应数据列表宽度
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SupplyGrid_DataBindingComplete(object sender, System.Windows.Forms.DataGridViewBindingCompleteEventArgs e) {
             int allWidth = 0;
             for (int i = 0; i < supplyGrid.Columns.Count; i++) {
@@ -575,7 +556,6 @@ namespace JXC.Forms {
             }
         }
         // 第一页
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FirstPageButton_Click(object sender, System.EventArgs e) {
             try {
                 if (recordCount > 0 && currentPage != 1 && currentPage != 0) {
@@ -594,7 +574,6 @@ namespace JXC.Forms {
             }
         }
         // 下一页
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void NextPageButton_Click(object sender, System.EventArgs e) {
             try {
                 if (recordCount > 0 && currentPage != pageCount && currentPage != 0) {
@@ -616,7 +595,6 @@ namespace JXC.Forms {
             }
         }
         // 前一页
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PreviousPageButton_Click(object sender, System.EventArgs e) {
             try {
                 if (recordCount > 0 && currentPage != 1 && currentPage != 0) {
@@ -638,7 +616,6 @@ namespace JXC.Forms {
             }
         }
         // 末页
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LastPageButton_Click(object sender, System.EventArgs e) {
             try {
                 if (recordCount > 0 && currentPage != pageCount && currentPage != 0) {
@@ -657,7 +634,6 @@ namespace JXC.Forms {
             }
         }
         // 导出CSV文件
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ExportButton_Click(object sender, System.EventArgs e) {
             string saveFile = com.PelraVo.Common.TDialog.ShowSaveFileDialogs("供应商.CSV", com.PelraVo.Common.TConst.CSVDefaultExt, com.PelraVo.Common.TConst.CSVFileFilter);
             if (saveFile != "") {
@@ -690,7 +666,6 @@ namespace JXC.Forms {
             }
         }
         // 导入CSV文件
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ImportButton_Click(object sender, System.EventArgs e) {
             try {
                 if (com.PelraVo.Common.TMsgBox.showAskTip("导入的CSV只支持普通CSV格式，确定要继续吗？") != DialogResult.Yes) {
@@ -809,7 +784,6 @@ namespace JXC.Forms {
             }
         }
         // 下载供应商导入模板
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DownloadTemplateButton_Click(object sender, System.EventArgs e) {
             string templeFile = System.Windows.Forms.Application.StartupPath + @"\Download\CSV_Supplier.csv";
             if (System.IO.File.Exists(templeFile)) {
@@ -817,7 +791,6 @@ namespace JXC.Forms {
             }
         }
         // 显示左侧供应商地区面板
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowAreaButton_Click(object sender, System.EventArgs e) {
             areaPanel.BringToFront();
             mainSplitContainer.Panel1Collapsed = false;
@@ -826,7 +799,6 @@ namespace JXC.Forms {
 
         #region 树形表格相关
         // 供应商DataGridView添加自定义编号
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SupplyGrid_RowStateChanged(object sender, System.Windows.Forms.DataGridViewRowStateChangedEventArgs e) {
             try {
                 e.Row.HeaderCell.Value = string.Format("{0}", e.Row.Index + 1);
@@ -837,18 +809,15 @@ namespace JXC.Forms {
             }
         }
         // 显示左侧供应商分类面板
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowFenLeiButton_Click(object sender, System.EventArgs e) {
             fenLeiPanel.BringToFront();
             mainSplitContainer.Panel1Collapsed = false;
         }
         // 收起左侧面板
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HidePanelButton_Click(object sender, System.EventArgs e) {
             mainSplitContainer.Panel1Collapsed = true;
         }
         // 分类TreeView选中后根据选中节点重新载入
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) {
             try {
                 
@@ -883,7 +852,6 @@ namespace JXC.Forms {
             }
         }
         // 地区TreeView选中后根据选中节点重新载入
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) {
             try {
                 
@@ -918,24 +886,20 @@ namespace JXC.Forms {
             }
         }
         // 刷新     
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SupplyGrid_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
             if (e.KeyCode == Keys.F5) {
                 RefreshButton_Click(sender, e);
             }
         }
         // 展开
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaExpandButton_Click(object sender, System.EventArgs e) {
             areaTreeView.ExpandAll();
         }
         // 折叠
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaCollapseButton_Click(object sender, System.EventArgs e) {
             areaTreeView.CollapseAll();
         }
         // 刷新
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaRefreshButton_Click(object sender, System.EventArgs e) {
             try {
                 LoadAreaTree(currentProject.ProjectCode);
@@ -946,7 +910,6 @@ namespace JXC.Forms {
             }
         }
         // 作废地区节点
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaDeleteButton_Click(object sender, System.EventArgs e) {
             try {
                 if (areaTreeView.SelectedNode == null) {
@@ -993,7 +956,6 @@ namespace JXC.Forms {
             }
         }
         // 编辑
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaEditButton_Click(object sender, System.EventArgs e) {
             try {
                 if (areaTreeView.SelectedNode == null) {
@@ -1034,7 +996,6 @@ namespace JXC.Forms {
             }
         }
         // 添加
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaAddButton_Click(object sender, System.EventArgs e) {
             try {
                 string sNO = "";
@@ -1058,7 +1019,6 @@ namespace JXC.Forms {
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = Text, Message = ex.Message }.ErrorLog();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaTree_DragEnter(object sender, System.Windows.Forms.DragEventArgs e) {
             if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode")) {
                 e.Effect = DragDropEffects.Move;
@@ -1067,14 +1027,12 @@ namespace JXC.Forms {
                 e.Effect = DragDropEffects.None;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaTree_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e) {
             if (e.Button == MouseButtons.Left) {
                 DoDragDrop(e.Item, DragDropEffects.Move);
             }
         }
         // 拖动--------供应商地区
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaTree_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) {
             try {
 
@@ -1141,15 +1099,12 @@ namespace JXC.Forms {
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = Text, Message = ex.Message }.ErrorLog();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiExpandButton_Click(object sender, System.EventArgs e) {
             fenLeiTreeView.ExpandAll();
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiCollapseButton_Click(object sender, System.EventArgs e) {
             fenLeiTreeView.CollapseAll();
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiAddButton_Click(object sender, System.EventArgs e) {
             try {
                 string sNO = "";
@@ -1173,7 +1128,6 @@ namespace JXC.Forms {
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = Text, Message = ex.Message }.ErrorLog();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiEditButton_Click(object sender, System.EventArgs e) {
             try {
                 if (fenLeiTreeView.SelectedNode == null) {
@@ -1214,7 +1168,6 @@ namespace JXC.Forms {
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = Text, Message = ex.Message }.ErrorLog();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiDeleteButton_Click(object sender, System.EventArgs e) {
             try {
 
@@ -1261,7 +1214,6 @@ namespace JXC.Forms {
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = Text, Message = ex.Message }.ErrorLog();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiRefreshButton_Click(object sender, System.EventArgs e) {
             try {
                 LoadFenLeiTree(currentProject.ProjectCode);
@@ -1271,7 +1223,6 @@ namespace JXC.Forms {
                 new com.PelraVo.Common.TLog(com.PelraVo.Common.TConst.LogFileName) { PageName = Text, Message = ex.Message }.ErrorLog();
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiTree_DragEnter(object sender, System.Windows.Forms.DragEventArgs e) {
             if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode")) {
                 e.Effect = DragDropEffects.Move;
@@ -1280,14 +1231,12 @@ namespace JXC.Forms {
                 e.Effect = DragDropEffects.None;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiTree_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e) {
             if (e.Button == MouseButtons.Left) {
                 DoDragDrop(e.Item, DragDropEffects.Move);
             }
         }
         // 拖动--------供应商分类
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiTree_DragDrop(object sender, System.Windows.Forms.DragEventArgs e) {
             try {
                 if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode", false)) {
@@ -1354,12 +1303,10 @@ namespace JXC.Forms {
             }
         }
         // 收起左侧面板
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AreaHidePanelButton_Click(object sender, System.EventArgs e) {
             mainSplitContainer.Panel1Collapsed = true;
         }
         // 收起左侧面板
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FenLeiHidePanelButton_Click(object sender, System.EventArgs e) {
             mainSplitContainer.Panel1Collapsed = true;
         }
@@ -1367,7 +1314,6 @@ namespace JXC.Forms {
 
         #region 清理
         // 释放所有正在使用的资源
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
@@ -1377,7 +1323,6 @@ namespace JXC.Forms {
         #endregion
 
         #region 窗体设计器生成的代码
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent() {
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSupply));

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.PelraVo.Common;
 using JXC.Models;
-using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using JXC;
 using JXC.Properties;
@@ -28,19 +27,16 @@ namespace JXC.Forms
         TUser user = new TUser();
         TProject tp = new TProject();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmSupplyFenLei()
         {
             InitializeComponent();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             this.user = user;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             tp = _tp;
@@ -49,7 +45,6 @@ namespace JXC.Forms
         /// <summary>
         /// 查询数据
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowData(string tc)
         {
             // Exceptions are passed on to the calling handler, which shows and logs them. Column 0
@@ -71,7 +66,6 @@ namespace JXC.Forms
 
         #region 窗体加载
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmFactory_Load(object sender, EventArgs e)
         {
             try
@@ -123,7 +117,6 @@ namespace JXC.Forms
 
 
         #region 退出
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tsbExit_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -131,7 +124,6 @@ namespace JXC.Forms
         #endregion
 
         #region 新建
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnNew_Click(object sender, EventArgs e)
         {
             try
@@ -157,14 +149,12 @@ namespace JXC.Forms
         }
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tk_Click(object sender, EventArgs e)
         {
           
         }
 
         #region 双击也会弹出编辑框
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvDataGridView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // A double-click anywhere on the grid edits the current row, the same as the edit
@@ -174,7 +164,6 @@ namespace JXC.Forms
         #endregion
 
         #region 刷新
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             try
@@ -194,7 +183,6 @@ namespace JXC.Forms
         #endregion
 
         #region 删除
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDelete_Click(object sender, EventArgs e)
         {
             try
@@ -238,7 +226,6 @@ namespace JXC.Forms
         /// <summary>
         /// DGV数据绑定完成
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvDataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // Auto-sizes each column to its content and adds up the widths. For example, 150 + 120
@@ -264,7 +251,6 @@ namespace JXC.Forms
         #endregion
 
         #region 关闭窗体
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmLeiXingData2_FormClosing(object sender, FormClosingEventArgs e)
         {
 
@@ -273,7 +259,6 @@ namespace JXC.Forms
         #endregion
 
         #region 修改
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnEdit_Click(object sender, EventArgs e)
         {
             try
@@ -314,7 +299,6 @@ namespace JXC.Forms
         /// <summary>
         /// 自定义行号为从1开始
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvDataGridView_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -352,7 +336,6 @@ namespace JXC.Forms
         private ToolStripButton btnEdit;
         private ToolStripSeparator toolStripSeparator2;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -362,7 +345,6 @@ namespace JXC.Forms
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmSupplyFenLei));

@@ -8,7 +8,6 @@ namespace JXC.Forms
     using System.Collections;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     public class frmTableAdd : Form
@@ -26,7 +25,6 @@ namespace JXC.Forms
         private Label lblRefresh;
         private Label lblSql;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmTableAdd()
         {
             aPepp840MTcj10T8LZ.WVVpLLnMM1wX3WM8qx.QLfs046zx7WKa();
@@ -34,13 +32,11 @@ namespace JXC.Forms
             this.InitializeComponent();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             this.project = _tp;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmTableAdd_Load(object sender, EventArgs e)
         {
             base.Text = TConst.ProgramName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(110042);
@@ -49,13 +45,11 @@ namespace JXC.Forms
             this.lblVerifyCode.Text = TUtil.GenerateRandomString(4);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCancel_Click(object sender, EventArgs e)
         {
             base.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOK_Click(object sender, EventArgs e)
         {
             try
@@ -115,19 +109,16 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void lblVerifyCode_Click(object sender, EventArgs e)
         {
             this.lblVerifyCode.Text = TUtil.GenerateRandomString(4);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void lblRefresh_Click(object sender, EventArgs e)
         {
             this.lblVerifyCode.Text = TUtil.GenerateRandomString(4);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -137,7 +128,6 @@ namespace JXC.Forms
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmTableAdd));

@@ -10,7 +10,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ZenraTor;
 
@@ -109,7 +108,6 @@ namespace JXC.Forms
 
 		private PictureBox pictureBox4;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmUserLogin()
 		{
 			gTP = new TProject();
@@ -123,13 +121,11 @@ namespace JXC.Forms
 			InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setStatus(bool _isReload)
 		{
 			isReload = _isReload;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetWindowRegion()
 		{
 			// Built from the current Width and Height, so call this after the size is final.
@@ -137,7 +133,6 @@ namespace JXC.Forms
 			base.Region = new Region(roundedRectPath);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmUserLogin_Load(object sender, EventArgs e)
 		{
 			try
@@ -282,7 +277,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnLogin_Click(object sender, EventArgs e)
 		{
 			try
@@ -435,18 +429,15 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnExit_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void txtPwd_Leave(object sender, EventArgs e)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnOption_Click(object sender, EventArgs e)
 		{
 			try
@@ -471,7 +462,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnUserReg_Click(object sender, EventArgs e)
 		{
 			try
@@ -494,7 +484,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void txtUser_Enter(object sender, EventArgs e)
 		{
 			// While the box holds the grey placeholder, entering it clears the text. A real name
@@ -510,7 +499,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void txtUser_Leave(object sender, EventArgs e)
 		{
 			// An empty box gets the placeholder back, and isClickYes marks it as not a real name.
@@ -526,18 +514,15 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lbWebSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Process.Start(TConst.HomePage);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmUserLogin_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void txtPwd_Enter(object sender, EventArgs e)
 		{
 			if (TConst.isDemoVersion)
@@ -546,7 +531,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmUserLogin_MouseDown(object sender, MouseEventArgs e)
 		{
 			// The form has no border, so dragging is done by hand. The press point is kept in
@@ -558,7 +542,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmUserLogin_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (isMove)
@@ -572,7 +555,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmUserLogin_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
@@ -581,7 +563,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBox4_MouseDown(object sender, MouseEventArgs e)
 		{
 			// The banner is docked at the top-left corner, so its coordinates match the form's and
@@ -593,7 +574,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBox4_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (isMove)
@@ -604,7 +584,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBox4_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
@@ -613,43 +592,36 @@ namespace JXC.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBox3_MouseClick(object sender, EventArgs e)
 		{
 			Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBox3_MouseEnter(object sender, EventArgs e)
 		{
 			panel1.BackColor = Color.FromArgb(255, 73, 36);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void pictureBox3_MouseLeave(object sender, EventArgs e)
 		{
 			panel1.BackColor = Color.FromArgb(187, 187, 187);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void label9_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void label9_MouseEnter(object sender, EventArgs e)
 		{
 			panel1.BackColor = Color.FromArgb(255, 73, 36);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void label9_MouseLeave(object sender, EventArgs e)
 		{
 			panel1.BackColor = Color.FromArgb(187, 187, 187);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -662,7 +634,6 @@ namespace JXC.Forms
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();

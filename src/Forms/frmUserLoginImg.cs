@@ -15,7 +15,6 @@ namespace JXC.Forms
     using System.Drawing.Design;
     using System.Drawing.Drawing2D;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Security.Cryptography;
     using System.Threading;
     using System.Windows.Forms;
@@ -71,7 +70,6 @@ namespace JXC.Forms
         private LinkLabel linkLabel6;
         private PictureBox pictureBox1;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmUserLoginImg()
         {
             this.InitializeComponent();
@@ -85,7 +83,6 @@ namespace JXC.Forms
         /// <summary>
         /// After setStatus(true), a successful login also raises TransfEvent with the packed login fields.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void setStatus(bool _isReload)
         {
             this.reload = _isReload;
@@ -93,7 +90,6 @@ namespace JXC.Forms
 
         public event TransfDelegate TransfEvent
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
                 TransfDelegate delegate2;
@@ -108,7 +104,6 @@ namespace JXC.Forms
                 }
                 while (transfEvent != delegate2);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
                 TransfDelegate delegate2;
@@ -125,7 +120,6 @@ namespace JXC.Forms
 
         protected override CreateParams CreateParams
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 // The base parameters are kept and one window style bit is added to them.
@@ -135,7 +129,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonOpts_Click(object sender, EventArgs e)
         {
             try
@@ -156,7 +149,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmGSLogin_Load(object sender, EventArgs e)
         {
             try
@@ -328,36 +320,30 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void keyup_none_ChkHandle(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void label_MouseEnter(object sender, EventArgs e)
         {
             (sender as LinkLabel).LinkColor = Color.Orange;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void label_MouseLeave(object sender, EventArgs e)
         {
             (sender as LinkLabel).LinkColor = Color.Black;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start(TConst.HomePage);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.linkLabel4_Click(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void linkLabel4_Click(object sender, EventArgs e)
         {
             try
@@ -374,19 +360,16 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void linkLabel5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.btnOk3_Click(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void linkLabel6_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.btnNo_Click(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void linkLabel7_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.buttonOpts_Click(sender, e);
@@ -396,7 +379,6 @@ namespace JXC.Forms
         /// PassWChange being false means the box holds only the gray tip word, so it is cleared on
         /// entry. A typed or remembered name is kept.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtUserID_Enter(object sender, EventArgs e)
         {
             if (!this.PassWChange)
@@ -406,7 +388,6 @@ namespace JXC.Forms
             this.txtUserID.ForeColor = Color.Black;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtUserID_Leave(object sender, EventArgs e)
         {
             // An empty box gets the gray tip word back. btnOk3_Click treats that word as an empty
@@ -423,12 +404,10 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void wh3_MouseDoubleClick(object sender, MouseEventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void wh3_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -438,7 +417,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void wh3_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -452,7 +430,6 @@ namespace JXC.Forms
         /// each move adds only the new offset. Pressing at (10,10) and moving to (15,12) shifts the
         /// window 5 right and 2 down.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void wh3_MouseMove(object sender, MouseEventArgs e)
         {
             if (this.isShanXang)
@@ -467,14 +444,12 @@ namespace JXC.Forms
         /// The corners are rounded with a radius of 8, using the size at the time of the call. A
         /// later resize does not update the region, and clicks outside it do not reach the form.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetWindowRegion()
         {
             GraphicsPath roundedRectPath = TImage.GetRoundedRectPath(new Rectangle(0, 0, this.Width, this.Height), 8);
             base.Region = new Region(roundedRectPath);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOk3_Click(object sender, EventArgs e)
         {
             try
@@ -635,19 +610,16 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnNo_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void lblVersion_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -663,7 +635,6 @@ namespace JXC.Forms
         /// linkLabel4 opens the server settings dialog, linkLabel3 opens the home page and
         /// linkLabel6 closes.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager manager = new ComponentResourceManager(typeof(frmUserLoginImg));

@@ -107,7 +107,6 @@ namespace JXC.Forms
         /// <summary>
         /// 構造函數
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmWNChukuSum()
         {
             InitializeComponent();
@@ -124,7 +123,6 @@ namespace JXC.Forms
         /// 設置用戶信息
         /// </summary>
         /// <param name="user">用戶信息</param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             this.userinfo = user;
@@ -134,7 +132,6 @@ namespace JXC.Forms
         /// 設置項目信息
         /// </summary>
         /// <param name="_tp">項目實體</param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             this.projectinfo = _tp;
@@ -144,7 +141,6 @@ namespace JXC.Forms
         /// 清理所有正在使用的資源
         /// </summary>
         /// <param name="disposing">是否釋放托管資源</param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // components is null if InitializeComponent never ran. The context menus were
@@ -161,7 +157,6 @@ namespace JXC.Forms
         /// <summary>
         /// 嵌入頁碼控制
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CtrlPageButton()
         {
             rowcount = dt.Rows.Count;
@@ -184,7 +179,6 @@ namespace JXC.Forms
         /// <summary>
         /// 從數據表中加載當前頁的數據至datagridview
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void __LoadData()
         {
             int c;
@@ -214,7 +208,6 @@ namespace JXC.Forms
         /// 接收選擇的客戶信息
         /// </summary>
         /// <param name="value">客戶編號和名稱</param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GetCustomerInfo(string value)
         {
             // The picker sends the code and name joined by TConst.splitMark, code first. A value
@@ -233,7 +226,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmJPInStockManage_Load(object sender, EventArgs e)
         {
             try
@@ -296,7 +288,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnMenu_Click(object sender, EventArgs e)
         {
             cmsMenu.Show(btnMenu, 0, btnMenu.Height);
@@ -307,7 +298,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSrcMenu_Click(object sender, EventArgs e)
         {
             cmsSrcMenu.Show(btnSrcMenu, 0, btnSrcMenu.Height);
@@ -318,7 +308,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSelectCustomer_Click(object sender, EventArgs e)
         {
             try
@@ -349,7 +338,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dataGridView_main_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             int width = 0;
@@ -379,7 +367,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dataGridView_main_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -403,7 +390,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnFirst_Click(object sender, EventArgs e)
         {
             try
@@ -436,7 +422,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnNext_Click(object sender, EventArgs e)
         {
             try
@@ -475,7 +460,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnLast_Click(object sender, EventArgs e)
         {
             try
@@ -507,7 +491,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPre_Click(object sender, EventArgs e)
         {
             try
@@ -543,7 +526,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnGo_Click(object sender, EventArgs e)
         {
             try
@@ -577,7 +559,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnQuery_Click(object sender, EventArgs e)
         {
             // This goods-line view is reached only from the 查詢批次出貨匯總表 menu items (cmsQuery,
@@ -679,7 +660,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmsRowNullQuery_Click(object sender, EventArgs e)
         {
             // This only delegates, so the menu re-query behaves exactly like the goods-line query.
@@ -691,7 +671,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void rowNullExport_Click(object sender, EventArgs e)
         {
             if (txtCustomerCode.Text == "")
@@ -776,7 +755,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmsRowNullMingXi_Click(object sender, EventArgs e)
         {
             try
@@ -852,7 +830,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dataGridView_main_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
@@ -892,7 +869,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmsoutPinHuoMingXi_Click(object sender, EventArgs e)
         {
             // Cell 2 of the selected goods row is passed as the extra filter for the per-contract
@@ -991,7 +967,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void outsrcProductcms_Click(object sender, EventArgs e)
         {
             //数据来源产品明细
@@ -1076,7 +1051,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void outSrcRowNullQuery_Click(object sender, EventArgs e)
         {
             // This only delegates, so re-querying from the row menu drops the contract filter and
@@ -1089,7 +1063,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void outWaiXiaoSrcProductRowNullcms_Click(object sender, EventArgs e)
         {
             //数据来源產品明細
@@ -1170,7 +1143,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void outsrcbasicproductcms_Click(object sender, EventArgs e)
         {
             //数据来源產品明細
@@ -1256,7 +1228,6 @@ namespace JXC.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnAllFurl_Click(object sender, EventArgs e)
         {
             // The Tag alternates between "1" and "2", starting at "1" from the designer. It must
@@ -1278,7 +1249,6 @@ namespace JXC.Forms
         /// <summary>
         /// 設計器支持所需的方法
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -83,30 +83,25 @@ namespace JXC.Forms
 		private JXC.Controls.DLenTextBox customerNoTbx;
 		private System.Windows.Forms.Label label3;
  
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   public frmWNChukuUpdate()
 		{
 			// Windows 窗体设计器支持所必需的
 			InitializeComponent();
 			toolStrip1.Renderer = new ZenraTor.ToolStripColorRenderer(toolStrip1, fc);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   public void SetUserInfo(TUser user)
 		{
 			myUser = user;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   public void SetProjectInfo(TProject _tp)
 		{
 			myproject = _tp;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   public void SetInfo(TWTOut _tX)
 		{
 			wttemp = _tX;
 		}
  
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void GetWNSrcGood(string Code)
 		{
 			try
@@ -122,7 +117,6 @@ namespace JXC.Forms
 			}
 		}
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void GetGoodDgv(string Code)
 		{
 			try
@@ -161,7 +155,6 @@ namespace JXC.Forms
 
 		protected override CreateParams CreateParams
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				CreateParams cp = base.CreateParams;
@@ -174,7 +167,6 @@ namespace JXC.Forms
 		/// <summary>
 		/// 清理所有正在使用的资源。
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   protected override void Dispose( bool disposing )
 		{
 			if( disposing )
@@ -192,7 +184,6 @@ namespace JXC.Forms
 		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
 		/// 此方法的内容。
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmWNChukuUpdate));
@@ -844,7 +835,6 @@ namespace JXC.Forms
 		}
 		#endregion
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void frmWNChukuUpdate_Load(object sender, System.EventArgs e)
 		{
 			try
@@ -936,7 +926,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void AddGoodsBt_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -999,7 +988,6 @@ namespace JXC.Forms
 			 
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void saveBt_Click(object sender, System.EventArgs e)
 		{
 
@@ -1128,13 +1116,11 @@ namespace JXC.Forms
 		}
 		 
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void closeBt_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void frmWNChukuUpdate_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			try
@@ -1309,7 +1295,6 @@ namespace JXC.Forms
 		}
 
  
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void dataGridView1_DataBindingComplete(object sender, System.Windows.Forms.DataGridViewBindingCompleteEventArgs e)
 		{
 			int columnwidthsum = 0;
@@ -1334,7 +1319,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void DelGoodsBt_Click(object sender, System.EventArgs e)
 		{
 			if (wnChukuGoodsDgv.Rows.Count > 0 && TMsgBox.showAskTip("是否删除选中的出库单商品?") == DialogResult.Yes)
@@ -1404,7 +1388,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void UpdateGoodNumBt_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1463,13 +1446,11 @@ namespace JXC.Forms
 
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void dataGridView1_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			UpdateGoodNumBt_Click(sender, e);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void SetText(string a)
 		{
 			// Text from the attachment dialog is appended to the memo. Empty strings are ignored.
@@ -1479,7 +1460,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void BomAddBt_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1533,32 +1513,27 @@ namespace JXC.Forms
 	  
 
 		 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void CangkuNameCbx_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Any change to a header field marks the slip as having unsaved edits.
 			isUpdateOK = false;
 		}
  
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void ZongjiaTbx_ValueChanged(object sender, System.EventArgs e)
 		{
 			isUpdateOK = false;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void danhaoTbx_TextChanged(object sender, System.EventArgs e)
 		{
 			isUpdateOK = false;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void JingbanRenCbx_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			isUpdateOK = false;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void dataGridView1_RowStateChanged(object sender, System.Windows.Forms.DataGridViewRowStateChangedEventArgs e)
 		{
 			try
@@ -1576,7 +1551,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void flexBt_Click(object sender, System.EventArgs e)
 		{
 			// The Tag holds the toggle state: "=" means the columns fill the grid and the next
@@ -1595,7 +1569,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void FuzhuBt_Click(object sender, System.EventArgs e)
 		{
 			if (InputPanel.Visible)
@@ -1608,7 +1581,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void pictureBox1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// 是否左击  
@@ -1621,7 +1593,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void pictureBox1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// 是否左击  
@@ -1631,7 +1602,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void pictureBox1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (mouth_down)
@@ -1645,13 +1615,11 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void mouth_pictureBox_Click(object sender, System.EventArgs e)
 		{
 			this.InputPanel.Visible = false;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void attachBt_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1681,7 +1649,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void kucunBt_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1708,7 +1675,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void SetCustomer(string a)
 		{
 			// The selected customer arrives as one string joined by TConst.splitMark: number
@@ -1718,7 +1684,6 @@ namespace JXC.Forms
 			customerNoTbx.Text = _customer[0].ToString();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void CustomerBt_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1741,7 +1706,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void toolStripButton3_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1785,7 +1749,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void toolStripButton2_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1826,7 +1789,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void toolStripButton4_Click(object sender, System.EventArgs e)
 		{
 			try
@@ -1882,7 +1844,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void toolStripButton5_Click(object sender, System.EventArgs e)
 		{
 			// This works like DelGoodsBt_Click but on component lines, and leaves isUpdateOK
@@ -1938,7 +1899,6 @@ namespace JXC.Forms
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void goodsListDgv_RowStateChanged(object sender, System.Windows.Forms.DataGridViewRowStateChangedEventArgs e)
 		{
 			try
@@ -1954,12 +1914,10 @@ namespace JXC.Forms
 				log.ErrorLog();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void goodsListDgv_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			toolStripButton4_Click(sender, e);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   private void EworderSelectBtn_Click(object sender, System.EventArgs e)
 		{
 			if (wnChukuGoodsDgv.Rows.Count > 0)

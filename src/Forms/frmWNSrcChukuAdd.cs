@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
@@ -91,7 +90,6 @@ namespace JXC.Forms
     private DLenTextBox txtGoodCode;
     private Label lblGoodCode;
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public frmWNSrcChukuAdd()
     {
       // user and project get empty defaults. setInfo must be called before the form loads, because
@@ -104,13 +102,10 @@ namespace JXC.Forms
       this.InitializeComponent();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void SetUserInfo(TUser user) => this.user = user;
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void SetProjectInfo(TProject _tp) => this.project = _tp;
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void setInfo(TWTOut _tr, string BaseName, bool _HasPrice)
     {
       this.wtOut = _tr;
@@ -118,7 +113,6 @@ namespace JXC.Forms
       this.hasPrice = _HasPrice;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void LoadGoods(string filter)
     {
       try
@@ -133,7 +127,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void LoadSrcList(string filter)
     {
       try
@@ -148,7 +141,7 @@ namespace JXC.Forms
 
     protected override CreateParams CreateParams
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] get
+      get
       {
         CreateParams createParams1 = base.CreateParams;
         // ORs one extra extended window style bit into the base parameters while keeping every
@@ -158,7 +151,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void Form_Load(object sender, EventArgs e)
     {
       try
@@ -206,7 +198,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvGoods_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       try
@@ -335,7 +326,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void Form_FormClosing(object sender, FormClosingEventArgs e)
     {
       // Closing is decided by isChanged. Yes keeps the lines, No calls DeleteByCode with only
@@ -389,7 +379,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvGoods_DataBindingComplete(
       object sender,
       DataGridViewBindingCompleteEventArgs e)
@@ -408,7 +397,6 @@ namespace JXC.Forms
         this.dgvGoods.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnOk_Click(object sender, EventArgs e)
     {
       // isChanged is cleared before Close so that FormClosing closes straight away without asking.
@@ -417,10 +405,8 @@ namespace JXC.Forms
       this.Close();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnCancel_Click(object sender, EventArgs e) => this.Close();
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnDelete_Click(object sender, EventArgs e)
     {
       if (this.dgvSrc.Rows.Count <= 0 || TMsgBox.showAskTip(StringTable.Get(72130)) != DialogResult.Yes)
@@ -484,7 +470,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvSrc_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
     {
       int num = 0;
@@ -499,7 +484,6 @@ namespace JXC.Forms
         this.dgvSrc.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnShowAll_Click(object sender, EventArgs e)
     {
       try
@@ -523,7 +507,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnQueryFenLei_Click(object sender, EventArgs e)
     {
       try
@@ -558,7 +541,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnEdit_Click(object sender, EventArgs e)
     {
       try
@@ -613,10 +595,8 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvSrc_MouseDoubleClick(object sender, MouseEventArgs e) => this.btnEdit_Click(sender, e);
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void Form_Deactivate(object sender, EventArgs e)
     {
       // Whenever the form loses activation, it immediately pulls itself back to the front.
@@ -624,14 +604,12 @@ namespace JXC.Forms
       this.Activate();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void picClosePanel_Click(object sender, EventArgs e)
     {
       this.pnlEditNum.Visible = false;
       this.AcceptButton = this.btnOk;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnQuickEdit_Click(object sender, EventArgs e)
     {
       if (this.dgvSrc.Rows.Count <= 0)
@@ -643,7 +621,6 @@ namespace JXC.Forms
       this.AcceptButton = this.btnSaveNum;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvSrc_CurrentCellChanged(object sender, EventArgs e)
     {
       try
@@ -674,7 +651,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void pnlEditNum_MouseDown(object sender, MouseEventArgs e)
     {
       if (e.Button != MouseButtons.Left)
@@ -685,7 +661,6 @@ namespace JXC.Forms
       this.dragStart = new Point(e.X, e.Y);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void pnlEditNum_MouseUp(object sender, MouseEventArgs e)
     {
       if (e.Button != MouseButtons.Left)
@@ -693,7 +668,6 @@ namespace JXC.Forms
       this.isDragging = false;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void pnlEditNum_MouseMove(object sender, MouseEventArgs e)
     {
       if (!this.isDragging)
@@ -704,7 +678,6 @@ namespace JXC.Forms
       control.Location = new Point(control.Location.X + num1, control.Location.Y + num2);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnSaveNum_Click(object sender, EventArgs e)
     {
       try
@@ -771,7 +744,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void txtHuoHao_TextChanged(object sender, EventArgs e)
     {
       try
@@ -818,7 +790,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void txtName_TextChanged(object sender, EventArgs e)
     {
       try
@@ -858,7 +829,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void Form_Activated(object sender, EventArgs e)
     {
       try
@@ -896,7 +866,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void txtTiaoMa_TextChanged(object sender, EventArgs e)
     {
       try
@@ -936,7 +905,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvGoods_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
     {
       try
@@ -955,7 +923,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void dgvSrc_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
     {
       try
@@ -973,7 +940,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnFenLeiSelected(string choose)
     {
       try
@@ -995,7 +961,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnSelectFenLei_Click(object sender, EventArgs e)
     {
       frmGoodFenLeiTreeSelect goodFenLeiTreeSelect = new frmGoodFenLeiTreeSelect();
@@ -1006,7 +971,6 @@ namespace JXC.Forms
       goodFenLeiTreeSelect.ShowDialog();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnSuoShuBase_Click(object sender, EventArgs e)
     {
       try
@@ -1034,7 +998,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void txtGoodCode_TextChanged(object sender, EventArgs e)
     {
       try
@@ -1074,7 +1037,6 @@ namespace JXC.Forms
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void Dispose(bool disposing)
     {
       if (disposing && this.components != null)
@@ -1082,7 +1044,6 @@ namespace JXC.Forms
       base.Dispose(disposing);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
       ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (frmWNSrcChukuAdd));

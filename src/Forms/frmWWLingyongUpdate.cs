@@ -12,7 +12,6 @@ namespace JXC.Forms
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using ZenraTor;
 
@@ -85,7 +84,6 @@ namespace JXC.Forms
         private Point dragStart;
         private bool isDragging = false;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmWWLingyongUpdate()
         {
             this.config = TConfigFile.Instance;
@@ -94,13 +92,11 @@ namespace JXC.Forms
             this.InitializeComponent();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetUserInfo(TUser user)
         {
             this.user = user;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetProjectInfo(TProject _tp)
         {
             this.project = _tp;
@@ -110,7 +106,6 @@ namespace JXC.Forms
         /// Must be set before the form is shown, because Load reads the code, date and header
         /// fields from it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetInfo(TWTOut _tX)
         {
             this.outInfo = _tX;
@@ -118,7 +113,6 @@ namespace JXC.Forms
 
         protected override CreateParams CreateParams
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 CreateParams createParams = base.CreateParams;
@@ -129,13 +123,11 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnClose_Click(object sender, EventArgs e)
         {
             base.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -145,7 +137,6 @@ namespace JXC.Forms
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadGoods(string code)
         {
             try
@@ -167,7 +158,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnAttach_Click(object sender, EventArgs e)
         {
             try
@@ -194,7 +184,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvGoods_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
@@ -209,7 +198,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnAdd_Click(object sender, EventArgs e)
         {
             try
@@ -264,14 +252,12 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtDanhao_TextChanged(object sender, EventArgs e)
         {
             // Marks the header dirty so closing asks whether to save.
             this.isSaved = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvGoods_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // Each column is first fitted to its content and the widths are summed. If the sum
@@ -296,7 +282,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void pnlMemo_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -305,20 +290,17 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvGoods_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // A double-click edits the current row, the same as the Edit button.
             this.btnEdit_Click(sender, e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cboWarehouse_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.isSaved = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AppendMemo(string wLNum)
         {
             // Empty text is ignored. Any other text is appended with no separator.
@@ -328,7 +310,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnStock_Click(object sender, EventArgs e)
         {
             try
@@ -352,7 +333,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnMemo_Click(object sender, EventArgs e)
         {
             if (this.pnlMemo.Visible)
@@ -365,13 +345,11 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void picMemoClose_Click(object sender, EventArgs e)
         {
             this.pnlMemo.Visible = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void pnlMemo_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
@@ -381,7 +359,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnEdit_Click(object sender, EventArgs e)
         {
             try
@@ -436,7 +413,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmWWLingyongUpdate));
@@ -939,7 +915,6 @@ namespace JXC.Forms
             base.ResumeLayout(false);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSupplierSelected(string search)
         {
             // The selection arrives as one string split on TConst.splitMark: part 0 is the
@@ -950,7 +925,6 @@ namespace JXC.Forms
             this.txtSupplierNo.Text = list[0].ToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDelete_Click(object sender, EventArgs e)
         {
             if ((this.dgvGoods.Rows.Count > 0) && (TMsgBox.showAskTip(StringDecoder.Get(72130)) == DialogResult.Yes))
@@ -1013,7 +987,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBomAdd_Click(object sender, EventArgs e)
         {
             try
@@ -1058,7 +1031,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void pnlMemo_MouseMove(object sender, MouseEventArgs e)
         {
             // dragStart is in panel coordinates. Because the panel moves with each step, e stays
@@ -1073,7 +1045,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnSelectSupplier_Click(object sender, EventArgs e)
         {
             try
@@ -1095,13 +1066,11 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cboHandler_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.isSaved = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnColumnMode_Click(object sender, EventArgs e)
         {
             // The Tag toggles between two marker values. The designer starts it at the first one,
@@ -1118,7 +1087,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmWWLingyongUpdate_Load(object sender, EventArgs e)
         {
             try
@@ -1189,13 +1157,11 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void numTotal_ValueChanged(object sender, EventArgs e)
         {
             this.isSaved = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnSave_Click(object sender, EventArgs e)
         {
             try
@@ -1286,7 +1252,6 @@ namespace JXC.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmWWLingyongUpdate_FormClosing(object sender, FormClosingEventArgs e)
         {
             try

@@ -60,7 +60,6 @@ namespace JXC.Forms
         /// 设置当前窗体
         /// </summary>
         /// <param name="_tr"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetInfo(JXC.Models.TWTIn _tr)
         {
             // Must be called before the form is shown. Load reads curInData at once, and a null
@@ -85,7 +84,6 @@ namespace JXC.Forms
         /// 加载原材料入库数据
         /// </summary>
         /// <param name="a"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void UpdateWWRuKuSrcGoodsDataForDGV(string a)
         {
             try
@@ -105,7 +103,6 @@ namespace JXC.Forms
         /// 加载入库数据
         /// </summary>
         /// <param name="a"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void UpdateWWRuKuGoodsDataForDGV(string a)
         {
             try
@@ -147,7 +144,6 @@ namespace JXC.Forms
 
         protected override CreateParams CreateParams
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 CreateParams cp = base.CreateParams;
@@ -162,7 +158,6 @@ namespace JXC.Forms
         /// <summary>
         /// 窗体加载，加载所有数据
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmWWSRukuUpdate_Load(object sender, EventArgs e)
         {
             try
@@ -325,7 +320,6 @@ namespace JXC.Forms
         /// <summary>
         /// 确认修改所有商品
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnOK_Click(object sender, EventArgs e)
         {
             try
@@ -441,7 +435,6 @@ namespace JXC.Forms
         /// <summary>
         /// 放弃修改商品，关闭窗体
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -450,7 +443,6 @@ namespace JXC.Forms
         /// <summary>
         /// 未添加商品，关闭时询问，此时订单要删除
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmWWSRukuUpdate_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
@@ -632,7 +624,6 @@ namespace JXC.Forms
         /// <summary>
         /// 删除多行供应商商品
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnDeleteGood_Click(object sender, EventArgs e)
         {
             if (dgvGoods.Rows.Count > 0)
@@ -713,7 +704,6 @@ namespace JXC.Forms
         /// <summary>
         /// 修改供应商商品
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnEditGood_Click(object sender, EventArgs e)
         {
             try
@@ -806,7 +796,6 @@ namespace JXC.Forms
         /// <summary>
         /// 采购入库附件添加
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnAddBomGood_Click(object sender, EventArgs e)
         {
             try
@@ -1244,7 +1233,6 @@ namespace JXC.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tsbEditSrc_Click(object sender, EventArgs e)
         {
             try

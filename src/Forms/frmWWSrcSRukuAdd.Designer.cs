@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
@@ -15,7 +14,6 @@ namespace JXC.Forms
 {
   partial class frmWWSrcSRukuAdd
   {
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
       ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (frmWWSrcSRukuAdd));

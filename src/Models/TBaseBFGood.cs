@@ -3,7 +3,6 @@ namespace JXC.Models
 	using com.PelraVo.Common;
 	using System;
 	using System.Globalization;
-	using System.Runtime.CompilerServices;
 	using System.Text;
 
 	/// <summary>
@@ -377,7 +376,6 @@ namespace JXC.Models
 		/// go into the other at the same place. Guid is not inserted. The return value is whatever
 		/// TDBManager.ExeSQL returns.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int Add()
 		{
 			StringBuilder sb_Sql = new StringBuilder();
@@ -417,7 +415,6 @@ namespace JXC.Models
 		/// Changes every row matching both Code and GoodCode. If the pair matches nothing, no row
 		/// changes and nothing is inserted.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int Update()
 		{
 			StringBuilder sb_Sql = new StringBuilder();
@@ -442,7 +439,6 @@ namespace JXC.Models
 		/// <summary>
 		/// Sets the same date on every line of the document, whatever the goods item.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int UpdateGoodDate()
 		{
 			StringBuilder sb_Sql = new StringBuilder();
@@ -462,7 +458,6 @@ namespace JXC.Models
 		/// <summary>
 		/// Only the approval flag changes. Quantity, price and audit fields are left as they are.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int UpdateIsOkByCodeAndGoodCode()
 		{
 			StringBuilder sb_Sql = new StringBuilder();
@@ -482,7 +477,6 @@ namespace JXC.Models
 		/// <summary>
 		/// Filters by ProjectCode and by DDate compared against dDate as a quoted string.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int DeleteDataBeforeTheDate()
 		{
 			string str = "";
@@ -500,7 +494,6 @@ namespace JXC.Models
 		/// <summary>
 		/// Removes every goods line of the document in one statement.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int DeleteByCode()
 		{
 			string str = "";
@@ -515,7 +508,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int Delete()
 		{
 			string str = "";
@@ -533,7 +525,6 @@ namespace JXC.Models
 		/// <summary>
 		/// Removes all lines of one project across all documents.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int DeleteOneProjectData(string ProjectCode)
 		{
 			StringBuilder sb_Sql = new StringBuilder();
@@ -554,7 +545,6 @@ namespace JXC.Models
 		/// would hand out again. The count from the delete is discarded, and the result of the DBCC
 		/// statement is returned instead.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int DeleteAllAndRebuildID()
 		{
 			StringBuilder sb_Sql = new StringBuilder();
@@ -571,7 +561,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void RebuildID()
 		{
 			try

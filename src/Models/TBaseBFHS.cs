@@ -27,23 +27,23 @@ namespace JXC.Models
         string _createUser;
         string _createDate;
         string _baseName;
-        public string Guid { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _guid; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _guid = value; } }
-        public string dDate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _dDate; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _dDate = value; } }
-        public string Code { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _code; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _code = value; } }
-        public string BaseNo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _baseNo; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _baseNo = value; } }
-        public string Danhao { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _danhao; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _danhao = value; } }
-        public decimal ZongJia { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _zongJia; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _zongJia = value; } }
-        public string Memo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _memo; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _memo = value; } }
-        public string UpdateDate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _updateDate; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _updateDate = value; } }
-        public string ShenHeMark { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _shenHeMark; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _shenHeMark = value; } }
-        public string ShenHeUser { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _shenHeUser; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _shenHeUser = value; } }
-        public string ShenHeDate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _shenHeDate; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _shenHeDate = value; } }
-        public string UpdateUser { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _updateUser; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _updateUser = value; } }
-        public string JingBanRen { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _jingBanRen; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _jingBanRen = value; } }
-        public string ProjectCode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _projectCode; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _projectCode = value; } }
-        public string CreateUser { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _createUser; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _createUser = value; } }
-        public string CreateDate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _createDate; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _createDate = value; } }
-        public string BaseName { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _baseName; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { _baseName = value; } }
+        public string Guid { get { return _guid; } set { _guid = value; } }
+        public string dDate { get { return _dDate; } set { _dDate = value; } }
+        public string Code { get { return _code; } set { _code = value; } }
+        public string BaseNo { get { return _baseNo; } set { _baseNo = value; } }
+        public string Danhao { get { return _danhao; } set { _danhao = value; } }
+        public decimal ZongJia { get { return _zongJia; } set { _zongJia = value; } }
+        public string Memo { get { return _memo; } set { _memo = value; } }
+        public string UpdateDate { get { return _updateDate; } set { _updateDate = value; } }
+        public string ShenHeMark { get { return _shenHeMark; } set { _shenHeMark = value; } }
+        public string ShenHeUser { get { return _shenHeUser; } set { _shenHeUser = value; } }
+        public string ShenHeDate { get { return _shenHeDate; } set { _shenHeDate = value; } }
+        public string UpdateUser { get { return _updateUser; } set { _updateUser = value; } }
+        public string JingBanRen { get { return _jingBanRen; } set { _jingBanRen = value; } }
+        public string ProjectCode { get { return _projectCode; } set { _projectCode = value; } }
+        public string CreateUser { get { return _createUser; } set { _createUser = value; } }
+        public string CreateDate { get { return _createDate; } set { _createDate = value; } }
+        public string BaseName { get { return _baseName; } set { _baseName = value; } }
 
         /// <summary>
         /// Doubles each single quote so the value stays inside one quoted SQL literal, e.g. O'Neil
@@ -55,7 +55,6 @@ namespace JXC.Models
             return value == null ? null : value.Replace("'", "''");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int Add()
         {
             StringBuilder sb = new StringBuilder();
@@ -101,7 +100,6 @@ namespace JXC.Models
         /// Rewrites the editable details of the row matching Code. Code, BaseNo, ProjectCode, the
         /// create columns and the approval columns are left untouched.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int Update()
         {
             StringBuilder sb = new StringBuilder();
@@ -128,7 +126,6 @@ namespace JXC.Models
         /// Records approval only: the three ShenHe columns plus the update stamp, for the row
         /// matching Code. The document details edited by Update are not changed.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int UpdateShenHe()
         {
             StringBuilder sb = new StringBuilder();
@@ -149,7 +146,6 @@ namespace JXC.Models
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int DeleteDataBeforeTheDate()
         {
             string sql = "";
@@ -168,7 +164,6 @@ namespace JXC.Models
         /// Removes every row whose Code equals this instance's Code. If Code is null, it matches
         /// only rows whose Code is an empty string.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int Delete()
         {
             string sql = "";
@@ -187,7 +182,6 @@ namespace JXC.Models
         /// Static, so ProjectCode here is the parameter rather than the instance property. It
         /// removes all documents of that project.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int DeleteOneProjectData(string ProjectCode)
         {
             StringBuilder sb = new StringBuilder();
@@ -206,7 +200,6 @@ namespace JXC.Models
         /// <summary>
         /// Empties the whole table, not just one project, and then resets the identity counter.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int DeleteAllAndRebuildID()
         {
             StringBuilder sb = new StringBuilder();
@@ -226,7 +219,6 @@ namespace JXC.Models
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void RebuildID()
         {
             try

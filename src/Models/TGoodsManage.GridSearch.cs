@@ -16,7 +16,6 @@ namespace JXC.Models
             return value == null ? null : value.Replace("'", "''");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodsDataByCodeForWaringForDGVRecordCount(string baseno, string Code, bool OnlyListNotEnough, string ProjectCode )
         {
             //用于出库时候搜索,此搜索只查出数量情况
@@ -49,7 +48,6 @@ namespace JXC.Models
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetGoodPageData(TSearchDataType searchDataType, string GoodName, string GoodFenLeiNo, string GoodHuohao, string GoodTiaoMa, string GoodXingHao, string GoodGuiGe, string GoodShelfPosition, string GoodSuoShuBaseNo, string ProjectCode, bool isAdmin, int Page, int  PageSize)
         {
             DataTable tmpDt = new DataTable();
@@ -88,7 +86,6 @@ namespace JXC.Models
             }
             return tmpDt;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodPageDataRecordCount(TSearchDataType searchDataType, string GoodName, string GoodFenLeiNo, string GoodHuohao, string GoodTiaoMa, string GoodXingHao, string GoodGuiGe, string GoodShelfPosition, string GoodSuoShuBaseNo, string ProjectCode )
         {
             int ret = 0;
@@ -131,7 +128,6 @@ namespace JXC.Models
         /// <summary>
         /// 获得显示在DataGridView中的数据
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetGoodsDataForDGV(string ProjectCode,   bool isAdmin, int Page, int PageSize)
         {
             try
@@ -167,7 +163,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodsDataForDGVRecordCount(string ProjectCode)
         {
             try
@@ -183,7 +178,6 @@ namespace JXC.Models
         /// <summary>
         /// /通过商品名称进行搜索
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetGoodsDataForDGV(string GoodName, string ProjectCode, bool isAdmin, int Page, int PageSize)
         {
             try
@@ -221,7 +215,6 @@ namespace JXC.Models
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodsDataForDGVRecordCount(string GoodName, string ProjectCode)
         {
             try
@@ -237,7 +230,6 @@ namespace JXC.Models
         /// <summary>
         /// /通过商品型号进行搜索
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetGoodsDataByXingHaoForDGV(string GoodXingHao, string ProjectCode, bool isAdmin, int Page, int PageSize)
         {
             try
@@ -275,7 +267,6 @@ namespace JXC.Models
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodsDataByXingHaoForDGVRecordCount(string GoodXingHao, string ProjectCode)
         {
             try
@@ -292,7 +283,6 @@ namespace JXC.Models
         /// <summary>
         /// /通过商品规格进行搜索
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetGoodsDataByGuiGeForDGV(string GoodGuiGe, string ProjectCode, bool isAdmin, int Page, int PageSize)
         {
             try
@@ -330,7 +320,6 @@ namespace JXC.Models
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodsDataByGuiGeForDGVRecordCount(string GoodGuiGe, string ProjectCode)
         {
             try
@@ -346,7 +335,6 @@ namespace JXC.Models
         /// <summary>
         /// /通过商品货架位进行搜索
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetGoodsDataByShelfPositionForDGV(string GoodShelfPosition, string ProjectCode, bool isAdmin, int Page, int PageSize)
         {
             try
@@ -383,7 +371,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodsDataByShelfPositionForDGVRecordCount(string GoodShelfPosition, string ProjectCode)
         {
             try
@@ -399,7 +386,6 @@ namespace JXC.Models
         /// <summary>
         /// 通过货号进行搜索
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetGoodsDataByHuoHaoForDGV(string GoodHuoHao, string ProjectCode, bool isAdmin, int Page, int PageSize)
         {
             try
@@ -437,7 +423,6 @@ namespace JXC.Models
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodsDataByHuoHaoForDGVRecordCount(string GoodHuoHao, string ProjectCode)
         {
             try
@@ -453,7 +438,6 @@ namespace JXC.Models
         /// <summary>
         /// /通过商品条码进行搜索
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetGoodsDataByTiaoMaForDGV(string GoodTiaoMa, string ProjectCode, bool isAdmin, int Page, int PageSize)
         {
             try
@@ -490,7 +474,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetGoodsDataByTiaoMaForDGVRecordCount(string GoodTiaoMa, string ProjectCode)
         {
             try

@@ -40,7 +40,6 @@ namespace JXC.Models
         /// 创建一个单据
         /// </summary>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string CreateCode()
         {
             try

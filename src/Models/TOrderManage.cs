@@ -16,7 +16,6 @@ namespace JXC.Models
             return value == null ? null : value.Replace("'", "''");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Data.DataTable GetOrderDataForSearchCustomerName(bool isXiaoshou, string CustomerName, string dtFrom, string dtTo, string ProjectCode)
         {
             try
@@ -39,7 +38,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          public System.Data.DataTable GetOrderDataForDateInterval(bool isXiaoshou, string dtFrom, string dtTo, string ProjectCode)
         {
             try
@@ -62,7 +60,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          public System.Data.DataTable GetOrderDataForFindByCode(bool isXiaoshou, string Code, string dtFrom, string dtTo, string ProjectCode)
         {
             try
@@ -87,7 +84,6 @@ namespace JXC.Models
             }
         }
 
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          public System.Data.DataTable GetOrderDataForFindByDanhao(bool isXiaoshou, string Danhao, string dtFrom, string dtTo, string ProjectCode)
         {
             try
@@ -110,7 +106,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          public string CreateCode()
         {
             try
@@ -124,7 +119,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          public TOrder GetOrderDataByCode(bool isXiaoshou, string Code)
         {
             try
@@ -189,7 +183,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          public System.Data.DataTable GetOrderPageData(bool isXiaoshou,TSearchDataType SearchDataType,string ProjectCode,string StatusWord, string CustomerName,string Danhao,string DateFrom,string DateTo, int Page,int PageSize)
         {
             try
@@ -223,7 +216,6 @@ namespace JXC.Models
             }
         }
 
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          public int GetOrderPageDataRecordCount(bool isXiaoshou, TSearchDataType SearchDataType, string ProjectCode, string StatusWord, string CustomerName, string Danhao, string DateFrom, string DateTo)
         {
             try
@@ -256,7 +248,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int GetOrderDataPageRecordCount(bool isXiaoshou,string ProjectCode, string StatusWord)
         {
             try
@@ -278,7 +269,6 @@ namespace JXC.Models
             }
         }
 
-       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private System.Data.DataTable GetOrderDataPage(bool isXiaoshou,string ProjectCode, string StatusWord, int Page, int PageSize)
         {
             try
@@ -316,7 +306,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int GetOrderDataPageByDateIntervalRecordCount(bool isXiaoshou, string ProjectCode, string StatusWord, string DateFrom, string DateTo)
         {
             try
@@ -337,7 +326,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private System.Data.DataTable GetOrderDataPageByDateInterval(bool isXiaoshou, string ProjectCode, string StatusWord, string DateFrom, string DateTo, int Page, int PageSize)
         {
             try
@@ -377,7 +365,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int GetOrderDataPageByDanhaoRecordCount(bool isXiaoshou, string ProjectCode, string StatusWord, string Danhao)
         {
             try
@@ -398,7 +385,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private System.Data.DataTable GetOrderDataPageByDanhao(bool isXiaoshou, string ProjectCode, string StatusWord, string Danhao, int Page, int PageSize)
         {
             try
@@ -436,7 +422,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
        private int GetOrderDataPageByCustomerNameRecordCount(bool isXiaoshou, string ProjectCode, string StatusWord, string CustomerName)
        {
            try
@@ -457,7 +442,6 @@ namespace JXC.Models
                throw ex;
            }
        }
-       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
        private System.Data.DataTable GetOrderDataPageByCustomerName(bool isXiaoshou, string ProjectCode, string StatusWord, string CustomerName, int Page, int PageSize)
        {
            try
@@ -497,7 +481,6 @@ namespace JXC.Models
 
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static System.Data.DataTable GetOrderDataForTongji(string ProjectCode, string dtFrom, string dtTo, string CustomerNo)
         {
             try
@@ -510,7 +493,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static System.Data.DataTable GetOrderSDataForTongji(string ProjectCode, string dtFrom, string dtTo, string XiadaBumenNo)
         {
             try
@@ -524,7 +506,6 @@ namespace JXC.Models
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static System.Data.DataTable GetOrderDataForTongji(string ProjectCode, string dtFrom, string dtTo)
         {
             try
@@ -537,7 +518,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static System.Data.DataTable GetOrderSDataForTongji(string ProjectCode, string dtFrom, string dtTo)
         {
             try

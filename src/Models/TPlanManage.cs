@@ -1,7 +1,6 @@
 using System;
 using com.PelraVo;
 using com.PelraVo.Common;
-using System.Runtime.CompilerServices;
 using System.Data;
 namespace JXC.Models
 {
@@ -28,7 +27,6 @@ namespace JXC.Models
         /// <param name="dtFrom">开始日期</param>
         /// <param name="dtTo">截至日期</param>
         /// <returns>计划数据表</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPlanDataForSearchSupplyNameForDGV(bool isCaigou, string SupplyName, string dtFrom, string dtTo, string ProjectCode)
         {
             try
@@ -81,7 +79,6 @@ namespace JXC.Models
         /// <param name="dtFrom">开始日期</param>
         /// <param name="dtTo">截至日期</param>
         /// <returns>计划数据表</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPlanDataForDGVForDateInterval(bool isCaigou, string dtFrom, string dtTo, string ProjectCode)
         {
             try
@@ -119,7 +116,6 @@ namespace JXC.Models
         /// <param name="dtFrom">开始日期</param>
         /// <param name="dtTo">截至日期</param>
         /// <returns>计划数据表</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPlanDataForDGVFindByCode(bool isCaigou, string Code, string dtFrom, string dtTo, string ProjectCode)
         {
             try
@@ -157,7 +153,6 @@ namespace JXC.Models
         /// <param name="dtFrom">开始日期</param>
         /// <param name="dtTo">截至日期</param>
         /// <returns>计划数据表</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPlanDataForDGVFindByDanhao(bool isCaigou, string Danhao, string dtFrom, string dtTo, string ProjectCode)
         {
             try
@@ -191,7 +186,6 @@ namespace JXC.Models
         /// 产生编号
         /// </summary>
         /// <returns>订单编号</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string CreateCode()
         {
             try
@@ -215,7 +209,6 @@ namespace JXC.Models
         /// </summary>
         /// <param name="Code">编号</param>
         /// <returns>计划</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TPlan GetPlanDataByCode(string Code,bool isCaigou)
         {
             try
@@ -265,7 +258,6 @@ namespace JXC.Models
         /// <param name="DateFrom">开始日期</param>
         /// <param name="DateTo">截止日期</param>
         /// <returns>记录数</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetPlanPageDataRecordCount(TSearchDataType SearchDataType, bool isCaigou, string ProjectCode, string StatusWord, string SupplyName, string Danhao, string DateFrom, string DateTo)
         {
             try
@@ -316,7 +308,6 @@ namespace JXC.Models
         /// <param name="Page">页码</param>
         /// <param name="PageSize">页面记录数</param>
         /// <returns>分页数据</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPlanPageData(TSearchDataType SearchDataType, bool isCaigou, string ProjectCode, string StatusWord, string SupplyName, string Danhao, string DateFrom, string DateTo, int Page, int PageSize)
         {
             try
@@ -353,7 +344,6 @@ namespace JXC.Models
         /// Returns pages like GetPlanPageData, but through the NoPrice queries. These never join
         /// the order table.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPlanPageDataNoPrice(TSearchDataType SearchDataType, bool isCaigou, string ProjectCode, string StatusWord, string SupplyName, string Danhao, string DateFrom, string DateTo, int Page, int PageSize)
         {
             try
@@ -387,7 +377,6 @@ namespace JXC.Models
         /// Counts plans of one type in the project, with an optional status suffix filter. There is
         /// no join to the order table.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetPlanRecordCount(bool isCaigou, string ProjectCode, string StatusWord)
         {
             try
@@ -437,7 +426,6 @@ namespace JXC.Models
         /// <param name="Page">页码</param>
         /// <param name="PageSize">页面记录数</param>
         /// <returns>分页数据</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataTable GetPlanPage(bool isCaigou, string ProjectCode, string StatusWord, int Page, int PageSize)
         {
             try
@@ -495,7 +483,6 @@ namespace JXC.Models
         /// <param name="Page">页码</param>
         /// <param name="PageSize">页面记录数</param>
         /// <returns>分页数据</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataTable GetPlanPageNoPrice(bool isCaigou, string ProjectCode, string StatusWord, int Page, int PageSize)
         {
             try
@@ -546,7 +533,6 @@ namespace JXC.Models
         /// <param name="Page">页码</param>
         /// <param name="PageSize">页面记录数</param>
         /// <returns>分页数据</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataTable GetPlanPageBySupplyName(bool isCaigou, string ProjectCode, string StatusWord, string SupplyName, int Page, int PageSize)
         {
             try
@@ -587,7 +573,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataTable GetPlanPageNoPriceBySupplyName(bool isCaigou, string ProjectCode, string StatusWord, string SupplyName, int Page, int PageSize)
         {
             try
@@ -634,7 +619,6 @@ namespace JXC.Models
         /// <param name="StatusWord">状态</param>
         /// <param name="SupplyName">供应商名称或部门名称</param>
         /// <returns>记录数</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetPlanRecordCountBySupplyName(bool isCaigou, string ProjectCode, string StatusWord, string SupplyName)
         {
             try
@@ -683,7 +667,6 @@ namespace JXC.Models
         /// <param name="Page">页码</param>
         /// <param name="PageSize">页面记录数</param>
         /// <returns>分页数据</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataTable GetPlanPageByDate(bool isCaigou, string ProjectCode, string StatusWord, string DateFrom, string DateTo, int Page, int PageSize)
         {
             try
@@ -721,7 +704,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataTable GetPlanPageNoPriceByDate(bool isCaigou, string ProjectCode, string StatusWord, string DateFrom, string DateTo, int Page, int PageSize)
         {
             try
@@ -758,7 +740,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetPlanRecordCountByDate(bool isCaigou, string ProjectCode, string StatusWord, string DateFrom, string DateTo)
         {
             try
@@ -806,7 +787,6 @@ namespace JXC.Models
         /// <param name="Page">页码</param>
         /// <param name="PageSize">页面记录数</param>
         /// <returns>分页数据</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataTable GetPlanPageByDanhao(bool isCaigou, string ProjectCode, string StatusWord, string Danhao, int Page, int PageSize)
         {
             try
@@ -845,7 +825,6 @@ namespace JXC.Models
                 throw ex;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataTable GetPlanPageNoPriceByDanhao(bool isCaigou, string ProjectCode, string StatusWord, string Danhao, int Page, int PageSize)
         {
             try
@@ -890,7 +869,6 @@ namespace JXC.Models
         /// <param name="StatusWord">状态</param>
         /// <param name="Danhao">单号</param>
         /// <returns>记录数</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetPlanRecordCountByDanhao(bool isCaigou, string ProjectCode, string StatusWord, string Danhao)
         {
             try
@@ -934,7 +912,6 @@ namespace JXC.Models
         /// <param name="dtFrom">开始日期</param>
         /// <param name="dtTo">截至日期</param>
         /// <returns>计划数据表</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPlanData(bool isCaigou, string ProjectCode, string StatusWord, string dtFrom, string dtTo)
         {
             try
@@ -982,7 +959,6 @@ namespace JXC.Models
         /// <param name="dtFrom">开始日期</param>
         /// <param name="dtTo">截至日期</param>
         /// <returns>计划数据表</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPlanData(bool isCaigou, string BumenOrSupplyNo, string ProjectCode, string StatusWord, string dtFrom, string dtTo)
         {
             try

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using com.PelraVo;
 using com.PelraVo.Common;
 
@@ -13,7 +12,6 @@ namespace JXC.Models
 			return value == null ? null : value.Replace("'", "''");
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Exists(string RukuCode, string GoodCode)
 		{
 			try
@@ -30,7 +28,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetRukuGoodsDataByRukuCodeForDGV(string RukuCode, bool isDisp)
 		{
 			try
@@ -48,7 +45,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetRukuGoodsDataByRukuCodeForDGVNoPrice(string RukuCode, bool isDisp)
 		{
 			try
@@ -70,7 +66,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetSRukuGoodsDataByRukuCodeForDGV(string RukuCode, bool isDisp)
 		{
 			try
@@ -88,7 +83,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetSRukuGoodsDataByRukuCodeForDGVNoPrice(string RukuCode, bool isDisp)
 		{
 			try
@@ -110,7 +104,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetRukuGoodsDataByRukuCodeForDGV_Old(string RukuCode, bool isOK)
 		{
 			try
@@ -128,7 +121,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static TRukuGood GetRukuGoodByID(string ID, string BaseNo)
 		{
 			try
@@ -172,7 +164,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static TRukuGood GetRukuGoodByID(string ID)
 		{
 			try
@@ -214,7 +205,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneCodeAllGoodKunCunNum(string Code, string BaseNo)
 		{
 			try
@@ -228,7 +218,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetAllGoodsDataForDGV(string GoodCode, string DateFrom, string DateTo)
 		{
 			try
@@ -257,7 +246,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetAllGoodsDataForDGV(string GoodCode, string DateFrom, string DateTo, string BaseNo, string ProjectCode)
 		{
 			try
@@ -331,7 +319,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetRukuGoodNumbyRukuCode(string RukuCode)
 		{
 			try
@@ -344,7 +331,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetRukuGoodNumbyRukuCodeForCreateXiaoShou(string RukuCode, string BaseNo)
 		{
 			try
@@ -357,7 +343,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public decimal GetRukuGoodsDataZongJinEByRukuCode(string RukuCode)
 		{
 			decimal result = 0m;
@@ -383,7 +368,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneSupplyAllRukuGoodsTypes(string SupplyNo, string DateFrom, string DateTo)
 		{
 			try
@@ -396,7 +380,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneSupplyAllRukuGoodsDataForDGV(string SupplyNo, string DateFrom, string DateTo)
 		{
 			try
@@ -409,7 +392,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneSupplyAllRukuGoodsDataForDGV_Old(string SupplyNo, string DateFrom, string DateTo)
 		{
 			try
@@ -422,7 +404,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneSupplyAllRukuGoodsDataForDGV(string GoodCode, string SupplyNo, string DateFrom, string DateTo)
 		{
 			try
@@ -435,7 +416,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneBaseOneSupplyAllRukuGoodsTypes(string SupplyNo, string BaseNo, string EndDate)
 		{
 			try
@@ -448,7 +428,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneBaseOneSupplyAllRukuGoodsDataForDGV(string SupplyNo, string BaseNo, string EndDate)
 		{
 			try
@@ -461,7 +440,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetDefineProjectCodeAllRukuGoodsDataForDGV(string DateFrom, string DateTo, string ProjectCode)
 		{
 			try
@@ -474,7 +452,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetAllRukuGoodsDataForDGV(string GoodCode, string DateFrom, string DateTo)
 		{
 			try
@@ -487,7 +464,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneRukuGoodsAllGoodNum(string GoodCode, string BaseNo, string DateFrom, string DateTo)
 		{
 			try
@@ -500,7 +476,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public decimal GetOneRukuGoodAllGoodNum(string GoodCode, string BaseNo, string DateFrom, string DateTo)
 		{
 			try
@@ -519,7 +494,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public decimal GetOneRukuGoodAllGoodNum(string GoodCode, string BaseNo)
 		{
 			try
@@ -538,7 +512,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneBumenOneBaseAllRukuGoodsTypes(string BumenNo, string BaseNo, string DateFrom, string DateTo)
 		{
 			try
@@ -551,7 +524,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneBumenOneBaseAllRukuGoodsTypes(string BumenNo, string BaseNo, string EndDate)
 		{
 			try
@@ -564,7 +536,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneBumenOneBaseAllRukuGoodsDataForDGV(string BumenNo, string BaseNo, string DateFrom, string DateTo)
 		{
 			try
@@ -577,7 +548,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneBumenOneBaseAllRukuGoodsDataForDGV_Old(string BumenNo, string BaseNo, string DateFrom, string DateTo)
 		{
 			try
@@ -590,7 +560,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneBumenOneBaseAllRukuGoodsDataForDGV(string GoodCode, string BumenNo, string BaseNo, string DateFrom, string DateTo)
 		{
 			try
@@ -603,7 +572,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetOneBumenOneBaseAllRukuGoodsDataForDGV(string BumenNo, string BaseNo, string EndDate)
 		{
 			try
@@ -616,7 +584,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetDefineProjectCodeAllSRukuGoodsDataForDGV(string DateFrom, string DateTo, string ProjectCode)
 		{
 			try
@@ -629,7 +596,6 @@ namespace JXC.Models
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataTable GetAllSRukuGoodsDataForDGV(string GoodCode, string DateFrom, string DateTo)
 		{
 			try

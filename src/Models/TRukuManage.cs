@@ -3,7 +3,6 @@ using com.PelraVo.Common;
 using System;
 using System.Data;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace JXC.Models
@@ -41,7 +40,6 @@ namespace JXC.Models
         /// 创建采购入库单号
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string CreateCGCode()
         {
             try
@@ -58,7 +56,6 @@ namespace JXC.Models
         /// 创建产品入库单号
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string CreateCPCode()
         {
             try
@@ -75,7 +72,6 @@ namespace JXC.Models
         /// </summary>
         /// <param name="Code"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public decimal GetDanJuRate(string Code) 
         {
             try
@@ -123,7 +119,6 @@ namespace JXC.Models
         /// <param name="Page"></param>
         /// <param name="PageSize"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPageData(TSearchDataType SearchDataType, bool isCaigou, string BaseNo, string Name, string Danhao, string DateFrom, string DateTo, string ProjectCode, int Page, int PageSize)
         {
             try
@@ -184,7 +179,6 @@ namespace JXC.Models
         /// <param name="Page"></param>
         /// <param name="PageSize"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetPageDataNoPrice(TSearchDataType SearchDataType, bool isCaigou, string BaseNo, string Name, string Danhao, string DateFrom, string DateTo, string ProjectCode, int Page, int PageSize)
         {
             try
@@ -260,7 +254,6 @@ namespace JXC.Models
         /// <param name="DateTo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetPageDataRecordCount(TSearchDataType SearchDataType, bool isCaigou, string BaseNo, string Name, string Danhao, string DateFrom, string DateTo, string ProjectCode)
         {
             try
@@ -306,7 +299,6 @@ namespace JXC.Models
         /// <param name="BaseNo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetRkAllDataForDGVRecordCount(bool isCaigou, string BaseNo, string ProjectCode)
         {
             try
@@ -363,7 +355,6 @@ namespace JXC.Models
         /// <param name="Page"></param>
         /// <param name="PageSize"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetRkAllDataForDGV(bool isCaigou, string BaseNo, string ProjectCode, int Page, int PageSize)
         {
             try
@@ -420,7 +411,6 @@ namespace JXC.Models
         /// <param name="Name"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         int GetCGRKDataForDGVPage_by_SupplyRecordCount(bool isCaigou, string BaseNo, string Name, string ProjectCode)
         {
             try
@@ -471,7 +461,6 @@ namespace JXC.Models
         /// <param name="Page"></param>
         /// <param name="PageSize"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         DataTable GetCGRKDataForDGVPage_by_Supply(bool isCaigou, string BaseNo, string Name, string ProjectCode, int Page, int PageSize)
         {
             try
@@ -528,7 +517,6 @@ namespace JXC.Models
         /// <param name="BaseNo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         int GetCGRKDataForDGVPage_by_DateRecordCount(string dateFrom, string dateTo, bool isCaigou, string BaseNo, string ProjectCode)
         {
             try
@@ -581,7 +569,6 @@ namespace JXC.Models
         /// <param name="Page"></param>
         /// <param name="PageSize"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         DataTable GetCGRKDataForDGVPage_by_Date(string dateFrom, string dateTo, bool isCaigou, string BaseNo, string ProjectCode, int Page, int PageSize)
         {
             try
@@ -634,7 +621,6 @@ namespace JXC.Models
         /// <param name="BaseNo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         int GetCGRKDataForDGVPage_by_DanhaoRecordCount(string Danhao, bool isCaigou, string BaseNo, string ProjectCode)
         {
             try
@@ -686,7 +672,6 @@ namespace JXC.Models
         /// <param name="Page"></param>
         /// <param name="PageSize"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         DataTable GetCGRKDataForDGVPage_by_Danhao(string Danhao, bool isCaigou, string BaseNo, string ProjectCode, int Page, int PageSize)
         {
             try
@@ -743,7 +728,6 @@ namespace JXC.Models
         /// <param name="BaseNo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetRKUnShenHeDataForDGV(bool HasPrice, bool isCaigou, string BaseNo, string ProjectCode)
         {
 
@@ -765,7 +749,6 @@ namespace JXC.Models
         /// <param name="BaseNo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         DataTable GetRKUnShenHeDataForDGV_buzong(bool isCaigou, string BaseNo, string ProjectCode)
         {
             try
@@ -817,7 +800,6 @@ namespace JXC.Models
         /// <param name="BaseNo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         DataTable GetRKUnShenHeDataForDGV_zong(bool isCaigou, string BaseNo, string ProjectCode)
         {
             try
@@ -863,7 +845,6 @@ namespace JXC.Models
         /// </summary>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetRkDataUnShenHeRecordCount(string ProjectCode)
         {
             try
@@ -886,7 +867,6 @@ namespace JXC.Models
         /// <param name="EndDate"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetRkDataUnShenHeBeforeDateRecordCount(string EndDate, string ProjectCode)
         {
             try
@@ -920,7 +900,6 @@ namespace JXC.Models
         /// <param name="dateTo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetDefineProjectCodeRkAllDataForDGV(string dateFrom, string dateTo, string ProjectCode)
         {
             try
@@ -942,7 +921,6 @@ namespace JXC.Models
         /// <param name="dateFrom"></param>
         /// <param name="dateTo"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetRkAllDataForDGV(string SupplyNo, string dateFrom, string dateTo)
         {
             try
@@ -970,7 +948,6 @@ namespace JXC.Models
         /// <param name="dateTo"></param>
         /// <param name="ProjectCode"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetDefineProjectCodeSRkAllDataForDGV(string dateFrom, string dateTo, string ProjectCode)
         {
             try
@@ -997,7 +974,6 @@ namespace JXC.Models
         /// <param name="BaseNo"></param>
         /// <param name="BumenNo"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetSRkAllDataForDGV(string dateFrom, string dateTo, string BaseNo, string BumenNo)
         {
             try
@@ -1025,7 +1001,6 @@ namespace JXC.Models
         /// <param name="DateFrom"></param>
         /// <param name="DateTo"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public decimal getOneSupplyNoDefineDateZong(string SupplyNo, string DateFrom, string DateTo)
         {
             try
@@ -1062,7 +1037,6 @@ namespace JXC.Models
         /// <param name="DateTo"></param>
         /// <param name="isTuihuo"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public decimal getOneSupplyNoDefineDateZong(string SupplyNo, string DateFrom, string DateTo, bool isTuihuo)
         {
             try
@@ -1104,7 +1078,6 @@ namespace JXC.Models
         /// <param name="DateFrom"></param>
         /// <param name="DateTo"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public decimal getOneBumenNoDefineDateZong(string BumenNo, string DateFrom, string DateTo)
         {
             try
@@ -1137,7 +1110,6 @@ namespace JXC.Models
         /// <param name="DateTo"></param>
         /// <param name="isTuihuo"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public decimal getOneBumenNoDefineDateZong(string BumenNo, string DateFrom, string DateTo, bool isTuihuo)
         {
             try
@@ -1176,7 +1148,6 @@ namespace JXC.Models
         /// <param name="SupplyNo"></param>
         /// <param name="EndDate"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public decimal getOneSupplyNoDefineDateZong(string SupplyNo, string EndDate)
         {
             try
@@ -1208,7 +1179,6 @@ namespace JXC.Models
         /// <param name="rCode"></param>
         /// <param name="isCaigou"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetRkOneData(string rCode, bool isCaigou)
         {
             try
@@ -1241,7 +1211,6 @@ namespace JXC.Models
         /// <param name="rCode"></param>
         /// <param name="isCaigou"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TRuku GetRukuData(string rCode, bool isCaigou)
         {
             try

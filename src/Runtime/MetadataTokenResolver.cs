@@ -1,18 +1,15 @@
 using System;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 
 namespace JXC.Runtime
 {
 	internal class MetadataTokenResolver
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
 		{
 			return MetadataTokenResolver.moduleHandle.GetRuntimeTypeHandleFromMetadataToken(token);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeFieldHandle ResolveFieldHandle(int token)
 		{
 			return MetadataTokenResolver.moduleHandle.GetRuntimeFieldHandleFromMetadataToken(token);

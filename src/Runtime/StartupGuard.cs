@@ -1,7 +1,6 @@
 using System.Management;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.Resources;
 
 namespace JXC.Runtime
@@ -14,7 +13,6 @@ namespace JXC.Runtime
 		/// <summary>
 		/// NoInlining keeps every call to this method an actual call.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Initialize()
 		{
 		}

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using System.Runtime.CompilerServices;
 namespace ZenraTor
 {
     public class ToolStripColorRenderer : ToolStripProfessionalRenderer
@@ -11,7 +10,6 @@ namespace ZenraTor
         private Color selectedForeColor;
         private Color backColor;
         private Color foreColor;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ToolStripColorRenderer(ToolStrip ts, com.PelraVo.Common.TConfigFile config)
         {
             selectedBackColor = Color.Gray;
@@ -35,7 +33,6 @@ namespace ZenraTor
         /// 绘制菜单分隔条
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderSeparator(ToolStripSeparatorRenderEventArgs e)
         {
             Graphics g = e.Graphics;
@@ -50,7 +47,6 @@ namespace ZenraTor
                 g.FillRectangle(sb, new Rectangle(33, e.Item.Height / 2, e.Item.Width / 4 * 3, 1));
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
         {
             ToolStripMenuItem itemMenu = e.Item as ToolStripMenuItem;
@@ -79,7 +75,6 @@ namespace ZenraTor
         /// </summary>
         /// <param name="radius"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)
         {
             // The arc box is radius by radius, so the curve's own radius is half the argument: 10
@@ -109,7 +104,6 @@ namespace ZenraTor
         /// 右边菜单风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
         {
 
@@ -123,7 +117,6 @@ namespace ZenraTor
         /// 下拉菜单风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderDropDownButtonBackground(ToolStripItemRenderEventArgs e)
         {
             ToolStripDropDownButton btn = e.Item as ToolStripDropDownButton;
@@ -157,7 +150,6 @@ namespace ZenraTor
         /// 重绘按钮
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderButtonBackground(ToolStripItemRenderEventArgs e)
         {
             ToolStripButton btn = e.Item as ToolStripButton;
@@ -183,7 +175,6 @@ namespace ZenraTor
         /// 重绘边框
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)
         {
             ToolStrip ts = e.ToolStrip;

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 namespace ZenraTor
 {
@@ -16,7 +15,6 @@ namespace ZenraTor
         private Color selectedForeColor;
         private Color backColor;
         private Color foreColor;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public YWContextMenuRenderer(ContextMenuStrip menu, com.PelraVo.Common.TConfigFile config)
         {
             selectedBackColor = Color.FromArgb(int.Parse(config.NavSelectedBackColor));
@@ -30,7 +28,6 @@ namespace ZenraTor
         /// 菜单字体风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
         {
             // Set before the base call, so the text is drawn in the colour for its state.
@@ -41,7 +38,6 @@ namespace ZenraTor
         /// 菜单项背景风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
         {
             Rectangle rect = new Rectangle(Point.Empty, e.Item.Size);
@@ -55,7 +51,6 @@ namespace ZenraTor
         /// 整个菜单盒子的风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
         {
             using (SolidBrush sb = new SolidBrush(backColor))
@@ -67,7 +62,6 @@ namespace ZenraTor
         /// 绘制image图片边框
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
         {
             // The image margin takes the menu colour, so no grey strip shows on the left.
@@ -80,7 +74,6 @@ namespace ZenraTor
         /// 重绘边框
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)
         {
             Graphics g = e.Graphics;
@@ -94,7 +87,6 @@ namespace ZenraTor
         /// 绘制菜单分隔条
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderSeparator(ToolStripSeparatorRenderEventArgs e)
         {
             // Same line as YWMenuRenderer draws in its drop-downs: 1 px from x 33, three quarters
@@ -108,7 +100,6 @@ namespace ZenraTor
         /// 右边箭头风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
         {
             // Must be set before the base call, which draws the arrow with it.

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using System.Runtime.CompilerServices;
 
 namespace ZenraTor
 {
@@ -13,7 +12,6 @@ namespace ZenraTor
         private Color selectedForeColor;
         private Color backColor;
         private Color foreColor;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public YWMenuRenderer(MenuStrip menu,com.PelraVo.Common.TConfigFile config)
         {
             selectedBackColor = Color.Gray;
@@ -34,7 +32,6 @@ namespace ZenraTor
         /// 菜单字体风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
         {
             base.OnRenderItemText(e);
@@ -47,7 +44,6 @@ namespace ZenraTor
         /// 菜单背景风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
         {
             Graphics g = e.Graphics;
@@ -87,7 +83,6 @@ namespace ZenraTor
         /// 重绘边框
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e)
         {
             ToolStrip ts = e.ToolStrip;
@@ -128,7 +123,6 @@ namespace ZenraTor
         /// 整个菜单盒子的风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
         {
             // The base paints first and the solid fill then covers it inside the affected bounds.
@@ -145,7 +139,6 @@ namespace ZenraTor
         /// 绘制image图片边框
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderImageMargin(ToolStripRenderEventArgs e)
         {
             Graphics g = e.Graphics;
@@ -162,7 +155,6 @@ namespace ZenraTor
         /// 绘制菜单分隔条
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderSeparator(ToolStripSeparatorRenderEventArgs e)
         {
             Graphics g = e.Graphics;
@@ -179,7 +171,6 @@ namespace ZenraTor
         /// 右边箭头风格
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
         {
 
@@ -193,7 +184,6 @@ namespace ZenraTor
         /// 绘制菜单条背景
         /// </summary>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DrawSelectedBackground(ToolStripItemRenderEventArgs e)
         {
             Rectangle rectangle;
@@ -230,7 +220,6 @@ namespace ZenraTor
         private Color itemBorderColor;
         // 菜单项按下背景色
         private Color pressedColor;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MenuBarColor(com.PelraVo.Common.TConfigFile config)
         {
             menuBorderColor = Color.Gray;
@@ -246,7 +235,6 @@ namespace ZenraTor
         }
         public override Color ButtonSelectedHighlight
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return selectedColor;
@@ -254,7 +242,6 @@ namespace ZenraTor
         }
         public override Color MenuItemSelectedGradientBegin
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return selectedColor;
@@ -263,7 +250,6 @@ namespace ZenraTor
 
         public override Color MenuItemSelectedGradientEnd
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return selectedColor;
@@ -272,7 +258,6 @@ namespace ZenraTor
         //菜单边框颜色
         public override Color MenuBorder
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return menuBorderColor;
@@ -280,7 +265,6 @@ namespace ZenraTor
         }
         public override Color MenuItemBorder
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return itemBorderColor;
@@ -289,7 +273,6 @@ namespace ZenraTor
         // 按钮按下背景颜色
         public override Color MenuItemPressedGradientBegin
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return pressedColor;
@@ -297,7 +280,6 @@ namespace ZenraTor
         }
         public override Color MenuItemPressedGradientEnd
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return pressedColor;
@@ -305,7 +287,6 @@ namespace ZenraTor
         }
         public override Color MenuItemPressedGradientMiddle
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return pressedColor;

@@ -8,7 +8,6 @@ namespace com.PelraVo
     /// </summary>
     public class TMoney
     {
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string MoneyToUpper(string LowerMoney)
 		{
 			string result = "";
