@@ -1569,7 +1569,7 @@ namespace JXC.Forms
             this.cmbFenLei.Name = "cmbFenLei";
             this.cmbFenLei.Size = new System.Drawing.Size(100, 49);
             this.cmbFenLei.Click += new System.EventHandler(this.cmbFenLei_Click);
-            this.btnSelectFenLei.Image = (System.Drawing.Image)JXC.Properties.Resources.UkNYLHEp4v;
+            this.btnSelectFenLei.Image = JXC.Properties.Resources.UkNYLHEp4v;
             this.btnSelectFenLei.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSelectFenLei.Name = "btnSelectFenLei";
             this.btnSelectFenLei.Size = new System.Drawing.Size(60, 46);

@@ -1053,7 +1053,7 @@ namespace JXC.Forms
             //
             //btnAdd
             //
-            this.btnAdd.Image = (System.Drawing.Image)JXC.Properties.Resources.add;
+            this.btnAdd.Image = JXC.Properties.Resources.add;
             this.btnAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(36, 46);
@@ -1069,7 +1069,7 @@ namespace JXC.Forms
             //
             //btnEdit
             //
-            this.btnEdit.Image = (System.Drawing.Image)JXC.Properties.Resources.edit;
+            this.btnEdit.Image = JXC.Properties.Resources.edit;
             this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(36, 46);
@@ -1084,7 +1084,7 @@ namespace JXC.Forms
             //
             //btnDelete
             //
-            this.btnDelete.Image = (System.Drawing.Image)JXC.Properties.Resources.delete;
+            this.btnDelete.Image = JXC.Properties.Resources.delete;
             this.btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(36, 46);
@@ -1099,7 +1099,7 @@ namespace JXC.Forms
             //
             //btnRefresh
             //
-            this.btnRefresh.Image = (System.Drawing.Image)JXC.Properties.Resources.Refresh;
+            this.btnRefresh.Image = JXC.Properties.Resources.Refresh;
             this.btnRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(36, 46);
@@ -1115,7 +1115,7 @@ namespace JXC.Forms
             //
             //btnPrint
             //
-            this.btnPrint.Image = (System.Drawing.Image)JXC.Properties.Resources.Print;
+            this.btnPrint.Image = JXC.Properties.Resources.Print;
             this.btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(60, 46);
@@ -1143,7 +1143,7 @@ namespace JXC.Forms
             //
             //btnSearch
             //
-            this.btnSearch.Image = (System.Drawing.Image)JXC.Properties.Resources.search;
+            this.btnSearch.Image = JXC.Properties.Resources.search;
             this.btnSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(36, 46);
@@ -1170,7 +1170,7 @@ namespace JXC.Forms
             //
             //btnSearchDate
             //
-            this.btnSearchDate.Image = (System.Drawing.Image)JXC.Properties.Resources.search;
+            this.btnSearchDate.Image = JXC.Properties.Resources.search;
             this.btnSearchDate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSearchDate.Name = "btnSearchDate";
             this.btnSearchDate.Size = new System.Drawing.Size(36, 46);
@@ -1186,7 +1186,7 @@ namespace JXC.Forms
             //
             //btnDC
             //
-            this.btnDC.Image = (System.Drawing.Image)JXC.Properties.Resources.export;
+            this.btnDC.Image = JXC.Properties.Resources.export;
             this.btnDC.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnDC.Name = "btnDC";
             this.btnDC.Size = new System.Drawing.Size(36, 46);
@@ -1202,7 +1202,7 @@ namespace JXC.Forms
             //ts_dropw
             //
             this.ts_dropw.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.tsM_Fill, this.tsM_Display});
-            this.ts_dropw.Image = (System.Drawing.Image)JXC.Properties.Resources.library;
+            this.ts_dropw.Image = JXC.Properties.Resources.library;
             this.ts_dropw.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ts_dropw.Name = "ts_dropw";
             this.ts_dropw.Size = new System.Drawing.Size(69, 46);
@@ -1211,7 +1211,7 @@ namespace JXC.Forms
             //
             //tsM_Fill
             //
-            this.tsM_Fill.Image = (System.Drawing.Image)JXC.Properties.Resources.full;
+            this.tsM_Fill.Image = JXC.Properties.Resources.full;
             this.tsM_Fill.Name = "tsM_Fill";
             this.tsM_Fill.Size = new System.Drawing.Size(148, 22);
             this.tsM_Fill.Text = "自动调整列宽--撑满";
@@ -1219,7 +1219,7 @@ namespace JXC.Forms
             //
             //tsM_Display
             //
-            this.tsM_Display.Image = (System.Drawing.Image)JXC.Properties.Resources.grid;
+            this.tsM_Display.Image = JXC.Properties.Resources.grid;
             this.tsM_Display.Name = "tsM_Display";
             this.tsM_Display.Size = new System.Drawing.Size(148, 22);
             this.tsM_Display.Text = "自动调整列宽--显示";
@@ -1232,7 +1232,7 @@ namespace JXC.Forms
             //
             //btnClose
             //
-            this.btnClose.Image = (System.Drawing.Image)JXC.Properties.Resources.cross;
+            this.btnClose.Image = JXC.Properties.Resources.cross;
             this.btnClose.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(36, 46);

@@ -272,7 +272,7 @@ namespace JXC.Forms
 			this.btCancel.BackColor = SystemColors.Control;
 			this.btCancel.FlatAppearance.BorderSize = 0;
 			this.btCancel.FlatStyle = FlatStyle.Flat;
-			this.btCancel.Image = (Image)Resources.cancel;
+			this.btCancel.Image = Resources.cancel;
 			this.btCancel.ImageAlign = ContentAlignment.MiddleLeft;
 			this.btCancel.Location = new Point(396, 13);
 			this.btCancel.Name = "btCancel";
@@ -285,7 +285,7 @@ namespace JXC.Forms
 			this.btoK.BackColor = SystemColors.Control;
 			this.btoK.FlatAppearance.BorderSize = 0;
 			this.btoK.FlatStyle = FlatStyle.Flat;
-			this.btoK.Image = (Image)Resources.ok;
+			this.btoK.Image = Resources.ok;
 			this.btoK.ImageAlign = ContentAlignment.MiddleLeft;
 			this.btoK.Location = new Point(320, 13);
 			this.btoK.Name = "btoK";
@@ -345,7 +345,7 @@ namespace JXC.Forms
 			this.btAddSupply.BackColor = SystemColors.Control;
 			this.btAddSupply.FlatAppearance.BorderSize = 0;
 			this.btAddSupply.FlatStyle = FlatStyle.Flat;
-			this.btAddSupply.Image = (Image)Resources.select;
+			this.btAddSupply.Image = Resources.select;
 			this.btAddSupply.ImageAlign = ContentAlignment.MiddleLeft;
 			this.btAddSupply.Location = new Point(411, 13);
 			this.btAddSupply.Name = "btAddSupply";

@@ -1175,7 +1175,7 @@ namespace JXC.Forms
       this.btnSuoShuBase.BackColor = SystemColors.Control;
       this.btnSuoShuBase.FlatAppearance.BorderSize = 0;
       this.btnSuoShuBase.FlatStyle = FlatStyle.Flat;
-      this.btnSuoShuBase.Image = (Image) JXC.Properties.Resources.iv8lno93v5();
+      this.btnSuoShuBase.Image = JXC.Properties.Resources.iv8lno93v5();
       this.btnSuoShuBase.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnSuoShuBase.Location = new Point(378, 139);
       this.btnSuoShuBase.Name = StringTable.Get(74212);
@@ -1282,7 +1282,7 @@ namespace JXC.Forms
       this.btnShowAll.BackColor = SystemColors.Control;
       this.btnShowAll.FlatAppearance.BorderSize = 0;
       this.btnShowAll.FlatStyle = FlatStyle.Flat;
-      this.btnShowAll.Image = (Image) JXC.Properties.Resources.iv8lno93v5();
+      this.btnShowAll.Image = JXC.Properties.Resources.iv8lno93v5();
       this.btnShowAll.ImageAlign = ContentAlignment.MiddleLeft;
       this.btnShowAll.Location = new Point(450, 107);
       this.btnShowAll.Name = StringTable.Get(73212);

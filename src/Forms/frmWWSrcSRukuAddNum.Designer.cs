@@ -526,7 +526,7 @@ namespace JXC.Forms
             this.btnClose.BackColor = System.Drawing.SystemColors.Control;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnClose.Image = ((System.Drawing.Image)(global::JXC.Properties.Resources.CloseImage));
+            this.btnClose.Image = global::JXC.Properties.Resources.CloseImage;
             this.btnClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnClose.Location = new System.Drawing.Point(514, 13);
             this.btnClose.Name = "btnClose";
@@ -542,7 +542,7 @@ namespace JXC.Forms
             this.btnSave.BackColor = System.Drawing.SystemColors.Control;
             this.btnSave.FlatAppearance.BorderSize = 0;
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSave.Image = ((System.Drawing.Image)(global::JXC.Properties.Resources.SaveImage));
+            this.btnSave.Image = global::JXC.Properties.Resources.SaveImage;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSave.Location = new System.Drawing.Point(438, 13);
             this.btnSave.Name = "btnSave";

@@ -2015,7 +2015,7 @@ namespace JXC.Forms
             this.btnM_ShenheAdd.BackColor = System.Drawing.SystemColors.Control;
             this.btnM_ShenheAdd.FlatAppearance.BorderSize = 0;
             this.btnM_ShenheAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnM_ShenheAdd.Image = ((System.Drawing.Image)(JXC.Properties.Resources.SearchCustomer));
+            this.btnM_ShenheAdd.Image = JXC.Properties.Resources.SearchCustomer;
             this.btnM_ShenheAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnM_ShenheAdd.Location = new System.Drawing.Point(724, 0);
             this.btnM_ShenheAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -2032,7 +2032,7 @@ namespace JXC.Forms
             this.btnAdd.BackColor = System.Drawing.SystemColors.Control;
             this.btnAdd.FlatAppearance.BorderSize = 0;
             this.btnAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAdd.Image = ((System.Drawing.Image)(JXC.Properties.Resources.AddGood));
+            this.btnAdd.Image = JXC.Properties.Resources.AddGood;
             this.btnAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAdd.Location = new System.Drawing.Point(785, 0);
             this.btnAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -2049,7 +2049,7 @@ namespace JXC.Forms
             this.btnXgx.BackColor = System.Drawing.SystemColors.Control;
             this.btnXgx.FlatAppearance.BorderSize = 0;
             this.btnXgx.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnXgx.Image = ((System.Drawing.Image)(JXC.Properties.Resources.BomAdd));
+            this.btnXgx.Image = JXC.Properties.Resources.BomAdd;
             this.btnXgx.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnXgx.Location = new System.Drawing.Point(866, 0);
             this.btnXgx.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -2066,7 +2066,7 @@ namespace JXC.Forms
             this.btnSearchPrice.BackColor = System.Drawing.SystemColors.Control;
             this.btnSearchPrice.FlatAppearance.BorderSize = 0;
             this.btnSearchPrice.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSearchPrice.Image = ((System.Drawing.Image)(JXC.Properties.Resources.OrderSearch));
+            this.btnSearchPrice.Image = JXC.Properties.Resources.OrderSearch;
             this.btnSearchPrice.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSearchPrice.Location = new System.Drawing.Point(942, 0);
             this.btnSearchPrice.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -2083,7 +2083,7 @@ namespace JXC.Forms
             this.btnUpdate.BackColor = System.Drawing.SystemColors.Control;
             this.btnUpdate.FlatAppearance.BorderSize = 0;
             this.btnUpdate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnUpdate.Image = ((System.Drawing.Image)(JXC.Properties.Resources.EditGood));
+            this.btnUpdate.Image = JXC.Properties.Resources.EditGood;
             this.btnUpdate.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnUpdate.Location = new System.Drawing.Point(1002, 0);
             this.btnUpdate.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -2100,7 +2100,7 @@ namespace JXC.Forms
             this.btnDelete.BackColor = System.Drawing.SystemColors.Control;
             this.btnDelete.FlatAppearance.BorderSize = 0;
             this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDelete.Image = ((System.Drawing.Image)(JXC.Properties.Resources.DeleteGood));
+            this.btnDelete.Image = JXC.Properties.Resources.DeleteGood;
             this.btnDelete.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnDelete.Location = new System.Drawing.Point(1060, 0);
             this.btnDelete.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -2117,7 +2117,7 @@ namespace JXC.Forms
             this.btnGroupMAdd.BackColor = System.Drawing.SystemColors.Control;
             this.btnGroupMAdd.FlatAppearance.BorderSize = 0;
             this.btnGroupMAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnGroupMAdd.Image = ((System.Drawing.Image)(JXC.Properties.Resources.ColumnWidth));
+            this.btnGroupMAdd.Image = JXC.Properties.Resources.ColumnWidth;
             this.btnGroupMAdd.Location = new System.Drawing.Point(1118, 0);
             this.btnGroupMAdd.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnGroupMAdd.Name = "btnGroupMAdd";
@@ -2132,7 +2132,7 @@ namespace JXC.Forms
             this.btnKunCunView.BackColor = System.Drawing.SystemColors.Control;
             this.btnKunCunView.FlatAppearance.BorderSize = 0;
             this.btnKunCunView.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnKunCunView.Image = ((System.Drawing.Image)(JXC.Properties.Resources.StockView));
+            this.btnKunCunView.Image = JXC.Properties.Resources.StockView;
             this.btnKunCunView.Location = new System.Drawing.Point(1152, 0);
             this.btnKunCunView.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
             this.btnKunCunView.Name = "btnKunCunView";
@@ -2185,7 +2185,7 @@ namespace JXC.Forms
             // 
             this.picClose.BackColor = System.Drawing.Color.Transparent;
             this.picClose.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.picClose.Image = ((System.Drawing.Image)(JXC.Properties.Resources.ClosePanel));
+            this.picClose.Image = JXC.Properties.Resources.ClosePanel;
             this.picClose.Location = new System.Drawing.Point(362, 0);
             this.picClose.Name = "picClose";
             this.picClose.Size = new System.Drawing.Size(10, 10);
@@ -2469,7 +2469,7 @@ namespace JXC.Forms
             this.btnSave.BackColor = System.Drawing.SystemColors.Control;
             this.btnSave.FlatAppearance.BorderSize = 0;
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSave.Image = ((System.Drawing.Image)(JXC.Properties.Resources.SaveBill));
+            this.btnSave.Image = JXC.Properties.Resources.SaveBill;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSave.Location = new System.Drawing.Point(1080, 0);
             this.btnSave.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
@@ -2486,7 +2486,7 @@ namespace JXC.Forms
             this.btnAttach.BackColor = System.Drawing.SystemColors.Control;
             this.btnAttach.FlatAppearance.BorderSize = 0;
             this.btnAttach.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAttach.Image = ((System.Drawing.Image)(JXC.Properties.Resources.AttachFile));
+            this.btnAttach.Image = JXC.Properties.Resources.AttachFile;
             this.btnAttach.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAttach.Location = new System.Drawing.Point(3, 26);
             this.btnAttach.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
