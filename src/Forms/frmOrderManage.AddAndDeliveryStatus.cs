@@ -65,7 +65,7 @@ namespace JXC.Forms
                         frm.TopLevel = false;
                         frm.Show();
                         frm.Dock = DockStyle.Fill;
-                        frm.Parent = (Control)(tab.SelectedTab);
+                        frm.Parent = tab.SelectedTab;
                     }    
                 }
                 else
@@ -99,7 +99,7 @@ namespace JXC.Forms
                         frm.TopLevel = false;
                         frm.Show();
                         frm.Dock = DockStyle.Fill;
-                        frm.Parent = (Control)(tab.SelectedTab);
+                        frm.Parent = tab.SelectedTab;
                     }
                 }
             }
