@@ -1,6 +1,7 @@
 using com.PelraVo.Data;
 using com.PelraVo.Common;
 using System;
+using System.Data;
 using System.Linq;
 using System.Text;
 
@@ -35,8 +36,9 @@ namespace JXC.Models
         /// <returns>int</returns>
         public int Add(string connectstring, TDBType dBType)
         {
-            // Every field, including the times, is written as a quoted string. The column list and
-            // the values list must stay in the same order, so a new field is appended to both.
+            // Every field, including the times, is passed as a string parameter; a null property is
+            // stored as '' and never as NULL. The column list, the values list and the parameter
+            // arrays must stay in the same order, so a new field is appended to all of them.
             StringBuilder sbSQL = new StringBuilder();
             sbSQL.Append("insert into TBook(");
             sbSQL.Append("bookAuthor,");
@@ -49,37 +51,31 @@ namespace JXC.Models
             sbSQL.Append("bookPhone,");
             sbSQL.Append("bookTitle)");
             sbSQL.Append(" values (");
-            sbSQL.Append("'" + EscapeSql(bookAuthor) + "',");
-            sbSQL.Append("'" + EscapeSql(bookContent) + "',");
-            sbSQL.Append("'" + EscapeSql(bookPostTime) + "',");
-            sbSQL.Append("'" + EscapeSql(bookReply) + "',");
-            sbSQL.Append("'" + EscapeSql(bookReplyTime) + "',");
-            sbSQL.Append("'" + EscapeSql(bookReplyAuthor) + "',");
-            sbSQL.Append("'" + EscapeSql(bookIp) + "',");
-            sbSQL.Append("'" + EscapeSql(bookPhone) + "',");
-            sbSQL.Append("'" + EscapeSql(bookTitle) + "'");
+            sbSQL.Append("@bookAuthor,");
+            sbSQL.Append("@bookContent,");
+            sbSQL.Append("@bookPostTime,");
+            sbSQL.Append("@bookReply,");
+            sbSQL.Append("@bookReplyTime,");
+            sbSQL.Append("@bookReplyAuthor,");
+            sbSQL.Append("@bookIp,");
+            sbSQL.Append("@bookPhone,");
+            sbSQL.Append("@bookTitle");
             sbSQL.Append(")");
             try
             {
                 // Uses the caller's connection string and database type rather than the default
                 // connection.
-                return TDBManager.ExeSQL(sbSQL.ToString(), dBType, connectstring);
+                return TDBManager.ExeSQL(sbSQL.ToString(),
+                    new string[] { "@bookAuthor", "@bookContent", "@bookPostTime", "@bookReply", "@bookReplyTime", "@bookReplyAuthor", "@bookIp", "@bookPhone", "@bookTitle" },
+                    new object[] { bookAuthor ?? "", bookContent ?? "", bookPostTime ?? "", bookReply ?? "", bookReplyTime ?? "", bookReplyAuthor ?? "", bookIp ?? "", bookPhone ?? "", bookTitle ?? "" },
+                    new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String, DbType.String },
+                    dBType, connectstring);
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-        }
-
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted SQL literal, e.g. O'Neil
-        /// becomes 'O''Neil'. A null becomes an empty string, so a null property is stored as ''
-        /// and never as NULL.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
         }
 
 

@@ -109,6 +109,23 @@ namespace com.PelraVo.Common
             }
         }
 
+        /// <summary>
+        /// 用所给的数据库类型和连接串带参数执行一条语句，执行完即关闭连接：Params、Values、ParamDbType 按下标一一对应
+        /// </summary>
+        public static int ExeSQL(string SQL, string[] Params, object[] Values, DbType[] ParamDbType, TDBType dbType, string connectionString)
+        {
+            IDBOperator db = DBOperatorFactory.CreateDBOperator(dbType, connectionString);
+            try
+            {
+                db.Open();
+                return db.ExeSQL(SQL, Params, Values, ParamDbType);
+            }
+            finally
+            {
+                db.Close();
+            }
+        }
+
         public static bool ExeSQLs(string[] SQLs)
         {
             return DB.ExeSQLs(SQLs);
