@@ -23,8 +23,8 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select * from  [表名入库明细管理]  where 随行条码 = '" + goodCode + "' and  退库批号 = '" + RCode + "'";
-                if (TDBManager.GetDataTable(sql).Rows.Count > 0)
+                sql = @" select * from  [表名入库明细管理]  where 随行条码 = @goodCode and  退库批号 = @RCode";
+                if (TDBManager.GetDataTable(sql, new string[] { "@goodCode", "@RCode" }, new object[] { goodCode ?? "", RCode ?? "" }, new DbType[] { DbType.String, DbType.String }).Rows.Count > 0)
                 {
                     return true;
                 }
@@ -58,8 +58,8 @@ namespace JXC.Models
                     sql = sql + " '显示价格' AS 显示价格,";
                 }
                 sql = sql + @" 销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,单位,销售数量,销售价格,
-                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注,xGuid  from [表名销售明细管理] where 领用清单号 ='" + xCode + "' order by 原条码 ";
-                return TDBManager.GetDataTable(sql);
+                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注,xGuid  from [表名销售明细管理] where 领用清单号 =@xCode order by 原条码 ";
+                return TDBManager.GetDataTable(sql, new string[] { "@xCode" }, new object[] { xCode ?? "" }, new DbType[] { DbType.String });
             }
             catch (Exception ex)
             {
@@ -87,8 +87,8 @@ namespace JXC.Models
                 }
 
                 sql = sql + @" 销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,单位,销售价格,
-                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注,xGuid  from [表名销售明细管理] where 领用清单号 ='" + xCode + "' order by 原条码 ";
-                return TDBManager.GetDataTable(sql);
+                           销售总价,销售日期,净重,重量单位,体积,体积单位,仓位号,项目代码,汇率,品类,备注,xGuid  from [表名销售明细管理] where 领用清单号 =@xCode order by 原条码 ";
+                return TDBManager.GetDataTable(sql, new string[] { "@xCode" }, new object[] { xCode ?? "" }, new DbType[] { DbType.String });
             }
             catch (Exception ex)
             {
@@ -114,9 +114,8 @@ namespace JXC.Models
 
                 sql = sql + @" [销售类型],[工序],[合格类别],[货号], [品名], [材料类别],
                 [规格], [颜色], [单位], [销售数量], [销售价格], [销售总价], [销售日期],
-                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注],xGuid from [表名销售明细管理] where 销售清单号 = '"
-                               + xCode + "' order by 原条码 ";
-                return TDBManager.GetDataTable(sql);
+                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注],xGuid from [表名销售明细管理] where 销售清单号 = @xCode order by 原条码 ";
+                return TDBManager.GetDataTable(sql, new string[] { "@xCode" }, new object[] { xCode ?? "" }, new DbType[] { DbType.String });
             }
             catch (Exception ex)
             {
@@ -145,9 +144,8 @@ namespace JXC.Models
 
                 sql = sql + @" [销售类型],[工序],[合格类别],[货号], [品名], [材料类别],
                 [规格], [颜色], [单位], [销售价格], [销售总价], [销售日期],
-                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注],xGuid from [表名销售明细管理] where 销售清单号 = '"
-                               + xCode + "' order by 原条码 ";
-                return TDBManager.GetDataTable(sql);
+                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类]  , [备注],xGuid from [表名销售明细管理] where 销售清单号 = @xCode order by 原条码 ";
+                return TDBManager.GetDataTable(sql, new string[] { "@xCode" }, new object[] { xCode ?? "" }, new DbType[] { DbType.String });
             }
             catch (Exception ex)
             {
@@ -172,9 +170,8 @@ namespace JXC.Models
 
                 sql = sql + @" [销售类型],[工序],[合格类别],[货号], [品名], [材料类别],
                 [规格], [颜色], [单位], [销售数量], [销售价格], [销售总价], [销售日期],
-                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类] from [表名销售明细管理] where 销售清单号 = '"
-                               + xCode + "' order by 原条码 ";
-                return TDBManager.GetDataTable(sql);
+                [净重], [重量单位], [体积], [体积单位], [仓位号], [项目代码], [汇率], [品类] from [表名销售明细管理] where 销售清单号 = @xCode order by 原条码 ";
+                return TDBManager.GetDataTable(sql, new string[] { "@xCode" }, new object[] { xCode ?? "" }, new DbType[] { DbType.String });
             }
             catch (Exception ex)
             {
@@ -196,9 +193,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[仓位号],[项目代码],[汇率],[批次号],[xGuid],[销售清单号],[品类]  from [表名销售明细管理] where xGuid=" + ID + " and 基地代码= '" + BaseNo + "'";
+                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[仓位号],[项目代码],[汇率],[批次号],[xGuid],[销售清单号],[品类]  from [表名销售明细管理] where xGuid=@ID and 基地代码= @BaseNo";
 
-                DataTable dt = TDBManager.GetDataTable(sql);
+                DataTable dt = TDBManager.GetDataTable(sql, new string[] { "@ID", "@BaseNo" }, new object[] { ID ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String });
                 if (dt.Rows.Count > 0)
                 {
                     TXiaoShouGood m_TXiaoshouGoodsManage = new TXiaoShouGood
@@ -257,9 +254,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[项目代码],[汇率],[批次号],[xGuid],[销售清单号],[品类],[仓位号]  from [表名销售明细管理] where xGuid=" + ID;
+                sql = @" select [原条码],[货号],[品名],[材料类别],[规格],[颜色],[单位],[销售数量],[销售价格],[销售总价],[备注],[销售日期],[净重],[重量单位],[体积],[体积单位],[项目代码],[汇率],[批次号],[xGuid],[销售清单号],[品类],[仓位号]  from [表名销售明细管理] where xGuid=@ID";
 
-                DataTable dt = TDBManager.GetDataTable(sql);
+                DataTable dt = TDBManager.GetDataTable(sql, new string[] { "@ID" }, new object[] { ID ?? "" }, new DbType[] { DbType.String });
                 if (dt.Rows.Count > 0)
                 {
                     TXiaoShouGood m_TXiaoshouGoodsManage = new TXiaoShouGood
@@ -317,7 +314,7 @@ namespace JXC.Models
         {
             try
             {
-                return TDBManager.GetDataTable("select 原条码,销售类型,销售数量 from [表名销售明细管理] where 原条码=" + Code);
+                return TDBManager.GetDataTable("select 原条码,销售类型,销售数量 from [表名销售明细管理] where 原条码=@Code", new string[] { "@Code" }, new object[] { Code ?? "" }, new DbType[] { DbType.String });
             }
             catch (Exception ex)
             {
@@ -335,8 +332,8 @@ namespace JXC.Models
             try
             {
                 string sql = @"select 原条码,销售类型,销售数量 from [表名销售明细管理] ";
-                sql = sql + "where 原条码='" + Code + "' AND 基地代码='" + BaseNo + "' order by 销售日期 ";
-                return TDBManager.GetDataTable(sql);
+                sql = sql + "where 原条码=@Code AND 基地代码=@BaseNo order by 销售日期 ";
+                return TDBManager.GetDataTable(sql, new string[] { "@Code", "@BaseNo" }, new object[] { Code ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String });
             }
             catch (Exception ex)
             {
@@ -358,8 +355,7 @@ namespace JXC.Models
         {
             try
             {
-                DataTable dt_lingyong = TDBManager.GetDataTable(" select 原条码, 领用清单号 AS 单号, 品名, 销售数量 AS 数量, '' AS 类型 from [表名销售明细管理] where 货号 = '"
-                               + GoodCode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + "' and 领用清单号 <> '' order by 原条码 ");
+                DataTable dt_lingyong = TDBManager.GetDataTable(" select 原条码, 领用清单号 AS 单号, 品名, 销售数量 AS 数量, '' AS 类型 from [表名销售明细管理] where 货号 = @GoodCode and 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 领用清单号 <> '' order by 原条码 ", new string[] { "@GoodCode", "@DateFrom", "@DateTo" }, new object[] { GoodCode ?? "", DateFrom ?? "", DateTo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
                 dt_lingyong.Columns.Add("备注");
                 for (int i = 0; i < dt_lingyong.Rows.Count; i++)
                 {
@@ -369,8 +365,7 @@ namespace JXC.Models
                     dt_lingyong.Rows[i][4] = "领用数量";
                 }
 
-                DataTable dt_xiaoshou = TDBManager.GetDataTable(" select 原条码, 销售清单号 AS 单号, 品名, 销售数量 AS 数量, '' AS 类型 from [表名销售明细管理] where 货号 = '"
-                               + GoodCode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + "' and 销售清单号 <> '' order by 原条码 ");
+                DataTable dt_xiaoshou = TDBManager.GetDataTable(" select 原条码, 销售清单号 AS 单号, 品名, 销售数量 AS 数量, '' AS 类型 from [表名销售明细管理] where 货号 = @GoodCode and 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 销售清单号 <> '' order by 原条码 ", new string[] { "@GoodCode", "@DateFrom", "@DateTo" }, new object[] { GoodCode ?? "", DateFrom ?? "", DateTo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
                 dt_xiaoshou.Columns.Add("备注");
                 for (int j = 0; j < dt_xiaoshou.Rows.Count; j++)
                 {
@@ -413,8 +408,7 @@ namespace JXC.Models
                 table_result.Columns.Add("销售数量", typeof(string));
                 table_result.Columns.Add("领用数量", typeof(string));
 
-                DataTable dt = TDBManager.GetDataTable(" select 原条码, 客户代码, 销售数量, 出库类别 from [表名销售明细管理] where 货号 = '"
-                               + GoodCode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + "' and 基地代码 = " + BaseNo + " order by 销售日期 ");
+                DataTable dt = TDBManager.GetDataTable(" select 原条码, 客户代码, 销售数量, 出库类别 from [表名销售明细管理] where 货号 = @GoodCode and 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 基地代码 = @BaseNo order by 销售日期 ", new string[] { "@GoodCode", "@DateFrom", "@DateTo", "@BaseNo" }, new object[] { GoodCode ?? "", DateFrom ?? "", DateTo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String });
                 int counts = dt.Rows.Count;
                 if (counts > 0)
                 {
@@ -475,10 +469,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量 , SUM(CASE WHEN 销售类型 = 1 THEN 0 - 销售总价 ELSE 销售总价 END) AS 总价, 单位  from [表名销售明细管理]  where 销售日期 >= '" + DateFrom + "'  and 销售日期 <= '" + DateTo + @"' and 领用登记人卡号='"
-                  + BumenNo + "' and 基地代码 = '" + BaseNo + "' group by 货号,单位 ";
+                sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量 , SUM(CASE WHEN 销售类型 = 1 THEN 0 - 销售总价 ELSE 销售总价 END) AS 总价, 单位  from [表名销售明细管理]  where 销售日期 >= @DateFrom  and 销售日期 <= @DateTo and 领用登记人卡号=@BumenNo and 基地代码 = @BaseNo group by 货号,单位 ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@DateFrom", "@DateTo", "@BumenNo", "@BaseNo" }, new object[] { DateFrom ?? "", DateTo ?? "", BumenNo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -501,10 +494,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 原条码, 领用清单号 ,销售类型,工序,合格类别, 项目代码, 货号,品名,材料类别,规格,颜色, 销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编 from [表名销售明细管理] where 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 领用登记人卡号='"
-                              + BumenNo + "' and 基地代码 = '" + BaseNo + "'  order by 领用清单号,原条码  ";
+                sql = @" select 原条码, 领用清单号 ,销售类型,工序,合格类别, 项目代码, 货号,品名,材料类别,规格,颜色, 销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编 from [表名销售明细管理] where 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 领用登记人卡号=@BumenNo and 基地代码 = @BaseNo  order by 领用清单号,原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@DateFrom", "@DateTo", "@BumenNo", "@BaseNo" }, new object[] { DateFrom ?? "", DateTo ?? "", BumenNo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -527,10 +519,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 原条码,销售类型,工序,合格类别,项目代码,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编  from [表名销售明细管理] where 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 领用登记人卡号='"
-                              + BumenNo + "' and 基地代码 = '" + BaseNo + "'  order by 原条码  ";
+                sql = @" select 原条码,销售类型,工序,合格类别,项目代码,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编  from [表名销售明细管理] where 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 领用登记人卡号=@BumenNo and 基地代码 = @BaseNo  order by 原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@DateFrom", "@DateTo", "@BumenNo", "@BaseNo" }, new object[] { DateFrom ?? "", DateTo ?? "", BumenNo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -555,11 +546,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 原条码, 领用清单号 ,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编 from [表名销售明细管理] where  货号 = '"
-                               + GoodCode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 领用登记人卡号='"
-                               + BumenNo + "' and 基地代码 = '" + BaseNo + "' order by 领用清单号,原条码  ";
+                sql = @" select 原条码, 领用清单号 ,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编 from [表名销售明细管理] where  货号 = @GoodCode and 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 领用登记人卡号=@BumenNo and 基地代码 = @BaseNo order by 领用清单号,原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@GoodCode", "@DateFrom", "@DateTo", "@BumenNo", "@BaseNo" }, new object[] { GoodCode ?? "", DateFrom ?? "", DateTo ?? "", BumenNo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -585,10 +574,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 原条码, 领用清单号 ,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编  from [表名销售明细管理] where 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 项目代码 = '"
-                              + ProjectCode + "'  order by 领用清单号,原条码  ";
+                sql = @" select 原条码, 领用清单号 ,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编  from [表名销售明细管理] where 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 项目代码 = @ProjectCode  order by 领用清单号,原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@DateFrom", "@DateTo", "@ProjectCode" }, new object[] { DateFrom ?? "", DateTo ?? "", ProjectCode ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -614,10 +602,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 原条码, 领用清单号 ,销售类型,项目代码,工序,合格类别,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编 from [表名销售明细管理] where 货号 = '"
-                               + GoodCode + "' AND 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' order by 领用清单号,原条码  ";
+                sql = @" select 原条码, 领用清单号 ,销售类型,项目代码,工序,合格类别,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编 from [表名销售明细管理] where 货号 = @GoodCode AND 销售日期 >= @DateFrom and 销售日期 <= @DateTo order by 领用清单号,原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@GoodCode", "@DateFrom", "@DateTo" }, new object[] { GoodCode ?? "", DateFrom ?? "", DateTo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -642,10 +629,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量  from [表名销售明细管理]  where 销售日期 <= '" + EndDate + @"' and 领用登记人卡号='"
-                               + BumenNo + "'   and 基地代码 = '" + BaseNo + @"'   group by 货号,单位 ";
+                sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量  from [表名销售明细管理]  where 销售日期 <= @EndDate and 领用登记人卡号=@BumenNo   and 基地代码 = @BaseNo   group by 货号,单位 ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@EndDate", "@BumenNo", "@BaseNo" }, new object[] { EndDate ?? "", BumenNo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -668,10 +654,9 @@ namespace JXC.Models
             {
                 string sql;
                 sql = @" select 原条码,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编,销售清单号
-                  from [表名销售明细管理] where 销售日期 <= '" + EndDate + @"' and 领用登记人卡号='"
-                               + BumenNo + "' and 基地代码 = '" + BaseNo + "' and 销售类型 = '0'  order by 销售日期  ";
+                  from [表名销售明细管理] where 销售日期 <= @EndDate and 领用登记人卡号=@BumenNo and 基地代码 = @BaseNo and 销售类型 = '0'  order by 销售日期  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@EndDate", "@BumenNo", "@BaseNo" }, new object[] { EndDate ?? "", BumenNo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -692,10 +677,10 @@ namespace JXC.Models
         /// <returns></returns>
         public DataTable GetXiaoshouGoodNum(string xCode)
         {
-            string sql = @"  select 原条码,销售数量 from [表名销售明细管理] where 销售清单号 = '" + xCode + "'";
+            string sql = @"  select 原条码,销售数量 from [表名销售明细管理] where 销售清单号 = @xCode";
             try
             {
-                return TDBManager.GetDataTable(sql);
+                return TDBManager.GetDataTable(sql, new string[] { "@xCode" }, new object[] { xCode ?? "" }, new DbType[] { DbType.String });
             }
             catch (Exception ex)
             {
@@ -718,8 +703,8 @@ namespace JXC.Models
             try
             {
                 string sql = @" select 销售价格+ isnull(CAST(颜色 AS float),0) ,销售总价 + isnull(CAST(颜色 AS float),0) *销售数量 from [表名销售明细管理] ";
-                sql = sql + @" where 货号 = " + GoodCode + " and 销售清单号 = " + code + "";
-                DataTable dt = TDBManager.GetDataTable(sql);
+                sql = sql + @" where 货号 = @GoodCode and 销售清单号 = @code";
+                DataTable dt = TDBManager.GetDataTable(sql, new string[] { "@GoodCode", "@code" }, new object[] { GoodCode ?? "", code ?? "" }, new DbType[] { DbType.String, DbType.String });
                 if (dt.Rows.Count > 0)
                 {
                     Zong = dt.Rows[0][1].ToString();
@@ -751,7 +736,7 @@ namespace JXC.Models
             decimal numsum = 0;
             try
             {
-                DataTable dt_num = TDBManager.GetDataTable(" select 销售总价 from [表名销售明细管理] where 销售清单号= '" + xCode + "'");
+                DataTable dt_num = TDBManager.GetDataTable(" select 销售总价 from [表名销售明细管理] where 销售清单号= @xCode", new string[] { "@xCode" }, new object[] { xCode ?? "" }, new DbType[] { DbType.String });
                 int counts = dt_num.Rows.Count;
                 if (counts > 0)
                 {
@@ -784,10 +769,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量 , SUM(CASE WHEN 销售类型 = 1 THEN 0 - 销售总价 ELSE 销售总价 END) AS 总价, 单位  from [表名销售明细管理]  where 销售日期 >= '" + DateFrom + "'  and 销售日期 <= '" + DateTo + @"' and 客户代码='"
-                               + CustomerNo + "' group by 货号,单位 ";
+                sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量 , SUM(CASE WHEN 销售类型 = 1 THEN 0 - 销售总价 ELSE 销售总价 END) AS 总价, 单位  from [表名销售明细管理]  where 销售日期 >= @DateFrom  and 销售日期 <= @DateTo and 客户代码=@CustomerNo group by 货号,单位 ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@DateFrom", "@DateTo", "@CustomerNo" }, new object[] { DateFrom ?? "", DateTo ?? "", CustomerNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -812,10 +796,9 @@ namespace JXC.Models
                 sql = @" select ";
 
 
-                sql = sql + @" 原条码, 销售清单号 , 销售类型 , 工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 客户代码='"
-                              + CustomerNo + "'  order by 销售清单号,原条码  ";
+                sql = sql + @" 原条码, 销售清单号 , 销售类型 , 工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 客户代码=@CustomerNo  order by 销售清单号,原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@DateFrom", "@DateTo", "@CustomerNo" }, new object[] { DateFrom ?? "", DateTo ?? "", CustomerNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -834,10 +817,9 @@ namespace JXC.Models
                 sql = @" select ";
 
 
-                sql = sql + @"  原条码,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 客户代码='"
-                              + CustomerNo + "'  order by 原条码  ";
+                sql = sql + @"  原条码,销售类型,工序,合格类别,货号,品名,材料类别,规格,颜色,项目代码,销售数量 , 单位,销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 客户代码=@CustomerNo  order by 原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@DateFrom", "@DateTo", "@CustomerNo" }, new object[] { DateFrom ?? "", DateTo ?? "", CustomerNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -862,11 +844,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select  原条码, 销售清单号 , 销售类型 , 工序, 合格类别, 货号, 品名, 材料类别, 规格, 颜色, 项目代码,   销售数量 , 单位, 销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 货号 = '"
-                               + GoodCode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 客户代码='"
-                               + CustomerNo + "'  order by 销售清单号,原条码  ";
+                sql = @" select  原条码, 销售清单号 , 销售类型 , 工序, 合格类别, 货号, 品名, 材料类别, 规格, 颜色, 项目代码,   销售数量 , 单位, 销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 货号 = @GoodCode and 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 客户代码=@CustomerNo  order by 销售清单号,原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@GoodCode", "@DateFrom", "@DateTo", "@CustomerNo" }, new object[] { GoodCode ?? "", DateFrom ?? "", DateTo ?? "", CustomerNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -892,10 +872,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select  原条码, 销售清单号 , 销售类型 , 工序,合格类别,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"' and 项目代码 = '"
-                              + ProjectCode + "'  order by 销售清单号,原条码  ";
+                sql = @" select  原条码, 销售清单号 , 销售类型 , 工序,合格类别,货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 销售日期 >= @DateFrom and 销售日期 <= @DateTo and 项目代码 = @ProjectCode  order by 销售清单号,原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@DateFrom", "@DateTo", "@ProjectCode" }, new object[] { DateFrom ?? "", DateTo ?? "", ProjectCode ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -922,10 +901,9 @@ namespace JXC.Models
             {
                 string sql;
                 sql = @" select ";
-                sql = sql + @" 原条码, 销售清单号 , 工序, 合格类别,销售类型,项目代码, 货号, 品名, 材料类别, 规格, 颜色,  销售数量 , 单位, 销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 货号 = '"
-                               + GoodCode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + @"'   order by 销售清单号,原条码  ";
+                sql = sql + @" 原条码, 销售清单号 , 工序, 合格类别,销售类型,项目代码, 货号, 品名, 材料类别, 规格, 颜色,  销售数量 , 单位, 销售价格, 销售总价 , 领用登记人名, 销售日期 , 市编 from [表名销售明细管理] where 货号 = @GoodCode and 销售日期 >= @DateFrom and 销售日期 <= @DateTo   order by 销售清单号,原条码  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@GoodCode", "@DateFrom", "@DateTo" }, new object[] { GoodCode ?? "", DateFrom ?? "", DateTo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -950,10 +928,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量  from [表名销售明细管理]  where 销售日期 <= '" + EndDate + @"' and 客户代码='"
-                              + CustomerNo + "'   and 基地代码 = " + BaseNo + @"  group by 货号,单位 ";
+                sql = @" select 货号, sum(CASE WHEN 销售类型 = 1 THEN 0 - 销售数量 ELSE 销售数量 END) as 出货数量  from [表名销售明细管理]  where 销售日期 <= @EndDate and 客户代码=@CustomerNo   and 基地代码 = @BaseNo  group by 货号,单位 ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@EndDate", "@CustomerNo", "@BaseNo" }, new object[] { EndDate ?? "", CustomerNo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -976,10 +953,9 @@ namespace JXC.Models
             {
                 string sql;
                 sql = @" select 原条码, 销售清单号, 工序, 合格类别,销售类型,项目代码, 货号,品名,材料类别,规格,颜色,销售数量 , 单位,销售价格, 销售总价 ,领用登记人名,销售日期,市编,销售清单号
-                  from [表名销售明细管理] where 销售日期 <= '" + EndDate + @"' and 客户代码='"
-                              + CustomerNo + "' and 基地代码 = " + BaseNo + " and 销售类型 = '0'  order by 销售日期  ";
+                  from [表名销售明细管理] where 销售日期 <= @EndDate and 客户代码=@CustomerNo and 基地代码 = @BaseNo and 销售类型 = '0'  order by 销售日期  ";
 
-                DataTable table_lingyong = TDBManager.GetDataTable(sql);
+                DataTable table_lingyong = TDBManager.GetDataTable(sql, new string[] { "@EndDate", "@CustomerNo", "@BaseNo" }, new object[] { EndDate ?? "", CustomerNo ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String });
 
                 return table_lingyong;
             }
@@ -1005,11 +981,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select sum(cast(销售数量 as numeric(22,2))) as 数量 from [表名销售明细管理] where  基地代码='"
-                               + BaseNo + "' and 货号= '"
-                               + goodcode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + "' ";
+                sql = @" select sum(cast(销售数量 as numeric(22,2))) as 数量 from [表名销售明细管理] where  基地代码=@BaseNo and 货号= @goodcode and 销售日期 >= @DateFrom and 销售日期 <= @DateTo ";
 
-                return TDBManager.GetDataTable(sql);
+                return TDBManager.GetDataTable(sql, new string[] { "@BaseNo", "@goodcode", "@DateFrom", "@DateTo" }, new object[] { BaseNo ?? "", goodcode ?? "", DateFrom ?? "", DateTo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String });
             }
             catch (Exception ex)
             {
@@ -1030,11 +1004,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select sum(cast(销售数量 as numeric(22,2))) as 数量 from [表名销售明细管理] where  基地代码='"
-                               + BaseNo + "'  and 货号= '"
-                               + goodcode + "' and 销售日期 >= '" + DateFrom + "' and 销售日期 <= '" + DateTo + "' ";
+                sql = @" select sum(cast(销售数量 as numeric(22,2))) as 数量 from [表名销售明细管理] where  基地代码=@BaseNo  and 货号= @goodcode and 销售日期 >= @DateFrom and 销售日期 <= @DateTo ";
 
-                DataTable dt = TDBManager.GetDataTable(sql);
+                DataTable dt = TDBManager.GetDataTable(sql, new string[] { "@BaseNo", "@goodcode", "@DateFrom", "@DateTo" }, new object[] { BaseNo ?? "", goodcode ?? "", DateFrom ?? "", DateTo ?? "" }, new DbType[] { DbType.String, DbType.String, DbType.String, DbType.String });
 
                 decimal convertnum;
                 convertnum = 0;
@@ -1062,11 +1034,9 @@ namespace JXC.Models
             try
             {
                 string sql;
-                sql = @" select sum(cast(销售数量 as numeric(22,2))) as 数量 from [表名销售明细管理] where  基地代码='"
-                               + BaseNo + "'  and 货号= '"
-                               + goodcode + "' ";
+                sql = @" select sum(cast(销售数量 as numeric(22,2))) as 数量 from [表名销售明细管理] where  基地代码=@BaseNo  and 货号= @goodcode ";
 
-                DataTable dt = TDBManager.GetDataTable(sql);
+                DataTable dt = TDBManager.GetDataTable(sql, new string[] { "@BaseNo", "@goodcode" }, new object[] { BaseNo ?? "", goodcode ?? "" }, new DbType[] { DbType.String, DbType.String });
 
                 decimal convertnum;
                 convertnum = 0;

@@ -25,7 +25,7 @@ namespace JXC.Tests
         }
 
         // 明细行 + 单据头 + 库存减少，与 frmXiaoshou 保存的顺序相同
-        private static string AddSale(string goodCode, decimal num, decimal price)
+        private static string AddSale(string goodCode, decimal num, decimal price, string customer = "C1")
         {
             TBaseGoodNum.SetGoodNumNew(Base, goodCode, 10m, Project);
             string code = new TXiaoshouManage().CreateXSCode();
@@ -33,7 +33,7 @@ namespace JXC.Tests
             TXiaoShouGood line = new TXiaoShouGood { xCode = code, xGoodCode = goodCode, xGoodLeibie = "", xGoodSellPrice = price, Rate = 1, xGoodNum = num, xGoodZongJia = num * price, xGoodDate = date, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, ProjectCode = Project, xGoodIsXiaoshou = TConst.GoodIsXiaoshou, BatchNo = "", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" };
             line.Add();
 
-            TXiaoShou sale = new TXiaoShou { xCode = code, xDanhao = "", xDate = date, xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = "C1", xCustomerName = "客户", xIsXiaoshou = TConst.IsXiaoshou, xTuihuoMark = TConst.UnTuihuoMark, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xZongJia = num * price, xBaseNo = Base, ProjectCode = Project, Rate = 1 };
+            TXiaoShou sale = new TXiaoShou { xCode = code, xDanhao = "", xDate = date, xMemo = "", xShenHeDate = TDate.getNowDateTime(), xShenHeMark = TConst.ShenHeMARK, xShenHeUser = "admin", jingbanren = "admin", xCustomerNo = customer, xCustomerName = "客户", xIsXiaoshou = TConst.IsXiaoshou, xTuihuoMark = TConst.UnTuihuoMark, xUpdateDate = TDate.getNowDateTime(), xUpdateUser = "admin", xZongJia = num * price, xBaseNo = Base, ProjectCode = Project, Rate = 1 };
             TDBTransation.BeginTransation();
             Assert.True(sale.Add() > 0);
             new TXiaoShouGood { xCode = code, xGoodDate = date }.UpdateXiaoshouDate();
@@ -435,6 +435,50 @@ namespace JXC.Tests
                 Assert.Equal(TConst.ShenHeMARK, TDBManager.GetDataTable("select xShenHeMark from TXiaoShou where xCode=@c", new[] { "@c" }, new object[] { code }, null).Rows[0][0].ToString());
                 Assert.Equal(0L, TDBManager.GetDataTable("select count(*) from T_XiaoShouGood where xCode=@c and xGoodIsOk<>@ok", new[] { "@c", "@ok" }, new object[] { code, TConst.GoodIsOk }, null).Rows[0][0]);
             }
+        }
+
+        // frmGoodDSum 按货号查出货明细：货号带引号(O'Neil 式)的销售行照样查出，数量取负
+        [Fact]
+        public void GoodsDetailFindsTheSaleOfACodeWithAQuote()
+        {
+            string code = AddSale("XS-O'N2", 2m, 3m);
+            string date = DateTime.Now.ToString(TConst.DateFormatStr);
+            DataRow row = Assert.Single(new TXiaoshouGoodsManage().GetAllGoodsDataForDGV("XS-O'N2", date, date).Rows.Cast<DataRow>());
+            Assert.Equal(code, row["单号"].ToString());
+            Assert.Equal("-2.00", row["数量"].ToString());
+        }
+
+        // frmGoodDSum 按货号 + 仓库查出货明细：仓库代码是文字，货号带引号，销售行记在销售数量下
+        [Fact]
+        public void GoodsDetailOfAStoreFindsTheSaleOfACodeWithAQuote()
+        {
+            AddSale("XS-O'N8", 2m, 3m);
+            string date = DateTime.Now.ToString(TConst.DateFormatStr);
+            DataRow row = Assert.Single(new TXiaoshouGoodsManage().GetAllGoodsDataForDGV("XS-O'N8", date, date, Base, Project).Rows.Cast<DataRow>());
+            Assert.Equal("XS-O'N8", row["原条码"].ToString());
+            Assert.Equal(2m, decimal.Parse(row["销售数量"].ToString()));
+        }
+
+        // 客户销售统计：客户代码带引号，按货号合计数量和总价
+        [Fact]
+        public void CustomerSalesSumFindsACustomerCodeWithAQuote()
+        {
+            AddSale("XS-C5", 3m, 2m, "O'Neil-5");
+            string date = DateTime.Now.ToString(TConst.DateFormatStr);
+            DataRow row = Assert.Single(new TXiaoshouGoodsManage().GetOneCustomerAllXiaoshouGoodsTypeNum("O'Neil-5", date, date).Rows.Cast<DataRow>());
+            Assert.Equal("XS-C5", row["货号"].ToString());
+            Assert.Equal(3m, decimal.Parse(row["出货数量"].ToString()));
+            Assert.Equal(6m, decimal.Parse(row["总价"].ToString()));
+        }
+
+        // frmGoodDSum 按货号 + 仓库 + 日期合计销售数量：货号带引号
+        [Fact]
+        public void SoldQuantityOfACodeWithAQuoteIsSummed()
+        {
+            AddSale("XS-O'N7", 4m, 1m);
+            string date = DateTime.Now.ToString(TConst.DateFormatStr);
+            DataTable sum = new TXiaoshouGoodsManage().GetOneXiaoshouGoodsAllGoodNum("XS-O'N7", Base, date, date);
+            Assert.Equal(4m, decimal.Parse(sum.Rows[0]["数量"].ToString()));
         }
 
         [Fact]
