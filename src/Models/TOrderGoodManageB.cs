@@ -20,7 +20,8 @@ namespace JXC.Models
         {
             try
             {
-                if(com.PelraVo.Common.TDBManager.GetDataTable("select OCode from TOrderGood where OGoodCode='" + goodCode + "' and OCode='" + Code+"'").Rows.Count > 0)
+                if(com.PelraVo.Common.TDBManager.GetDataTable("select OCode from TOrderGood where OGoodCode=@goodCode and OCode=@Code",
+                    new string[] { "@goodCode", "@Code" }, new object[] { goodCode ?? "", Code ?? "" }, new DbType[] { DbType.String, DbType.String }).Rows.Count > 0)
                 {
                     return true;
                 }
@@ -36,7 +37,8 @@ namespace JXC.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select A.OGoodID as 序号,B.GoodHuoHao as 货号,B.GoodName as 名称,B.GoodType as 系列,B.GoodGuiGe as 规格,B.GoodColor as 含量,A.OGoodNum as 数量,B.GoodDanWei as 单位,A.OGoodPrice as 单价,A.OGoodZongJia as 总价,A.OGoodMemo as 备注 from TOrderGood A left join TGoods B on A.OGoodCode=B.GoodCode where OCode='" + Code + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("select A.OGoodID as 序号,B.GoodHuoHao as 货号,B.GoodName as 名称,B.GoodType as 系列,B.GoodGuiGe as 规格,B.GoodColor as 含量,A.OGoodNum as 数量,B.GoodDanWei as 单位,A.OGoodPrice as 单价,A.OGoodZongJia as 总价,A.OGoodMemo as 备注 from TOrderGood A left join TGoods B on A.OGoodCode=B.GoodCode where OCode=@Code",
+                    new string[] { "@Code" }, new object[] { Code ?? "" }, new DbType[] { DbType.String });
             }
             catch (System.Exception ex)
             {
@@ -48,7 +50,8 @@ namespace JXC.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select * from TOrderGood where OCode='" + Code + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("select * from TOrderGood where OCode=@Code",
+                    new string[] { "@Code" }, new object[] { Code ?? "" }, new DbType[] { DbType.String });
             }
             catch (System.Exception ex)
             {
@@ -60,7 +63,8 @@ namespace JXC.Models
         {
             try
             {
-                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("select A.*,B.* from TOrderGood A left join TGoods B on A.OGoodCode=B.GoodCode where OGoodID=" + ID + "");
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("select A.*,B.* from TOrderGood A left join TGoods B on A.OGoodCode=B.GoodCode where OGoodID=@ID",
+                    new string[] { "@ID" }, new object[] { ID ?? "" }, new DbType[] { DbType.String });
                 if (dt.Rows.Count > 0)
                 {
                     TOrderGoodB model = new TOrderGoodB
@@ -112,8 +116,8 @@ namespace JXC.Models
             try
             {
                 string sqlstr = "select distinct A.OGoodCode,ifnull((select sum(OGoodNum) from TOrderGood where OGoodCode=A.OGoodCode and OCode=A.OCode),0) as 需求,ifnull(K.KunCunNum,0) as 库存 from (select * from TOrderGood";
-                sqlstr = sqlstr + " where OCode=" + Code + ") A left join (select GoodCode,sum(KunCunNum) as KunCunNum from TGoodsKunCun where BaseNo=" + BaseNo + " group by GoodCode) K on K.GoodCode=A.OGoodCode ";
-                return com.PelraVo.Common.TDBManager.GetDataTable(sqlstr);
+                sqlstr = sqlstr + " where OCode=@Code) A left join (select GoodCode,sum(KunCunNum) as KunCunNum from TGoodsKunCun where BaseNo=@BaseNo group by GoodCode) K on K.GoodCode=A.OGoodCode ";
+                return com.PelraVo.Common.TDBManager.GetDataTable(sqlstr, new string[] { "@Code", "@BaseNo" }, new object[] { Code ?? "", BaseNo ?? "" }, new DbType[] { DbType.String, DbType.String });
             }
             catch (System.Exception ex)
             {

@@ -543,5 +543,29 @@ namespace JXC.Tests
                 Assert.Equal(2, dt.Select("XiaDaNo='ODB8'").Length);
             }
         }
+
+        // 补货单(frmOrderB)改一行：按行的编号(文字，带引号)取回这一行和它的订单号、物品
+        [Fact]
+        public void ReplenishmentLineIsFetchedByATextIdWithAQuote()
+        {
+            AddLine("OB-F3", "ODG31", 2m, 1m);
+            TDBManager.ExeSQL("update tOrderGood set OGoodID=@id where OCode=@c", new[] { "@id", "@c" }, new object[] { "OB'3", "OB-F3" }, null);
+            TOrderGoodB line = new TOrderGoodManageB().GetOrderGoodByCodeAndGoodCodeForDGV("OB'3");
+            Assert.NotNull(line);
+            Assert.Equal("OB-F3", line.OCode);
+            Assert.Equal("ODG31", line.OGoodCode);
+        }
+
+        // 补货单生成销售单(frmOrderBManageXiaoshouCreate)：订单号和仓库代码都是文字，列出订单物品的需求和该仓库的库存
+        [Fact]
+        public void ReplenishmentOrderStockIsListedForATextCodeAndStore()
+        {
+            AddLine("OB-O'K4", "ODG41", 5m, 1m);
+            TDBManager.ExeSQL("insert into TGoodsKunCun(GoodCode,BaseNo,KunCunNum) values(@g,@b,7)", new[] { "@g", "@b" }, new object[] { "ODG41", "CK-4" }, null);
+            DataRow row = Assert.Single(new TOrderGoodManageB().GetOneCodeAllGoodKunCunNum("OB-O'K4", "CK-4").Rows.Cast<DataRow>());
+            Assert.Equal("ODG41", row["OGoodCode"].ToString());
+            Assert.Equal(5m, Convert.ToDecimal(row["需求"]));
+            Assert.Equal(7m, Convert.ToDecimal(row["库存"]));
+        }
     }
 }
