@@ -34,8 +34,8 @@ namespace JXC.Forms
         /// </summary>
         private bool isInsertMode;
         /// <summary>
-        /// True in add mode, false after an existing product is loaded; save writes only when
-        /// false.
+        /// True in add mode, false after an existing product is loaded; save inserts the product
+        /// when true and updates it when false.
         /// </summary>
         private bool isGetGood;
 
@@ -476,7 +476,7 @@ namespace JXC.Forms
 
                 this.good.gPic = "";
                 // The photo, log and supplier writes below run inside this transaction. It is
-                // committed only in the !isGetGood branch.
+                // committed at the end of the edit branch or of the add branch.
                 TDBTransation.BeginTransation();
                 //增加附件
                 //只有勾选后，正式入库结束 ，才填写附件是否有效
@@ -600,6 +600,28 @@ namespace JXC.Forms
 
                     this.DialogResult = DialogResult.OK;
                 }              
+                else
+                {
+                    // The add path inserts the product under the current project, with the picture
+                    // when a file was chosen, logs the insert and commits, as frmGoodsAdd does.
+                    this.good.ProjectCode = myProject.ProjectCode;
+                    if ((this.good.Add() > 0) && txtPhoto.Text.Trim() != "")
+                    {
+                        BinaryFormatter formatter = new BinaryFormatter();
+                        MemoryStream stream = new MemoryStream();
+                        formatter.Serialize(stream, picFuZhuang.Image);
+                        TGoodPic Pic = new TGoodPic();
+                        Pic.gPic = System.Convert.ToBase64String(stream.GetBuffer());
+                        Pic.gNo = this.good.gNo;
+                        Pic.ProjectCode = myProject.ProjectCode;
+                        Pic.Add();
+                    }
+                    TLogHelper.LogInfo(this.userInfo.username, this.Name, this.myProject.ProjectCode, this.good.gNo, TConst.LogActionNameInsert, this.myProject.isStartLog);
+                    TDBTransation.CommitTransation();
+                    isInsertMode = true;
+
+                    this.DialogResult = DialogResult.OK;
+                }
 
             }
             catch (Exception ex)

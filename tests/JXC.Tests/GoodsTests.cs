@@ -271,6 +271,38 @@ namespace JXC.Tests
         }
 
         [Fact]
+        public void AddingAGoodThroughTheEditFormWithNoGoodInsertsAndCommitsIt()
+        {
+            string fenlei = new TGoodFenLeiManage().CreateCode();
+            new TGoodFenLei { FenLeiNO = fenlei, FenLeiName = "编辑窗新增分类", ProjectCode = Project, ParentID = "" }.Add();
+            using (JXC.Forms.frmGoodsAddEdit form = new JXC.Forms.frmGoodsAddEdit())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(new TProject { ProjectCode = Project, ProjectName = "默认账套" });
+                form.SetInfo(null, true);
+                form.Show();
+                Application.DoEvents();
+                string code = Field<TextBox>(form, "txtgNo").Text;
+                Field<TextBox>(form, "txtgName").Text = "编辑窗新增物品";
+                Field<TextBox>(form, "txtgTiaoMa").Text = "G-ADDEDIT-TM1";
+                Field<ComboBox>(form, "cobRelaeDanWei").Text = "个";
+                Field<NumericUpDown>(form, "nudghighnum").Value = 10;
+                ComboBox fenleis = Field<ComboBox>(form, "cbodefaultFenlei");
+                fenleis.SelectedIndex = fenleis.Items.IndexOf("编辑窗新增分类");
+                Call(form, "btnSelEditor_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+
+                // 事务已提交：没有进行中的事务时 CommitTransation 返回 false
+                Assert.False(TDBManager.CommitTransation());
+                TGood good = new TGoodsManage().GetGoodDataAllInfo(code);
+                Assert.NotNull(good);
+                Assert.Equal("编辑窗新增物品", good.gName);
+                Assert.Equal("编辑窗新增分类", good.gFenLeiName);
+                Assert.Equal(Project, good.ProjectCode);
+            }
+        }
+
+        [Fact]
         public void GoodsListDeletesAnUnusedGoodAndKeepsOneInUse()
         {
             PutGoodInBase("G-DEL-3", "删除物品丁", 0m);
