@@ -41,7 +41,7 @@ namespace JXC.Forms
 
                 // The file is created on first use and rewritten on each build, so the viewer
                 // always loads the layout fetched just above.
-                using (FileStream fs = new FileStream(xmlFileName, FileMode.OpenOrCreate))
+                using (FileStream fs = new FileStream(xmlFileName, FileMode.Create))
                 {
                     StreamWriter sw = new StreamWriter(fs);
                     sw.Write(reportContent);
@@ -165,7 +165,7 @@ namespace JXC.Forms
                     throw new Exception("读取报表内容失败");
                 }
 
-                using (FileStream fs = new FileStream(xmlFileName, FileMode.OpenOrCreate))
+                using (FileStream fs = new FileStream(xmlFileName, FileMode.Create))
                 {
                     StreamWriter sw = new StreamWriter(fs);
                     sw.Write(reportContent);
