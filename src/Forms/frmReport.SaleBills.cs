@@ -19,7 +19,7 @@ namespace JXC.Forms
         {
             this.Text = this.Text + paraTable["Reportname"].ToString();
             rdlcFileName = "销售";
-            xmlFileName = Application.StartupPath + "\\report\\";
+            xmlFileName = Application.StartupPath + "\\report\\" + rdlcFileName + ".rdlc";
 
             //如果是服务器版本
             if (TConst.IsServer)
@@ -126,7 +126,7 @@ namespace JXC.Forms
             // The report name is appended to the caption the form already has.
             this.Text = this.Text + paraTable["Reportname"].ToString();
             rdlcFileName = "销退";
-            xmlFileName = Application.StartupPath + "\\report\\";
+            xmlFileName = Application.StartupPath + "\\report\\" + rdlcFileName + ".rdlc";
 
             //如果是服务器版本
             if (TConst.IsServer)
@@ -223,12 +223,12 @@ namespace JXC.Forms
             if (paraTable["RepType"].ToString() == "1")
             {
                 rdlcFileName = "销售单明细";
-                xmlFileName = Application.StartupPath + "\\report\\";
+                xmlFileName = Application.StartupPath + "\\report\\" + rdlcFileName + ".rdlc";
             }
             else
             {
                 rdlcFileName = "销售单明细2";
-                xmlFileName = Application.StartupPath + "\\report\\";
+                xmlFileName = Application.StartupPath + "\\report\\" + rdlcFileName + ".rdlc";
             }
 
             //如果是服务器版本

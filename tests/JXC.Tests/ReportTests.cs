@@ -73,5 +73,54 @@ namespace JXC.Tests
                 }
             }
         }
+
+        // 销售、销退、销售单明细报表（frmReport.SaleBills）：本地版从 StartupPath\report\<报表名>.rdlc 读模板，
+        // 模板在时报表打开（DisplayName 为 Reportname），而不是“报表模板没有找到”。
+        [Fact]
+        public void SaleBillReportsLoadTheirNamedLayoutFromTheReportFolder()
+        {
+            string dir = Path.Combine(Application.StartupPath, "report");
+            bool madeDir = !Directory.Exists(dir);
+            Directory.CreateDirectory(dir);
+            string[] names = { "销售", "销退", "销售单明细" };
+            string[] layouts = Array.ConvertAll(names, n => Path.Combine(dir, n + ".rdlc"));
+            foreach (string layout in layouts)
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports", "Xiaoshou.rdlc"), layout, true);
+            }
+            DataTable lines = new DataTable();
+            lines.Columns.Add("商品名称");
+            lines.Rows.Add("RPT-销售件");
+            Hashtable p = new Hashtable
+            {
+                { "Reportname", "销售报表" }, { "filterbillflag", "" }, { "StartDate", "2026-01-01" }, { "EndDate", "2026-12-31" },
+                { "EmpCode", "" }, { "BillCode", "" }, { "GoodsCode", "" }, { "SumMoney", "12" }, { "RepType", "1" },
+                { "ClientCode", "" }, { "TotalMoney", "12" }, { "BillDate", "2026-12-13" }, { "Remark", "" }
+            };
+            try
+            {
+                foreach (string method in new[] { "InitSaleBill", "InitReturnBill", "InitSale_BillDetail" })
+                {
+                    using (frmReport report = new frmReport())
+                    {
+                        report.setInfo(TReportType.XiaoShouS, p, lines, false, new TProject { ProjectCode = "001" });
+                        typeof(frmReport).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(report, null);
+                        ReportViewer viewer = (ReportViewer)typeof(frmReport).GetField("reportViewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                        Assert.Equal("销售报表", viewer.LocalReport.DisplayName);
+                    }
+                }
+            }
+            finally
+            {
+                foreach (string layout in layouts)
+                {
+                    File.Delete(layout);
+                }
+                if (madeDir)
+                {
+                    Directory.Delete(dir);
+                }
+            }
+        }
     }
 }
