@@ -402,9 +402,8 @@ namespace JXC
                 frmAdd.SetUserInfo(currentUser);
                 frmAdd.SetProjectInfo(currentProject);
 
-                // The tab title is the only key for the duplicate check, and cmdWNChuRukuSum_Click
-                // uses this same title. While either query tab is open, the other handler adds no
-                // tab.
+                // The tab title is the only key for the duplicate check; cmdWNChuRukuSum_Click
+                // gives its query page a title of its own, so both pages can be open at once.
                 string tabName = "无价进出查询";
                 if(!TFormUtil.tabControlCheckHave(tabControlMain,tabName))
                 {
@@ -454,14 +453,14 @@ namespace JXC
                 frmAdd.SetUserInfo(currentUser);
                 frmAdd.SetProjectInfo(currentProject);
 
-                // This is the same title as in cmdWWChuRukuSum_Click, so whichever of the two
-                // query pages opens first holds the title and the other handler adds nothing.
-                string tabName = "无价进出查询";
+                // A title apart from cmdWWChuRukuSum_Click's, as the title is the duplicate check's
+                // only key.
+                string tabName = "委内进出查询";
                 if (!TFormUtil.tabControlCheckHave(tabControlMain, tabName))
                 {
                     TabPage tabPage;
                     tabPage = new TabPage(tabName);
-                    tabPage.ToolTipText = "无价进出查询";
+                    tabPage.ToolTipText = "委内进出查询";
                     tabPage.Tag = frmAdd;
                     tabPage.ImageIndex = 108;
                     tabControlMain.TabPages.Add(tabPage);

@@ -86,6 +86,28 @@ namespace JXC.Tests
             }
         }
 
+        // 历史进出查询：先开委外那一页，再点委内那一页的命令，两页都开着，当前页是委内的
+        [Fact]
+        public void BothInOutHistoryQueryPagesOpenSideBySide()
+        {
+            bool ok;
+            TUser admin = new TUserManage().UserLogin("admin", "0", "001", out ok);
+            using (frmMain main = new frmMain())
+            {
+                main.SetUserInfo(admin);
+                main.SetProjectInfo(new TProject { ProjectCode = "001", ProjectName = "默认账套" });
+                main.Show();
+                Application.DoEvents();
+                TabControl tabs = Field<TabControl>(main, "tabControlMain");
+                int before = tabs.TabPages.Count;
+                Field<ToolStripMenuItem>(main, "cmdWWChuRukuSum").PerformClick();
+                Assert.IsType<JXC.Forms.frmWWChuRukuSum>(tabs.SelectedTab.Tag);
+                Field<ToolStripMenuItem>(main, "cmdWNChuRukuSum").PerformClick();
+                Assert.IsType<JXC.Forms.frmWNChuRukuSum>(tabs.SelectedTab.Tag);
+                Assert.Equal(before + 2, tabs.TabPages.Count);
+            }
+        }
+
         // G22 菜单：编钢入库申请(frmOrderB)录入一行并保存，编钢退货申请单管理(frmOrderBManage)列出它和它的行；
         // 生成发货入库申请单(frmPlanBSRuku)同样保存，发货入库申请单管理(frmPlanBManage)列出
         [Fact]
