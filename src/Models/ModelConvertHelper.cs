@@ -21,13 +21,17 @@ namespace JXC.Models
             IList<T> ts = new List<T>();
             string tempName = "";
             //为了解决Sqlite返回值全是String的问题
+            // A column that holds rows cannot change its type, so the change is made on an empty
+            // copy that then takes the rows: Int32 and Int64 columns become Double there, and the
+            // caller's table is left as it is.
+            DataTable src = dt;
+            dt = src.Clone();
             for (int i = 0; i < dt.Columns.Count; i++)
             {
-                // This changes the caller's table: Int32 and Int64 columns become Double for
-                // everyone holding that DataTable.
                 if (dt.Columns[i].DataType == typeof(System.Int32) || dt.Columns[i].DataType == typeof(System.Int64))
                     dt.Columns[i].DataType = typeof(System.Double);
             }
+            dt.Load(src.CreateDataReader());
             foreach (DataRow dr in dt.Rows)
             {
                 T t = new T();

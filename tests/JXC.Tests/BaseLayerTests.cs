@@ -51,6 +51,24 @@ namespace JXC.Tests
             Assert.Equal(0, Count("袋"));
         }
 
+        public class CountedItem
+        {
+            public string Name { get; set; }
+            public double Amount { get; set; }
+        }
+
+        // ModelConvertHelper on a filled query result with an integer column: the integers come
+        // back as doubles in the models, and the caller's table keeps its own column type
+        [Fact]
+        public void QueryResultWithAnIntegerColumnConvertsToModels()
+        {
+            DataTable dt = TDBManager.GetDataTable("select '甲' as Name, 3 as Amount union all select '乙', 5");
+            System.Type before = dt.Columns["Amount"].DataType;
+            System.Collections.Generic.IList<CountedItem> items = ModelConvertHelper<CountedItem>.ConvertToModel(dt);
+            Assert.Equal(new[] { "甲|3", "乙|5" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(items, i => i.Name + "|" + i.Amount)));
+            Assert.Equal(before, dt.Columns["Amount"].DataType);
+        }
+
         [Fact]
         public void SettingsAreWrittenAndReadBack()
         {
