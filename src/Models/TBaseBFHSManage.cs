@@ -172,12 +172,12 @@ namespace JXC.Models
             try
             {
                 string strSQL = "";
-                // In this count the base number is matched exactly with =.
+                // The base number is matched as in GetBFHSDataForDGV: base numbers ending with BaseNo.
                 if (BaseNo != "")
                 {
                     strSQL = "select count(1) from TBaseBFHS "
                             + " where dDate>='" + EscapeSql(dtFrom) + "' and dDate<='" + EscapeSql(dtTo) + "' "
-                            + " and BaseNo = '" + EscapeSql(BaseNo) + "'"
+                            + " and BaseNo like '%" + EscapeSql(BaseNo) + "'"
                             + " and ProjectCode = '" + EscapeSql(ProjectCode) + "' ";
                 }
                 else
@@ -231,8 +231,8 @@ namespace JXC.Models
                 string strSQL = "";
                 if (BaseNo != "")
                 {
-                    // Here % is on both sides, so BaseNo may appear anywhere in the base number.
-                    strSQL = "select count(1) from TBaseBFHS where BaseNo like '%" + EscapeSql(BaseNo) + "%' and ProjectCode = '" + EscapeSql(ProjectCode) + "' ";
+                    // Here too base numbers ending with BaseNo, as the rows GetBFHSDataForDGV pages.
+                    strSQL = "select count(1) from TBaseBFHS where BaseNo like '%" + EscapeSql(BaseNo) + "' and ProjectCode = '" + EscapeSql(ProjectCode) + "' ";
                 }
                 else
                 {

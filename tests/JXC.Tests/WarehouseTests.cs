@@ -273,6 +273,23 @@ namespace JXC.Tests
             Assert.Equal(2, lines.GetOneCodeAllGoodKunCunNum("BF-T1", "SF-D").Rows.Count);
         }
 
+        // 报废管理页（frmGoodsBaoFeiManage）按仓库、按日期段与刷新：记录数与列出的行取同样的仓库（编号以所填结尾）
+        [Fact]
+        public void ScrapSlipCountMatchesTheListedSlips()
+        {
+            foreach (string store in new[] { "BQ-W", "XBQ-W", "BQ-WZ" })
+            {
+                Assert.Equal(1, new TBaseBFHS { Code = "BQ-" + store, Danhao = store, BaseNo = store, dDate = "2026-12-13", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "", ZongJia = 0m, ProjectCode = Project, ShenHeMark = TConst.ShenHeMARK, ShenHeUser = "admin", ShenHeDate = TDate.getNowDateTime() }.Add());
+            }
+            TBaseBFHSManage slips = new TBaseBFHSManage();
+            foreach (TSearchDataType type in new[] { TSearchDataType.SearchDateInterval, TSearchDataType.Refresh })
+            {
+                int listed = slips.GetPageData(type, "BQ-W", "2026-12-01", "2026-12-31", Project, 1, 20).Rows.Count;
+                Assert.Equal(2, listed);
+                Assert.Equal(listed, slips.GetPageDataRecordCount(type, "BQ-W", "2026-12-01", "2026-12-31", Project));
+            }
+        }
+
         // 报废单带回收行：frmGoodsBaoFeiAddNum 记两行报废（负数）、frmGoodsBaoFeiHuiShouAddNum 记两行回收（正数），
         // frmGoodsBaoFei 保存（不需审核）：报废行减库存，回收行按回收表格（0 物品、7 数量）加库存，各只一次
         [Fact]
