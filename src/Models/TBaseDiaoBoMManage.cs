@@ -67,7 +67,7 @@ namespace JXC.Models
 			{		 
 				dt = TDBManager.GetDataTable(strSQL);   
 			  
-				if (dt.Rows.Count > 0)
+				if (int.Parse(dt.Rows[0][0].ToString()) > 0)
 				{
 					return true; 
 				}

@@ -106,6 +106,16 @@ namespace JXC.Tests
             }
         }
 
+        // 调拨管理页打开明细、审核页删除前先查单据是否还在：未存的编号不在，存后在
+        [Fact]
+        public void TransferSlipExistsOnlyOnceSaved()
+        {
+            TBaseDiaoBoMManage manage = new TBaseDiaoBoMManage();
+            Assert.False(manage.Exists("DB-E1"));
+            Assert.Equal(1, new TBaseDiaoBoM { Code = "DB-E1", Danhao = "DB-E1", BaseNo = "SF-A", BaseNoTarget = "SF-B", dDate = "2026-12-13", ZongJia = 0m, Memo = "", JingBanRen = "admin", ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", ShenHeMark = TConst.UnShenHeMark, ShenHeUser = "", ShenHeDate = "" }.Add());
+            Assert.True(manage.Exists("DB-E1"));
+        }
+
         // 盘点：frmGoodsPanDianAddNum 记两行（账面 10 实盘 8、账面 4 实盘 5），frmGoodsPanDianAdd 以 GetPanDianGoodData 查重；
         // frmGoodsPanDian 列出（1 物品、10 差异），库存检查（6 差异 + 7 账面）后保存（不需审核），库存成实盘数，
         // 主表写入 BasePanDianM，按编码在 TBasePanDianM 取回
