@@ -367,15 +367,16 @@ namespace JXC.Models
             {
                 string sql = "";
                 // An empty BaseNo drops the eBaseNo filter. A null BaseNo is not "", so it filters
-                // on eBaseNo='' instead.
+                // on eBaseNo='' instead. All the view's columns: the expansion filters on gGoodCode
+                // and gFlag and reads 0 material, 1 quantity, 2 '是' when it has materials.
                 if (BaseNo == "")
                 {
-                    sql = "SELECT gGoodCode,gGoodAttachCode,gAttachAmount  FROM v_JXC_Goods_Bom where ProjectCode='" +
+                    sql = "SELECT *  FROM v_JXC_Goods_Bom where ProjectCode='" +
                           SafeSqlValue(ProjectCode) + "'";
                 }
                 else
                 {
-                    sql = "SELECT gGoodCode,gGoodAttachCode,gAttachAmount FROM v_JXC_Goods_Bom where eBaseNo='" + SafeSqlValue(BaseNo) +
+                    sql = "SELECT * FROM v_JXC_Goods_Bom where eBaseNo='" + SafeSqlValue(BaseNo) +
                           "' and ProjectCode='" + SafeSqlValue(ProjectCode) + "'";
                 }
                 DataTable dt = TDBManager.GetDataTable(sql);

@@ -523,5 +523,18 @@ namespace JXC.Tests
             Assert.Single(attach.Rows);
             Assert.Equal(3m, Convert.ToDecimal(attach.Rows[0][0]));
         }
+
+        // 委外出库、入库按 BOM 展开（getBomDataToSingalGoodDataForBomAddNew，一次读全部物料关系）：
+        // 2 套主件，物料乙自有物料丙，得到物料甲 2×3、物料丙 2×2×4
+        [Fact]
+        public void BomExpandsInMemoryToItsSingleMaterials()
+        {
+            foreach (string[] link in new[] { new[] { "G-EXP-M", "G-EXP-1", "3" }, new[] { "G-EXP-M", "G-EXP-2", "2" }, new[] { "G-EXP-2", "G-EXP-3", "4" } })
+            {
+                new TGoodAttach { gGoodCode = link[0], gGoodAttachGoodCode = link[1], gGoodAttachGoodNum = link[2], gGoodAttachIsOK = "1", ProjectCode = Project, gIsCaiGou = "是", gSupplyNo = "" }.Add();
+            }
+            System.Data.DataTable parts = new TGoodsAttachManage().getBomDataToSingalGoodDataForBomAddNew("G-EXP-M", Project, "", 2m);
+            Assert.Equal(new[] { "G-EXP-1|6.00", "G-EXP-3|16.00" }, parts.Rows.Cast<System.Data.DataRow>().Select(r => r["gGoodAttachCode"] + "|" + r["gAttachAmount"]).OrderBy(x => x).ToArray());
+        }
     }
 }
