@@ -536,5 +536,18 @@ namespace JXC.Tests
             System.Data.DataTable parts = new TGoodsAttachManage().getBomDataToSingalGoodDataForBomAddNew("G-EXP-M", Project, "", 2m);
             Assert.Equal(new[] { "G-EXP-1|6.00", "G-EXP-3|16.00" }, parts.Rows.Cast<System.Data.DataRow>().Select(r => r["gGoodAttachCode"] + "|" + r["gAttachAmount"]).OrderBy(x => x).ToArray());
         }
+
+        // 库存预警按型号查找、未选仓库：与其他查找一样带限制时间与上架各列
+        [Fact]
+        public void WarningSearchByModelWithoutAWarehouseHasTheColumnsOfTheOtherSearches()
+        {
+            PutGoodInBase("G-XH-1", "型号预警物品", 1m, "G10X");
+            TDBManager.ExeSQL("update T_Good set gSizeGuiGe='XH-77' where gNo='G-XH-1'");
+            TGoodsManage manage = new TGoodsManage();
+            System.Data.DataTable byName = manage.GetGoodPageDataForWaring("", TSearchDataType.SearchName, "型号预警", "", "", "", "", "", "", "", false, "G10X", true, 1, 20);
+            System.Data.DataTable byModel = manage.GetGoodPageDataForWaring("", TSearchDataType.SearchXingHao, "", "", "", "", "XH-77", "", "", "", false, "G10X", true, 1, 20);
+            Assert.Equal("G-XH-1", byModel.Rows.Cast<System.Data.DataRow>().Single()["货品编号"]);
+            Assert.Equal(byName.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName), byModel.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+        }
     }
 }
