@@ -90,8 +90,8 @@ namespace JXC.Models
            sb.Append(" '" + Esc(this.xGoodMemo) + "',");
            sb.Append(" '" + Esc(this.UpdateDate) + "',");
            sb.Append(" '" + Esc(this.UpdateUser) + "',");
-           sb.Append(" '" + Esc(this.UpdateDate) + "',");
            sb.Append(" '" + Esc(this.UpdateUser) + "',");
+           sb.Append(" '" + Esc(this.UpdateDate) + "',");
            sb.Append(" '" + Esc(this.xGoodIsOk) + "',");
            sb.Append(" '" + Esc(this.ProjectCode) + "',");
            sb.Append(" '" + Esc(this.xGoodIsXiaoshou) + "',");

@@ -76,6 +76,15 @@ namespace JXC.Tests
             Assert.Equal(10m, TBaseGoodNum.GetGoodNum(Base, "WWL-G1"));
         }
 
+        // 领用明细的建立人与建立时间取操作用户与操作时间，各在自己的列下
+        [Fact]
+        public void OutsourcedIssueLineRecordsWhoCreatedItAndWhen()
+        {
+            new TWTOutGood { xCode = "WWL-CU", xGoodCode = "WWL-CU-G", xGoodDate = "2026-12-01", xGoodNum = 1m, xGoodSellPrice = 1m, xGoodZongJia = 1m, xGoodMemo = "", xGoodIsOk = TConst.GoodIsNotOk, xGoodIsXiaoshou = TConst.isWW, ProjectCode = Project, Rate = 1, BatchNo = "", UpdateDate = "2026-12-01 08:30:00", UpdateUser = "admin" }.Add();
+            DataRow row = TDBManager.GetDataTable("select CreateUser, CreateDate from TWTOutGood where xCode='WWL-CU'").Rows[0];
+            Assert.Equal("admin|2026-12-01 08:30:00", row["CreateUser"] + "|" + row["CreateDate"]);
+        }
+
         // 一行入库明细，与 frmWNSRukuAdd 双击商品后的取值相同
         private static void AddInLine(string code, string goodCode, decimal num, decimal price)
         {
