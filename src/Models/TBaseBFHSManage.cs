@@ -286,7 +286,7 @@ namespace JXC.Models
                     strSQL += " and BaseNo like '%" + EscapeSql(BaseNo) + "'";
                 }
                 // There is no limit or offset, so all matching rows are returned.
-                strSQL += " and ShenHeMark='" + EscapeSql(ProjectCode) + "' order by dDate desc";
+                strSQL += " and ShenHeMark='" + TConst.UnShenHeMark + "' and ProjectCode='" + EscapeSql(ProjectCode) + "' order by dDate desc";
                 return TDBManager.GetDataTable(strSQL);
             }
             catch (Exception err)
@@ -304,7 +304,7 @@ namespace JXC.Models
         {
             try
             {
-                string sql = "select count(1) from TBaseBFHS where ShenHeMark = '" + EscapeSql(ProjectCode) + "'";
+                string sql = "select count(1) from TBaseBFHS where ShenHeMark = '" + TConst.UnShenHeMark + "' and ProjectCode = '" + EscapeSql(ProjectCode) + "'";
                 return int.Parse(TDBManager.GetDataTable(sql).Rows[0][0].ToString());
 
             }
@@ -325,7 +325,7 @@ namespace JXC.Models
                 // end date are counted. Any input on a given day becomes that day followed by
                 // 23:59:59.
                 string tempEndDate = ed.ToString("yyyy-MM-dd") + " 23:59:59";
-                string sql = "select count(1) from TBaseBFHS where dDate <= '" + EscapeSql(tempEndDate) + "' and ShenHeMark = '" + EscapeSql(ProjectCode) + "'";
+                string sql = "select count(1) from TBaseBFHS where dDate <= '" + EscapeSql(tempEndDate) + "' and ShenHeMark = '" + TConst.UnShenHeMark + "' and ProjectCode = '" + EscapeSql(ProjectCode) + "'";
                 return int.Parse(TDBManager.GetDataTable(sql).Rows[0][0].ToString());
 
             }

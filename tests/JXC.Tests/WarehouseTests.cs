@@ -300,6 +300,19 @@ namespace JXC.Tests
             }
         }
 
+        // 报废审核页（frmGoodsBaoFeiManageShenHe）列出本账套未审核的报废单；关审核开关、结存时按账套数未审核的
+        [Fact]
+        public void UnapprovedScrapSlipsAreListedAndCountedForTheirProject()
+        {
+            foreach (string mark in new[] { TConst.UnShenHeMark, TConst.ShenHeMARK })
+            {
+                Assert.Equal(1, new TBaseBFHS { Code = "BS-" + mark, Danhao = "BS-" + mark, BaseNo = "BS-U", dDate = "2026-12-13", UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin", JingBanRen = "admin", Memo = "", ZongJia = 0m, ProjectCode = "G10S", ShenHeMark = mark, ShenHeUser = "", ShenHeDate = "" }.Add());
+            }
+            Assert.Equal("BS-" + TConst.UnShenHeMark, Assert.Single(new TBaseBFHSManage().GetUnShenHeBFHSDataForDGV("BS-U", "G10S").Rows.Cast<DataRow>())["Code"]);
+            Assert.Equal(1, TBaseBFHSManage.GetUnShenHeBFHSDataRecordCount("G10S"));
+            Assert.Equal(1, TBaseBFHSManage.GetUnShenHeBFHSDataBeforeDateRecordCount("2026-12-31", "G10S"));
+        }
+
         // 报废单带回收行：frmGoodsBaoFeiAddNum 记两行报废（负数）、frmGoodsBaoFeiHuiShouAddNum 记两行回收（正数），
         // frmGoodsBaoFei 保存（不需审核）：报废行减库存，回收行按回收表格（0 物品、7 数量）加库存，各只一次
         [Fact]
