@@ -93,23 +93,6 @@ namespace com.PelraVo.Common
         }
 
         /// <summary>
-        /// 用所给的数据库类型和连接串执行一条语句，执行完即关闭连接
-        /// </summary>
-        public static int ExeSQL(string SQL, TDBType dbType, string connectionString)
-        {
-            IDBOperator db = DBOperatorFactory.CreateDBOperator(dbType, connectionString);
-            try
-            {
-                db.Open();
-                return db.ExeSQL(SQL, null, null, null);
-            }
-            finally
-            {
-                db.Close();
-            }
-        }
-
-        /// <summary>
         /// 用所给的数据库类型和连接串带参数执行一条语句，执行完即关闭连接：Params、Values、ParamDbType 按下标一一对应
         /// </summary>
         public static int ExeSQL(string SQL, string[] Params, object[] Values, DbType[] ParamDbType, TDBType dbType, string connectionString)
