@@ -569,10 +569,10 @@ namespace JXC
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
-                // This page uses frmKuanYingFuDetailAll, while the supplier handler below uses
-                // frmKuanYingShouDetailAll. Keep each form type paired with its own page key and
-                // tab title.
-                JXC.Forms.frmKuanYingFuDetailAll fm = new JXC.Forms.frmKuanYingFuDetailAll();
+                // This page uses the customer ledger frmKuanYingShouDetailAll, while the supplier
+                // handler below uses frmKuanYingFuDetailAll. Keep each form type paired with its
+                // own page key and tab title.
+                JXC.Forms.frmKuanYingShouDetailAll fm = new JXC.Forms.frmKuanYingShouDetailAll();
                 fm.SetUserInfo(currentUser);
                 fm.SetProjectInfo(currentProject);
 
@@ -617,7 +617,7 @@ namespace JXC
                     TMsgBox.showMsg(amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1568) + strChinesName + amE1bfQZ3e6GFiIY4S.lbWB73ECfnQFvURdQd.pvlE7kMsLZB(1586));
                     return;
                 }
-                JXC.Forms.frmKuanYingShouDetailAll fm = new JXC.Forms.frmKuanYingShouDetailAll();
+                JXC.Forms.frmKuanYingFuDetailAll fm = new JXC.Forms.frmKuanYingFuDetailAll();
                 fm.SetUserInfo(currentUser);
                 fm.SetProjectInfo(currentProject);
 

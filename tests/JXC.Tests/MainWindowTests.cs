@@ -86,9 +86,10 @@ namespace JXC.Tests
             }
         }
 
-        // 历史进出查询：先开委外那一页，再点委内那一页的命令，两页都开着，当前页是委内的
+        // 成对的菜单项各开各的页：历史进出查询先开委外那一页，再点委内那一页的命令，两页都开着，当前页是委内的；
+        // 客户欠款详情打开客户往来汇总（应收），供应商欠款详情打开供应商结余汇总（应付）
         [Fact]
-        public void BothInOutHistoryQueryPagesOpenSideBySide()
+        public void PairedMenuItemsOpenTheirOwnPages()
         {
             bool ok;
             TUser admin = new TUserManage().UserLogin("admin", "0", "001", out ok);
@@ -105,6 +106,10 @@ namespace JXC.Tests
                 Field<ToolStripMenuItem>(main, "cmdWNChuRukuSum").PerformClick();
                 Assert.IsType<JXC.Forms.frmWNChuRukuSum>(tabs.SelectedTab.Tag);
                 Assert.Equal(before + 2, tabs.TabPages.Count);
+                Field<ToolStripMenuItem>(main, "m_quanxian_64Item").PerformClick();
+                Assert.IsType<JXC.Forms.frmKuanYingShouDetailAll>(tabs.SelectedTab.Tag);
+                Field<ToolStripMenuItem>(main, "m_quanxian_65Item").PerformClick();
+                Assert.IsType<JXC.Forms.frmKuanYingFuDetailAll>(tabs.SelectedTab.Tag);
             }
         }
 
