@@ -986,7 +986,7 @@ namespace JXC.Forms
 					TLoadingHelper.ShowLoadingScreen();
 
 					var tGoodsManage = new TGoodsManage();
-                    var tempds = tGoodsManage.GetGoodsDataByTiaoMaForPlanBRukuForSelectForDGV(mProject.ProjectCode, str);
+                    var tempds = tGoodsManage.GetGoodsDataForPlanBRukuForSelectForDGV(mProject.ProjectCode, str);
 					dgvSelect.DataSource = tempds;
 				}
 			}

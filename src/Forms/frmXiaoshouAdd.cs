@@ -925,7 +925,9 @@ namespace JXC.Forms
                     // queries the base directly.
                     TLoadingHelper.ShowLoadingScreen();
                     TGoodsManage TGM = new TGoodsManage();
-                    DataTable dt = TGM.GetGoodsDataByHuoHaoForXiaoshouForSelectForDGV(currXiaoshou.xBaseNo, strSearch);
+                    // This overload also receives the search text. FillDataToDataGridView calls it
+                    // with the base number only.
+                    DataTable dt = TGM.GetGoodsDataForXiaoshouForSelectForDGV(currXiaoshou.xBaseNo, strSearch);
                     if (!_HasPrice)
                     {
                         dt.Columns.RemoveAt(8);
@@ -1054,9 +1056,7 @@ namespace JXC.Forms
                 {
                     TLoadingHelper.ShowLoadingScreen();
                     TGoodsManage TGM = new TGoodsManage();
-                    // This overload also receives the search text. FillDataToDataGridView calls it
-                    // with the base number only.
-                    DataTable dt = TGM.GetGoodsDataForXiaoshouForSelectForDGV(currXiaoshou.xBaseNo, strSearch);
+                    DataTable dt = TGM.GetGoodsDataByHuoHaoForXiaoshouForSelectForDGV(currXiaoshou.xBaseNo, strSearch);
                     if (!_HasPrice)
                     {
                         dt.Columns.RemoveAt(8);

@@ -302,11 +302,11 @@ namespace JXC.Models
         {
             try
             {
-                // Only the stored name is lowercased and stripped of full-width commas,
-                // parentheses and exclamation marks and of ASCII parentheses. The input is only
-                // lowercased. A null SupplierName throws at ToLower.
-                string sql = "select * from T_SupplyManage    where replace(replace(replace(replace(replace(replace(lower(SupplyName),'，',''),'（',''),'）',''),'！',''),'(',''),')','')='" + SqlText(SupplierName.ToLower()) +
-                    "' and ProjectCode='" + SqlText(ProjectCode) + "'";
+                // Both the stored name and the input are lowercased and stripped of full-width
+                // commas, parentheses and exclamation marks and of ASCII parentheses. A null
+                // SupplierName throws at ToLower.
+                string sql = "select * from T_SupplyManage    where replace(replace(replace(replace(replace(replace(lower(SupplyName),'，',''),'（',''),'）',''),'！',''),'(',''),')','')=replace(replace(replace(replace(replace(replace('" + SqlText(SupplierName.ToLower()) +
+                    "','，',''),'（',''),'）',''),'！',''),'(',''),')','') and ProjectCode='" + SqlText(ProjectCode) + "'";
                 DataTable dt = TDBManager.GetDataTable(sql);//sql为查询语句
                 if (dt.Rows.Count > 0)
                 {
@@ -331,8 +331,8 @@ namespace JXC.Models
             {
                 // Same normalisation as the name check, applied to the ComeFrom column. A null
                 // InnerNo throws at ToLower.
-                string sql = "select * from T_SupplyManage where replace(replace(replace(replace(replace(replace(lower(comefrom),'，',''),'（',''),'）',''),'！',''),'(',''),')','')='" + SqlText(InnerNo.ToLower()) +
-                    "' and ProjectCode='" + SqlText(ProjectCode) + "'";
+                string sql = "select * from T_SupplyManage where replace(replace(replace(replace(replace(replace(lower(comefrom),'，',''),'（',''),'）',''),'！',''),'(',''),')','')=replace(replace(replace(replace(replace(replace('" + SqlText(InnerNo.ToLower()) +
+                    "','，',''),'（',''),'）',''),'！',''),'(',''),')','') and ProjectCode='" + SqlText(ProjectCode) + "'";
                 DataTable dt = TDBManager.GetDataTable(sql);//sql为查询语句
                 if (dt.Rows.Count > 0)
                 {

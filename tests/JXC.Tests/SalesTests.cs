@@ -173,6 +173,20 @@ namespace JXC.Tests
             Assert.Equal(6m, TBaseGoodNum.GetGoodNum(store, "XS-F2"));
             // 保存按表格最后一列(行号)把每行标为完成
             Assert.Equal(0L, TDBManager.GetDataTable("select count(*) from T_XiaoShouGood where xCode=@c and xGoodIsOk<>@ok", new[] { "@c", "@ok" }, new object[] { code, TConst.GoodIsOk }, null).Rows[0][0]);
+
+            // 商品选择(frmXiaoshouAdd)未预载商品时：品名框按品名查，货号框按货号查
+            TDBManager.ProjectCodeis = "'" + Project + "'";
+            using (frmXiaoshouAdd picker = new frmXiaoshouAdd())
+            {
+                picker.setInfo(new TXiaoShou { xCode = code, xBaseNo = store, xTuihuoMark = TConst.UnTuihuoMark }, "销售仓", true, true);
+                picker.Show();
+                Application.DoEvents();
+                DataGridView goods = Field<DataGridView>(picker, "dgvGoodsForBeiHuo");
+                Field<TextBox>(picker, "textBoxGoodName").Text = "物品甲";
+                Assert.Equal("XS-F1", goods.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value.ToString());
+                Field<TextBox>(picker, "textBoxHuohao").Text = "XS-F2";
+                Assert.Equal("XS-F2", goods.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value.ToString());
+            }
         }
 
         // frmXiaoshou 删除选中行：按表格最后一列(行号)删除，只删选中的那一行

@@ -39,12 +39,13 @@ namespace JXC.Tests
         [Fact]
         public void AddingTwoSuppliersStoresBothUnderTheirOwnCodes()
         {
-            string first = AddSupplier("供应商甲", "111");
+            string first = AddSupplier("供应商甲(一)", "111");
             string second = AddSupplier("供应商乙", "222");
 
             TSupplyManage manage = new TSupplyManage();
             Assert.NotEqual(first, second);
-            Assert.Equal("供应商甲", manage.GetOneSupplierName(first));
+            Assert.Equal("供应商甲(一)", manage.GetOneSupplierName(first));
+            Assert.True(manage.ExistsSupplyName("供应商甲(一)", Project));
             Assert.Equal("222", manage.GetOneSupplierData(second).Rows[0]["Phone"].ToString());
         }
 
