@@ -346,7 +346,7 @@ namespace JXC
                 Forms.frmCustomer pageForm = new Forms.frmCustomer();
                 pageForm.SetUserInfo(currentUser);
                 pageForm.SetProjectInfo(currentProject);
-                string formTitle = "货品信息";
+                string formTitle = "客户信息";
                 if (!win.tabControlCheckHave(tabControlMain, formTitle))
                 {
                     TabPage page = new TabPage(formTitle);

@@ -387,9 +387,9 @@ namespace JXC.Forms
                     {
                         for (int j = 0; j < i_count; j++)
                         {
-                            // The outgoing rows are split the same way: only the literal "产品入库" in
+                            // The outgoing rows are split the same way: only the literal "产品出库" in
                             // column 2 goes to ldgcc, everything else goes to ldgdc.
-                            if (dtInfo.Rows[j][2].ToString() == "产品入库")
+                            if (dtInfo.Rows[j][2].ToString() == "产品出库")
                             {
                                 ldgcc += decimal.Parse(dtInfo.Rows[j][1].ToString());
                             }

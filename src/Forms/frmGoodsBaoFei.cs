@@ -645,6 +645,7 @@ namespace JXC.Forms
                             bll.JingBanRen = cbJingBanRen.Text;
                             bll.Memo = TUtil.ReplaceSQLSpecialChar(txtMemo.Text);
                             bll.ZongJia = nudZongJia.Value;
+                            bll.ProjectCode = CurrentProject.ProjectCode;
                             if (needShenHe)
                             {
                                 bll.ShenHeMark = TConst.UnShenHeMark;

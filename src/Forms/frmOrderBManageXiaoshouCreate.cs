@@ -187,10 +187,9 @@ namespace JXC.Forms
                         TMsgBox.showMsg("请选择经办人");
                         return;
                     }
-                    // The stock check and the whole save run inside the Yes branch.
+                    // Answering No skips only the stock check below; the save runs either way.
                     System.Windows.Forms.DialogResult isAskChaXunKunCun = TMsgBox.showAskTip("是否需要检查库存充足？");
                     DialogResult tmpD = DialogResult.None;
-                    if (isAskChaXunKunCun == DialogResult.Yes)
                     {
                         TLoadingHelper.ShowLoadingScreen();
                         // The "/" in a custom format is the culture's date separator, so this
@@ -198,9 +197,9 @@ namespace JXC.Forms
                         string ProcessDateTime = this.dtp.Value.ToString("yyyy/MM/dd");
                         TOrderGoodManageB outBLL = new TOrderGoodManageB();
                         DataTable data = outBLL.GetOneCodeAllGoodKunCunNum(this._orderCode, this._cangKuCodes[this.goodStoreComboBox.SelectedIndex].ToString());
-                        // An empty result means none of the order's goods are in stock in this
-                        // warehouse, so the save stops.
-                        if (data.Rows.Count > 0)
+                        // When checking, an empty result means none of the order's goods are in
+                        // stock in this warehouse, so the save stops.
+                        if (isAskChaXunKunCun == DialogResult.Yes && data.Rows.Count > 0)
                         {
                             string messageBoxCS = "";
 
@@ -225,7 +224,7 @@ namespace JXC.Forms
                                 tmpD = TMsgBox.showAskTip("商品[" + messageBoxCS + "]不够出库数量，是否忽略验证继续操作?");
                             }
                         }
-                        else
+                        else if (isAskChaXunKunCun == DialogResult.Yes)
                         {
                             TLoadingHelper.CloseForm();
                             TMsgBox.showMsg("出库单中商品没有入库");

@@ -185,18 +185,9 @@ namespace JXC.Models
                         break;
                 }
 
-                // RemoveAt shifts later columns left, so each call to RemoveAt(4) removes
-                // whichever column has moved into position 4.
-                if (isXiaoshou)
-                {
-                    aTable.Columns.RemoveAt(4);
-                    aTable.Columns.RemoveAt(4);
-                    aTable.Columns.RemoveAt(4);
-                }
-                else
-                {
-                    aTable.Columns.RemoveAt(4);
-                }
+                // Sales and returns share the select list xCode,xDate,CustomerName,xZongJia,xMemo;
+                // the amount at position 3 is dropped, as GetXSUnShenHeDataForDGVNoP leaves it out.
+                aTable.Columns.RemoveAt(3);
 
                 return aTable;
             }

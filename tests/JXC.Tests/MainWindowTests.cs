@@ -87,7 +87,7 @@ namespace JXC.Tests
         }
 
         // 成对的菜单项各开各的页：历史进出查询先开委外那一页，再点委内那一页的命令，两页都开着，当前页是委内的；
-        // 客户欠款详情打开客户往来汇总（应收），供应商欠款详情打开供应商结余汇总（应付）
+        // 客户欠款详情打开客户往来汇总（应收），供应商欠款详情打开供应商结余汇总（应付）；客户信息页以客户信息为标题
         [Fact]
         public void PairedMenuItemsOpenTheirOwnPages()
         {
@@ -110,6 +110,9 @@ namespace JXC.Tests
                 Assert.IsType<JXC.Forms.frmKuanYingShouDetailAll>(tabs.SelectedTab.Tag);
                 Field<ToolStripMenuItem>(main, "m_quanxian_65Item").PerformClick();
                 Assert.IsType<JXC.Forms.frmKuanYingFuDetailAll>(tabs.SelectedTab.Tag);
+                Call(main, "CustomersMenu_Click", main, EventArgs.Empty);
+                Assert.IsType<JXC.Forms.frmCustomer>(tabs.SelectedTab.Tag);
+                Assert.Equal("客户信息", tabs.SelectedTab.Text);
             }
         }
 

@@ -432,6 +432,57 @@ namespace JXC.Tests
             Assert.Equal(code, byBumen.Rows[0]["OOrderNo"]);
         }
 
+        // 订单出库(frmOrderManage → frmOrderXiaoshouCreate)与补货单出库(frmOrderBManage → frmOrderBManageXiaoshouCreate)：
+        // 不检查库存也保存，生成销售单、减库存，订单改为已销售
+        [Fact]
+        public void CheckedOrderBecomesASalesDocumentWithoutTheStockCheck()
+        {
+            AddBumenAndMember("OXB1", "出库车间", "订单职员");
+            // 订单的生产部门不登记，这一行不进按部门的订单汇总(其他测试按条数读它)
+            string code = AddCheckedSalesOrder("OX1", "OXB0", "OXG1");
+            string codeB = "B0-X8";
+            Assert.True(AddLine(codeB, "OXG2", 2m, 4m));
+            TOrderB orderB = new TOrderB { OCode = codeB, ODanhao = "", ODate = DateTime.Now.ToString("yyyy-MM-dd"), OEndDate = DateTime.Now.ToString("yyyy-MM-dd"), CustomerName = "客户OX2", OCustomerNo = "OX2", OJingbanren = "订单职员", OZongJia = 8m, OMemo = "", OStatus = TConst.HasShenHe, OProductNo = "OXB1", PIsCaigou = bool.FalseString, ProjectCode = Project, OXiaDaNo = "OXB1", OBaseNo = "订单职员", OUpdateUser = "admin", OUpdateDate = TDate.getNowDateTime() };
+            Assert.True(orderB.Add() > 0);
+            string store = SalesTests.AddStore("订单出库仓");
+            TBaseGoodNum.SetGoodNumNew(store, "OXG1", 5m, Project);
+            TBaseGoodNum.SetGoodNumNew(store, "OXG2", 5m, Project);
+            using (frmOrderXiaoshouCreate form = new frmOrderXiaoshouCreate())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.setInfo(true, code, TDate.getNowDate(), "订单职员");
+                IssueWithoutStockCheck(form, store);
+            }
+            using (frmOrderBManageXiaoshouCreate form = new frmOrderBManageXiaoshouCreate())
+            {
+                form.SetUserInfo(Admin());
+                form.SetProjectInfo(CurrentProject());
+                form.setInfo(true, codeB, TDate.getNowDate(), "订单职员");
+                IssueWithoutStockCheck(form, store);
+            }
+            Assert.Equal(TConst.HasSaled, new TOrderManage().GetOrderDataByCode(true, code).OStatus);
+            Assert.Equal(TConst.HasSaled, new TOrderManageB().GetOrderDataByCode(true, codeB).OStatus);
+            foreach (string[] issued in new[] { new[] { "订单号", code, "OXG1" }, new[] { "补货单号", codeB, "OXG2" } })
+            {
+                Assert.Equal(1L, TDBManager.GetDataTable("select count(*) from t_xiaoshou where xMemo=@m and xBaseNo=@b", new[] { "@m", "@b" }, new object[] { issued[0] + issued[1], store }, null).Rows[0][0]);
+                bool has;
+                Assert.Equal(3m, TBaseGoodNum.GetGoodNum(store, issued[2], out has, Project));
+            }
+        }
+
+        // 选仓库和经办人，保存时对"是否需要检查库存充足？"答否
+        private static void IssueWithoutStockCheck(Form form, string store)
+        {
+            form.Show();
+            Application.DoEvents();
+            Field<ComboBox>(form, "goodStoreComboBox").SelectedIndex = Field<System.Collections.ArrayList>(form, "_cangKuCodes").IndexOf(store);
+            ComboBox jingbanren = Field<ComboBox>(form, "txtJingbanren");
+            jingbanren.SelectedIndex = jingbanren.FindStringExact("订单职员");
+            string said = SalesTests.Answer(DialogResult.No, () => Call(form, "saveBtn_Click", form, EventArgs.Empty));
+            Assert.True(form.DialogResult == DialogResult.OK, said);
+        }
+
         // 订单汇总(frmOrderSum)按订单：某客户的订单行，带生产部门名称、数量、金额
         [Fact]
         public void OrderSummaryListsACustomersOrderLines()

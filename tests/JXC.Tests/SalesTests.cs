@@ -571,6 +571,10 @@ namespace JXC.Tests
             Assert.Equal(1, page.Rows.Count);
             Assert.Equal(code, page.Rows[0][0].ToString());
             Assert.Equal(1, manage.GetPageDataRecordCount(TSearchDataType.SearchDanhao, true, Base, "", part, "", "", Project));
+            // 销售报表(frmXiaoshouManageNoPrice，不显示价格的默认)：同一张单去掉金额，备注留着
+            page = manage.GetPageDataNoPrice(TSearchDataType.SearchDanhao, true, Base, "", part, "", "", Project, 1, 20);
+            Assert.Equal(new[] { "xCode", "xDate", "CustomerName", "xMemo" }, page.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
+            Assert.Equal(code, page.Rows[0][0].ToString());
         }
     }
 }

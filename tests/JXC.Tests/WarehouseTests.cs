@@ -314,7 +314,8 @@ namespace JXC.Tests
         }
 
         // 报废单带回收行：frmGoodsBaoFeiAddNum 记两行报废（负数）、frmGoodsBaoFeiHuiShouAddNum 记两行回收（正数），
-        // frmGoodsBaoFei 保存（不需审核）：报废行减库存，回收行按回收表格（0 物品、7 数量）加库存，各只一次
+        // frmGoodsBaoFei 保存（不需审核）：报废行减库存，回收行按回收表格（0 物品、7 数量）加库存，各只一次；
+        // 下一张单关窗时选保存，也记在本账套下，在报废管理页列出
         [Fact]
         public void ScrapSlipWithRecoveryLinesMovesEachLineOnce()
         {
@@ -322,6 +323,7 @@ namespace JXC.Tests
             PutGoodInStock("BH-G1", store, 6m);
             PutGoodInStock("BH-G2", store, 3m);
             PutGoodInStock("BH-G3", store, 0m);
+            PutGoodInStock("BH-G4", store, 2m);
             bool ok;
             TUser admin = new TUserManage().UserLogin("admin", "0", Project, out ok);
             using (frmGoodsBaoFei form = new frmGoodsBaoFei())
@@ -351,7 +353,16 @@ namespace JXC.Tests
                 string said = SalesTests.Answer(DialogResult.Yes, () => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
                 Assert.True(recovery.Rows.Count == 0, said);
                 Assert.True(new TBaseBFHSManage().Exists(code));
+
+                string next = ((Label)field("lblCode")).Text;
+                new TBaseBFGood { Code = next, dDate = "2026-12-13", BaseNo = store, GoodCode = "BH-G4", GoodNum = -1m, IsSun = "冲减", IsOk = TConst.GoodIsNotOk, ProjectCode = Project, UpdateDate = TDate.getNowDateTime(), UpdateUser = "admin" }.Add();
+                form.refreshSelectedData(next);
+                form.GetType().GetField("Modified", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, false);
+                said = SalesTests.Answer(DialogResult.Yes, form.Close);
+                Assert.True(form.IsDisposed, said);
+                Assert.Contains(next, new TBaseBFHSManage().GetPageData(TSearchDataType.Refresh, store, "", "", Project, 1, 20).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
+            Assert.Equal(1m, Stock(store, "BH-G4"));
             Assert.Equal(5m, Stock(store, "BH-G1"));
             Assert.Equal(2m, Stock(store, "BH-G2"));
             Assert.Equal(4m, Stock(store, "BH-G3"));
