@@ -91,14 +91,8 @@ namespace JXC.Tests
         [Fact]
         public void PairedMenuItemsOpenTheirOwnPages()
         {
-            bool ok;
-            TUser admin = new TUserManage().UserLogin("admin", "0", "001", out ok);
-            using (frmMain main = new frmMain())
+            using (frmMain main = OpenMain())
             {
-                main.SetUserInfo(admin);
-                main.SetProjectInfo(new TProject { ProjectCode = "001", ProjectName = "默认账套" });
-                main.Show();
-                Application.DoEvents();
                 TabControl tabs = Field<TabControl>(main, "tabControlMain");
                 int before = tabs.TabPages.Count;
                 Field<ToolStripMenuItem>(main, "cmdWWChuRukuSum").PerformClick();
